@@ -1,0 +1,628 @@
+using System;
+using EDV.EDVServer;
+using EDV.EDVServer.EDVJSC;
+using Microsoft.JScript;
+using Microsoft.JScript.Vsa;
+using Convert = Microsoft.JScript.Convert;
+
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+{
+    /// <summary>
+    /// Compiled form of the ONCHECKING script attached to the RUN variable: when RUN is being
+    /// changed and the PASSWORD variable's value is null or empty, it sets edvError so the change
+    /// is rejected with a message naming the check.
+    /// </summary>
+    [Serializable]
+    public class __VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING : JSCVariable
+    {
+        /// <summary>
+        /// JScript text this class implements. ValueFromScript must behave the same way; a change
+        /// to the check logic belongs in both places.
+        /// </summary>
+        public static object _edvjsc_source = "if(edvar(\".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN\").Changing){\r\n\tif(String.IsNullOrEmpty(edvar(\".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.PASSWORD\").Value))\r\n\t\tedvError = edvar(\".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN.ONCHECKING\").Name + \" : Le mot de passe est vide\";\r\n}\r\n";
+        public const double _edvjsc_time = 1.8331867016682584E+21;
+        public static int _edvjsc_line = 43008;
+
+        private void Initialize()
+        {
+        }
+
+        public __VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING(Variable v, Client edvClient)
+        {
+            Initialize();
+            this.me = v;
+            // With a null or DBNull variable the constructor stops here, so no variable gets this
+            // object as its jscObject.
+            if (Equality.JScriptEquals(this.me, DBNull.Value))
+            {
+                return;
+            }
+            // Links the variable back to this script object so the server can call ValueFromScript
+            // for it.
+            this.me.jscObject = this;
+        }
+
+        /// <summary>
+        /// Runs the check once. Returns null on every path; the outcome is carried only through
+        /// edvError.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasStackFrame)]
+        public override object ValueFromScript(Client edvClient, Variable edvSender, EDVJSData edvJSData)
+        {
+            // The frame pushed here is what the nested helpers reach through
+            // ScriptObjectStackTop().GetParent(); it must be pushed before any helper runs and is
+            // popped in the finally block so the engine stack stays balanced even when a lookup
+            // throws.
+            StackFrame.PushStackFrameForMethod(this, new JSLocalField[] {
+				new JSLocalField ("edvClient", typeof(Client).TypeHandle, 0),
+				new JSLocalField ("edvSender", typeof(Variable).TypeHandle, 1),
+				new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 2),
+				new JSLocalField ("edvcodelinked", typeof(ScriptFunction).TypeHandle, 3),
+				new JSLocalField ("edvar", typeof(ScriptFunction).TypeHandle, 4),
+				new JSLocalField ("edvarlinked", typeof(ScriptFunction).TypeHandle, 5),
+				new JSLocalField ("edvarvalue", typeof(ScriptFunction).TypeHandle, 6),
+				new JSLocalField ("edvarvalueserialized", typeof(ScriptFunction).TypeHandle, 7),
+				new JSLocalField ("edvarname", typeof(ScriptFunction).TypeHandle, 8),
+				new JSLocalField ("edvnew", typeof(ScriptFunction).TypeHandle, 9),
+				new JSLocalField ("edvcode", typeof(ScriptFunction).TypeHandle, 10),
+				new JSLocalField ("edvDebugPause", typeof(ScriptFunction).TypeHandle, 11),
+				new JSLocalField("session", typeof(object).TypeHandle, 12),
+				new JSLocalField("arguments", typeof(object).TypeHandle, 13),
+				new JSLocalField("return value", typeof(object).TypeHandle, 14),
+			}, base.GetEngine());
+            object result = null;
+            try
+            {
+                // Each helper below is declared with its JScript source and local layout; the last
+                // JSLocalField entries for edvClient and edvJSData are how the nested static
+                // methods further down reach the enclosing frame.
+                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5890", new string[] {
+					"pvarlink",
+					"psubvar"
+				}, new JSLocalField[] {
+					new JSLocalField ("pvarlink", typeof(string).TypeHandle, 0),
+					new JSLocalField ("psubvar", typeof(string).TypeHandle, 1),
+					new JSLocalField("return value", typeof(object).TypeHandle, 2),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
+				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
+                // edvar is the only helper this check calls; it is used three times, for RUN,
+                // PASSWORD and ONCHECKING.
+                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:5891", new string[] {
+					"varName",
+					"edvSender"
+				}, new JSLocalField[] {
+					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
+					new JSLocalField ("edvSender", typeof(Variable).TypeHandle, 1),
+					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
+				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
+                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5892", new string[] {
+					"varLinkName"
+				}, new JSLocalField[] {
+					new JSLocalField ("varLinkName", typeof(string).TypeHandle, 0),
+					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 2),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 3),
+				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
+                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5893", new string[] {
+					"varName"
+				}, new JSLocalField[] {
+					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
+					new JSLocalField("return value", typeof(object).TypeHandle, 1),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 2),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 3),
+				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, base.GetEngine());
+                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5894", new string[] {
+					"varName"
+				}, new JSLocalField[] {
+					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
+					new JSLocalField ("value", typeof(object).TypeHandle, 1),
+					new JSLocalField("return value", typeof(object).TypeHandle, 2),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
+				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, base.GetEngine());
+                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5895", new string[] {
+					"varName",
+					"edvSender"
+				}, new JSLocalField[] {
+					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
+					new JSLocalField ("edvSender", typeof(Variable).TypeHandle, 1),
+					new JSLocalField("return value", typeof(string).TypeHandle, 2),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
+				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, base.GetEngine());
+                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5896", new string[] {
+					"source",
+					"newName"
+				}, new JSLocalField[] {
+					new JSLocalField ("source", typeof(object).TypeHandle, 0),
+					new JSLocalField ("newName", typeof(string).TypeHandle, 1),
+					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
+				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, base.GetEngine());
+                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5897", new string[] {
+					"pvar",
+					"args"
+				}, new JSLocalField[] {
+					new JSLocalField ("pvar", typeof(object).TypeHandle, 0),
+					new JSLocalField ("args", typeof(object).TypeHandle, 1),
+					new JSLocalField("return value", typeof(object).TypeHandle, 2),
+					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
+				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, base.GetEngine());
+                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5898", new string[] {
+					"line",
+					"localValues",
+					"thisObject"
+				}, new JSLocalField[] {
+					new JSLocalField ("line", typeof(int).TypeHandle, 0),
+					new JSLocalField ("localValues", typeof(object).TypeHandle, 1),
+					new JSLocalField ("thisObject", typeof(object).TypeHandle, 2),
+					new JSLocalField ("toEval", typeof(string).TypeHandle, 3),
+					new JSLocalField ("msg:573", typeof(object).TypeHandle, 4),
+					new JSLocalField("return value", typeof(object).TypeHandle, 5),
+					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 6),
+				}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, base.GetEngine());
+                LateBinding lateBinding = new LateBinding("Changing");
+                LateBinding lateBinding2 = new LateBinding("Value");
+                LateBinding lateBinding3 = new LateBinding("Name");
+                // JScript equality treats null and DBNull.Value as equal, so a missing client
+                // gives a null session and missing data gives null arguments instead of a
+                // dereference.
+                object obj = (!Equality.JScriptEquals(edvClient, DBNull.Value)) ? edvClient.jsObject : null;
+                object obj2 = (!Equality.JScriptEquals(edvJSData, DBNull.Value)) ? edvJSData.Arguments : null;
+                LateBinding lateBinding4 = lateBinding;
+                LateBinding obj3 = lateBinding;
+                object[] localVars = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                // Slot order must match the JSLocalField list pushed above (0 edvClient through 14
+                // "return value"); the nested helpers read edvClient from slot 0 and edvJSData
+                // from slot 2 by index, so reordering either list breaks every helper.
+                localVars[0] = edvClient;
+                localVars[1] = edvSender;
+                localVars[2] = edvJSData;
+                localVars[3] = scriptFunction;
+                localVars[4] = scriptFunction2;
+                localVars[5] = scriptFunction3;
+                localVars[6] = scriptFunction4;
+                localVars[7] = scriptFunction5;
+                localVars[8] = scriptFunction6;
+                localVars[9] = scriptFunction7;
+                localVars[10] = scriptFunction8;
+                localVars[11] = scriptFunction9;
+                localVars[12] = obj;
+                localVars[13] = obj2;
+                localVars[14] = result;
+                object obj4 = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new object[] {
+					".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN"
+				}, false, false, base.GetEngine());
+                // Each call into a script function can rewrite the shared stack frame, so the C#
+                // locals are reloaded from slots 0, 1, 2, 12, 13 and 14 right after the call;
+                // skipping this would leave the method working on values the callee has since
+                // replaced.
+                object[] localVars2 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                edvClient = (Client)localVars2[0];
+                edvSender = (Variable)localVars2[1];
+                edvJSData = (EDVJSData)localVars2[2];
+                obj = localVars2[12];
+                obj2 = localVars2[13];
+                result = localVars2[14];
+                // The variable returned by edvar becomes the target of the "Changing" late
+                // binding; lateBinding4 and obj3 are the same object, so reading lateBinding4
+                // below reads this target's Changing property.
+                obj3.obj = Convert.ToObject(obj4, base.GetEngine());
+                // Only a pending change of the RUN variable triggers the password test; when RUN
+                // is not changing, the method sets no error and returns null.
+                if (Convert.ToBoolean(lateBinding4.GetNonMissingValue(), true))
+                {
+                    object[] localVars3 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                    localVars3[0] = edvClient;
+                    localVars3[1] = edvSender;
+                    localVars3[2] = edvJSData;
+                    localVars3[3] = scriptFunction;
+                    localVars3[4] = scriptFunction2;
+                    localVars3[5] = scriptFunction3;
+                    localVars3[6] = scriptFunction4;
+                    localVars3[7] = scriptFunction5;
+                    localVars3[8] = scriptFunction6;
+                    localVars3[9] = scriptFunction7;
+                    localVars3[10] = scriptFunction8;
+                    localVars3[11] = scriptFunction9;
+                    localVars3[12] = obj;
+                    localVars3[13] = obj2;
+                    localVars3[14] = result;
+                    LateBinding lateBinding5 = lateBinding2;
+                    LateBinding obj5 = lateBinding2;
+                    object[] localVars4 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                    localVars4[0] = edvClient;
+                    localVars4[1] = edvSender;
+                    localVars4[2] = edvJSData;
+                    localVars4[3] = scriptFunction;
+                    localVars4[4] = scriptFunction2;
+                    localVars4[5] = scriptFunction3;
+                    localVars4[6] = scriptFunction4;
+                    localVars4[7] = scriptFunction5;
+                    localVars4[8] = scriptFunction6;
+                    localVars4[9] = scriptFunction7;
+                    localVars4[10] = scriptFunction8;
+                    localVars4[11] = scriptFunction9;
+                    localVars4[12] = obj;
+                    localVars4[13] = obj2;
+                    localVars4[14] = result;
+                    object obj6 = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new object[] {
+						".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.PASSWORD"
+					}, false, false, base.GetEngine());
+                    object[] localVars5 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                    edvClient = (Client)localVars5[0];
+                    edvSender = (Variable)localVars5[1];
+                    edvJSData = (EDVJSData)localVars5[2];
+                    obj = localVars5[12];
+                    obj2 = localVars5[13];
+                    result = localVars5[14];
+                    // Same aliasing as above: obj5 and lateBinding5 are one binding, so the Value
+                    // read next belongs to the PASSWORD variable.
+                    obj5.obj = Convert.ToObject(obj6, base.GetEngine());
+                    // Null and the empty string are treated alike: Convert.ToString with the
+                    // null-to-empty flag turns a null Value into "", and both count as an empty
+                    // password. A password of only spaces is not empty and passes.
+                    bool passwordEmpty = string.IsNullOrEmpty(Convert.ToString(lateBinding5.GetNonMissingValue(), true));
+                    // The frame is reread after the test so the branch below starts from the same
+                    // slot values the script engine holds.
+                    object[] localVarsChecked = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                    edvClient = (Client)localVarsChecked[0];
+                    edvSender = (Variable)localVarsChecked[1];
+                    edvJSData = (EDVJSData)localVarsChecked[2];
+                    obj = localVarsChecked[12];
+                    obj2 = localVarsChecked[13];
+                    result = localVarsChecked[14];
+                    if (passwordEmpty)
+                    {
+                        LateBinding lateBinding6 = lateBinding3;
+                        LateBinding obj7 = lateBinding3;
+                        object[] localVars6 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                        localVars6[0] = edvClient;
+                        localVars6[1] = edvSender;
+                        localVars6[2] = edvJSData;
+                        localVars6[3] = scriptFunction;
+                        localVars6[4] = scriptFunction2;
+                        localVars6[5] = scriptFunction3;
+                        localVars6[6] = scriptFunction4;
+                        localVars6[7] = scriptFunction5;
+                        localVars6[8] = scriptFunction6;
+                        localVars6[9] = scriptFunction7;
+                        localVars6[10] = scriptFunction8;
+                        localVars6[11] = scriptFunction9;
+                        localVars6[12] = obj;
+                        localVars6[13] = obj2;
+                        localVars6[14] = result;
+                        object obj8 = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new object[] {
+							".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN.ONCHECKING"
+						}, false, false, base.GetEngine());
+                        object[] localVars7 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                        edvClient = (Client)localVars7[0];
+                        edvSender = (Variable)localVars7[1];
+                        edvJSData = (EDVJSData)localVars7[2];
+                        obj = localVars7[12];
+                        obj2 = localVars7[13];
+                        result = localVars7[14];
+                        // obj7 and lateBinding6 are one binding; its Name is read from the
+                        // ONCHECKING variable fetched just above.
+                        obj7.obj = Convert.ToObject(obj8, base.GetEngine());
+                        // The error text is the ONCHECKING variable's Name followed by " : Le mot
+                        // de passe est vide"; setting edvError is the only way this check reports
+                        // failure, and it is a static field on JSCVariable rather than a return
+                        // value.
+                        JSCVariable.edvError = Convert.ToString(lateBinding6.GetNonMissingValue(), true) + " : Le mot de passe est vide";
+                    }
+                }
+                // Final write-back of all fifteen slots leaves the frame consistent with the C#
+                // locals before it is popped.
+                object[] localVars8 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                localVars8[0] = edvClient;
+                localVars8[1] = edvSender;
+                localVars8[2] = edvJSData;
+                localVars8[3] = scriptFunction;
+                localVars8[4] = scriptFunction2;
+                localVars8[5] = scriptFunction3;
+                localVars8[6] = scriptFunction4;
+                localVars8[7] = scriptFunction5;
+                localVars8[8] = scriptFunction6;
+                localVars8[9] = scriptFunction7;
+                localVars8[10] = scriptFunction8;
+                localVars8[11] = scriptFunction9;
+                localVars8[12] = obj;
+                localVars8[13] = obj2;
+                localVars8[14] = result;
+            }
+            finally
+            {
+                // Runs on every exit, including exceptions from variable lookups, so the frame
+                // pushed at the top never stays on the engine stack.
+                base.GetEngine().PopScriptObject();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Two-step lookup: the value of pvarlink, turned to text, is joined with psubvar to form
+        /// the code name. Example: a link whose value is ".A.B" and psubvar ".RUN" run code
+        /// ".A.B.RUN". A null Value makes the ToString call fail.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar)
+        {
+            // Nested helpers have no edvClient or edvJSData parameters; they take them from slots
+            // 0 and 2 of the parent frame, which ValueFromScript filled before the call.
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)parent).localVars;
+            Client edvClient = (Client)localVars[0];
+            EDVJSData edvJSData = (EDVJSData)localVars[2];
+            parent.GetParent();
+            LateBinding lateBinding = new LateBinding("ToString");
+            lateBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            object result = edvServer.edvcode(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
+            // Writes the possibly reassigned client and data back to the parent frame so the
+            // caller sees the same values after the call.
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            object[] localVars2 = ((StackFrame)parent2).localVars;
+            localVars2[0] = edvClient;
+            localVars2[2] = edvJSData;
+            parent2.GetParent();
+            return result;
+        }
+
+        /// <summary>
+        /// When a sender variable is given, the name is resolved as a child of that sender;
+        /// otherwise it is looked up through the server with the client and data from the parent
+        /// frame.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, VsaEngine v, string varName, Variable edvSender)
+        {
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)parent).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            Client edvClient = (Client)localVars[0];
+            EDVJSData edvJSData = (EDVJSData)localVars[2];
+            parent.GetParent();
+            // JScript equality makes both null and DBNull.Value count as "no sender" here.
+            if (!Equality.JScriptEquals(edvSender, null))
+            {
+                result = edvSender[varName];
+            }
+            else
+            {
+                result = edvServer.edvar(varName, edvClient, edvJSData);
+            }
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            object[] localVars2 = ((StackFrame)parent2).localVars;
+            localVars2[0] = edvClient;
+            localVars2[2] = edvJSData;
+            parent2.GetParent();
+            return result;
+        }
+
+        /// <summary>
+        /// Follows one level of indirection: the value of varLinkName, as text, is the name of the
+        /// variable returned.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, VsaEngine v, string varLinkName)
+        {
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)parent).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            Client edvClient = (Client)localVars[0];
+            EDVJSData edvJSData = (EDVJSData)localVars[2];
+            parent.GetParent();
+            LateBinding lateBinding = new LateBinding("ToString");
+            lateBinding.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            result = edvServer.edvar(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            object[] localVars2 = ((StackFrame)parent2).localVars;
+            localVars2[0] = edvClient;
+            localVars2[2] = edvJSData;
+            parent2.GetParent();
+            return result;
+        }
+
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static object EdvVarValue(object @this, VsaEngine v, string varName)
+        {
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            object result;
+            Client edvClient = (Client)((StackFrame)parent).localVars[0];
+            EDVJSData edvJSData = (EDVJSData)((StackFrame)parent).localVars[2];
+            parent.GetParent();
+            result = edvServer.edvar(varName, edvClient, edvJSData).Value;
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)parent2).localVars;
+            localVars[0] = edvClient;
+            localVars[2] = edvJSData;
+            parent2.GetParent();
+            return result;
+        }
+
+        /// <summary>
+        /// Array-valued serialized values are replaced by DBNull.Value, so callers never receive an
+        /// array; any other value, including null, is passed through unchanged.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName)
+        {
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)parent).localVars;
+            Client edvClient = (Client)localVars[0];
+            EDVJSData edvJSData = (EDVJSData)localVars[2];
+            parent.GetParent();
+            LateBinding lateBinding = new LateBinding("GetType");
+            LateBinding lateBinding2 = new LateBinding("IsArray");
+            object value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+            LateBinding lateBinding3 = lateBinding2;
+            LateBinding obj = lateBinding2;
+            lateBinding.obj = Convert.ToObject(value, v);
+            obj.obj = Convert.ToObject(lateBinding.Call(new object[0], false, false, v), v);
+            object result;
+            if (Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true))
+            {
+                result = DBNull.Value;
+            }
+            else
+            {
+                result = value;
+            }
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            object[] localVars2 = ((StackFrame)parent2).localVars;
+            localVars2[0] = edvClient;
+            localVars2[2] = edvJSData;
+            parent2.GetParent();
+            return result;
+        }
+
+        /// <summary>
+        /// Same sender rule as EdvVar, but returns only the Name.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static string EdvVarName(object @this, VsaEngine v, string varName, Variable edvSender)
+        {
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)parent).localVars;
+            string result;
+            Client edvClient = (Client)localVars[0];
+            EDVJSData edvJSData = (EDVJSData)localVars[2];
+            parent.GetParent();
+            if (!Equality.JScriptEquals(edvSender, null))
+            {
+                result = edvSender[varName].Name;
+            }
+            else
+            {
+                result = edvServer.edvar(varName, edvClient, edvJSData).Name;
+            }
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            object[] localVars2 = ((StackFrame)parent2).localVars;
+            localVars2[0] = edvClient;
+            localVars2[2] = edvJSData;
+            parent2.GetParent();
+            return result;
+        }
+
+        /// <summary>
+        /// Without newName the model is turned into a variable as is; with a name, the client
+        /// clones it under that name. Only slot 0 is read and written back, as no edvJSData is
+        /// needed.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, VsaEngine v, object source, string newName)
+        {
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVInterfaces.IVariable result;
+            Client edvClient = (Client)((StackFrame)parent).localVars[0];
+            parent.GetParent();
+            if (newName == null)
+            {
+                result = Variable.FromModel(source);
+            }
+            else
+            {
+                result = edvClient.Clone(Variable.FromModel(source), newName);
+            }
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame)parent2).localVars[0] = edvClient;
+            parent2.GetParent();
+            return result;
+        }
+
+        /// <summary>
+        /// A null args keeps the caller's edvJSData, so the called code sees the same arguments and
+        /// debug id; any other args starts a fresh EDVJSData.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static object EdvCode(object @this, VsaEngine v, object pvar, object args)
+        {
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)parent).localVars;
+            object result;
+            Client edvClient = (Client)localVars[0];
+            EDVJSData edvJSData = (EDVJSData)localVars[2];
+            parent.GetParent();
+            result = edvServer.edvcode(pvar, edvClient, (args == null) ? edvJSData : new EDVJSData(args));
+            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+            object[] localVars2 = ((StackFrame)parent2).localVars;
+            localVars2[0] = edvClient;
+            localVars2[2] = edvJSData;
+            parent2.GetParent();
+            return result;
+        }
+
+        /// <summary>
+        /// Loops as long as EDVDebug.Pause returns an expression; each one is evaluated with this
+        /// frame's locals in place and the result, or "Error : " and the message, becomes
+        /// localValues for the next pause. A null return ends the loop.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
+        public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject)
+        {
+            object msg = null;
+            object returnValue = null;
+            ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+            EDVJSData edvJSData = (EDVJSData)((StackFrame)parent).localVars[2];
+            parent.GetParent();
+            string expression;
+            // Without edvJSData the debug id passed is 0; with no usable thisObject the helper's
+            // own @this is sent.
+            while ((expression = EDVDebug.Pause((!Equality.JScriptEquals(edvJSData, DBNull.Value)) ? edvJSData.edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this)) != null)
+            {
+                try
+                {
+                    ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
+                    ((StackFrame)parent2).localVars[2] = edvJSData;
+                    parent2.GetParent();
+                    // Slots are filled before Eval so the expression can read and change line,
+                    // localValues and the other locals; they are read back afterwards so such
+                    // changes take effect.
+                    object[] localVars = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    localVars[0] = line;
+                    localVars[1] = localValues;
+                    localVars[2] = thisObject;
+                    localVars[3] = expression;
+                    localVars[4] = msg;
+                    localVars[5] = returnValue;
+                    localVars[6] = edvJSData;
+                    object obj = Eval.JScriptEvaluate(expression, v);
+                    ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = (EDVJSData)((StackFrame)parent3).localVars[2];
+                    parent3.GetParent();
+                    object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    line = (int)Convert.Coerce2(localVars2[0], TypeCode.Int32, false);
+                    localValues = localVars2[1];
+                    thisObject = localVars2[2];
+                    expression = Convert.ToString(localVars2[3], true);
+                    msg = localVars2[4];
+                    returnValue = localVars2[5];
+                    edvJSData = (EDVJSData)localVars2[6];
+                    // The evaluated result replaces whatever the expression wrote to localValues.
+                    localValues = obj;
+                }
+                catch (Exception ex)
+                {
+                    msg = Try.JScriptExceptionValue(ex, v);
+                    localValues = "Error : " + Convert.ToString(msg, true);
+                }
+            }
+            // After the loop the final locals and edvJSData are stored back to both frames.
+            ScriptObject parent4 = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame)parent4).localVars[2] = edvJSData;
+            parent4.GetParent();
+            object[] localVars3 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+            localVars3[0] = line;
+            localVars3[1] = localValues;
+            localVars3[2] = thisObject;
+            localVars3[3] = expression;
+            localVars3[4] = msg;
+            localVars3[5] = returnValue;
+            localVars3[6] = edvJSData;
+        }
+    }
+}

@@ -1,0 +1,762 @@
+using System;
+using Microsoft.JScript;
+using Microsoft.JScript.Vsa;
+using LANDEFEN.LANDEFENInterfaces;
+using LANDEFEN.LANDEFENServer;
+using Convert = Microsoft.JScript.Convert;
+
+namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
+  [Serializable]
+  public class __VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING : JSCVariable {
+
+    public static object _edvjsc_source;
+    public const double _edvjsc_time = 1.8331867016659217e+21;
+    public static int _edvjsc_line;
+
+
+    static __VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING() {
+      // The script text behind this hook. ValueFromScript below runs the same steps in the same
+      // order, so edit both together or they will drift apart.
+      _edvjsc_source = "if(edvar(\".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE\").Changing && edvar(\".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE\").Value)\r\n{\r\n\tvar lKey:String = edvar(\".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID\").Value;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATE\").Value = true;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.OPEN\").Value = true;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID\").Value = lKey;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.SEARCH\").Value = true;\r\n}\r\n";
+      // Script line value kept beside the source text; nothing in this class reads it.
+      _edvjsc_line = 17840;
+    }
+
+    private void Init() {
+    }
+
+    public __VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient) {
+    Init();
+      // A DBNull variable leaves the hook unbound: me is still assigned, but me.jscObject is never
+      // set.
+      if (Microsoft.JScript.Equality.JScriptEquals(me = v, System.DBNull.Value))
+        return;
+
+      // Binds this object to the variable as its script object; this runs only after the DBNull
+      // check passes.
+      me.jscObject = this;
+    }
+
+    /// <summary>
+    /// HasStackFrame pairs with the push below; the frame must be on the engine stack before any
+    /// nested helper runs, because the helpers read their caller's slots through it.
+    /// </summary>
+    [JSFunctionAttribute(JSFunctionAttributeEnum.HasStackFrame)]
+    public override Object ValueFromScript(
+            LANDEFEN.LANDEFENServer.Client landefenClient,
+            LANDEFEN.LANDEFENServer.Variable landefenSender,
+            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData)
+    {
+      // Slot numbers here are the indices used by every localVars copy below and by the helper
+      // methods (0 client, 2 script data). Renumbering one place without the others makes the
+      // helpers read the wrong value.
+      StackFrame.PushStackFrameForMethod(this, new JSLocalField[] {
+                  new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 0),
+                  new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, (int) 1),
+                  new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 2),
+                  new JSLocalField("edvcodelinked", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 3),
+                  new JSLocalField("edvar", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 4),
+                  new JSLocalField("edvarlinked", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 5),
+                  new JSLocalField("edvarvalue", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 6),
+                  new JSLocalField("edvarvalueserialized", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 7),
+                  new JSLocalField("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 8),
+                  new JSLocalField("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 9),
+                  new JSLocalField("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 10),
+                  new JSLocalField("landefenDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 11),
+                  new JSLocalField("session", typeof(System.Object).TypeHandle, (int) 12),
+                  new JSLocalField("arguments", typeof(System.Object).TypeHandle, (int) 13),
+                  new JSLocalField("lKey", typeof(System.String).TypeHandle, (int) 14),
+                  new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 15)
+              }, ((INeedEngine)this).GetEngine());
+      // The finally block pops the frame pushed above, so the engine stack stays balanced even
+      // when a variable access throws.
+      try {
+        // Each helper is declared anew on every call, and each one captures this call's client and
+        // script data.
+        ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
+                                        typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                          "edvcodelinked",
+                                          "ValueFromScript.edvcodelinked:2537",
+                                          new String[] { "pvarlink", "psubvar" },
+                                          new JSLocalField[] {
+                                              new JSLocalField("pvarlink", typeof(System.String).TypeHandle, (int) 0),
+                                              new JSLocalField("psubvar", typeof(System.String).TypeHandle, (int) 1),
+                                              new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 2),
+                                              new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
+                                              new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                          },
+                                          false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);\r\n\t\t\t}",
+                                          null, ((INeedEngine)this).GetEngine());
+        ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
+                                            typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                            "edvar",
+                                            "ValueFromScript.edvar:2538",
+                                            new String[] { "varName", "landefenSender" },
+                                            new JSLocalField[] {
+                                                new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
+                                                new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, (int) 1),
+                                                new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, (int) 2),
+                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
+                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                            },
+                                            false, false, "function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName];\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData);\r\n\t\t\t}",
+                                            null, ((INeedEngine)this).GetEngine());
+        ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
+                                              typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                              "edvarlinked",
+                                              "ValueFromScript.edvarlinked:2539",
+                                              new String[] { "varLinkName" },
+                                              new JSLocalField[] {
+                                                  new JSLocalField("varLinkName", typeof(System.String).TypeHandle, (int) 0),
+                                                  new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, (int) 1),
+                                                  new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 2),
+                                                  new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 3)
+                                              },
+                                              false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);\r\n\t\t\t}",
+                                              null, ((INeedEngine)this).GetEngine());
+        ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
+                                            typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                            "edvarvalue",
+                                            "ValueFromScript.edvarvalue:2540",
+                                            new String[] { "varName" },
+                                            new JSLocalField[] {
+                                                new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
+                                                new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 1),
+                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 2),
+                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 3)
+                                            },
+                                            false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Value;\r\n\t\t\t}",
+                                            null, ((INeedEngine)this).GetEngine());
+        ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
+                                typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                "edvarvalueserialized",
+                                "ValueFromScript.edvarvalueserialized:2541",
+                                new String[] { "varName" },
+                                new JSLocalField[] {
+                                    new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
+                                    new JSLocalField("value", typeof(System.Object).TypeHandle, (int) 1),
+                                    new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 2),
+                                    new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
+                                    new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                },
+                                false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
+                                null, ((INeedEngine)this).GetEngine());
+        ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
+                                            typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                            "edvarname",
+                                            "ValueFromScript.edvarname:2542",
+                                            new String[] { "varName", "landefenSender" },
+                                            new JSLocalField[] {
+                                                new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
+                                                new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, (int) 1),
+                                                new JSLocalField("return value", typeof(System.String).TypeHandle, (int) 2),
+                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
+                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                            },
+                                            false, false, "function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName].Name;\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Name;\r\n\t\t\t}",
+                                            null, ((INeedEngine)this).GetEngine());
+        ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
+                                            typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                            "edvnew",
+                                            "ValueFromScript.edvnew:2543",
+                                            new String[] { "source", "newName" },
+                                            new JSLocalField[] {
+                                                new JSLocalField("source", typeof(System.Object).TypeHandle, (int) 0),
+                                                new JSLocalField("newName", typeof(System.String).TypeHandle, (int) 1),
+                                                new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, (int) 2),
+                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3)
+                                            },
+                                            false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn landefenClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
+                                            null, ((INeedEngine)this).GetEngine());
+        ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
+                                            typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                            "edvcode",
+                                            "ValueFromScript.edvcode:2544",
+                                            new String[] { "pvar", "args" },
+                                            new JSLocalField[] {
+                                                new JSLocalField("pvar", typeof(System.Object).TypeHandle, (int) 0),
+                                                new JSLocalField("args", typeof(System.Object).TypeHandle, (int) 1),
+                                                new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 2),
+                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
+                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                            },
+                                            false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));\r\n\t\t\t}",
+                                            null, ((INeedEngine)this).GetEngine());
+        // The only helper declared with its own frame (true), so code it evaluates can see and
+        // change its locals.
+        ScriptFunction landefenDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
+                                          typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
+                                          "landefenDebugPause",
+                                          "ValueFromScript.landefenDebugPause:2545",
+                                          new String[] { "line", "localValues", "thisObject" },
+                                          new JSLocalField[] {
+                                              new JSLocalField("line", typeof(System.Int32).TypeHandle, (int) 0),
+                                              new JSLocalField("localValues", typeof(System.Object).TypeHandle, (int) 1),
+                                              new JSLocalField("thisObject", typeof(System.Object).TypeHandle, (int) 2),
+                                              new JSLocalField("toEval", typeof(System.String).TypeHandle, (int) 3),
+                                              new JSLocalField("msg:242", typeof(System.Object).TypeHandle, (int) 4),
+                                              new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 5),
+                                              new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 6)
+                                          },
+                                          true, false, "function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}",
+                                          null, ((INeedEngine)this).GetEngine());
+        // With no client, session is null instead of failing on a member access.
+        object session = (!Microsoft.JScript.Equality.JScriptEquals(landefenClient, DBNull.Value) ? (object)landefenClient.jsObject : null);
+        // With no script data, arguments is null in the same way.
+        object arguments = (!Microsoft.JScript.Equality.JScriptEquals(landefenJSData, DBNull.Value) ? (object)landefenJSData.Arguments : null);
+        string lKey = null;
+        object return_value = null;
+        // One binding per member access in the script: the first reads Changing, the rest read or
+        // write Value.
+        LateBinding edvanon1__JavaScript = new LateBinding("Changing");
+        LateBinding edvanon2__JavaScript = new LateBinding("Value");
+        LateBinding edvanon3__JavaScript = new LateBinding("Value");
+        LateBinding edvanon4__JavaScript = new LateBinding("Value");
+        LateBinding edvanon5__JavaScript = new LateBinding("Value");
+        LateBinding edvanon6__JavaScript = new LateBinding("Value");
+        LateBinding edvanon7__JavaScript = new LateBinding("Value");
+        // Locals are copied into the frame before each edvar call and read back after it, because
+        // code run through the frame (nested helpers or an eval in the debug pause) can change
+        // them. The pattern repeats around every call below.
+        object[] localVars = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+        localVars[0] = landefenClient;
+        localVars[1] = landefenSender;
+        localVars[2] = landefenJSData;
+        localVars[3] = edvcodelinked;
+        localVars[4] = edvar;
+        localVars[5] = edvarlinked;
+        localVars[6] = edvarvalue;
+        localVars[7] = edvarvalueserialized;
+        localVars[8] = edvarname;
+        localVars[9] = edvnew;
+        localVars[10] = edvcode;
+        localVars[11] = landefenDebugPause;
+        localVars[12] = session;
+        localVars[13] = arguments;
+        localVars[14] = lKey;
+        localVars[15] = return_value;
+        // edvar is called with one argument, so landefenSender is undefined inside it and the
+        // lookup goes through the server by name.
+        object obj1 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
+        // The read-back picks up any change made to the frame during the call. lKey and the other
+        // locals must come from here, not from the copies taken before the call.
+        object[] obj2 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+        landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2[0];
+        landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2[1];
+        landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2[2];
+        session = obj2[12];
+        arguments = obj2[13];
+        lKey = Convert.ToString(obj2[14], true);
+        return_value = obj2[15];
+        edvanon1__JavaScript.obj = Convert.ToObject(obj1, ((INeedEngine)this).GetEngine());
+        // Outer condition: the update-and-save variable must be in the middle of a change. The
+        // value is tested separately below, so a change that sets the flag to false does nothing.
+        if (Convert.ToBoolean(edvanon1__JavaScript.GetNonMissingValue(), true)) {
+          LateBinding edvanon8__JavaScript = edvanon2__JavaScript;
+          LateBinding edvanon9__JavaScript = edvanon2__JavaScript;
+          object[] localVars__01 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+          localVars__01[0] = landefenClient;
+          localVars__01[1] = landefenSender;
+          localVars__01[2] = landefenJSData;
+          localVars__01[3] = edvcodelinked;
+          localVars__01[4] = edvar;
+          localVars__01[5] = edvarlinked;
+          localVars__01[6] = edvarvalue;
+          localVars__01[7] = edvarvalueserialized;
+          localVars__01[8] = edvarname;
+          localVars__01[9] = edvnew;
+          localVars__01[10] = edvcode;
+          localVars__01[11] = landefenDebugPause;
+          localVars__01[12] = session;
+          localVars__01[13] = arguments;
+          localVars__01[14] = lKey;
+          localVars__01[15] = return_value;
+          // The variable is looked up a second time to read its Value; the Changing result above
+          // is not reused.
+          object obj1__0001 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
+          object[] obj2__01 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+          landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__01[0];
+          landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__01[1];
+          landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__01[2];
+          session = obj2__01[12];
+          arguments = obj2__01[13];
+          lKey = Convert.ToString(obj2__01[14], true);
+          return_value = obj2__01[15];
+          edvanon9__JavaScript.obj = Convert.ToObject(obj1__0001, ((INeedEngine)this).GetEngine());
+          // Runs only when the flag is being switched on, which matches the && in the script.
+          if (Convert.ToBoolean(edvanon8__JavaScript.GetNonMissingValue(), true)) {
+            LateBinding edvanon10__JavaScript = edvanon3__JavaScript;
+            LateBinding edvanon11__JavaScript = edvanon3__JavaScript;
+            object[] localVars__02 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            localVars__02[0] = landefenClient;
+            localVars__02[1] = landefenSender;
+            localVars__02[2] = landefenJSData;
+            localVars__02[3] = edvcodelinked;
+            localVars__02[4] = edvar;
+            localVars__02[5] = edvarlinked;
+            localVars__02[6] = edvarvalue;
+            localVars__02[7] = edvarvalueserialized;
+            localVars__02[8] = edvarname;
+            localVars__02[9] = edvnew;
+            localVars__02[10] = edvcode;
+            localVars__02[11] = landefenDebugPause;
+            localVars__02[12] = session;
+            localVars__02[13] = arguments;
+            localVars__02[14] = lKey;
+            localVars__02[15] = return_value;
+            // Reads the current row key before UPDATE and OPEN, which may change it.
+            object obj1__0002 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] obj2__02 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__02[0];
+            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__02[1];
+            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__02[2];
+            session = obj2__02[12];
+            arguments = obj2__02[13];
+            lKey = Convert.ToString(obj2__02[14], true);
+            return_value = obj2__02[15];
+            edvanon11__JavaScript.obj = Convert.ToObject(obj1__0002, ((INeedEngine)this).GetEngine());
+            // lKey keeps the key as a string. If the row id is null or missing, lKey holds
+            // whatever string Convert makes of it, and that string is written back later.
+            lKey = Convert.ToString(edvanon10__JavaScript.GetNonMissingValue(), true);
+            LateBinding edvanon12__JavaScript = edvanon4__JavaScript;
+            LateBinding edvanon13__JavaScript = edvanon4__JavaScript;
+            object[] localVars__03 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            localVars__03[0] = landefenClient;
+            localVars__03[1] = landefenSender;
+            localVars__03[2] = landefenJSData;
+            localVars__03[3] = edvcodelinked;
+            localVars__03[4] = edvar;
+            localVars__03[5] = edvarlinked;
+            localVars__03[6] = edvarvalue;
+            localVars__03[7] = edvarvalueserialized;
+            localVars__03[8] = edvarname;
+            localVars__03[9] = edvnew;
+            localVars__03[10] = edvcode;
+            localVars__03[11] = landefenDebugPause;
+            localVars__03[12] = session;
+            localVars__03[13] = arguments;
+            localVars__03[14] = lKey;
+            localVars__03[15] = return_value;
+            // Step order matters: the save (UPDATE) comes before the reopen (OPEN), so pending
+            // changes are written before the table is reloaded.
+            object obj1__0003 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATE" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] obj2__03 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__03[0];
+            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__03[1];
+            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__03[2];
+            session = obj2__03[12];
+            arguments = obj2__03[13];
+            lKey = Convert.ToString(obj2__03[14], true);
+            return_value = obj2__03[15];
+            edvanon13__JavaScript.obj = Convert.ToObject(obj1__0003, ((INeedEngine)this).GetEngine());
+            // Setting Value to true is the action itself; the variable's own change handling does
+            // the save.
+            edvanon12__JavaScript.SetValue(true);
+            LateBinding edvanon14__JavaScript = edvanon5__JavaScript;
+            LateBinding edvanon15__JavaScript = edvanon5__JavaScript;
+            object[] localVars__04 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            localVars__04[0] = landefenClient;
+            localVars__04[1] = landefenSender;
+            localVars__04[2] = landefenJSData;
+            localVars__04[3] = edvcodelinked;
+            localVars__04[4] = edvar;
+            localVars__04[5] = edvarlinked;
+            localVars__04[6] = edvarvalue;
+            localVars__04[7] = edvarvalueserialized;
+            localVars__04[8] = edvarname;
+            localVars__04[9] = edvnew;
+            localVars__04[10] = edvcode;
+            localVars__04[11] = landefenDebugPause;
+            localVars__04[12] = session;
+            localVars__04[13] = arguments;
+            localVars__04[14] = lKey;
+            localVars__04[15] = return_value;
+            // Reopen after the save, so the reloaded table shows the saved data.
+            object obj1__0004 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.OPEN" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] obj2__04 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__04[0];
+            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__04[1];
+            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__04[2];
+            session = obj2__04[12];
+            arguments = obj2__04[13];
+            lKey = Convert.ToString(obj2__04[14], true);
+            return_value = obj2__04[15];
+            edvanon15__JavaScript.obj = Convert.ToObject(obj1__0004, ((INeedEngine)this).GetEngine());
+            // After this step the row position may have moved, which is why the key was taken
+            // earlier.
+            edvanon14__JavaScript.SetValue(true);
+            LateBinding edvanon16__JavaScript = edvanon6__JavaScript;
+            LateBinding edvanon17__JavaScript = edvanon6__JavaScript;
+            object[] localVars__05 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            localVars__05[0] = landefenClient;
+            localVars__05[1] = landefenSender;
+            localVars__05[2] = landefenJSData;
+            localVars__05[3] = edvcodelinked;
+            localVars__05[4] = edvar;
+            localVars__05[5] = edvarlinked;
+            localVars__05[6] = edvarvalue;
+            localVars__05[7] = edvarvalueserialized;
+            localVars__05[8] = edvarname;
+            localVars__05[9] = edvnew;
+            localVars__05[10] = edvcode;
+            localVars__05[11] = landefenDebugPause;
+            localVars__05[12] = session;
+            localVars__05[13] = arguments;
+            localVars__05[14] = lKey;
+            localVars__05[15] = return_value;
+            // Restore the row key only after the reopen; if it were set before OPEN, the reopen
+            // would overwrite it.
+            object obj1__0005 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] obj2__05 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__05[0];
+            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__05[1];
+            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__05[2];
+            session = obj2__05[12];
+            arguments = obj2__05[13];
+            lKey = Convert.ToString(obj2__05[14], true);
+            return_value = obj2__05[15];
+            edvanon17__JavaScript.obj = Convert.ToObject(obj1__0005, ((INeedEngine)this).GetEngine());
+            // Writes back the key saved before the save and reopen.
+            edvanon16__JavaScript.SetValue(lKey);
+            LateBinding edvanon18__JavaScript = edvanon7__JavaScript;
+            LateBinding edvanon19__JavaScript = edvanon7__JavaScript;
+            object[] localVars__06 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            localVars__06[0] = landefenClient;
+            localVars__06[1] = landefenSender;
+            localVars__06[2] = landefenJSData;
+            localVars__06[3] = edvcodelinked;
+            localVars__06[4] = edvar;
+            localVars__06[5] = edvarlinked;
+            localVars__06[6] = edvarvalue;
+            localVars__06[7] = edvarvalueserialized;
+            localVars__06[8] = edvarname;
+            localVars__06[9] = edvnew;
+            localVars__06[10] = edvcode;
+            localVars__06[11] = landefenDebugPause;
+            localVars__06[12] = session;
+            localVars__06[13] = arguments;
+            localVars__06[14] = lKey;
+            localVars__06[15] = return_value;
+            // The search runs last, with the restored key already in place.
+            object obj1__0006 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.SEARCH" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] obj2__06 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__06[0];
+            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__06[1];
+            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__06[2];
+            session = obj2__06[12];
+            arguments = obj2__06[13];
+            lKey = Convert.ToString(obj2__06[14], true);
+            return_value = obj2__06[15];
+            edvanon19__JavaScript.obj = Convert.ToObject(obj1__0006, ((INeedEngine)this).GetEngine());
+            // Triggers the search on the reopened table.
+            edvanon18__JavaScript.SetValue(true);
+          }
+        }
+        // Final copy of the locals into the frame, so the frame holds the end state before it is
+        // popped.
+        object[] localVars__07 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+        localVars__07[0] = landefenClient;
+        localVars__07[1] = landefenSender;
+        localVars__07[2] = landefenJSData;
+        localVars__07[3] = edvcodelinked;
+        localVars__07[4] = edvar;
+        localVars__07[5] = edvarlinked;
+        localVars__07[6] = edvarvalue;
+        localVars__07[7] = edvarvalueserialized;
+        localVars__07[8] = edvarname;
+        localVars__07[9] = edvnew;
+        localVars__07[10] = edvcode;
+        localVars__07[11] = landefenDebugPause;
+        localVars__07[12] = session;
+        localVars__07[13] = arguments;
+        localVars__07[14] = lKey;
+        localVars__07[15] = return_value;
+        // Returns the local that mirrors slot 15. The script never assigns it, so it is null
+        // unless something run through the frame set that slot.
+        return return_value;
+      } finally {
+        ((INeedEngine)this).GetEngine().PopScriptObject();
+      }
+    }
+
+    /// <summary>
+    /// Static form of edvcodelinked. It reads client (slot 0) and script data (slot 2) from the
+    /// caller's frame, so that frame must already hold them.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static Object dcq(object @this, VsaEngine v, String pvarlink, String psubvar) {
+      // The caller's frame sits one level above the current scope on the engine stack.
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) enclosingScope).localVars;
+      object return_value;
+      Client landefenClient = (Client) localVars[0];
+      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      ScriptObject locals = enclosingScope.GetParent();
+      LateBinding edvanon20__JavaScript = new LateBinding("ToString");
+      // The linked variable's Value is used as text: a null Value fails at ToString.
+      edvanon20__JavaScript.obj = Convert.ToObject(
+        ((IVariable) landefenServer.edvar(pvarlink, landefenClient, landefenJSData)).Value, v);
+      // The code name is the linked variable's value followed by psubvar. For example, a value
+      // "X.Y" and psubvar ".Z" run code "X.Y.Z"; no separator is added.
+      return_value = landefenServer.edvcode(
+        (object) (Convert.ToString(edvanon20__JavaScript.Call(new Object[ 0 ], 
+                                                              false, 
+                                                              false, v), true) + psubvar), 
+                                                              landefenClient, landefenJSData);
+      // Writes client and script data back to the caller's frame so the caller's read-back after
+      // the call sees them.
+      enclosingScope = v.ScriptObjectStackTop().GetParent();
+      localVars = ((StackFrame) enclosingScope).localVars;
+      localVars[0] = landefenClient;
+      localVars[2] = landefenJSData;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of edvar. With a sender, the name is looked up in that sender; otherwise the
+    /// server resolves it with the frame's client and script data.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static IVariable dcr(object @this, VsaEngine v, String varName, Variable landefenSender) {
+      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) locals).localVars;
+      IVariable return_value;
+      Client landefenClient = (Client) localVars[0];
+      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      locals = locals.GetParent();
+      // A sender equal to null or undefined falls through to the server lookup.
+      if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)) {
+        return_value = ((IVariable) landefenSender[ varName ]);
+      } else
+        return_value = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData));
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      localVars = ((StackFrame) enclosingScope).localVars;
+      localVars[0] = landefenClient;
+      localVars[2] = landefenJSData;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of edvarlinked: a double lookup. The first variable's Value, as text, is the
+    /// name of the variable that is returned.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static IVariable dcs(object @this, VsaEngine v, String varLinkName) {
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) enclosingScope).localVars;
+      IVariable return_value;
+      Client landefenClient = (Client) localVars[0];
+      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      ScriptObject locals = enclosingScope.GetParent();
+      LateBinding edvanon21__JavaScript = new LateBinding("ToString");
+      edvanon21__JavaScript.obj = Convert.ToObject(
+        ((IVariable) landefenServer.edvar(varLinkName, landefenClient, landefenJSData)).Value, v);
+      // If the first variable's Value is null, ToString fails before the second lookup.
+      return_value = ((IVariable) landefenServer.edvar(Convert.ToString(
+        edvanon21__JavaScript.Call(new Object[ 0 ], false, false, v), true), 
+                                      landefenClient, landefenJSData));
+      enclosingScope = v.ScriptObjectStackTop().GetParent();
+      localVars = ((StackFrame) enclosingScope).localVars;
+      localVars[0] = landefenClient;
+      localVars[2] = landefenJSData;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of edvarvalue: returns only the Value and discards the variable.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static object dct(object @this, VsaEngine v, String varName) {
+      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) locals).localVars;
+      object return_value;
+      Client landefenClient = (Client) localVars[0];
+      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      locals = locals.GetParent();
+      return_value = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData)).Value;
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      localVars = ((StackFrame) enclosingScope).localVars;
+      localVars[0] = landefenClient;
+      localVars[2] = landefenJSData;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of edvarserialized: returns the serialized value, except for arrays.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static object dcu(object @this, VsaEngine v, String varName) {
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) enclosingScope).localVars;
+      object varValue, return_value;
+      Client landefenClient = (Client) localVars[0];
+      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      ScriptObject locals = enclosingScope.GetParent();
+      LateBinding edvanon22__JavaScript = new LateBinding("GetType");
+      LateBinding edvanon23__JavaScript = new LateBinding("IsArray");
+      // A null serialized value fails at GetType.
+      varValue = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData)).ValueSerialized;
+      LateBinding edvanon24__JavaScript = edvanon23__JavaScript;
+      LateBinding edvanon25__JavaScript = edvanon23__JavaScript;
+      edvanon22__JavaScript.obj = Convert.ToObject(varValue, v);
+      edvanon25__JavaScript.obj = Convert.ToObject(edvanon22__JavaScript.Call(
+        new Object[ 0 ], false, false, v), v);
+      // Any array type yields DBNull, which the script side sees as null; every other value is
+      // returned as it is.
+      if (Convert.ToBoolean(edvanon24__JavaScript.GetNonMissingValue(), true))
+        return_value = System.DBNull.Value;
+      else
+        return_value = varValue;
+      enclosingScope = v.ScriptObjectStackTop().GetParent();
+      localVars = ((StackFrame) enclosingScope).localVars;
+      localVars[0] = landefenClient;
+      localVars[2] = landefenJSData;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of edvarname: the same lookup rule as edvar, but it returns the variable's Name.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static String dcv(object @this, VsaEngine v, String varName, Variable landefenSender) {
+      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) locals).localVars;
+      string return_value;
+      Client landefenClient = (Client) localVars[0];
+      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      locals = locals.GetParent();
+      if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)) {
+        return_value = ((IVariable) landefenSender[ varName ]).Name;
+      } else
+        return_value = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData)).
+          Name;
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      localVars = ((StackFrame) enclosingScope).localVars;
+      localVars[0] = landefenClient;
+      localVars[2] = landefenJSData;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of edvnew. It only needs the client (slot 0), so slot 2 is neither read nor
+    /// written back.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static IVariable dcw(object @this, VsaEngine v, object source, String newName) {
+      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
+      IVariable return_value;
+      Client landefenClient = (Client) ((StackFrame) locals).localVars[0];
+      locals = locals.GetParent();
+      // With no new name, the model variable is returned as built from source, with no clone.
+      if (((object) newName) == null) {
+        return_value = Variable.FromModel(source);
+      } else
+        return_value = ((IVariable) landefenClient.Clone((IVariable) Variable.
+                                                      FromModel(source), newName));
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      ((StackFrame) enclosingScope).localVars[0] = landefenClient;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of edvcode. A null args reuses the caller's script data; otherwise a new
+    /// EDVJSData is built from args for this call only.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+    public static object dcx(object @this, VsaEngine v, object pvar, object args) {
+      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) locals).localVars;
+      object return_value;
+      Client landefenClient = (Client) localVars[0];
+      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      locals = locals.GetParent();
+      return_value = landefenServer.edvcode(pvar, landefenClient, (((object) args) == null ? landefenJSData : new EDVJSData(
+                                         args)));
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      localVars = ((StackFrame) enclosingScope).localVars;
+      localVars[0] = landefenClient;
+      localVars[2] = landefenJSData;
+      locals = enclosingScope.GetParent();
+      return return_value;
+    }
+
+    /// <summary>
+    /// Static form of landefenDebugPause. It has its own frame, so the code it evaluates runs in
+    /// that frame's scope.
+    /// </summary>
+    [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
+    public static void dcy(object @this, VsaEngine v, int line, object localValues, object thisObject) {
+      string toEval;
+      object msg = null, frameReturnValue = null;
+      ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+      // Only the script data (slot 2) is taken from the caller, to get the debug id.
+      EDVJSData landefenJSData = (EDVJSData) ((StackFrame) enclosingScope).localVars[2];
+      enclosingScope = enclosingScope.GetParent();
+      // Pause blocks and returns text to evaluate; a null return ends the loop. With no script
+      // data the debug id is 0, and a null or DBNull thisObject falls back to @this.
+      while (((object) (toEval = LANDEFENDebug.Pause((!Microsoft.JScript.Equality.JScriptEquals(landefenJSData, DBNull.Value) ? landefenJSData.landefenDebugId : 0), line, localValues, Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, DBNull.Value) ? @this : thisObject)))
+           != null) {
+      try {
+        // Script data is written to the caller's frame before the eval, so evaluated code sees the
+        // current value.
+        ScriptObject locals__01 = v.ScriptObjectStackTop().GetParent();
+        ((StackFrame) locals__01).localVars[2] = landefenJSData;
+        locals__01 = locals__01.GetParent();
+        // The locals are copied into this function's frame so the evaluated text can read and
+        // assign them by name.
+        object[] localVars = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+        localVars[0] = line;
+        localVars[1] = localValues;
+        localVars[2] = thisObject;
+        localVars[3] = toEval;
+        localVars[4] = msg;
+        localVars[5] = frameReturnValue;
+        localVars[6] = landefenJSData;
+        // Evaluation runs in this function's frame, so the evaluated text can change line,
+        // localValues and the other locals.
+        object return_value = Microsoft.JScript.Eval.JScriptEvaluate(
+                                toEval, v);
+        // Reads back whatever the evaluated text changed, in both the caller's frame and this
+        // function's frame.
+        ScriptObject locals = v.ScriptObjectStackTop().GetParent();
+        landefenJSData = (EDVJSData) ((StackFrame) locals).localVars[2];
+        locals = locals.GetParent();
+        localVars = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+        line = (int) Convert.Coerce2(localVars[0], TypeCode.Int32, false);
+        localValues = localVars[1];
+        thisObject = localVars[2];
+        toEval = Convert.ToString(localVars[3], true);
+        msg = localVars[4];
+        frameReturnValue = localVars[5];
+        landefenJSData = (EDVJSData) localVars[6];
+        // The eval result replaces localValues, so the next Pause call receives it.
+        localValues = return_value;
+      } catch (System.Exception exception) {
+        // A failed eval is passed to the next Pause as "Error : " plus the message, and the loop
+        // keeps going.
+        msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
+        localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
+      }
+      }
+      // Final sync of the locals into both frames after the debugger ends the pause.
+      ScriptObject enclosingScope__01 = v.ScriptObjectStackTop().GetParent();
+      ((StackFrame) enclosingScope__01).localVars[2] = landefenJSData;
+      enclosingScope = enclosingScope__01.GetParent();
+      object[] localVars__01 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+      localVars__01[0] = line;
+      localVars__01[1] = localValues;
+      localVars__01[2] = thisObject;
+      localVars__01[3] = toEval;
+      localVars__01[4] = msg;
+      localVars__01[5] = frameReturnValue;
+      localVars__01[6] = landefenJSData;
+    }
+  }
+}

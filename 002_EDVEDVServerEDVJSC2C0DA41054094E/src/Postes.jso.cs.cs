@@ -1,0 +1,299 @@
+using System;
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+{
+    [Serializable]
+    public class __VELDETEC__SYSTEM_POSTES_JSO : JSCVariable
+    {
+
+        public static object _edvjsc_source;
+        public const double _edvjsc_time = 1.833186701668856E+21;
+        public static int _edvjsc_line;
+
+        /// <summary>
+        /// Keeps the script text and a line number next to the compiled form, for diagnostics.
+        /// </summary>
+        static __VELDETEC__SYSTEM_POSTES_JSO()
+        {
+            // The source text must stay in step with the body of anonymous_0. It is kept for
+            // reference only and is not executed from here.
+            _edvjsc_source = "(function(key){\r\n\tvar varRef = Variable(edvServer.edvar(\".{Veldetec}.System.Postes.jso"
+                                          + "\"));\r\n\tvar dt = varRef.Parent.Value;\r\n\tvar chais = varRef[\"..Chais.jso\"].Value();\r\n\tvar jso = {};\r" +
+                                          "\n\tfor(var r in dt.Rows){\r\n\t\tvar item = {};\r\n\t\tfor(var c in dt.Columns)\r\n\t\t\titem[c.ColumnName] = r" +
+                                          "[c];\r\n\t\titem.Key = item.IdClient + \".\" + item.IdChai + \".\" + item.IdPoste;\r\n\t\titem.NomLong = chais[item.IdCl" +
+                                          "ient + \".\" + item.IdChai].NomLong + \" - \" + item.Nom;\r\n\t\tjso[item.Key] = item;\r\n\t}\r\n\tif(key)\r\n\t\treturn jso[key];\r\n\treturn jso;\r" +
+                                          "\n})";
+            _edvjsc_line = 8524;
+        }
+        /// <summary>
+        /// Binds the compiled function to the variable. After this, reading me.Value gives a
+        /// callable closure, and me.jscObject keeps this instance so the engine used by FO1 stays
+        /// reachable.
+        /// </summary>
+        public __VELDETEC__SYSTEM_POSTES_JSO(EDV.EDVServer.Variable me, EDV.EDVServer.Client edvClient)
+        {
+            // The local field indices 0 to 8 name the script's locals in order, and "key" is the
+            // only parameter. These must match the parameters and locals of anonymous_0 for
+            // JScript binding to work.
+            Microsoft.JScript.FunctionObject FO1 = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(
+                                                       typeof(__VELDETEC__SYSTEM_POSTES_JSO).TypeHandle,
+                                                       "anonymous 0",
+                                                       "__VELDETEC__SYSTEM_POSTES_JSO.anonymous 0",
+                                                       new string[] {
+                                                           "key"
+                                                       },
+                                                       new Microsoft.JScript.JSLocalField[] {
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "key",
+                                                               typeof(object).TypeHandle,
+                                                               0),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "varRef",
+                                                               typeof(EDV.EDVServer.Variable).TypeHandle,
+                                                               1),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "dt",
+                                                               typeof(object).TypeHandle,
+                                                               2),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "chais",
+                                                               typeof(object).TypeHandle,
+                                                               3),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "jso",
+                                                               typeof(object).TypeHandle,
+                                                               4),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "r",
+                                                               typeof(object).TypeHandle,
+                                                               5),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "item",
+                                                               typeof(object).TypeHandle,
+                                                               6),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "c",
+                                                               typeof(object).TypeHandle,
+                                                               7),
+                                                           new Microsoft.JScript.JSLocalField(
+                                                               "return value",
+                                                               typeof(object).TypeHandle,
+                                                               8)
+                                                       },
+                                                       false,
+                                                       false,
+                                                       "function(key){\r\n\tvar varRef = Variable(edvServer.edvar(\".{Veldetec}.System.Postes.jso\"));\r\n\tvar dt = varRef.Parent.Value;\r\n\tvar chais = varRef[\"..Chais.jso\"].Value();\r\n\tvar jso = {};\r\n\tfor(var r in dt.Rows){\r\n\t\tvar item = {};\r\n\t\tfor(var c in dt.Columns)\r\n\t\t\titem[c.ColumnName] = r[c];\r\n\t\titem.Key = item.IdClient + \".\" + item.IdChai + \".\" + item.IdPoste;\r\n\t\titem.NomLong = chais[item.IdClient + \".\" + item.IdChai].NomLong + \" - \" + item.Nom;\r\n\t\tjso[item.Key] = item;\r\n\t}\r\n\tif(key)\r\n\t\treturn jso[key];\r\n\treturn jso;\r\n}",
+                                                       ((Microsoft.JScript.INeedEngine)this).GetEngine());
+            // jscObject is set before Value, so the owner is already recorded when the closure
+            // becomes visible.
+            me.jscObject = this;
+            me.Value = new Microsoft.JScript.Closure(FO1);
+        }
+
+        [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject
+                                      | Microsoft.JScript.JSFunctionAttributeEnum.IsNested
+                                      | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
+        public static object anonymous_0(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object key)
+        {
+            EDV.EDVServer.Variable obj1;
+            object obj2;
+            object obj3;
+            object obj4;
+            object obj5;
+            object obj6;
+            // Each LateBinding caches one property name, and the target object is reassigned
+            // before every read or write. IdClient, IdChai, NomLong and Key each get two instances
+            // because the script reads them in two places.
+            Microsoft.JScript.LateBinding get_Rows = new Microsoft.JScript.LateBinding("Rows");
+            Microsoft.JScript.LateBinding get_Columns = new Microsoft.JScript.LateBinding("Columns");
+            Microsoft.JScript.LateBinding get_ColumnName = new Microsoft.JScript.LateBinding("ColumnName");
+            Microsoft.JScript.LateBinding get_Key = new Microsoft.JScript.LateBinding("Key");
+            Microsoft.JScript.LateBinding get_IdClient = new Microsoft.JScript.LateBinding("IdClient");
+            Microsoft.JScript.LateBinding get_IdChai = new Microsoft.JScript.LateBinding("IdChai");
+            Microsoft.JScript.LateBinding get_IdPoste = new Microsoft.JScript.LateBinding("IdPoste");
+            Microsoft.JScript.LateBinding get_NomLong = new Microsoft.JScript.LateBinding("NomLong");
+            Microsoft.JScript.LateBinding get_IdClient0 = new Microsoft.JScript.LateBinding("IdClient");
+            Microsoft.JScript.LateBinding get_IdChai0 = new Microsoft.JScript.LateBinding("IdChai");
+            Microsoft.JScript.LateBinding get_NomLong0 = new Microsoft.JScript.LateBinding("NomLong");
+            Microsoft.JScript.LateBinding get_Nom = new Microsoft.JScript.LateBinding("Nom");
+            Microsoft.JScript.LateBinding get_Key0 = new Microsoft.JScript.LateBinding("Key");
+            // The variable is looked up by its absolute name instead of through the instance, so
+            // the function always reads the same variable, whatever the @this it is called with.
+            obj1 = (EDV.EDVServer.Variable)EDV.EDVServer.edvServer.edvar(
+                       ".{Veldetec}.System.Postes.jso",
+                       (EDV.EDVServer.Client)null,
+                       (EDV.EDVServer.EDVJSData)null);
+            // The workstation table is the Value of this variable's Parent. Rows and Columns are
+            // read from it late-bound, so any object exposing both properties works.
+            obj2 = obj1.Parent.Value;
+            // The cellar collection is resolved relative to this variable. It is evaluated once
+            // per call, before the row loop, so every row uses the same snapshot.
+            EDV.EDVInterfaces.IVariable obj21 = obj1["..Chais.jso"];
+            EDV.EDVInterfaces.IVariable iv = obj21;
+            obj3 = Microsoft.JScript.LateBinding.CallValue(
+                       obj21,
+                       iv.Value,
+                       new object[0],
+                       false,
+                       false,
+                       engine);
+            // The result is a plain JScript object. Using the engine's original Object constructor
+            // makes it a basic expando object.
+            obj4 = engine
+                .GetOriginalObjectConstructor()
+                .ConstructObject();
+            obj5 = null;
+            // The rows are enumerated with JScript for-in semantics, so what gets visited depends
+            // on how for-in treats the table's Rows object.
+            get_Rows.obj = Microsoft.JScript.Convert.ToObject(
+                               obj2,
+                               engine);
+            System.Collections.IEnumerator en = Microsoft.JScript.ForIn.JScriptGetEnumerator(
+                                                    Microsoft.JScript.Convert.ToForInObject(
+                                                        get_Rows.GetNonMissingValue(),
+                                                        engine));
+            while (en.MoveNext())
+            {
+                obj5 = en.Current;
+                obj6 = engine
+                       .GetOriginalObjectConstructor()
+                       .ConstructObject();
+                // Reset to null for each row, so the inner loop never carries a column from the
+                // previous row.
+                object obj7 = null;
+                get_Columns.obj = Microsoft.JScript.Convert.ToObject(
+                                      obj2,
+                                      engine);
+                // The Columns collection is re-enumerated for every row. This makes each item
+                // carry every column as a property named after ColumnName.
+                System.Collections.IEnumerator en0 = Microsoft.JScript.ForIn.JScriptGetEnumerator(
+                                                         Microsoft.JScript.Convert.ToForInObject(
+                                                             get_Columns.GetNonMissingValue(),
+                                                             engine));
+                while (en0.MoveNext())
+                {
+                    obj7 = en0.Current;
+                    object[] args = new object[1];
+                    get_ColumnName.obj = Microsoft.JScript.Convert.ToObject(
+                                             obj7,
+                                             engine);
+                    args[0] = get_ColumnName.GetNonMissingValue();
+                    // The cell value is read by calling the row with the column object, which is
+                    // JScript's r[c]. It is then stored under the column's name, so later reads of
+                    // IdClient, IdChai, IdPoste and Nom depend on those column names existing.
+                    Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(
+                        obj6,
+                        args,
+                        Microsoft.JScript.LateBinding.CallValue(
+                            ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(),
+                            obj5,
+                            new object[] {
+                                obj7
+                            },
+                            false,
+                            true,
+                            engine));
+                }
+                // The binding for Key is pointed at the new item before its parts are read, so
+                // that SetValue below writes Key onto that item.
+                get_Key.obj = Microsoft.JScript.Convert.ToObject(
+                                  obj6,
+                                  engine);
+                string[] args0 = new string[5];
+                get_IdClient.obj = Microsoft.JScript.Convert.ToObject(
+                                       obj6,
+                                       engine);
+                args0[0] = Microsoft.JScript.Convert.ToString(
+                               get_IdClient.GetNonMissingValue(),
+                               true);
+                args0[1] = ".";
+                get_IdChai.obj = Microsoft.JScript.Convert.ToObject(
+                                     obj6,
+                                     engine);
+                args0[2] = Microsoft.JScript.Convert.ToString(
+                               get_IdChai.GetNonMissingValue(),
+                               true);
+                args0[3] = ".";
+                get_IdPoste.obj = Microsoft.JScript.Convert.ToObject(
+                                      obj6,
+                                      engine);
+                args0[4] = Microsoft.JScript.Convert.ToString(
+                               get_IdPoste.GetNonMissingValue(),
+                               true);
+                // Key is built as IdClient + "." + IdChai + "." + IdPoste. Client 3, cellar 7,
+                // workstation 12 gives "3.7.12". Each part goes through JScript ToString, so a
+                // null or missing id turns into text and does not throw.
+                get_Key.SetValue(string.Concat(args0));
+                get_NomLong.obj = Microsoft.JScript.Convert.ToObject(
+                                      obj6,
+                                      engine);
+                object thisObj = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop())
+                                 .GetDefaultThisObject();
+                object[] args1 = new object[1];
+                get_IdClient0.obj = Microsoft.JScript.Convert.ToObject(
+                                        obj6,
+                                        engine);
+                string str = Microsoft.JScript.Convert.ToString(
+                                 get_IdClient0.GetNonMissingValue(),
+                                 true);
+                get_IdChai0.obj = Microsoft.JScript.Convert.ToObject(
+                                      obj6,
+                                      engine);
+                // The lookup key into the cellar collection has only two parts, IdClient + "." +
+                // IdChai, e.g. "3.7". It has to match the key format that Chais.jso uses for its
+                // own entries.
+                args1[0] = str + "." + Microsoft.JScript.Convert.ToString(
+                               get_IdChai0.GetNonMissingValue(),
+                               true);
+                // The cellar collection is called with the two-part key, as a function, to fetch
+                // one cellar. If no cellar matches, reading NomLong from the result fails at
+                // runtime, and the whole build stops partway.
+                get_NomLong0.obj = Microsoft.JScript.Convert.ToObject(
+                                       Microsoft.JScript.LateBinding.CallValue(
+                                           thisObj,
+                                           obj3,
+                                           args1,
+                                           false,
+                                           true,
+                                           engine),
+                                       engine);
+                string str1 = Microsoft.JScript.Convert.ToString(
+                                  get_NomLong0.GetNonMissingValue(),
+                                  true);
+                get_Nom.obj = Microsoft.JScript.Convert.ToObject(
+                                  obj6,
+                                  engine);
+                // NomLong becomes the cellar's long name, then " - ", then the workstation Nom.
+                // For example, a cellar long name "North" with workstation "Press" gives "North -
+                // Press". This overwrites any NomLong column copied from the row just above.
+                get_NomLong.SetValue(str1 + " - " + Microsoft.JScript.Convert.ToString(
+                                         get_Nom.GetNonMissingValue(),
+                                         true));
+                object[] args2 = new object[1];
+                get_Key0.obj = Microsoft.JScript.Convert.ToObject(
+                                   obj6,
+                                   engine);
+                args2[0] = get_Key0.GetNonMissingValue();
+                // Items are stored under their Key. If two rows share the same three ids, the
+                // later row replaces the earlier one, so each key returns one entry.
+                Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(
+                    obj4,
+                    args2,
+                    obj6);
+            }
+            // Any truthy key returns a single entry, found by calling the collection as a
+            // function. A falsy key, such as null, undefined, an empty string or 0, returns the
+            // whole collection instead.
+            if (Microsoft.JScript.Convert.ToBoolean(key, true))
+                return Microsoft.JScript.LateBinding.CallValue(
+                           ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(),
+                           obj4,
+                           new object[] {
+                               key
+                           },
+                           false,
+                           true,
+                           engine);
+            return obj4;
+        }
+    }
+}

@@ -1,0 +1,266 @@
+using System;
+using EDV.EDVInterfaces;
+using EDV.EDVServer;
+using EDV.EDVJScript;
+using Microsoft.JScript;
+using Convert = Microsoft.JScript.Convert;
+using StackFrame = Microsoft.JScript.StackFrame;
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
+  public partial class __VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DOWORK_ONCHANGING:JSCVariable {
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static object joy(object @this,Microsoft.JScript.Vsa.VsaEngine v,string pvarlink,string psubvar) {
+      // The caller's frame holds the shared context: slot 0 is the Client and slot 2 is the
+      // EDVJSData. Every helper in this class reads them from there, and the casts throw if those
+      // slots hold anything else.
+      ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
+      object[] localVars=((StackFrame)stackFrame).localVars;
+      object __VELDETEC__RESULT;
+      Client client=(Client)localVars[0];
+      EDVJSData edvData=(EDVJSData)localVars[2];
+      ScriptObject __VELDETEC__TOPOBJECT=stackFrame.GetParent();
+      var toStringBinding=new LateBinding("ToString");
+      {
+        // The variable named by pvarlink holds the name of another code variable. Its value is
+        // turned into a string, then psubvar is appended, e.g. a link value "calc" plus psubvar
+        // ".total" runs the code "calc.total".
+        toStringBinding.obj=Convert.ToObject((edvServer.edvar(pvarlink,client,edvData)).Value,v);
+        __VELDETEC__RESULT=edvServer.edvcode(Convert.ToString(toStringBinding.Call(new object[0],false,false,v),true)+psubvar,client,edvData);
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        object[] localVars2=((StackFrame)__VELDETEC__TOPOBJECT2).localVars;
+        // Client and data are written back into the caller's frame before returning, so the
+        // caller's view of them stays in step with this helper.
+        localVars2[0]=client;
+        localVars2[2]=edvData;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static IVariable joz(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName,Variable edvSender) {
+      ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
+      object[] localVars=((StackFrame)stackFrame).localVars;
+      IVariable __VELDETEC__RESULT;
+      Client client=(Client)localVars[0];
+      EDVJSData edvData=(EDVJSData)localVars[2];
+      ScriptObject __VELDETEC__TOPOBJECT=stackFrame.GetParent();
+      // If a sender variable is given, the name is looked up among its members. Otherwise it is
+      // resolved through the server with the current client and data.
+      if(!Equality.JScriptEquals(edvSender,null)) __VELDETEC__RESULT=edvSender[varName];
+      else __VELDETEC__RESULT=edvServer.edvar(varName,client,edvData);
+
+      {
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        object[] localVars2=((StackFrame)__VELDETEC__TOPOBJECT2).localVars;
+        localVars2[0]=client;
+        localVars2[2]=edvData;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static IVariable jpa(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varLinkName) {
+      ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
+      object[] localVars=((StackFrame)stackFrame).localVars;
+      IVariable __VELDETEC__RESULT;
+      Client client=(Client)localVars[0];
+      EDVJSData edvData=(EDVJSData)localVars[2];
+      ScriptObject __VELDETEC__TOPOBJECT=stackFrame.GetParent();
+      var toStringBinding=new LateBinding("ToString");
+      {
+        // This is an indirect lookup: the first variable's value, as a string, becomes the name of
+        // the variable that is returned.
+        toStringBinding.obj=Convert.ToObject((edvServer.edvar(varLinkName,client,edvData)).Value,v);
+        __VELDETEC__RESULT=edvServer.edvar(Convert.ToString(toStringBinding.Call(new object[0],false,false,v),true),client,edvData);
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        object[] localVars2=((StackFrame)__VELDETEC__TOPOBJECT2).localVars;
+        localVars2[0]=client;
+        localVars2[2]=edvData;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static object jpb(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName) {
+      ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
+      object[] localVars=((StackFrame)stackFrame).localVars;
+      object __VELDETEC__RESULT;
+      Client client=(Client)localVars[0];
+      EDVJSData edvData=(EDVJSData)localVars[2];
+      ScriptObject __VELDETEC__TOPOBJECT=stackFrame.GetParent();
+      __VELDETEC__RESULT=edvServer.edvar(varName,client,edvData).Value;
+
+      {
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        object[] localVars2=((StackFrame)__VELDETEC__TOPOBJECT2).localVars;
+        localVars2[0]=client;
+        localVars2[2]=edvData;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static object jpc(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName) {
+      ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
+      object[] localVars=((StackFrame)stackFrame).localVars;
+      object __VELDETEC__RESULT;
+      Client client=(Client)localVars[0];
+      EDVJSData edvData=(EDVJSData)localVars[2];
+      ScriptObject __VELDETEC__TOPOBJECT=stackFrame.GetParent();
+      var getTypeBinding=new LateBinding("GetType");
+      var isArrayBinding=new LateBinding("IsArray");
+      var isArrayGetter=isArrayBinding;
+      var isArraySetter=isArrayBinding;
+      {
+        object serialized=edvServer.edvar(varName,client,edvData).ValueSerialized;
+        getTypeBinding.obj=Convert.ToObject(serialized,v);
+        isArraySetter.obj=Convert.ToObject(getTypeBinding.Call(new object[0],false,false,v),v);
+        // When the serialized value is an array, DBNull is returned in place of the array. Any
+        // other value is returned unchanged.
+        if(Convert.ToBoolean(isArrayGetter.GetNonMissingValue(),true)) __VELDETEC__RESULT=DBNull.Value;
+        else __VELDETEC__RESULT=serialized;
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        object[] localVars2=((StackFrame)__VELDETEC__TOPOBJECT2).localVars;
+        localVars2[0]=client;
+        localVars2[2]=edvData;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static string jpd(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName,Variable edvSender) {
+      ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
+      object[] localVars=((StackFrame)stackFrame).localVars;
+      string __VELDETEC__RESULT;
+      Client client=(Client)localVars[0];
+      EDVJSData edvData=(EDVJSData)localVars[2];
+      ScriptObject __VELDETEC__TOPOBJECT=stackFrame.GetParent();
+      if(!Equality.JScriptEquals(edvSender,null)) __VELDETEC__RESULT=edvSender[varName].Name;
+      else __VELDETEC__RESULT=edvServer.edvar(varName,client,edvData).Name;
+
+      {
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        object[] localVars2=((StackFrame)__VELDETEC__TOPOBJECT2).localVars;
+        localVars2[0]=client;
+        localVars2[2]=edvData;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static IVariable jpe(object @this,Microsoft.JScript.Vsa.VsaEngine v,object source,string newName) {
+      ScriptObject __VELDETEC__TOPOBJECT=v.ScriptObjectStackTop().GetParent();
+      IVariable __VELDETEC__RESULT;
+      // Only the Client is needed here, so only slot 0 is read and restored.
+      Client client=(Client)((StackFrame)__VELDETEC__TOPOBJECT).localVars[0];
+      __VELDETEC__TOPOBJECT.GetParent();
+      // With no new name, the model is only wrapped as a Variable and nothing is cloned.
+      if(newName==null)
+      __VELDETEC__RESULT=Variable.FromModel(source);
+      else __VELDETEC__RESULT=client.Clone(Variable.FromModel(source),newName);
+
+      {
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        ((StackFrame)__VELDETEC__TOPOBJECT2).localVars[0]=client;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+    public static object jpf(object @this,Microsoft.JScript.Vsa.VsaEngine v,object pvar,object args) {
+      ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
+      object[] localVars=((StackFrame)stackFrame).localVars;
+      object __VELDETEC__RESULT;
+      Client client=(Client)localVars[0];
+      EDVJSData edvData=(EDVJSData)localVars[2];
+      ScriptObject __VELDETEC__TOPOBJECT=stackFrame.GetParent();
+      // Non-null args build a fresh EDVJSData for the call. The caller's own data is still the one
+      // restored afterwards.
+      __VELDETEC__RESULT=edvServer.edvcode(pvar,client,args!=null?new EDVJSData(args):edvData);
+
+      {
+        ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+        object[] localVars2=((StackFrame)__VELDETEC__TOPOBJECT2).localVars;
+        localVars2[0]=client;
+        localVars2[2]=edvData;
+        __VELDETEC__TOPOBJECT2.GetParent();
+        return __VELDETEC__RESULT;
+      }
+    }
+
+    /// <summary>
+    /// This is a breakpoint hook. It keeps pausing at the given line, and while paused it evaluates
+    /// expressions sent by the debugger in the script's scope.
+    /// </summary>
+    [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]
+    public static void jpg(object @this,Microsoft.JScript.Vsa.VsaEngine v,int line,object localValues,object thisObject) {
+      object thisStack2=null;
+      object exceptionToReport=null;
+      ScriptObject __VELDETEC__TOPOBJECT=v.ScriptObjectStackTop().GetParent();
+      EDVJSData edvData=(EDVJSData)(((StackFrame)__VELDETEC__TOPOBJECT).localVars[2]);
+      string __VELDETEC__NEWTRUE;
+      __VELDETEC__TOPOBJECT.GetParent();
+      // Each pass asks EDVDebug.Pause for an expression to evaluate; a null answer ends the
+      // session. The debug id falls back to 0 when edvData equals DBNull, and a null or DBNull
+      // thisObject is replaced by @this.
+      while((__VELDETEC__NEWTRUE=EDVDebug.Pause(!Equality.JScriptEquals(edvData,DBNull.Value)?(edvData).edvDebugId:(long)(0),line,localValues,(Equality.JScriptEquals(thisObject,null)||Equality.JScriptEquals(thisObject,DBNull.Value))?@this:thisObject))!=null) {
+        try {
+          ScriptObject __VELDETEC__TOPOBJECT2=v.ScriptObjectStackTop().GetParent();
+          ((StackFrame)__VELDETEC__TOPOBJECT2).localVars[2]=edvData;
+          __VELDETEC__TOPOBJECT2.GetParent();
+          object[] localVars=((StackFrame)v.ScriptObjectStackTop()).localVars;
+          localVars[0]=line;
+          localVars[1]=localValues;
+          localVars[2]=thisObject;
+          localVars[3]=__VELDETEC__NEWTRUE;
+          localVars[4]=exceptionToReport;
+          localVars[5]=thisStack2;
+          localVars[6]=edvData;
+          // Before the eval, the function's own locals are written into its stack frame so the
+          // evaluated expression can read them. After it, they are read back from that frame, so
+          // assignments made by the expression become the new values.
+          object thisValue=Eval.JScriptEvaluate(__VELDETEC__NEWTRUE,v);
+          ScriptObject __VELDETEC__TOPOBJECT3=v.ScriptObjectStackTop().GetParent();
+          edvData=(EDVJSData)(((StackFrame)__VELDETEC__TOPOBJECT3).localVars[2]);
+          __VELDETEC__TOPOBJECT3.GetParent();
+          object[] localVars2=((StackFrame)v.ScriptObjectStackTop()).localVars;
+          line=(int)(Convert.Coerce2(localVars2[0],TypeCode.Int32,false));
+          localValues=localVars2[1];
+          thisObject=localVars2[2];
+          __VELDETEC__NEWTRUE=Convert.ToString(localVars2[3],true);
+          exceptionToReport=localVars2[4];
+          thisStack2=localVars2[5];
+          edvData=(EDVJSData)(localVars2[6]);
+          // The evaluated result replaces localValues, so the next Pause call gets the result of
+          // the previous expression instead of the original locals.
+          localValues=thisValue;
+        }
+        catch(Exception e) {
+          // A failing expression doesn't end the session. The error text is sent to the next Pause
+          // in place of a result, and the loop keeps going.
+          exceptionToReport=Try.JScriptExceptionValue(e,v);
+          localValues="Error : "+Convert.ToString(exceptionToReport,true);
+        }
+      }
+      // When the loop ends, the final values are written back to the stack frames so that values
+      // changed during debugging stay visible to the script.
+      ScriptObject __VELDETEC__TOPOBJECT4=v.ScriptObjectStackTop().GetParent();
+      ((StackFrame)__VELDETEC__TOPOBJECT4).localVars[2]=edvData;
+      __VELDETEC__TOPOBJECT4.GetParent();
+      object[] localVars3=((StackFrame)v.ScriptObjectStackTop()).localVars;
+      localVars3[0]=line;
+      localVars3[1]=localValues;
+      localVars3[2]=thisObject;
+      localVars3[3]=__VELDETEC__NEWTRUE;
+      localVars3[4]=exceptionToReport;
+      localVars3[5]=thisStack2;
+      localVars3[6]=edvData;
+    }
+  }
+}

@@ -1,0 +1,486 @@
+using System;
+using Microsoft.JScript;
+using Microsoft.JScript.Vsa;
+using System.Runtime.CompilerServices;
+using EDV.EDVServer;
+using EDV.EDVServer.EDVJSC;
+
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+{
+    /// <summary>
+    /// This is the server rule for the search field of the loadings table. It is built from JScript
+    /// and runs in the frame model of the JScript engine.
+    /// </summary>
+    [Serializable]
+    public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING: EDVServer.EDVJSC.JSCVariable
+    {
+        /// <summary>
+        /// This is the JScript text that the methods below implement. It opens the table only while
+        /// SEARCH is Changing and the table holds at most one row.
+        /// </summary>
+        public static object _edvjsc_source = "if(edvar(\".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.SEARCH\").Changing) {\r\n\tif(edvar(\".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE\").Rows.Count <= 1)\r\n\t\tedvar(\".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.OPEN\").Value = true;\r\n}\r\n";
+        public const double _edvjsc_time = 1.833186701665635e+21;
+        public static int _edvjsc_line = 30102;
+        private void __constructor__()
+        {
+        }
+        /// <summary>
+        ///		Initialise la nouvelle instance de la variable dynamique
+        /// </summary>
+        /// <param name="v">
+        ///		La variable qui a été contextualisée
+        /// </param>
+        public __VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING(EDVServer.Variable v, EDVServer.Client edvClient)
+        {
+            __constructor__();
+            // If the variable passed in is DBNull, the constructor stops early and no script
+            // object is attached to it.
+            if (Microsoft.JScript.Equality.JScriptEquals(me = v, System.DBNull.Value))
+                return ;
+            // Registers this instance as the script object of the contextualised variable, so the
+            // variable can call back into ValueFromScript.
+            me.jscObject = this;
+            
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasStackFrame)]
+        public override object ValueFromScript(EDVServer.Client edvClient, EDVServer.Variable edvSender, EDVServer.EDVJSData edvJSData)
+        {
+            // This pushes a stack frame with 15 named slots. Each nested helper reads slot 0
+            // (edvClient) and slot 2 (edvJSData) from this frame, so those slot indexes must match
+            // the JSLocalField indexes in the helper declarations.
+            StackFrame.PushStackFrameForMethod(this, new JSLocalField[] {new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDVServer.Variable).TypeHandle, 1), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 2), new JSLocalField("edvcodelinked", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new JSLocalField("edvar", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4), new JSLocalField("edvarlinked", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5), new JSLocalField("edvarvalue", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 6), new JSLocalField("edvarvalueserialized", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 7), new JSLocalField("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 8), new JSLocalField("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 9), new JSLocalField("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 10), new JSLocalField("edvDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 11), new JSLocalField("session", typeof(System.Object).TypeHandle, 12), new JSLocalField("arguments", typeof(System.Object).TypeHandle, 13), new JSLocalField("return value", typeof(System.Object).TypeHandle, 14) }, ((INeedEngine)this).GetEngine());
+            try
+            {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4247", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:4248", new string[] {"varName", "edvSender"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4249", new string[] {"varLinkName"}, new JSLocalField[] {new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4250", new string[] {"varName"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4251", new string[] {"varName"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4252", new string[] {"varName", "edvSender"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4253", new string[] {"source", "newName"}, new JSLocalField[] {new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3) }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4254", new string[] {"pvar", "args"}, new JSLocalField[] {new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4255", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:403", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 6) }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Microsoft.JScript.LateBinding jscLateBinding1 = new Microsoft.JScript.LateBinding("Changing");
+                Microsoft.JScript.LateBinding jscLateBinding3 = new Microsoft.JScript.LateBinding("Rows");
+                Microsoft.JScript.LateBinding jscLateBinding4 = new Microsoft.JScript.LateBinding("Count");
+                Microsoft.JScript.Relational jscRelational1 = new Microsoft.JScript.Relational(59);
+                Microsoft.JScript.LateBinding jscLateBinding9 = new Microsoft.JScript.LateBinding("Value");
+                // Without a client, session is null. Likewise, without script data, arguments is
+                // null.
+                object session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
+                object arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;
+                object obj22 = null;
+                Microsoft.JScript.LateBinding jscLateBinding2 = jscLateBinding1;
+                Microsoft.JScript.LateBinding jscLateBinding14 = jscLateBinding1;
+                // Nested helper functions read their captured variables from this shared frame, so
+                // every local they can see is written into its slots before each call to edvar.
+                Object[] vsaVariables42 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                vsaVariables42[0] = edvClient;
+                vsaVariables42[1] = edvSender;
+                vsaVariables42[2] = edvJSData;
+                vsaVariables42[3] = edvcodelinked;
+                vsaVariables42[4] = edvar;
+                vsaVariables42[5] = edvarlinked;
+                vsaVariables42[6] = edvarvalue;
+                vsaVariables42[7] = edvarvalueserialized;
+                vsaVariables42[8] = edvarname;
+                vsaVariables42[9] = edvnew;
+                vsaVariables42[10] = edvcode;
+                vsaVariables42[11] = edvDebugPause;
+                vsaVariables42[12] = session;
+                vsaVariables42[13] = arguments;
+                vsaVariables42[14] = obj22;
+                // The edvar call may run script that writes back into the frame, so right after it
+                // returns the locals are read back from the slots.
+                object obj23 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.SEARCH"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                // Only slots 0 to 2 and 12 to 14 are read back. Slots 3 to 11 hold the helper
+                // functions, and this body never reassigns them.
+                Object[] vsaVariables43 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                edvClient = (EDVServer.Client)vsaVariables43[0];
+                edvSender = (EDVServer.Variable)vsaVariables43[1];
+                edvJSData = (EDVServer.EDVJSData)vsaVariables43[2];
+                session = vsaVariables43[12];
+                arguments = vsaVariables43[13];
+                obj22 = vsaVariables43[14];
+                jscLateBinding14.obj = Microsoft.JScript.Convert.ToObject(obj23, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                // Convert.ToBoolean applies JScript truthiness, so a missing or null Changing
+                // counts as false and the rule does nothing.
+                if (Microsoft.JScript.Convert.ToBoolean(jscLateBinding2.GetNonMissingValue(), true))
+                {
+                    Microsoft.JScript.Relational jscRelational2 = jscRelational1;
+                    Microsoft.JScript.LateBinding jscLateBinding5 = jscLateBinding4;
+                    Microsoft.JScript.LateBinding jscLateBinding7 = jscLateBinding4;
+                    Microsoft.JScript.LateBinding jscLateBinding8 = jscLateBinding3;
+                    Microsoft.JScript.LateBinding jscLateBinding12 = jscLateBinding3;
+                    Object[] vsaVariables44 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                    vsaVariables44[0] = edvClient;
+                    vsaVariables44[1] = edvSender;
+                    vsaVariables44[2] = edvJSData;
+                    vsaVariables44[3] = edvcodelinked;
+                    vsaVariables44[4] = edvar;
+                    vsaVariables44[5] = edvarlinked;
+                    vsaVariables44[6] = edvarvalue;
+                    vsaVariables44[7] = edvarvalueserialized;
+                    vsaVariables44[8] = edvarname;
+                    vsaVariables44[9] = edvnew;
+                    vsaVariables44[10] = edvcode;
+                    vsaVariables44[11] = edvDebugPause;
+                    vsaVariables44[12] = session;
+                    vsaVariables44[13] = arguments;
+                    vsaVariables44[14] = obj22;
+                    object obj24 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    Object[] vsaVariables45 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                    edvClient = (EDVServer.Client)vsaVariables45[0];
+                    edvSender = (EDVServer.Variable)vsaVariables45[1];
+                    edvJSData = (EDVServer.EDVJSData)vsaVariables45[2];
+                    session = vsaVariables45[12];
+                    arguments = vsaVariables45[13];
+                    obj22 = vsaVariables45[14];
+                    jscLateBinding12.obj = Microsoft.JScript.Convert.ToObject(obj24, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    // Rows is read from the table variable first, and then Count is read from that
+                    // Rows object, matching Rows.Count in the script.
+                    jscLateBinding7.obj = Microsoft.JScript.Convert.ToObject(jscLateBinding8.GetNonMissingValue(), ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    // Relational(59) is the "<=" test from the script source. EvaluateRelational
+                    // returns a value of zero or less when Count is at most 1. With Count = 0 or 1
+                    // the table is opened; with Count = 2 it is not.
+                    if (jscRelational2.EvaluateRelational(jscLateBinding5.GetNonMissingValue(), 1) <= 0)
+                    {
+                        Microsoft.JScript.LateBinding jscLateBinding10 = jscLateBinding9;
+                        Microsoft.JScript.LateBinding jscLateBinding13 = jscLateBinding9;
+                        Object[] vsaVariables46 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                        vsaVariables46[0] = edvClient;
+                        vsaVariables46[1] = edvSender;
+                        vsaVariables46[2] = edvJSData;
+                        vsaVariables46[3] = edvcodelinked;
+                        vsaVariables46[4] = edvar;
+                        vsaVariables46[5] = edvarlinked;
+                        vsaVariables46[6] = edvarvalue;
+                        vsaVariables46[7] = edvarvalueserialized;
+                        vsaVariables46[8] = edvarname;
+                        vsaVariables46[9] = edvnew;
+                        vsaVariables46[10] = edvcode;
+                        vsaVariables46[11] = edvDebugPause;
+                        vsaVariables46[12] = session;
+                        vsaVariables46[13] = arguments;
+                        vsaVariables46[14] = obj22;
+                        object obj25 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.OPEN"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        Object[] vsaVariables47 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                        edvClient = (EDVServer.Client)vsaVariables47[0];
+                        edvSender = (EDVServer.Variable)vsaVariables47[1];
+                        edvJSData = (EDVServer.EDVJSData)vsaVariables47[2];
+                        session = vsaVariables47[12];
+                        arguments = vsaVariables47[13];
+                        obj22 = vsaVariables47[14];
+                        jscLateBinding13.obj = Microsoft.JScript.Convert.ToObject(obj25, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        // This assigns true to the Value of the OPEN variable, which was bound
+                        // just above. Only the true branch of both checks reaches this line.
+                        jscLateBinding10.SetValue(true);
+                    }
+                }
+                Object[] vsaVariables48 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                vsaVariables48[0] = edvClient;
+                vsaVariables48[1] = edvSender;
+                vsaVariables48[2] = edvJSData;
+                vsaVariables48[3] = edvcodelinked;
+                vsaVariables48[4] = edvar;
+                vsaVariables48[5] = edvarlinked;
+                vsaVariables48[6] = edvarvalue;
+                vsaVariables48[7] = edvarvalueserialized;
+                vsaVariables48[8] = edvarname;
+                vsaVariables48[9] = edvnew;
+                vsaVariables48[10] = edvcode;
+                vsaVariables48[11] = edvDebugPause;
+                vsaVariables48[12] = session;
+                vsaVariables48[13] = arguments;
+                vsaVariables48[14] = obj22;
+                // obj22 is never assigned by the script, so the rule always returns null. The
+                // frame slots are still rewritten first so that they end up in a consistent state.
+                return obj22;
+            }
+            finally
+            {
+                ((Microsoft.JScript.INeedEngine)this).GetEngine().PopScriptObject();
+            }
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static System.Object edvcodelinked(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
+        {
+            // Nested helpers have no frame of their own, so they take edvClient and edvJSData from
+            // the enclosing ValueFromScript frame.
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            Object vsaReturnValue;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
+            {
+                scriptObject.GetParent();
+                LateBinding jscLateBinding1 = new LateBinding("ToString");
+                jscLateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+                // The value of the link variable is turned into text and then psubvar is appended.
+                // For example, a link holding "A.B" with psubvar ".X" runs the code of "A.B.X".
+                vsaReturnValue = EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(jscLateBinding1.Call(new object[] {}, false, false, v), true) + psubvar, edvClient, edvJSData);
+                ScriptObject parent63 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables64 = ((StackFrame)parent63).localVars;
+                // The locals are written back to the parent frame so that any change stays visible
+                // to the caller.
+                vsaVariables64[0] = edvClient;
+                vsaVariables64[2] = edvJSData;
+                parent63.GetParent();
+            }
+            return vsaReturnValue;
+            
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static EDVInterfaces.IVariable edvar(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDVServer.Variable edvSender)
+        {
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            EDVInterfaces.IVariable vsaReturnValue;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
+            {
+                scriptObject.GetParent();
+                // When a sender is given, the name is resolved relative to that sender. Otherwise
+                // it is resolved through the server for this client.
+                if (edvSender != null)
+                {
+                    vsaReturnValue = edvSender[varName];
+                }
+                else
+                {
+                    vsaReturnValue = EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
+                }
+                ScriptObject parent65 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables66 = ((StackFrame)parent65).localVars;
+                vsaVariables66[0] = edvClient;
+                vsaVariables66[2] = edvJSData;
+                parent65.GetParent();
+            }
+            return vsaReturnValue;
+             
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static EDVInterfaces.IVariable edvarlinked(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
+        {
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            EDVInterfaces.IVariable vsaReturnValue;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
+            {
+                scriptObject.GetParent();
+                LateBinding jscLateBinding1 = new LateBinding("ToString");
+                jscLateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+                // This is a double lookup. The value of the first variable is used as the name of
+                // the variable that is returned.
+                vsaReturnValue = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(jscLateBinding1.Call(new object[] {}, false, false, v), true), edvClient, edvJSData);
+                ScriptObject parent67 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables68 = ((StackFrame)parent67).localVars;
+                vsaVariables68[0] = edvClient;
+                vsaVariables68[2] = edvJSData;
+                parent67.GetParent();
+            }
+            return vsaReturnValue;
+            
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static System.Object edvarvalue(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
+        {
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            Object vsaReturnValue;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
+            {
+                scriptObject.GetParent();
+                vsaReturnValue = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+                ScriptObject parent69 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables70 = ((StackFrame)parent69).localVars;
+                vsaVariables70[0] = edvClient;
+                vsaVariables70[2] = edvJSData;
+                parent69.GetParent();
+            }
+            return vsaReturnValue;
+            
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static System.Object edvarvalueserialized(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
+        {
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            Object vsaReturnValue, obj41;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
+            {
+                scriptObject.GetParent();
+                LateBinding jscLateBinding1 = new LateBinding("GetType");
+                LateBinding jscLateBinding2 = new LateBinding("IsArray");
+                obj41 = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+                jscLateBinding1.obj = Microsoft.JScript.Convert.ToObject(obj41, v);
+                jscLateBinding2.obj = Microsoft.JScript.Convert.ToObject(jscLateBinding1.Call(new object[] {}, false, false, v), v);
+                // An array-valued serialized value is returned as DBNull, not as the array. Any
+                // other value is returned as it is.
+                if (Microsoft.JScript.Convert.ToBoolean(jscLateBinding2.GetNonMissingValue(), true))
+                    vsaReturnValue = System.DBNull.Value;
+                else
+                    vsaReturnValue = obj41;
+                ScriptObject parent73 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables74 = ((StackFrame)parent73).localVars;
+                vsaVariables74[0] = edvClient;
+                vsaVariables74[2] = edvJSData;
+                parent73.GetParent();
+            }
+            return vsaReturnValue;
+            
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static System.String edvarname(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDVServer.Variable edvSender)
+        {
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            System.String vsaReturnValue;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
+            {
+                scriptObject.GetParent();
+                if (edvSender != null)
+                {
+                    vsaReturnValue = edvSender[varName].Name;
+                }
+                else
+                {
+                    vsaReturnValue = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
+                }
+                ScriptObject parent75 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables76 = ((StackFrame)parent75).localVars;
+                vsaVariables76[0] = edvClient;
+                vsaVariables76[2] = edvJSData;
+                parent75.GetParent();
+            }
+            return vsaReturnValue;
+             
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static EDVInterfaces.IVariable edvnew(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
+        {
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            EDVInterfaces.IVariable vsaReturnValue;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            {
+                scriptObject.GetParent();
+                // Without a new name, the variable is built from the model. With a name, it is
+                // cloned onto the client under that name.
+                if (newName == null)
+                {
+                    vsaReturnValue = EDVServer.Variable.FromModel(source);
+                }
+                else
+                {
+                    vsaReturnValue = edvClient.Clone(EDVServer.Variable.FromModel(source), newName);
+                }
+                ScriptObject parent77 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables78 = ((StackFrame)parent77).localVars;
+                vsaVariables78[0] = edvClient;
+                parent77.GetParent();
+            }
+            return vsaReturnValue;
+            
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
+        public static System.Object edvcode(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
+        {
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
+            Object vsaReturnValue;
+            EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
+            {
+                scriptObject.GetParent();
+                // When args is given, a fresh EDVJSData is built from it. Otherwise the caller's
+                // script data is reused.
+                vsaReturnValue = EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDVServer.EDVJSData(args) : edvJSData);
+                ScriptObject parent79 = v.ScriptObjectStackTop().GetParent();
+                Object[] vsaVariables80 = ((StackFrame)parent79).localVars;
+                vsaVariables80[0] = edvClient;
+                vsaVariables80[2] = edvJSData;
+                parent79.GetParent();
+            }
+            return vsaReturnValue;
+            
+        }
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]
+        public static void edvDebugPause(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine v, int line, System.Object localValues, System.Object thisObject)
+        {
+            System.Object errorValue = null, returnValue = null;
+            Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            System.String toEval;
+            EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)((StackFrame)scriptObject).localVars[2];
+            {
+                scriptObject.GetParent();
+            }
+            // The loop repeats while the debugger returns an expression to evaluate and stops when
+            // Pause returns null. When no script data is present, debug id 0 is used. When
+            // thisObject is null or DBNull, the function's own this object is used.
+            while ((toEval = EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : thisObj)) != null)
+                try
+                {
+                    Microsoft.JScript.ScriptObject parent75 = v.ScriptObjectStackTop().GetParent();
+                    Object[] vsaVariables76 = ((StackFrame)parent75).localVars;
+                    vsaVariables76[2] = edvJSData;
+                    {
+                        parent75.GetParent();
+                    }
+                    // Locals are stored in the function's own frame before eval so that the
+                    // evaluated text can read them and change them.
+                    Object[] vsaVariables77 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    vsaVariables77[0] = line;
+                    vsaVariables77[1] = localValues;
+                    vsaVariables77[2] = thisObject;
+                    vsaVariables77[3] = toEval;
+                    vsaVariables77[4] = errorValue;
+                    vsaVariables77[5] = returnValue;
+                    vsaVariables77[6] = edvJSData;
+                    object obj149 = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
+                    ScriptObject parent79 = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = (EDVServer.EDVJSData)((StackFrame)parent79).localVars[2];
+                    {
+                        parent79.GetParent();
+                    }
+                    Object[] vsaVariables = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    line = (int)Microsoft.JScript.Convert.Coerce2(vsaVariables[0], TypeCode.Int32, false);
+                    localValues = vsaVariables[1];
+                    thisObject = vsaVariables[2];
+                    toEval = Microsoft.JScript.Convert.ToString(vsaVariables[3], true);
+                    errorValue = vsaVariables[4];
+                    returnValue = vsaVariables[5];
+                    edvJSData = (EDVServer.EDVJSData)vsaVariables[6];
+                    // The result of the evaluation becomes the next localValues sent to Pause.
+                    localValues = obj149;
+                }
+                catch (System.Exception ex75)
+                {
+                    // A failing expression does not end the loop. Its error text is sent back as
+                    // localValues instead.
+                    errorValue = Microsoft.JScript.Try.JScriptExceptionValue(ex75, v);
+                    localValues = "Error : " + Microsoft.JScript.Convert.ToString(errorValue, true);
+                }
+            // When the loop ends, the final locals are written back to both the parent frame and
+            // the function's own frame.
+            Microsoft.JScript.ScriptObject parent76 = v.ScriptObjectStackTop().GetParent();
+            Object[] vsaVariables3 = ((StackFrame)parent76).localVars;
+            vsaVariables3[2] = edvJSData;
+            {
+                parent76.GetParent();
+            }
+            Object[] vsaVariables2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+            vsaVariables2[0] = line;
+            vsaVariables2[1] = localValues;
+            vsaVariables2[2] = thisObject;
+            vsaVariables2[3] = toEval;
+            vsaVariables2[4] = errorValue;
+            vsaVariables2[5] = returnValue;
+            vsaVariables2[6] = edvJSData;
+        }
+    }
+}

@@ -1,0 +1,743 @@
+using System;
+using System.Runtime.CompilerServices;
+using Microsoft.JScript;
+using EDV.EDVServer;
+using EDV.EDVServer.EDVJSC;
+using Convert = Microsoft.JScript.Convert;
+
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+{
+    [Serializable()]
+    public class __VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED : JSCVariable
+    {
+        public static Object _edvjsc_source;
+        public const double _edvjsc_time = 1.8331867016676812E+21;
+        public static int _edvjsc_line;
+        
+        static __VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED()
+        {
+            // Script text that the method below runs, kept for display and debugging. It must stay
+            // in step with ValueFromScript, which carries out the same steps.
+            _edvjsc_source = "if(edvar(\".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.OPEN\").Changing) {\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.TARE" +
+".DATATABLE.ROW\").Value = -1;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW.ID\").Value = edvar(\".{VELDETEC}.ADMIN.SAISIE.TARE" +
+".DATATABLE.SEARCH.ID\").Value;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.SEARCH\").Value = true;\r\n\tif(edvar(\".{VELDETEC}.ADMIN.SAISIE.TARE" +
+".DATATABLE.ROW\").Value == -1) edvar(\".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW\").Value = 0;\r\n}\r\n";
+            _edvjsc_line = 13834;
+        } //static __VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED
+        
+        private void InitializeFields()
+        {
+        } //InitializeFields
+        
+        public __VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
+        {
+            InitializeFields();
+            // A DBNull variable leaves the object unlinked: jscObject is set only when a real
+            // variable is passed. The assignment to me happens even in the DBNull case.
+            if (Equality.JScriptEquals(me = v, System.DBNull.Value))
+                return;
+            me.jscObject = this; 
+        } //__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED
+        
+        [JSFunction(JSFunctionAttributeEnum.HasStackFrame)]
+        public override Object ValueFromScript(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
+        {
+            Microsoft.JScript.Vsa.VsaEngine engine = ((INeedEngine)this).GetEngine();
+            // Slot order here fixes the index every later read and write of localVars uses: 0
+            // client, 1 sender, 2 script data, 3 to 11 the helper functions, 12 session, 13
+            // arguments, 14 return value. The nested helpers read slots 0 and 2 of this frame by
+            // position, so inserting or reordering a field shifts what they see.
+            StackFrame.PushStackFrameForMethod(this, new JSLocalField[] { new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2), new JSLocalField("edvcodelinked", typeof(ScriptFunction).TypeHandle, 3), new JSLocalField("edvar", typeof(ScriptFunction).TypeHandle, 4), new JSLocalField("edvarlinked", typeof(ScriptFunction).TypeHandle, 5), new JSLocalField("edvarvalue", typeof(ScriptFunction).TypeHandle, 6), new JSLocalField("edvarvalueserialized", typeof(ScriptFunction).TypeHandle, 7), new JSLocalField("edvarname", typeof(ScriptFunction).TypeHandle, 8), new JSLocalField("edvnew", typeof(ScriptFunction).TypeHandle, 9), new JSLocalField("edvcode", typeof(ScriptFunction).TypeHandle, 10), new JSLocalField("edvDebugPause", typeof(ScriptFunction).TypeHandle, 11), new JSLocalField("session", typeof(Object).TypeHandle, 12), new JSLocalField("arguments", typeof(Object).TypeHandle, 13), new JSLocalField("return value", typeof(Object).TypeHandle, 14) }, engine);
+            Object obj;
+            Object obj2;
+            Object obj3 = null;
+            try
+            {
+                // The nested script helpers are declared inside this call's frame so that script
+                // code can reach them by name through slots 3 to 11.
+                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1994", new String[]
+                {
+                    "pvarlink",
+                    "psubvar"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
+                    new JSLocalField("psubvar", typeof(String).TypeHandle, 1),
+                    new JSLocalField("return value", typeof(Object).TypeHandle, 2),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+                }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer" +
+".edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() " + "+ psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "ValueFromScript.edvar:1995", new String[]
+                {
+                    "varName",
+                    "edvSender"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("varName", typeof(String).TypeHandle, 0),
+                    new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                    new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+                }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSe" +
+"nder != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.ed" +
+"var(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1996", new String[]
+                {
+                    "varLinkName"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
+                    new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
+                }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.ed" +
+"var(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), e" +
+"dvClient, edvJSData);\r\n\t\t\t}", null, engine);
+                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1997", new String[]
+                {
+                    "varName"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("varName", typeof(String).TypeHandle, 0),
+                    new JSLocalField("return value", typeof(Object).TypeHandle, 1),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
+                }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClie" +
+"nt, edvJSData).Value;\r\n\t\t\t}", null, engine);
+                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1998", new String[]
+                {
+                    "varName"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("varName", typeof(String).TypeHandle, 0),
+                    new JSLocalField("value", typeof(Object).TypeHandle, 1),
+                    new JSLocalField("return value", typeof(Object).TypeHandle, 2),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+                }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer" +
+".edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value" +
+".GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t" +
+"\t\t}", null, engine);
+                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "ValueFromScript.edvarname:1999", new String[]
+                {
+                    "varName",
+                    "edvSender"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("varName", typeof(String).TypeHandle, 0),
+                    new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                    new JSLocalField("return value", typeof(String).TypeHandle, 2),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+                }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edv" +
+"Sender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edv" +
+"Server.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
+                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "ValueFromScript.edvnew:2000", new String[]
+                {
+                    "source",
+                    "newName"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("source", typeof(Object).TypeHandle, 0),
+                    new JSLocalField("newName", typeof(String).TypeHandle, 1),
+                    new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
+                }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == unde" +
+"fined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone" +
+"(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
+                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "ValueFromScript.edvcode:2001", new String[]
+                {
+                    "pvar",
+                    "args"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
+                    new JSLocalField("args", typeof(Object).TypeHandle, 1),
+                    new JSLocalField("return value", typeof(Object).TypeHandle, 2),
+                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+                }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(" +
+"pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
+"\t\t\t}", null, engine);
+                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2002", new String[]
+                {
+                    "line",
+                    "localValues",
+                    "thisObject"
+                }, new JSLocalField[]
+                {
+                    new JSLocalField("line", typeof(Int32).TypeHandle, 0),
+                    new JSLocalField("localValues", typeof(Object).TypeHandle, 1),
+                    new JSLocalField("thisObject", typeof(Object).TypeHandle, 2),
+                    new JSLocalField("toEval", typeof(String).TypeHandle, 3),
+                    new JSLocalField("msg:190", typeof(Object).TypeHandle, 4),
+                    new JSLocalField("return value", typeof(Object).TypeHandle, 5),
+                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)
+                }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n" +
+"\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJ" +
+"SData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject ==" +
+" undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t" +
+"\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg)" +
+" { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
+                LateBinding lateBinding = new LateBinding("Changing");
+                LateBinding lateBinding2 = new LateBinding("Value");
+                LateBinding lateBinding3 = new LateBinding("Value");
+                LateBinding lateBinding4 = new LateBinding("Value");
+                LateBinding lateBinding5 = new LateBinding("Value");
+                LateBinding lateBinding6 = new LateBinding("Value");
+                Equality equality = new Equality(53);
+                LateBinding lateBinding7 = new LateBinding("Value");
+                // A DBNull client gives a null session, and a DBNull script data object gives null
+                // arguments. The return value in slot 14 starts as null and is never set here, so
+                // this method always returns null.
+                obj = (!Equality.JScriptEquals(edvClient, System.DBNull.Value) ? edvClient.jsObject : null);
+                obj2 = (!Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.Arguments : null);
+                // Every script call is bracketed by a write of all locals into the frame and a
+                // read back afterwards. This keeps the C# locals and the script-visible frame in
+                // step in both directions.
+                Object[] @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                @localVars[0] = edvClient;
+                @localVars[1] = edvSender;
+                @localVars[2] = edvJSData;
+                @localVars[3] = scriptFunction;
+                @localVars[4] = scriptFunction2;
+                @localVars[5] = scriptFunction3;
+                @localVars[6] = scriptFunction4;
+                @localVars[7] = scriptFunction5;
+                @localVars[8] = scriptFunction6;
+                @localVars[9] = scriptFunction7;
+                @localVars[10] = scriptFunction8;
+                @localVars[11] = scriptFunction9;
+                @localVars[12] = obj;
+                @localVars[13] = obj2;
+                @localVars[14] = obj3;
+                Object obj4 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                {
+                    ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.OPEN"
+                }, false, false, engine);
+                // The call above runs script code that can write into this frame, so the typed
+                // locals are reloaded from the slots before they are used again. Skipping the
+                // reload would let the method continue with stale values.
+                @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                edvClient = (EDV.EDVServer.Client)@localVars[0];
+                edvSender = (EDV.EDVServer.Variable)@localVars[1];
+                edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
+                obj = @localVars[12];
+                obj2 = @localVars[13];
+                obj3 = @localVars[14];
+                // Changing is read late-bound on the OPEN variable; the whole block runs only
+                // while the open state is changing, and a missing value converts to false.
+                lateBinding.obj = Convert.ToObject(obj4, engine);
+                if (Convert.ToBoolean(lateBinding.GetNonMissingValue(), true))
+                {
+                    // Each assignment takes two names for one binding: one to set its target
+                    // object and one to write Value. Both must be the same binding, or the write
+                    // would land on the previous target.
+                    LateBinding lateBinding8 = lateBinding2;
+                    LateBinding lateBinding9 = lateBinding2;
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    @localVars[0] = edvClient;
+                    @localVars[1] = edvSender;
+                    @localVars[2] = edvJSData;
+                    @localVars[3] = scriptFunction;
+                    @localVars[4] = scriptFunction2;
+                    @localVars[5] = scriptFunction3;
+                    @localVars[6] = scriptFunction4;
+                    @localVars[7] = scriptFunction5;
+                    @localVars[8] = scriptFunction6;
+                    @localVars[9] = scriptFunction7;
+                    @localVars[10] = scriptFunction8;
+                    @localVars[11] = scriptFunction9;
+                    @localVars[12] = obj;
+                    @localVars[13] = obj2;
+                    @localVars[14] = obj3;
+                    Object obj5 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    {
+                        ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW"
+                    }, false, false, engine);
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    edvClient = (EDV.EDVServer.Client)@localVars[0];
+                    edvSender = (EDV.EDVServer.Variable)@localVars[1];
+                    edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
+                    obj = @localVars[12];
+                    obj2 = @localVars[13];
+                    obj3 = @localVars[14];
+                    lateBinding9.obj = Convert.ToObject(obj5, engine);
+                    // The row is set to -1 first so that the check after the search can tell
+                    // whether the search picked a row.
+                    lateBinding8.SetValue(-1);
+                    LateBinding lateBinding10 = lateBinding3;
+                    LateBinding lateBinding11 = lateBinding3;
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    @localVars[0] = edvClient;
+                    @localVars[1] = edvSender;
+                    @localVars[2] = edvJSData;
+                    @localVars[3] = scriptFunction;
+                    @localVars[4] = scriptFunction2;
+                    @localVars[5] = scriptFunction3;
+                    @localVars[6] = scriptFunction4;
+                    @localVars[7] = scriptFunction5;
+                    @localVars[8] = scriptFunction6;
+                    @localVars[9] = scriptFunction7;
+                    @localVars[10] = scriptFunction8;
+                    @localVars[11] = scriptFunction9;
+                    @localVars[12] = obj;
+                    @localVars[13] = obj2;
+                    @localVars[14] = obj3;
+                    Object obj6 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    {
+                        ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW.ID"
+                    }, false, false, engine);
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    edvClient = (EDV.EDVServer.Client)@localVars[0];
+                    edvSender = (EDV.EDVServer.Variable)@localVars[1];
+                    edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
+                    obj = @localVars[12];
+                    obj2 = @localVars[13];
+                    obj3 = @localVars[14];
+                    lateBinding11.obj = Convert.ToObject(obj6, engine);
+                    LateBinding lateBinding12 = lateBinding4;
+                    LateBinding lateBinding13 = lateBinding4;
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    @localVars[0] = edvClient;
+                    @localVars[1] = edvSender;
+                    @localVars[2] = edvJSData;
+                    @localVars[3] = scriptFunction;
+                    @localVars[4] = scriptFunction2;
+                    @localVars[5] = scriptFunction3;
+                    @localVars[6] = scriptFunction4;
+                    @localVars[7] = scriptFunction5;
+                    @localVars[8] = scriptFunction6;
+                    @localVars[9] = scriptFunction7;
+                    @localVars[10] = scriptFunction8;
+                    @localVars[11] = scriptFunction9;
+                    @localVars[12] = obj;
+                    @localVars[13] = obj2;
+                    @localVars[14] = obj3;
+                    Object obj7 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    {
+                        ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.SEARCH.ID"
+                    }, false, false, engine);
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    edvClient = (EDV.EDVServer.Client)@localVars[0];
+                    edvSender = (EDV.EDVServer.Variable)@localVars[1];
+                    edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
+                    obj = @localVars[12];
+                    obj2 = @localVars[13];
+                    obj3 = @localVars[14];
+                    lateBinding13.obj = Convert.ToObject(obj7, engine);
+                    // The searched ID is copied into the row ID before the search starts, so the
+                    // search sees the requested ID.
+                    lateBinding10.SetValue(lateBinding12.GetNonMissingValue());
+                    LateBinding lateBinding14 = lateBinding5;
+                    LateBinding lateBinding15 = lateBinding5;
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    @localVars[0] = edvClient;
+                    @localVars[1] = edvSender;
+                    @localVars[2] = edvJSData;
+                    @localVars[3] = scriptFunction;
+                    @localVars[4] = scriptFunction2;
+                    @localVars[5] = scriptFunction3;
+                    @localVars[6] = scriptFunction4;
+                    @localVars[7] = scriptFunction5;
+                    @localVars[8] = scriptFunction6;
+                    @localVars[9] = scriptFunction7;
+                    @localVars[10] = scriptFunction8;
+                    @localVars[11] = scriptFunction9;
+                    @localVars[12] = obj;
+                    @localVars[13] = obj2;
+                    @localVars[14] = obj3;
+                    Object obj8 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    {
+                        ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.SEARCH"
+                    }, false, false, engine);
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    edvClient = (EDV.EDVServer.Client)@localVars[0];
+                    edvSender = (EDV.EDVServer.Variable)@localVars[1];
+                    edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
+                    obj = @localVars[12];
+                    obj2 = @localVars[13];
+                    obj3 = @localVars[14];
+                    lateBinding15.obj = Convert.ToObject(obj8, engine);
+                    // Setting SEARCH to true starts the search; the row is read only after this
+                    // line, so it reflects the search result.
+                    lateBinding14.SetValue(true);
+                    Equality equality2 = equality;
+                    LateBinding lateBinding16 = lateBinding6;
+                    LateBinding lateBinding17 = lateBinding6;
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    @localVars[0] = edvClient;
+                    @localVars[1] = edvSender;
+                    @localVars[2] = edvJSData;
+                    @localVars[3] = scriptFunction;
+                    @localVars[4] = scriptFunction2;
+                    @localVars[5] = scriptFunction3;
+                    @localVars[6] = scriptFunction4;
+                    @localVars[7] = scriptFunction5;
+                    @localVars[8] = scriptFunction6;
+                    @localVars[9] = scriptFunction7;
+                    @localVars[10] = scriptFunction8;
+                    @localVars[11] = scriptFunction9;
+                    @localVars[12] = obj;
+                    @localVars[13] = obj2;
+                    @localVars[14] = obj3;
+                    Object obj9 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    {
+                        ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW"
+                    }, false, false, engine);
+                    @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    edvClient = (EDV.EDVServer.Client)@localVars[0];
+                    edvSender = (EDV.EDVServer.Variable)@localVars[1];
+                    edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
+                    obj = @localVars[12];
+                    obj2 = @localVars[13];
+                    obj3 = @localVars[14];
+                    lateBinding17.obj = Convert.ToObject(obj9, engine);
+                    // If the row is still -1, the search selected nothing and the first row, index
+                    // 0, is chosen. The comparison uses JScript loose equality, so a row value
+                    // such as the string "-1" also matches.
+                    if (equality2.EvaluateEquality(lateBinding16.GetNonMissingValue(), -1))
+                    {
+                        LateBinding lateBinding18 = lateBinding7;
+                        LateBinding lateBinding19 = lateBinding7;
+                        @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                        @localVars[0] = edvClient;
+                        @localVars[1] = edvSender;
+                        @localVars[2] = edvJSData;
+                        @localVars[3] = scriptFunction;
+                        @localVars[4] = scriptFunction2;
+                        @localVars[5] = scriptFunction3;
+                        @localVars[6] = scriptFunction4;
+                        @localVars[7] = scriptFunction5;
+                        @localVars[8] = scriptFunction6;
+                        @localVars[9] = scriptFunction7;
+                        @localVars[10] = scriptFunction8;
+                        @localVars[11] = scriptFunction9;
+                        @localVars[12] = obj;
+                        @localVars[13] = obj2;
+                        @localVars[14] = obj3;
+                        Object obj10 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                        {
+                            ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW"
+                        }, false, false, engine);
+                        @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                        edvClient = (EDV.EDVServer.Client)@localVars[0];
+                        edvSender = (EDV.EDVServer.Variable)@localVars[1];
+                        edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
+                        obj = @localVars[12];
+                        obj2 = @localVars[13];
+                        obj3 = @localVars[14];
+                        lateBinding19.obj = Convert.ToObject(obj10, engine);
+                        lateBinding18.SetValue(0);
+                    }
+                }
+                // Final sync of locals into the frame before it is popped.
+                @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
+                @localVars[0] = edvClient;
+                @localVars[1] = edvSender;
+                @localVars[2] = edvJSData;
+                @localVars[3] = scriptFunction;
+                @localVars[4] = scriptFunction2;
+                @localVars[5] = scriptFunction3;
+                @localVars[6] = scriptFunction4;
+                @localVars[7] = scriptFunction5;
+                @localVars[8] = scriptFunction6;
+                @localVars[9] = scriptFunction7;
+                @localVars[10] = scriptFunction8;
+                @localVars[11] = scriptFunction9;
+                @localVars[12] = obj;
+                @localVars[13] = obj2;
+                @localVars[14] = obj3;
+            }
+            finally
+            {
+                ((INeedEngine)this).GetEngine().PopScriptObject();
+            }
+            return obj3;
+        } //ValueFromScript
+        
+        /// <summary>
+        /// Nested script helper bodies. Each takes the engine and reads the enclosing script frame
+        /// for client and script data instead of taking them as parameters.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static Object cfu(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar)
+        {
+            // The caller's frame is one level up from the top of the stack. Client and script data
+            // are read from its slots 0 and 2, so this depends on the slot layout set in
+            // ValueFromScript.
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] @localVars = ((StackFrame)scriptObject).localVars;
+            Object @return;
+            Client client = (Client)@localVars[0];
+            EDVJSData edvjsdata = (EDVJSData)@localVars[2];
+            scriptObject = scriptObject.GetParent();
+            LateBinding lateBinding = new LateBinding("ToString");
+            // The link variable's value, turned into text with ToString, is joined with psubvar to
+            // form the code name. For example, a value of "A.B" and a psubvar of ".X" run the code
+            // "A.B.X".
+            lateBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, edvjsdata).Value, v);
+            @return = edvServer.edvcode(Convert.ToString(lateBinding.Call(new Object[]
+                {
+                }, false, false, v), true) + psubvar, client, edvjsdata);
+            // Client and script data are written back to the caller's frame so that both sides
+            // still hold the same objects after the call.
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            @localVars = ((StackFrame)scriptObject).localVars;
+            @localVars[0] = client;
+            @localVars[2] = edvjsdata;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cfu
+        
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static EDV.EDVInterfaces.IVariable cfv(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
+        {
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] @localVars = ((StackFrame)scriptObject).localVars;
+            EDV.EDVInterfaces.IVariable @return;
+            Client client = (Client)@localVars[0];
+            EDVJSData edvjsdata = (EDVJSData)@localVars[2];
+            scriptObject = scriptObject.GetParent();
+            // A sender, when given, resolves the name relative to itself; otherwise the name is
+            // looked up through the server for this client. A null or undefined sender both take
+            // the server path.
+            if (!Equality.JScriptEquals(edvSender, null))
+            {
+                @return = edvSender[varName];
+            }
+            else
+            {
+                @return = edvServer.edvar(varName, client, edvjsdata);
+            }
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            @localVars = ((StackFrame)scriptObject).localVars;
+            @localVars[0] = client;
+            @localVars[2] = edvjsdata;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cfv
+        
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static EDV.EDVInterfaces.IVariable cfw(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName)
+        {
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] @localVars = ((StackFrame)scriptObject).localVars;
+            EDV.EDVInterfaces.IVariable @return;
+            Client client = (Client)@localVars[0];
+            EDVJSData edvjsdata = (EDVJSData)@localVars[2];
+            scriptObject = scriptObject.GetParent();
+            LateBinding lateBinding = new LateBinding("ToString");
+            // Two-step lookup: the first variable's value, as text, is the name of the variable
+            // that is returned.
+            lateBinding.obj = Convert.ToObject(edvServer.edvar(varLinkName, client, edvjsdata).Value, v);
+            @return = edvServer.edvar(Convert.ToString(lateBinding.Call(new Object[]
+                {
+                }, false, false, v), true), client, edvjsdata);
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            @localVars = ((StackFrame)scriptObject).localVars;
+            @localVars[0] = client;
+            @localVars[2] = edvjsdata;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cfw
+        
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static Object cfx(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
+        {
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] @localVars = ((StackFrame)scriptObject).localVars;
+            Object @return;
+            Client client = (Client)@localVars[0];
+            EDVJSData edvjsdata = (EDVJSData)@localVars[2];
+            scriptObject = scriptObject.GetParent();
+            @return = edvServer.edvar(varName, client, edvjsdata).Value;
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            @localVars = ((StackFrame)scriptObject).localVars;
+            @localVars[0] = client;
+            @localVars[2] = edvjsdata;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cfx
+        
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static Object cfy(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
+        {
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] @localVars = ((StackFrame)scriptObject).localVars;
+            Object obj;
+            Object @return;
+            Client client = (Client)@localVars[0];
+            EDVJSData edvjsdata = (EDVJSData)@localVars[2];
+            scriptObject = scriptObject.GetParent();
+            LateBinding lateBinding = new LateBinding("GetType");
+            LateBinding lateBinding2 = new LateBinding("IsArray");
+            // The serialized value is returned as is unless its type is an array; an array gives
+            // DBNull. GetType is called on the value, so the value must not be null.
+            obj = edvServer.edvar(varName, client, edvjsdata).ValueSerialized;
+            LateBinding lateBinding3 = lateBinding2;
+            LateBinding lateBinding4 = lateBinding2;
+            lateBinding.obj = Convert.ToObject(obj, v);
+            lateBinding4.obj = Convert.ToObject(lateBinding.Call(new Object[]
+                {
+                }, false, false, v), v);
+            if (Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true))
+            {
+                @return = System.DBNull.Value;
+            }
+            else
+            {
+                @return = obj;
+            }
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            @localVars = ((StackFrame)scriptObject).localVars;
+            @localVars[0] = client;
+            @localVars[2] = edvjsdata;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cfy
+        
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static String cfz(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
+        {
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] @localVars = ((StackFrame)scriptObject).localVars;
+            String @return;
+            Client client = (Client)@localVars[0];
+            EDVJSData edvjsdata = (EDVJSData)@localVars[2];
+            scriptObject = scriptObject.GetParent();
+            if (!Equality.JScriptEquals(edvSender, null))
+            {
+                @return = edvSender[varName].Name;
+            }
+            else
+            {
+                @return = edvServer.edvar(varName, client, edvjsdata).Name;
+            }
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            @localVars = ((StackFrame)scriptObject).localVars;
+            @localVars[0] = client;
+            @localVars[2] = edvjsdata;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cfz
+        
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static EDV.EDVInterfaces.IVariable cga(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName)
+        {
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVInterfaces.IVariable @return;
+            Client client = (Client)((StackFrame)scriptObject).localVars[0];
+            scriptObject = scriptObject.GetParent();
+            // Without a new name, the model variable is returned directly; with one, the client
+            // clones it under that name.
+            if (newName == null)
+            {
+                @return = Variable.FromModel(source);
+            }
+            else
+            {
+                @return = client.Clone(Variable.FromModel(source), newName);
+            }
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame)scriptObject).localVars[0] = client;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cga
+        
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
+        public static Object cgb(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
+        {
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            Object[] @localVars = ((StackFrame)scriptObject).localVars;
+            Object @return;
+            Client client = (Client)@localVars[0];
+            EDVJSData edvjsdata = (EDVJSData)@localVars[2];
+            scriptObject = scriptObject.GetParent();
+            // Arguments passed in are wrapped in new script data; otherwise the caller's script
+            // data is used.
+            @return = edvServer.edvcode(pvar, client, args != null ? new EDVJSData(args) : edvjsdata);
+            scriptObject = v.ScriptObjectStackTop().GetParent();
+            @localVars = ((StackFrame)scriptObject).localVars;
+            @localVars[0] = client;
+            @localVars[2] = edvjsdata;
+            scriptObject = scriptObject.GetParent();
+            return @return;
+        } //cgb
+        
+        /// <summary>
+        /// Debug pause helper: it blocks in the debugger and evaluates expressions sent back until
+        /// told to resume.
+        /// </summary>
+        [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
+        public static void cgc(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject)
+        {
+            Object obj = null, obj2 = null;
+            ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
+            EDVJSData edvjsdata = (EDVJSData)((StackFrame)scriptObject).localVars[2];
+            scriptObject = scriptObject.GetParent();
+            String toEval;
+            // Pause returns the next expression to evaluate, or null to resume; the loop runs
+            // until null. A null or DBNull script data object gives debug id 0, and a missing
+            // thisObject falls back to the helper's own this.
+            while ((toEval = EDVDebug.Pause(Equality.JScriptEquals(edvjsdata, System.DBNull.Value) ? 0 : edvjsdata.edvDebugId, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null)
+            {
+                try
+                {
+                    ScriptObject scriptObject4 = v.ScriptObjectStackTop().GetParent();
+                    ((StackFrame)scriptObject4).localVars[2] = edvjsdata;
+                    scriptObject4 = scriptObject4.GetParent();
+                    Object[] @localVars2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    @localVars2[0] = line;
+                    @localVars2[1] = localValues;
+                    @localVars2[2] = thisObject;
+                    @localVars2[3] = toEval;
+                    @localVars2[4] = obj;
+                    @localVars2[5] = obj2;
+                    @localVars2[6] = edvjsdata;
+                    // The evaluated expression runs against this frame, so it can read and
+                    // overwrite line, localValues, thisObject and the script data. The slots are
+                    // filled before the call and read back after it so those edits take effect in
+                    // this loop.
+                    Object obj4 = Eval.JScriptEvaluate(toEval, v);
+                    ScriptObject scriptObject5 = v.ScriptObjectStackTop().GetParent();
+                    edvjsdata = (EDVJSData)((StackFrame)scriptObject5).localVars[2];
+                    scriptObject5 = scriptObject5.GetParent();
+                    @localVars2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    line = Convert.ToInt32(@localVars2[0]);
+                    localValues = @localVars2[1];
+                    thisObject = @localVars2[2];
+                    toEval = Convert.ToString(@localVars2[3], true);
+                    obj = @localVars2[4];
+                    obj2 = @localVars2[5];
+                    edvjsdata = (EDVJSData)@localVars2[6];
+                    // The result of the evaluation replaces localValues, so the next Pause call
+                    // reports what was just evaluated instead of the original locals.
+                    localValues = obj4;
+                }
+                catch (Exception ex2)
+                {
+                    // A failing expression does not end the pause loop; its message is handed back
+                    // through localValues as "Error : " plus the text, and the loop asks for the
+                    // next expression.
+                    obj = Try.JScriptExceptionValue(ex2, v);
+                    localValues = "Error : " + Convert.ToString(obj, true);
+                }
+            }
+            // Final values are written back to the caller's frame (script data in slot 2) and to
+            // this frame, so changes made during the pause outlive the helper.
+            ScriptObject scriptObject6 = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame)scriptObject6).localVars[2] = edvjsdata;
+            scriptObject6 = scriptObject6.GetParent();
+            Object[] localVars3 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+            localVars3[0] = line;
+            localVars3[1] = localValues;
+            localVars3[2] = thisObject;
+            localVars3[3] = toEval;
+            localVars3[4] = obj;
+            localVars3[5] = obj2;
+            localVars3[6] = edvjsdata;
+        } //cgc
+    }
+}
