@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each helper is declared as a script function that closes over this frame. Its
                 // JSLocalField list gives its own slots, with edvClient and edvJSData after the
                 // parameters.
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1319", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -84,7 +84,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn " +
                                 "edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToSt" +
                                 "ring() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:1320", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {
                                 "varName",
                                 "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable" +
                                 " {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\tre" +
                                 "turn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1321", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                                 "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -102,14 +102,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServ" +
                                 "er.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(" +
                                 "), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1322", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                                 "varName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, " +
                                 "edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1323", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                                 "varName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer" +
                                 ".edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.Ge" +
                                 "tType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:1324", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                                 "varName",
                                 "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : S" +
                                 "tring {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;" +
                                 "\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:1325", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
                                 "source",
                                 "newName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == un" +
                                 "defined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(V" +
                                 "ariable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:1326", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
                                 "pvar",
                                 "args"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edv" +
                                 "code(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));" +
                                 "\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:1327", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CHRONO_CLOSE_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                                 "line",
                                 "localValues",
                                 "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // The script functions are created anew on every call. Each is bound to this
                 // call's frame, so the variables it closes over refer to this request's client and
                 // data.
-                locals.echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "echo", "Where.echo:6402", new string[] {
+                locals.echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "echo", "Echo", new string[] {
                                 "expr",
                                 "newLine"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -200,7 +200,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             "\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringB" +
                             "uilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocod" +
                             "e.Append(expr);\r\n\t\t\t}", null, engine);
-                locals.edvEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6403", new string[] {
+                locals.edvEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                                 "pvar",
                                 "args"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -211,7 +211,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.ed" +
                             "vcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));" +
                             "\r\n\t\t\t}", null, engine);
-                locals.edvEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6404", new string[] {
+                locals.edvEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -223,7 +223,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             "arName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t" +
                             "\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo" +
                             "(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-                locals.edvCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6405", new string[] {
+                locals.edvCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -233,7 +233,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\tre" +
                             "turn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.T" +
                             "oString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                locals.edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:6406", new string[] {
+                locals.edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvar", "Edvar", new string[] {
                                 "varName",
                                 "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -243,7 +243,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVaria" +
                             "ble {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\tret" +
                             "urn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                locals.edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6407", new string[] {
+                locals.edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
                                 "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -251,14 +251,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\tretur" +
                             "n edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToS" +
                             "tring(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                locals.edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6408", new string[] {
+                locals.edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
                                 "varName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varN" +
                             "ame, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                locals.edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6409", new string[] {
+                locals.edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
                                 "varName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -267,7 +267,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edv" +
                             "Server.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value" +
                             ".GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                locals.edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:6410", new string[] {
+                locals.edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvarname", "EdvarName", new string[] {
                                 "varName",
                                 "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -277,7 +277,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) :" +
                             " String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name" +
                             ";\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                locals.edvNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:6411", new string[] {
+                locals.edvNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                                 "source",
                                 "newName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -286,7 +286,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName =" +
                             "= undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clon" +
                             "e(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                locals.edvCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:6412", new string[] {
+                locals.edvCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                                 "pvar",
                                 "args"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -296,7 +296,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvc" +
                             "ode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t" +
                             "\t\t}", null, engine);
-                locals.edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6413", new string[] {
+                locals.edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                                 "line",
                                 "localValues",
                                 "thisObject"}, new Microsoft.JScript.JSLocalField[] {

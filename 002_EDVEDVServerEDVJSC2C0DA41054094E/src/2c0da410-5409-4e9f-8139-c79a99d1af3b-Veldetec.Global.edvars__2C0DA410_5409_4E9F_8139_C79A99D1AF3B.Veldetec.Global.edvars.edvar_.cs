@@ -35,7 +35,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // the expression is evaluated.
             me.jscObject = this;
 
-            me.Value = edvar(".{LIBRARY}.EDV.TYPE.FUNCTION.EDV").Where(edvar(".{VELDETEC}.GLOBAL.PARAM.QUOTAS.USEDATEGRP.SCRIPTCODE")); 
+            me.Value = edvar(".{LIBRARY}.EDV.TYPE.FUNCTION.EDV", null, edvClient).Where(edvar(".{VELDETEC}.GLOBAL.PARAM.QUOTAS.USEDATEGRP.SCRIPTCODE", null, edvClient)); 
         }
     } 
 }

@@ -76,14 +76,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Each helper below is declared against this class type, and its source text is
 				// kept beside it. The field list names the outer variables it reads, for example
 				// _echocode in slot 3 of the echo declaration.
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "Where.echo:4955", new String[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "hao", new String[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
 				new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}
 				, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4956", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "hap", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("args", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}
 				, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4957", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "haq", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), 
 				new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), 
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}
 				, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4958", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "har", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "Where.edvar:4959", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "has", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
@@ -117,21 +117,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4960", new String[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "hat", new String[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}
 				, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4961", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "hau", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}
 				, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4962", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "hav", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "Where.edvarname:4963", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "haw", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
@@ -147,14 +147,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "Where.edvnew:4964", new String[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "hax", new String[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("newName", typeof(System.String).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}
 				, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "Where.edvcode:4965", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "hay", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("args", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				);
 				// This is the only helper declared with its own stack frame (the first flag is
 				// true), because the text it evaluates needs local variables to read and write.
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:4966", new String[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "haz", new String[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), 
 				new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), 

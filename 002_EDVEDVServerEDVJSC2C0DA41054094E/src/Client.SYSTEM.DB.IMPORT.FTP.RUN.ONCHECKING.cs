@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // Each helper below is declared with its JScript source and local layout; the last
                 // JSLocalField entries for edvClient and edvJSData are how the nested static
                 // methods further down reach the enclosing frame.
-                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5890", new string[] {
+                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 					"pvarlink",
 					"psubvar"
 				}, new JSLocalField[] {
@@ -88,7 +88,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
                 // edvar is the only helper this check calls; it is used three times, for RUN,
                 // PASSWORD and ONCHECKING.
-                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:5891", new string[] {
+                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {
 					"varName",
 					"edvSender"
 				}, new JSLocalField[] {
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5892", new string[] {
+                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 					"varLinkName"
 				}, new JSLocalField[] {
 					new JSLocalField ("varLinkName", typeof(string).TypeHandle, 0),
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 3),
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5893", new string[] {
+                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 					"varName"
 				}, new JSLocalField[] {
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 3),
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5894", new string[] {
+                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 					"varName"
 				}, new JSLocalField[] {
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5895", new string[] {
+                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {
 					"varName",
 					"edvSender"
 				}, new JSLocalField[] {
@@ -133,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5896", new string[] {
+                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
 					"source",
 					"newName"
 				}, new JSLocalField[] {
@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5897", new string[] {
+                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
 					"pvar",
 					"args"
 				}, new JSLocalField[] {
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5898", new string[] {
+                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 					"line",
 					"localValues",
 					"thisObject"

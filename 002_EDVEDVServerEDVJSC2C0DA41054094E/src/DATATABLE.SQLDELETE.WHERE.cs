@@ -68,7 +68,7 @@ echo(""'\r\n"");";
 			
 				StringBuilder _echocode;
 				var echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "echo", "Where.echo:3023", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "echo", "Echo", new string[] {
 						"expr",
 						"newLine"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -90,7 +90,7 @@ echo(""'\r\n"");";
 				else _echocode.Append(expr);
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:3024", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
 						"pvar",
 						"args"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -104,7 +104,7 @@ echo(""'\r\n"");";
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:3025", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -120,7 +120,7 @@ echo(""'\r\n"");";
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:3026", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -133,7 +133,7 @@ echo(""'\r\n"");";
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvar", "Where.edvar:3027", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -147,7 +147,7 @@ echo(""'\r\n"");";
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:3028", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 						"varLinkName"
 					}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varLinkName",typeof(string).TypeHandle,0),
@@ -158,7 +158,7 @@ echo(""'\r\n"");";
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:3029", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0),
@@ -169,7 +169,7 @@ echo(""'\r\n"");";
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:3030", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0),
@@ -184,7 +184,7 @@ echo(""'\r\n"");";
 				return value;
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarname", "Where.edvarname:3031", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -198,7 +198,7 @@ echo(""'\r\n"");";
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvnew", "Where.edvnew:3032", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
 						"source",
 						"newName"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -211,7 +211,7 @@ echo(""'\r\n"");";
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcode", "Where.edvcode:3033", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
 						"pvar",
 						"args"
 					}, new Microsoft.JScript.JSLocalField[]{
@@ -224,7 +224,7 @@ echo(""'\r\n"");";
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine)this).GetEngine());
 				var edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:3034", new string[] {
+					typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 						"line",
 						"localValues",
 						"thisObject"

@@ -84,7 +84,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 19)}, engine);
             try
             {
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7516", new string [] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string [] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn" +
                         " edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToStr" +
                         "ing() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7517", new string [] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvar", "Edvar", new string [] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -104,7 +104,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\ti" +
                         "f (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer." +
                         "edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7518", new string [] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new string [] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -112,14 +112,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServ" +
                         "er.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), e" +
                         "dvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7519", new string [] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, ed" +
                         "vClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7520", new string [] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(" +
                         "varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsAr" +
                         "ray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7521", new string [] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new string [] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String" +
                         " {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn" +
                         " edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7522", new string [] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string [] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == un" +
                         "defined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Var" +
                         "iable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7523", new string [] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string [] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(" +
                         "pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7524", new string [] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string [] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField [] {
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding veldetecCheckBinding = new Microsoft.JScript.LateBinding("Veldetec");
                 Microsoft.JScript.LateBinding veldetecBinding = new Microsoft.JScript.LateBinding("Veldetec");
                 Microsoft.JScript.LateBinding termeBinding = new Microsoft.JScript.LateBinding("terme");
-                Microsoft.JScript.FunctionObject anonymous = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "anonymous 13", "ValueFromScript.anonymous 13", new string [] {
+                Microsoft.JScript.FunctionObject anonymous = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONCHANGING).TypeHandle, "anonymous 13", "Terme", new string [] {
                             "terme",
                             "prop"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("terme", typeof(object).TypeHandle, 0),

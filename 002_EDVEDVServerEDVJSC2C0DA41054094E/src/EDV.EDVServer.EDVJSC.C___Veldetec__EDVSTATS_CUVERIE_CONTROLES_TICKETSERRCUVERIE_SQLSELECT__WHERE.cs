@@ -111,13 +111,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             try
             {
                 StringBuilder _echocode;
-                ScriptFunction echo = DeclareFunction(engine, "echo", "Where.echo:351", new string[] {"expr", "newLine"}, new JSLocalField[] {
+                ScriptFunction echo = DeclareFunction(engine, "echo", "ok", new string[] {"expr", "newLine"}, new JSLocalField[] {
                         Field("expr", typeof(object), 0),
                         Field("newLine", typeof(bool), 1),
                         Field("return value", typeof(object), 2),
                         Field("_echocode", typeof(System.Text.StringBuilder), 3)},
                     false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}");
-                ScriptFunction edvechocode = DeclareFunction(engine, "edvechocode", "Where.edvechocode:352", new string[] {"pvar", "args"}, new JSLocalField[] {
+                ScriptFunction edvechocode = DeclareFunction(engine, "edvechocode", "ol", new string[] {"pvar", "args"}, new JSLocalField[] {
                         Field("pvar", typeof(object), 0),
                         Field("args", typeof(object), 1),
                         Field("return value", typeof(string), 2),
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         Field("edvClient", typeof(EDV.EDVServer.Client), 4),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 5)},
                     false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}");
-                ScriptFunction edvechocodelinked = DeclareFunction(engine, "edvechocodelinked", "Where.edvechocodelinked:353", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+                ScriptFunction edvechocodelinked = DeclareFunction(engine, "edvechocodelinked", "om", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
                         Field("pvarlink", typeof(string), 0),
                         Field("psubvar", typeof(string), 1),
                         Field("varName", typeof(object), 2),
@@ -133,60 +133,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4),
                         Field("echo", typeof(ScriptFunction), 5)},
                     false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}");
-                ScriptFunction edvcodelinked = DeclareFunction(engine, "edvcodelinked", "Where.edvcodelinked:354", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+                ScriptFunction edvcodelinked = DeclareFunction(engine, "edvcodelinked", "oo", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
                         Field("pvarlink", typeof(string), 0),
                         Field("psubvar", typeof(string), 1),
                         Field("return value", typeof(object), 2),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 3),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)},
                     false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}");
-                ScriptFunction edvar = DeclareFunction(engine, "edvar", "Where.edvar:355", new string[] {"varName", "edvSender"}, new JSLocalField[] {
+                ScriptFunction edvar = DeclareFunction(engine, "edvar", "op", new string[] {"varName", "edvSender"}, new JSLocalField[] {
                         Field("varName", typeof(string), 0),
                         Field("edvSender", typeof(EDV.EDVServer.Variable), 1),
                         Field("return value", typeof(EDV.EDVInterfaces.IVariable), 2),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 3),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)},
                     false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}");
-                ScriptFunction edvarlinked = DeclareFunction(engine, "edvarlinked", "Where.edvarlinked:356", new string[] {"varLinkName"}, new JSLocalField[] {
+                ScriptFunction edvarlinked = DeclareFunction(engine, "edvarlinked", "oq", new string[] {"varLinkName"}, new JSLocalField[] {
                         Field("varLinkName", typeof(string), 0),
                         Field("return value", typeof(EDV.EDVInterfaces.IVariable), 1),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 2),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)},
                     false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}");
-                ScriptFunction edvarvalue = DeclareFunction(engine, "edvarvalue", "Where.edvarvalue:357", new string[] {"varName"}, new JSLocalField[] {
+                ScriptFunction edvarvalue = DeclareFunction(engine, "edvarvalue", "os", new string[] {"varName"}, new JSLocalField[] {
                         Field("varName", typeof(string), 0),
                         Field("return value", typeof(object), 1),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 2),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)},
                     false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}");
-                ScriptFunction edvarvalueserialized = DeclareFunction(engine, "edvarvalueserialized", "Where.edvarvalueserialized:358", new string[] {"varName"}, new JSLocalField[] {
+                ScriptFunction edvarvalueserialized = DeclareFunction(engine, "edvarvalueserialized", "ot", new string[] {"varName"}, new JSLocalField[] {
                         Field("varName", typeof(string), 0),
                         Field("value", typeof(object), 1),
                         Field("return value", typeof(object), 2),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 3),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)},
                     false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}");
-                ScriptFunction edvarname = DeclareFunction(engine, "edvarname", "Where.edvarname:359", new string[] {"varName", "edvSender"}, new JSLocalField[] {
+                ScriptFunction edvarname = DeclareFunction(engine, "edvarname", "ou", new string[] {"varName", "edvSender"}, new JSLocalField[] {
                         Field("varName", typeof(string), 0),
                         Field("edvSender", typeof(EDV.EDVServer.Variable), 1),
                         Field("return value", typeof(string), 2),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 3),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)},
                     false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}");
-                ScriptFunction edvnew = DeclareFunction(engine, "edvnew", "Where.edvnew:360", new string[] {"source", "newName"}, new JSLocalField[] {
+                ScriptFunction edvnew = DeclareFunction(engine, "edvnew", "ov", new string[] {"source", "newName"}, new JSLocalField[] {
                         Field("source", typeof(object), 0),
                         Field("newName", typeof(string), 1),
                         Field("return value", typeof(EDV.EDVInterfaces.IVariable), 2),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 3)},
                     false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}");
-                ScriptFunction edvcode = DeclareFunction(engine, "edvcode", "Where.edvcode:361", new string[] {"pvar", "args"}, new JSLocalField[] {
+                ScriptFunction edvcode = DeclareFunction(engine, "edvcode", "ow", new string[] {"pvar", "args"}, new JSLocalField[] {
                         Field("pvar", typeof(object), 0),
                         Field("args", typeof(object), 1),
                         Field("return value", typeof(object), 2),
                         Field("edvClient", typeof(EDV.EDVServer.Client), 3),
                         Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)},
                     false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}");
-                ScriptFunction edvDebugPause = DeclareFunction(engine, "edvDebugPause", "Where.edvDebugPause:362", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+                ScriptFunction edvDebugPause = DeclareFunction(engine, "edvDebugPause", "ox", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
                         Field("line", typeof(int), 0),
                         Field("localValues", typeof(object), 1),
                         Field("thisObject", typeof(object), 2),

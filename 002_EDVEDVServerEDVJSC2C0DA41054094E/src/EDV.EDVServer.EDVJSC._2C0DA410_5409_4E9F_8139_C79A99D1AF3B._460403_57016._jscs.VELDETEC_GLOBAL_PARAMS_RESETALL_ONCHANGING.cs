@@ -163,41 +163,41 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Each declaration binds a script function to the static C# method of the same
 				// name. The inline source string is kept alongside for the engine, and the Fields
 				// list must match that method's locals.
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7672", new string[] { "pvarlink", "psubvar" },
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] { "pvarlink", "psubvar" },
 					Fields("pvarlink", typeof(string), "psubvar", typeof(string), "return value", typeof(object), "edvClient", typeof(EDV.EDVServer.Client), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					false, false,
 					"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ScriptEngine());
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7673", new string[] { "varName", "edvSender" },
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvar", "Edvar", new string[] { "varName", "edvSender" },
 					Fields("varName", typeof(string), "edvSender", typeof(EDV.EDVServer.Variable), "return value", typeof(EDV.EDVInterfaces.IVariable), "edvClient", typeof(EDV.EDVServer.Client), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					false, false,
 					"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ScriptEngine());
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7674", new string[] { "varLinkName" },
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new string[] { "varLinkName" },
 					Fields("varLinkName", typeof(string), "return value", typeof(EDV.EDVInterfaces.IVariable), "edvClient", typeof(EDV.EDVServer.Client), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					false, false,
 					"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ScriptEngine());
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7675", new string[] { "varName" },
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new string[] { "varName" },
 					Fields("varName", typeof(string), "return value", typeof(object), "edvClient", typeof(EDV.EDVServer.Client), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					false, false,
 					"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ScriptEngine());
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7676", new string[] { "varName" },
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] { "varName" },
 					Fields("varName", typeof(string), "value", typeof(object), "return value", typeof(object), "edvClient", typeof(EDV.EDVServer.Client), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					false, false,
 					"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ScriptEngine());
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7677", new string[] { "varName", "edvSender" },
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new string[] { "varName", "edvSender" },
 					Fields("varName", typeof(string), "edvSender", typeof(EDV.EDVServer.Variable), "return value", typeof(string), "edvClient", typeof(EDV.EDVServer.Client), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					false, false,
 					"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ScriptEngine());
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7678", new string[] { "source", "newName" },
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] { "source", "newName" },
 					Fields("source", typeof(object), "newName", typeof(string), "return value", typeof(EDV.EDVInterfaces.IVariable), "edvClient", typeof(EDV.EDVServer.Client)),
 					false, false,
 					"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ScriptEngine());
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7679", new string[] { "pvar", "args" },
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] { "pvar", "args" },
 					Fields("pvar", typeof(object), "args", typeof(object), "return value", typeof(object), "edvClient", typeof(EDV.EDVServer.Client), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					false, false,
 					"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ScriptEngine());
 				// The true flag gives edvDebugPause its own stack frame, so the eval'd text can
 				// read and write line, localValues and the other locals.
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7680", new string[] { "line", "localValues", "thisObject" },
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] { "line", "localValues", "thisObject" },
 					Fields("line", typeof(int), "localValues", typeof(object), "thisObject", typeof(object), "toEval", typeof(string), "msg:754", typeof(object), "return value", typeof(object), "edvJSData", typeof(EDV.EDVServer.EDVJSData)),
 					true, false,
 					"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ScriptEngine());
@@ -206,19 +206,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				LateBinding dataSourceValue = new LateBinding("Value");
 				LateBinding veldetec = new LateBinding("Veldetec");
 				LateBinding parameters = new LateBinding("Params");
-				FunctionObject paramsData = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 16", "ValueFromScript.anonymous 16", new string[] { "domain", "idParam", "element", "defaultValue", "recursive" },
+				FunctionObject paramsData = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 16", "ParamsData", new string[] { "domain", "idParam", "element", "defaultValue", "recursive" },
 					Fields("domain", typeof(object), "idParam", typeof(object), "element", typeof(object), "defaultValue", typeof(object), "recursive", typeof(object), "jso", typeof(object), "return value", typeof(object)),
 					false, false,
 					"function(domain, idParam, element, defaultValue, recursive){\r\n\t\t\tvar jso = this[domain];\r\n\r\n\t\t\tif(jso && jso.data){\r\n\t\t\t\tjso = jso.data;\r\n\t\t\t\tif(idParam != null && idParam)\r\n\t\t\t\t\tjso = jso[idParam];\r\n\t\t\t\tif(jso && element)\r\n\t\t\t\t\tif(jso[element])\r\n\t\t\t\t\t\treturn jso[element];\r\n\t\t\t\t\telse\r\n\t\t\t\t\t\tjso = undefined;\r\n\t\t\t\telse return jso;\r\n\t\t\t}\r\n\t\t\tif(!jso && recursive){\r\n\t\t\t\tif(domain && idParam)\r\n\t\t\t\t\treturn this.data(domain, undefined, element, defaultValue, true);\r\n\t\t\t\telse if(domain && domain != \".\")\r\n\t\t\t\t\treturn this.data(\".\", domain, element, defaultValue, true);\r\n\t\t\t}\r\n\t\t\tif(defaultValue)\r\n\t\t\t\treturn defaultValue;\r\n\t\t\telse\r\n\t\t\t\treturn {\"_isEmpty\" : true, \"_arguments\" : [domain, idParam, element, defaultValue, recursive]};\r\n\t\t}", ScriptEngine());
-				FunctionObject paramsImage = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 17", "ValueFromScript.anonymous 17", new string[] { "domain", "idParam", "defaultValue" },
+				FunctionObject paramsImage = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 17", "ParamsImage", new string[] { "domain", "idParam", "defaultValue" },
 					Fields("domain", typeof(object), "idParam", typeof(object), "defaultValue", typeof(object), "img", typeof(object), "params", typeof(object), "return value", typeof(object)),
 					false, false,
 					"function(domain, idParam, defaultValue){\r\n\t\t\tvar img;\r\n\t\t\tvar params;\r\n\t\t\tif(!idParam)\r\n\t\t\t\timg = domain == null ? domain = defaultValue : domain;\r\n\t\t\telse if(domain && idParam && this[domain] && this[domain][idParam] && this[domain][idParam].image)\r\n\t\t\t\timg = this[domain][idParam].image;\r\n\t\t\telse\r\n\t\t\t\timg = this.data(domain, idParam, \"image\", defaultValue ? defaultValue : \"EDV\", true);\r\n\t\t\tif(img && this.IMAGE\r\n\t\t\t&& this.IMAGE[img] && this.IMAGE[img].Value)\r\n\t\t\t\timg = this.IMAGE[img].Value;\r\n\t\t\tif(img && (img.indexOf(\"edvimg\") == -1 && img.indexOf(\"imgEDVType\") == -1))\r\n\t\t\t\treturn \"imgEDVType\" + img;\r\n\t\t\treturn img;\r\n\r\n\t\t}", ScriptEngine());
-				FunctionObject paramsName = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 18", "ValueFromScript.anonymous 18", new string[] { "domain", "idParam", "defaultValue" },
+				FunctionObject paramsName = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 18", "ParamsName", new string[] { "domain", "idParam", "defaultValue" },
 					Fields("domain", typeof(object), "idParam", typeof(object), "defaultValue", typeof(object), "return value", typeof(object)),
 					false, false,
 					"function(domain, idParam, defaultValue){\r\n\t\t\tif(this[domain]\r\n\t\t\t&& this[domain].list)\r\n\t\t\t\tif(idParam == null || !idParam)\r\n\t\t\t\t\treturn this[domain].list;\r\n\t\t\t\telse if(this[domain].list[idParam])\r\n\t\t\t\t\treturn this[domain].list[idParam];\r\n\t\t\tif(defaultValue)\r\n\t\t\t\treturn defaultValue;\r\n\t\t\telse\r\n\t\t\t\treturn idParam;\r\n\t\t}", ScriptEngine());
-				FunctionObject paramsHtml = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 19", "ValueFromScript.anonymous 19", new string[] { "domain", "idParam", "defaultValue" },
+				FunctionObject paramsHtml = FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAMS_RESETALL_ONCHANGING).TypeHandle, "anonymous 19", "ParamsHtml", new string[] { "domain", "idParam", "defaultValue" },
 					Fields("domain", typeof(object), "idParam", typeof(object), "defaultValue", typeof(object), "return value", typeof(string)),
 					false, false,
 					"function(domain, idParam, defaultValue){\r\n\t\t\treturn edvTools.EscapeHtml(this.name(domain, idParam, defaultValue));\r\n\t\t}", ScriptEngine());

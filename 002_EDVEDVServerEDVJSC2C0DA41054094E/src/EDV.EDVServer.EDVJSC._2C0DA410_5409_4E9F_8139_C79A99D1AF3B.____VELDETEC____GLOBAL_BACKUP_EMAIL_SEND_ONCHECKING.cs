@@ -57,7 +57,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             try {
                 // Each helper is declared as a script function object and stored in its frame slot
                 // (3 to 11). Script code and evaluated debugger code can then call it by name.
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1057", new String[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] {
                     "pvarlink",
                     "psubvar"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -69,7 +69,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Looks the name up on edvSender when one is given, and otherwise resolves it
                 // through the server for this client and script data.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:1058", new String[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvar", "EdvVar", new String[] {
                     "varName",
                     "edvSender"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Two-step lookup: the value of the named variable is itself used as the name of
                 // the variable returned.
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1059", new String[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new String[] {
                     "varLinkName"
                 }, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1060", new String[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new String[] {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Array-valued serialized values are returned as null rather than as the array.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1061", new String[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[] {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -107,7 +107,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:1062", new String[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new String[] {
                     "varName",
                     "edvSender"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Without newName, the variable is built from the model alone. With newName, it is
                 // also cloned for this client under that name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:1063", new String[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new String[] {
                     "source",
                     "newName"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // When args is given, the code runs with fresh script data built from it.
                 // Otherwise it runs with the caller's data.
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:1064", new String[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new String[] {
                     "pvar",
                     "args"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Only this helper has its own stack frame (the true argument), because it
                 // evaluates code against its locals.
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:1065", new String[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_BACKUP_EMAIL_SEND_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] {
                     "line",
                     "localValues",
                     "thisObject"

@@ -82,7 +82,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         System.Text.StringBuilder _echocode = (System.Text.StringBuilder) null;
         // Declares the nested echo closure. Its body is Where_echo, and its extra local _echocode
         // at slot 3 refers to the outer buffer.
-        Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "echo", "Where.echo:6438", new string[2]
+        Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "echo", "Where_echo", new string[2]
         {
           "expr",
           "newLine"
@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("return value", typeof (object).TypeHandle, (byte) 2),
           new Microsoft.JScript.JSLocalField("_echocode", typeof (System.Text.StringBuilder).TypeHandle, (byte) 3)
         }, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6439", new string[2]
+        Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvechocode", "Where_edvechocode", new string[2]
         {
           "pvar",
           "args"
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 4),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 5)
         }, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6440", new string[2]
+        Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "Where_edvechocodelinked", new string[2]
         {
           "pvarlink",
           "psubvar"
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 4),
           new Microsoft.JScript.JSLocalField("echo", typeof (Microsoft.JScript.ScriptFunction).TypeHandle, (byte) 5)
         }, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6441", new string[2]
+        Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "Where_edvcodelinked", new string[2]
         {
           "pvarlink",
           "psubvar"
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 3),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 4)
         }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvar", "Where.edvar:6442", new string[2]
+        Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvar", "Where_edvar", new string[2]
         {
           "varName",
           "edvSender"
@@ -143,7 +143,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 3),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 4)
         }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6443", new string[1]
+        Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "Where_edvarlinked", new string[1]
         {
           "varLinkName"
         }, new Microsoft.JScript.JSLocalField[4]
@@ -153,7 +153,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 2),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 3)
         }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6444", new string[1]
+        Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "Where_edvarvalue", new string[1]
         {
           "varName"
         }, new Microsoft.JScript.JSLocalField[4]
@@ -163,7 +163,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 2),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 3)
         }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6445", new string[1]
+        Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "Where_edvarvalueserialized", new string[1]
         {
           "varName"
         }, new Microsoft.JScript.JSLocalField[5]
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 3),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 4)
         }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarname", "Where.edvarname:6446", new string[2]
+        Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvarname", "Where_edvarname", new string[2]
         {
           "varName",
           "edvSender"
@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 3),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 4)
         }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvnew", "Where.edvnew:6447", new string[2]
+        Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvnew", "Where_edvnew", new string[2]
         {
           "source",
           "newName"
@@ -197,7 +197,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("return value", typeof (EDV.EDVInterfaces.IVariable).TypeHandle, (byte) 2),
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 3)
         }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvcode", "Where.edvcode:6448", new string[2]
+        Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvcode", "Where_edvcode", new string[2]
         {
           "pvar",
           "args"
@@ -209,7 +209,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, (byte) 3),
           new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, (byte) 4)
         }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", (string) null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6449", new string[3]
+        Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "Where_edvDebugPause", new string[3]
         {
           "line",
           "localValues",

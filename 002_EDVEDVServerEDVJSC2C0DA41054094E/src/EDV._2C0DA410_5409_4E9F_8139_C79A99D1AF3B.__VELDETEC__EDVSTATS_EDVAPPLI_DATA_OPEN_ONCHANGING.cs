@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			ScriptLocals locals = new ScriptLocals();
 			try
 			{
-            ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4889", new string[2]
+            ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[2]
             {
                 "pvarlink",
                 "psubvar"
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
             }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:4890", new string[2]
+            ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvar", "Edvar", new string[2]
             {
                 "varName",
                 "edvSender"
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
             }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4891", new string[1]
+            ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new string[1]
             {
                 "varLinkName"
             }, new JSLocalField[4]
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
             }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4892", new string[1]
+            ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new string[1]
             {
                 "varName"
             }, new JSLocalField[4]
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
             }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4893", new string[1]
+            ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[1]
             {
                 "varName"
             }, new JSLocalField[5]
@@ -191,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
             }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4894", new string[2]
+            ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new string[2]
             {
                 "varName",
                 "edvSender"
@@ -203,7 +203,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
             }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4895", new string[2]
+            ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[2]
             {
                 "source",
                 "newName"
@@ -214,7 +214,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)
             }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4896", new string[2]
+            ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[2]
             {
                 "pvar",
                 "args"
@@ -226,7 +226,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
             }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4897", new string[3]
+            ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVAPPLI_DATA_OPEN_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[3]
             {
                 "line",
                 "localValues",

@@ -1,10 +1,9 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System;
-    using EDV.EDVJScript;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;
     [Serializable()]
-    public partial class __VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE : EDV.EDVServer.EDVJSC.JSCVariable {
+    public partial class __VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE : JSCVariable {
         public static object _edvjsc_source;
         public const double _edvjsc_time = 1.8331867016678206e+21;
         public static int _edvjsc_line;

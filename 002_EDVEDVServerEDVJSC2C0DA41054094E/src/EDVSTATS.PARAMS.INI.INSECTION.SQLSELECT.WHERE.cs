@@ -83,14 +83,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}, engine);
 			try
 			{
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "echo", "Where.echo:2255", new System.String[] { "expr", "newLine" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "echo", "Echo", new System.String[] { "expr", "newLine" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("expr", typeof(System.Object), 0),
 					LocalField("newLine", typeof(System.Boolean), 1),
 					LocalField("return value", typeof(System.Object), 2),
 					LocalField("_echocode", typeof(System.Text.StringBuilder), 3)
 				}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvechocode", "Where.edvechocode:2256", new System.String[] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvechocode", "EdvEchoCode", new System.String[] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("pvar", typeof(System.Object), 0),
 					LocalField("args", typeof(System.Object), 1),
@@ -99,7 +99,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 4),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 5)
 				}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvechocodelinked", "Where.edvechocodelinked:2257", new System.String[] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvechocodelinked", "EdvEchoCodeLinked", new System.String[] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("pvarlink", typeof(System.String), 0),
 					LocalField("psubvar", typeof(System.String), 1),
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4),
 					LocalField("echo", typeof(Microsoft.JScript.ScriptFunction), 5)
 				}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvcodelinked", "Where.edvcodelinked:2258", new System.String[] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvcodelinked", "EdvCodeLinked", new System.String[] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("pvarlink", typeof(System.String), 0),
 					LocalField("psubvar", typeof(System.String), 1),
@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 3),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvar", "Where.edvar:2259", new System.String[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvar", "EdvVar", new System.String[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("varName", typeof(System.String), 0),
 					LocalField("edvSender", typeof(EDV.EDVServer.Variable), 1),
@@ -124,21 +124,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 3),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarlinked", "Where.edvarlinked:2260", new System.String[] { "varLinkName" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarlinked", "EdvVarLinked", new System.String[] { "varLinkName" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("varLinkName", typeof(System.String), 0),
 					LocalField("return value", typeof(EDV.EDVInterfaces.IVariable), 1),
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 2),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarvalue", "Where.edvarvalue:2261", new System.String[] { "varName" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarvalue", "EdvVarValue", new System.String[] { "varName" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("varName", typeof(System.String), 0),
 					LocalField("return value", typeof(System.Object), 1),
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 2),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarvalueserialized", "Where.edvarvalueserialized:2262", new System.String[] { "varName" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarvalueserialized", "EdvVarValueSerialized", new System.String[] { "varName" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("varName", typeof(System.String), 0),
 					LocalField("value", typeof(System.Object), 1),
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 3),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarname", "Where.edvarname:2263", new System.String[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvarname", "EdvVarName", new System.String[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("varName", typeof(System.String), 0),
 					LocalField("edvSender", typeof(EDV.EDVServer.Variable), 1),
@@ -154,14 +154,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 3),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvnew", "Where.edvnew:2264", new System.String[] { "source", "newName" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvnew", "EdvNew", new System.String[] { "source", "newName" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("source", typeof(System.Object), 0),
 					LocalField("newName", typeof(System.String), 1),
 					LocalField("return value", typeof(EDV.EDVInterfaces.IVariable), 2),
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvcode", "Where.edvcode:2265", new System.String[] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvcode", "EdvCode", new System.String[] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("pvar", typeof(System.Object), 0),
 					LocalField("args", typeof(System.Object), 1),
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 3),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvDebugPause", "Where.edvDebugPause:2266", new System.String[] { "line", "localValues", "thisObject" }, new Microsoft.JScript.JSLocalField[]
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(owner, "edvDebugPause", "EdvDebugPause", new System.String[] { "line", "localValues", "thisObject" }, new Microsoft.JScript.JSLocalField[]
 				{
 					LocalField("line", typeof(System.Int32), 0),
 					LocalField("localValues", typeof(System.Object), 1),

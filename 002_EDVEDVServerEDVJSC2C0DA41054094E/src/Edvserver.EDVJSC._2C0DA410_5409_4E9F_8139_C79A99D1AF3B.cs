@@ -64,7 +64,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Each helper is declared with its own local layout and its script text. The
 				// client and the call data come at the end of the layout, because the helper
 				// reaches them through the enclosing frame.
-				Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2570", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcodelinked", "dea", new string[] {
 					"pvarlink", 
 					"psubvar"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3), 
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:2571", new string[] {
+				Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvar", "deb", new string[] {
 					"varName", 
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -84,7 +84,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3), 
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2572", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarlinked", "dec", new string[] {
 					"varLinkName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof (System.String).TypeHandle, 0), 
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 2), 
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2573", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalue", "ded", new string[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof (System.String).TypeHandle, 0), 
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 2), 
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2574", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "dee", new string[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof (System.String).TypeHandle, 0), 
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3), 
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2575", new string[] {
+				Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarname", "def", new string[] {
 					"varName", 
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3), 
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2576", new string[] {
+				Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvnew", "deg", new string[] {
 					"source", 
 					"newName"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("return value", typeof (EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
 					new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2577", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcode", "deh", new string[] {
 					"pvar", 
 					"args"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 				// This is the only helper declared with its own stack frame, because the eval it
 				// runs needs a scope to read and write locals.
-				Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2578", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvDebugPause", "dei", new string[] {
 					"line", 
 					"localValues", 
 					"thisObject"

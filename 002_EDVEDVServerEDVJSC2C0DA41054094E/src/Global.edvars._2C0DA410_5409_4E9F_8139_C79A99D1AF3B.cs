@@ -346,7 +346,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }, ((Microsoft.JScript.INeedEngine)this).GetEngine());
             try
             {
-                Microsoft.JScript.ScriptFunction scriptFunction6 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7103", new string[2]
+                Microsoft.JScript.ScriptFunction scriptFunction6 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[2]
                 {
                     "pvarlink",
                     "psubvar"
@@ -358,7 +358,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction1 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7104", new string[2]
+                Microsoft.JScript.ScriptFunction scriptFunction1 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[2]
                 {
                     "varName",
                     "edvSender"
@@ -370,7 +370,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction2 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7105", new string[1]
+                Microsoft.JScript.ScriptFunction scriptFunction2 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[1]
                 {
                     "varLinkName"
                 }, new Microsoft.JScript.JSLocalField[4]
@@ -380,7 +380,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 2),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction3 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7106", new string[1]
+                Microsoft.JScript.ScriptFunction scriptFunction3 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[1]
                 {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[4]
@@ -390,7 +390,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 2),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction4 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7107", new string[1]
+                Microsoft.JScript.ScriptFunction scriptFunction4 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[1]
                 {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[5]
@@ -401,7 +401,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction5 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7108", new string[2]
+                Microsoft.JScript.ScriptFunction scriptFunction5 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[2]
                 {
                     "varName",
                     "edvSender"
@@ -413,7 +413,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction7 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7109", new string[2]
+                Microsoft.JScript.ScriptFunction scriptFunction7 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[2]
                 {
                     "source",
                     "newName"
@@ -424,7 +424,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("return value", typeof (EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3)
                 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction8 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7110", new string[2]
+                Microsoft.JScript.ScriptFunction scriptFunction8 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[2]
                 {
                     "pvar",
                     "args"
@@ -438,7 +438,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Declared with its own stack frame (the first true flag), which the static body
                 // relies on when it writes into the stack top.
-                Microsoft.JScript.ScriptFunction scriptFunction9 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7111", new string[3]
+                Microsoft.JScript.ScriptFunction scriptFunction9 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[3]
                 {
                     "line",
                     "localValues",

@@ -328,22 +328,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("session", typeof(object).TypeHandle, 12),
                             new JSLocalField("arguments", typeof(object).TypeHandle, 13),
                             new JSLocalField("return value", typeof(object).TypeHandle, 14)}, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-            FunctionObject edvcodelinked;
-            FunctionObject edvar;
-            FunctionObject edvarlinked;
-            FunctionObject edvarvalue;
-            FunctionObject edvarvalueserialized;
-            FunctionObject edvarname;
-            FunctionObject edvnew;
-            FunctionObject edvcode;
-            FunctionObject edvDebugPause;
+            ScriptFunction edvcodelinked;
+            ScriptFunction edvar;
+            ScriptFunction edvarlinked;
+            ScriptFunction edvarvalue;
+            ScriptFunction edvarvalueserialized;
+            ScriptFunction edvarname;
+            ScriptFunction edvnew;
+            ScriptFunction edvcode;
+            ScriptFunction edvDebugPause;
             object session;
             object arguments;
             object resultado = null;
             try {
                 // Each declaration carries its JScript source text, which shows the intended
                 // behaviour of the matching static method (khf through khn).
-                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:6959", new string[] {
+                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcodelinked", "khf", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new JSLocalField[] {
                                 new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -351,7 +351,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:6960", new string[] {
+                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvar", "khg", new string[] {
                                 "varName",
                                 "edvSender"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -359,26 +359,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:6961", new string[] {
+                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarlinked", "khh", new string[] {
                                 "varLinkName"}, new JSLocalField[] {
                                 new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:6962", new string[] {
+                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalue", "khi", new string[] {
                                 "varName"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("return value", typeof(object).TypeHandle, 1),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:6963", new string[] {
+                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "khj", new string[] {
                                 "varName"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("value", typeof(object).TypeHandle, 1),
                                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:6964", new string[] {
+                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarname", "khk", new string[] {
                                 "varName",
                                 "edvSender"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -386,14 +386,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(string).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:6965", new string[] {
+                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvnew", "khl", new string[] {
                                 "source",
                                 "newName"}, new JSLocalField[] {
                                 new JSLocalField("source", typeof(object).TypeHandle, 0),
                                 new JSLocalField("newName", typeof(string).TypeHandle, 1),
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:6966", new string[] {
+                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcode", "khm", new string[] {
                                 "pvar",
                                 "args"}, new JSLocalField[] {
                                 new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -403,7 +403,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
                 // This is the only declaration passed true for its own stack frame, because eval
                 // needs real locals to work on.
-                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:6967", new string[] {
+                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvDebugPause", "khn", new string[] {
                                 "line",
                                 "localValues",
                                 "thisObject"}, new JSLocalField[] {

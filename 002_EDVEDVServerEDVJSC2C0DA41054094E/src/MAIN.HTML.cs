@@ -9,7 +9,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System.Security.Cryptography;
     
     
-    public partial class __VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE : EDV.EDVServer.JSCVariable {
+    public partial class __VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE {
         /// <summary>
         /// Appends expr to the page output buffer as text. Booleans become "true"/"false",
         /// undefined and DBNull become the empty string, and other non-strings go through their own

@@ -154,62 +154,62 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, engine);
 			try {
 				ScriptFunction echo = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Where.echo:2297",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Echo",
 						new String[]{"expr", "newLine"}, new JSLocalField[]{new JSLocalField("expr",typeof(object).TypeHandle,0),new JSLocalField("newLine",typeof(System.Boolean).TypeHandle,1),new JSLocalField("return value",typeof(object).TypeHandle,2),new JSLocalField("_echocode",typeof(System.Text.StringBuilder).TypeHandle,3)}, false, false,
 						"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvechocode = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2298",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode",
 						new String[]{"pvar", "args"}, new JSLocalField[]{new JSLocalField("pvar",typeof(object).TypeHandle,0),new JSLocalField("args",typeof(object).TypeHandle,1),new JSLocalField("return value",typeof(System.String).TypeHandle,2),new JSLocalField("echo",typeof(Microsoft.JScript.ScriptFunction).TypeHandle,3),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,4),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,5)}, false, false,
 						"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvechocodelinked = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2299",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked",
 						new String[]{"pvarlink", "psubvar"}, new JSLocalField[]{new JSLocalField("pvarlink",typeof(System.String).TypeHandle,0),new JSLocalField("psubvar",typeof(System.String).TypeHandle,1),new JSLocalField("varName",typeof(object).TypeHandle,2),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4),new JSLocalField("echo",typeof(Microsoft.JScript.ScriptFunction).TypeHandle,5)}, false, false,
 						"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvcodelinked = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2300",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked",
 						new String[]{"pvarlink", "psubvar"}, new JSLocalField[]{new JSLocalField("pvarlink",typeof(System.String).TypeHandle,0),new JSLocalField("psubvar",typeof(System.String).TypeHandle,1),new JSLocalField("return value",typeof(object).TypeHandle,2),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4)}, false, false,
 						"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvar = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:2301",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "EdvVar",
 						new String[]{"varName", "edvSender"}, new JSLocalField[]{new JSLocalField("varName",typeof(System.String).TypeHandle,0),new JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle,1),new JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4)}, false, false,
 						"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvarlinked = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2302",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked",
 						new String[]{"varLinkName"}, new JSLocalField[]{new JSLocalField("varLinkName",typeof(System.String).TypeHandle,0),new JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,2),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,3)}, false, false,
 						"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvarvalue = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2303",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue",
 						new String[]{"varName"}, new JSLocalField[]{new JSLocalField("varName",typeof(System.String).TypeHandle,0),new JSLocalField("return value",typeof(object).TypeHandle,1),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,2),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,3)}, false, false,
 						"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvarvalueserialized = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2304",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized",
 						new String[]{"varName"}, new JSLocalField[]{new JSLocalField("varName",typeof(System.String).TypeHandle,0),new JSLocalField("value",typeof(object).TypeHandle,1),new JSLocalField("return value",typeof(object).TypeHandle,2),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4)}, false, false,
 						"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvarname = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:2305",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName",
 						new String[]{"varName", "edvSender"}, new JSLocalField[]{new JSLocalField("varName",typeof(System.String).TypeHandle,0),new JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle,1),new JSLocalField("return value",typeof(System.String).TypeHandle,2),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4)}, false, false,
 						"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvnew = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:2306",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "EdvNew",
 						new String[]{"source", "newName"}, new JSLocalField[]{new JSLocalField("source",typeof(object).TypeHandle,0),new JSLocalField("newName",typeof(System.String).TypeHandle,1),new JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)}, false, false,
 						"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvcode = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:2307",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "EdvCode",
 						new String[]{"pvar", "args"}, new JSLocalField[]{new JSLocalField("pvar",typeof(object).TypeHandle,0),new JSLocalField("args",typeof(object).TypeHandle,1),new JSLocalField("return value",typeof(object).TypeHandle,2),new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4)}, false, false,
 						"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}"
 					, null, engine);
 				ScriptFunction edvDebugPause = FunctionDeclaration
-					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2308",
+					.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause",
 						new String[]{"line", "localValues", "thisObject"}, new JSLocalField[]{new JSLocalField("line",typeof(int).TypeHandle,0),new JSLocalField("localValues",typeof(object).TypeHandle,1),new JSLocalField("thisObject",typeof(object).TypeHandle,2),new JSLocalField("toEval",typeof(System.String).TypeHandle,3),new JSLocalField("msg:219",typeof(object).TypeHandle,4),new JSLocalField("return value",typeof(object).TypeHandle,5),new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,6)}, true, false,
 						"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}"
 					, null, engine);

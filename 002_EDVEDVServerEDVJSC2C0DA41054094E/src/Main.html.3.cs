@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new Microsoft.JScript.JSLocalField("appTitle", typeof(object).TypeHandle, 21),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 22)}, engine);
             try {
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Where.echo:4481", new System.String[] {
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "echo", new System.String[] {
                             "expr",
                             "newLine"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -102,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             " break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text" +
                             ".StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _ec" +
                             "hocode.Append(expr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4482", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "edvechocode", new System.String[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edv" +
                             "Client, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4483", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new System.String[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -124,7 +124,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "= edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubv" +
                             "ar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode" +
                             "(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4484", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new System.String[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn " +
                             "edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString()" +
                             " + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:4485", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "edvar", new System.String[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (" +
                             "edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(" +
                             "varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4486", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new System.String[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -152,14 +152,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer" +
                             ".edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvCl" +
                             "ient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4487", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new System.String[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edv" +
                             "Client, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4488", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new System.String[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edv" +
                             "ar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArr" +
                             "ay)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:4489", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "edvarname", new System.String[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {" +
                             "\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\tret" +
                             "urn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:4490", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "edvnew", new System.String[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -187,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undef" +
                             "ined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable" +
                             ".FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:4491", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "edvcode", new System.String[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, ed" +
                             "vClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:4492", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new System.String[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {

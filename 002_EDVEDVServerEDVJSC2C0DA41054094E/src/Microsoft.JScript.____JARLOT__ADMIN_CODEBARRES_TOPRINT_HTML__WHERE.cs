@@ -124,14 +124,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// The stack frame pushed just above must be popped on every path, so the body sits in
 			// try with the pop in finally.
 			try {
-			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "echo", "Where.echo:6191", new String[] {
+			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "echo", "Echo", new String[] {
 "expr",
 "newLine"}, new JSLocalField[] {
                 new JSLocalField("expr", typeof(object).TypeHandle, 0),
                 new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                 new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6192", new String[] {
+			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new String[] {
 "pvar",
 "args"}, new JSLocalField[] {
                 new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 3),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6193", new String[] {
+			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String[] {
 "pvarlink",
 "psubvar"}, new JSLocalField[] {
                 new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                 new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6194", new String[] {
+			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] {
 "pvarlink",
 "psubvar"}, new JSLocalField[] {
                 new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:6195", new String[] {
+			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvar", "EdvVar", new String[] {
 "varName",
 "edvSender"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -165,26 +165,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6196", new String[] {
+			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new String[] {
 "varLinkName"}, new JSLocalField[] {
                 new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6197", new String[] {
+			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new String[] {
 "varName"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                 new JSLocalField("return value", typeof(object).TypeHandle, 1),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6198", new String[] {
+			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[] {
 "varName"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                 new JSLocalField("value", typeof(object).TypeHandle, 1),
                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:6199", new String[] {
+			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName", new String[] {
 "varName",
 "edvSender"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -192,14 +192,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("return value", typeof(string).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:6200", new String[] {
+			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new String[] {
 "source",
 "newName"}, new JSLocalField[] {
                 new JSLocalField("source", typeof(object).TypeHandle, 0),
                 new JSLocalField("newName", typeof(string).TypeHandle, 1),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:6201", new String[] {
+			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new String[] {
 "pvar",
 "args"}, new JSLocalField[] {
                 new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -207,7 +207,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6202", new String[] {
+			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__JARLOT__ADMIN_CODEBARRES_TOPRINT_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] {
 "line",
 "localValues",
 "thisObject"}, new JSLocalField[] {

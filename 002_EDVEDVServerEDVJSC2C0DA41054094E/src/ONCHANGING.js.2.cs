@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("i", typeof(int).TypeHandle, 20),
                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 21)}, engine);
             try {
-                Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5773", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                         "pvarlink",
                         "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -102,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edv" +
                         "Server.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() " +
                         "+ psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:5774", new string[] {
+                Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvar", "Edvar", new string[] {
                         "varName",
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {" +
                         "\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edv" +
                         "Server.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5775", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
                         "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -120,14 +120,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvS" +
                         "erver.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString()," +
                         " edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5776", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edv" +
                         "Client, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5777", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer" +
                         ".edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetTy" +
                         "pe().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5778", new string[] {
+                Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new string[] {
                         "varName",
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {" +
                         "\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\tret" +
                         "urn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5779", new string[] {
+                Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
                         "source",
                         "newName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -155,7 +155,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefin" +
                         "ed) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable" +
                         ".FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5780", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
                         "pvar",
                         "args"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar" +
                         ", edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5781", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SAVE_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                         "line",
                         "localValues",
                         "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -96,40 +96,40 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object result;
 			try
 			{
-				ScriptFunction echo = Declare(engine, "echo", "Where.echo:5298", new string[] { "expr", "newLine" },
+				ScriptFunction echo = Declare(engine, "echo", "hpa", new string[] { "expr", "newLine" },
 					new JSLocalField[] { Field("expr", typeof(object), 0), Field("newLine", typeof(bool), 1), Field("return value", typeof(object), 2), Field("_echocode", typeof(StringBuilder), 3) }, false,
 					"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}");
-				ScriptFunction edvechocode = Declare(engine, "edvechocode", "Where.edvechocode:5299", new string[] { "pvar", "args" },
+				ScriptFunction edvechocode = Declare(engine, "edvechocode", "hpb", new string[] { "pvar", "args" },
 					new JSLocalField[] { Field("pvar", typeof(object), 0), Field("args", typeof(object), 1), Field("return value", typeof(string), 2), Field("echo", typeof(ScriptFunction), 3), Field("edvClient", typeof(Client), 4), Field("edvJSData", typeof(EDVJSData), 5) }, false,
 					"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}");
-				ScriptFunction edvechocodelinked = Declare(engine, "edvechocodelinked", "Where.edvechocodelinked:5300", new string[] { "pvarlink", "psubvar" },
+				ScriptFunction edvechocodelinked = Declare(engine, "edvechocodelinked", "hpc", new string[] { "pvarlink", "psubvar" },
 					new JSLocalField[] { Field("pvarlink", typeof(string), 0), Field("psubvar", typeof(string), 1), Field("varName", typeof(object), 2), Field("edvClient", typeof(Client), 3), Field("edvJSData", typeof(EDVJSData), 4), Field("echo", typeof(ScriptFunction), 5) }, false,
 					"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}");
-				ScriptFunction edvcodelinked = Declare(engine, "edvcodelinked", "Where.edvcodelinked:5301", new string[] { "pvarlink", "psubvar" },
+				ScriptFunction edvcodelinked = Declare(engine, "edvcodelinked", "hpd", new string[] { "pvarlink", "psubvar" },
 					new JSLocalField[] { Field("pvarlink", typeof(string), 0), Field("psubvar", typeof(string), 1), Field("return value", typeof(object), 2), Field("edvClient", typeof(Client), 3), Field("edvJSData", typeof(EDVJSData), 4) }, false,
 					"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}");
-				ScriptFunction edvar = Declare(engine, "edvar", "Where.edvar:5302", new string[] { "varName", "edvSender" },
+				ScriptFunction edvar = Declare(engine, "edvar", "hpe", new string[] { "varName", "edvSender" },
 					new JSLocalField[] { Field("varName", typeof(string), 0), Field("edvSender", typeof(Variable), 1), Field("return value", typeof(IVariable), 2), Field("edvClient", typeof(Client), 3), Field("edvJSData", typeof(EDVJSData), 4) }, false,
 					"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}");
-				ScriptFunction edvarlinked = Declare(engine, "edvarlinked", "Where.edvarlinked:5303", new string[] { "varLinkName" },
+				ScriptFunction edvarlinked = Declare(engine, "edvarlinked", "hpf", new string[] { "varLinkName" },
 					new JSLocalField[] { Field("varLinkName", typeof(string), 0), Field("return value", typeof(IVariable), 1), Field("edvClient", typeof(Client), 2), Field("edvJSData", typeof(EDVJSData), 3) }, false,
 					"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}");
-				ScriptFunction edvarvalue = Declare(engine, "edvarvalue", "Where.edvarvalue:5304", new string[] { "varName" },
+				ScriptFunction edvarvalue = Declare(engine, "edvarvalue", "hpg", new string[] { "varName" },
 					new JSLocalField[] { Field("varName", typeof(string), 0), Field("return value", typeof(object), 1), Field("edvClient", typeof(Client), 2), Field("edvJSData", typeof(EDVJSData), 3) }, false,
 					"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}");
-				ScriptFunction edvarvalueserialized = Declare(engine, "edvarvalueserialized", "Where.edvarvalueserialized:5305", new string[] { "varName" },
+				ScriptFunction edvarvalueserialized = Declare(engine, "edvarvalueserialized", "hph", new string[] { "varName" },
 					new JSLocalField[] { Field("varName", typeof(string), 0), Field("value", typeof(object), 1), Field("return value", typeof(object), 2), Field("edvClient", typeof(Client), 3), Field("edvJSData", typeof(EDVJSData), 4) }, false,
 					"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}");
-				ScriptFunction edvarname = Declare(engine, "edvarname", "Where.edvarname:5306", new string[] { "varName", "edvSender" },
+				ScriptFunction edvarname = Declare(engine, "edvarname", "hpi", new string[] { "varName", "edvSender" },
 					new JSLocalField[] { Field("varName", typeof(string), 0), Field("edvSender", typeof(Variable), 1), Field("return value", typeof(string), 2), Field("edvClient", typeof(Client), 3), Field("edvJSData", typeof(EDVJSData), 4) }, false,
 					"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}");
-				ScriptFunction edvnew = Declare(engine, "edvnew", "Where.edvnew:5307", new string[] { "source", "newName" },
+				ScriptFunction edvnew = Declare(engine, "edvnew", "hpj", new string[] { "source", "newName" },
 					new JSLocalField[] { Field("source", typeof(object), 0), Field("newName", typeof(string), 1), Field("return value", typeof(IVariable), 2), Field("edvClient", typeof(Client), 3) }, false,
 					"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}");
-				ScriptFunction edvcode = Declare(engine, "edvcode", "Where.edvcode:5308", new string[] { "pvar", "args" },
+				ScriptFunction edvcode = Declare(engine, "edvcode", "hpk", new string[] { "pvar", "args" },
 					new JSLocalField[] { Field("pvar", typeof(object), 0), Field("args", typeof(object), 1), Field("return value", typeof(object), 2), Field("edvClient", typeof(Client), 3), Field("edvJSData", typeof(EDVJSData), 4) }, false,
 					"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}");
-				ScriptFunction edvDebugPause = Declare(engine, "edvDebugPause", "Where.edvDebugPause:5309", new string[] { "line", "localValues", "thisObject" },
+				ScriptFunction edvDebugPause = Declare(engine, "edvDebugPause", "hpl", new string[] { "line", "localValues", "thisObject" },
 					new JSLocalField[] { Field("line", typeof(int), 0), Field("localValues", typeof(object), 1), Field("thisObject", typeof(object), 2), Field("toEval", typeof(string), 3), Field("msg:509", typeof(object), 4), Field("return value", typeof(object), 5), Field("edvJSData", typeof(EDVJSData), 6) }, true,
 					"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}");
 

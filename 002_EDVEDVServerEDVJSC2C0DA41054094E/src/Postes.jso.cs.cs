@@ -37,7 +37,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Microsoft.JScript.FunctionObject FO1 = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(
                                                        typeof(__VELDETEC__SYSTEM_POSTES_JSO).TypeHandle,
                                                        "anonymous 0",
-                                                       "__VELDETEC__SYSTEM_POSTES_JSO.anonymous 0",
+                                                       "anonymous_0",
                                                        new string[] {
                                                            "key"
                                                        },

@@ -5,7 +5,7 @@ using EDV.EDVServer;
 using EDV.EDVServer.EDVJSC;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 [Serializable]
-public class __VELDETEC__ADMIN_PARAMETRAGE_SYNCHRO_HTML__WHERE : JSCVariable{
+public partial class __VELDETEC__ADMIN_PARAMETRAGE_SYNCHRO_HTML__WHERE : JSCVariable{
 public static  Object _edvjsc_source = "var thisPoste = edv.Veldetec.System.Poste.Key.Value; \r\n"
 +"echo(\"\\r\\n<form class=\\\"EDVVisual edv-sys\\\"><fieldset>\\r\\n"
 +"<legend>Synchronisations en référence à \");\r\n"

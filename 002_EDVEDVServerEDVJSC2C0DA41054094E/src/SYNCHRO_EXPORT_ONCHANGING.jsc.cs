@@ -5,7 +5,7 @@ using EDV.EDVServer;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
-public partial class __VELDETEC__SYNCHRO_EXPORT_ONCHANGING: JSCVariable 
+public partial class __VELDETEC__SYNCHRO_EXPORT_ONCHANGING 
 {
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static object kvp(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string pvarlink, string psubvar)

@@ -72,13 +72,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvnew;
                 Microsoft.JScript.ScriptFunction edvcode;
                 Microsoft.JScript.ScriptFunction edvDebugPause;
-                echo = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "echo", "Where.echo:2849", new String[] { "expr", "newLine" }, new JSLocalField[] {
+                echo = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "echo", "Echo", new String[] { "expr", "newLine" }, new JSLocalField[] {
                     new JSLocalField( "expr", typeof(System.Object).TypeHandle, 0)  ,
                     new JSLocalField( "newLine", typeof(System.Boolean).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(System.Object).TypeHandle, 2)  ,
                     new JSLocalField( "_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3) }, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvechocode = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvechocode", "Where.edvechocode:2850", new String[] { "pvar", "args" }, new JSLocalField[] {
+                edvechocode = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvechocode", "EdvEchoCode", new String[] { "pvar", "args" }, new JSLocalField[] {
                     new JSLocalField( "pvar", typeof(System.Object).TypeHandle, 0)  ,
                     new JSLocalField( "args", typeof(System.Object).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(System.String).TypeHandle, 2)  ,
@@ -86,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5) }, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2851", new String[] { "pvarlink", "psubvar" }, new JSLocalField[] {
+                edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String[] { "pvarlink", "psubvar" }, new JSLocalField[] {
                     new JSLocalField( "pvarlink", typeof(System.String).TypeHandle, 0)  ,
                     new JSLocalField( "psubvar", typeof(System.String).TypeHandle, 1)  ,
                     new JSLocalField( "varName", typeof(System.Object).TypeHandle, 2)  ,
@@ -94,60 +94,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)  ,
                     new JSLocalField( "echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5) }, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2852", new String[] { "pvarlink", "psubvar" }, new JSLocalField[] {
+                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] { "pvarlink", "psubvar" }, new JSLocalField[] {
                     new JSLocalField( "pvarlink", typeof(System.String).TypeHandle, 0)  ,
                     new JSLocalField( "psubvar", typeof(System.String).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(System.Object).TypeHandle, 2)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvar = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvar", "Where.edvar:2853", new String[] { "varName", "edvSender" }, new JSLocalField[] {
+                edvar = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvar", "EdvVar", new String[] { "varName", "edvSender" }, new JSLocalField[] {
                     new JSLocalField( "varName", typeof(System.String).TypeHandle, 0)  ,
                     new JSLocalField( "edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarlinked", "Where.edvarlinked:2854", new String[] { "varLinkName" }, new JSLocalField[] {
+                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarlinked", "EdvVarLinked", new String[] { "varLinkName" }, new JSLocalField[] {
                     new JSLocalField( "varLinkName", typeof(System.String).TypeHandle, 0)  ,
                     new JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarvalue", "Where.edvarvalue:2855", new String[] { "varName" }, new JSLocalField[] {
+                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarvalue", "EdvVarValue", new String[] { "varName" }, new JSLocalField[] {
                     new JSLocalField( "varName", typeof(System.String).TypeHandle, 0)  ,
                     new JSLocalField( "return value", typeof(System.Object).TypeHandle, 1)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2856", new String[] { "varName" }, new JSLocalField[] {
+                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[] { "varName" }, new JSLocalField[] {
                     new JSLocalField( "varName", typeof(System.String).TypeHandle, 0)  ,
                     new JSLocalField( "value", typeof(System.Object).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(System.Object).TypeHandle, 2)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvarname = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarname", "Where.edvarname:2857", new String[] { "varName", "edvSender" }, new JSLocalField[] {
+                edvarname = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvarname", "EdvVarName", new String[] { "varName", "edvSender" }, new JSLocalField[] {
                     new JSLocalField( "varName", typeof(System.String).TypeHandle, 0)  ,
                     new JSLocalField( "edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(System.String).TypeHandle, 2)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvnew = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvnew", "Where.edvnew:2858", new String[] { "source", "newName" }, new JSLocalField[] {
+                edvnew = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvnew", "EdvNew", new String[] { "source", "newName" }, new JSLocalField[] {
                     new JSLocalField( "source", typeof(System.Object).TypeHandle, 0)  ,
                     new JSLocalField( "newName", typeof(System.String).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvcode = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvcode", "Where.edvcode:2859", new String[] { "pvar", "args" }, new JSLocalField[] {
+                edvcode = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvcode", "EdvCode", new String[] { "pvar", "args" }, new JSLocalField[] {
                     new JSLocalField( "pvar", typeof(System.Object).TypeHandle, 0)  ,
                     new JSLocalField( "args", typeof(System.Object).TypeHandle, 1)  ,
                     new JSLocalField( "return value", typeof(System.Object).TypeHandle, 2)  ,
                     new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)  ,
                     new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", (System.Object)(null), engine);
 
-                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2860", new String[] { "line", "localValues", "thisObject" }, new JSLocalField[] {
+                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_SQLINSERT__WHERE ).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] { "line", "localValues", "thisObject" }, new JSLocalField[] {
                     new JSLocalField( "line", typeof(System.Int32).TypeHandle, 0)  ,
                     new JSLocalField( "localValues", typeof(System.Object).TypeHandle, 1)  ,
                     new JSLocalField( "thisObject", typeof(System.Object).TypeHandle, 2)  ,

@@ -7,7 +7,7 @@ using EDV.EDVServer;
 
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
-    public partial class __VELDETEC__ADMIN_PARAMETRAGE_SYNCHRO_HTML__WHERE : JSCVariable
+    public partial class __VELDETEC__ADMIN_PARAMETRAGE_SYNCHRO_HTML__WHERE
     
     {
     
@@ -102,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             saveLocals[4] = fExceptions;
             saveFrame.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), fExceptions, new object[] {
-                        EDV.EDVServer.edvServer.edvcode(pvar, client, ((object)(((args == null)) ? edvJSData : new EDV.EDVServer.EDVJSData(args))))}, false, false, v);
+                        EDV.EDVServer.edvServer.edvcode(pvar, client, (((args == null)) ? edvJSData : new EDV.EDVServer.EDVJSData(args)))}, false, false, v);
             Microsoft.JScript.ScriptObject reloadFrame = v.ScriptObjectStackTop().GetParent();
             object[] reloadLocals = ((Microsoft.JScript.StackFrame)(reloadFrame)).localVars;
             client = ((EDV.EDVServer.Client)(reloadLocals[0]));
@@ -382,7 +382,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             client = ((EDV.EDVServer.Client)(locals[0]));
             edvJSData = ((EDV.EDVServer.EDVJSData)(locals[2]));
             frame.GetParent();
-            r = EDV.EDVServer.edvServer.edvcode(pvar, client, ((object)(((args == null)) ? edvJSData : new EDV.EDVServer.EDVJSData(args))));
+            r = EDV.EDVServer.edvServer.edvcode(pvar, client, (((args == null)) ? edvJSData : new EDV.EDVServer.EDVJSData(args)));
             Microsoft.JScript.ScriptObject saveFrame = v.ScriptObjectStackTop().GetParent();
             object[] saveLocals = ((Microsoft.JScript.StackFrame)(saveFrame)).localVars;
             saveLocals[0] = client;

@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Object[] locals = new Object[LocalCount];
 			try
 			{
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:3998", new string[]{
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "fmd", new string[]{
 																	"pvarlink",
 																	"psubvar"
 																}, new JSLocalField[]{
@@ -110,7 +110,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:3999", new string[]{
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "fme", new string[]{
 																	"varName",
 																	"edvSender"
 																}, new JSLocalField[]{
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4000", new string[]{
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "fmf", new string[]{
 																	"varLinkName"
 																}, new JSLocalField[]{
 																	new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 																}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4001", new string[]{
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "fmg", new string[]{
 																	"varName"
 																}, new JSLocalField[]{
 																	new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 																}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4002", new string[]{
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "fmh", new string[]{
 																	"varName"
 																}, new JSLocalField[]{
 																	new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4003", new string[]{
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "fmi", new string[]{
 																	"varName",
 																	"edvSender"
 																}, new JSLocalField[]{
@@ -155,7 +155,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4004", new string[]{
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "fmj", new string[]{
 																	"source",
 																	"newName"
 																}, new JSLocalField[]{
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 																}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4005", new string[]{
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "fmk", new string[]{
 																	"pvar",
 																	"args"
 																}, new JSLocalField[]{
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4006", new string[]{
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "fml", new string[]{
 																	"line",
 																	"localValues",
 																	"thisObject"

@@ -59,7 +59,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // code can then call it by name, and the static method of the same name runs with this
             // frame as its parent. The source string passed with each helper shows its script
             // form.
-            edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7360", new String[] {
+            edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvcodelinked", "edvcodelinked", new String[] {
                     "pvarlink",
                     "psubvar"}, new JSLocalField[] {
                     new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
@@ -67,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                     new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:7361", new String[] {
+            edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvar", "edvar", new String[] {
                     "varName",
                     "edvSender"}, new JSLocalField[] {
                     new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -75,26 +75,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                     new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7362", new String[] {
+            edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarlinked", "edvarlinked", new String[] {
                     "varLinkName"}, new JSLocalField[] {
                     new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
                     new JSLocalField("return value", typeof(IVariable).TypeHandle, 1),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                     new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7363", new String[] {
+            edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarvalue", "edvarvalue", new String[] {
                     "varName"}, new JSLocalField[] {
                     new JSLocalField("varName", typeof(String).TypeHandle, 0),
                     new JSLocalField("return value", typeof(Object).TypeHandle, 1),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                     new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7364", new String[] {
+            edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new String[] {
                     "varName"}, new JSLocalField[] {
                     new JSLocalField("varName", typeof(String).TypeHandle, 0),
                     new JSLocalField("value", typeof(Object).TypeHandle, 1),
                     new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                     new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7365", new String[] {
+            edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvarname", "edvarname", new String[] {
                     "varName",
                     "edvSender"}, new JSLocalField[] {
                     new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -102,14 +102,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new JSLocalField("return value", typeof(String).TypeHandle, 2),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                     new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7366", new String[] {
+            edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvnew", "edvnew", new String[] {
                     "source",
                     "newName"}, new JSLocalField[] {
                     new JSLocalField("source", typeof(Object).TypeHandle, 0),
                     new JSLocalField("newName", typeof(String).TypeHandle, 1),
                     new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7367", new String[] {
+            edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvcode", "edvcode", new String[] {
                     "pvar",
                     "args"}, new JSLocalField[] {
                     new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                     new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                     new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7368", new String[] {
+            edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ONCHECKING).TypeHandle, "edvDebugPause", "edvDebugPause", new String[] {
                     "line",
                     "localValues",
                     "thisObject"}, new JSLocalField[] {

@@ -7,13 +7,7 @@ using System.Windows;
 using EDV;
 using EDV.EDVServer;
 using EDV.EDVInterfaces;
-using EDV.Forms;
-using EDV.BaseInterfaces;
-using EDV.EDVServer.Globals;
 using EDV.EDVServer.EDVJSC;
-using EDV.EDVServer.JCCacheObjects;
-using EDV.EDVServer.ThreadExecution;
-using EDV.EDVServer.EDVLinq;
 using Microsoft.JScript;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
@@ -65,7 +59,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvcodelinked;
 				edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvcodelinked",
-						"ValueFromScript.edvcodelinked:4777",
+						"gta",
 						new System.String[] {"pvarlink" , "psubvar"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0)
@@ -89,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvar;
 				edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvar",
-						"ValueFromScript.edvar:4778",
+						"gtb",
 						new System.String[] {"varName" , "edvSender"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -114,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarlinked;
 				edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarlinked",
-						"ValueFromScript.edvarlinked:4779",
+						"gtc",
 						new System.String[] {"varLinkName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0)
@@ -137,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarvalue;
 				edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarvalue",
-						"ValueFromScript.edvarvalue:4780",
+						"gtd",
 						new System.String[] {"varName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -160,7 +154,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarvalueserialized;
 				edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarvalueserialized",
-						"ValueFromScript.edvarvalueserialized:4781",
+						"gte",
 						new System.String[] {"varName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -187,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarname;
 				edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarname",
-						"ValueFromScript.edvarname:4782",
+						"gtf",
 						new System.String[] {"varName" , "edvSender"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -212,7 +206,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvnew;
 				edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvnew",
-						"ValueFromScript.edvnew:4783",
+						"gtg",
 						new System.String[] {"source" , "newName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("source", typeof(Object).TypeHandle, 0)
@@ -236,7 +230,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvcode;
 				edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvcode",
-						"ValueFromScript.edvcode:4784",
+						"gth",
 						new System.String[] {"pvar" , "args"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0)
@@ -260,7 +254,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvDebugPause;
 				edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvDebugPause",
-						"ValueFromScript.edvDebugPause:4785",
+						"gti",
 						new System.String[] {"line" , "localValues" , "thisObject"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0)

@@ -64,7 +64,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         object dateTime = null;
         object returnValue = null;
         try {
-            ScriptFunction codeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2603", new string[] {
+            ScriptFunction codeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                         "pvarlink",
                         "psubvar"}, new JSLocalField[] {
                         new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-            ScriptFunction edvarFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:2604", new string[] {
+            ScriptFunction edvarFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvar", "Edvar", new string[] {
                         "varName",
                         "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -80,26 +80,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-            ScriptFunction varLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2605", new string[] {
+            ScriptFunction varLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
                         "varLinkName"}, new JSLocalField[] {
                         new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-            ScriptFunction varValueFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2606", new string[] {
+            ScriptFunction varValueFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
                         "varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new JSLocalField("return value", typeof(object).TypeHandle, 1),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-            ScriptFunction varValueSerializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2607", new string[] {
+            ScriptFunction varValueSerializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
                         "varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new JSLocalField("value", typeof(object).TypeHandle, 1),
                         new JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-            ScriptFunction varNameFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2608", new string[] {
+            ScriptFunction varNameFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvarname", "EdvarName", new string[] {
                         "varName",
                         "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -107,14 +107,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(string).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-            ScriptFunction newFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2609", new string[] {
+            ScriptFunction newFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
                         "source",
                         "newName"}, new JSLocalField[] {
                         new JSLocalField("source", typeof(object).TypeHandle, 0),
                         new JSLocalField("newName", typeof(string).TypeHandle, 1),
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-            ScriptFunction codeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2610", new string[] {
+            ScriptFunction codeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
                         "pvar",
                         "args"}, new JSLocalField[] {
                         new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -122,7 +122,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-            ScriptFunction debugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2611", new string[] {
+            ScriptFunction debugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                         "line",
                         "localValues",
                         "thisObject"}, new JSLocalField[] {

@@ -63,7 +63,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		Microsoft.JScript.ScriptFunction echo, edvechocode, edvechocodelinked, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause;
 		try {
         System.Text.StringBuilder _echocode;
-		echo = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"echo", @"Where.echo:6628", (new string [] {@"expr",@"newLine"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("expr",typeof(object).TypeHandle,0)
+		echo = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"echo", @"jtg", (new string [] {@"expr",@"newLine"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("expr",typeof(object).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("newLine",typeof(bool).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("_echocode",typeof(System.Text.StringBuilder).TypeHandle,3)
@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvechocode = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvechocode", @"Where.edvechocode:6629", (new string [] {@"pvar",@"args"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle,0)
+		edvechocode = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvechocode", @"jth", (new string [] {@"pvar",@"args"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("args",typeof(object).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(string).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("echo",typeof(Microsoft.JScript.ScriptFunction).TypeHandle,3)
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}), (bool) false, (bool) false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvechocodelinked", @"Where.edvechocodelinked:6630", (new string [] {@"pvarlink",@"psubvar"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle,0)
+		edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvechocodelinked", @"jti", (new string [] {@"pvarlink",@"psubvar"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("psubvar",typeof(string).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("varName",typeof(object).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvcodelinked", @"Where.edvcodelinked:6631", (new string [] {@"pvarlink",@"psubvar"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle,0)
+		edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvcodelinked", @"jtj", (new string [] {@"pvarlink",@"psubvar"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("psubvar",typeof(string).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}), (bool) false, (bool) false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvar = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvar", @"Where.edvar:6632", (new string [] {@"varName",@"edvSender"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
+		edvar = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvar", @"jtk", (new string [] {@"varName",@"edvSender"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)
@@ -117,21 +117,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarlinked", @"Where.edvarlinked:6633", (new string [] {@"varLinkName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varLinkName",typeof(string).TypeHandle,0)
+		edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarlinked", @"jtl", (new string [] {@"varLinkName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varLinkName",typeof(string).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,3)
 		}), (bool) false, (bool) false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarvalue", @"Where.edvarvalue:6634", (new string [] {@"varName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
+		edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarvalue", @"jtm", (new string [] {@"varName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,3)
 		}), (bool) false, (bool) false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarvalueserialized", @"Where.edvarvalueserialized:6635", (new string [] {@"varName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
+		edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarvalueserialized", @"jtn", (new string [] {@"varName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("value",typeof(object).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)
@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					return null;
 				return value;
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvarname = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarname", @"Where.edvarname:6636", (new string [] {@"varName",@"edvSender"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
+		edvarname = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvarname", @"jto", (new string [] {@"varName",@"edvSender"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(string).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)
@@ -151,7 +151,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvnew = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvnew", @"Where.edvnew:6637", (new string [] {@"source",@"newName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("source",typeof(object).TypeHandle,0)
+		edvnew = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvnew", @"jtp", (new string [] {@"source",@"newName"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("source",typeof(object).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("newName",typeof(string).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)
@@ -159,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvcode = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvcode", @"Where.edvcode:6638", (new string [] {@"pvar",@"args"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle,0)
+		edvcode = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvcode", @"jtq", (new string [] {@"pvar",@"args"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("args",typeof(object).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3)
@@ -167,7 +167,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}), (bool) false, (bool) false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-		edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvDebugPause", @"Where.edvDebugPause:6639", (new string [] {@"line",@"localValues",@"thisObject"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("line",typeof(int).TypeHandle,0)
+		edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration (typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_WIN_CTRLCLIENT_ONSELECTEDINDEXCHANGED__WHERE).TypeHandle, @"edvDebugPause", @"jtr", (new string [] {@"line",@"localValues",@"thisObject"}), (new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("line",typeof(int).TypeHandle,0)
 		    ,new Microsoft.JScript.JSLocalField("localValues",typeof(object).TypeHandle,1)
 		    ,new Microsoft.JScript.JSLocalField("thisObject",typeof(object).TypeHandle,2)
 		    ,new Microsoft.JScript.JSLocalField("toEval",typeof(string).TypeHandle,3)

@@ -137,7 +137,7 @@ VsaEngine engine = ((INeedEngine)this).GetEngine();
 
 // The helpers are declared on every call so that script code and edvDebugPause can reach them as
 // frame locals.
-ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcodelinked","ValueFromScript.edvcodelinked:6066",new String[]{"pvarlink", "psubvar"},
+ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcodelinked","ivp",new String[]{"pvarlink", "psubvar"},
 new JSLocalField[]{
 new JSLocalField("pvarlink" ,typeof(String).TypeHandle,0),new JSLocalField("psubvar" ,typeof(String).TypeHandle,1),
 new JSLocalField("return value" ,typeof(Object).TypeHandle,2),
@@ -148,7 +148,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvar","ValueFromScript.edvar:6067",new String[]{"varName", "edvSender"},
+ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvar","ivq",new String[]{"varName", "edvSender"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),new JSLocalField("edvSender" ,typeof(EDV.EDVServer.Variable).TypeHandle,1),
 new JSLocalField("return value" ,typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -159,7 +159,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarlinked","ValueFromScript.edvarlinked:6068",new String[]{"varLinkName"},
+ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarlinked","ivr",new String[]{"varLinkName"},
 new JSLocalField[]{
 new JSLocalField("varLinkName" ,typeof(String).TypeHandle,0),
 new JSLocalField("return value" ,typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1),
@@ -170,7 +170,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalue","ValueFromScript.edvarvalue:6069",new String[]{"varName"},
+ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalue","ivs",new String[]{"varName"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),
 new JSLocalField("return value" ,typeof(Object).TypeHandle,1),
@@ -181,7 +181,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalueserialized","ValueFromScript.edvarvalueserialized:6070",new String[]{"varName"},
+ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalueserialized","ivt",new String[]{"varName"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),
 new JSLocalField("value" ,typeof(System.Object).TypeHandle,1),
@@ -193,7 +193,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarname","ValueFromScript.edvarname:6071",new String[]{"varName", "edvSender"},
+ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarname","ivu",new String[]{"varName", "edvSender"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),new JSLocalField("edvSender" ,typeof(EDV.EDVServer.Variable).TypeHandle,1),
 new JSLocalField("return value" ,typeof(String).TypeHandle,2),
@@ -204,7 +204,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvnew","ValueFromScript.edvnew:6072",new String[]{"source", "newName"},
+ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvnew","ivv",new String[]{"source", "newName"},
 new JSLocalField[]{
 new JSLocalField("source" ,typeof(System.Object).TypeHandle,0),new JSLocalField("newName" ,typeof(String).TypeHandle,1),
 new JSLocalField("return value" ,typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -214,7 +214,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcode","ValueFromScript.edvcode:6073",new String[]{"pvar", "args"},
+ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcode","ivw",new String[]{"pvar", "args"},
 new JSLocalField[]{
 new JSLocalField("pvar" ,typeof(System.Object).TypeHandle,0),new JSLocalField("args" ,typeof(System.Object).TypeHandle,1),
 new JSLocalField("return value" ,typeof(Object).TypeHandle,2),
@@ -227,7 +227,7 @@ null,
 
 // Only this helper is declared with true as its first flag; it evaluates debugger input against
 // the frame.
-ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvDebugPause","ValueFromScript.edvDebugPause:6074",new String[]{"line", "localValues", "thisObject"},
+ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvDebugPause","ivx",new String[]{"line", "localValues", "thisObject"},
 new JSLocalField[]{
 new JSLocalField("line" ,typeof(int).TypeHandle,0),new JSLocalField("localValues" ,typeof(System.Object).TypeHandle,1),new JSLocalField("thisObject" ,typeof(System.Object).TypeHandle,2),
 new JSLocalField("toEval" ,typeof(String).TypeHandle,3),

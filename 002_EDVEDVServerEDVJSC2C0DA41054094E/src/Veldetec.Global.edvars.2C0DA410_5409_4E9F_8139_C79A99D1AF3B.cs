@@ -43,60 +43,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Each helper below is declared as a JScript closure whose declared locals include
 				// edvClient and edvJSData. This lets it reach the enclosing frame, and its static
 				// body below reads that frame through GetParent.
-				var edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvcodelinked", @"ValueFromScript.edvcodelinked:883", new String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+				var edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvcodelinked", @"edvcodelinked", new String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("psubvar", typeof(String).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
-				var edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvar", @"ValueFromScript.edvar:884", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+				var edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvar", @"edvar", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
-				var edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarlinked", @"ValueFromScript.edvarlinked:885", new String [] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarlinked", @"edvarlinked", new String [] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 			}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
-				var edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarvalue", @"ValueFromScript.edvarvalue:886", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarvalue", @"edvarvalue", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 			}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, this.GetEngine());
-				var edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarvalueserialized", @"ValueFromScript.edvarvalueserialized:887", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarvalueserialized", @"edvarvalueserialized", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("value", typeof(Object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, this.GetEngine());
-				var edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarname", @"ValueFromScript.edvarname:888", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvarname", @"edvarname", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(String).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, this.GetEngine());
-				var edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvnew", @"ValueFromScript.edvnew:889", new String [] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvnew", @"edvnew", new String [] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("source", typeof(Object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("newName", typeof(String).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 			}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, this.GetEngine());
-				var edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvcode", @"ValueFromScript.edvcode:890", new String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+				var edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvcode", @"edvcode", new String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("args", typeof(Object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, this.GetEngine());
-				var edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvDebugPause", @"ValueFromScript.edvDebugPause:891", new String [] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+				var edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHECKING).TypeHandle, "edvDebugPause", @"edvDebugPause", new String [] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("localValues", typeof(Object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("thisObject", typeof(Object).TypeHandle, 2),

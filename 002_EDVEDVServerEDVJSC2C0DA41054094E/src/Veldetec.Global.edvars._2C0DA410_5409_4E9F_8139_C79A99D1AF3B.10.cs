@@ -3,7 +3,7 @@ using System.IO;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-	public partial class __VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_ONCHANGING : JSCVariable
+	public partial class __VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_ONCHANGING
 	{
 		public override object ValueFromScript(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
 		{

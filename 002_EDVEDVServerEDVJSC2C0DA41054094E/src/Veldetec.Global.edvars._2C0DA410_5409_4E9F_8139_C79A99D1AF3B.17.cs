@@ -65,7 +65,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				{
 					// Each helper is declared as a script function so that the script can call it
 					// by name. The source text given here is what the engine keeps for it.
-					edvcodelinked = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5979", new string[] {
+					edvcodelinked = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData ).TypeHandle, 4)
 					}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvar = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvar", "ValueFromScript.edvar:5980", new string[] {
+					edvar = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvar", "Edvar", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -85,7 +85,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData ).TypeHandle, 4)
 					}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvarlinked = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5981", new string[] {
+					edvarlinked = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
 						"varLinkName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string ).TypeHandle, 0),
@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData ).TypeHandle, 3)
 					}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvarvalue = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5982", new string[] {
+					edvarvalue = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string ).TypeHandle, 0),
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData ).TypeHandle, 3)
 					}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvarvalueserialized = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5983", new string[] {
+					edvarvalueserialized = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string ).TypeHandle, 0),
@@ -110,7 +110,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData ).TypeHandle, 4)
 					}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvarname = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarname", "ValueFromScript.edvarname:5984", new string[] {
+					edvarname = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvarname", "EdvarName", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData ).TypeHandle, 4)
 					}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvnew = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvnew", "ValueFromScript.edvnew:5985", new string[] {
+					edvnew = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvnew", "EdvNew", new string[] {
 						"source",
 						"newName"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -129,7 +129,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable ).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 3)
 					}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvcode = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvcode", "ValueFromScript.edvcode:5986", new string[] {
+					edvcode = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvcode", "EdvCode", new string[] {
 						"pvar",
 						"args"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client ).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData ).TypeHandle, 4)
 					}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
-					edvDebugPause = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5987", new string[] {
+					edvDebugPause = (Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_DB_IMPORT_BAT_OPEN_ONCHANGED ).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 						"line",
 						"localValues",
 						"thisObject"

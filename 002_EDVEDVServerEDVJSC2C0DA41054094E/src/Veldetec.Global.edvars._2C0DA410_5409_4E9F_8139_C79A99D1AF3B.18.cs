@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             try {
                 System.Text.StringBuilder _echocode;
                 Microsoft.JScript.ScriptFunction echo =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "echo", "Where.echo:6248", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "echo", "Echo", new string[] {
                             "expr",
                             "newLine"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "= null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\te" +
                             "lse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvechocode =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6249", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -104,7 +104,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvCl" +
                             "ient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvechocodelinked =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6250", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "Server.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubv" +
                             "ar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcodelinked =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6251", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "vcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvar =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvar", "Where.edvar:6252", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvar", "Edvar", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             " (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient" +
                             ", edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarlinked =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6253", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edv" +
                             "ar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalue =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6254", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -154,7 +154,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edv" +
                             "JSData).Value;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueserialized =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6255", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             ", edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn" +
                             " value;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarname =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarname", "Where.edvarname:6256", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvarname", "EdvarName", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -175,7 +175,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "f (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edv" +
                             "Client, edvJSData).Name;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvnew =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvnew", "Where.edvnew:6257", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -185,7 +185,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "ed) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newNa" +
                             "me);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcode =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvcode", "Where.edvcode:6258", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -195,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, " +
                             "args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvDebugPause =
-                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6259", new string[] {
+                    Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             try
             {
                 global::Microsoft.JScript.ScriptFunction echo = DeclareFunction(
-                    "echo", "Where.echo:3869", new string[] { "expr", "newLine" },
+                    "echo", "Echo", new string[] { "expr", "newLine" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("expr", typeof(object), 0),
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvechocode = DeclareFunction(
-                    "edvechocode", "Where.edvechocode:3870", new string[] { "pvar", "args" },
+                    "edvechocode", "EdvEchoCode", new string[] { "pvar", "args" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("pvar", typeof(object), 0),
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvechocodelinked = DeclareFunction(
-                    "edvechocodelinked", "Where.edvechocodelinked:3871", new string[] { "pvarlink", "psubvar" },
+                    "edvechocodelinked", "EdvEchoCodeLinked", new string[] { "pvarlink", "psubvar" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("pvarlink", typeof(string), 0),
@@ -187,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvcodelinked = DeclareFunction(
-                    "edvcodelinked", "Where.edvcodelinked:3872", new string[] { "pvarlink", "psubvar" },
+                    "edvcodelinked", "EdvCodeLinked", new string[] { "pvarlink", "psubvar" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("pvarlink", typeof(string), 0),
@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvar = DeclareFunction(
-                    "edvar", "Where.edvar:3873", new string[] { "varName", "edvSender" },
+                    "edvar", "EdvVar", new string[] { "varName", "edvSender" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("varName", typeof(string), 0),
@@ -211,7 +211,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvarlinked = DeclareFunction(
-                    "edvarlinked", "Where.edvarlinked:3874", new string[] { "varLinkName" },
+                    "edvarlinked", "EdvVarLinked", new string[] { "varLinkName" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("varLinkName", typeof(string), 0),
@@ -222,7 +222,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvarvalue = DeclareFunction(
-                    "edvarvalue", "Where.edvarvalue:3875", new string[] { "varName" },
+                    "edvarvalue", "EdvVarValue", new string[] { "varName" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("varName", typeof(string), 0),
@@ -233,7 +233,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvarvalueserialized = DeclareFunction(
-                    "edvarvalueserialized", "Where.edvarvalueserialized:3876", new string[] { "varName" },
+                    "edvarvalueserialized", "EdvVarValueSerialized", new string[] { "varName" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("varName", typeof(string), 0),
@@ -245,7 +245,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvarname = DeclareFunction(
-                    "edvarname", "Where.edvarname:3877", new string[] { "varName", "edvSender" },
+                    "edvarname", "EdvVarName", new string[] { "varName", "edvSender" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("varName", typeof(string), 0),
@@ -257,7 +257,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvnew = DeclareFunction(
-                    "edvnew", "Where.edvnew:3878", new string[] { "source", "newName" },
+                    "edvnew", "EdvNew", new string[] { "source", "newName" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("source", typeof(object), 0),
@@ -268,7 +268,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvcode = DeclareFunction(
-                    "edvcode", "Where.edvcode:3879", new string[] { "pvar", "args" },
+                    "edvcode", "EdvCode", new string[] { "pvar", "args" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("pvar", typeof(object), 0),
@@ -280,7 +280,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     false,
                     "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}");
                 global::Microsoft.JScript.ScriptFunction edvDebugPause = DeclareFunction(
-                    "edvDebugPause", "Where.edvDebugPause:3880", new string[] { "line", "localValues", "thisObject" },
+                    "edvDebugPause", "EdvDebugPause", new string[] { "line", "localValues", "thisObject" },
                     new global::Microsoft.JScript.JSLocalField[]
                         {
                             LocalField("line", typeof(int), 0),

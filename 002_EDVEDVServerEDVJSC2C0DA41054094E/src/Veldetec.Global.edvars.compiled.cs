@@ -4,7 +4,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System;
 
 
-    public partial class __VELDETEC__ADMIN_PARAMETRAGE_SYSTEM_HTML__WHERE : JSCVariable {
+    public partial class __VELDETEC__ADMIN_PARAMETRAGE_SYSTEM_HTML__WHERE {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]

@@ -122,7 +122,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] state = new object[LocalCount];
 			try {
 				var edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvcodelinked",
-					"ValueFromScript.edvcodelinked:7558", new string[]{"pvarlink", "psubvar"},
+					"EdvCodeLinked", new string[]{"pvarlink", "psubvar"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null,
 					engine);
 				var edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvar",
-					"ValueFromScript.edvar:7559", new string[]{"varName", "edvSender"},
+					"Edvar", new string[]{"varName", "edvSender"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null,
 					engine);
 				var edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvarlinked",
-					"ValueFromScript.edvarlinked:7560", new string[]{"varLinkName"},
+					"EdvarLinked", new string[]{"varLinkName"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -151,7 +151,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null,
 					engine);
 				var edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvarvalue",
-					"ValueFromScript.edvarvalue:7561", new string[]{"varName"},
+					"EdvarValue", new string[]{"varName"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null,
 					engine);
 				var edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvarvalueserialized",
-					"ValueFromScript.edvarvalueserialized:7562", new string[]{"varName"},
+					"EdvarValueSerialized", new string[]{"varName"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null,
 					engine);
 				var edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvarname",
-					"ValueFromScript.edvarname:7563", new string[]{"varName", "edvSender"},
+					"EdvarName", new string[]{"varName", "edvSender"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null,
 					engine);
 				var edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvnew",
-					"ValueFromScript.edvnew:7564", new string[]{"source", "newName"},
+					"EdvNew", new string[]{"source", "newName"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
@@ -189,7 +189,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null,
 					engine);
 				var edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvcode",
-					"ValueFromScript.edvcode:7565", new string[]{"pvar", "args"},
+					"EdvCode", new string[]{"pvar", "args"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null,
 					engine);
 				var edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_RESTORE_RUNNING_ONCHANGING).TypeHandle, "edvDebugPause",
-					"ValueFromScript.edvDebugPause:7566", new string[]{"line", "localValues", "thisObject"},
+					"EdvDebugPause", new string[]{"line", "localValues", "thisObject"},
 					new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),

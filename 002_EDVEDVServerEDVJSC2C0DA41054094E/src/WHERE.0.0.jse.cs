@@ -124,14 +124,14 @@ public class __VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE : JSCVariable {
                         new JSLocalField("format", typeof(System.Object).TypeHandle, 18),
                         new JSLocalField("return value", typeof(System.Object).TypeHandle, 19)}, engine);
             try {
-                ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "echo", "Where.echo:6468", new string[] {
+                ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "echo", "Echo", new string[] {
                             "expr",
                             "newLine"}, new JSLocalField[] {
                             new JSLocalField("expr", typeof(System.Object).TypeHandle, 0),
                             new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1),
                             new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
                             new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6469", new string[] {
+                ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                             "pvar",
                             "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
@@ -140,7 +140,7 @@ public class __VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE : JSCVariable {
                             new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-                ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6470", new string[] {
+                ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
@@ -149,7 +149,7 @@ public class __VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE : JSCVariable {
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                             new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6471", new string[] {
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
@@ -157,7 +157,7 @@ public class __VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE : JSCVariable {
                             new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvar", "Where.edvar:6472", new string[] {
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvar", "EdvAr", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -165,26 +165,26 @@ public class __VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE : JSCVariable {
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6473", new string[] {
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarlinked", "EdvArLinked", new string[] {
                             "varLinkName"}, new JSLocalField[] {
                             new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6474", new string[] {
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarvalue", "EdvArValue", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                             new JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6475", new string[] {
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarvalueserialized", "EdvArValueSerialized", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                             new JSLocalField("value", typeof(System.Object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarname", "Where.edvarname:6476", new string[] {
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvarname", "EdvArName", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -192,14 +192,14 @@ public class __VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE : JSCVariable {
                             new JSLocalField("return value", typeof(System.String).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvnew", "Where.edvnew:6477", new string[] {
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(System.Object).TypeHandle, 0),
                             new JSLocalField("newName", typeof(System.String).TypeHandle, 1),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvcode", "Where.edvcode:6478", new string[] {
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
@@ -207,7 +207,7 @@ public class __VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE : JSCVariable {
                             new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6479", new string[] {
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_MODEL__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new JSLocalField[] {

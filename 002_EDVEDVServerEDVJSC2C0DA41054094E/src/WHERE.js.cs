@@ -95,7 +95,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // Each helper is declared with its script source. Its local list ends with the
                 // outer slots it captures, such as _echocode at index 3, which it resolves from
                 // the enclosing frame.
-                Microsoft.JScript.ScriptFunction echoFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "echo", "Where.echo:634",
+                Microsoft.JScript.ScriptFunction echoFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "echo", "WhereEcho",
                     new String[] {
                         "expr",
                         "newLine" }, new Microsoft.JScript.JSLocalField[] {
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("newLine", typeof(Boolean).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3) }, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction echoCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:635",
+                Microsoft.JScript.ScriptFunction echoCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvechocode", "WhereEdvEchoCode",
                     new String[] {
                         "pvar",
                         "args" }, new Microsoft.JScript.JSLocalField[] {
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5) }, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction echoCodeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:636",
+                Microsoft.JScript.ScriptFunction echoCodeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvechocodelinked", "WhereEdvEchoCodeLinked",
                     new String[] {
                         "pvarlink",
                         "psubvar" }, new Microsoft.JScript.JSLocalField[] {
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                         new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5) }, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction codeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:637",
+                Microsoft.JScript.ScriptFunction codeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvcodelinked", "WhereEdvCodeLinked",
                     new String[] {
                         "pvarlink",
                         "psubvar" }, new Microsoft.JScript.JSLocalField[] {
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:638",
+                Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvar", "WhereEdvar",
                     new String[] {
                         "varName",
                         "edvSender" }, new Microsoft.JScript.JSLocalField[] {
@@ -141,21 +141,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:639",
+                Microsoft.JScript.ScriptFunction edvarLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarlinked", "WhereEdvarLinked",
                     new String[] {
                         "varLinkName" }, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:640",
+                Microsoft.JScript.ScriptFunction edvarValueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarvalue", "WhereEdvarValue",
                     new String[] {
                         "varName" }, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValueSerializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:641",
+                Microsoft.JScript.ScriptFunction edvarValueSerializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarvalueserialized", "WhereEdvarValueSerialized",
                     new String[] {
                         "varName" }, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -163,7 +163,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarNameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:642",
+                Microsoft.JScript.ScriptFunction edvarNameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvarname", "WhereEdvarName",
                     new String[] {
                         "varName",
                         "edvSender" }, new Microsoft.JScript.JSLocalField[] {
@@ -172,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("return value", typeof(String).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction newFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:643",
+                Microsoft.JScript.ScriptFunction newFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvnew", "WhereEdvNew",
                     new String[] {
                         "source",
                         "newName" }, new Microsoft.JScript.JSLocalField[] {
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("newName", typeof(String).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction codeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:644",
+                Microsoft.JScript.ScriptFunction codeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvcode", "WhereEdvCode",
                     new String[] {
                         "pvar",
                         "args" }, new Microsoft.JScript.JSLocalField[] {
@@ -191,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
                 // This helper is declared with true for the flag the others set false. It is the
                 // only one whose static form below carries HasStackFrame.
-                Microsoft.JScript.ScriptFunction debugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:645",
+                Microsoft.JScript.ScriptFunction debugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML__WHERE).TypeHandle, "edvDebugPause", "WhereEdvDebugPause",
                     new String[] {
                         "line",
                         "localValues",

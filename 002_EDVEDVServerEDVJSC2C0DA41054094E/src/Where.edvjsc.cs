@@ -116,7 +116,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"echo", 
-				"Where.echo:1526", 
+				"Echo", 
 				new string[]{"expr", 
 						"newLine"}, 
 				new JSLocalField[]{
@@ -134,7 +134,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvechocode", 
-				"Where.edvechocode:1527", 
+				"EdvEchoCode", 
 				new string[]{"pvar", 
 						"args"}, 
 				new JSLocalField[]{
@@ -149,7 +149,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvechocodelinked", 
-				"Where.edvechocodelinked:1528", 
+				"EdvEchoCodeLinked", 
 				new string[]{"pvarlink", 
 						"psubvar"}, 
 				new JSLocalField[]{
@@ -166,7 +166,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvcodelinked", 
-				"Where.edvcodelinked:1529", 
+				"EdvCodeLinked", 
 				new string[]{"pvarlink", 
 						"psubvar"}, 
 				new JSLocalField[]{
@@ -181,7 +181,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvar", 
-				"Where.edvar:1530", 
+				"EdvVar", 
 				new string[]{"varName", 
 						"edvSender"}, 
 				new JSLocalField[]{
@@ -196,7 +196,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvarlinked", 
-				"Where.edvarlinked:1531", 
+				"EdvVarLinked", 
 				new string[]{"varLinkName"}, 
 				new JSLocalField[]{
 						new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
@@ -209,7 +209,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvarvalue", 
-				"Where.edvarvalue:1532", 
+				"EdvVarValue", 
 				new string[]{"varName"}, 
 				new JSLocalField[]{
 						new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -221,7 +221,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvarvalueserialized", 
-				"Where.edvarvalueserialized:1533", 
+				"EdvVarValueSerialized", 
 				new string[]{"varName"}, 
 				new JSLocalField[]{
 						new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -235,7 +235,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvarname", 
-				"Where.edvarname:1534", 
+				"EdvVarName", 
 				new string[]{"varName", 
 						"edvSender"}, 
 				new JSLocalField[]{
@@ -250,7 +250,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvnew", 
-				"Where.edvnew:1535", 
+				"EdvNew", 
 				new string[]{"source", 
 						"newName"}, 
 				new JSLocalField[]{
@@ -264,7 +264,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvcode", 
-				"Where.edvcode:1536", 
+				"EdvCode", 
 				new string[]{"pvar", 
 						"args"}, 
 				new JSLocalField[]{
@@ -279,7 +279,7 @@ public class __VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE : 
 			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
 				typeof(__VELDETEC__SYSTEM_PACKAGE_UPLOAD_VERSIONS_CONTENTTOWRITE__WHERE).TypeHandle, 
 				"edvDebugPause", 
-				"Where.edvDebugPause:1537", 
+				"EdvDebugPause", 
 				new string[]{"line", 
 						"localValues", 
 						"thisObject"}, 

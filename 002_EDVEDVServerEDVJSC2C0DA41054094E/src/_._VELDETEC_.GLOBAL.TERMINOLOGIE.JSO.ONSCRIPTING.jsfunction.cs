@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvcodelinked",
-                    "ValueFromScript.edvcodelinked:7507",
+                    "lei",
                     new string[] {
                         "pvarlink",
                         "psubvar"},
@@ -96,7 +96,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvar",
-                    "ValueFromScript.edvar:7508",
+                    "lej",
                     new string[] {
                         "varName",
                         "edvSender"},
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarlinked",
-                    "ValueFromScript.edvarlinked:7509",
+                    "lek",
                     new string[] {
                         "varLinkName"},
                     new Microsoft.JScript.JSLocalField[] {
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarvalue",
-                    "ValueFromScript.edvarvalue:7510",
+                    "lel",
                     new string[] {
                         "varName"},
                     new Microsoft.JScript.JSLocalField[] {
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarvalueserialized",
-                    "ValueFromScript.edvarvalueserialized:7511",
+                    "lem",
                     new string[] {
                         "varName"},
                     new Microsoft.JScript.JSLocalField[] {
@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarname",
-                    "ValueFromScript.edvarname:7512",
+                    "len",
                     new string[] {
                         "varName",
                         "edvSender"},
@@ -202,7 +202,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvnew",
-                    "ValueFromScript.edvnew:7513",
+                    "leo",
                     new string[] {
                         "source",
                         "newName"},
@@ -224,7 +224,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvcode",
-                    "ValueFromScript.edvcode:7514",
+                    "lep",
                     new string[] {
                         "pvar",
                         "args"},
@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvDebugPause",
-                    "ValueFromScript.edvDebugPause:7515",
+                    "leq",
                     new string[] {
                         "line",
                         "localValues",

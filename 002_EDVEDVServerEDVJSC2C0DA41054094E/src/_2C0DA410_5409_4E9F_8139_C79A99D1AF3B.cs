@@ -356,7 +356,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // and local layout. The JSLocalField indexes must match the order the matching static
             // method expects.
             edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvcodelinked","ValueFromScript.edvcodelinked:5533",new System.String[] {
+               "edvcodelinked","hyz",new System.String[] {
                "pvarlink",
                "psubvar"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("pvarlink",typeof(System.String).TypeHandle,0),
@@ -368,7 +368,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvar","ValueFromScript.edvar:5534",new System.String[] {
+               "edvar","hza",new System.String[] {
                "varName",
                "edvSender"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
@@ -381,7 +381,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarlinked","ValueFromScript.edvarlinked:5535",new System.String[] {
+               "edvarlinked","hzb",new System.String[] {
                "varLinkName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varLinkName",typeof(System.String).TypeHandle,0),
                new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1),
@@ -391,7 +391,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarvalue","ValueFromScript.edvarvalue:5536",new System.String[] {
+               "edvarvalue","hzc",new System.String[] {
                "varName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
                new Microsoft.JScript.JSLocalField("return value",typeof(System.Object).TypeHandle,1),
@@ -401,7 +401,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarvalueserialized","ValueFromScript.edvarvalueserialized:5537",new System.String[] {
+               "edvarvalueserialized","hzd",new System.String[] {
                "varName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
                new Microsoft.JScript.JSLocalField("value",typeof(System.Object).TypeHandle,1),
@@ -415,7 +415,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn value;\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarname","ValueFromScript.edvarname:5538",new System.String[] {
+               "edvarname","hze",new System.String[] {
                "varName",
                "edvSender"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
@@ -428,7 +428,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvnew","ValueFromScript.edvnew:5539",new System.String[] {
+               "edvnew","hzf",new System.String[] {
                "source",
                "newName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("source",typeof(System.Object).TypeHandle,0),
@@ -440,7 +440,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvcode","ValueFromScript.edvcode:5540",new System.String[] {
+               "edvcode","hzg",new System.String[] {
                "pvar",
                "args"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("pvar",typeof(System.Object).TypeHandle,0),
@@ -454,7 +454,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // This is the only declaration passed true for the stack-frame flag, because the debug
             // pause evaluates arbitrary text that needs its own frame of named locals.
             edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvDebugPause","ValueFromScript.edvDebugPause:5541",new System.String[] {
+               "edvDebugPause","hzh",new System.String[] {
                "line",
                "localValues",
                "thisObject"},new Microsoft.JScript.JSLocalField[] {

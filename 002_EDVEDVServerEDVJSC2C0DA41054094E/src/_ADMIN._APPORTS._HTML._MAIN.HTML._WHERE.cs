@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     		}, engine);
     		try
     		{
-    			Microsoft.JScript.ScriptFunction echo = Declare("echo", "Where.echo:6743", new string[] {
+    			Microsoft.JScript.ScriptFunction echo = Declare("echo", "Echo", new string[] {
     				"expr", 
     				"newLine"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -85,7 +85,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("_echocode", typeof(System.Text.StringBuilder), 3)
     			}, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvechocode = Declare("edvechocode", "Where.edvechocode:6744", new string[] {
+    			Microsoft.JScript.ScriptFunction edvechocode = Declare("edvechocode", "EdvEchoCode", new string[] {
     				"pvar", 
     				"args"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 5)
     			}, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvechocodelinked = Declare("edvechocodelinked", "Where.edvechocodelinked:6745", new string[] {
+    			Microsoft.JScript.ScriptFunction edvechocodelinked = Declare("edvechocodelinked", "EdvEchoCodeLinked", new string[] {
     				"pvarlink", 
     				"psubvar"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("echo", typeof(Microsoft.JScript.ScriptFunction), 5)
     			}, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvcodelinked = Declare("edvcodelinked", "Where.edvcodelinked:6746", new string[] {
+    			Microsoft.JScript.ScriptFunction edvcodelinked = Declare("edvcodelinked", "EdvCodeLinked", new string[] {
     				"pvarlink", 
     				"psubvar"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
     			}, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvar = Declare("edvar", "Where.edvar:6747", new string[] {
+    			Microsoft.JScript.ScriptFunction edvar = Declare("edvar", "EdvVar", new string[] {
     				"varName", 
     				"edvSender"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
     			}, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvarlinked = Declare("edvarlinked", "Where.edvarlinked:6748", new string[] {
+    			Microsoft.JScript.ScriptFunction edvarlinked = Declare("edvarlinked", "EdvVarLinked", new string[] {
     				"varLinkName"
     			}, new Microsoft.JScript.JSLocalField[] {
     				Field("varLinkName", typeof(string), 0),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)
     			}, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvarvalue = Declare("edvarvalue", "Where.edvarvalue:6749", new string[] {
+    			Microsoft.JScript.ScriptFunction edvarvalue = Declare("edvarvalue", "EdvVarValue", new string[] {
     				"varName"
     			}, new Microsoft.JScript.JSLocalField[] {
     				Field("varName", typeof(string), 0),
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)
     			}, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvarvalueserialized = Declare("edvarvalueserialized", "Where.edvarvalueserialized:6750", new string[] {
+    			Microsoft.JScript.ScriptFunction edvarvalueserialized = Declare("edvarvalueserialized", "EdvVarValueSerialized", new string[] {
     				"varName"
     			}, new Microsoft.JScript.JSLocalField[] {
     				Field("varName", typeof(string), 0),
@@ -159,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
     			}, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvarname = Declare("edvarname", "Where.edvarname:6751", new string[] {
+    			Microsoft.JScript.ScriptFunction edvarname = Declare("edvarname", "EdvVarName", new string[] {
     				"varName", 
     				"edvSender"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
     			}, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvnew = Declare("edvnew", "Where.edvnew:6752", new string[] {
+    			Microsoft.JScript.ScriptFunction edvnew = Declare("edvnew", "EdvNew", new string[] {
     				"source", 
     				"newName"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvClient", typeof(EDV.EDVServer.Client), 3)
     			}, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvcode = Declare("edvcode", "Where.edvcode:6753", new string[] {
+    			Microsoft.JScript.ScriptFunction edvcode = Declare("edvcode", "EdvCode", new string[] {
     				"pvar", 
     				"args"
     			}, new Microsoft.JScript.JSLocalField[] {
@@ -191,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
     			}, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", engine);
     			
-    			Microsoft.JScript.ScriptFunction edvDebugPause = Declare("edvDebugPause", "Where.edvDebugPause:6754", new string[] {
+    			Microsoft.JScript.ScriptFunction edvDebugPause = Declare("edvDebugPause", "EdvDebugPause", new string[] {
     				"line", 
     				"localValues", 
     				"thisObject"

@@ -2,8 +2,7 @@ using System;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-    [Serializable]
-    public partial class __VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE : JSCVariable
+    public partial class __VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE
     {
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
@@ -67,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// echo turns booleans into "true"/"false", and undefined or null into an empty string,
 			// then appends; newLine adds a line break. The StringBuilder is created on first use
 			// only.
-			echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "echo", "Where.echo:763", new String[] {"expr", "newLine"}, 
+			echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "echo", "afv", new String[] {"expr", "newLine"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("expr", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1)
@@ -90,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// When no args are given the current call data is passed on unchanged; otherwise a new
 			// EDVJSData is built from args.
-			edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:764", new String[] {"pvar", "args"}, 
+			edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocode", "afw", new String[] {"pvar", "args"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("args", typeof(Object).TypeHandle, 1)
@@ -105,7 +104,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// The name read from pvarlink gets psubvar appended only when it does not already end
 			// with it, so calling twice with the same suffix does not double it.
-			edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:765", new String[] {"pvarlink", "psubvar"}, 
+			edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocodelinked", "afx", new String[] {"pvarlink", "psubvar"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvarlink", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("psubvar", typeof(String).TypeHandle, 1)
@@ -122,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Unlike edvechocodelinked, this always appends psubvar, even when the name already
 			// ends with it.
-			edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:766", new String[] {"pvarlink", "psubvar"}, 
+			edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcodelinked", "afy", new String[] {"pvarlink", "psubvar"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvarlink", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("psubvar", typeof(String).TypeHandle, 1)
@@ -136,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// With a sender, the name is looked up on the sender; otherwise it is resolved through
 			// the server for this client.
-			edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:767", new String[] {"varName", "edvSender"}, 
+			edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvar", "afz", new String[] {"varName", "edvSender"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1)
@@ -149,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:768", new String[] {"varLinkName"}, 
+			edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarlinked", "aga", new String[] {"varLinkName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varLinkName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1)
@@ -160,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:769", new String[] {"varName"}, 
+			edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalue", "agb", new String[] {"varName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1)
@@ -172,7 +171,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Array values are reported as null rather than returned.
-			edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:770", new String[] {"varName"}, 
+			edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "agc", new String[] {"varName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("value", typeof(Object).TypeHandle, 1)
@@ -187,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return value;
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:771", new String[] {"varName", "edvSender"}, 
+			edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarname", "agd", new String[] {"varName", "edvSender"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1)
@@ -202,7 +201,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Without newName the model is returned as is; with it, the result is a clone under
 			// that name.
-			edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:772", new String[] {"source", "newName"}, 
+			edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvnew", "age", new String[] {"source", "newName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("source", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("newName", typeof(String).TypeHandle, 1)
@@ -214,7 +213,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:773", new String[] {"pvar", "args"}, 
+			edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcode", "agf", new String[] {"pvar", "args"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("args", typeof(Object).TypeHandle, 1)
@@ -228,7 +227,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Loops while the debugger returns something to evaluate, feeding each result or error
 			// text back as the next localValues. Debug id 0 is used when there is no call data.
-			edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:774", new String[] {"line", "localValues", "thisObject"}, 
+			edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvDebugPause", "agg", new String[] {"line", "localValues", "thisObject"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("localValues", typeof(Object).TypeHandle, 1)

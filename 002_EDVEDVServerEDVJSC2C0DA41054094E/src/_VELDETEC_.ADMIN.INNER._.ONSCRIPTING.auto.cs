@@ -58,7 +58,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 Microsoft.JScript.ScriptFunction edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause;
 
-                edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5418", new string[] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[] {
+                edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
 "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:5419", new string[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[] {
+                edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvar", "edvar", new string[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -75,21 +75,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5420", new string[] { "varLinkName" }, new Microsoft.JScript.JSLocalField[] {
+                edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarlinked", "edvarlinked", new string[] { "varLinkName" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
 "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5421", new string[] { "varName" }, new Microsoft.JScript.JSLocalField[] {
+                edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarvalue", "edvarvalue", new string[] { "varName" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n" +
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5422", new string[] { "varName" }, new Microsoft.JScript.JSLocalField[] {
+                edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] { "varName" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "\t\t\t\t\treturn null;\r\n" +
 "\t\t\t\treturn value;\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5423", new string[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[] {
+                edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvarname", "edvarname", new string[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5424", new string[] { "source", "newName" }, new Microsoft.JScript.JSLocalField[] {
+                edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvnew", "edvnew", new string[] { "source", "newName" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
 "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5425", new string[] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[] {
+                edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvcode", "edvcode", new string[] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n" +
 "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5426", new string[] { "line", "localValues", "thisObject" }, new Microsoft.JScript.JSLocalField[] {
+                edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_INNER___ONSCRIPTING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] { "line", "localValues", "thisObject" }, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),

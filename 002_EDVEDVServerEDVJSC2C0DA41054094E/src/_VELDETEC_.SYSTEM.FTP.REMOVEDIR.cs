@@ -69,7 +69,7 @@ me.jscObject = this;
 				
 	ScriptFunction edvcodelinked = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvcodelinked",
-			@"ValueFromScript.edvcodelinked:3812", new String[]{@"pvarlink", @"psubvar"},
+			@"EdvCodeLinked", new String[]{@"pvarlink", @"psubvar"},
 		new JSLocalField[]{
 			new JSLocalField(@"pvarlink", typeof(System.String).TypeHandle, 0),
 			new JSLocalField(@"psubvar", typeof(System.String).TypeHandle, 1),
@@ -82,7 +82,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvar = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvar",
-			@"ValueFromScript.edvar:3813", new String[]{@"varName", @"edvSender"},
+			@"EdvVar", new String[]{@"varName", @"edvSender"},
 		new JSLocalField[]{
 			new JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
 			new JSLocalField(@"edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -96,7 +96,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvarlinked = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvarlinked",
-			@"ValueFromScript.edvarlinked:3814", new String[]{@"varLinkName"},
+			@"EdvVarLinked", new String[]{@"varLinkName"},
 		new JSLocalField[]{
 			new JSLocalField(@"varLinkName", typeof(System.String).TypeHandle, 0),
 			new JSLocalField(@"return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -108,7 +108,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvarvalue = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvarvalue",
-			@"ValueFromScript.edvarvalue:3815", new String[]{@"varName"},
+			@"EdvVarValue", new String[]{@"varName"},
 		new JSLocalField[]{
 			new JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
 			new JSLocalField(@"return value", typeof(System.Object).TypeHandle, 1),
@@ -120,7 +120,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvarvalueserialized = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvarvalueserialized",
-			@"ValueFromScript.edvarvalueserialized:3816", new String[]{@"varName"},
+			@"EdvVarValueSerialized", new String[]{@"varName"},
 		new JSLocalField[]{
 			new JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
 			new JSLocalField(@"value", typeof(System.Object).TypeHandle, 1),
@@ -136,7 +136,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvarname = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvarname",
-			@"ValueFromScript.edvarname:3817", new String[]{@"varName", @"edvSender"},
+			@"EdvVarName", new String[]{@"varName", @"edvSender"},
 		new JSLocalField[]{
 			new JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
 			new JSLocalField(@"edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -150,7 +150,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvnew = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvnew",
-			@"ValueFromScript.edvnew:3818", new String[]{@"source", @"newName"},
+			@"EdvNew", new String[]{@"source", @"newName"},
 		new JSLocalField[]{
 			new JSLocalField(@"source", typeof(System.Object).TypeHandle, 0),
 			new JSLocalField(@"newName", typeof(System.String).TypeHandle, 1),
@@ -163,7 +163,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvcode = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvcode",
-			@"ValueFromScript.edvcode:3819", new String[]{@"pvar", @"args"},
+			@"EdvCode", new String[]{@"pvar", @"args"},
 		new JSLocalField[]{
 			new JSLocalField(@"pvar", typeof(System.Object).TypeHandle, 0),
 			new JSLocalField(@"args", typeof(System.Object).TypeHandle, 1),
@@ -176,7 +176,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 , null,engine);
 	ScriptFunction edvDebugPause = 
 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REMOVEDIR_ONCHANGING).TypeHandle, @"edvDebugPause",
-			@"ValueFromScript.edvDebugPause:3820", new String[]{@"line", @"localValues", @"thisObject"},
+			@"EdvDebugPause", new String[]{@"line", @"localValues", @"thisObject"},
 		new JSLocalField[]{
 			new JSLocalField(@"line", typeof(System.Int32).TypeHandle, 0),
 			new JSLocalField(@"localValues", typeof(System.Object).TypeHandle, 1),

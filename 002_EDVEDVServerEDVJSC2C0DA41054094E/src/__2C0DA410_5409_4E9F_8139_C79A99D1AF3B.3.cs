@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // these are resolved through the parent frame at call time.
                 Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "echo", // name
-                            "Where.echo:3926", // internal name
+                            "Echo", // internal name
                             new string[] {
                         "expr",
                         "newLine"}, // params
@@ -166,7 +166,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvechocode", // name
-                            "Where.edvechocode:3927", // internal name
+                            "EdvEchoCode", // internal name
                             new string[] {
                         "pvar",
                         "args"}, // params
@@ -184,7 +184,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvechocodelinked", // name
-                            "Where.edvechocodelinked:3928", // internal name
+                            "EdvEchoCodeLinked", // internal name
                             new string[] {
                         "pvarlink",
                         "psubvar"}, // params
@@ -202,7 +202,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvcodelinked", // name
-                            "Where.edvcodelinked:3929", // internal name
+                            "EdvCodeLinked", // internal name
                             new string[] {
                         "pvarlink",
                         "psubvar"}, // params
@@ -219,7 +219,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvar", // name
-                            "Where.edvar:3930", // internal name
+                            "EdvVar", // internal name
                             new string[] {
                         "varName",
                         "edvSender"}, // params
@@ -236,7 +236,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvarlinked", // name
-                            "Where.edvarlinked:3931", // internal name
+                            "EdvVarLinked", // internal name
                             new string[] {
                         "varLinkName"}, // params
                             new Microsoft.JScript.JSLocalField[] {
@@ -251,7 +251,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvarvalue", // name
-                            "Where.edvarvalue:3932", // internal name
+                            "EdvVarValue", // internal name
                             new string[] {
                         "varName"}, // params
                             new Microsoft.JScript.JSLocalField[] {
@@ -266,7 +266,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvarvalueserialized", // name
-                            "Where.edvarvalueserialized:3933", // internal name
+                            "EdvVarValueSerialized", // internal name
                             new string[] {
                         "varName"}, // params
                             new Microsoft.JScript.JSLocalField[] {
@@ -282,7 +282,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvarname", // name
-                            "Where.edvarname:3934", // internal name
+                            "EdvVarName", // internal name
                             new string[] {
                         "varName",
                         "edvSender"}, // params
@@ -299,7 +299,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvnew", // name
-                            "Where.edvnew:3935", // internal name
+                            "EdvNew", // internal name
                             new string[] {
                         "source",
                         "newName"}, // params
@@ -315,7 +315,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             this.CurrentEngine()); // engine
                 Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvcode", // name
-                            "Where.edvcode:3936", // internal name
+                            "EdvCode", // internal name
                             new string[] {
                         "pvar",
                         "args"}, // params
@@ -335,7 +335,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // frame.
                 Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_SQLSELECT__WHERE).TypeHandle, // type handle
                             "edvDebugPause", // name
-                            "Where.edvDebugPause:3937", // internal name
+                            "EdvDebugPause", // internal name
                             new string[] {
                         "line",
                         "localValues",

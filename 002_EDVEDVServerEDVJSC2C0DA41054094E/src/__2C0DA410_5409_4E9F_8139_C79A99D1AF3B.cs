@@ -1,14 +1,8 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
 	using EDV;
-	using EDV.Web;
-	using EDV.EDVBDD;
-	using EDV.EDVConfig;
-	using EDV.EDVElement;
 	using EDV.EDVInterfaces;
 	using EDV.EDVServer;
-	using EDV.EDVServer.EDVCtrl;
-	using EDV.EDVServer.EDVJSA;
 	using EDV.EDVServer.EDVJSC;
 	using System;
 	using Microsoft.JScript;

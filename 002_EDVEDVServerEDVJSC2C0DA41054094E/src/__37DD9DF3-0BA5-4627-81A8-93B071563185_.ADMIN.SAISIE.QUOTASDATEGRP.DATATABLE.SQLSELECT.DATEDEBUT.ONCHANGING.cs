@@ -71,28 +71,28 @@ Microsoft.JScript.ScriptFunction edvcode;
 Microsoft.JScript.ScriptFunction edvDebugPause;
 object session;
 object arguments;
-edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvcodelinked" , "ValueFromScript.edvcodelinked:2762" ,new string[] { "pvarlink" , "psubvar" },
+edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvcodelinked" , "edvcodelinked" ,new string[] { "pvarlink" , "psubvar" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,false,"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
 "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvar" , "ValueFromScript.edvar:2763" ,new string[] { "varName" , "edvSender" },
+edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvar" , "edvar" ,new string[] { "varName" , "edvSender" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,false,"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n" +
 "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarlinked" , "ValueFromScript.edvarlinked:2764" ,new string[] { "varLinkName" },
+edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarlinked" , "edvarlinked" ,new string[] { "varLinkName" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
 false,false,"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
 "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarvalue" , "ValueFromScript.edvarvalue:2765" ,new string[] { "varName" },
+edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarvalue" , "edvarvalue" ,new string[] { "varName" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
 false,false,"function edvarvalue(varName : String) {\r\n" +
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarvalueserialized" , "ValueFromScript.edvarvalueserialized:2766" ,new string[] { "varName" },
+edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarvalueserialized" , "edvarvalueserialized" ,new string[] { "varName" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,false,"function edvarvalueserialized(varName : String)\t{\r\n" +
 "\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n" +
@@ -100,24 +100,24 @@ false,false,"function edvarvalueserialized(varName : String)\t{\r\n" +
 "\t\t\t\t\treturn null;\r\n" +
 "\t\t\t\treturn value;\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarname" , "ValueFromScript.edvarname:2767" ,new string[] { "varName" , "edvSender" },
+edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvarname" , "edvarname" ,new string[] { "varName" , "edvSender" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,false,"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n" +
 "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvnew" , "ValueFromScript.edvnew:2768" ,new string[] { "source" , "newName" },
+edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvnew" , "edvnew" ,new string[] { "source" , "newName" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)},
 false,false,"function edvnew(source, newName : String) : IVariable {\r\n" +
 "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
 "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvcode" , "ValueFromScript.edvcode:2769" ,new string[] { "pvar" , "args" },
+edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvcode" , "edvcode" ,new string[] { "pvar" , "args" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,false,"function edvcode(pvar : Object, args) : Object {\r\n" +
 "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 "\t\t\t}" , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvDebugPause" , "ValueFromScript.edvDebugPause:2770" ,new string[] { "line" , "localValues" , "thisObject" },
+edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHANGING).TypeHandle , "edvDebugPause" , "edvDebugPause" ,new string[] { "line" , "localValues" , "thisObject" },
 new Microsoft.JScript.JSLocalField[]{ new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:263", typeof(object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)},
 true,false,"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n" +
 "\t\t\t\tvar toEval : String;\r\n" +

@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // and null become an empty string, and anything else goes through ToString. The
                 // text is appended to _echocode, with a line break when newLine is true. The
                 // buffer is created on the first call only.
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "echo", "Where.echo:700", new string[] {
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "echo", "ade", new string[] {
                             "expr",
                             "newLine"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "ppend(expr);\r\n\t\t\t}", null, this.GetEngine());
                 // With args undefined, the current edvJSData is passed on unchanged. Otherwise a
                 // new EDVJSData is built from args, so the called code sees only those arguments.
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:701", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocode", "adf", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Appends psubvar only when it is non-empty and the linked name does not already
                 // end with it. For example, "A.B" with ".C" gives "A.B.C", and "A.B.C" with ".C"
                 // stays "A.B.C".
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:702", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocodelinked", "adg", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // Unlike edvechocodelinked, this appends psubvar without checking whether the name
                 // already ends with it. "A.B.C" with ".C" gives "A.B.C.C".
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:703", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcodelinked", "adh", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // When a sender is given, the name is resolved through that sender's indexer.
                 // Otherwise it is resolved through the server for the current client and data.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvar", "Where.edvar:704", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvar", "adi", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
                 // Two-step lookup: the value of the first variable is taken as the name of the
                 // variable that is returned.
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:705", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarlinked", "adj", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, this.GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:706", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalue", "adk", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // Array-valued serialized values are reported as null, so callers get either a
                 // scalar or nothing.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:707", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalueserialized", "adl", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, this.GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarname", "Where.edvarname:708", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarname", "adm", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t}", null, this.GetEngine());
                 // Without newName, a variable is built from the model alone. With newName, the
                 // client clones that variable under the new name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvnew", "Where.edvnew:709", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvnew", "adn", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -209,7 +209,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, this.GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcode", "Where.edvcode:710", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcode", "ado", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -221,7 +221,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // Repeats while the debugger keeps supplying code to evaluate. Each result, or an
                 // "Error : " message, becomes the local values shown at the next pause.
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:711", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvDebugPause", "adp", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField [] {

@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                                  new JSLocalField("return value",typeof(object).TypeHandle, 18)}, engine);
             try {
                 StringBuilder _echocode;
-                ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Where.echo:505", new string[] {
+                ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Echo", new string[] {
 	"expr", "newLine"}, new JSLocalField[] {
 	new JSLocalField("expr",typeof(object).TypeHandle, 0),
 	new JSLocalField("newLine",typeof(bool).TypeHandle, 1),
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, engine);
-                ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:506", new string[] {
+                ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
 	"pvar", "args"}, new JSLocalField[] {
 	new JSLocalField("pvar",typeof(object).TypeHandle, 0),
 	new JSLocalField("args",typeof(object).TypeHandle, 1),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	new JSLocalField("edvJSData",typeof(EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, engine);
-                ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:507", new string[] {
+                ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 	"pvarlink", "psubvar"}, new JSLocalField[] {
 	new JSLocalField("pvarlink",typeof(string).TypeHandle, 0),
 	new JSLocalField("psubvar",typeof(string).TypeHandle, 1),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, engine);
-                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:508", new string[] {
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 	"pvarlink", "psubvar"}, new JSLocalField[] {
 	new JSLocalField("pvarlink",typeof(string).TypeHandle, 0),
 	new JSLocalField("psubvar",typeof(string).TypeHandle, 1),
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	new JSLocalField("edvJSData",typeof(EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, engine);
-                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "Where.edvar:509", new string[] {
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "EdVar", new string[] {
 	"varName", "edvSender"}, new JSLocalField[] {
 	new JSLocalField("varName",typeof(string).TypeHandle, 0),
 	new JSLocalField("edvSender",typeof(Variable).TypeHandle, 1),
@@ -159,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, engine);
-                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:510", new string[] {
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "EdVarLinked", new string[] {
 	"varLinkName"}, new JSLocalField[] {
 	new JSLocalField("varLinkName",typeof(string).TypeHandle, 0),
 	new JSLocalField("return value",typeof(IVariable).TypeHandle, 1),
@@ -167,7 +167,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	new JSLocalField("edvJSData",typeof(EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:511", new string[] {
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "EdVarValue", new string[] {
 	"varName"}, new JSLocalField[] {
 	new JSLocalField("varName",typeof(string).TypeHandle, 0),
 	new JSLocalField("return value",typeof(object).TypeHandle, 1),
@@ -175,7 +175,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	new JSLocalField("edvJSData",typeof(EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, engine);
-                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:512", new string[] {
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "EdVarValueSerialized", new string[] {
 	"varName"}, new JSLocalField[] {
 	new JSLocalField("varName",typeof(string).TypeHandle, 0),
 	new JSLocalField("value",typeof(object).TypeHandle, 1),
@@ -187,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					return null;
 				return value;
 			}", null, engine);
-                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "Where.edvarname:513", new string[] {
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "EdVarName", new string[] {
 	"varName", "edvSender"}, new JSLocalField[] {
 	new JSLocalField("varName",typeof(string).TypeHandle, 0),
 	new JSLocalField("edvSender",typeof(Variable).TypeHandle, 1),
@@ -197,7 +197,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
-                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "Where.edvnew:514", new string[] {
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
 	"source", "newName"}, new JSLocalField[] {
 	new JSLocalField("source",typeof(object).TypeHandle, 0),
 	new JSLocalField("newName",typeof(string).TypeHandle, 1),
@@ -206,7 +206,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "Where.edvcode:515", new string[] {
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
 	"pvar", "args"}, new JSLocalField[] {
 	new JSLocalField("pvar",typeof(object).TypeHandle, 0),
 	new JSLocalField("args",typeof(object).TypeHandle, 1),
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	new JSLocalField("edvJSData",typeof(EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, engine);
-                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:516", new string[] {
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 	"line", "localValues", "thisObject"}, new JSLocalField[] {
 	new JSLocalField("line",typeof(int).TypeHandle, 0),
 	new JSLocalField("localValues",typeof(object).TypeHandle, 1),

@@ -59,7 +59,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			object returnValue = null;
 			try {
 				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5400", new string[] {"pvarlink", "psubvar"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcodelinked", "hti", new string[] {"pvarlink", "psubvar"},
 					new JSLocalField[] {
 						new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:5401", new string[] {"varName", "edvSender"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvar", "htj", new string[] {"varName", "edvSender"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
@@ -85,7 +85,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5402", new string[] {"varLinkName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarlinked", "htk", new string[] {"varLinkName"},
 					new JSLocalField[] {
 						new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 						new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5403", new string[] {"varName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalue", "htl", new string[] {"varName"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5404", new string[] {"varName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "htm", new string[] {"varName"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -122,7 +122,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5405", new string[] {"varName", "edvSender"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarname", "htn", new string[] {"varName", "edvSender"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5406", new string[] {"source", "newName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvnew", "hto", new string[] {"source", "newName"},
 					new JSLocalField[] {
 						new JSLocalField("source", typeof(object).TypeHandle, 0),
 						new JSLocalField("newName", typeof(string).TypeHandle, 1),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5407", new string[] {"pvar", "args"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcode", "htp", new string[] {"pvar", "args"},
 					new JSLocalField[] {
 						new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 						new JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5408", new string[] {"line", "localValues", "thisObject"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvDebugPause", "htq", new string[] {"line", "localValues", "thisObject"},
 					new JSLocalField[] {
 						new JSLocalField("line", typeof(int).TypeHandle, 0),
 						new JSLocalField("localValues", typeof(object).TypeHandle, 1),

@@ -120,7 +120,7 @@ StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField[]{
 // The finally block pops the frame even when rendering throws; otherwise later code would read the
 // wrong frame's locals.
 try {
-Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "echo", "Where.echo:4614", new string[]{
+Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "echo", "gmd", new string[]{
     "expr", 
     "newLine"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -128,7 +128,7 @@ Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JS
     new Microsoft.JScript.JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4615", new string[]{
+Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocode", "gme", new string[]{
     "pvar", 
     "args"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -138,7 +138,7 @@ Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclara
     new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4616", new string[]{
+Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "gmf", new string[]{
     "pvarlink", 
     "psubvar"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -148,7 +148,7 @@ Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionD
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
     new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4617", new string[]{
+Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "gmg", new string[]{
     "pvarlink", 
     "psubvar"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -157,7 +157,7 @@ Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDecla
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvar", "Where.edvar:4618", new string[]{
+Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvar", "gmh", new string[]{
     "varName", 
     "edvSender"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -166,21 +166,21 @@ Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.J
     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4619", new string[]{
+Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "gmi", new string[]{
     "varLinkName"
 }, new Microsoft.JScript.JSLocalField[]{
     new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4620", new string[]{
+Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "gmj", new string[]{
     "varName"
 }, new Microsoft.JScript.JSLocalField[]{
     new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4621", new string[]{
+Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "gmk", new string[]{
     "varName"
 }, new Microsoft.JScript.JSLocalField[]{
     new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -188,7 +188,7 @@ Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.Functi
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarname", "Where.edvarname:4622", new string[]{
+Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarname", "gml", new string[]{
     "varName", 
     "edvSender"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -197,7 +197,7 @@ Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclarati
     new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvnew", "Where.edvnew:4623", new string[]{
+Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvnew", "gmm", new string[]{
     "source", 
     "newName"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -205,7 +205,7 @@ Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.
     new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcode", "Where.edvcode:4624", new string[]{
+Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcode", "gmn", new string[]{
     "pvar", 
     "args"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -214,7 +214,7 @@ Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:4625", new string[]{
+Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "gmo", new string[]{
     "line", 
     "localValues", 
     "thisObject"

@@ -114,7 +114,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 	}, CurrentEngine);
 	try{
 		System.Text.StringBuilder _echocode;
-		Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Where.echo:3359", new string[]{"expr", "newLine"
+		Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Echo", new string[]{"expr", "newLine"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)
 		}, false, false, "function echo(expr, newLine : Boolean) : void {\r" +
@@ -142,7 +142,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\telse _echocode.Append(expr);\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:3360", new string[]{"pvar", "args"
+		Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[]{"pvar", "args"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 
 		5)
@@ -151,7 +151,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:3361", new string[]{"pvarlink", "psubvar"
+		Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[]{"pvarlink", "psubvar"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 
 		5)
@@ -164,7 +164,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:3362", new string[]{"pvarlink", "psubvar"
+		Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{"pvarlink", "psubvar"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r" +
@@ -172,7 +172,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvar", "Where.edvar:3363", new string[]{"varName", "edvSender"
+		Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvar", "EdVar", new string[]{"varName", "edvSender"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r" +
@@ -182,7 +182,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:3364", new string[]{"varLinkName"
+		Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarlinked", "EdVarLinked", new string[]{"varLinkName"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", 
 		typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 		}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r" +
@@ -190,7 +190,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:3365", new string[]{"varName"
+		Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalue", "EdVarValue", new string[]{"varName"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 		}, false, false, "function edvarvalue(varName : String) {\r" +
@@ -198,7 +198,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:3366", new string[]{"varName"
+		Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalueserialized", "EdVarValueSerialized", new string[]{"varName"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvarvalueserialized(varName : String)\t{\r" +
@@ -212,7 +212,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn value;\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarname", "Where.edvarname:3367", new string[]{"varName", "edvSender"
+		Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarname", "EdVarName", new string[]{"varName", "edvSender"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", 
 		typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r" +
@@ -222,7 +222,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvnew", "Where.edvnew:3368", new string[]{"source", "newName"
+		Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvnew", "EdvNew", new string[]{"source", "newName"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(
 		EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 		}, false, false, "function edvnew(source, newName : String) : IVariable {\r" +
@@ -232,7 +232,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcode", "Where.edvcode:3369", new string[]{"pvar", "args"
+		Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcode", "EdvCode", new string[]{"pvar", "args"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvcode(pvar : Object, args) : Object {\r" +
@@ -240,7 +240,7 @@ private static System.Object DefaultThis(Microsoft.JScript.Vsa.VsaEngine v)
 "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r" +
 "\n" +
 "\t\t\t}", null, CurrentEngine);
-		Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:3370", new string[]{"line"
+		Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{"line"
 		, "localValues", "thisObject"
 		}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 
 		2), new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:318", typeof(object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 

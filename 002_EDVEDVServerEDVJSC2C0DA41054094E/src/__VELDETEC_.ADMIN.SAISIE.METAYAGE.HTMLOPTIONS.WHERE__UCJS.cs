@@ -53,7 +53,7 @@ try {
 System.Text.StringBuilder echoCode = null;
 // The source text here is what the engine records for the nested function. The static Echo method
 // below carries the behaviour the compiled call actually runs.
-Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "echo", "Where.echo:2945", new String [] {"expr", "newLine"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "echo", "Echo", new String [] {"expr", "newLine"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("expr", typeof(System.Object).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -70,7 +70,7 @@ new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2946", new String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvechocode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
@@ -79,7 +79,7 @@ new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).Typ
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2947", new String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvechocodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("varName", typeof(System.Object).TypeHandle, 2), 
@@ -90,7 +90,7 @@ new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFuncti
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvcodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2948", new String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvcodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -98,7 +98,7 @@ new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).Typ
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvar = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvar", "Where.edvar:2949", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvar = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvar", "EdvVar", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
@@ -107,21 +107,21 @@ new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvarlinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2950", new String [] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarlinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new String [] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalue = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2951", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarvalue = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalueserialized = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2952", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarvalueserialized = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String [] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -132,7 +132,7 @@ new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).
 					return null;
 				return value;
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvarname = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarname", "Where.edvarname:2953", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarname = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvarname", "EdvVarName", new String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
@@ -141,7 +141,7 @@ new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvnew = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvnew", "Where.edvnew:2954", new String [] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvnew = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvnew", "EdvNew", new String [] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
@@ -149,7 +149,7 @@ new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).Typ
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvcode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvcode", "Where.edvcode:2955", new String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvcode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvcode", "EdvCode", new String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -157,7 +157,7 @@ new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).Typ
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, engine);
-Microsoft.JScript.ScriptFunction edvDebugPause = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2956", new String [] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvDebugPause = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLOPTIONS__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String [] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0), 
 new Microsoft.JScript.JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), 
 new Microsoft.JScript.JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), 

@@ -57,13 +57,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("return value", typeof(object).TypeHandle, 18)}, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             try {
                 StringBuilder _echocode;
-                ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "echo", "Where.echo:2660", new string[] {
+                ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "echo", "echo", new string[] {
                             "expr", "newLine"}, new JSLocalField[] {
                             new JSLocalField("expr", typeof(object).TypeHandle, 0),
                             new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2661", new string[] {
+                ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[] {
                             "pvar", "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(object).TypeHandle, 0),
                             new JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -71,7 +71,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2662", new string[] {
+                ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[] {
                             "pvarlink", "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -79,60 +79,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                             new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2663", new string[] {
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
                             "pvarlink", "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvar", "Where.edvar:2664", new string[] {
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvar", "edvar", new string[] {
                             "varName", "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2665", new string[] {
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
                             "varLinkName"}, new JSLocalField[] {
                             new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2666", new string[] {
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2667", new string[] {
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("value", typeof(object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarname", "Where.edvarname:2668", new string[] {
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvarname", "edvarname", new string[] {
                             "varName", "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                             new JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvnew", "Where.edvnew:2669", new string[] {
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvnew", "edvnew", new string[] {
                             "source", "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(object).TypeHandle, 0),
                             new JSLocalField("newName", typeof(string).TypeHandle, 1),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvcode", "Where.edvcode:2670", new string[] {
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvcode", "edvcode", new string[] {
                             "pvar", "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(object).TypeHandle, 0),
                             new JSLocalField("args", typeof(object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2671", new string[] {
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_MEMBRES_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
                             "line", "localValues", "thisObject"}, new JSLocalField[] {
                             new JSLocalField("line", typeof(int).TypeHandle, 0),
                             new JSLocalField("localValues", typeof(object).TypeHandle, 1),

@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// string, appends psubvar, and runs the result as code. For example, a link value
 				// "A.B" with psubvar ".X" runs "A.B.X". A missing link variable fails at the Value
 				// access.
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2612", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new System.String[] {
 					"pvarlink",
 					"psubvar"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Script helper: looks varName up under edvSender when one is given, and otherwise
 				// resolves it through the server for the current client. This is the only helper
 				// the script body actually calls.
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:2613", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new System.String[] {
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"\t\t\t}", null, engine);
 				// Script helper that follows one level of indirection: the named variable's value
 				// is itself the name of the variable returned.
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2614", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new System.String[] {
 					"varLinkName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0x0),
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 				"\t\t\t}", null, engine);
 				// Script helper returning the named variable's Value directly, with no conversion.
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2615", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new System.String[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0x0),
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"\t\t\t}", null, engine);
 				// Script helper returning ValueSerialized, except that array values come back as
 				// null. A null serialized value would fail at GetType.
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2616", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new System.String[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0x0),
@@ -185,7 +185,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"\t\t\t}", null, engine);
 				// Script helper returning the resolved Name, looked up under edvSender first when
 				// one is given, as in edvar.
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2617", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new System.String[] {
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -200,7 +200,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"\t\t\t}", null, engine);
 				// Script helper: with no newName it returns the model variable as it is; with a
 				// name it clones that model into the client under the new name.
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2618", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new System.String[] {
 					"source",
 					"newName"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -214,7 +214,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"\t\t\t}", null, engine);
 				// Script helper that runs code. When args is omitted it reuses the current
 				// EDVJSData; otherwise it wraps args in a new EDVJSData.
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2619", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new System.String[] {
 					"pvar",
 					"args"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -229,7 +229,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Script helper that blocks in EDVDebug.Pause and evaluates each string it
 				// returns, until Pause returns null. The true flag marks this helper as having its
 				// own stack frame, which is needed for eval.
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2620", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new System.String[] {
 					"line",
 					"localValues",
 					"thisObject"

@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Script helpers are declared per call and placed in frame slots 3 to 11. The
 				// script reaches edvar and the others through the frame, not through the static C#
 				// methods directly.
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2003", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 					"pvarlink",
 					"psubvar"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -88,7 +88,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 				// With a sender, edvar looks the name up inside that variable. Without one, it
 				// resolves the name globally for this client and call data.
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:2004", new string[] {
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
 				"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2005", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 					"varLinkName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -111,7 +111,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
 				"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2006", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, "function edvarvalue(varName : String) {\r\n" +
 				"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2007", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\t\treturn null;\r\n" +
 				"\t\t\t\treturn value;\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2008", new string[] {
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 				"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2009", new string[] {
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
 					"source",
 					"newName"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
 				"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2010", new string[] {
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
 					"pvar",
 					"args"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -172,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n" +
 				"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2011", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 					"line",
 					"localValues",
 					"thisObject"

@@ -44,7 +44,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Each helper is declared as a ScriptFunction bound to the static method of the
 				// same name below. The source text kept here is what the JScript engine shows for
 				// that function, so it should stay in step with the static body.
-				var edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7240", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+				var edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle,2),
@@ -55,7 +55,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				#pragma warning disable 162
 				// When edvSender is given, the name is looked up relative to that variable.
 				// Otherwise it goes through the server with the current client and script data.
-				var edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:7241", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+				var edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvar", "edvar", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -67,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// This is an indirection: the value of the named variable, as a string, is used as
 				// the name of the variable to return. An empty or null value resolves whatever
 				// edvServer.edvar does for that name.
-				var edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7242", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarlinked", "edvarlinked", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle,2),
@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 				#pragma warning restore 162
 				#pragma warning disable 162
-				var edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7243", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarvalue", "edvarvalue", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle,2),
@@ -85,7 +85,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				#pragma warning disable 162
 				// Array-valued serialized values are hidden and come back as null, so callers only
 				// ever get scalar values.
-				var edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7244", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("value", typeof(Object).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle,2),
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 				#pragma warning restore 162
 				#pragma warning disable 162
-				var edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7245", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+				var edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvarname", "edvarname", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle,2),
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				#pragma warning disable 162
 				// Without a new name the model instance is returned unregistered. With a name it
 				// is cloned under the current client.
-				var edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7246", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+				var edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvnew", "edvnew", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				#pragma warning disable 162
 				// Passing args replaces the script data for the called code. Omitting it forwards
 				// the caller's own edvJSData, including its debug id.
-				var edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7247", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+				var edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvcode", "edvcode", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle,2),
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				#pragma warning disable 162
 				// The true flag marks this function as having its own stack frame, which the eval
 				// in the loop below needs in order to see and update its locals.
-				var edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7248", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+				var edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_LU_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONSCRIPTING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle,0),
 					new Microsoft.JScript.JSLocalField("localValues", typeof(System.Object).TypeHandle,1),
 					new Microsoft.JScript.JSLocalField("thisObject", typeof(System.Object).TypeHandle,2),

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
-using EDV.EDVServer.EDVJSC.LibraryJScript;
 using EDV.EDVServer;
 using EDV.EDVServer.EDVJSC;
 using Convert = Microsoft.JScript.Convert;
@@ -55,7 +54,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			// later script calls on this engine would read the wrong frame.
 			try {
 				ScriptFunction edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause;
-				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:3410", new String[] {
+				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcodelinked", "enk", new String[] {
 					"pvarlink", 
 					"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -68,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:3411", new String[] {
+				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvar", "enl", new String[] {
 					"varName", 
 					"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -81,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n				if (edvSender != undefined) return edvSender[varName];\r\n				return edvServer.edvar(varName, edvClient, edvJSData);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:3412", new String[] {
+				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarlinked", "enm", new String[] {
 					"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -92,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarlinked(varLinkName : String) : IVariable {				\r\n				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:3413", new String[] {
+				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalue", "enn", new String[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
@@ -103,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarvalue(varName : String) {\r\n				return edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:3414", new String[] {
+				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "eno", new String[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
@@ -115,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarvalueserialized(varName : String)	{\r\n				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n				if (value.GetType().IsArray)\r\n					return null;\r\n				return value;\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:3415", new String[] {
+				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarname", "enp", new String[] {
 					"varName", 
 					"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -128,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n				if (edvSender != undefined) return edvSender[varName].Name;\r\n				return edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:3416", new String[] {
+				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvnew", "enq", new String[] {
 					"source", 
 					"newName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
@@ -140,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvnew(source, newName : String) : IVariable {\r\n				if (newName == undefined) return Variable.FromModel(source);\r\n				return edvClient.Clone(Variable.FromModel(source), newName);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:3417", new String[] {
+				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcode", "enr", new String[] {
 					"pvar", 
 					"args"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
@@ -153,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvcode(pvar : Object, args) : Object {\r\n				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:3418", new String[] {
+				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvDebugPause", "ens", new String[] {
 					"line", 
 					"localValues", 
 					"thisObject"}, new Microsoft.JScript.JSLocalField[] {

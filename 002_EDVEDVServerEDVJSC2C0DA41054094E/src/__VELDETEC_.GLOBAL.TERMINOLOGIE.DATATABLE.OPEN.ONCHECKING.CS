@@ -37,7 +37,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
           new Microsoft.JScript.JSLocalField(@"arguments", typeof(System.Object).TypeHandle, 13),
           new Microsoft.JScript.JSLocalField(@"return value", typeof(System.Object).TypeHandle, 14)}, engine);
       try {
-        Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvcodelinked", @"ValueFromScript.edvcodelinked:7527", new string[] {
+        Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvcodelinked", @"lfg", new string[] {
             @"pvarlink",
             @"psubvar"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"pvarlink", typeof(System.String).TypeHandle, 0),
@@ -47,7 +47,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             new Microsoft.JScript.JSLocalField(@"edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvar", @"ValueFromScript.edvar:7528", new string[] {
+        Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvar", @"lfh", new string[] {
             @"varName",
             @"edvSender"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
@@ -58,7 +58,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarlinked", @"ValueFromScript.edvarlinked:7529", new string[] {
+        Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarlinked", @"lfi", new string[] {
             @"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"varLinkName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField(@"return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             new Microsoft.JScript.JSLocalField(@"edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarvalue", @"ValueFromScript.edvarvalue:7530", new string[] {
+        Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarvalue", @"lfj", new string[] {
             @"varName"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField(@"return value", typeof(System.Object).TypeHandle, 1),
@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             new Microsoft.JScript.JSLocalField(@"edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarvalueserialized", @"ValueFromScript.edvarvalueserialized:7531", new string[] {
+        Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarvalueserialized", @"lfk", new string[] {
             @"varName"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField(@"value", typeof(System.Object).TypeHandle, 1),
@@ -86,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarname", @"ValueFromScript.edvarname:7532", new string[] {
+        Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvarname", @"lfl", new string[] {
             @"varName",
             @"edvSender"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"varName", typeof(System.String).TypeHandle, 0),
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvnew", @"ValueFromScript.edvnew:7533", new string[] {
+        Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvnew", @"lfm", new string[] {
             @"source",
             @"newName"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"source", typeof(System.Object).TypeHandle, 0),
@@ -107,7 +107,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvcode", @"ValueFromScript.edvcode:7534", new string[] {
+        Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvcode", @"lfn", new string[] {
             @"pvar",
             @"args"}, new Microsoft.JScript.JSLocalField[] {
             new Microsoft.JScript.JSLocalField(@"pvar", typeof(System.Object).TypeHandle, 0),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             new Microsoft.JScript.JSLocalField(@"edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, engine);
-        Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvDebugPause", @"ValueFromScript.edvDebugPause:7535", new string[] {
+        Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_DATATABLE_OPEN_ONCHECKING).TypeHandle, @"edvDebugPause", @"lfo", new string[] {
             @"line",
             @"localValues",
             @"thisObject"}, new Microsoft.JScript.JSLocalField[] {

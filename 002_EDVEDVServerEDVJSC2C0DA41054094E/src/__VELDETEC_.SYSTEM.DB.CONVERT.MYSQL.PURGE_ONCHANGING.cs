@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvcodelinked",
-	"ValueFromScript.edvcodelinked:6000",
+	"EdvCodeLinked",
 	new string[]{
 		"pvarlink",
 		"psubvar"
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvar",
-	"ValueFromScript.edvar:6001",
+	"EdvVar",
 	new string[]{
 		"varName",
 		"edvSender"
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvarlinked",
-	"ValueFromScript.edvarlinked:6002",
+	"EdvVarLinked",
 	new string[]{
 		"varLinkName"
 	} ,
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvarvalue",
-	"ValueFromScript.edvarvalue:6003",
+	"EdvVarValue",
 	new string[]{
 		"varName"
 	} ,
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvarvalueserialized",
-	"ValueFromScript.edvarvalueserialized:6004",
+	"EdvVarValueSerialized",
 	new string[]{
 		"varName"
 	} ,
@@ -195,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvarname",
-	"ValueFromScript.edvarname:6005",
+	"EdvVarName",
 	new string[]{
 		"varName",
 		"edvSender"
@@ -220,7 +220,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvnew",
-	"ValueFromScript.edvnew:6006",
+	"EdvNew",
 	new string[]{
 		"source",
 		"newName"
@@ -244,7 +244,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvcode",
-	"ValueFromScript.edvcode:6007",
+	"EdvCode",
 	new string[]{
 		"pvar",
 		"args"
@@ -270,7 +270,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B	{
 				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
 	typeof(__VELDETEC__SYSTEM_DB_CONVERT_MYSQL_PURGE_ONCHANGING).TypeHandle,
 	"edvDebugPause",
-	"ValueFromScript.edvDebugPause:6008",
+	"EdvDebugPause",
 	new string[]{
 		"line",
 		"localValues",

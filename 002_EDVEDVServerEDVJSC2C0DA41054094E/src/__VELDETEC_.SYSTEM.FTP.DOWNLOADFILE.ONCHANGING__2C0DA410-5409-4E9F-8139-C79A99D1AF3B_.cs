@@ -71,7 +71,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object args = null;
 			object return_value = null;
 			try {
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4205", new System.String[] { 
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new System.String[] { 
 					"pvarlink", "psubvar"
 					}, new JSLocalField[] { 
 					new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:4206", new System.String[] { 
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvar", "Edvar", new System.String[] { 
 					"varName", "edvSender"
 					}, new JSLocalField[] { 
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4207", new System.String[] { 
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new System.String[] { 
 					"varLinkName"
 					}, new JSLocalField[] { 
 					new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 					}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4208", new System.String[] { 
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new System.String[] { 
 					"varName"
 					}, new JSLocalField[] { 
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 					}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4209", new System.String[] { 
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new System.String[] { 
 					"varName"
 					}, new JSLocalField[] { 
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4210", new System.String[] { 
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new System.String[] { 
 					"varName", "edvSender"
 					}, new JSLocalField[] { 
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4211", new System.String[] { 
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new System.String[] { 
 					"source", "newName"
 					}, new JSLocalField[] { 
 					new JSLocalField("source", typeof(object).TypeHandle, 0), 
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4212", new System.String[] { 
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new System.String[] { 
 					"pvar", "args"
 					}, new JSLocalField[] { 
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0), 
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4213", new System.String[] { 
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DOWNLOADFILE_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new System.String[] { 
 					"line", "localValues", "thisObject"
 					}, new JSLocalField[] { 
 					new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), 

@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     System.Text.StringBuilder _echocode;
     // Each helper is declared here so the script can call it by name. The C# bodies are the static
     // methods of the same name below, which reach this frame as their parent.
-    Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "echo", "Where.echo", new string[] {
+    Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "echo", "echo", new string[] {
      "expr", "newLine"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0), 
      new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       "\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
       "\t\t\t\telse _echocode.Append(expr);\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvechocode", "Where.edvechocode", new string[] {
+    Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[] {
      "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n" +
       "\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked", new string[] {
+    Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[] {
      "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       "\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n" +
       "\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked", new string[] {
+    Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
      "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 
@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
       "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvar", "Where.edvar", new string[] {
+    Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvar", "edvar", new string[] {
      "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 
@@ -190,7 +190,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
       "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked", new string[] {
+    Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
      "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
       "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue", new string[] {
+    Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
      "varName"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
@@ -208,7 +208,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       3)}, false, false, "function edvarvalue(varName : String) {\r\n" +
       "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized", new string[] {
+    Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
      "varName"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 
@@ -221,7 +221,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       "\t\t\t\t\treturn null;\r\n" +
       "\t\t\t\treturn value;\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarname", "Where.edvarname", new string[] {
+    Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvarname", "edvarname", new string[] {
      "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 
@@ -232,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
       "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvnew", "Where.edvnew", new string[] {
+    Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvnew", "edvnew", new string[] {
      "source", "newName"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 
@@ -242,7 +242,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
       "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvcode", "Where.edvcode", new string[] {
+    Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvcode", "edvcode", new string[] {
      "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 
       0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 
@@ -252,7 +252,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n" +
       "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
       "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-    Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause", new string[] {
+    Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__TRIGGERS_ENREG_UPDATED__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
      "line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
      new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), 
      new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 

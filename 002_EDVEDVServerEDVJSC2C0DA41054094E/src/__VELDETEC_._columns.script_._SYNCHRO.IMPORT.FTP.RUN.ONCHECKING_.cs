@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// binding.
 				v = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvcodelinked",
-					"ValueFromScript.edvcodelinked:7231", new string[] { "pvarlink", "psubvar" },
+					"edvcodelinked", new string[] { "pvarlink", "psubvar" },
 					new JSLocalField[] {
 						new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// the server for this client otherwise.
 				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvar",
-					"ValueFromScript.edvar:7232", new string[] { "varName", "edvSender" },
+					"edvar", new string[] { "varName", "edvSender" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -99,7 +99,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, ((INeedEngine)this).GetEngine());
 				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvarlinked",
-					"ValueFromScript.edvarlinked:7233", new string[] { "varLinkName" },
+					"edvarlinked", new string[] { "varLinkName" },
 					new JSLocalField[] {
 						new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 						new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -110,7 +110,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, ((INeedEngine)this).GetEngine());
 				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvarvalue",
-					"ValueFromScript.edvarvalue:7234", new string[] { "varName" },
+					"edvarvalue", new string[] { "varName" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, ((INeedEngine)this).GetEngine());
 				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvarvalueserialized",
-					"ValueFromScript.edvarvalueserialized:7235", new string[] { "varName" },
+					"edvarvalueserialized", new string[] { "varName" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -133,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, ((INeedEngine)this).GetEngine());
 				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvarname",
-					"ValueFromScript.edvarname:7236", new string[] { "varName", "edvSender" },
+					"edvarname", new string[] { "varName", "edvSender" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, ((INeedEngine)this).GetEngine());
 				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvnew",
-					"ValueFromScript.edvnew:7237", new string[] { "source", "newName" },
+					"edvnew", new string[] { "source", "newName" },
 					new JSLocalField[] {
 						new JSLocalField("source", typeof(object).TypeHandle, 0),
 						new JSLocalField("newName", typeof(string).TypeHandle, 1),
@@ -158,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// which case they are wrapped in a fresh EDVJSData.
 				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvcode",
-					"ValueFromScript.edvcode:7238", new string[] { "pvar", "args" },
+					"edvcode", new string[] { "pvar", "args" },
 					new JSLocalField[] {
 						new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 						new JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -172,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// eval loop writes locals into.
 				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_IMPORT_FTP_RUN_ONCHECKING).TypeHandle,
 					"edvDebugPause",
-					"ValueFromScript.edvDebugPause:7239", new string[] { "line", "localValues", "thisObject" },
+					"edvDebugPause", new string[] { "line", "localValues", "thisObject" },
 					new JSLocalField[] {
 						new JSLocalField("line", typeof(int).TypeHandle, 0),
 						new JSLocalField("localValues", typeof(object).TypeHandle, 1),

@@ -63,7 +63,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			try
 			{
 				StringBuilder _echocode;
-				ScriptFunction echo=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "echo", @"Where.echo:6935", new string[] {
+				ScriptFunction echo=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "echo", @"Echo", new string[] {
    "expr",
    "newLine"
 }, new JSLocalField[] {
@@ -84,7 +84,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	"\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
 	"\t\t\t\telse _echocode.Append(expr);\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvechocode=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvechocode", @"Where.edvechocode:6936", new string[] {
+				ScriptFunction edvechocode=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvechocode", @"EdvEchoCode", new string[] {
    "pvar",
    "args"
 }, new JSLocalField[] {
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 }, false, false, "function edvechocode(pvar : Object, args) : String {\r\n" +
 	"\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvechocodelinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", @"Where.edvechocodelinked:6937", new string[] {
+				ScriptFunction edvechocodelinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", @"EdvEchoCodeLinked", new string[] {
    "pvarlink",
    "psubvar"
 }, new JSLocalField[] {
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	"\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n" +
 	"\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvcodelinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", @"Where.edvcodelinked:6938", new string[] {
+				ScriptFunction edvcodelinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", @"EdvCodeLinked", new string[] {
    "pvarlink",
    "psubvar"
 }, new JSLocalField[] {
@@ -124,7 +124,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
 	"\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvar=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvar", @"Where.edvar:6939", new string[] {
+				ScriptFunction edvar=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvar", @"EdvVar", new string[] {
    "varName",
    "edvSender"
 }, new JSLocalField[] {
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	"\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
 	"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvarlinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", @"Where.edvarlinked:6940", new string[] {
+				ScriptFunction edvarlinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", @"EdvVarLinked", new string[] {
    "varLinkName"
 }, new JSLocalField[] {
     new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
 	"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvarvalue=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", @"Where.edvarvalue:6941", new string[] {
+				ScriptFunction edvarvalue=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", @"EdvVarValue", new string[] {
    "varName"
 }, new JSLocalField[] {
     new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 }, false, false, "function edvarvalue(varName : String) {\r\n" +
 	"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", @"Where.edvarvalueserialized:6942", new string[] {
+				ScriptFunction edvarvalueserialized=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", @"EdvVarValueSerialized", new string[] {
    "varName"
 }, new JSLocalField[] {
     new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -171,7 +171,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	"\t\t\t\t\treturn null;\r\n" +
 	"\t\t\t\treturn value;\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvarname=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarname", @"Where.edvarname:6943", new string[] {
+				ScriptFunction edvarname=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvarname", @"EdvVarName", new string[] {
    "varName",
    "edvSender"
 }, new JSLocalField[] {
@@ -184,7 +184,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	"\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 	"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvnew=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvnew", @"Where.edvnew:6944", new string[] {
+				ScriptFunction edvnew=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvnew", @"EdvNew", new string[] {
    "source",
    "newName"
 }, new JSLocalField[] {
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	"\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
 	"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvcode=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvcode", @"Where.edvcode:6945", new string[] {
+				ScriptFunction edvcode=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvcode", @"EdvCode", new string[] {
    "pvar",
    "args"
 }, new JSLocalField[] {
@@ -208,7 +208,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n" +
 	"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 	"\t\t\t}", null, engine);
-				ScriptFunction edvDebugPause=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", @"Where.edvDebugPause:6946", new string[] {
+				ScriptFunction edvDebugPause=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", @"EdvDebugPause", new string[] {
    "line",
    "localValues",
    "thisObject"

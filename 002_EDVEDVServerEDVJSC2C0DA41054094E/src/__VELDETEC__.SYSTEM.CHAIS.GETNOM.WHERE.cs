@@ -87,7 +87,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 				// Each helper below is declared as a nested script function. They reach this
 				// method's client, data and echo buffer only through the frame slots listed in
 				// PushStackFrameForMethod.
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "echo", "Where.echo:6101", new string[] {
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "echo", "EchoFunction", new string[] {
 					"expr", 
 					"newLine"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("expr", typeof(System.Object).TypeHandle, 0), 
@@ -101,7 +101,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 						"ng(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System." +
 						"Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _ec" +
 						"hocode.Append(expr);\r\n\t\t\t}", null, engine);
-				edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6102", new string[] {
+				edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvechocode", "EdvEchoCodeFunction", new string[] {
 					"pvar", 
 					"args"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
@@ -112,7 +112,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, 
 					false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, ed" +
 						"vClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-				edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6103", new string[] {
+				edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinkedFunction", new string[] {
 					"pvarlink", 
 					"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -125,7 +125,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 						" varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(" +
 						"psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvco" +
 						"de(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6104", new string[] {
+				edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinkedFunction", new string[] {
 					"pvarlink", 
 					"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -136,7 +136,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\tretu" +
 						"rn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() " +
 						"+ psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvar", "Where.edvar:6105", new string[] {
+				edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvar", "EdvarFunction", new string[] {
 					"varName", 
 					"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -147,7 +147,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif " +
 						"(edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar" +
 						"(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6106", new string[] {
+				edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarlinked", "EdvarLinkedFunction", new string[] {
 					"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -156,7 +156,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\tretur" +
 						"n edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToStri" +
 						"ng(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6107", new string[] {
+				edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarvalue", "EdvarValueFunction", new string[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
@@ -164,7 +164,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, 
 					false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edv" +
 						"Client, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6108", new string[] {
+				edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerializedFunction", new string[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
@@ -174,7 +174,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.e" +
 						"dvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsA" +
 						"rray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarname", "Where.edvarname:6109", new string[] {
+				edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvarname", "EdvarNameFunction", new string[] {
 					"varName", 
 					"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -185,7 +185,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String " +
 						"{\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\tret" +
 						"urn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvnew", "Where.edvnew:6110", new string[] {
+				edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvnew", "EdvNewFunction", new string[] {
 					"source", 
 					"newName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
@@ -195,7 +195,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undef" +
 						"ined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.F" +
 						"romModel(source), newName);\r\n\t\t\t}", null, engine);
-				edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvcode", "Where.edvcode:6111", new string[] {
+				edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvcode", "EdvCodeFunction", new string[] {
 					"pvar", 
 					"args"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
@@ -206,7 +206,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 					false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pv" +
 						"ar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, 
 						engine);
-				edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6112", new string[] {
+				edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPauseFunction", new string[] {
 					"line", 
 					"localValues", 
 					"thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -57,7 +57,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 18)}, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 			try {
 				System.Text.StringBuilder _echocode = null;
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Where.echo:7013", new string[] {
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "kjm", new string[] {
 								"expr",
 								"newLine"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -77,7 +77,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:7014", new string[] {
+				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "kjn", new string[] {
 								"pvar",
 								"args"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:7015", new string[] {
+				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "kjo", new string[] {
 								"pvarlink",
 								"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:7016", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "kjp", new string[] {
 								"pvarlink",
 								"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:7017", new string[] {
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "kjq", new string[] {
 								"varName",
 								"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:7018", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "kjr", new string[] {
 								"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:7019", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "kjs", new string[] {
 								"varName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:7020", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "kjt", new string[] {
 								"varName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:7021", new string[] {
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "kju", new string[] {
 								"varName",
 								"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:7022", new string[] {
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "kjv", new string[] {
 								"source",
 								"newName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:7023", new string[] {
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "kjw", new string[] {
 								"pvar",
 								"args"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -191,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:7024", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "kjx", new string[] {
 								"line",
 								"localValues",
 								"thisObject"}, new Microsoft.JScript.JSLocalField[] {

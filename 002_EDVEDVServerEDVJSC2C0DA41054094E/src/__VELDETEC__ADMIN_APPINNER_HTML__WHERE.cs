@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // such as _echocode, edvClient, edvJSData and echo, are variables captured from
                 // the enclosing Where frame, not arguments. The text is the JScript source the
                 // function was built from.
-                echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "echo", "Where.echo:6884", new string[] {
+                echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "echo", "Echo", new string[] {
                                 "expr",
                                 "newLine"}, new JSLocalField[] {
                                 new JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -111,7 +111,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                                 new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvechocode;
-                edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6885", new string[] {
+                edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                                 "pvar",
                                 "args"}, new JSLocalField[] {
                                 new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvechocodelinked;
-                edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6886", new string[] {
+                edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new JSLocalField[] {
                                 new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                                 new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcodelinked;
-                edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6887", new string[] {
+                edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new JSLocalField[] {
                                 new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvar;
-                edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:6888", new string[] {
+                edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvar", "EdvAr", new string[] {
                                 "varName",
                                 "edvSender"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -149,21 +149,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarlinked;
-                edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6889", new string[] {
+                edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarlinked", "EdvArLinked", new string[] {
                                 "varLinkName"}, new JSLocalField[] {
                                 new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalue;
-                edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6890", new string[] {
+                edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarvalue", "EdvArValue", new string[] {
                                 "varName"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("return value", typeof(object).TypeHandle, 1),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueserialized;
-                edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6891", new string[] {
+                edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvArValueSerialized", new string[] {
                                 "varName"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -171,7 +171,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarname;
-                edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:6892", new string[] {
+                edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvarname", "EdvArName", new string[] {
                                 "varName",
                                 "edvSender"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvnew;
-                edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:6893", new string[] {
+                edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                                 "source",
                                 "newName"}, new JSLocalField[] {
                                 new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -188,7 +188,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcode;
-                edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:6894", new string[] {
+                edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                                 "pvar",
                                 "args"}, new JSLocalField[] {
                                 new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -200,7 +200,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // The true flag here differs from the other helpers because this function uses
                 // eval and so needs its own stack frame. EdvDebugPause below carries the matching
                 // HasStackFrame attribute.
-                edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6895", new string[] {
+                edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPINNER_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                                 "line",
                                 "localValues",
                                 "thisObject"}, new JSLocalField[] {

@@ -86,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // Script-side echo. Its text must keep the same conversions as the static Echo
                 // below: booleans become "true"/"false", undefined and null become "", anything
                 // else goes through ToString. Output collects in the caller's _echocode slot.
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "echo", "Where.echo:6833", new string[] {
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "echo", "Echo", new string[] {
                                 "expr",
                                 "newLine"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -95,7 +95,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // When args is undefined, the caller's EDVJSData is passed on. Otherwise a new
                 // EDVJSData is built from args, so the called code sees only those arguments.
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6834", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                                 "pvar",
                                 "args"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -107,7 +107,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // psubvar is appended only when it is non-empty and not already the ending. With a
                 // link value of "A.B" and psubvar ".C" the result is "A.B.C", and "A.B.C" stays as
                 // it is.
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6835", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Unlike edvechocodelinked, psubvar is appended without checking the ending, so
                 // "A.B.C" with ".C" becomes "A.B.C.C".
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6836", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Given a sender, the name is resolved relative to that variable. Otherwise the
                 // lookup goes through the server with the current client and data.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvar", "Where.edvar:6837", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvar", "Edvar", new string[] {
                                 "varName",
                                 "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -138,27 +138,27 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Two lookups. The first variable's value, as text, is the name of the second
                 // variable, which is the one returned.
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6838", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
                                 "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(IVariable).TypeHandle, 1),
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6839", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
                                 "varName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Array-valued serializations are reported as null rather than passed through.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6840", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
                                 "varName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarname", "Where.edvarname:6841", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvarname", "EdvarName", new string[] {
                                 "varName",
                                 "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -168,14 +168,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Without newName, the variable built from the model is returned directly. With
                 // newName, the client clones it under that name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvnew", "Where.edvnew:6842", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                                 "source",
                                 "newName"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
                                 new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
                                 new Microsoft.JScript.JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                                 new Microsoft.JScript.JSLocalField("edvClient", typeof(Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvcode", "Where.edvcode:6843", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                                 "pvar",
                                 "args"}, new Microsoft.JScript.JSLocalField[] {
                                 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // The debug loop keeps pausing for as long as the debugger hands back text to
                 // evaluate. Each result, or "Error : " plus the message, becomes localValues for
                 // the next pause.
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6844", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_APPORTS_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                                 "line",
                                 "localValues",
                                 "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -1,6 +1,6 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-    public partial class __VELDETEC__ADMIN_CODEBARRES_PRINT_EXECUTE__WHERE : global::EDV.EDVServer.JSCVariable
+    public partial class __VELDETEC__ADMIN_CODEBARRES_PRINT_EXECUTE__WHERE
     {
         /// <summary>
         /// Formats expr for text output and appends it to the print buffer held in slot 3 of the

@@ -7,7 +7,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	/// Serializable so instances can be persisted or passed along with the variable they belong to.
 	/// </summary>
 	[global::System.Serializable()]
-	public class __VELDETEC__ADMIN_CODEBARRES_PRINT_EXECUTE__WHERE : global::EDV.EDVServer.EDVJSC.JSCVariable
+	public partial class __VELDETEC__ADMIN_CODEBARRES_PRINT_EXECUTE__WHERE : JSCVariable
 	{
 		public static object _edvjsc_source;
 		

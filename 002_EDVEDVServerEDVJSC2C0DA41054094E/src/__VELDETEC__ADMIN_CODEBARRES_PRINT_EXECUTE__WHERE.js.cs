@@ -1,5 +1,5 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
-    public partial class __VELDETEC__ADMIN_CODEBARRES_PRINT_EXECUTE__WHERE : JSCVariable {
+    public partial class __VELDETEC__ADMIN_CODEBARRES_PRINT_EXECUTE__WHERE {
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]

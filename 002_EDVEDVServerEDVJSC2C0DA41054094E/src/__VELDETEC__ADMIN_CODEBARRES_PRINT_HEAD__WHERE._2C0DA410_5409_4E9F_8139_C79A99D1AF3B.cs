@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // last string argument, and Where_echo below is the compiled form that actually
                 // runs. Output accumulates in the parent frame's slot 3, not in a field of this
                 // object, so each call to Where gets its own buffer.
-                Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "echo", "Where.echo:6480", new string[] {
+                Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "echo", "Where_echo", new string[] {
                             "expr", "newLine"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1), 
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // edvechocode renders a variable through edvServer.edvcode and echoes the result.
                 // When no extra arguments are given, it reuses the current edvJSData instead of
                 // wrapping a new one.
-                Microsoft.JScript.ScriptFunction edvechocode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6481", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvechocode", "Where_edvechocode", new string[] {
                             "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), 
@@ -122,7 +122,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // edvechocodelinked treats the value of one variable as the name of another
                 // variable to render. The optional suffix is appended only when the name does not
                 // already end with it.
-                Microsoft.JScript.ScriptFunction edvechocodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6482", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvechocodelinked", "Where_edvechocodelinked", new string[] {
                             "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), 
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "vServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
                 // edvcodelinked is like edvechocodelinked, but it returns the rendered code
                 // instead of echoing it, and it always appends psubvar.
-                Microsoft.JScript.ScriptFunction edvcodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6483", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvcodelinked", "Where_edvcodelinked", new string[] {
                             "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), 
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "ng() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 // edvar resolves relative to the given sender when there is one, otherwise through
                 // edvServer with the current client and data.
-                Microsoft.JScript.ScriptFunction edvar = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvar", "Where.edvar:6484", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvar", "Where_edvar", new string[] {
                             "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 // edvarlinked performs a two-step lookup. The first variable's value is used as
                 // the name of the second variable.
-                Microsoft.JScript.ScriptFunction edvarlinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6485", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarlinked", "Where_edvarlinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServe" +
                             "r.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(),"+
                             " edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6486", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarvalue", "Where_edvarvalue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), 
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "me, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
                 // edvarvalueserialized returns null for array-valued serialized values, so callers
                 // only ever receive a scalar or null.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6487", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "Where_edvarvalueserialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), 
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = ed" +
                             "vServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (val" +
                             "ue.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarname", "Where.edvarname:6488", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvarname", "Where_edvarname", new string[] {
                             "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
@@ -195,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\r\n\t\t\t}", null, engine);
                 // edvnew returns the model-built variable as is when no name is given. Only a
                 // named variable is cloned through the client.
-                Microsoft.JScript.ScriptFunction edvnew = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvnew", "Where.edvnew:6489", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvnew", "Where_edvnew", new string[] {
                             "source", "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1), 
@@ -203,7 +203,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName ==" +
                             " undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Cl" +
                             "one(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvcode", "Where.edvcode:6490", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvcode", "Where_edvcode", new string[] {
                             "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), 
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // edvDebugPause is a debugger loop. It keeps asking EDVDebug.Pause for an
                 // expression to evaluate and feeds each result back on the next pause, until Pause
                 // returns null.
-                Microsoft.JScript.ScriptFunction edvDebugPause = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6491", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT_HEAD__WHERE).TypeHandle, "edvDebugPause", "Where_edvDebugPause", new string[] {
                             "line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1), 

@@ -134,7 +134,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
             }, engine);
             try {
                 System.Text.StringBuilder _echocode;
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "echo", "Where.echo:6389", new string[] {
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "echo", "echo", new string[] {
                             "expr",
                             "newLine"}, new JSLocalField[] {
                             new JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -153,7 +153,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6390", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[] {
                             "pvar",
                             "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -164,7 +164,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6391", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -177,7 +177,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6392", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -187,7 +187,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvar", "Where.edvar:6393", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvar", "edvar", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -198,13 +198,13 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6394", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
                             "varLinkName"}, new JSLocalField[] {
                             new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6395", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -212,14 +212,14 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6396", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("value", typeof(object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarname", "Where.edvarname:6397", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvarname", "edvarname", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -230,7 +230,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvnew", "Where.edvnew:6398", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvnew", "edvnew", new string[] {
                             "source",
                             "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -240,7 +240,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvcode", "Where.edvcode:6399", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvcode", "edvcode", new string[] {
                             "pvar",
                             "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -250,7 +250,7 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", ((Microsoft.JScript.ScriptFunction)(null)), engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6400", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new JSLocalField[] {

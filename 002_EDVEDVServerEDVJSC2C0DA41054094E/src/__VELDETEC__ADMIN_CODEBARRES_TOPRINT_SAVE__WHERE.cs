@@ -115,7 +115,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				// Each helper is declared with its own local layout. Names after the parameters,
 				// such as _echocode, edvClient and edvJSData, are captured from the Where frame
 				// rather than passed in.
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "echo", "Where.echo:6161", new string[]{
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "echo", "Echo", new string[]{
 					"expr", 
 					"newLine"}, new JSLocalField[]{
 					new JSLocalField ("expr", typeof(object).TypeHandle, 0), 
@@ -135,7 +135,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
 					"\t\t\t\telse _echocode.Append(expr);\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6162", new string[]{
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[]{
 					"pvar", 
 					"args"}, new JSLocalField[]{
 					new JSLocalField ("pvar", typeof(object).TypeHandle, 0), 
@@ -147,7 +147,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"function edvechocode(pvar : Object, args) : String {\r\n" +
 					"\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6163", new string[]{
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[]{
 					"pvarlink", 
 					"psubvar"}, new JSLocalField[]{
 					new JSLocalField ("pvarlink", typeof(string).TypeHandle, 0), 
@@ -161,7 +161,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n" +
 					"\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6164", new string[]{
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{
 					"pvarlink", 
 					"psubvar"}, new JSLocalField[]{
 					new JSLocalField ("pvarlink", typeof(string).TypeHandle, 0), 
@@ -172,7 +172,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
 					"\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvar", "Where.edvar:6165", new string[]{
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvar", "EdvVar", new string[]{
 					"varName", 
 					"edvSender"}, new JSLocalField[]{
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0), 
@@ -184,7 +184,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6166", new string[]{
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[]{
 					"varLinkName"}, new JSLocalField[]{
 					new JSLocalField ("varLinkName", typeof(string).TypeHandle, 0), 
 					new JSLocalField ("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -193,7 +193,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
 					"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6167", new string[]{
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[]{
 					"varName"}, new JSLocalField[]{
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0), 
 					new JSLocalField ("return value", typeof(object).TypeHandle, 1), 
@@ -202,7 +202,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"function edvarvalue(varName : String) {\r\n" +
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6168", new string[]{
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[]{
 					"varName"}, new JSLocalField[]{
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0), 
 					new JSLocalField ("value", typeof(object).TypeHandle, 1), 
@@ -215,7 +215,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"\t\t\t\t\treturn null;\r\n" +
 					"\t\t\t\treturn value;\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarname", "Where.edvarname:6169", new string[]{
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[]{
 					"varName", 
 					"edvSender"}, new JSLocalField[]{
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0), 
@@ -227,7 +227,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvnew", "Where.edvnew:6170", new string[]{
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvnew", "EdvNew", new string[]{
 					"source", 
 					"newName"}, new JSLocalField[]{
 					new JSLocalField ("source", typeof(object).TypeHandle, 0), 
@@ -238,7 +238,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
 					"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvcode", "Where.edvcode:6171", new string[]{
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvcode", "EdvCode", new string[]{
 					"pvar", 
 					"args"}, new JSLocalField[]{
 					new JSLocalField ("pvar", typeof(object).TypeHandle, 0), 
@@ -249,7 +249,7 @@ namespace  EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					"function edvcode(pvar : Object, args) : Object {\r\n" +
 					"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 					"\t\t\t}", null, this.GetScriptEngine());
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6172", new string[]{
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_TOPRINT_SAVE__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{
 					"line", 
 					"localValues", 
 					"thisObject"}, new JSLocalField[]{

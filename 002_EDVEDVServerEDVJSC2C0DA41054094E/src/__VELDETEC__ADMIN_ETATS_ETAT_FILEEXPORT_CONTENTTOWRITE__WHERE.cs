@@ -12,12 +12,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     using System.Data;
     using System.Data.SqlClient;
     
-    using EDV.Tools;
     using EDV.EDVServer;
-    using EDV.Log;
 
     using EDV.EDVInterfaces;
-    using EDV.EDVCommon;
 
 	[Serializable()] 
 	public class __VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE : JSCVariable {
@@ -149,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				// The source strings given to each nested function are the script forms of the
 				// static Where* methods below. They are kept for the engine and the debugger.
-				Microsoft.JScript.ScriptFunction _echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "echo", "Where.echo:5824", new string[] {
+				Microsoft.JScript.ScriptFunction _echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "echo", "WhereEcho", new string[] {
 					"expr",
 					"newLine"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -158,7 +155,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 					new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)
 				}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:5825", new string[] {
+				Microsoft.JScript.ScriptFunction _edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocode", "WhereEdvEchoCode", new string[] {
 					"pvar",
 					"args"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -169,7 +166,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)
 				}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:5826", new string[] {
+				Microsoft.JScript.ScriptFunction _edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocodelinked", "WhereEdvEchoCodeLinked", new string[] {
 					"pvarlink",
 					"psubvar"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -180,7 +177,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 					new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)
 				}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:5827", new string[] {
+				Microsoft.JScript.ScriptFunction _edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvcodelinked", "WhereEdvCodeLinked", new string[] {
 					"pvarlink",
 					"psubvar"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -190,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvar", "Where.edvar:5828", new string[] {
+				Microsoft.JScript.ScriptFunction _edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvar", "WhereEdvar", new string[] {
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -200,7 +197,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:5829", new string[] {
+				Microsoft.JScript.ScriptFunction _edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarlinked", "WhereEdvarLinked", new string[] {
 					"varLinkName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -208,7 +205,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:5830", new string[] {
+				Microsoft.JScript.ScriptFunction _edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalue", "WhereEdvarValue", new string[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -216,7 +213,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:5831", new string[] {
+				Microsoft.JScript.ScriptFunction _edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalueserialized", "WhereEdvarValueSerialized", new string[] {
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -225,7 +222,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarname", "Where.edvarname:5832", new string[] {
+				Microsoft.JScript.ScriptFunction _edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvarname", "WhereEdvarName", new string[] {
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -235,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvnew", "Where.edvnew:5833", new string[] {
+				Microsoft.JScript.ScriptFunction _edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvnew", "WhereEdvNew", new string[] {
 					"source",
 					"newName"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -244,7 +241,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvcode", "Where.edvcode:5834", new string[] {
+				Microsoft.JScript.ScriptFunction _edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvcode", "WhereEdvCode", new string[] {
 					"pvar",
 					"args"
 				}, new Microsoft.JScript.JSLocalField[] {
@@ -254,7 +251,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction _edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:5835", new string[] {
+				Microsoft.JScript.ScriptFunction _edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ETATS_ETAT_FILEEXPORT_CONTENTTOWRITE__WHERE).TypeHandle, "edvDebugPause", "WhereEdvDebugPause", new string[] {
 					"line",
 					"localValues",
 					"thisObject"

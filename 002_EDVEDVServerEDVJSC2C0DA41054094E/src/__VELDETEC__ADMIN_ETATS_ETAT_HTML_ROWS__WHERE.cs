@@ -124,7 +124,7 @@ echo(""\r\n"");";
 	Microsoft.JScript.ScriptFunction edvDebugPause;
         // Each declaration binds the helper to its static implementation on this class. The string
         // after the name is only a label.
-        echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "echo", "Where.echo:775", new string[] {
+        echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "echo", "Echo", new string[] {
                     "expr",
                     "newLine"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -143,7 +143,7 @@ echo(""\r\n"");";
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, engine);
-        edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:776", new string[] {
+        edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                     "pvar",
                     "args"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -154,7 +154,7 @@ echo(""\r\n"");";
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, engine);
-        edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:777", new string[] {
+        edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                     "pvarlink",
                     "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -167,7 +167,7 @@ echo(""\r\n"");";
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, engine);
-        edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:778", new string[] {
+        edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                     "pvarlink",
                     "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -177,7 +177,7 @@ echo(""\r\n"");";
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, engine);
-        edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvar", "Where.edvar:779", new string[] {
+        edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvar", "Edvar", new string[] {
                     "varName",
                     "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -188,7 +188,7 @@ echo(""\r\n"");";
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, engine);
-        edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:780", new string[] {
+        edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
                     "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -196,7 +196,7 @@ echo(""\r\n"");";
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-        edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:781", new string[] {
+        edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -204,7 +204,7 @@ echo(""\r\n"");";
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, engine);
-        edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:782", new string[] {
+        edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                     new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -216,7 +216,7 @@ echo(""\r\n"");";
 					return null;
 				return value;
 			}", null, engine);
-        edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarname", "Where.edvarname:783", new string[] {
+        edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvarname", "EdvarName", new string[] {
                     "varName",
                     "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -227,7 +227,7 @@ echo(""\r\n"");";
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
-        edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvnew", "Where.edvnew:784", new string[] {
+        edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                     "source",
                     "newName"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -237,7 +237,7 @@ echo(""\r\n"");";
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-        edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvcode", "Where.edvcode:785", new string[] {
+        edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                     "pvar",
                     "args"}, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -247,7 +247,7 @@ echo(""\r\n"");";
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, engine);
-        edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:786", new string[] {
+        edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML_ROWS__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                     "line",
                     "localValues",
                     "thisObject"}, new Microsoft.JScript.JSLocalField[] {

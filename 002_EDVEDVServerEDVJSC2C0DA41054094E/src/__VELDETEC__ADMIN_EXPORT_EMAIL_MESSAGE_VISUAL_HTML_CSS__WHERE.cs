@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             try
             {
             StringBuilder _echocode = default(StringBuilder);
-            ScriptFunction echo = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"echo", @"Where.echo:679", new string[] {
+            ScriptFunction echo = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"echo", @"echo", new string[] {
                 @"expr",
                 @"newLine"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
                 "\t\t\t\telse _echocode.Append(expr);\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvechocode = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvechocode", @"Where.edvechocode:680", new string[] {
+            ScriptFunction edvechocode = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvechocode", @"edvechocode", new string[] {
                 @"pvar",
                 @"args"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "function edvechocode(pvar : Object, args) : String {\r\n" +
                 "\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvechocodelinked = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvechocodelinked", @"Where.edvechocodelinked:681", new string[] {
+            ScriptFunction edvechocodelinked = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvechocodelinked", @"edvechocodelinked", new string[] {
                 @"pvarlink",
                 @"psubvar"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n" +
                 "\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvcodelinked = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvcodelinked", @"Where.edvcodelinked:682", new string[] {
+            ScriptFunction edvcodelinked = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvcodelinked", @"edvcodelinked", new string[] {
                 @"pvarlink",
                 @"psubvar"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
                 "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvar = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvar", @"Where.edvar:683", new string[] {
+            ScriptFunction edvar = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvar", @"edvar", new string[] {
                 @"varName",
                 @"edvSender"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -166,7 +166,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
                 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvarlinked = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarlinked", @"Where.edvarlinked:684", new string[] {
+            ScriptFunction edvarlinked = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarlinked", @"edvarlinked", new string[] {
                 @"varLinkName"
             }, new global::Microsoft.JScript.JSLocalField[] {
                 new global::Microsoft.JScript.JSLocalField(@"varLinkName", typeof(string).TypeHandle, 0),
@@ -177,7 +177,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
                 "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvarvalue = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarvalue", @"Where.edvarvalue:685", new string[] {
+            ScriptFunction edvarvalue = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarvalue", @"edvarvalue", new string[] {
                 @"varName"
             }, new global::Microsoft.JScript.JSLocalField[] {
                 new global::Microsoft.JScript.JSLocalField(@"varName", typeof(string).TypeHandle, 0),
@@ -188,7 +188,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "function edvarvalue(varName : String) {\r\n" +
                 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvarvalueserialized = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarvalueserialized", @"Where.edvarvalueserialized:686", new string[] {
+            ScriptFunction edvarvalueserialized = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarvalueserialized", @"edvarvalueserialized", new string[] {
                 @"varName"
             }, new global::Microsoft.JScript.JSLocalField[] {
                 new global::Microsoft.JScript.JSLocalField(@"varName", typeof(string).TypeHandle, 0),
@@ -203,7 +203,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "\t\t\t\t\treturn null;\r\n" +
                 "\t\t\t\treturn value;\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvarname = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarname", @"Where.edvarname:687", new string[] {
+            ScriptFunction edvarname = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvarname", @"edvarname", new string[] {
                 @"varName",
                 @"edvSender"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -217,7 +217,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
                 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvnew = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvnew", @"Where.edvnew:688", new string[] {
+            ScriptFunction edvnew = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvnew", @"edvnew", new string[] {
                 @"source",
                 @"newName"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -230,7 +230,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
                 "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvcode = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvcode", @"Where.edvcode:689", new string[] {
+            ScriptFunction edvcode = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvcode", @"edvcode", new string[] {
                 @"pvar",
                 @"args"
             }, new global::Microsoft.JScript.JSLocalField[] {
@@ -243,7 +243,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 "function edvcode(pvar : Object, args) : Object {\r\n" +
                 "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
                 "\t\t\t}", null, engine));
-            ScriptFunction edvDebugPause = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvDebugPause", @"Where.edvDebugPause:690", new string[] {
+            ScriptFunction edvDebugPause = (global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_EMAIL_MESSAGE_VISUAL_HTML_CSS__WHERE).TypeHandle, @"edvDebugPause", @"edvDebugPause", new string[] {
                 @"line",
                 @"localValues",
                 @"thisObject"

@@ -24,7 +24,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			// JScript equality. Otherwise the constructor returns early and the variable's
 			// jscObject is left unset.
 			if (Equality.JScriptEquals((this.me = variable), System.DBNull.Value)) { return; }
-			((this.me).jscObject = ((EDV.EDVServer.EDVJSC.JSCVariable) (this)));
+			(this.me).jscObject = ((EDV.EDVServer.EDVJSC.JSCVariable) (this));
 		}
 		
 		#region EDVJSC
@@ -56,52 +56,52 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			new JSLocalField("arguments", typeof(System.Object).TypeHandle, 13),
 			new JSLocalField("return value", typeof(System.Object).TypeHandle, 14)}, engine);
 			try {
-				Microsoft.JScript.ScriptFunction edvCodeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:538", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvCodeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new System.String[] {
 				"pvarlink", "psubvar"}, new JSLocalField[] {new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:539", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvar", "EdVar", new System.String[] {
 				"varName", "edvSender"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:540", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarlinked", "EdVarLinked", new System.String[] {
 				"varLinkName"}, new JSLocalField[] {new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarValueFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:541", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarValueFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarvalue", "EdVarValue", new System.String[] {
 				"varName"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarValueSerializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:542", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarValueSerializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "EdVarValueSerialized", new System.String[] {
 				"varName"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("value", typeof(System.Object).TypeHandle, 1),
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarNameFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:543", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvarNameFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvarname", "EdVarName", new System.String[] {
 				"varName", "edvSender"}, new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new JSLocalField("return value", typeof(System.String).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvNewFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:544", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvNewFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvnew", "EdvNew", new System.String[] {
 				"source", "newName"}, new JSLocalField[] {new JSLocalField("source", typeof(System.Object).TypeHandle, 0),
 				new JSLocalField("newName", typeof(System.String).TypeHandle, 1),
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvCodeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:545", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvCodeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvcode", "EdvCode", new System.String[] {
 				"pvar", "args"}, new JSLocalField[] {new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
 				new JSLocalField("args", typeof(System.Object).TypeHandle, 1),
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvDebugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:546", new System.String[] {
+				Microsoft.JScript.ScriptFunction edvDebugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_SEND_CLOCK_START_ONSCRIPTING).TypeHandle, "edvDebugPause", "EdvDebugPause", new System.String[] {
 				"line", "localValues", "thisObject"}, new JSLocalField[] {new JSLocalField("line", typeof(System.Int32).TypeHandle, 0),
 				new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1),
 				new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2),

@@ -1,7 +1,6 @@
 using System;
 using EDV.EDVInterfaces;
 using EDV.EDVServer;
-using EDV.EDVJScript;
 using Microsoft.JScript;
 using Convert = Microsoft.JScript.Convert;
 using StackFrame = Microsoft.JScript.StackFrame;

@@ -143,7 +143,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}, engine);
 
 			try {
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "echo", "Where.echo:6513",
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "echo", "Echo",
 						new string[]{ "expr", "newLine" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("expr", typeof(System.Object).TypeHandle, 0),
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
 						"\t\t\t\telse _echocode.Append(expr);\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6514",
+				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvechocode", "EchoCode",
 						new string[]{ "pvar", "args" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
@@ -177,7 +177,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"function edvechocode(pvar : Object, args) : String {\r\n" +
 						"\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6515",
+				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvechocodelinked", "EchoCodeLinked",
 						new string[]{ "pvarlink", "psubvar" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
@@ -192,7 +192,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n" +
 						"\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6516",
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvcodelinked", "CodeLinked",
 						new string[]{ "pvarlink", "psubvar" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
@@ -204,7 +204,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
 						"\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:6517",
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvar", "Edvar",
 						new string[]{ "varName", "edvSender" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -217,7 +217,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
 						"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6518",
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarlinked", "EdvarLinked",
 						new string[]{ "varLinkName" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -228,7 +228,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
 						"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6519",
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarvalue", "EdvarValue",
 						new string[]{ "varName" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -239,7 +239,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"function edvarvalue(varName : String) {\r\n" +
 						"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6520",
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized",
 						new string[]{ "varName" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -254,7 +254,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"\t\t\t\t\treturn null;\r\n" +
 						"\t\t\t\treturn value;\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:6521",
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvarname", "EdvarName",
 						new string[]{ "varName", "edvSender" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -267,7 +267,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 						"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:6522",
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvnew", "EdvNew",
 						new string[]{ "source", "newName" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0),
@@ -279,7 +279,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
 						"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:6523",
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvcode", "EdvCode",
 						new string[]{ "pvar", "args" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
@@ -291,7 +291,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"function edvcode(pvar : Object, args) : Object {\r\n" +
 						"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 						"\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6524",
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_HTML__WHERE).TypeHandle, "edvDebugPause", "DebugPause",
 						new string[]{ "line", "localValues", "thisObject" },
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0),

@@ -82,7 +82,7 @@ echo(""\r\n"");";
             // of this frame; the parameter and local lists must match the static method of the
             // same role further down.
             Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle, "echo"
-                , "Where.echo:6501", new string[] {
+                , "Echo", new string[] {
                     "expr",
                     "newLine"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -106,7 +106,7 @@ echo(""\r\n"");";
             // When args is left out, the current call data is passed on; otherwise a new EDVJSData
             // is built from args.
             Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle, "edvechocode"
-                , "Where.edvechocode:6502", new string[] {
+                , "EdvEchoCode", new string[] {
                     "pvar",
                     "args"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -122,7 +122,7 @@ echo(""\r\n"");";
             // psubvar is appended only when it is given and the resolved name does not already end
             // with it, so "A" with ".X" gives "A.X" while "A.X" with ".X" stays "A.X".
             Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle
-                , "edvechocodelinked", "Where.edvechocodelinked:6503", new string[] {
+                , "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                     "pvarlink",
                     "psubvar"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -140,7 +140,7 @@ echo(""\r\n"");";
             // Unlike the echo form, psubvar is always appended, with no check for a name already
             // ending with it.
             Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle, "edvcodelinked"
-                , "Where.edvcodelinked:6504", new string[] {
+                , "EdvCodeLinked", new string[] {
                     "pvarlink",
                     "psubvar"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -154,7 +154,7 @@ echo(""\r\n"");";
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             // A sender variable, when given, is searched by name instead of asking the server.
             Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle, "edvar"
-                , "Where.edvar:6505", new string[] {
+                , "EdvVar", new string[] {
                     "varName",
                     "edvSender"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -168,7 +168,7 @@ echo(""\r\n"");";
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle
-                , "edvarlinked", "Where.edvarlinked:6506", new string[] {
+                , "edvarlinked", "EdvVarLinked", new string[] {
                     "varLinkName"
                 }, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -179,7 +179,7 @@ echo(""\r\n"");";
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle
-                , "edvarvalue", "Where.edvarvalue:6507", new string[] {
+                , "edvarvalue", "EdvVarValue", new string[] {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -192,7 +192,7 @@ echo(""\r\n"");";
             // Array values are replaced by null, so only non-array serialized values reach the
             // caller.
             Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle
-                , "edvarvalueserialized", "Where.edvarvalueserialized:6508", new string[] {
+                , "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[] {
                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -207,7 +207,7 @@ echo(""\r\n"");";
 				return value;
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle
-                , "edvarname", "Where.edvarname:6509", new string[] {
+                , "edvarname", "EdvVarName", new string[] {
                     "varName",
                     "edvSender"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -223,7 +223,7 @@ echo(""\r\n"");";
             // Without newName the model is turned into a variable directly; with newName the
             // result is cloned under that name by the client.
             Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle, "edvnew"
-                , "Where.edvnew:6510", new string[] {
+                , "EdvNew", new string[] {
                     "source",
                     "newName"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -236,7 +236,7 @@ echo(""\r\n"");";
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle, "edvcode"
-                , "Where.edvcode:6511", new string[] {
+                , "EdvCode", new string[] {
                     "pvar",
                     "args"
                 }, new Microsoft.JScript.JSLocalField[] {
@@ -251,7 +251,7 @@ echo(""\r\n"");";
             // Loops as long as the debugger returns text to evaluate; each result or error message
             // becomes the new localValues shown at the next pause.
             Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_RESULT__WHERE).TypeHandle
-                , "edvDebugPause", "Where.edvDebugPause:6512", new string[] {
+                , "edvDebugPause", "EdvDebugPause", new string[] {
                     "line",
                     "localValues",
                     "thisObject"

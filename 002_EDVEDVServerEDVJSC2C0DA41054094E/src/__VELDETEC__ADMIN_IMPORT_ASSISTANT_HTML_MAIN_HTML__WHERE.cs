@@ -53,59 +53,59 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         // Each helper is declared as a script function that shares this frame. Their source text
         // matches the static methods of the same name below.
-        ScriptFunction scriptFunction1 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Where.echo:6414", new string[2]
+        ScriptFunction scriptFunction1 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "echo", new string[2]
         {
           "expr",
           "newLine"
         }, new JSLocalField[4]{ new JSLocalField("expr", typeof (object).TypeHandle, 0), new JSLocalField("newLine", typeof (bool).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("_echocode", typeof (StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6415", new string[2]
+        ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[2]
         {
           "pvar",
           "args"
         }, new JSLocalField[6]{ new JSLocalField("pvar", typeof (object).TypeHandle, 0), new JSLocalField("args", typeof (object).TypeHandle, 1), new JSLocalField("return value", typeof (string).TypeHandle, 2), new JSLocalField("echo", typeof (ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof (Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6416", new string[2]
+        ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[2]
         {
           "pvarlink",
           "psubvar"
         }, new JSLocalField[6]{ new JSLocalField("pvarlink", typeof (string).TypeHandle, 0), new JSLocalField("psubvar", typeof (string).TypeHandle, 1), new JSLocalField("varName", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof (ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6417", new string[2]
+        ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[2]
         {
           "pvarlink",
           "psubvar"
         }, new JSLocalField[5]{ new JSLocalField("pvarlink", typeof (string).TypeHandle, 0), new JSLocalField("psubvar", typeof (string).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:6418", new string[2]
+        ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "edvar", new string[2]
         {
           "varName",
           "edvSender"
         }, new JSLocalField[5]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("edvSender", typeof (Variable).TypeHandle, 1), new JSLocalField("return value", typeof (IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6419", new string[1]
+        ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[1]
         {
           "varLinkName"
         }, new JSLocalField[4]{ new JSLocalField("varLinkName", typeof (string).TypeHandle, 0), new JSLocalField("return value", typeof (IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof (Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6420", new string[1]
+        ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[1]
         {
           "varName"
         }, new JSLocalField[4]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("return value", typeof (object).TypeHandle, 1), new JSLocalField("edvClient", typeof (Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6421", new string[1]
+        ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[1]
         {
           "varName"
         }, new JSLocalField[5]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("value", typeof (object).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:6422", new string[2]
+        ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "edvarname", new string[2]
         {
           "varName",
           "edvSender"
         }, new JSLocalField[5]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("edvSender", typeof (Variable).TypeHandle, 1), new JSLocalField("return value", typeof (string).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction10 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:6423", new string[2]
+        ScriptFunction scriptFunction10 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "edvnew", new string[2]
         {
           "source",
           "newName"
         }, new JSLocalField[4]{ new JSLocalField("source", typeof (object).TypeHandle, 0), new JSLocalField("newName", typeof (string).TypeHandle, 1), new JSLocalField("return value", typeof (IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction11 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:6424", new string[2]
+        ScriptFunction scriptFunction11 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "edvcode", new string[2]
         {
           "pvar",
           "args"
         }, new JSLocalField[5]{ new JSLocalField("pvar", typeof (object).TypeHandle, 0), new JSLocalField("args", typeof (object).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction12 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6425", new string[3]
+        ScriptFunction scriptFunction12 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[3]
         {
           "line",
           "localValues",

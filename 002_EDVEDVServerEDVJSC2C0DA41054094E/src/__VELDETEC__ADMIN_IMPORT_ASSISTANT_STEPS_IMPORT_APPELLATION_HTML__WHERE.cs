@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			try {
 				StringBuilder _echocode;
 				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"echo", "Where.echo:6365", new String[] {"expr", "newLine"}, new JSLocalField[] {
+						"echo", "Echo", new String[] {"expr", "newLine"}, new JSLocalField[] {
 						new JSLocalField("expr", typeof(Object).TypeHandle, 0), new JSLocalField("newLine", typeof(Boolean).TypeHandle, 1), new JSLocalField("return value", typeof(Object).TypeHandle, 
 						2), new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n" +
 						"\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr" +
@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"xpr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvechocode", "Where.edvechocode:6366", new String[] {"pvar", "args"}, new JSLocalField[] {
+						"edvechocode", "EdvEchoCode", new String[] {"pvar", "args"}, new JSLocalField[] {
 						new JSLocalField("pvar", typeof(Object).TypeHandle, 0), new JSLocalField("args", typeof(Object).TypeHandle, 1), new JSLocalField("return value", 
 						typeof(String).TypeHandle, 2), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(Client).TypeHandle, 
 						4), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {" +
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvechocodelinked", "Where.edvechocodelinked:6367", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+						"edvechocodelinked", "EdvEchoCodeLinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 						new JSLocalField("pvarlink", typeof(String).TypeHandle, 0), new JSLocalField("psubvar", typeof(String).TypeHandle, 1), new JSLocalField("varName", 
 						typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 
 						4), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : S" +
@@ -110,14 +110,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"ata));\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvcodelinked", "Where.edvcodelinked:6368", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+						"edvcodelinked", "EdvCodeLinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 						new JSLocalField("pvarlink", typeof(String).TypeHandle, 0), new JSLocalField("psubvar", typeof(String).TypeHandle, 1), new JSLocalField("return value", 
 						typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 
 						4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvS" +
 						"erver.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvar", "Where.edvar:6369", new String[] {"varName", "edvSender"}, new JSLocalField[] {
+						"edvar", "EdvVar", new String[] {"varName", "edvSender"}, new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1), 
 						new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(Client).TypeHandle, 3), 
 						new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : " +
@@ -125,21 +125,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"me, edvClient, edvJSData);\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvarlinked", "Where.edvarlinked:6370", new String[] {"varLinkName"}, new JSLocalField[] {
+						"edvarlinked", "EdvVarLinked", new String[] {"varLinkName"}, new JSLocalField[] {
 						new JSLocalField("varLinkName", typeof(String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
 						1), new JSLocalField("edvClient", typeof(Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 
 						3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServ" +
 						"er.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvarvalue", "Where.edvarvalue:6371", new String[] {"varName"}, new JSLocalField[] {
+						"edvarvalue", "EdvVarValue", new String[] {"varName"}, new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("return value", typeof(Object).TypeHandle, 
 						1), new JSLocalField("edvClient", typeof(Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 
 						3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSD" +
 						"ata).Value;\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvarvalueserialized", "Where.edvarvalueserialized:6372", new String[] {"varName"}, new JSLocalField[] {
+						"edvarvalueserialized", "EdvVarValueSerialized", new String[] {"varName"}, new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("value", typeof(Object).TypeHandle, 1), 
 						new JSLocalField("return value", typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(Client).TypeHandle, 
 						3), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t" +
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"Type().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvarname", "Where.edvarname:6373", new String[] {"varName", "edvSender"}, new JSLocalField[] {
+						"edvarname", "EdvVarName", new String[] {"varName", "edvSender"}, new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1), 
 						new JSLocalField("return value", typeof(String).TypeHandle, 2), new JSLocalField("edvClient", typeof(Client).TypeHandle, 
 						3), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) " +
@@ -155,21 +155,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"dvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvnew", "Where.edvnew:6374", new String[] {"source", "newName"}, new JSLocalField[] {new JSLocalField("source", 
+						"edvnew", "EdvNew", new String[] {"source", "newName"}, new JSLocalField[] {new JSLocalField("source", 
 						typeof(Object).TypeHandle, 0), new JSLocalField("newName", typeof(String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
 						2), new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {" +
 						"\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone" +
 						"(Variable.FromModel(source), newName);\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvcode", "Where.edvcode:6375", new String[] {"pvar", "args"}, new JSLocalField[] {new JSLocalField("pvar", 
+						"edvcode", "EdvCode", new String[] {"pvar", "args"}, new JSLocalField[] {new JSLocalField("pvar", 
 						typeof(Object).TypeHandle, 0), new JSLocalField("args", typeof(Object).TypeHandle, 1), new JSLocalField("return value", 
 						typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(Client).TypeHandle, 3), new JSLocalField("edvJSData", 
 						typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pva" +
 						"r, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}"
 						, null, ((INeedEngine)(this)).GetEngine());
 				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_APPELLATION_HTML__WHERE).TypeHandle, 
-						"edvDebugPause", "Where.edvDebugPause:6376", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+						"edvDebugPause", "EdvDebugPause", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
 						new JSLocalField("line", typeof(int).TypeHandle, 0), new JSLocalField("localValues", typeof(Object).TypeHandle, 1), new JSLocalField("thisObject", 
 						typeof(Object).TypeHandle, 2), new JSLocalField("toEval", typeof(String).TypeHandle, 3), new JSLocalField("msg:617", typeof(Object).TypeHandle, 
 						4), new JSLocalField("return value", typeof(Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 

@@ -117,13 +117,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			try{
 		
 			System.Text.StringBuilder echoCode = null;
-			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "echo", "Where.echo:6296", new string[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{		
+			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "echo", "jfi", new string[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("expr",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("newLine",typeof(bool).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("_echocode",typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, 
 		"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6297", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocode", "jfj", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("args",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(string).TypeHandle, 2),
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 4),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, 
 		"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6298", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocodelinked", "jfk", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("psubvar",typeof(string).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("varName",typeof(object).TypeHandle, 2),
@@ -139,60 +139,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 		new Microsoft.JScript.JSLocalField("echo",typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, 
 		"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6299", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcodelinked", "jfl", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("psubvar",typeof(string).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvar", "Where.edvar:6300", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvar", "jfm", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6301", new string[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarlinked", "jfn", new string[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varLinkName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, 
 		"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6302", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalue", "jfo", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, 
 		"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6303", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalueserialized", "jfp", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("value",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarname", "Where.edvarname:6304", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarname", "jfq", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(string).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvnew", "Where.edvnew:6305", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvnew", "jfr", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("source",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("newName",typeof(string).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, 
 		"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcode", "Where.edvcode:6306", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcode", "jfs", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("args",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6307", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvDebugPause", "jft", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("line",typeof(int).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("localValues",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("thisObject",typeof(object).TypeHandle, 2),

@@ -77,71 +77,71 @@ new Microsoft.JScript.JSLocalField("dateRef", typeof(object).TypeHandle, 21)},((
 // the engine stack balanced.
 try{
 System.Text.StringBuilder _echocode = null;
-Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"echo","Where.echo:6042",new string[]{"expr", "newLine"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"echo","EchoFunction",new string[]{"expr", "newLine"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)},false,false,"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvechocode","Where.edvechocode:6043",new string[]{"pvar", "args"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvechocode","EchoCodeFunction",new string[]{"pvar", "args"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)},false,false,"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvechocodelinked","Where.edvechocodelinked:6044",new string[]{"pvarlink", "psubvar"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvechocodelinked","EchoCodeLinkedFunction",new string[]{"pvarlink", "psubvar"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)},false,false,"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvcodelinked","Where.edvcodelinked:6045",new string[]{"pvarlink", "psubvar"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvcodelinked","CodeLinkedFunction",new string[]{"pvarlink", "psubvar"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvar","Where.edvar:6046",new string[]{"varName", "edvSender"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvar","VarFunction",new string[]{"varName", "edvSender"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarlinked","Where.edvarlinked:6047",new string[]{"varLinkName"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarlinked","VarLinkedFunction",new string[]{"varLinkName"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},false,false,"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarvalue","Where.edvarvalue:6048",new string[]{"varName"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarvalue","VarValueFunction",new string[]{"varName"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},false,false,"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarvalueserialized","Where.edvarvalueserialized:6049",new string[]{"varName"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarvalueserialized","VarValueSerializedFunction",new string[]{"varName"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarname","Where.edvarname:6050",new string[]{"varName", "edvSender"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvarname","VarNameFunction",new string[]{"varName", "edvSender"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvnew","Where.edvnew:6051",new string[]{"source", "newName"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvnew","NewFunction",new string[]{"source", "newName"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)},false,false,"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvcode","Where.edvcode:6052",new string[]{"pvar", "args"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvcode","CodeFunction",new string[]{"pvar", "args"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvDebugPause","Where.edvDebugPause:6053",new string[]{"line", "localValues", "thisObject"},new Microsoft.JScript.JSLocalField[]{
+Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_QUOTASDATEGRP_HTML__WHERE).TypeHandle,"edvDebugPause","DebugPauseFunction",new string[]{"line", "localValues", "thisObject"},new Microsoft.JScript.JSLocalField[]{
 new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using EDV;
 using EDV.EDVInterfaces;
 using EDV.EDVServer.EDVJSC;
-using EDV.EDVServer.Cryptography;
 using Microsoft.JScript;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
@@ -59,7 +58,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
             		new JSLocalField("return value", typeof(object).TypeHandle, 18) 
             	}, engine);
 			try {
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "echo", "Where.echo:5938", new string[] {"expr", "newLine"}, new JSLocalField[] {
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "echo", "echo", new string[] {"expr", "newLine"}, new JSLocalField[] {
 					new JSLocalField("expr", typeof(object).TypeHandle, 0),
 					new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -77,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:5939", new string[] {"pvar", "args"}, new JSLocalField[] {
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[] {"pvar", "args"}, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -87,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				}, /* static */false, /* hasThisObject */false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:5940", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("varName", typeof(object).TypeHandle, 2),
@@ -99,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:5941", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -108,7 +107,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				}, /* static */false, /* hasThisObject */false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvar", "Where.edvar:5942", new string[] {"varName", "edvSender"}, new JSLocalField[] {
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvar", "edvar", new string[] {"varName", "edvSender"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
@@ -118,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:5943", new string[] {"varLinkName"}, new JSLocalField[] {
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[] {"varLinkName"}, new JSLocalField[] {
 					new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
@@ -126,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				}, /* static */false, /* hasThisObject */false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:5944", new string[] {"varName"}, new JSLocalField[] {
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[] {"varName"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(object).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
@@ -134,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				}, /* static */false, /* hasThisObject */false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:5945", new string[] {"varName"}, new JSLocalField[] {
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {"varName"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("value", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -146,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 					return null;
 				return value;
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarname", "Where.edvarname:5946", new string[] {"varName", "edvSender"}, new JSLocalField[] {
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvarname", "edvarname", new string[] {"varName", "edvSender"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -156,7 +155,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvnew", "Where.edvnew:5947", new string[] {"source", "newName"}, new JSLocalField[] {
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvnew", "edvnew", new string[] {"source", "newName"}, new JSLocalField[] {
 					new JSLocalField("source", typeof(object).TypeHandle, 0),
 					new JSLocalField("newName", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
@@ -165,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvcode", "Where.edvcode:5948", new string[] {"pvar", "args"}, new JSLocalField[] {
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvcode", "edvcode", new string[] {"pvar", "args"}, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -174,7 +173,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				}, /* static */false, /* hasThisObject */false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}"	, null, ((INeedEngine)(this)).GetEngine());
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:5949", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
 					new JSLocalField("line", typeof(int).TypeHandle, 0),
 					new JSLocalField("localValues", typeof(object).TypeHandle, 1),
 					new JSLocalField("thisObject", typeof(object).TypeHandle, 2),

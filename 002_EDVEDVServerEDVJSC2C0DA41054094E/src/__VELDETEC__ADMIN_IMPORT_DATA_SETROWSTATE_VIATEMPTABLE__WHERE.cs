@@ -5,10 +5,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     using System.Data.SqlClient;
     using EDV.EDVServer;
     using EDV.EDVInterfaces;
-    using EDV.EDVServer.EDVJScript;
     
     
-    public partial class __VELDETEC__ADMIN_IMPORT_DATA_SETROWSTATE_VIATEMPTABLE__WHERE : EDV.JSCVariable
+    public partial class __VELDETEC__ADMIN_IMPORT_DATA_SETROWSTATE_VIATEMPTABLE__WHERE
     {
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]

@@ -63,14 +63,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			  new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 16) }, engine);
 			  try
 			  {
-			  		locals[3] = DeclareFunction("edvcodelinked", "ValueFromScript.edvcodelinked:5463", new System.String[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[3] = DeclareFunction("edvcodelinked", "EdvCodeLinked", new System.String[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
 			  			new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 			  			new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", engine);
 
-			  		Microsoft.JScript.ScriptFunction me_edvar = DeclareFunction("edvar", "ValueFromScript.edvar:5464", new System.String[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+			  		Microsoft.JScript.ScriptFunction me_edvar = DeclareFunction("edvar", "EdvVar", new System.String[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -78,46 +78,46 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			  			new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", engine);
 			  		locals[4] = me_edvar;
 
-			  		locals[5] = DeclareFunction("edvarlinked", "ValueFromScript.edvarlinked:5465", new System.String[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[5] = DeclareFunction("edvarlinked", "EdvVarLinked", new System.String[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 			  			new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", engine);
 
-			  		locals[6] = DeclareFunction("edvarvalue", "ValueFromScript.edvarvalue:5466", new System.String[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[6] = DeclareFunction("edvarvalue", "EdvVarValue", new System.String[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 			  			new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", engine);
 
-			  		locals[7] = DeclareFunction("edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5467", new System.String[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[7] = DeclareFunction("edvarvalueserialized", "EdvVarValueSerialized", new System.String[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
 			  			new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 			  			new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", engine);
 
-			  		locals[8] = DeclareFunction("edvarname", "ValueFromScript.edvarname:5468", new System.String[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[8] = DeclareFunction("edvarname", "EdvVarName", new System.String[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2),
 			  			new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 			  			new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", engine);
 
-			  		locals[9] = DeclareFunction("edvnew", "ValueFromScript.edvnew:5469", new System.String[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[9] = DeclareFunction("edvnew", "EdvNew", new System.String[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 			  			new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", engine);
 
-			  		locals[10] = DeclareFunction("edvcode", "ValueFromScript.edvcode:5470", new System.String[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[10] = DeclareFunction("edvcode", "EdvCode", new System.String[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
 			  			new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 			  			new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", engine);
 
-			  		locals[11] = DeclareFunction("edvDebugPause", "ValueFromScript.edvDebugPause:5471", new System.String[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+			  		locals[11] = DeclareFunction("edvDebugPause", "EdvDebugPause", new System.String[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
 			  			new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 			  			new Microsoft.JScript.JSLocalField("localValues", typeof(System.Object).TypeHandle, 1),
 			  			new Microsoft.JScript.JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2),

@@ -77,65 +77,65 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Each helper's declaration lists its own locals. Captured outer names such as
 				// _echocode, echo, edvClient and edvJSData are resolved through the enclosing
 				// frame.
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "echo", "Where.echo:5439", new string[]{"expr", "newLine"}, new JSLocalField[]{
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "echo", "Echo", new string[]{"expr", "newLine"}, new JSLocalField[]{
 					new JSLocalField("expr", typeof(object).TypeHandle, 0),
 					new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
 					new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:5440", new string[]{"pvar", "args"}, new JSLocalField[]{
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvechocode", "EchoCode", new string[]{"pvar", "args"}, new JSLocalField[]{
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
 					new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 3),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 4),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:5441", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvechocodelinked", "EchoCodeLinked", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("varName", typeof(object).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 					new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:5442", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvcodelinked", "CodeLinked", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:5443", new string[]{"varName", "edvSender"}, new JSLocalField[]{
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvar", "GetVariable", new string[]{"varName", "edvSender"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:5444", new string[]{"varLinkName"}, new JSLocalField[]{
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarlinked", "GetLinkedVariable", new string[]{"varLinkName"}, new JSLocalField[]{
 					new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:5445", new string[]{"varName"}, new JSLocalField[]{
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarvalue", "GetVariableValue", new string[]{"varName"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(object).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:5446", new string[]{"varName"}, new JSLocalField[]{
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarvalueserialized", "GetVariableValueSerialized", new string[]{"varName"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("value", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:5447", new string[]{"varName", "edvSender"}, new JSLocalField[]{
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvarname", "GetVariableName", new string[]{"varName", "edvSender"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:5448", new string[]{"source", "newName"}, new JSLocalField[]{
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvnew", "NewVariable", new string[]{"source", "newName"}, new JSLocalField[]{
 					new JSLocalField("source", typeof(object).TypeHandle, 0),
 					new JSLocalField("newName", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:5449", new string[]{"pvar", "args"}, new JSLocalField[]{
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvcode", "Code", new string[]{"pvar", "args"}, new JSLocalField[]{
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -143,7 +143,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 				// This helper is declared with the flag that the other helpers leave false, and it
 				// has its own stack frame, matching DebugPause's use of StoreDebugLocals.
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:5450", new string[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ONE_PARAMS_HTML__WHERE).TypeHandle, "edvDebugPause", "DebugPause", new string[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
 					new JSLocalField("line", typeof(int).TypeHandle, 0),
 					new JSLocalField("localValues", typeof(object).TypeHandle, 1),
 					new JSLocalField("thisObject", typeof(object).TypeHandle, 2),

@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each keeps its own locals, with access to edvClient and edvJSData.
                 Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvcodelinked", 
-                        "ValueFromScript.edvcodelinked:5409", 
+                        "EdvCodeLinked", 
                         new string[] {
                             "pvarlink", 
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvar", 
-                        "ValueFromScript.edvar:5410", 
+                        "Edvar", 
                         new string[] {
                             "varName", 
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvarlinked", 
-                        "ValueFromScript.edvarlinked:5411", 
+                        "EdvarLinked", 
                         new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvarvalue", 
-                        "ValueFromScript.edvarvalue:5412", 
+                        "EdvarValue", 
                         new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvarvalueserialized", 
-                        "ValueFromScript.edvarvalueserialized:5413", 
+                        "EdvarValueSerialized", 
                         new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvarname", 
-                        "ValueFromScript.edvarname:5414", 
+                        "EdvarName", 
                         new string[] {
                             "varName", 
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvnew", 
-                        "ValueFromScript.edvnew:5415", 
+                        "EdvNew", 
                         new string[] {
                             "source", 
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvcode", 
-                        "ValueFromScript.edvcode:5416", 
+                        "EdvCode", 
                         new string[] {
                             "pvar", 
                             "args"}, new Microsoft.JScript.JSLocalField[] {
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, engine);
                 Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_JSO_ONCHANGING).TypeHandle, 
                         "edvDebugPause", 
-                        "ValueFromScript.edvDebugPause:5417", 
+                        "EdvDebugPause", 
                         new string[] {
                             "line", 
                             "localValues", 

@@ -6,16 +6,16 @@ using EDV.EDVServer;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-	public partial class __VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_SECTIONS__WHERE : JSCVariable
+	public partial class __VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_SECTIONS__WHERE
 	{
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static void hid(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
 {
 	// The buffer starts as DBNull and is created on first output, so every call to hid can append
 	// without checking first.
-	if (Equality.JScriptEquals(EDVStringBuilder, DBNull.Value))
+	if (Equality.JScriptEquals(((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3], DBNull.Value))
 	{
-		EDVStringBuilder = new StringBuilder();
+		((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3] = new StringBuilder();
 	}
 
 	// Strings pass through unchanged; other values become text below. Booleans become
@@ -64,11 +64,11 @@ public static void hid(object @this, Microsoft.JScript.Vsa.VsaEngine v, object e
 	{
 		// AppendLine needs a string, so expr is converted again here; Append below takes the
 		// object as it is.
-		EDVStringBuilder.AppendLine(Microsoft.JScript.Convert.ToString(expr, true));
+		((StringBuilder)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3]).AppendLine(Microsoft.JScript.Convert.ToString(expr, true));
 	}
 	else
 	{
-		EDVStringBuilder.Append(expr);
+		((StringBuilder)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3]).Append(expr);
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -76,14 +76,14 @@ public static string hie(object @this, Microsoft.JScript.Vsa.VsaEngine v, object
 {
 	// When args is given it replaces the current EDVJSData for this render only. Always returns
 	// null because the output goes to the buffer.
-	hid(@this, v, S.edvcode(pvar, JSCaller, (args != null) ? new EDVJSData(args) : EDVJSData), false);
+	hid(@this, v, S.edvcode(pvar, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), (args != null) ? new EDVJSData(args) : ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])), false);
 	return null;
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static void hif(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 {
 	string expr;
-	expr = Microsoft.JScript.Convert.ToObject(S.edvar(pvarlink, JSCaller, EDVJSData).Value, v).ToString();
+	expr = Microsoft.JScript.Convert.ToObject(S.edvar(pvarlink, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value, v).ToString();
 
 	// An empty or null psubvar coerces to false, so no suffix is added.
 	if ((bool)Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))
@@ -96,13 +96,13 @@ public static void hif(object @this, Microsoft.JScript.Vsa.VsaEngine v, string p
 		}
 	}
 
-	hid(@this, v, S.edvcode(expr, JSCaller, EDVJSData), false);
+	hid(@this, v, S.edvcode(expr, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])), false);
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static object hig(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 {
 	// Unlike hif, the suffix is always appended, even if the resolved name already ends with it.
-	return S.edvcode(Microsoft.JScript.Convert.ToObject(S.edvar(pvarlink, JSCaller, EDVJSData).Value, v).ToString() + psubvar, JSCaller, EDVJSData);
+	return S.edvcode(Microsoft.JScript.Convert.ToObject(S.edvar(pvarlink, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value, v).ToString() + psubvar, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static EDV.EDVInterfaces.IVariable hih(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
@@ -115,7 +115,7 @@ public static EDV.EDVInterfaces.IVariable hih(object @this, Microsoft.JScript.Vs
 	}
 	else
 	{
-		return S.edvar(varName, JSCaller, EDVJSData);
+		return S.edvar(varName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -123,24 +123,24 @@ public static EDV.EDVInterfaces.IVariable hii(object @this, Microsoft.JScript.Vs
 {
 	// Follows one level of indirection: the value of varLinkName is taken as the name of the
 	// variable to return.
-	return S.edvar(Microsoft.JScript.Convert.ToObject(S.edvar(varLinkName, JSCaller, EDVJSData).Value, v).ToString(), JSCaller, EDVJSData);
+	return S.edvar(Microsoft.JScript.Convert.ToObject(S.edvar(varLinkName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value, v).ToString(), ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static object hij(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 {
-	return S.edvar(varName, JSCaller, EDVJSData).Value;
+	return S.edvar(varName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value;
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static object hik(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 {
 	// Array-valued serializations are reported as DBNull rather than returned.
-	if (S.edvar(varName, JSCaller, EDVJSData).ValueSerialized.GetType().IsArray)
+	if (S.edvar(varName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).ValueSerialized.GetType().IsArray)
 	{
 		return DBNull.Value;
 	}
 	else
 	{
-		return S.edvar(varName, JSCaller, EDVJSData).ValueSerialized;
+		return S.edvar(varName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).ValueSerialized;
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -152,7 +152,7 @@ public static string hil(object @this, Microsoft.JScript.Vsa.VsaEngine v, string
 	}
 	else
 	{
-		return S.edvar(varName, JSCaller, EDVJSData).Name;
+		return S.edvar(varName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Name;
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -165,13 +165,13 @@ public static EDV.EDVInterfaces.IVariable him(object @this, Microsoft.JScript.Vs
 	}
 	else
 	{
-		return JSCaller.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
+		return ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]).Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static object hin(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 {
-	return S.edvcode(pvar, JSCaller, (args != null) ? new EDVJSData(args) : EDVJSData);
+	return S.edvcode(pvar, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), (args != null) ? new EDVJSData(args) : ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
 public static void hio(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
@@ -181,7 +181,7 @@ string codeToEval;
 	// Loops until EDVDebug.Pause returns null; each returned string is evaluated and its result
 	// (or error text) is passed back as localValues on the next pause. Debug id is 0 when
 	// EDVJSData is DBNull; thisObject falls back to @this when it is null or DBNull.
-	while ((codeToEval = EDV.EDVServer.EDVDebug.Pause((!Equality.JScriptEquals(EDVJSData, DBNull.Value)) ? EDVJSData.edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this)) != null)
+	while ((codeToEval = EDV.EDVServer.EDVDebug.Pause((!Equality.JScriptEquals(((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2], DBNull.Value)) ? ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]).edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this)) != null)
 	{
 		try
 		{

@@ -3,7 +3,6 @@ using System.Web;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Net.Mail;
-using System.Web.Security;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 using EDV;
@@ -12,7 +11,7 @@ using EDV.EDVServer;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
 	[Serializable]
-	public partial class __VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_SECTIONS__WHERE : EDV.EDVServer.EDVJSC.JSCVariable
+	public partial class __VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_SECTIONS__WHERE : JSCVariable
 	{
 
 		public static object _edvjsc_source;

@@ -10,7 +10,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	#pragma warning disable 1591
 	
 	[Serializable()]
-	public partial class __VELDETEC__ADMIN_PARAMETRAGE_SYSTEM_HTML__WHERE : EDV.EDVServer.EDVJSC.JSCVariable
+	public partial class __VELDETEC__ADMIN_PARAMETRAGE_SYSTEM_HTML__WHERE : JSCVariable
 	{
 		
 		/// <summary>

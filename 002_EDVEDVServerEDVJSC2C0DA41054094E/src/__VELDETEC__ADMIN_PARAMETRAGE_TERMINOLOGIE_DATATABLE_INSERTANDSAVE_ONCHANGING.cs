@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         // Each helper is declared as a closure over this frame, so it is built per call and stored
         // into slots 3 to 11 before any script call runs.
-        Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5090", new string[] {
+        Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
               "pvarlink",
               "psubvar"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvSe" +
             "rver.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + ps" +
             "ubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:5091", new string[] {
+        Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvar", "edvar", new string[] {
               "varName",
               "edvSender"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVari" +
             "able {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn " +
             "edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5092", new string[] {
+        Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
               "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
               new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -126,14 +126,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServ" +
             "er.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edv" +
             "Client, edvJSData);\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5093", new string[] {
+        Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
               "varName"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
               new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
               new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
               new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvC" +
             "lient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5094", new string[] {
+        Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
               "varName"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
               new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer." +
             "edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType()." +
             "IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5095", new string[] {
+        Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvarname", "edvarname", new string[] {
               "varName",
               "edvSender"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : Strin" +
             "g {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\tre" +
             "turn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5096", new string[] {
+        Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvnew", "edvnew", new string[] {
               "source",
               "newName"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == u" +
             "ndefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Vari" +
             "able.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5097", new string[] {
+        Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvcode", "edvcode", new string[] {
               "pvar",
               "args"}, new Microsoft.JScript.JSLocalField[] {
               new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
               new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode" +
             "(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-        Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5098", new string[] {
+        Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
               "line",
               "localValues",
               "thisObject"}, new Microsoft.JScript.JSLocalField[] {

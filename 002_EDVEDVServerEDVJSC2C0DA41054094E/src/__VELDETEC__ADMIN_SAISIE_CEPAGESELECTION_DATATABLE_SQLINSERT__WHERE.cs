@@ -3,7 +3,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System.Diagnostics;
     using EDV.EDVServer;
     using EDV.EDVInterfaces;
-    using EDV.EDVJScript;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;
     
@@ -79,7 +78,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each helper is declared against this type with its own slot list. Its body runs
                 // in one of the static methods further down, which reach back into the frame of
                 // Where.
-                ScriptFunction echo = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Where.echo:4328", new string[] {
+                ScriptFunction echo = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Echo", new string[] {
                         "expr",
                         "newLine"}, new JSLocalField[] {
                         new JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -98,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvechocode = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4329", new string[] {
+                ScriptFunction edvechocode = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                         "pvar",
                         "args"}, new JSLocalField[] {
                         new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -109,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvechocodelinked = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4330", new string[] {
+                ScriptFunction edvechocodelinked = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                         "pvarlink",
                         "psubvar"}, new JSLocalField[] {
                         new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -122,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvcodelinked = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4331", new string[] {
+                ScriptFunction edvcodelinked = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                         "pvarlink",
                         "psubvar"}, new JSLocalField[] {
                         new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -132,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvar = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvar", "Where.edvar:4332", new string[] {
+                ScriptFunction edvar = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
                         "varName",
                         "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -143,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvarlinked = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4333", new string[] {
+                ScriptFunction edvarlinked = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                         "varLinkName"}, new JSLocalField[] {
                         new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -151,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvarvalue = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4334", new string[] {
+                ScriptFunction edvarvalue = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                         "varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -159,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvarvalueserialized = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4335", new string[] {
+                ScriptFunction edvarvalueserialized = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                         "varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -171,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvarname = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarname", "Where.edvarname:4336", new string[] {
+                ScriptFunction edvarname = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
                         "varName",
                         "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -182,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvnew = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvnew", "Where.edvnew:4337", new string[] {
+                ScriptFunction edvnew = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                         "source",
                         "newName"}, new JSLocalField[] {
                         new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -192,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvcode = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcode", "Where.edvcode:4338", new string[] {
+                ScriptFunction edvcode = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                         "pvar",
                         "args"}, new JSLocalField[] {
                         new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -202,7 +201,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine)(this)).GetEngine())));
-                ScriptFunction edvDebugPause = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:4339", new string[] {
+                ScriptFunction edvDebugPause = ((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGESELECTION_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                         "line",
                         "localValues",
                         "thisObject"}, new JSLocalField[] {

@@ -1,7 +1,6 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
     using EDV.EDVInterfaces;
-    using EDV.EDVJScript;
     using EDV.EDVServer;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;

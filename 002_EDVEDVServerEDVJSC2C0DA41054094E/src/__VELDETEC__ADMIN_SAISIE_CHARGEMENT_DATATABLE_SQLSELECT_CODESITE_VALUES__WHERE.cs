@@ -4,9 +4,7 @@ using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 using EDV.EDVServer;
 using EDV.EDVServer.EDVJSC;
-using EDV.EDVServer.Converters;
 using EDV.EDVInterfaces;
-using EDV.EDVServer.Deserializers;
 using System.Text;
 using Convert = Microsoft.JScript.Convert;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B

@@ -8,7 +8,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
   using EDV.EDVServer.EDVJSC;
 
   [System.Serializable()]
-  public partial class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_HTMLROW__WHERE : EDV.EDVServer.EDVJSC.JSCVariable
+  public partial class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_HTMLROW__WHERE : JSCVariable
   {
     
     /// <summary>

@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 18)}, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()); try {
   // Each nested script function is declared with its JScript text and a local layout. The static
   // methods below, with the same names, supply the bodies.
-  Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4076", new string[] {
+  Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
         "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer" +
         ".edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient," +
         " edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-  Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:4077", new string[] {
+  Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvar", "edvar", new string[] {
         "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t" +
         "\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(v" +
         "arName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-  Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4078", new string[] {
+  Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
         "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -131,14 +131,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn ed" +
         "vServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, e" +
         "dvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-  Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4079", new string[] {
+  Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
         "varName"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvCl" +
         "ient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-  Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4080", new string[] {
+  Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
         "varName"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.ed" +
         "var(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t" +
         "\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-  Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4081", new string[] {
+  Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvarname", "edvarname", new string[] {
         "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t" +
         "\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edva" +
         "r(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-  Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4082", new string[] {
+  Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvnew", "edvnew", new string[] {
         "source", "newName"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefin" +
         "ed) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(sou" +
         "rce), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-  Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4083", new string[] {
+  Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvcode", "edvcode", new string[] {
         "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ", edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
   // Debugging hook. The true flag matches the HasStackFrame attribute on the static edvDebugPause,
   // which gives it its own frame so eval can see its locals.
-  Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4084", new string[] {
+  Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_NOCHARGEMENT_ONCHECKING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
         "line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
         new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
         new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),

@@ -4,7 +4,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	using Microsoft.JScript;
 	using Microsoft.JScript.Vsa;
 	using EDV.EDVServer;
-	using EDV.EDVClasses;
 	using EDV.EDVServer.EDVJSC;
 	using Convert = Microsoft.JScript.Convert;
 	
@@ -520,7 +519,7 @@ return null;
 		_ = varName.Call(new Object[] {}, false, false, v);
 		if((bool)Convert.ToBoolean((Object)psubvar)){
 			EndsWith.obj = Convert.ToObject(_, v);
-			if(!Convert.ToBoolean(EndsWith.Call(new Object[] {psubvar}, false, false, v))) _ = Plus.DoOp((object)Convert.ToString(_), (object)psubvar);
+			if(!Convert.ToBoolean(EndsWith.Call(new Object[] {psubvar}, false, false, v))) _ = Plus.DoOp((object)Convert.ToString(_, true), (object)psubvar);
 		}
 		LateBinding.CallValue(((IActivationObject)(ScriptObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new Object[] {EDVServer.edvServer.edvcode(_, edvClient, edvJSData)}, false, false, v);
 }
@@ -532,7 +531,7 @@ return null;
 	var edvClient = (EDV.EDVServer.Client)(localVars=((StackFrame)(ScriptObject)(ScriptObject)v.ScriptObjectStackTop().GetParent()).localVars)[0];
 	var edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 		varName.obj = Convert.ToObject((EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value), v);
-		object _ = EDVServer.edvServer.edvcode(Convert.ToString(varName.Call(new Object[] {}, false, false, v)) + psubvar, edvClient, edvJSData);
+		object _ = EDVServer.edvServer.edvcode(Convert.ToString(varName.Call(new Object[] {}, false, false, v), true) + psubvar, edvClient, edvJSData);
 		localVars=((StackFrame)(ScriptObject)(ScriptObject)v.ScriptObjectStackTop().GetParent()).localVars;
  edvClient = (EDV.EDVServer.Client)localVars[0];
  edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
@@ -563,7 +562,7 @@ return _;
 	var edvClient = (EDV.EDVServer.Client)(localVars=((StackFrame)(ScriptObject)(ScriptObject)v.ScriptObjectStackTop().GetParent()).localVars)[0];
 	var edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 		varName.obj = Convert.ToObject((EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value), v);
-		EDV.EDVInterfaces.IVariable _ = EDVServer.edvServer.edvar(Convert.ToString(varName.Call(new Object[] {}, false, false, v)), edvClient, edvJSData);
+		EDV.EDVInterfaces.IVariable _ = EDVServer.edvServer.edvar(Convert.ToString(varName.Call(new Object[] {}, false, false, v), true), edvClient, edvJSData);
 		localVars=((StackFrame)(ScriptObject)(ScriptObject)v.ScriptObjectStackTop().GetParent()).localVars;
  edvClient = (EDV.EDVServer.Client)localVars[0];
  edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
@@ -644,7 +643,7 @@ return _;
 	
 	[JSFunction(
 		JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine
-		, new string[] { "line", "localValues", "thisObject" })]
+		)]
 	public static void EdvDebugPause(Object This, VsaEngine v, int line, Object localValues, Object thisObject) {
 	EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)ParentLocals(v)[2];
 	string toEval;

@@ -82,60 +82,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // Declares the script helper functions once per call and binds them to the static
                 // methods of the same name below. The frame slot numbers in each declaration must
                 // match the slots those methods read.
-                __jsnested_edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:3755", new System.String[] {
+                __jsnested_edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvcodelinked", "edvcodelinked", new System.String[] {
                     "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r" + "\n" + "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:3756", new System.String[] {
+                __jsnested_edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvar", "edvar", new System.String[] {
                     "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r" + "\n" + "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r" + "\n" + "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:3757", new System.String[] {
+                __jsnested_edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarlinked", "edvarlinked", new System.String[] {
                     "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r" + "\n" + "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:3758", new System.String[] {
+                __jsnested_edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarvalue", "edvarvalue", new System.String[] {
                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r" + "\n" + "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:3759", new System.String[] {
+                __jsnested_edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new System.String[] {
                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r" + "\n" + "\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r" + "\n" + "\t\t\t\tif (value.GetType().IsArray)\r" + "\n" + "\t\t\t\t\treturn null;\r" + "\n" + "\t\t\t\treturn value;\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:3760", new System.String[] {
+                __jsnested_edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvarname", "edvarname", new System.String[] {
                     "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r" + "\n" + "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r" + "\n" + "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:3761", new System.String[] {
+                __jsnested_edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvnew", "edvnew", new System.String[] {
                     "source", "newName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r" + "\n" + "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r" + "\n" + "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:3762", new System.String[] {
+                __jsnested_edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvcode", "edvcode", new System.String[] {
                     "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r" + "\n" + "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r" + "\n" + "\t\t\t}", (System.Object)(null), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                __jsnested_edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:3763", new System.String[] {
+                __jsnested_edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle, "edvDebugPause", "edvDebugPause", new System.String[] {
                     "line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("localValues", typeof(System.Object).TypeHandle, 1),

@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                       // of the same name further down. If the name, parameter list
                                       // or local layout changes here, the static method must
                                       // change with it.
-                                      Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "echo", "Where.echo:3719", new string[] {
+                                      Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "echo", "echo", new string[] {
                                                                 "expr",
                                                                 "newLine"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -262,7 +262,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "hocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); " +
 "\r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _ech" +
 "ocode.Append(expr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:3720", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[] {
                                                                 "pvar",
                                                                 "args"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -275,7 +275,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                                       }, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServ" +
 "er.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJS" +
 "Data(args)));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:3721", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[] {
                                                                 "pvarlink",
                                                                 "psubvar"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -290,7 +290,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "Data).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar" +
 ")) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvCli" +
 "ent, edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:3722", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
                                                                 "pvarlink",
                                                                 "psubvar"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -303,7 +303,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 " {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient" +
 ", edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);" +
 "\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvar", "Where.edvar:3723", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvar", "edvar", new string[] {
                                                                 "varName",
                                                                 "edvSender"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -316,7 +316,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varN" +
 "ame];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);" +
 "\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:3724", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
                                                                 "varLinkName"
                                                       }, new Microsoft.JScript.JSLocalField[] {
                                                                 new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -326,7 +326,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                                       }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn " +
 "edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Val" +
 "ue.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:3725", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
                                                                 "varName"
                                                       }, new Microsoft.JScript.JSLocalField[] {
                                                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -335,7 +335,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                                                 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                                                       }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.ed" +
 "var(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:3726", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
                                                                 "varName"
                                                       }, new Microsoft.JScript.JSLocalField[] {
                                                                 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -347,7 +347,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "ue = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r" +
 "\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\tretur" +
 "n value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarname", "Where.edvarname:3727", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvarname", "edvarname", new string[] {
                                                                 "varName",
                                                                 "edvSender"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -360,7 +360,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 ") : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varNa" +
 "me].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSDat" +
 "a).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvnew", "Where.edvnew:3728", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvnew", "edvnew", new string[] {
                                                                 "source",
                                                                 "newName"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -371,7 +371,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                                       }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (n" +
 "ewName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Varia" +
 "ble.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvcode", "Where.edvcode:3729", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvcode", "edvcode", new string[] {
                                                                 "pvar",
                                                                 "args"
                                                       }, new Microsoft.JScript.JSLocalField[] {
@@ -383,7 +383,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                                       }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvSer" +
 "ver.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJS" +
 "Data(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                      Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:3730", new string[] {
+                                      Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COOPERATEUR_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
                                                                 "line",
                                                                 "localValues",
                                                                 "thisObject"

@@ -69,7 +69,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvcodelinked",
                 /* id = ValueFromScript.edvcodelinked:3689 */
-                "ValueFromScript.edvcodelinked:3689",
+                "ezd",
                 new String[] { "pvarlink", "psubvar" },
                 new JSLocalField[] {
                     new JSLocalField( "pvarlink", typeof(String).TypeHandle, 0 ),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvar",
                 /* id = ValueFromScript.edvar:3690 */
-                "ValueFromScript.edvar:3690",
+                "eze",
                 new String[] { "varName", "edvSender" },
                 new JSLocalField[] {
                     new JSLocalField( "varName", typeof(String).TypeHandle, 0 ),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvarlinked",
                 /* id = ValueFromScript.edvarlinked:3691 */
-                "ValueFromScript.edvarlinked:3691",
+                "ezf",
                 new String[] { "varLinkName" },
                 new JSLocalField[] {
                     new JSLocalField( "varLinkName", typeof(String).TypeHandle, 0 ),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvarvalue",
                 /* id = ValueFromScript.edvarvalue:3692 */
-                "ValueFromScript.edvarvalue:3692",
+                "ezg",
                 new String[] { "varName" },
                 new JSLocalField[] {
                     new JSLocalField( "varName", typeof(String).TypeHandle, 0 ),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvarvalueserialized",
                 /* id = ValueFromScript.edvarvalueserialized:3693 */
-                "ValueFromScript.edvarvalueserialized:3693",
+                "ezh",
                 new String[] { "varName" },
                 new JSLocalField[] {
                     new JSLocalField( "varName", typeof(String).TypeHandle, 0 ),
@@ -167,7 +167,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvarname",
                 /* id = ValueFromScript.edvarname:3694 */
-                "ValueFromScript.edvarname:3694",
+                "ezi",
                 new String[] { "varName", "edvSender" },
                 new JSLocalField[] {
                     new JSLocalField( "varName", typeof(String).TypeHandle, 0 ),
@@ -187,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvnew",
                 /* id = ValueFromScript.edvnew:3695 */
-                "ValueFromScript.edvnew:3695",
+                "ezj",
                 new String[] { "source", "newName" },
                 new JSLocalField[] {
                     new JSLocalField( "source", typeof(Object).TypeHandle, 0 ),
@@ -206,7 +206,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvcode",
                 /* id = ValueFromScript.edvcode:3696 */
-                "ValueFromScript.edvcode:3696",
+                "ezk",
                 new String[] { "pvar", "args" },
                 new JSLocalField[] {
                     new JSLocalField( "pvar", typeof(Object).TypeHandle, 0 ),
@@ -226,7 +226,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_OPEN_ONCHANGED).TypeHandle,
                 "edvDebugPause",
                 /* id = ValueFromScript.edvDebugPause:3697 */
-                "ValueFromScript.edvDebugPause:3697",
+                "ezl",
                 new String[] { "line", "localValues", "thisObject" },
                 new JSLocalField[] {
                     new JSLocalField( "line", typeof(int).TypeHandle, 0 ),

@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// caller frame at the slots listed above.
 			try
 			{
-				ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "echo", "Where.echo:3614", new string[] {
+				ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "echo", "Echo", new string[] {
 								"expr",
 								"newLine"}, new JSLocalField[] {
 							new JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						" expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode =" +
 						"= null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine" +
 						") _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:3615", new string[] {
+				ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
 								"pvar",
 								"args"}, new JSLocalField[] {
 							new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -189,7 +189,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(" +
 						"pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}" +
 						"", null, engine);
-				ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:3616", new string[] {
+				ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 								"pvarlink",
 								"psubvar"}, new JSLocalField[] {
 							new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -201,7 +201,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						"me = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(" +
 						"psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer" +
 						".edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:3617", new string[] {
+				ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 								"pvarlink",
 								"psubvar"}, new JSLocalField[] {
 							new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -211,7 +211,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\tretur" +
 						"n edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToStrin" +
 						"g() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:3618", new string[] {
+				ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
 								"varName",
 								"edvSender"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -221,7 +221,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVaria" +
 						"ble {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\tret" +
 						"urn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:3619", new string[] {
+				ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 								"varLinkName"}, new JSLocalField[] {
 							new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 							new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -229,14 +229,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvSe" +
 						"rver.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), e" +
 						"dvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:3620", new string[] {
+				ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 								"varName"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
 							new JSLocalField("return value", typeof(object).TypeHandle, 1),
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, e" +
 						"dvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:3621", new string[] {
+				ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 								"varName"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
 							new JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -245,7 +245,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.ed" +
 						"var(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsA" +
 						"rray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:3622", new string[] {
+				ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
 								"varName",
 								"edvSender"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -255,7 +255,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : Stri" +
 						"ng {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t" +
 						"\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:3623", new string[] {
+				ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
 								"source",
 								"newName"}, new JSLocalField[] {
 							new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -264,7 +264,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefin" +
 						"ed) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.F" +
 						"romModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:3624", new string[] {
+				ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
 								"pvar",
 								"args"}, new JSLocalField[] {
 							new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -274,7 +274,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(" +
 						"pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}" +
 						"", null, engine);
-				ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:3625", new string[] {
+				ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CUVE_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 								"line",
 								"localValues",
 								"thisObject"}, new JSLocalField[] {

@@ -83,7 +83,7 @@ echo(""')"");";
 			try
 			{
 				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Where.echo:3518", 
+					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Echo", 
 					new string[] {
 						"expr",
 						"newLine"
@@ -100,7 +100,7 @@ echo(""')"");";
 					"\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvechocode", "Where.edvechocode:3519", new string[] {
+					"edvechocode", "EdvEchoCode", new string[] {
 						"pvar",
 						"args"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -115,7 +115,7 @@ echo(""')"");";
 					"args)));\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvechocodelinked", "Where.edvechocodelinked:3520", new string[] {
+					"edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -131,7 +131,7 @@ echo(""')"");";
 					"edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvcodelinked", "Where.edvcodelinked:3521", new string[] {
+					"edvcodelinked", "EdvCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -146,7 +146,7 @@ echo(""')"");";
 					engine);
 				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvar", "Where.edvar:3522", new string[] {
+					"edvar", "EdvVar", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -161,7 +161,7 @@ echo(""')"");";
 					engine);
 				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvarlinked", "Where.edvarlinked:3523", new string[] {
+					"edvarlinked", "EdvVarLinked", new string[] {
 						"varLinkName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -173,7 +173,7 @@ echo(""')"");";
 					"lient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvarvalue", "Where.edvarvalue:3524", new string[] {
+					"edvarvalue", "EdvVarValue", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -185,7 +185,7 @@ echo(""')"");";
 					null, engine);
 				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvarvalueserialized", "Where.edvarvalueserialized:3525", new string[] {
+					"edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -199,7 +199,7 @@ echo(""')"");";
 					";\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvarname", "Where.edvarname:3526", new string[] {
+					"edvarname", "EdvVarName", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -214,7 +214,7 @@ echo(""')"");";
 					engine);
 				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvnew", "Where.edvnew:3527", new string[] {
+					"edvnew", "EdvNew", new string[] {
 						"source",
 						"newName"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -228,7 +228,7 @@ echo(""')"");";
 					engine);
 				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvcode", "Where.edvcode:3528", new string[] {
+					"edvcode", "EdvCode", new string[] {
 						"pvar",
 						"args"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -242,7 +242,7 @@ echo(""')"");";
 					" === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLINSERT__WHERE).TypeHandle, 
-					"edvDebugPause", "Where.edvDebugPause:3529", new string[] {
+					"edvDebugPause", "EdvDebugPause", new string[] {
 						"line",
 						"localValues",
 						"thisObject"

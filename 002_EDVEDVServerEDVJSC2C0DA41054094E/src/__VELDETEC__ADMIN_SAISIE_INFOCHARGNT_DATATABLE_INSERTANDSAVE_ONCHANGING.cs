@@ -62,7 +62,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 #pragma warning disable 219
 			// Declaring local scope functions
 			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvcodelinked", "ValueFromScript.edvcodelinked:3440", new String []{ "pvarlink", "psubvar" }, 
+				"edvcodelinked", "edvcodelinked", new String []{ "pvarlink", "psubvar" }, 
 				new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(String).TypeHandle, 1),
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvar", "ValueFromScript.edvar:3441", new String []{ "varName", "edvSender" }, 
+				"edvar", "edvar", new String []{ "varName", "edvSender" }, 
 				new JSLocalField[] {
 					new JSLocalField("varName", typeof(String).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvarlinked", "ValueFromScript.edvarlinked:3442", new String []{ "varLinkName" }, 
+				"edvarlinked", "edvarlinked", new String []{ "varLinkName" }, 
 				new JSLocalField[] {
 					new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
 
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvarvalue", "ValueFromScript.edvarvalue:3443", new String []{ "varName" }, 
+				"edvarvalue", "edvarvalue", new String []{ "varName" }, 
 				new JSLocalField[] {
 					new JSLocalField("varName", typeof(String).TypeHandle, 0),
 
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvarvalueserialized", "ValueFromScript.edvarvalueserialized:3444", new String []{ "varName" }, 
+				"edvarvalueserialized", "edvarvalueserialized", new String []{ "varName" }, 
 				new JSLocalField[] {
 					new JSLocalField("varName", typeof(String).TypeHandle, 0),
 					new JSLocalField("value", typeof(Object).TypeHandle, 1),
@@ -159,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvarname", "ValueFromScript.edvarname:3445", new String []{ "varName", "edvSender" }, 
+				"edvarname", "edvarname", new String []{ "varName", "edvSender" }, 
 				new JSLocalField[] {
 					new JSLocalField("varName", typeof(String).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvnew", "ValueFromScript.edvnew:3446", new String []{ "source", "newName" }, 
+				"edvnew", "edvnew", new String []{ "source", "newName" }, 
 				new JSLocalField[] {
 					new JSLocalField("source", typeof(Object).TypeHandle, 0),
 					new JSLocalField("newName", typeof(String).TypeHandle, 1),
@@ -198,7 +198,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvcode", "ValueFromScript.edvcode:3447", new String []{ "pvar", "args" }, 
+				"edvcode", "edvcode", new String []{ "pvar", "args" }, 
 				new JSLocalField[] {
 					new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
 					new JSLocalField("args", typeof(Object).TypeHandle, 1),
@@ -217,7 +217,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				(Object)null, ((INeedEngine) this).GetEngine());
 
 			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle, 
-				"edvDebugPause", "ValueFromScript.edvDebugPause:3448", new String []{ "line", "localValues", "thisObject" }, 
+				"edvDebugPause", "edvDebugPause", new String []{ "line", "localValues", "thisObject" }, 
 				new JSLocalField[] {
 					new JSLocalField("line", typeof(int).TypeHandle, 0),
 					new JSLocalField("localValues", typeof(Object).TypeHandle, 1),

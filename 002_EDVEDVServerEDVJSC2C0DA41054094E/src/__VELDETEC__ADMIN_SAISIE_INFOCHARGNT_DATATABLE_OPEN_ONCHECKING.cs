@@ -3,7 +3,6 @@ using Microsoft.JScript;
 using Microsoft.JScript.Vsa; 
 using EDV;
 using EDV.EDVServer; 
-using EDV.EDVJSC;
 using EDV.EDVServer.EDVJSC;
 using Convert = Microsoft.JScript.Convert;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
@@ -82,60 +81,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Each helper is declared as a JScript closure over this frame. The string argument is
 			// its script text, and the static method of the same name further down is the compiled
 			// body it dispatches to.
-			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcodelinked" ,"ValueFromScript.edvcodelinked:3383" , new string [] { "pvarlink","psubvar" },new JSLocalField[]{
+			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcodelinked" ,"edvcodelinked" , new string [] { "pvarlink","psubvar" },new JSLocalField[]{
 				new JSLocalField( "pvarlink", typeof ( string ).TypeHandle ,0 ),
 				new JSLocalField( "psubvar", typeof ( string ).TypeHandle ,1 ),
 				new JSLocalField( "return value", typeof ( object ).TypeHandle ,2 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,3),
 				new JSLocalField( "edvJSData", typeof ( EDV.EDVServer.EDVJSData ).TypeHandle ,4)
 				},false,false,"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvar" ,"ValueFromScript.edvar:3384" , new string [] { "varName","edvSender" },new JSLocalField[]{
+			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvar" ,"edvar" , new string [] { "varName","edvSender" },new JSLocalField[]{
 				new JSLocalField( "varName", typeof ( string ).TypeHandle ,0 ),
 				new JSLocalField( "edvSender", typeof ( EDV.EDVServer.Variable ).TypeHandle ,1 ),
 				new JSLocalField( "return value", typeof ( EDV.EDVInterfaces.IVariable ).TypeHandle ,2 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,3),
 				new JSLocalField( "edvJSData", typeof ( EDV.EDVServer.EDVJSData ).TypeHandle ,4)
 				},false,false,"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarlinked" ,"ValueFromScript.edvarlinked:3385" , new string [] { "varLinkName" },new JSLocalField[]{
+			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarlinked" ,"edvarlinked" , new string [] { "varLinkName" },new JSLocalField[]{
 				new JSLocalField( "varLinkName", typeof ( string ).TypeHandle ,0 ),
 				new JSLocalField( "return value", typeof ( EDV.EDVInterfaces.IVariable ).TypeHandle ,1 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,2),
 				new JSLocalField( "edvJSData", typeof ( EDV.EDVServer.EDVJSData ).TypeHandle ,3)
 				},false,false,"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalue" ,"ValueFromScript.edvarvalue:3386" , new string [] { "varName" },new JSLocalField[]{
+			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalue" ,"edvarvalue" , new string [] { "varName" },new JSLocalField[]{
 				new JSLocalField( "varName", typeof ( string ).TypeHandle ,0 ),
 				new JSLocalField( "return value", typeof ( object ).TypeHandle ,1 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,2),
 				new JSLocalField( "edvJSData", typeof ( EDV.EDVServer.EDVJSData ).TypeHandle ,3)
 				},false,false,"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalueserialized" ,"ValueFromScript.edvarvalueserialized:3387" , new string [] { "varName" },new JSLocalField[]{
+			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalueserialized" ,"edvarvalueserialized" , new string [] { "varName" },new JSLocalField[]{
 				new JSLocalField( "varName", typeof ( string ).TypeHandle ,0 ),
 				new JSLocalField( "value", typeof ( object ).TypeHandle ,1 ),
 				new JSLocalField( "return value", typeof ( object ).TypeHandle ,2 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,3),
 				new JSLocalField( "edvJSData", typeof ( EDV.EDVServer.EDVJSData ).TypeHandle ,4)
 				},false,false,"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarname" ,"ValueFromScript.edvarname:3388" , new string [] { "varName","edvSender" },new JSLocalField[]{
+			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarname" ,"edvarname" , new string [] { "varName","edvSender" },new JSLocalField[]{
 				new JSLocalField( "varName", typeof ( string ).TypeHandle ,0 ),
 				new JSLocalField( "edvSender", typeof ( EDV.EDVServer.Variable ).TypeHandle ,1 ),
 				new JSLocalField( "return value", typeof ( string ).TypeHandle ,2 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,3),
 				new JSLocalField( "edvJSData", typeof ( EDV.EDVServer.EDVJSData ).TypeHandle ,4)
 				},false,false,"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvnew" ,"ValueFromScript.edvnew:3389" , new string [] { "source","newName" },new JSLocalField[]{
+			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvnew" ,"edvnew" , new string [] { "source","newName" },new JSLocalField[]{
 				new JSLocalField( "source", typeof ( object ).TypeHandle ,0 ),
 				new JSLocalField( "newName", typeof ( string ).TypeHandle ,1 ),
 				new JSLocalField( "return value", typeof ( EDV.EDVInterfaces.IVariable ).TypeHandle ,2 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,3)
 				},false,false,"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcode" ,"ValueFromScript.edvcode:3390" , new string [] { "pvar","args" },new JSLocalField[]{
+			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcode" ,"edvcode" , new string [] { "pvar","args" },new JSLocalField[]{
 				new JSLocalField( "pvar", typeof ( object ).TypeHandle ,0 ),
 				new JSLocalField( "args", typeof ( object ).TypeHandle ,1 ),
 				new JSLocalField( "return value", typeof ( object ).TypeHandle ,2 ),
 				new JSLocalField( "edvClient", typeof ( EDV.EDVServer.Client ).TypeHandle ,3),
 				new JSLocalField( "edvJSData", typeof ( EDV.EDVServer.EDVJSData ).TypeHandle ,4)
 				},false,false,"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}" ,null,engine); 
-			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvDebugPause" ,"ValueFromScript.edvDebugPause:3391" , new string [] { "line","localValues","thisObject" },new JSLocalField[]{
+			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration ( typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvDebugPause" ,"edvDebugPause" , new string [] { "line","localValues","thisObject" },new JSLocalField[]{
 				new JSLocalField( "line", typeof ( int ).TypeHandle ,0 ),
 				new JSLocalField( "localValues", typeof ( object ).TypeHandle ,1 ),
 				new JSLocalField( "thisObject", typeof ( object ).TypeHandle ,2 ),

@@ -120,7 +120,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		// these same indexes.
 		object[] locals = new object[20];
 		try{
-			ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "echo", "Where.echo:3272", //[] Range 
+			ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "echo", "Echo", //[] Range 
 			new string[]{"expr", "newLine"}, new JSLocalField[]{
 			new JSLocalField("expr", typeof(object).TypeHandle, 0), //params expr 
 			new JSLocalField("newLine", typeof(bool).TypeHandle, 1), // params newLine 
@@ -128,7 +128,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle,  3) //full-frame local _echocode 
 			}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:3273", //[] Range 
+			ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", //[] Range 
 			new string[]{"pvar", "args"}, new JSLocalField[]{
 			new JSLocalField("pvar", typeof(object).TypeHandle, 0), //params pvar 
 			new JSLocalField("args", typeof(object).TypeHandle, 1), //params args 
@@ -138,7 +138,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5) //full-frame local edvJSData 
 			}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:3274", //[] Range 
+			ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", //[] Range 
 			new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 			new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), //params pvarlink 
 			new JSLocalField("psubvar", typeof(string).TypeHandle, 1), //params psubvar 
@@ -148,7 +148,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5) //full-frame local echo 
 			}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:3275", //[] Range 
+			ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", //[] Range 
 			new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 			new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), //params pvarlink 
 			new JSLocalField("psubvar", typeof(string).TypeHandle, 1), //params psubvar 
@@ -157,7 +157,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) //full-frame local edvJSData 
 			}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvar", "Where.edvar:3276", //[] Range 
+			ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvar", "EdvVar", //[] Range 
 			new string[]{"varName", "edvSender"}, new JSLocalField[]{
 			new JSLocalField("varName", typeof(string).TypeHandle, 0), //params varName 
 			new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), //params edvSender 
@@ -166,7 +166,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) //full-frame local edvJSData 
 			}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:3277", //[] Range 
+			ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", //[] Range 
 			new string[]{"varLinkName"}, new JSLocalField[]{
 			new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), //params varLinkName 
 			new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), //full-frame value 
@@ -174,7 +174,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) //full-frame local edvJSData 
 			}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:3278", //[] Range 
+			ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", //[] Range 
 			new string[]{"varName"}, new JSLocalField[]{
 			new JSLocalField("varName", typeof(string).TypeHandle, 0), //params varName 
 			new JSLocalField("return value", typeof(object).TypeHandle, 1), //full-frame value 
@@ -182,7 +182,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) //full-frame local edvJSData 
 			}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:3279", //[] Range 
+			ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", //[] Range 
 			new string[]{"varName"}, new JSLocalField[]{
 			new JSLocalField("varName", typeof(string).TypeHandle, 0), //params varName 
 			new JSLocalField("value", typeof(object).TypeHandle, 1), //full-frame local value 
@@ -191,7 +191,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) //full-frame local edvJSData 
 			}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarname", "Where.edvarname:3280", //[] Range 
+			ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvarname", "EdvVarName", //[] Range 
 			new string[]{"varName", "edvSender"}, new JSLocalField[]{
 			new JSLocalField("varName", typeof(string).TypeHandle, 0), //params varName 
 			new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), //params edvSender 
@@ -200,7 +200,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) //full-frame local edvJSData 
 			}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvnew", "Where.edvnew:3281", //[] Range 
+			ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvnew", "EdvNew", //[] Range 
 			new string[]{"source", "newName"}, new JSLocalField[]{
 			new JSLocalField("source", typeof(object).TypeHandle, 0), //params source 
 			new JSLocalField("newName", typeof(string).TypeHandle, 1), //params newName 
@@ -208,7 +208,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) //full-frame local edvClient 
 			}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvcode", "Where.edvcode:3282", //[] Range 
+			ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvcode", "EdvCode", //[] Range 
 			new string[]{"pvar", "args"}, new JSLocalField[]{
 			new JSLocalField("pvar", typeof(object).TypeHandle, 0), //params pvar 
 			new JSLocalField("args", typeof(object).TypeHandle, 1), //params args 
@@ -217,7 +217,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) //full-frame local edvJSData 
 			}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 			
-			ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:3283", //[] Range 
+			ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", //[] Range 
 			new string[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
 			new JSLocalField("line", typeof(int).TypeHandle, 0), //params line 
 			new JSLocalField("localValues", typeof(object).TypeHandle, 1), //params localValues 

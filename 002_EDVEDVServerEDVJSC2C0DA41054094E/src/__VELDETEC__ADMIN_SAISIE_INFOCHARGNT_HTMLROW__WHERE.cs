@@ -75,7 +75,7 @@ using System.Text;
 				// Each declaration registers the script-side function under its name; the matching
 				// public static method of the same name below is what actually runs.
 				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "echo", "Where.echo:3260", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "echo", "echo", new string[] {
 					"expr", "newLine"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0), 
 						new Microsoft.JScript.JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), 
@@ -90,7 +90,7 @@ using System.Text;
 					"if (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n" +
 					"\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:3261", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[] {
 					"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
@@ -100,7 +100,7 @@ using System.Text;
 					"pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient," +
 					" args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:3262", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[] {
 					"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 						new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new Microsoft.JScript.JSLocalField(
@@ -112,7 +112,7 @@ using System.Text;
 					"subvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.e" +
 					"dvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:3263", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
 					"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 						new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new Microsoft.JScript.JSLocalField(
@@ -122,7 +122,7 @@ using System.Text;
 					"urn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToStrin" +
 					"g() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvar", "Where.edvar:3264", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvar", "edvar", new string[] {
 					"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 						new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField(
@@ -132,7 +132,7 @@ using System.Text;
 					" {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn" +
 					" edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:3265", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
 					"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", 
@@ -141,7 +141,7 @@ using System.Text;
 					"return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToS" +
 					"tring(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:3266", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"return value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 
@@ -149,7 +149,7 @@ using System.Text;
 					false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName" +
 					", edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:3267", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
@@ -159,7 +159,7 @@ using System.Text;
 					"lient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\t" +
 					"return null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarname", "Where.edvarname:3268", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvarname", "edvarname", new string[] {
 					"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", 
@@ -169,7 +169,7 @@ using System.Text;
 					"ing {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\t" +
 					"return edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvnew", "Where.edvnew:3269", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvnew", "edvnew", new string[] {
 					"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"newName", typeof(System.String).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
@@ -178,7 +178,7 @@ using System.Text;
 					"fined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable." +
 					"FromModel(source), newName);\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvcode", "Where.edvcode:3270", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvcode", "edvcode", new string[] {
 					"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
@@ -187,7 +187,7 @@ using System.Text;
 					" : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, ar" +
 					"gs === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:3271", new string[] {
+				typeof(__VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
 					"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new Microsoft.JScript.JSLocalField(
 						"localValues", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 

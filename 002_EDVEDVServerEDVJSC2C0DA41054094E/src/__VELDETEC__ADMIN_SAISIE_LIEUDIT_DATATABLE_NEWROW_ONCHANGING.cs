@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			// been popped.
 			object[] locals = null;
 			try {
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:3209", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 							"pvarlink",
 							"psubvar"},
 					new Microsoft.JScript.JSLocalField[] {
@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvar", "ValueFromScript.edvar:3210", new string[] {
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvar", "EdvVar", new string[] {
 							"varName",
 							"edvSender"},
 					new Microsoft.JScript.JSLocalField[] {
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:3211", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 							"varLinkName"},
 					new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:3212", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 							"varName"},
 					new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:3213", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 							"varName"},
 					new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarname", "ValueFromScript.edvarname:3214", new string[] {
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvarname", "EdvVarName", new string[] {
 							"varName",
 							"edvSender"},
 					new Microsoft.JScript.JSLocalField[] {
@@ -153,7 +153,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvnew", "ValueFromScript.edvnew:3215", new string[] {
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvnew", "EdvNew", new string[] {
 							"source",
 							"newName"},
 					new Microsoft.JScript.JSLocalField[] {
@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvcode", "ValueFromScript.edvcode:3216", new string[] {
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvcode", "EdvCode", new string[] {
 							"pvar",
 							"args"},
 					new Microsoft.JScript.JSLocalField[] {
@@ -177,7 +177,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, engine);
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:3217", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 							"line",
 							"localValues",
 							"thisObject"},

@@ -76,7 +76,7 @@ echo(""'\r\n"");";
 engine);
 try {
 		StringBuilder _echocode = null;
-		ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "echo", "Where.echo:3170", new String[] {"expr", "newLine"}, new JSLocalField[] {
+		ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "echo", "echo", new String[] {"expr", "newLine"}, new JSLocalField[] {
 			new JSLocalField("expr", typeof(object).TypeHandle, 0),
 			new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 			new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -93,14 +93,14 @@ try {
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}",null,engine);
-		ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:3171", new String[] {"pvar", "args"}, new JSLocalField[] {
+		ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocode", "edvechocode", new String[] {"pvar", "args"}, new JSLocalField[] {
 			new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 			new JSLocalField("args", typeof(object).TypeHandle, 1),
 			new JSLocalField("return value", typeof(string).TypeHandle, 2),
 			new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 3),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)},false,false,"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}",null,engine);
-		ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:3172", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+		ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 			new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 			new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 			new JSLocalField("varName", typeof(object).TypeHandle, 2),
@@ -111,7 +111,7 @@ try {
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}",null,engine);
-		ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:3173", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+		ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 			new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 			new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 			new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -119,25 +119,25 @@ try {
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,@"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}",null,engine);
-		ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvar", "Where.edvar:3174", new String[] {"varName", "edvSender"}, new JSLocalField[] {
+		ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvar", "edvar", new String[] {"varName", "edvSender"}, new JSLocalField[] {
 			new JSLocalField("varName", typeof(string).TypeHandle, 0),
 			new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 			new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",null,engine);
-		ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:3175", new String[] {"varLinkName"}, new JSLocalField[] {
+		ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new String[] {"varLinkName"}, new JSLocalField[] {
 			new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 			new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},false,false,@"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}",null,engine);
-		ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:3176", new String[] {"varName"}, new JSLocalField[] {
+		ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new String[] {"varName"}, new JSLocalField[] {
 			new JSLocalField("varName", typeof(string).TypeHandle, 0),
 			new JSLocalField("return value", typeof(object).TypeHandle, 1),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},false,false,"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",null,engine);
-		ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:3177", new String[] {"varName"}, new JSLocalField[] {
+		ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new String[] {"varName"}, new JSLocalField[] {
 			new JSLocalField("varName", typeof(string).TypeHandle, 0),
 			new JSLocalField("value", typeof(object).TypeHandle, 1),
 			new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -148,24 +148,24 @@ try {
 					return null;
 				return value;
 			}",null,engine);
-		ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarname", "Where.edvarname:3178", new String[] {"varName", "edvSender"}, new JSLocalField[] {
+		ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarname", "edvarname", new String[] {"varName", "edvSender"}, new JSLocalField[] {
 			new JSLocalField("varName", typeof(string).TypeHandle, 0),
 			new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 			new JSLocalField("return value", typeof(string).TypeHandle, 2),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",null,engine);
-		ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvnew", "Where.edvnew:3179", new String[] {"source", "newName"}, new JSLocalField[] {
+		ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvnew", "edvnew", new String[] {"source", "newName"}, new JSLocalField[] {
 			new JSLocalField("source", typeof(object).TypeHandle, 0),
 			new JSLocalField("newName", typeof(string).TypeHandle, 1),
 			new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)},false,false,"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",null,engine);
-		ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcode", "Where.edvcode:3180", new String[] {"pvar", "args"}, new JSLocalField[] {
+		ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcode", "edvcode", new String[] {"pvar", "args"}, new JSLocalField[] {
 			new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 			new JSLocalField("args", typeof(object).TypeHandle, 1),
 			new JSLocalField("return value", typeof(object).TypeHandle, 2),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 			new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},false,false,"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",null,engine);
-		ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:3181", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+		ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
 			new JSLocalField("line", typeof(int).TypeHandle, 0),
 			new JSLocalField("localValues", typeof(object).TypeHandle, 1),
 			new JSLocalField("thisObject", typeof(object).TypeHandle, 2),

@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "echo",
-                    "Where.echo:3134",
+                    "WhereEcho",
                     new string[] {
                         "expr",
                         "newLine",
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvechocode",
-                    "Where.edvechocode:3135",
+                    "WhereEdvEchoCode",
                     new string[] {
                         "pvar",
                         "args",
@@ -214,7 +214,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvechocodelinked",
-                    "Where.edvechocodelinked:3136",
+                    "WhereEdvEchoCodeLinked",
                     new string[] {
                         "pvarlink",
                         "psubvar",
@@ -232,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvcodelinked",
-                    "Where.edvcodelinked:3137",
+                    "WhereEdvCodeLinked",
                     new string[] {
                         "pvarlink",
                         "psubvar",
@@ -249,7 +249,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvar",
-                    "Where.edvar:3138",
+                    "WhereEdvar",
                     new string[] {
                         "varName",
                         "edvSender",
@@ -266,7 +266,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvarlinked",
-                    "Where.edvarlinked:3139",
+                    "WhereEdvarLinked",
                     new string[] {
                         "varLinkName",
                     },
@@ -281,7 +281,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvarvalue",
-                    "Where.edvarvalue:3140",
+                    "WhereEdvarValue",
                     new string[] {
                         "varName",
                     },
@@ -296,7 +296,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvarvalueserialized",
-                    "Where.edvarvalueserialized:3141",
+                    "WhereEdvarValueSerialized",
                     new string[] {
                         "varName",
                     },
@@ -312,7 +312,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvarname",
-                    "Where.edvarname:3142",
+                    "WhereEdvarName",
                     new string[] {
                         "varName",
                         "edvSender",
@@ -329,7 +329,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvnew",
-                    "Where.edvnew:3143",
+                    "WhereEdvNew",
                     new string[] {
                         "source",
                         "newName",
@@ -345,7 +345,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvcode",
-                    "Where.edvcode:3144",
+                    "WhereEdvCode",
                     new string[] {
                         "pvar",
                         "args",
@@ -362,7 +362,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals.edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_SQLUPDATE__WHERE).TypeHandle,
                     "edvDebugPause",
-                    "Where.edvDebugPause:3145",
+                    "WhereEdvDebugPause",
                     new string[] {
                         "line",
                         "localValues",

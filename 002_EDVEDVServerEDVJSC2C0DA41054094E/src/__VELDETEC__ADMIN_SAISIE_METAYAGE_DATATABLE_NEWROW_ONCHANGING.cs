@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each helper is declared as a script function closing over this frame. The
                 // numeric suffix in each name string is only a label here.
                 edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:3059",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked",
                         new string[] {
                             "pvarlink",
                             "psubvar"},
@@ -175,7 +175,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "ar, edvClient, edvJSData);\r\n\t\t\t}",
                         null, engine);
                 edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:3060",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "Edvar",
                         new string[] {
                             "varName",
                             "edvSender"},
@@ -190,7 +190,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "ar(varName, edvClient, edvJSData);\r\n\t\t\t}",
                         null, engine);
                 edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:3061",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked",
                         new string[] {
                             "varLinkName"},
                         new Microsoft.JScript.JSLocalField[] {
@@ -203,7 +203,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         ", edvClient, edvJSData);\r\n\t\t\t}",
                         null, engine);
                 edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:3062",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue",
                         new string[] {
                             "varName"},
                         new Microsoft.JScript.JSLocalField[] {
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         ", edvClient, edvJSData).Value;\r\n\t\t\t}",
                         null, engine);
                 edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:3063",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized",
                         new string[] {
                             "varName"},
                         new Microsoft.JScript.JSLocalField[] {
@@ -229,7 +229,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         ".GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
                         null, engine);
                 edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:3064",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "EdvarName",
                         new string[] {
                             "varName",
                             "edvSender"},
@@ -244,7 +244,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "erver.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",
                         null, engine);
                 edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:3065",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "EdvNew",
                         new string[] {
                             "source",
                             "newName"},
@@ -258,7 +258,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "lone(Variable.FromModel(source), newName);\r\n\t\t\t}",
                         null, engine);
                 edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:3066",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "EdvCode",
                         new string[] {
                             "pvar",
                             "args"},
@@ -273,7 +273,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "\t}",
                         null, engine);
                 edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
-                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:3067",
+                        typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause",
                         new string[] {
                             "line",
                             "localValues",

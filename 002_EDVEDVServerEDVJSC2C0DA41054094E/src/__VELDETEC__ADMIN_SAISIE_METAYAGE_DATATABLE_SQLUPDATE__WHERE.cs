@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Script-level echo. It turns booleans into "true" or "false", and undefined or
 				// null into "". It creates the shared builder on first use, so nothing is
 				// allocated until something is echoed.
-				echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "echo", "Where.echo:2987", new string[]{"expr", "newLine"}, new JSLocalField[]{
+				echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "echo", "dvp", new string[]{"expr", "newLine"}, new JSLocalField[]{
 					new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), new JSLocalField("newLine", typeof(bool).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, @"function echo(expr, newLine : Boolean) : void {
 				switch(typeof(expr)){
 					case ""string"" : break;
@@ -96,13 +96,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}", null, ((INeedEngine) this).GetEngine());
 				// With args omitted the current edvJSData is passed on; otherwise a new EDVJSData
 				// is built from args.
-				edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2988", new string[]{"pvar", "args"}, new JSLocalField[]{
+				edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocode", "dvq", new string[]{"pvar", "args"}, new JSLocalField[]{
 					new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((INeedEngine) this).GetEngine());
 				// Resolves pvarlink to a variable name held in its value, then echoes that
 				// variable's code.
-				edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2989", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
+				edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocodelinked", "dvr", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 					new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
 				var varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
@@ -110,55 +110,55 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}", null, ((INeedEngine) this).GetEngine());
 				// Unlike edvechocodelinked, psubvar is always appended, even when the name already
 				// ends with it.
-				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2990", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
+				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcodelinked", "dvs", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 					new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine) this).GetEngine());
 				// With a sender, the name is looked up relative to that variable; without one, it
 				// is resolved through the server.
-				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvar", "Where.edvar:2991", new string[]{"varName", "edvSender"}, new JSLocalField[]{
+				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvar", "dvt", new string[]{"varName", "edvSender"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine) this).GetEngine());
 				// Two-step lookup: the value of varLinkName is itself the name of the variable
 				// returned.
-				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2992", new string[]{"varLinkName"}, new JSLocalField[]{
+				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarlinked", "dvu", new string[]{"varLinkName"}, new JSLocalField[]{
 					new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine) this).GetEngine());
-				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2993", new string[]{"varName"}, new JSLocalField[]{
+				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalue", "dvv", new string[]{"varName"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine) this).GetEngine());
 				// Array-typed serialized values are reported as null, not returned.
-				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2994", new string[]{"varName"}, new JSLocalField[]{
+				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalueserialized", "dvw", new string[]{"varName"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarvalueserialized(varName : String)	{
 				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				if (value.GetType().IsArray)
 					return null;
 				return value;
 			}", null, ((INeedEngine) this).GetEngine());
-				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarname", "Where.edvarname:2995", new string[]{"varName", "edvSender"}, new JSLocalField[]{
+				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarname", "dvx", new string[]{"varName", "edvSender"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine) this).GetEngine());
 				// Without newName the model variable is returned as is; with one, the client
 				// clones it under that name.
-				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvnew", "Where.edvnew:2996", new string[]{"source", "newName"}, new JSLocalField[]{
+				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvnew", "dvy", new string[]{"source", "newName"}, new JSLocalField[]{
 					new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, @"function edvnew(source, newName : String) : IVariable {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine) this).GetEngine());
-				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcode", "Where.edvcode:2997", new string[]{"pvar", "args"}, new JSLocalField[]{
+				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcode", "dvz", new string[]{"pvar", "args"}, new JSLocalField[]{
 					new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine) this).GetEngine());
 				// Debug hook. It blocks in EDVDebug.Pause and evaluates each expression returned,
 				// until Pause returns null. The result, or "Error : " plus the message, is fed
 				// back as localValues on the next pause.
-				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2998", new string[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
+				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvDebugPause", "dwa", new string[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
 					new JSLocalField("line", typeof(int).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:284", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
 				var toEval : String;
 				while(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)

@@ -4,11 +4,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using Microsoft.JScript.Vsa;
     using EDV;
     using EDV.EDVInterfaces;
-    using EDV.EDVJScript;
     using EDV.EDVServer;
     using Convert = Microsoft.JScript.Convert;
 
-    public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLROW__WHERE : JSCVariable {
+    public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLROW__WHERE {
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
         public static void dti(object @this, VsaEngine v, object expr, bool newLine) {

@@ -1,7 +1,7 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
     [System.Serializable()]
-    public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLROW__WHERE : EDV.EDVServer.EDVJSC.JSCVariable
+    public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLROW__WHERE : JSCVariable
     {
         public static object _edvjsc_source;
         public const double _edvjsc_time = 1833186701665875000000.0;

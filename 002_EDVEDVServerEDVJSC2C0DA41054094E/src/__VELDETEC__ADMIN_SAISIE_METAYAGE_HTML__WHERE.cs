@@ -5,18 +5,12 @@ using System.CodeDom.Compiler;
 using System.Data;
 using Microsoft.CSharp;
 using EDV.EDVServer;
-using EDV.EDVServer.Xml;
-using EDV.EDVServer.ODBC;
-using EDV.EDVServer.Log;
-using EDV.EDVServer.Backup;
-using EDV.EDVServer.EDVScript;
 using EDV.EDVServer.EDVJSC;
 using EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B;
-using EDV.EDVServer.Scheduler;
 #pragma warning disable 619
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 	[Serializable]
-	public class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE:JSCVariable{ 
+	public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE:JSCVariable{ 
 		public static Object _edvjsc_source = @"var  _RootPath = edvSender.Domain;
 echo(""<form class=\""EDVVisual\""><fieldset><legend>"");
 echo(edvar("".{VELDETEC}.ADMIN.SAISIE.METAYAGE.TITRE"").Value);

@@ -67,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// The helper functions below are exposed to script code under these names; their
 				// JSLocalField lists must keep the parameter and captured-variable order that the
 				// matching static methods read by index.
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2882",
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "EdvCodeLinked",
 					new string[] { "pvarlink", "psubvar" },
 					new JSLocalField[] {
 						new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "ValueFromScript.edvar:2883",
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "Edvar",
 					new string[] { "varName", "edvSender" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2884",
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "EdvarLinked",
 					new string[] { "varLinkName" },
 					new JSLocalField[] {
 						new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2885",
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "EdvarValue",
 					new string[] { "varName" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2886",
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized",
 					new string[] { "varName" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn value;\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "ValueFromScript.edvarname:2887",
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "EdvarName",
 					new string[] { "varName", "edvSender" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "ValueFromScript.edvnew:2888",
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "EdvNew",
 					new string[] { "source", "newName" },
 					new JSLocalField[] {
 						new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "ValueFromScript.edvcode:2889",
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "EdvCode",
 					new string[] { "pvar", "args" },
 					new JSLocalField[] {
 						new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 					"\t\t\t}", null, engine);
 
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2890",
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUALITE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "EdvDebugPause",
 					new string[] { "line", "localValues", "thisObject" },
 					new JSLocalField[] {
 						new JSLocalField("line", typeof(int).TypeHandle, 0),

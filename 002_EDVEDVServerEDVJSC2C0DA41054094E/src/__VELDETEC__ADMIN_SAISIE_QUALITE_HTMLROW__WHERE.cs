@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			try
 			{
 				System.Text.StringBuilder _echocode = null;
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "echo", "Where.echo:2780", new System.String[]{
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "echo", "EchoFunction", new System.String[]{
 					"expr",
 					"newLine"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\telse _echocode.Append(expr);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2781", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvechocode", "EdvEchoCodeFunction", new System.String[]{
 					"pvar",
 					"args"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -153,7 +153,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2782", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinkedFunction", new System.String[]{
 					"pvarlink",
 					"psubvar"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2783", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinkedFunction", new System.String[]{
 					"pvarlink",
 					"psubvar"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -182,7 +182,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvar", "Where.edvar:2784", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvar", "EdvarFunction", new System.String[]{
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2785", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "EdvarLinkedFunction", new System.String[]{
 					"varLinkName"
 				}, new Microsoft.JScript.JSLocalField[]{
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -207,7 +207,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2786", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "EdvarValueFunction", new System.String[]{
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[]{
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -218,7 +218,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2787", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerializedFunction", new System.String[]{
 					"varName"
 				}, new Microsoft.JScript.JSLocalField[]{
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -233,7 +233,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn value;\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarname", "Where.edvarname:2788", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvarname", "EdvarNameFunction", new System.String[]{
 					"varName",
 					"edvSender"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -247,7 +247,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvnew", "Where.edvnew:2789", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvnew", "EdvNewFunction", new System.String[]{
 					"source",
 					"newName"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -260,7 +260,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvcode", "Where.edvcode:2790", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvcode", "EdvCodeFunction", new System.String[]{
 					"pvar",
 					"args"
 				}, new Microsoft.JScript.JSLocalField[]{
@@ -273,7 +273,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 				"\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2791", new System.String[]{
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUALITE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPauseFunction", new System.String[]{
 					"line",
 					"localValues",
 					"thisObject"
@@ -731,7 +731,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				_result = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
 			}
 			Microsoft.JScript.ScriptObject tempObject_0002 = v.ScriptObjectStackTop().GetParent();
-			(((Microsoft.JScript.StackFrame)(tempObject_0002)).localVars[0] = edvClient);
+			((Microsoft.JScript.StackFrame)(tempObject_0002)).localVars[0] = edvClient;
 			tempObject_0002.GetParent();
 			return _result;
 		}
@@ -770,7 +770,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				try
 				{
 					Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-					(((Microsoft.JScript.StackFrame)(th)).localVars[2] = edvJSData);
+					((Microsoft.JScript.StackFrame)(th)).localVars[2] = edvJSData;
 					th.GetParent();
 					System.Object[] ownVars = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
 					ownVars[0] = (System.Object)(line);
@@ -805,7 +805,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// The possibly changed JSData and the locals are written back to the parent frame and
 			// to this function's own frame, so both frames see the final values.
 			Microsoft.JScript.ScriptObject th4 = v.ScriptObjectStackTop().GetParent();
-			(((Microsoft.JScript.StackFrame)(th4)).localVars[2] = edvJSData);
+			((Microsoft.JScript.StackFrame)(th4)).localVars[2] = edvJSData;
 			th4.GetParent();
 			Microsoft.JScript.StackFrame th7 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
 			th7.localVars[0] = (System.Object)(line);

@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             try {
                 ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvcodelinked",
-                            "ValueFromScript.edvcodelinked:2771",
+                            "EdvCodeLinked",
                             new string[] {"pvarlink", "psubvar"},
                             new JSLocalField[] {
                                     new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvar",
-                            "ValueFromScript.edvar:2772",
+                            "EdvVar",
                             new string[] {"varName", "edvSender"},
                             new JSLocalField[] {
                                     new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvarlinked",
-                            "ValueFromScript.edvarlinked:2773",
+                            "EdvVarLinked",
                             new string[] {"varLinkName"},
                             new JSLocalField[] {
                                     new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvarvalue",
-                            "ValueFromScript.edvarvalue:2774",
+                            "EdvVarValue",
                             new string[] {"varName"},
                             new JSLocalField[] {
                                     new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvarvalueserialized",
-                            "ValueFromScript.edvarvalueserialized:2775",
+                            "EdvVarValueSerialized",
                             new string[] {"varName"},
                             new JSLocalField[] {
                                     new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -197,7 +197,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvarname",
-                            "ValueFromScript.edvarname:2776",
+                            "EdvVarName",
                             new string[] {"varName", "edvSender"},
                             new JSLocalField[] {
                                     new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -214,7 +214,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvnew",
-                            "ValueFromScript.edvnew:2777",
+                            "EdvNew",
                             new string[] {"source", "newName"},
                             new JSLocalField[] {
                                     new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -230,7 +230,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvcode",
-                            "ValueFromScript.edvcode:2778",
+                            "EdvCode",
                             new string[] {"pvar", "args"},
                             new JSLocalField[] {
                                     new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             engine);
                 ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_APRESMIDI_UPDATE_ONCHANGING).TypeHandle,
                             "edvDebugPause",
-                            "ValueFromScript.edvDebugPause:2779",
+                            "EdvDebugPause",
                             new string[] {"line", "localValues", "thisObject"},
                             new JSLocalField[] {
                                     new JSLocalField("line", typeof(int).TypeHandle, 0),

@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						// The finally block below pops the frame pushed above. Any early return
 						// must stay inside this try, or the engine stack is left unbalanced.
 						try {
-						Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2753", new string[] {
+						Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvcodelinked", "dlt", new string[] {
 						"pvarlink", 
 						"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:2754", new string[] {
+						Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvar", "dlu", new string[] {
 						"varName", 
 						"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -90,21 +90,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2755", new string[] {
+						Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarlinked", "dlv", new string[] {
 						"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
 						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2756", new string[] {
+						Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarvalue", "dlw", new string[] {
 						"varName"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
 						new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1), 
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2757", new string[] {
+						Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarvalueserialized", "dlx", new string[] {
 						"varName"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
 						new Microsoft.JScript.JSLocalField("value", typeof(Object).TypeHandle, 1), 
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2758", new string[] {
+						Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvarname", "dly", new string[] {
 						"varName", 
 						"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2759", new string[] {
+						Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvnew", "dlz", new string[] {
 						"source", 
 						"newName"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("source", typeof(Object).TypeHandle, 0), 
@@ -129,7 +129,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2760", new string[] {
+						Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvcode", "dma", new string[] {
 						"pvar", 
 						"args"}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0), 
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-						Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2761", new string[] {
+						Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_DATATABLE_SQLSELECT_DATEDEBUT_ONCHECKING).TypeHandle, "edvDebugPause", "dmb", new string[] {
 						"line", 
 						"localValues", 
 						"thisObject"}, new Microsoft.JScript.JSLocalField[] {

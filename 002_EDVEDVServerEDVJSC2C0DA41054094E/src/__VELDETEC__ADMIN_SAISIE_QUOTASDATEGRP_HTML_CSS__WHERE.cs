@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // echo turns its argument into text and appends it to the shared builder in slot
                 // 3. The builder is created on first use. Booleans become "true" or "false", and
                 // undefined or null become an empty string.
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "echo", "Where.echo:2720", new string[] {  
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "echo", "Echo", new string[] {  
                             "expr",  
                             "newLine"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),  
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Runs the code of a variable and echoes the outcome. When args is left out, the
                 // current call data is passed on; otherwise new call data is built from args.
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2721", new string[] {  
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {  
                             "pvar",  
                             "args"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),  
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Reads the variable named by pvarlink and uses its value as a variable name.
                 // psubvar is appended only when it is non-empty and not already at the end. The
                 // code of that name is then echoed.
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2722", new string[] {  
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {  
                             "pvarlink",  
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),  
@@ -176,7 +176,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Same lookup as edvechocodelinked, but psubvar is always appended and the code
                 // result is returned rather than echoed.
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2723", new string[] {  
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {  
                             "pvarlink",  
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),  
@@ -189,7 +189,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // With a sender, the name is resolved as a child of that sender; without one, it
                 // is resolved through the server in the current client context.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvar", "Where.edvar:2724", new string[] {  
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {  
                             "varName",  
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),  
@@ -203,7 +203,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Double lookup. The value of varLinkName is itself the name of the variable that
                 // is returned.
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2725", new string[] {  
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {  
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),  
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),  
@@ -212,7 +212,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
                             "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2726", new string[] {  
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {  
                             "varName"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),  
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),  
@@ -223,7 +223,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Array-valued serialized values are returned as null, so callers only ever get
                 // scalar serialized values.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2727", new string[] {  
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {  
                             "varName"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),  
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),  
@@ -236,7 +236,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\t\treturn null;\r\n" +
                             "\t\t\t\treturn value;\r\n" +
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarname", "Where.edvarname:2728", new string[] {  
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {  
                             "varName",  
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),  
@@ -250,7 +250,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Without newName, this only builds a variable from the model. With newName, the
                 // client also clones it under that name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvnew", "Where.edvnew:2729", new string[] {  
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {  
                             "source",  
                             "newName"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),  
@@ -261,7 +261,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
                             "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvcode", "Where.edvcode:2730", new string[] {  
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {  
                             "pvar",  
                             "args"}, new Microsoft.JScript.JSLocalField[] {  
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),  
@@ -275,7 +275,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Debugger hook. It keeps pausing until EDVDebug.Pause returns null. Each returned
                 // string is evaluated in this scope, and the result, or "Error : " plus the
                 // message, is sent as localValues at the next pause.
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2731", new string[] {  
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_QUOTASDATEGRP_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {  
                             "line",  
                             "localValues",  
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {  

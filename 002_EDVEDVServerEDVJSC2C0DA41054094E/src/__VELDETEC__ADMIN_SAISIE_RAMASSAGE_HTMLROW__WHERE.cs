@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] locals = new object[20];
 			try
 			{
-				ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "echo", "Where.echo:2501", new string[]
+				ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "echo", "EchoExpression", new string[]
 				{
 					"expr",
 					"newLine"
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
 					new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3)
 				}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2502", new string[]
+				ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocode", "EchoCode", new string[]
 				{
 					"pvar",
 					"args"
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 4),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 5)
 				}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2503", new string[]
+				ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "EchoCodeLinked", new string[]
 				{
 					"pvarlink",
 					"psubvar"
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 					new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)
 				}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2504", new string[]
+				ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "CodeLinked", new string[]
 				{
 					"pvarlink",
 					"psubvar"
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvar", "Where.edvar:2505", new string[]
+				ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvar", "GetVariable", new string[]
 				{
 					"varName",
 					"edvSender"
@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2506", new string[]
+				ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "GetLinkedVariable", new string[]
 				{
 					"varLinkName"
 				}, new JSLocalField[]
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2507", new string[]
+				ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "GetVariableValue", new string[]
 				{
 					"varName"
 				}, new JSLocalField[]
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2508", new string[]
+				ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "GetVariableValueSerialized", new string[]
 				{
 					"varName"
 				}, new JSLocalField[]
@@ -181,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarname", "Where.edvarname:2509", new string[]
+				ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarname", "GetVariableName", new string[]
 				{
 					"varName",
 					"edvSender"
@@ -193,7 +193,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction10 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvnew", "Where.edvnew:2510", new string[]
+				ScriptFunction scriptFunction10 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvnew", "NewVariable", new string[]
 				{
 					"source",
 					"newName"
@@ -204,7 +204,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction11 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcode", "Where.edvcode:2511", new string[]
+				ScriptFunction scriptFunction11 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcode", "RunCode", new string[]
 				{
 					"pvar",
 					"args"
@@ -216,7 +216,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction12 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2512", new string[]
+				ScriptFunction scriptFunction12 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "DebugPause", new string[]
 				{
 					"line",
 					"localValues",

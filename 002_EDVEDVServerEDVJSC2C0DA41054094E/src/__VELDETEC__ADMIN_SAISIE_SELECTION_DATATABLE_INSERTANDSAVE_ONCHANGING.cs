@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvcodelinked", 
-			"ValueFromScript.edvcodelinked:2483",
+			"EdvCodeLinked",
 			new String[]{ "pvarlink", "psubvar" },
 			new JSLocalField[]{
 				new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
@@ -91,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvar", 
-			"ValueFromScript.edvar:2484",
+			"EdvVar",
 			new String[]{ "varName", "edvSender" },
 			new JSLocalField[]{
 				new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvarlinked", 
-			"ValueFromScript.edvarlinked:2485",
+			"EdvVarLinked",
 			new String[]{ "varLinkName" },
 			new JSLocalField[]{
 				new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvarvalue", 
-			"ValueFromScript.edvarvalue:2486",
+			"EdvVarValue",
 			new String[]{ "varName" },
 			new JSLocalField[]{
 				new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvarvalueserialized", 
-			"ValueFromScript.edvarvalueserialized:2487",
+			"EdvVarValueSerialized",
 			new String[]{ "varName" },
 			new JSLocalField[]{
 				new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvarname", 
-			"ValueFromScript.edvarname:2488",
+			"EdvVarName",
 			new String[]{ "varName", "edvSender" },
 			new JSLocalField[]{
 				new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvnew", 
-			"ValueFromScript.edvnew:2489",
+			"EdvNew",
 			new String[]{ "source", "newName" },
 			new JSLocalField[]{
 				new JSLocalField("source", typeof(Object).TypeHandle, 0),
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvcode", 
-			"ValueFromScript.edvcode:2490",
+			"EdvCode",
 			new String[]{ "pvar", "args" },
 			new JSLocalField[]{
 				new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
@@ -213,7 +213,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((ScriptFunction)(Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 			typeof(__VELDETEC__ADMIN_SAISIE_SELECTION_DATATABLE_INSERTANDSAVE_ONCHANGING).TypeHandle,
 			"edvDebugPause", 
-			"ValueFromScript.edvDebugPause:2491",
+			"EdvDebugPause",
 			new String[]{ "line", "localValues", "thisObject" },
 			new JSLocalField[]{
 				new JSLocalField("line", typeof(int).TypeHandle, 0),

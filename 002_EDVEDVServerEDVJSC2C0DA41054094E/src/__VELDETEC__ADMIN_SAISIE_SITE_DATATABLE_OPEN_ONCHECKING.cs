@@ -65,7 +65,7 @@ try
 // Each helper is built from the JScript source shown, with its own local slot layout. The client
 // and script data come last in that layout because they are captured from the enclosing frame, not
 // passed in as parameters.
-Microsoft.JScript.ScriptFunction edvcodelinkedFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2162", new string[] { "pvarlink","psubvar" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvcodelinkedFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] { "pvarlink","psubvar" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "pvarlink", typeof(string).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "psubvar", typeof(string).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(object).TypeHandle, 2 ),
@@ -76,7 +76,7 @@ new Microsoft.JScript.JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData)
 "ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 // When a sender variable is given, the name is resolved as a child of that sender. Otherwise it is
 // looked up through the server for the current client and script data.
-Microsoft.JScript.ScriptFunction edvarFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:2163", new string[] { "varName","edvSender" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] { "varName","edvSender" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "varName", typeof(string).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2 ),
@@ -88,7 +88,7 @@ new Microsoft.JScript.JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData)
 // This helper resolves one level of indirection. The value of the first variable, turned into a
 // string, is the name of the variable returned. For example, a variable whose value is "A.B"
 // yields the variable named "A.B".
-Microsoft.JScript.ScriptFunction edvarlinkedFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2164", new string[] { "varLinkName" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarlinkedFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] { "varLinkName" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "varLinkName", typeof(string).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2 ),
@@ -96,7 +96,7 @@ new Microsoft.JScript.JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData)
 , false, false,"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t" +
 "\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edv" +
 "JSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-Microsoft.JScript.ScriptFunction edvarvalueFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2165", new string[] { "varName" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarvalueFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] { "varName" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "varName", typeof(string).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(object).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2 ),
@@ -105,7 +105,7 @@ new Microsoft.JScript.JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData)
 "ar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 // An array-valued serialized form gives null, so callers only ever receive a non-array value or
 // null.
-Microsoft.JScript.ScriptFunction edvarvalueserializedFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2166", new string[] { "varName" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarvalueserializedFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] { "varName" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "varName", typeof(string).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "value", typeof(object).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(object).TypeHandle, 2 ),
@@ -115,7 +115,7 @@ new Microsoft.JScript.JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData)
 " = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif " +
 "(value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t" +
 "\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-Microsoft.JScript.ScriptFunction edvarnameFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2167", new string[] { "varName","edvSender" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvarnameFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] { "varName","edvSender" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "varName", typeof(string).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(string).TypeHandle, 2 ),
@@ -127,7 +127,7 @@ new Microsoft.JScript.JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData)
 "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 // With no new name, the helper only builds a variable from the model. With a name, the variable is
 // cloned under that name through the client.
-Microsoft.JScript.ScriptFunction edvnewFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2168", new string[] { "source","newName" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvnewFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] { "source","newName" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "source", typeof(object).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "newName", typeof(string).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2 ),
@@ -137,7 +137,7 @@ new Microsoft.JScript.JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).Ty
 "ient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 // When args is given, the code runs with fresh script data built from those arguments. When it is
 // left out, the caller's script data is reused.
-Microsoft.JScript.ScriptFunction edvcodeFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2169", new string[] { "pvar","args" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvcodeFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] { "pvar","args" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "pvar", typeof(object).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "args", typeof(object).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "return value", typeof(object).TypeHandle, 2 ),
@@ -148,7 +148,7 @@ new Microsoft.JScript.JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData)
 "args));\r\n\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 // The debugger pause loop keeps running while the debugger supplies text to evaluate. Each result,
 // or an "Error : " message, becomes the local values sent back on the next pause.
-Microsoft.JScript.ScriptFunction edvDebugPauseFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2170", new string[] { "line","localValues","thisObject" },new Microsoft.JScript.JSLocalField[] {
+Microsoft.JScript.ScriptFunction edvDebugPauseFunction=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] { "line","localValues","thisObject" },new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField( "line", typeof(int).TypeHandle, 0 ),
 new Microsoft.JScript.JSLocalField( "localValues", typeof(object).TypeHandle, 1 ),
 new Microsoft.JScript.JSLocalField( "thisObject", typeof(object).TypeHandle, 2 ),

@@ -60,7 +60,7 @@ Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript
             new Microsoft.JScript.JSLocalField("arguments", typeof(object).TypeHandle, 17),
             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 18)}, engine);
 try {
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Where.echo:2138", new string[] {
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "echo", "Echo", new string[] {
                         "expr",
                         "newLine"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -79,7 +79,7 @@ try {
                             "\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
                             "\t\t\t\telse _echocode.Append(expr);\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2139", new string[] {
+                Microsoft.JScript.ScriptFunction edvEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                         "pvar",
                         "args"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -90,7 +90,7 @@ try {
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n" +
                             "\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2140", new string[] {
+                Microsoft.JScript.ScriptFunction edvEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                         "pvarlink",
                         "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -103,7 +103,7 @@ try {
                             "\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n" +
                             "\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2141", new string[] {
+                Microsoft.JScript.ScriptFunction edvCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                         "pvarlink",
                         "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -113,7 +113,7 @@ try {
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
                             "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvar", "Where.edvar:2142", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvar", "EdvAr", new string[] {
                         "varName",
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -124,7 +124,7 @@ try {
                             "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2143", new string[] {
+                Microsoft.JScript.ScriptFunction edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarlinked", "EdvArLinked", new string[] {
                         "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -132,7 +132,7 @@ try {
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
                             "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2144", new string[] {
+                Microsoft.JScript.ScriptFunction edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalue", "EdvArValue", new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -140,7 +140,7 @@ try {
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n" +
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2145", new string[] {
+                Microsoft.JScript.ScriptFunction edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarvalueserialized", "EdvArValueSerialized", new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -152,7 +152,7 @@ try {
                             "\t\t\t\t\treturn null;\r\n" +
                             "\t\t\t\treturn value;\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarname", "Where.edvarname:2146", new string[] {
+                Microsoft.JScript.ScriptFunction edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvarname", "EdvArName", new string[] {
                         "varName",
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -163,7 +163,7 @@ try {
                             "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvnew", "Where.edvnew:2147", new string[] {
+                Microsoft.JScript.ScriptFunction edvNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                         "source",
                         "newName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -173,7 +173,7 @@ try {
                             "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
                             "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcode", "Where.edvcode:2148", new string[] {
+                Microsoft.JScript.ScriptFunction edvCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                         "pvar",
                         "args"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -183,7 +183,7 @@ try {
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n" +
                             "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
                             "\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:2149", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_SQLINSERT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                         "line",
                         "localValues",
                         "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		String lKey = null;
 		Object return_value = null;
 		try {
-		edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvcodelinked", "ValueFromScript.edvcodelinked:2036", new String[] {"pvarlink", "psubvar"}, new JSLocalField[]
+		edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvcodelinked", "cho", new String[] {"pvarlink", "psubvar"}, new JSLocalField[]
 		{
 		new JSLocalField ("pvarlink", typeof (String).TypeHandle, 0),
 		new JSLocalField ("psubvar", typeof (String).TypeHandle, 1),
@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 
-		edvar = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvar", "ValueFromScript.edvar:2037", new String[] {"varName", "edvSender"}, new JSLocalField[]
+		edvar = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvar", "chp", new String[] {"varName", "edvSender"}, new JSLocalField[]
 		{
 		new JSLocalField ("varName", typeof (String).TypeHandle, 0),
 		new JSLocalField ("edvSender", typeof (global::EDV.EDVServer.Variable).TypeHandle, 1),
@@ -84,7 +84,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 
-		edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarlinked", "ValueFromScript.edvarlinked:2038", new String[] {"varLinkName"}, new JSLocalField[]
+		edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarlinked", "chq", new String[] {"varLinkName"}, new JSLocalField[]
 		{
 		new JSLocalField ("varLinkName", typeof (String).TypeHandle, 0),
 		new JSLocalField ("return value", typeof (global::EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 3)
 		}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 
-		edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarvalue", "ValueFromScript.edvarvalue:2039", new String[] {"varName"}, new JSLocalField[]
+		edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarvalue", "chr", new String[] {"varName"}, new JSLocalField[]
 		{
 		new JSLocalField ("varName", typeof (String).TypeHandle, 0),
 		new JSLocalField ("return value", typeof (Object).TypeHandle, 1),
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 3)
 		}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
 
-		edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2040", new String[] {"varName"}, new JSLocalField[]
+		edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarvalueserialized", "chs", new String[] {"varName"}, new JSLocalField[]
 		{
 		new JSLocalField ("varName", typeof (String).TypeHandle, 0),
 		new JSLocalField ("value", typeof (Object).TypeHandle, 1),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
 
-		edvarname = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarname", "ValueFromScript.edvarname:2041", new String[] {"varName", "edvSender"}, new JSLocalField[]
+		edvarname = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvarname", "cht", new String[] {"varName", "edvSender"}, new JSLocalField[]
 		{
 		new JSLocalField ("varName", typeof (String).TypeHandle, 0),
 		new JSLocalField ("edvSender", typeof (global::EDV.EDVServer.Variable).TypeHandle, 1),
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
 
-		edvnew = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvnew", "ValueFromScript.edvnew:2042", new String[] {"source", "newName"}, new JSLocalField[]
+		edvnew = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvnew", "chu", new String[] {"source", "newName"}, new JSLocalField[]
 		{
 		new JSLocalField ("source", typeof (Object).TypeHandle, 0),
 		new JSLocalField ("newName", typeof (String).TypeHandle, 1),
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 3)
 		}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
 
-		edvcode = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvcode", "ValueFromScript.edvcode:2043", new String[] {"pvar", "args"}, new JSLocalField[]
+		edvcode = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvcode", "chv", new String[] {"pvar", "args"}, new JSLocalField[]
 		{
 		new JSLocalField ("pvar", typeof (Object).TypeHandle, 0),
 		new JSLocalField ("args", typeof (Object).TypeHandle, 1),
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new JSLocalField ("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)
 		}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 
-		edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvDebugPause", "ValueFromScript.edvDebugPause:2044", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[]
+		edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration (ownType, "edvDebugPause", "chw", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[]
 		{
 		new JSLocalField ("line", typeof (int).TypeHandle, 0),
 		new JSLocalField ("localValues", typeof (Object).TypeHandle, 1),

@@ -55,7 +55,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 // The nested script helpers are declared inside this call's frame so that script
                 // code can reach them by name through slots 3 to 11.
-                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1994", new String[]
+                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "cfu", new String[]
                 {
                     "pvarlink",
                     "psubvar"
@@ -68,7 +68,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer" +
 ".edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() " + "+ psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "ValueFromScript.edvar:1995", new String[]
+                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "cfv", new String[]
                 {
                     "varName",
                     "edvSender"
@@ -82,7 +82,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSe" +
 "nder != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.ed" +
 "var(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1996", new String[]
+                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "cfw", new String[]
                 {
                     "varLinkName"
                 }, new JSLocalField[]
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.ed" +
 "var(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), e" +
 "dvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1997", new String[]
+                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "cfx", new String[]
                 {
                     "varName"
                 }, new JSLocalField[]
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClie" +
 "nt, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1998", new String[]
+                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "cfy", new String[]
                 {
                     "varName"
                 }, new JSLocalField[]
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 ".edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value" +
 ".GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t" +
 "\t\t}", null, engine);
-                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "ValueFromScript.edvarname:1999", new String[]
+                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "cfz", new String[]
                 {
                     "varName",
                     "edvSender"
@@ -133,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edv" +
 "Sender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edv" +
 "Server.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "ValueFromScript.edvnew:2000", new String[]
+                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "cga", new String[]
                 {
                     "source",
                     "newName"
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == unde" +
 "fined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone" +
 "(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "ValueFromScript.edvcode:2001", new String[]
+                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "cgb", new String[]
                 {
                     "pvar",
                     "args"
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(" +
 "pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 "\t\t\t}", null, engine);
-                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2002", new String[]
+                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "cgc", new String[]
                 {
                     "line",
                     "localValues",

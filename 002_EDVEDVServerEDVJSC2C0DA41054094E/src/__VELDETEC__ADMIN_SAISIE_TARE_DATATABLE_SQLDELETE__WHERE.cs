@@ -129,7 +129,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 System.Text.StringBuilder _echocode;
                 Microsoft.JScript.ScriptFunction echoFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "echo", "Where.echo:1973", new string[]
+                    .TypeHandle, "echo", "echo", new string[]
                     {
                         "expr",
                         "newLine"
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction echoCodeFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvechocode", "Where.edvechocode:1974", new string[]
+                    .TypeHandle, "edvechocode", "edvechocode", new string[]
                     {
                         "pvar",
                         "args"
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction echoCodeLinkedFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:1975", new string[]
+                    .TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[]
                     {
                         "pvarlink",
                         "psubvar"
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction codeLinkedFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvcodelinked", "Where.edvcodelinked:1976", new string[]
+                    .TypeHandle, "edvcodelinked", "edvcodelinked", new string[]
                     {
                         "pvarlink",
                         "psubvar"
@@ -194,7 +194,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction edvarFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvar", "Where.edvar:1977", new string[]
+                    .TypeHandle, "edvar", "edvar", new string[]
                     {
                         "varName",
                         "edvSender"
@@ -211,7 +211,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction edvarLinkedFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvarlinked", "Where.edvarlinked:1978", new string[]
+                    .TypeHandle, "edvarlinked", "edvarlinked", new string[]
                     {
                         "varLinkName"
                     }, new Microsoft.JScript.JSLocalField[]
@@ -226,7 +226,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction edvarValueFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvarvalue", "Where.edvarvalue:1979", new string[]
+                    .TypeHandle, "edvarvalue", "edvarvalue", new string[]
                     {
                         "varName"
                     }, new Microsoft.JScript.JSLocalField[]
@@ -240,7 +240,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction edvarValueSerializedFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:1980", new string[]
+                    .TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[]
                     {
                         "varName"
                     }, new Microsoft.JScript.JSLocalField[]
@@ -255,7 +255,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction edvarNameFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvarname", "Where.edvarname:1981", new string[]
+                    .TypeHandle, "edvarname", "edvarname", new string[]
                     {
                         "varName",
                         "edvSender"
@@ -271,7 +271,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction edvNewFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvnew", "Where.edvnew:1982", new string[]
+                    .TypeHandle, "edvnew", "edvnew", new string[]
                     {
                         "source",
                         "newName"
@@ -287,7 +287,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction edvCodeFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvcode", "Where.edvcode:1983", new string[]
+                    .TypeHandle, "edvcode", "edvcode", new string[]
                     {
                         "pvar",
                         "args"
@@ -303,7 +303,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     null, engine);
                 Microsoft.JScript.ScriptFunction debugPauseFunction = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_SQLDELETE__WHERE)
-                    .TypeHandle, "edvDebugPause", "Where.edvDebugPause:1984", new string[]
+                    .TypeHandle, "edvDebugPause", "edvDebugPause", new string[]
                     {
                         "line",
                         "localValues",

@@ -1,7 +1,7 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     
     
-   public partial class __VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE : JSCVariable{
+   public partial class __VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE{
    
     
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
@@ -40,7 +40,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             System.Text.StringBuilder _echocode = null;
             Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "echo", 
-                    "Where.echo:1721", 
+                    "buj", 
                     new string[] {
                         "expr", 
                         "newLine"}, new Microsoft.JScript.JSLocalField[] {
@@ -62,7 +62,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvechocode", 
-                    "Where.edvechocode:1722", 
+                    "buk", 
                     new string[] {
                         "pvar", 
                         "args"}, new Microsoft.JScript.JSLocalField[] {
@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvechocodelinked", 
-                    "Where.edvechocodelinked:1723", 
+                    "bul", 
                     new string[] {
                         "pvarlink", 
                         "psubvar"}, new Microsoft.JScript.JSLocalField[] {
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvcodelinked", 
-                    "Where.edvcodelinked:1724", 
+                    "bum", 
                     new string[] {
                         "pvarlink", 
                         "psubvar"}, new Microsoft.JScript.JSLocalField[] {
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvar", 
-                    "Where.edvar:1725", 
+                    "bun", 
                     new string[] {
                         "varName", 
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarlinked", 
-                    "Where.edvarlinked:1726", 
+                    "buo", 
                     new string[] {
                         "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarvalue", 
-                    "Where.edvarvalue:1727", 
+                    "bup", 
                     new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarvalueserialized", 
-                    "Where.edvarvalueserialized:1728", 
+                    "buq", 
                     new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarname", 
-                    "Where.edvarname:1729", 
+                    "bur", 
                     new string[] {
                         "varName", 
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvnew", 
-                    "Where.edvnew:1730", 
+                    "bus", 
                     new string[] {
                         "source", 
                         "newName"}, new Microsoft.JScript.JSLocalField[] {
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvcode", 
-                    "Where.edvcode:1731", 
+                    "but", 
                     new string[] {
                         "pvar", 
                         "args"}, new Microsoft.JScript.JSLocalField[] {
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvDebugPause", 
-                    "Where.edvDebugPause:1732", 
+                    "buu", 
                     new string[] {
                         "line", 
                         "localValues", 

@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each helper is declared with its script text and the static method it maps to.
                 // The parameter and local slot order here must match the bs* method that
                 // implements it.
-                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1670", new string[] {
+                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcodelinked", "bsf", new string[] {
                             "pvarlink",
                             "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:1671", new string[] {
+                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvar", "bsg", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -97,26 +97,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1672", new string[] {
+                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarlinked", "bsh", new string[] {
                             "varLinkName"}, new JSLocalField[] {
                             new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
                             new JSLocalField("return value", typeof(IVariable).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1673", new string[] {
+                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalue", "bsi", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1674", new string[] {
+                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalueserialized", "bsj", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
                             new JSLocalField("value", typeof(Object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:1675", new string[] {
+                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarname", "bsk", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -124,14 +124,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(String).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:1676", new string[] {
+                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvnew", "bsl", new string[] {
                             "source",
                             "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(Object).TypeHandle, 0),
                             new JSLocalField("newName", typeof(String).TypeHandle, 1),
                             new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:1677", new string[] {
+                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcode", "bsm", new string[] {
                             "pvar",
                             "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
                 // The true flag gives this helper its own stack frame. bsn relies on that frame
                 // for eval, unlike the other helpers.
-                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:1678", new string[] {
+                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvDebugPause", "bsn", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new JSLocalField[] {

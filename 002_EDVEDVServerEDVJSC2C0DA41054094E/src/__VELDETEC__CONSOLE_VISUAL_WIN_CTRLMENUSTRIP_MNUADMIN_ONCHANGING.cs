@@ -77,7 +77,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each declaration creates a script function object whose body runs in one of the
                 // static nested methods below. Its local field list must match that method's
                 // parameters and the outer slots it reads.
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvcodelinked", @"ValueFromScript.edvcodelinked:1604", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvcodelinked", @"bpl", new string[] {
                                     "pvarlink",
                                     "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -90,7 +90,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
                 // With a sender present, the name is resolved relative to that sender; otherwise
                 // it is looked up on the server with the current client and call data.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvar", @"ValueFromScript.edvar:1605", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvar", @"bpm", new string[] {
                                     "varName",
                                     "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
                 // Two lookups: the first variable's Value, as a string, names the variable that is
                 // returned.
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarlinked", @"ValueFromScript.edvarlinked:1606", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarlinked", @"bpn", new string[] {
                                     "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -111,7 +111,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServ" +
                             "er.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarvalue", @"ValueFromScript.edvarvalue:1607", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarvalue", @"bpo", new string[] {
                                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
                 // Array-typed serialized values are turned into null so that script callers only
                 // ever get scalar results.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarvalueserialized", @"ValueFromScript.edvarvalueserialized:1608", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarvalueserialized", @"bpp", new string[] {
                                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "var(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t" +
                             "\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarname", @"ValueFromScript.edvarname:1609", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvarname", @"bpq", new string[] {
                                     "varName",
                                     "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
                 // Without newName the model is returned as is; with one, the client clones it
                 // under that name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvnew", @"ValueFromScript.edvnew:1610", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvnew", @"bpr", new string[] {
                                     "source",
                                     "newName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
                 // Omitting args reuses the current call data; passing it builds fresh call data
                 // from args.
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvcode", @"ValueFromScript.edvcode:1611", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvcode", @"bps", new string[] {
                                     "pvar",
                                     "args"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
                 // The only declaration with the frame flag set, because its body evaluates
                 // debugger input against its own locals.
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvDebugPause", @"ValueFromScript.edvDebugPause:1612", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUADMIN_ONCHANGING).TypeHandle, "edvDebugPause", @"bpt", new string[] {
                                     "line",
                                     "localValues",
                                     "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Each helper is declared as a JScript function object so the script can call it by
 			// name through the stack frame.
 			Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvcodelinked",(string)"ValueFromScript.edvcodelinked:1595",(new string[] {
+				(string)"edvcodelinked",(string)"edvcodelinked",(new string[] {
 				"pvarlink", 
 				"psubvar"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -82,7 +82,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvar",(string)"ValueFromScript.edvar:1596",(new string[] {
+				(string)"edvar",(string)"edvar",(new string[] {
 				"varName", 
 				"edvSender"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -99,7 +99,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvarlinked",(string)"ValueFromScript.edvarlinked:1597",(new string[] {
+				(string)"edvarlinked",(string)"edvarlinked",(new string[] {
 				"varLinkName"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvarvalue",(string)"ValueFromScript.edvarvalue:1598",(new string[] {
+				(string)"edvarvalue",(string)"edvarvalue",(new string[] {
 				"varName"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvarvalueserialized",(string)"ValueFromScript.edvarvalueserialized:1599",(new string[] {
+				(string)"edvarvalueserialized",(string)"edvarvalueserialized",(new string[] {
 				"varName"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvarname",(string)"ValueFromScript.edvarname:1600",(new string[] {
+				(string)"edvarname",(string)"edvarname",(new string[] {
 				"varName", 
 				"edvSender"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -162,7 +162,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvnew",(string)"ValueFromScript.edvnew:1601",(new string[] {
+				(string)"edvnew",(string)"edvnew",(new string[] {
 				"source", 
 				"newName"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvcode",(string)"ValueFromScript.edvcode:1602",(new string[] {
+				(string)"edvcode",(string)"edvcode",(new string[] {
 				"pvar", 
 				"args"}),(new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
@@ -194,7 +194,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			;
 			#line 10970 
 			Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMENUSTRIP_MNUAPPORTS_ONCHANGING).TypeHandle,
-				(string)"edvDebugPause",(string)"ValueFromScript.edvDebugPause:1603",(new string[] {
+				(string)"edvDebugPause",(string)"edvDebugPause",(new string[] {
 				"line", 
 				"localValues", 
 				"thisObject"}),(new Microsoft.JScript.JSLocalField[] {

@@ -132,7 +132,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
             try
             {
                 System.Text.StringBuilder echoCode;
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "echo", "Where.echo:1565", new System.String[] { "expr", 
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "echo", "NestedEcho", new System.String[] { "expr", 
                 "newLine" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
@@ -150,7 +150,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:1566", new System.String[] { "pvar", 
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvechocode", "NestedEdvEchoCode", new System.String[] { "pvar", 
                 "args" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 
@@ -160,7 +160,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
                 5) })), false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:1567", new System.String[] { "pvarlink", 
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvechocodelinked", "NestedEdvEchoCodeLinked", new System.String[] { "pvarlink", 
                 "psubvar" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 
@@ -172,7 +172,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:1568", new System.String[] { "pvarlink", 
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvcodelinked", "NestedEdvCodeLinked", new System.String[] { "pvarlink", 
                 "psubvar" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
@@ -181,7 +181,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
                 4) })), false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvar", "Where.edvar:1569", new System.String[] { "varName", 
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvar", "NestedEdvar", new System.String[] { "varName", 
                 "edvSender" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
@@ -191,21 +191,21 @@ echo(""\"").Value = true;\r\n}\r\n"");";
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:1570", new System.String[] { "varLinkName" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarlinked", "NestedEdvarLinked", new System.String[] { "varLinkName" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 
             0), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
             1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 
             2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 
             3) })), false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:1571", new System.String[] { "varName" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarvalue", "NestedEdvarValue", new System.String[] { "varName" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
             0), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
             1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 
             2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 
             3) })), false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:1572", new System.String[] { "varName" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarvalueserialized", "NestedEdvarValueSerialized", new System.String[] { "varName" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
             0), new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 
             1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
             2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 
@@ -216,7 +216,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
 					return null;
 				return value;
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarname", "Where.edvarname:1573", new System.String[] { "varName", 
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvarname", "NestedEdvarName", new System.String[] { "varName", 
                 "edvSender" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 
@@ -226,7 +226,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvnew", "Where.edvnew:1574", new System.String[] { "source", 
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvnew", "NestedEdvNew", new System.String[] { "source", 
                 "newName" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 
@@ -235,7 +235,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvcode", "Where.edvcode:1575", new System.String[] { "pvar", 
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvcode", "NestedEdvCode", new System.String[] { "pvar", 
                 "args" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 
                 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 
@@ -244,7 +244,7 @@ echo(""\"").Value = true;\r\n}\r\n"");";
                 4) })), false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", ((System.String)(null)), ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:1576", new System.String[] { "line", 
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_VISUAL_WIN_CTRLMNUUPDATE_ONCLICK__WHERE).TypeHandle, "edvDebugPause", "NestedEdvDebugPause", new System.String[] { "line", 
                 "localValues", 
                 "thisObject" }, ((Microsoft.JScript.JSLocalField[])(new Microsoft.JScript.JSLocalField[] { new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 
                 0), new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 

@@ -111,7 +111,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object returnValue = null;
 			try{
 			Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvcodelinked", "ValueFromScript.edvcodelinked:5243",new string[]{
+				"edvcodelinked", "_JS_edvcodelinked",new string[]{
 					"pvarlink",
 					"psubvar"},
 				new Microsoft.JScript.JSLocalField[]{
@@ -124,7 +124,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvar", "ValueFromScript.edvar:5244",new string[]{
+				"edvar", "_JS_edvar",new string[]{
 					"varName",
 					"edvSender"},
 				new Microsoft.JScript.JSLocalField[]{
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvarlinked", "ValueFromScript.edvarlinked:5245",new string[]{
+				"edvarlinked", "_JS_edvarlinked",new string[]{
 					"varLinkName"},
 				new Microsoft.JScript.JSLocalField[]{
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvarvalue", "ValueFromScript.edvarvalue:5246",new string[]{
+				"edvarvalue", "_JS_edvarvalue",new string[]{
 					"varName"},
 				new Microsoft.JScript.JSLocalField[]{
 					new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -159,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5247",new string[]{
+				"edvarvalueserialized", "_JS_edvarvalueserialized",new string[]{
 					"varName"},
 				new Microsoft.JScript.JSLocalField[]{
 					new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -171,7 +171,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvarname", "ValueFromScript.edvarname:5248",new string[]{
+				"edvarname", "_JS_edvarname",new string[]{
 					"varName",
 					"edvSender"},
 				new Microsoft.JScript.JSLocalField[]{
@@ -184,7 +184,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvnew", "ValueFromScript.edvnew:5249",new string[]{
+				"edvnew", "_JS_edvnew",new string[]{
 					"source",
 					"newName"},
 				new Microsoft.JScript.JSLocalField[]{
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvcode", "ValueFromScript.edvcode:5250",new string[]{
+				"edvcode", "_JS_edvcode",new string[]{
 					"pvar",
 					"args"},
 				new Microsoft.JScript.JSLocalField[]{
@@ -209,7 +209,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT_DATE_DEBUT_ONCHECKING).TypeHandle,
-				"edvDebugPause", "ValueFromScript.edvDebugPause:5251",new string[]{
+				"edvDebugPause", "_JS_edvDebugPause",new string[]{
 					"line",
 					"localValues",
 					"thisObject"},

@@ -8,7 +8,7 @@ using EDV.EDVInterfaces;
 using Convert = Microsoft.JScript.Convert;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-	public partial class __VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT__WHERE : JSCVariable
+	public partial class __VELDETEC__EDVSTATS_APPORTS_APPELLATIONS_LISTE_SQLSELECT__WHERE
 	{
 		/// <summary>
 		/// Converts expr to text and appends it to the output buffer kept in slot 3 of the
@@ -194,7 +194,7 @@ EDVJSData __edvJSData = ((EDVJSData) (__localVars[2]));
 __jsThis.GetParent();
 LateBinding lb_toString = new LateBinding("ToString");
 lb_toString.obj = Convert.ToObject(edvServer.edvar(pvarlink, __edvJSClient, __edvJSData).Value, v);
-__edvJSComplete = edvServer.edvcode(Convert.ToString(lb_toString.Call(new Object[] {}, false, false, v)) +
+__edvJSComplete = edvServer.edvcode(Convert.ToString(lb_toString.Call(new Object[] {}, false, false, v), true) +
         psubvar, __edvJSClient, __edvJSData);
 
 ScriptObject __jsThis1 = v.ScriptObjectStackTop().GetParent();
@@ -254,7 +254,7 @@ EDVJSData __edvJSData = ((EDVJSData) (__localVars[2]));
 __jsThis.GetParent();
 LateBinding lb_toString2 = new LateBinding("ToString");
 lb_toString2.obj = Convert.ToObject(edvServer.edvar(varLinkName, __edvJSClient, __edvJSData).Value, v);
-__result = edvServer.edvar(Convert.ToString(lb_toString2.Call(new Object[] {}, false, false, v)), __edvJSClient, __edvJSData);
+__result = edvServer.edvar(Convert.ToString(lb_toString2.Call(new Object[] {}, false, false, v), true), __edvJSClient, __edvJSData);
 ;
 ScriptObject __jsThis1 = v.ScriptObjectStackTop().GetParent();
 Object[] __localVars1 = ((StackFrame) __jsThis1).localVars;

@@ -84,7 +84,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// last slots of each layout hold the captured edvClient and edvJSData, and those
 				// slot numbers differ from function to function.
 				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7718",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "lnj",
 					new string[] { "pvarlink", "psubvar" },
 					new JSLocalField[] {
 						new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:7719",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "lnk",
 					new string[] { "varName", "edvSender" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7720",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "lnl",
 					new string[] { "varLinkName" },
 					new JSLocalField[] {
 						new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7721",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "lnm",
 					new string[] { "varName" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7722",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "lnn",
 					new string[] { "varName" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -166,7 +166,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7723",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "lno",
 					new string[] { "varName", "edvSender" },
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7724",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "lnp",
 					new string[] { "source", "newName" },
 					new JSLocalField[] {
 						new JSLocalField("source", typeof(Object).TypeHandle, 0),
@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7725",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "lnq",
 					new string[] { "pvar", "args" },
 					new JSLocalField[] {
 						new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					null, engine
 				);
 				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration (
-					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7726",
+					typeof (__VELDETEC__EDVSTATS_CAVES_OBTAVEL_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "lnr",
 					new string[] { "line", "localValues", "thisObject" },
 					new JSLocalField[] {
 						new JSLocalField("line", typeof(int).TypeHandle, 0),

@@ -86,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // ScriptFunction inside the frame. The trailing edvClient and edvJSData fields are
                 // not parameters. They are the outer variables the helper closes over, and it
                 // reaches them through the parent frame.
-                edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4844", new string[] {
+                edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -96,7 +96,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:4845", new string[] {
+                edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvar", "EdVar", new string[] {
                             "varName",
                             "edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -107,7 +107,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4846", new string[] {
+                edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarlinked", "EdVarLinked", new string[] {
                             "varLinkName"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new global::Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4847", new string[] {
+                edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarvalue", "EdVarValue", new string[] {
                             "varName"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new global::Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4848", new string[] {
+                edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "EdVarValueSerialized", new string[] {
                             "varName"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new global::Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4849", new string[] {
+                edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvarname", "EdVarName", new string[] {
                             "varName",
                             "edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4850", new string[] {
+                edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-                edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4851", new string[] {
+                edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new global::Microsoft.JScript.JSLocalField[] {
                             new global::Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Declared with its own stack frame (the true flag), because eval inside it has to
                 // see and assign its locals by slot.
-                edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4852", new string[] {
+                edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CUVERIE_CONSOLIDATION_SQLSELECT_DATE_ONSCRIPTING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new global::Microsoft.JScript.JSLocalField[] {

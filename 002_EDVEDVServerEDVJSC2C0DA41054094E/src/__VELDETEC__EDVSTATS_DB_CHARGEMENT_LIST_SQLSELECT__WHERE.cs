@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction echo = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "echo", "Where.echo:174", 
+                        "echo", "Echo", 
                         new string[] {
                             "expr", 
                             "newLine"}, 
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvechocode = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvechocode", "Where.edvechocode:175", 
+                        "edvechocode", "EdvEchoCode", 
                         new string[] {
                             "pvar", "args"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -163,7 +163,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvechocodelinked = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvechocodelinked", "Where.edvechocodelinked:176", 
+                        "edvechocodelinked", "EdvEchoCodeLinked", 
                         new string[] {
                             "pvarlink", "psubvar"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvcodelinked = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvcodelinked", "Where.edvcodelinked:177", 
+                        "edvcodelinked", "EdvCodeLinked", 
                         new string[] {
                             "pvarlink", "psubvar"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -207,7 +207,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvar = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvar", "Where.edvar:178", 
+                        "edvar", "EdvVar", 
                         new string[] {
                             "varName", "edvSender"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -228,7 +228,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvarlinked = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvarlinked", "Where.edvarlinked:179", 
+                        "edvarlinked", "EdvVarLinked", 
                         new string[] {
                             "varLinkName"
                         }, 
@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvarvalue = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvarvalue", "Where.edvarvalue:180", 
+                        "edvarvalue", "EdvVarValue", 
                         new string[] {
                             "varName"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -264,7 +264,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvarvalueserialized = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvarvalueserialized", "Where.edvarvalueserialized:181", 
+                        "edvarvalueserialized", "EdvVarValueSerialized", 
                         new string[] {
                             "varName"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -283,7 +283,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvarname = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvarname", "Where.edvarname:182", 
+                        "edvarname", "EdvVarName", 
                         new string[] {
                             "varName", "edvSender"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -304,7 +304,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvnew = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvnew", "Where.edvnew:183", 
+                        "edvnew", "EdvNew", 
                         new string[] {
                             "source", "newName"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -321,7 +321,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvcode = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvcode", "Where.edvcode:184", 
+                        "edvcode", "EdvCode", 
                         new string[] {
                             "pvar", "args"}, 
                         new Microsoft.JScript.JSLocalField[] {
@@ -343,7 +343,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvDebugPause = 
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_DB_CHARGEMENT_LIST_SQLSELECT__WHERE).TypeHandle, 
-                        "edvDebugPause", "Where.edvDebugPause:185", 
+                        "edvDebugPause", "EdvDebugPause", 
                         new string[] {
                             "line", "localValues", "thisObject"}, 
                         new Microsoft.JScript.JSLocalField[] {

@@ -503,7 +503,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       try
       {
         StringBuilder sb;
-        ScriptFunction echoFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "echo", "Where.echo:4985", new string[2]
+        ScriptFunction echoFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "echo", "EchoFunction", new string[2]
         {
           "expr",
           "newLine"
@@ -514,7 +514,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("return value", typeof (object).TypeHandle, 2),
           new JSLocalField("_echocode", typeof (StringBuilder).TypeHandle, 3)
         }, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvEchoCodeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4986", new string[2]
+        ScriptFunction edvEchoCodeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvechocode", "EdvEchoCodeFunction", new string[2]
         {
           "pvar",
           "args"
@@ -527,7 +527,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 4),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 5)
         }, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvEchoCodeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4987", new string[2]
+        ScriptFunction edvEchoCodeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinkedFunction", new string[2]
         {
           "pvarlink",
           "psubvar"
@@ -540,7 +540,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4),
           new JSLocalField("echo", typeof (ScriptFunction).TypeHandle, 5)
         }, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvCodeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4988", new string[2]
+        ScriptFunction edvCodeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinkedFunction", new string[2]
         {
           "pvarlink",
           "psubvar"
@@ -552,7 +552,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
         }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvarFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvar", "Where.edvar:4989", new string[2]
+        ScriptFunction edvarFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvar", "EdvarFunction", new string[2]
         {
           "varName",
           "edvSender"
@@ -564,21 +564,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
         }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvarLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4990", new string[1]{ "varLinkName" }, new JSLocalField[4]
+        ScriptFunction edvarLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "EdvarLinkedFunction", new string[1]{ "varLinkName" }, new JSLocalField[4]
         {
           new JSLocalField("varLinkName", typeof (string).TypeHandle, 0),
           new JSLocalField("return value", typeof (IVariable).TypeHandle, 1),
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 2),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)
         }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvarValueFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4991", new string[1]{ "varName" }, new JSLocalField[4]
+        ScriptFunction edvarValueFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "EdvarValueFunction", new string[1]{ "varName" }, new JSLocalField[4]
         {
           new JSLocalField("varName", typeof (string).TypeHandle, 0),
           new JSLocalField("return value", typeof (object).TypeHandle, 1),
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 2),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)
         }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvarValueSerializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4992", new string[1]{ "varName" }, new JSLocalField[5]
+        ScriptFunction edvarValueSerializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerializedFunction", new string[1]{ "varName" }, new JSLocalField[5]
         {
           new JSLocalField("varName", typeof (string).TypeHandle, 0),
           new JSLocalField("value", typeof (object).TypeHandle, 1),
@@ -586,7 +586,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
         }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvarNameFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarname", "Where.edvarname:4993", new string[2]
+        ScriptFunction edvarNameFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvarname", "EdvarNameFunction", new string[2]
         {
           "varName",
           "edvSender"
@@ -598,7 +598,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
         }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvNewFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvnew", "Where.edvnew:4994", new string[2]
+        ScriptFunction edvNewFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvnew", "EdvNewFunction", new string[2]
         {
           "source",
           "newName"
@@ -609,7 +609,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("return value", typeof (IVariable).TypeHandle, 2),
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 3)
         }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvCodeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvcode", "Where.edvcode:4995", new string[2]
+        ScriptFunction edvCodeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvcode", "EdvCodeFunction", new string[2]
         {
           "pvar",
           "args"
@@ -621,7 +621,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           new JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
           new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
         }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine) this).GetEngine());
-        ScriptFunction edvDebugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:4996", new string[3]
+        ScriptFunction edvDebugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__EDVSTATS_DB_USER_EDIT_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPauseFunction", new string[3]
         {
           "line",
           "localValues",

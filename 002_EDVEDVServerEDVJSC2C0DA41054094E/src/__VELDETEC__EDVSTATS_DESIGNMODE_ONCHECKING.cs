@@ -64,7 +64,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 14)}, engine);
 			object returnValue = null;
 			try {
-				Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4898", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 							"pvarlink",
 							"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn ed" +
 						"vServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString" +
 						"() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:4899", new string[] {
+				Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {
 							"varName",
 							"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -84,7 +84,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (" +
 						"edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edv" +
 						"ar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4900", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 							"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 							new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -92,14 +92,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn ed" +
 						"vServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToStrin" +
 						"g(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4901", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 							"varName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 							new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, ed" +
 						"vClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4902", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 							"varName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 							new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServe" +
 						"r.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.Ge" +
 						"tType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4903", new string[] {
+				Microsoft.JScript.ScriptFunction edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {
 							"varName",
 							"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : S" +
 						"tring {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r" +
 						"\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4904", new string[] {
+				Microsoft.JScript.ScriptFunction edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
 							"source",
 							"newName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == u" +
 						"ndefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Var" +
 						"iable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4905", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
 							"pvar",
 							"args"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvc" +
 						"ode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t" +
 						"\t\t}", null, engine);
-				Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4906", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_DESIGNMODE_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 							"line",
 							"localValues",
 							"thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -3,7 +3,6 @@ using Microsoft.JScript;
 using EDV.EDVServer.EDVJSC;
 using EDV.EDVInterfaces;
 using EDV.EDVServer;
-using EDV.EDVJScript;
 using System.Security;
 using EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B;
 
@@ -79,7 +78,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 		// parameters because they are captured from the enclosing frame.
 		edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvcodelinked",
-						"ValueFromScript.edvcodelinked:4786",
+						"EdvCodeLinked",
 						new String[]
 						{
 							"pvarlink",
@@ -97,7 +96,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvar = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvar",
-						"ValueFromScript.edvar:4787",
+						"EdvVar",
 						new String[]
 						{
 							"varName",
@@ -115,7 +114,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvarlinked",
-						"ValueFromScript.edvarlinked:4788",
+						"EdvVarLinked",
 						new String[]
 						{
 							"varLinkName",
@@ -131,7 +130,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvarvalue",
-						"ValueFromScript.edvarvalue:4789",
+						"EdvVarValue",
 						new String[]
 						{
 							"varName",
@@ -147,7 +146,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvarvalueserialized",
-						"ValueFromScript.edvarvalueserialized:4790",
+						"EdvVarValueSerialized",
 						new String[]
 						{
 							"varName",
@@ -164,7 +163,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvarname = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvarname",
-						"ValueFromScript.edvarname:4791",
+						"EdvVarName",
 						new String[]
 						{
 							"varName",
@@ -182,7 +181,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvnew = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvnew",
-						"ValueFromScript.edvnew:4792",
+						"EdvNew",
 						new String[]
 						{
 							"source",
@@ -199,7 +198,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvcode = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvcode",
-						"ValueFromScript.edvcode:4793",
+						"EdvCode",
 						new String[]
 						{
 							"pvar",
@@ -217,7 +216,7 @@ public class __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING : JSCVariable
 
 		edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration( typeof( __VELDETEC__EDVSTATS_EDVAPPLI_SESSIONCLONE_ONCHANGING ).TypeHandle,
 						"edvDebugPause",
-						"ValueFromScript.edvDebugPause:4794",
+						"EdvDebugPause",
 						new String[]
 						{
 							"line",

@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // A leaked frame would make every later CurrentLocals call read the wrong slots.
             try {
                 Microsoft.JScript.ScriptFunction edvcodelinkedFunction;
-                edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4535", new string[] {
+                edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "dvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString" +
                         "() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarFunction;
-                edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:4536", new string[] {
+                edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServe" +
                         "r.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarlinkedFunction;
-                edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4537", new string[] {
+                edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "ver.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), e" +
                         "dvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarvalueFunction;
-                edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4538", new string[] {
+                edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvC" +
                         "lient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarvalueserializedFunction;
-                edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4539", new string[] {
+                edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "ar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().I" +
                         "sArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarnameFunction;
-                edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4540", new string[] {
+                edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -163,7 +163,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn e" +
                         "dvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvnewFunction;
-                edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4541", new string[] {
+                edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -173,7 +173,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "ined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variabl" +
                         "e.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvcodeFunction;
-                edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4542", new string[] {
+                edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pv" +
                         "ar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.ScriptFunction edvDebugPauseFunction;
-                edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4543", new string[] {
+                edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding nameBinding;
                 nameBinding = new Microsoft.JScript.LateBinding("Name");
                 Microsoft.JScript.FunctionObject resetStatFunction;
-                resetStatFunction = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "anonymous 1", "ValueFromScript.anonymous 1", new string[0], new Microsoft.JScript.JSLocalField[0], false, false, "function(){\r\n\t\t\tif(this.ValueType == EDVType.Object)\r\n\t\t\t\t\r\n\t\t\t\tthis.Value = null;\r\n\t\t}", ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                resetStatFunction = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__EDVSTATS_EDVSTAT_RESETALL_ONCHANGING).TypeHandle, "anonymous 1", "ResetStatValue", new string[0], new Microsoft.JScript.JSLocalField[0], false, false, "function(){\r\n\t\t\tif(this.ValueType == EDVType.Object)\r\n\t\t\t\t\r\n\t\t\t\tthis.Value = null;\r\n\t\t}", ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 System.Object session;
                 // With no client the session is null. Scripts must not assume one exists.
                 session = ((Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) != true) ? ((System.Object)(edvClient.jsObject)) : null);

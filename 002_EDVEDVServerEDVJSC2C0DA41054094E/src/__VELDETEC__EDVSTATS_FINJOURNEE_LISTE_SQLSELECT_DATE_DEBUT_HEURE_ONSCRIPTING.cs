@@ -73,60 +73,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Each helper is a ScriptFunction whose field list lays out its own frame. The
 				// trailing edvClient and edvJSData entries name the closure values that the
 				// matching static method takes from the caller's frame.
-				Microsoft.JScript.ScriptFunction edvcodelinked  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2492", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvcodelinked  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 							}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvar  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:2493", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvar  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvar", "EdvVar", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 							}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarlinked  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2494", new string[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarlinked  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 							}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalue  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2495", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarvalue  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarvalue", "EdvVarValue", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 							}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalueserialized  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2496", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarvalueserialized  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 							}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarname  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2497", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarname  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvarname", "EdvVarName", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 							}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvnew  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2498", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvnew  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvnew", "EdvNew", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 							}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcode  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2499", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvcode  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvcode", "EdvCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 									new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 							}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvDebugPause  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2500", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvDebugPause  = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT_DATE_DEBUT_HEURE_ONSCRIPTING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
 									new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 									new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
 									new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),

@@ -7,7 +7,7 @@ using System.Text;
 using Microsoft.JScript.Vsa;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-	public partial class __VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE : JSCVariable
+	public partial class __VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE
 	{
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 		public static void cvx(object @this, VsaEngine v, object expr, bool newLine)

@@ -2,7 +2,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System;
     
     
-    public partial class __VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML__WHERE : JSCVariable {
+    public partial class __VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML__WHERE {
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static void csa(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {

@@ -95,7 +95,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "echo",
-                        "Where.echo:1403",
+                        "bgy",
                         new string[]
                             {
                                 "expr",
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvechocode",
-                        "Where.edvechocode:1404",
+                        "bgz",
                         new string[]
                             {
                                 "pvar",
@@ -158,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvechocodelinked",
-                        "Where.edvechocodelinked:1405",
+                        "bha",
                         new string[]
                             {
                                 "pvarlink",
@@ -188,7 +188,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvcodelinked",
-                        "Where.edvcodelinked:1406",
+                        "bhb",
                         new string[]
                             {
                                 "pvarlink",
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvar",
-                        "Where.edvar:1407",
+                        "bhc",
                         new string[]
                             {
                                 "varName",
@@ -245,7 +245,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarlinked",
-                        "Where.edvarlinked:1408",
+                        "bhd",
                         new string[]
                             {
                                 "varLinkName"
@@ -271,7 +271,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarvalue",
-                        "Where.edvarvalue:1409",
+                        "bhe",
                         new string[]
                             {
                                 "varName"
@@ -296,7 +296,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarvalueserialized",
-                        "Where.edvarvalueserialized:1410",
+                        "bhf",
                         new string[]
                             {
                                 "varName"
@@ -325,7 +325,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarname",
-                        "Where.edvarname:1411",
+                        "bhg",
                         new string[]
                             {
                                 "varName",
@@ -353,7 +353,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvnew",
-                        "Where.edvnew:1412",
+                        "bhh",
                         new string[]
                             {
                                 "source",
@@ -380,7 +380,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvcode",
-                        "Where.edvcode:1413",
+                        "bhi",
                         new string[]
                             {
                                 "pvar",
@@ -407,7 +407,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvDebugPause",
-                        "Where.edvDebugPause:1414",
+                        "bhj",
                         new string[]
                             {
                                 "line",

@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvcodelinked",
-						"ValueFromScript.edvcodelinked:1135",
+						"EdvCodeLinked",
 						new String[] {
 							"pvarlink",
 							"psubvar"},
@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvar",
-						"ValueFromScript.edvar:1136",
+						"EdvVar",
 						new String[] {
 							"varName",
 							"edvSender"},
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvarlinked",
-						"ValueFromScript.edvarlinked:1137",
+						"EdvVarLinked",
 						new String[] { "varLinkName" },
 						new JSLocalField[] {
 							new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -151,7 +151,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvarvalue",
-						"ValueFromScript.edvarvalue:1138",
+						"EdvVarValue",
 						new String[] { "varName" },
 						new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -167,7 +167,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvarvalueserialized",
-						"ValueFromScript.edvarvalueserialized:1139",
+						"EdvVarValueSerialized",
 						new String[] { "varName" },
 						new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -184,7 +184,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvarname",
-						"ValueFromScript.edvarname:1140",
+						"EdvVarName",
 						new String[] {
 							"varName",
 							"edvSender"},
@@ -203,7 +203,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvnew",
-						"ValueFromScript.edvnew:1141",
+						"EdvNew",
 						new String[] {
 							"source",
 							"newName"},
@@ -221,7 +221,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvcode",
-						"ValueFromScript.edvcode:1142",
+						"EdvCode",
 						new String[] {
 							"pvar",
 							"args"},
@@ -243,7 +243,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__EDVSTATS__LOCAL__MIXUPDATA_OPEN_ONCHECKING).TypeHandle,
 						"edvDebugPause",
-						"ValueFromScript.edvDebugPause:1143",
+						"EdvDebugPause",
 						new String[] {
 							"line",
 							"localValues",

@@ -57,7 +57,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
             // Slots 3 to 11 hold the script-visible helper functions; each declaration pairs a
             // name with one of the static methods below and keeps the JScript text it was built
             // from.
-            stackFrame.localVars[(int)3] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:910", new System.String[] { "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)3] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new System.String[] { "pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -66,53 +66,53 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
             , false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
             // Slot 4 is the edvar helper that every step of the body calls to look up a variable
             // by name.
-            stackFrame.localVars[(int)4] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:911", new System.String[] { "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)4] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvar", "EdvVar", new System.String[] { "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
             , false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-            stackFrame.localVars[(int)5] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:912", new System.String[] { "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)5] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new System.String[] { "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}
             , false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-            stackFrame.localVars[(int)6] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:913", new System.String[] { "varName"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)6] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new System.String[] { "varName"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}
             , false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-            stackFrame.localVars[(int)7] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:914", new System.String[] { "varName"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)7] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new System.String[] { "varName"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
             , false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-            stackFrame.localVars[(int)8] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:915", new System.String[] { "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)8] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new System.String[] { "varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2),
             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
             , false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-            stackFrame.localVars[(int)9] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:916", new System.String[] { "source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)9] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new System.String[] { "source", "newName"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}
             , false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-            stackFrame.localVars[(int)10] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:917", new System.String[] { "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)10] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new System.String[] { "pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
             , false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-            stackFrame.localVars[(int)11] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:918", new System.String[] { "line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+            stackFrame.localVars[(int)11] = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_FTP_REMOVEDIR_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new System.String[] { "line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
          new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0),
             new Microsoft.JScript.JSLocalField("localValues", typeof(System.Object).TypeHandle, 1),
             new Microsoft.JScript.JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2),

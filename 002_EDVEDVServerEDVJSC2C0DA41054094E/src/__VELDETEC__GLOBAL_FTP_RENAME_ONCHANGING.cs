@@ -79,7 +79,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // The helper functions are declared on each call so that they close over this
                 // frame's edvClient and edvJSData. Their JScript bodies are kept as text with each
                 // declaration.
-                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:901", new string[]{
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{
 				"pvarlink"
 					, "psubvar" }, new JSLocalField[]{
 				new JSLocalField("pvarlink", typeof(string).TypeHandle, 0)
@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					, new JSLocalField("return value", typeof(object).TypeHandle, 2)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					, new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:902", new string[]{
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvar", "Edvar", new string[]{
 				"varName"
 					, "edvSender" }, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0)
@@ -95,26 +95,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					, new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					, new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:903", new string[]{
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new string[]{
 				"varLinkName"}, new JSLocalField[]{
 				new JSLocalField("varLinkName", typeof(string).TypeHandle, 0)
 					, new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2)
 					, new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:904", new string[]{
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new string[]{
 				"varName"}, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0)
 					, new JSLocalField("return value", typeof(object).TypeHandle, 1)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2)
 					, new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:905", new string[]{
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[]{
 				"varName"}, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0)
 					, new JSLocalField("value", typeof(object).TypeHandle, 1)
 					, new JSLocalField("return value", typeof(object).TypeHandle, 2)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					, new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:906", new string[]{
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new string[]{
 				"varName"
 					, "edvSender" }, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0)
@@ -122,14 +122,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					, new JSLocalField("return value", typeof(string).TypeHandle, 2)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					, new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:907", new string[]{
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[]{
 				"source"
 					, "newName" }, new JSLocalField[]{
 				new JSLocalField("source", typeof(object).TypeHandle, 0)
 					, new JSLocalField("newName", typeof(string).TypeHandle, 1)
 					, new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:908", new string[]{
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[]{
 				"pvar"
 					, "args" }, new JSLocalField[]{
 				new JSLocalField("pvar", typeof(object).TypeHandle, 0)
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					, new JSLocalField("return value", typeof(object).TypeHandle, 2)
 					, new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					, new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:909", new string[]{
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_RENAME_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{
 				"line"
 					, "localValues"
 					, "thisObject" }, new JSLocalField[]{

@@ -67,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             try {
                 // Each helper gets a function object built from its source text. The text is kept
                 // for the engine, while calls run the static method of the same name below.
-                Microsoft.JScript.FunctionObject edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7803", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -79,7 +79,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // edvar is the only helper the script body calls. The others are set up so that
                 // code run through edvDebugPause eval can reach them by name.
-                Microsoft.JScript.FunctionObject edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7804", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvar", "edvar", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable" +
                             " {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn " +
                             "edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.FunctionObject edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7805", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -97,14 +97,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t" +
                             "\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, ed" +
                             "vJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.FunctionObject edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7806", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varN" +
                             "ame, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.FunctionObject edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7807", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvSer" +
                             "ver.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.Ge" +
                             "tType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.FunctionObject edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7808", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvarname", "edvarname", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : St" +
                             "ring {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.FunctionObject edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7809", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvnew", "edvnew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == " +
                             "undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(" +
                             "Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.FunctionObject edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7810", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvcode", "edvcode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // This declaration passes true where every other helper passes false, and it is
                 // the only helper whose attribute includes HasStackFrame. It needs its own frame
                 // so that eval can see and change line, localValues, thisObject and toEval.
-                Microsoft.JScript.FunctionObject edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7811", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(_2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENADMIN_EXE_OPEN_START_ONCHANGING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -57,7 +57,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // Each helper is declared as a closure over this method's frame. Its extra locals,
         // edvClient and edvJSData, are read from the enclosing frame and not passed in as
         // arguments.
-        Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7785", new string[] {
+        Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
           "pvarlink",
           "psubvar"
         }, new Microsoft.JScript.JSLocalField[] {
@@ -69,7 +69,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7786", new string[] {
+        Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvar", "edvar", new string[] {
           "varName",
           "edvSender"
         }, new Microsoft.JScript.JSLocalField[] {
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7787", new string[] {
+        Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
           "varLinkName"
         }, new Microsoft.JScript.JSLocalField[] {
           new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -91,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7788", new string[] {
+        Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
           "varName"
         }, new Microsoft.JScript.JSLocalField[] {
           new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7789", new string[] {
+        Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
           "varName"
         }, new Microsoft.JScript.JSLocalField[] {
           new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7790", new string[] {
+        Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvarname", "edvarname", new string[] {
           "varName",
           "edvSender"
         }, new Microsoft.JScript.JSLocalField[] {
@@ -124,7 +124,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7791", new string[] {
+        Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvnew", "edvnew", new string[] {
           "source",
           "newName"
         }, new Microsoft.JScript.JSLocalField[] {
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7792", new string[] {
+        Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvcode", "edvcode", new string[] {
           "pvar",
           "args"
         }, new Microsoft.JScript.JSLocalField[] {
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 429
-        Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7793", new string[] {
+        Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_ONCHANGING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
           "line",
           "localValues",
           "thisObject"

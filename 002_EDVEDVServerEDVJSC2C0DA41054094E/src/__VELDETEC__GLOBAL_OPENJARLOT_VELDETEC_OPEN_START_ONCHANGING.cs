@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				// Each helper is declared with the client and script data among its locals, so the
 				// script text can use them as closures over this frame.
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7776", new string[]
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[]
 				{
 					"pvarlink",
 					"psubvar"
@@ -88,7 +88,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" + "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" + "\t\t\t}", null, engine);
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7777", new string[]
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvar", "edvar", new string[]
 				{
 					"varName",
 					"edvSender"
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n" + "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" + "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" + "\t\t\t}", null, engine);
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7778", new string[]
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarlinked", "edvarlinked", new string[]
 				{
 					"varLinkName"
 				}, new JSLocalField[]
@@ -110,7 +110,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t" + "\r\n" + "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" + "\t\t\t}", null, engine);
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7779", new string[]
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarvalue", "edvarvalue", new string[]
 				{
 					"varName"
 				}, new JSLocalField[]
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n" + "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" + "\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7780", new string[]
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[]
 				{
 					"varName"
 				}, new JSLocalField[]
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n" + "\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n" + "\t\t\t\tif (value.GetType().IsArray)\r\n" + "\t\t\t\t\treturn null;\r\n" + "\t\t\t\treturn value;\r\n" + "\t\t\t}", null, engine);
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7781", new string[]
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvarname", "edvarname", new string[]
 				{
 					"varName",
 					"edvSender"
@@ -143,7 +143,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n" + "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" + "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" + "\t\t\t}", null, engine);
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7782", new string[]
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvnew", "edvnew", new string[]
 				{
 					"source",
 					"newName"
@@ -154,7 +154,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n" + "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" + "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" + "\t\t\t}", null, engine);
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7783", new string[]
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvcode", "edvcode", new string[]
 				{
 					"pvar",
 					"args"
@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n" + "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" + "\t\t\t}", null, engine);
 				// This helper is declared with its own stack frame, because the evaluation inside
 				// it needs a frame to read and write locals by name.
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7784", new string[]
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_OPENJARLOT_VELDETEC_OPEN_START_ONCHANGING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[]
 				{
 					"line",
 					"localValues",

@@ -47,7 +47,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             this.Initialize();
             // The local field slots must match the variables used in the script body, in this
             // order and at these indexes.
-            global::Microsoft.JScript.FunctionObject functionObject = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAM).TypeHandle, "anonymous 20", "__VELDETEC__GLOBAL_PARAM.anonymous 20", new string[] {
+            global::Microsoft.JScript.FunctionObject functionObject = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(__VELDETEC__GLOBAL_PARAM).TypeHandle, "anonymous 20", "lon", new string[] {
                         "section",
                         "key",
                         "value",

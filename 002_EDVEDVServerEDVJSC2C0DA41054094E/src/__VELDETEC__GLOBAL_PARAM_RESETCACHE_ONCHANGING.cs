@@ -53,60 +53,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			try {
 				ScriptFunction edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause;
 				object session, arguments, _retval = null;
-				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7758", new String[]{"pvarlink", "psubvar"}, new JSLocalField[]{
+				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvcodelinked", "edvcodelinked", new String[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 						new JSLocalField( "pvarlink", typeof(System.String).TypeHandle, 0 ),
 						new JSLocalField( "psubvar", typeof(System.String).TypeHandle, 1 ),
 						new JSLocalField( "return value", typeof(Object).TypeHandle, 2 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3 ),
 						new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4 ),
 					}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
-				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvar", "ValueFromScript.edvar:7759", new String[]{"varName", "edvSender"}, new JSLocalField[]{
+				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvar", "edvar", new String[]{"varName", "edvSender"}, new JSLocalField[]{
 						new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
 						new JSLocalField( "edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1 ),
 						new JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3 ),
 						new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4 ),
 					}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
- 				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7760", new String[]{"varLinkName"}, new JSLocalField[]{
+ 				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarlinked", "edvarlinked", new String[]{"varLinkName"}, new JSLocalField[]{
 						new JSLocalField( "varLinkName", typeof(System.String).TypeHandle, 0 ),
 						new JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2 ),
 						new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3 ),
 					}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
-				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7761", new String[]{"varName"}, new JSLocalField[]{
+				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarvalue", "edvarvalue", new String[]{"varName"}, new JSLocalField[]{
 						new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
 						new JSLocalField( "return value", typeof(Object).TypeHandle, 1 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2 ),
 						new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3 ),
 					}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, this.GetEngine());
-				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7762", new String[]{"varName"}, new JSLocalField[]{
+				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new String[]{"varName"}, new JSLocalField[]{
 						new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
 						new JSLocalField( "value", typeof(Object).TypeHandle, 1 ),
 						new JSLocalField( "return value", typeof(Object).TypeHandle, 2 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3 ),
 						new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4 ),
 					}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, this.GetEngine());
-				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarname", "ValueFromScript.edvarname:7763", new String[]{"varName", "edvSender"}, new JSLocalField[]{
+				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvarname", "edvarname", new String[]{"varName", "edvSender"}, new JSLocalField[]{
 						new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
 						new JSLocalField( "edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1 ),
 						new JSLocalField( "return value", typeof(System.String).TypeHandle, 2 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3 ),
 						new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4 ),
 					}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, this.GetEngine());
-				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvnew", "ValueFromScript.edvnew:7764", new String[]{"source", "newName"}, new JSLocalField[]{
+				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvnew", "edvnew", new String[]{"source", "newName"}, new JSLocalField[]{
 						new JSLocalField( "source", typeof(Object).TypeHandle, 0 ),
 						new JSLocalField( "newName", typeof(System.String).TypeHandle, 1 ),
 						new JSLocalField( "return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3 ),
 					}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, this.GetEngine());
-				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvcode", "ValueFromScript.edvcode:7765", new String[]{"pvar", "args"}, new JSLocalField[]{
+				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvcode", "edvcode", new String[]{"pvar", "args"}, new JSLocalField[]{
 						new JSLocalField( "pvar", typeof(Object).TypeHandle, 0 ),
 						new JSLocalField( "args", typeof(Object).TypeHandle, 1 ),
 						new JSLocalField( "return value", typeof(Object).TypeHandle, 2 ),
 						new JSLocalField( "edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3 ),
 						new JSLocalField( "edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4 ),
 					}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, this.GetEngine());
- 				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7766", new String[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
+ 				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__GLOBAL_PARAM_RESETCACHE_ONCHANGING ).TypeHandle, "edvDebugPause", "edvDebugPause", new String[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
 						new JSLocalField( "line", typeof(System.Int32).TypeHandle, 0 ),
 						new JSLocalField( "localValues", typeof(Object).TypeHandle, 1 ),
 						new JSLocalField( "thisObject", typeof(Object).TypeHandle, 2 ),

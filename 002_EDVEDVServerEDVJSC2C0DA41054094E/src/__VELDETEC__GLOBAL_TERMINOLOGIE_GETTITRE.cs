@@ -16,7 +16,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         public __VELDETEC__GLOBAL_TERMINOLOGIE_GETTITRE(EDV.EDVServer.Variable me, EDV.EDVServer.Client edvClient) {
             this.Initialize();
-            Microsoft.JScript.FunctionObject functionObject = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_GETTITRE).TypeHandle, "anonymous 14", "__VELDETEC__GLOBAL_TERMINOLOGIE_GETTITRE.anonymous 14", new string[] {
+            Microsoft.JScript.FunctionObject functionObject = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__GLOBAL_TERMINOLOGIE_GETTITRE).TypeHandle, "anonymous 14", "GetTitle", new string[] {
                         "lsVariable"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("lsVariable", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("lRows", typeof(object).TypeHandle, 1),

@@ -41,7 +41,7 @@ new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).Typ
 }, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
 try {
 System.Text.StringBuilder echoCode;
-Microsoft.JScript.ScriptFunction echoFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Where.echo:7471", new string[] {
+Microsoft.JScript.ScriptFunction echoFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Echo", new string[] {
 "expr", "newLine"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)
@@ -52,13 +52,13 @@ new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0), new Mi
 "eak;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.Strin" +
 "gBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(e" +
 "xpr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction echoCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:7472", new string[] {
+Microsoft.JScript.ScriptFunction echoCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "EchoCode", new string[] {
 "pvar", "args"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)
 }, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(p" +
 "var, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction echoCodeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:7473", new string[] {
+Microsoft.JScript.ScriptFunction echoCodeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "EchoCodeLinked", new string[] {
 "pvarlink", "psubvar"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)
@@ -66,61 +66,61 @@ new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), ne
 " edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varNa" +
 "me.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, " +
 "edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction codeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:7474", new string[] {
+Microsoft.JScript.ScriptFunction codeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "CodeLinked", new string[] {
 "pvarlink", "psubvar"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn " +
 "edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, " +
 "edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction variableFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:7475", new string[] {
+Microsoft.JScript.ScriptFunction variableFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "GetVariable", new string[] {
 "varName", "edvSender"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n" +
 "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(v" +
 "arName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction variableLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:7476", new string[] {
+Microsoft.JScript.ScriptFunction variableLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "GetVariableLinked", new string[] {
 "varLinkName"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edv" +
 "ar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);" +
 "\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction variableValueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:7477", new string[] {
+Microsoft.JScript.ScriptFunction variableValueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "GetVariableValue", new string[] {
 "varName"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClien" +
 "t, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction variableValueSerializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:7478", new string[] {
+Microsoft.JScript.ScriptFunction variableValueSerializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "GetVariableValueSerialized", new string[] {
 "varName"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edv" +
 "ar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t" +
 "\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction variableNameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:7479", new string[] {
+Microsoft.JScript.ScriptFunction variableNameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "GetVariableName", new string[] {
 "varName", "edvSender"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n" +
 "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar" +
 "(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction newVariableFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:7480", new string[] {
+Microsoft.JScript.ScriptFunction newVariableFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "NewVariable", new string[] {
 "source", "newName"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefine" +
 "d) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(sourc" +
 "e), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction codeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:7481", new string[] {
+Microsoft.JScript.ScriptFunction codeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "Code", new string[] {
 "pvar", "args"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar" +
 ", edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(((object)(this)))).GetEngine());
-Microsoft.JScript.ScriptFunction debugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:7482", new string[] {
+Microsoft.JScript.ScriptFunction debugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "DebugPause", new string[] {
 "line", "localValues", "thisObject"
 }, new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:734", typeof(object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)

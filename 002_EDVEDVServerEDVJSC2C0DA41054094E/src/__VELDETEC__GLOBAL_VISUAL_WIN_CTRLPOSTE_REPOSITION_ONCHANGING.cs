@@ -61,7 +61,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new Microsoft.JScript.JSLocalField("lVar", typeof(object).TypeHandle, 16),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 17)}, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             try {
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7450", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcodelinked", "lby", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServ" +
                                 "er.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Va" +
                                 "lue.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7451", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvar", "lbz", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "riable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[v" +
                                 "arName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, ed" +
                                 "vJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7452", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarlinked", "lca", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -92,14 +92,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvC" +
                                 "lient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t" +
                                 "\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7453", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalue", "lcb", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edv" +
                                 "ar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7454", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalueserialized", "lcc", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "dvServer.edvar(varName, edvClient, edvJSData).ValueSerialized" +
                                 ";\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;" +
                                 "\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7455", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarname", "lcd", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[va" +
                                 "rName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, ed" +
                                 "vJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7456", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvnew", "lce", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "Name == undefined) return Variable.FromModel(source);\r\n\t\t\t\tre" +
                                 "turn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t" +
                                 "\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7457", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcode", "lcf", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.e" +
                                 "dvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJ" +
                                 "SData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7458", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvDebugPause", "lcg", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {

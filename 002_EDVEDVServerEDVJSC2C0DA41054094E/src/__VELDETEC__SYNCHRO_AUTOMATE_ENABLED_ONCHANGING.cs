@@ -91,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                new JSLocalField("arguments", typeof(object).TypeHandle, 13),
                new JSLocalField("return value", typeof(object).TypeHandle, 14)}, ((INeedEngine)(this)).GetEngine());
          try {
-            ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7378", new string[] {
+            ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvcodelinked", "NestedEdvcodelinked", new string[] {
                   "pvarlink",
                   "psubvar"}, new JSLocalField[] {
                   new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                   new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServ" +
                "er.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, " +
                "edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7379", new string[] {
+            ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvar", "NestedEdvar", new string[] {
                   "varName",
                   "edvSender"}, new JSLocalField[] {
                   new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -111,21 +111,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                   new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif" +
                " (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, ed" +
                "vClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7380", new string[] {
+            ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarlinked", "NestedEdvarlinked", new string[] {
                   "varLinkName"}, new JSLocalField[] {
                   new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                   new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                   new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                   new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(ed" +
                "vServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7381", new string[] {
+            ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarvalue", "NestedEdvarvalue", new string[] {
                   "varName"}, new JSLocalField[] {
                   new JSLocalField("varName", typeof(string).TypeHandle, 0),
                   new JSLocalField("return value", typeof(object).TypeHandle, 1),
                   new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                   new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient," +
                " edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7382", new string[] {
+            ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarvalueserialized", "NestedEdvarvalueserialized", new string[] {
                   "varName"}, new JSLocalField[] {
                   new JSLocalField("varName", typeof(string).TypeHandle, 0),
                   new JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                   new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varNa" +
                "me, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn" +
                " null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7383", new string[] {
+            ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvarname", "NestedEdvarname", new string[] {
                   "varName",
                   "edvSender"}, new JSLocalField[] {
                   new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                   new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif" +
                " (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varNam" +
                "e, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7384", new string[] {
+            ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvnew", "NestedEdvnew", new string[] {
                   "source",
                   "newName"}, new JSLocalField[] {
                   new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -153,7 +153,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                   new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Var" +
                "iable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t" +
                "\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7385", new string[] {
+            ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvcode", "NestedEdvcode", new string[] {
                   "pvar",
                   "args"}, new JSLocalField[] {
                   new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -162,7 +162,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                   new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                   new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvCli" +
                "ent, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-            ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7386", new string[] {
+            ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_AUTOMATE_ENABLED_ONCHANGING).TypeHandle, "edvDebugPause", "NestedEdvDebugPause", new string[] {
                   "line",
                   "localValues",
                   "thisObject"}, new JSLocalField[] {

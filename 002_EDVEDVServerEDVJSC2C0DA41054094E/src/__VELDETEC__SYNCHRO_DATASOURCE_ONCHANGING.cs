@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // local fields (edvClient, edvJSData) are bound to the enclosing frame, not to
                 // call arguments, so the helpers always act for the current client and script
                 // data.
-                edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7351", new string [] {
+                edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcodelinked", "kxt", new string [] {
                             "pvarlink", 
                             "psubvar"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "e.ToString() + psubvar, edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarFunction;
-                edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7352", new string [] {
+                edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvar", "kxu", new string [] {
                             "varName", 
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarlinkedFunction;
-                edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7353", new string [] {
+                edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarlinked", "kxv", new string [] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "ta).Value.ToString(), edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueFunction;
-                edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7354", new string [] {
+                edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalue", "kxw", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), 
@@ -124,7 +124,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueserializedFunction;
-                edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7355", new string [] {
+                edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalueserialized", "kxx", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), 
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn value;\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarnameFunction;
-                edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7356", new string [] {
+                edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarname", "kxy", new string [] {
                             "varName", 
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -151,7 +151,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvnewFunction;
-                edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7357", new string [] {
+                edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvnew", "kxz", new string [] {
                             "source", 
                             "newName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), 
@@ -162,7 +162,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcodeFunction;
-                edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7358", new string [] {
+                edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcode", "kya", new string [] {
                             "pvar", 
                             "args"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), 
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             " : new EDVJSData(args));\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvDebugPauseFunction;
-                edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7359", new string [] {
+                edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvDebugPause", "kyb", new string [] {
                             "line", 
                             "localValues", 
                             "thisObject"}, new Microsoft.JScript.JSLocalField [] {

@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Each helper is declared as a script function bound to this frame, so it can
 				// reach edvClient and edvJSData through the enclosing scope rather than through
 				// arguments.
-				edvcodelinked = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:7342", new string[] {
+				edvcodelinked = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 							"pvarlink", 
 							"psubvar"}, new JSLocalField[] {
 							new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
@@ -102,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4), }, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				edvar = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:7343", new string[] {
+				edvar = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {
 							"varName", 
 							"edvSender"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				edvarlinked = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:7344", new string[] {
+				edvarlinked = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 							"varLinkName"}, new JSLocalField[] {
 							new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
 							new JSLocalField("return value", typeof(IVariable).TypeHandle, 1), 
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3), }, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				edvarvalue = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:7345", new string[] {
+				edvarvalue = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 							"varName"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
 							new JSLocalField("return value", typeof(object).TypeHandle, 1), 
@@ -129,7 +129,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3), }, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine)this).GetEngine());
-				edvarvalueserialized = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7346", new string[] {
+				edvarvalueserialized = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 							"varName"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
 							new JSLocalField("value", typeof(object).TypeHandle, 1), 
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					return null;
 				return value;
 			}", null, ((INeedEngine)this).GetEngine());
-				edvarname = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:7347", new string[] {
+				edvarname = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {
 							"varName", 
 							"edvSender"}, new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine)this).GetEngine());
-				edvnew = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:7348", new string[] {
+				edvnew = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
 							"source", 
 							"newName"}, new JSLocalField[] {
 							new JSLocalField("source", typeof(object).TypeHandle, 0), 
@@ -162,7 +162,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine)this).GetEngine());
-				edvcode = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:7349", new string[] {
+				edvcode = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
 							"pvar", 
 							"args"}, new JSLocalField[] {
 							new JSLocalField("pvar", typeof(object).TypeHandle, 0), 
@@ -172,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4), }, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine)this).GetEngine());
-				edvDebugPause = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:7350", new string[] {
+				edvDebugPause = (ScriptFunction)FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_TEST_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 							"line", 
 							"localValues", 
 							"thisObject"}, new JSLocalField[] {

@@ -88,7 +88,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 
 			// The helper closures are built for each call of Where. Their local-field lists fix
 			// the slot layout that the static helper bodies below index into.
-			ScriptFunction Variableecho = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "echo", "Where.echo:7330", new string[] {
+			ScriptFunction Variableecho = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "echo", "Echo", new string[] {
 				"expr",
 				"newLine"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -109,7 +109,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, engine);
-			ScriptFunction Variableedvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:7331", new string[] {
+			ScriptFunction Variableedvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
 				"pvar",
 				"args"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -122,7 +122,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 			}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, engine);
-			ScriptFunction Variableedvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:7332", new string[] {
+			ScriptFunction Variableedvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 				"pvarlink",
 				"psubvar"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -137,7 +137,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, engine);
-			ScriptFunction Variableedvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:7333", new string[] {
+			ScriptFunction Variableedvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 				"pvarlink",
 				"psubvar"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -149,7 +149,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 			}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, engine);
-			ScriptFunction Variableedvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvar", "Where.edvar:7334", new string[] {
+			ScriptFunction Variableedvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
 				"varName",
 				"edvSender"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -162,7 +162,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, engine);
-			ScriptFunction Variableedvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:7335", new string[] {
+			ScriptFunction Variableedvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 				"varLinkName"
 			}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -172,7 +172,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 			}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-			ScriptFunction Variableedvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:7336", new string[] {
+			ScriptFunction Variableedvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 				"varName"
 			}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -182,7 +182,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 			}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, engine);
-			ScriptFunction Variableedvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:7337", new string[] {
+			ScriptFunction Variableedvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 				"varName"
 			}, new Microsoft.JScript.JSLocalField[] {
 				new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -196,7 +196,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 					return null;
 				return value;
 			}", null, engine);
-			ScriptFunction Variableedvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarname", "Where.edvarname:7338", new string[] {
+			ScriptFunction Variableedvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
 				"varName",
 				"edvSender"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -209,7 +209,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
-			ScriptFunction Variableedvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvnew", "Where.edvnew:7339", new string[] {
+			ScriptFunction Variableedvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
 				"source",
 				"newName"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -221,7 +221,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-			ScriptFunction Variableedvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvcode", "Where.edvcode:7340", new string[] {
+			ScriptFunction Variableedvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
 				"pvar",
 				"args"
 			}, new Microsoft.JScript.JSLocalField[] {
@@ -235,7 +235,7 @@ echo(n ? n + "" ligne"" + (n == 1 ? """" : ""s"") : """");";
 			}", null, engine);
 			// edvDebugPause is the only helper declared with the flag set to true, and it
 			// evaluates text typed in the debugger inside its own frame.
-			ScriptFunction VariableedvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:7341", new string[] {
+			ScriptFunction VariableedvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_EXPORT_COUNTROWS__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 				"line",
 				"localValues",
 				"thisObject"

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using EDV.EDVInterfaces;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
-	public partial class __VELDETEC__SYNCHRO_IMPORT_RECEIVE_DIR__WHERE : EDV.EDVServer.JSCVariable {
+	public partial class __VELDETEC__SYNCHRO_IMPORT_RECEIVE_DIR__WHERE {
 		/// <summary>
 		/// Appends expr to the StringBuilder held in slot 3 of the enclosing script frame, creating
 		/// it if that slot is DBNull, and stores it back.

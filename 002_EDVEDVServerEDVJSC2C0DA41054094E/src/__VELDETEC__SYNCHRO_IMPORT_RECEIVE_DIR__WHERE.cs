@@ -5,7 +5,7 @@ using System.IO;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
 	[System.Serializable]
-	public class __VELDETEC__SYNCHRO_IMPORT_RECEIVE_DIR__WHERE : JSCVariable
+	public partial class __VELDETEC__SYNCHRO_IMPORT_RECEIVE_DIR__WHERE : JSCVariable
 	{
 		/// <summary>
 		/// The script runs only folder partners with media enabled, scanning up to three source

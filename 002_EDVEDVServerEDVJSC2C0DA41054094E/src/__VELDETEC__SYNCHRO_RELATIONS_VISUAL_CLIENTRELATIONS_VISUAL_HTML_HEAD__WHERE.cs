@@ -61,7 +61,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				RuntimeTypeHandle ownType = typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_HEAD__WHERE).TypeHandle;
 				StringBuilder _echocode = null;
 
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "echo", "Where.echo:6779", new string[] { "expr", "newLine" }, new JSLocalField[] {
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "echo", "Echo", new string[] { "expr", "newLine" }, new JSLocalField[] {
 					new JSLocalField("expr", typeof(object).TypeHandle, 0),
 					new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -69,7 +69,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvechocode", "Where.edvechocode:6780", new string[] { "pvar", "args" }, new JSLocalField[] {
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvechocode", "EdvEchoCode", new string[] { "pvar", "args" }, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -79,7 +79,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvechocodelinked", "Where.edvechocodelinked:6781", new string[] { "pvarlink", "psubvar" }, new JSLocalField[] {
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvechocodelinked", "EdvEchoCodeLinked", new string[] { "pvarlink", "psubvar" }, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("varName", typeof(object).TypeHandle, 2),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvcodelinked", "Where.edvcodelinked:6782", new string[] { "pvarlink", "psubvar" }, new JSLocalField[] {
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvcodelinked", "EdvCodeLinked", new string[] { "pvarlink", "psubvar" }, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvar", "Where.edvar:6783", new string[] { "varName", "edvSender" }, new JSLocalField[] {
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvar", "EdvVar", new string[] { "varName", "edvSender" }, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -107,7 +107,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarlinked", "Where.edvarlinked:6784", new string[] { "varLinkName" }, new JSLocalField[] {
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarlinked", "EdvVarLinked", new string[] { "varLinkName" }, new JSLocalField[] {
 					new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarvalue", "Where.edvarvalue:6785", new string[] { "varName" }, new JSLocalField[] {
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarvalue", "EdvVarValue", new string[] { "varName" }, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(object).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarvalueserialized", "Where.edvarvalueserialized:6786", new string[] { "varName" }, new JSLocalField[] {
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarvalueserialized", "EdvVarValueSerialized", new string[] { "varName" }, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("value", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarname", "Where.edvarname:6787", new string[] { "varName", "edvSender" }, new JSLocalField[] {
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvarname", "EdvVarName", new string[] { "varName", "edvSender" }, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvnew", "Where.edvnew:6788", new string[] { "source", "newName" }, new JSLocalField[] {
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvnew", "EdvNew", new string[] { "source", "newName" }, new JSLocalField[] {
 					new JSLocalField("source", typeof(object).TypeHandle, 0),
 					new JSLocalField("newName", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvcode", "Where.edvcode:6789", new string[] { "pvar", "args" }, new JSLocalField[] {
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvcode", "EdvCode", new string[] { "pvar", "args" }, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -158,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",
 					null, engine);
 
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvDebugPause", "Where.edvDebugPause:6790", new string[] { "line", "localValues", "thisObject" }, new JSLocalField[] {
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(ownType, "edvDebugPause", "EdvDebugPause", new string[] { "line", "localValues", "thisObject" }, new JSLocalField[] {
 					new JSLocalField("line", typeof(int).TypeHandle, 0),
 					new JSLocalField("localValues", typeof(object).TypeHandle, 1),
 					new JSLocalField("thisObject", typeof(object).TypeHandle, 2),

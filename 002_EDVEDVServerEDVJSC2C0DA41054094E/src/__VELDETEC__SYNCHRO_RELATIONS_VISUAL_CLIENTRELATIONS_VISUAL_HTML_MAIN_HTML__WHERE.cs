@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				StringBuilder _echocode = (StringBuilder)null;
 
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Where.echo:6767", new string[2]
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "jzc", new string[2]
 				{
 					"expr",
 					"newLine"
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				else _echocode.Append(expr);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:6768", new string[2]
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "jzd", new string[2]
 				{
 					"pvar",
 					"args"
@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:6769", new string[2]
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "jze", new string[2]
 				{
 					"pvarlink",
 					"psubvar"
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:6770", new string[2]
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "jzf", new string[2]
 				{
 					"pvarlink",
 					"psubvar"
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:6771", new string[2]
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "jzg", new string[2]
 				{
 					"varName",
 					"edvSender"
@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:6772", new string[1]
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "jzh", new string[1]
 				{
 					"varLinkName"
 				}, new JSLocalField[4]
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:6773", new string[1]
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "jzi", new string[1]
 				{
 					"varName"
 				}, new JSLocalField[4]
@@ -191,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:6774", new string[1]
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "jzj", new string[1]
 				{
 					"varName"
 				}, new JSLocalField[5]
@@ -208,7 +208,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return value;
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:6775", new string[2]
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "jzk", new string[2]
 				{
 					"varName",
 					"edvSender"
@@ -224,7 +224,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:6776", new string[2]
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "jzl", new string[2]
 				{
 					"source",
 					"newName"
@@ -239,7 +239,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:6777", new string[2]
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "jzm", new string[2]
 				{
 					"pvar",
 					"args"
@@ -254,7 +254,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:6778", new string[3]
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "jzn", new string[3]
 				{
 					"line",
 					"localValues",

@@ -185,62 +185,62 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				// Each declaration must match the static method of the same role, with the same
 				// parameter names and local slot order. The text is kept for the script runtime.
-				Microsoft.JScript.ScriptFunction echo = DeclareFunction("echo", "Where.echo:6755", new string[] {"expr",
+				Microsoft.JScript.ScriptFunction echo = DeclareFunction("echo", "Echo", new string[] {"expr",
 				"newLine"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvechocode = DeclareFunction("edvechocode", "Where.edvechocode:6756", new string[] {"pvar",
+				Microsoft.JScript.ScriptFunction edvechocode = DeclareFunction("edvechocode", "EdvEchoCode", new string[] {"pvar",
 				"args"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvechocodelinked = DeclareFunction("edvechocodelinked", "Where.edvechocodelinked:6757", new string[] {"pvarlink",
+				Microsoft.JScript.ScriptFunction edvechocodelinked = DeclareFunction("edvechocodelinked", "EdvEchoCodeLinked", new string[] {"pvarlink",
 				"psubvar"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 				new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvcodelinked = DeclareFunction("edvcodelinked", "Where.edvcodelinked:6758", new string[] {"pvarlink",
+				Microsoft.JScript.ScriptFunction edvcodelinked = DeclareFunction("edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink",
 				"psubvar"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvar = DeclareFunction("edvar", "Where.edvar:6759", new string[] {"varName",
+				Microsoft.JScript.ScriptFunction edvar = DeclareFunction("edvar", "EdvVar", new string[] {"varName",
 				"edvSender"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvarlinked = DeclareFunction("edvarlinked", "Where.edvarlinked:6760", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
+				Microsoft.JScript.ScriptFunction edvarlinked = DeclareFunction("edvarlinked", "EdvVarLinked", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvarvalue = DeclareFunction("edvarvalue", "Where.edvarvalue:6761", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
+				Microsoft.JScript.ScriptFunction edvarvalue = DeclareFunction("edvarvalue", "EdvVarValue", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = DeclareFunction("edvarvalueserialized", "Where.edvarvalueserialized:6762", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = DeclareFunction("edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvarname = DeclareFunction("edvarname", "Where.edvarname:6763", new string[] {"varName",
+				Microsoft.JScript.ScriptFunction edvarname = DeclareFunction("edvarname", "EdvVarName", new string[] {"varName",
 				"edvSender"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvnew = DeclareFunction("edvnew", "Where.edvnew:6764", new string[] {"source",
+				Microsoft.JScript.ScriptFunction edvnew = DeclareFunction("edvnew", "EdvNew", new string[] {"source",
 				"newName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}");
-				Microsoft.JScript.ScriptFunction edvcode = DeclareFunction("edvcode", "Where.edvcode:6765", new string[] {"pvar",
+				Microsoft.JScript.ScriptFunction edvcode = DeclareFunction("edvcode", "EdvCode", new string[] {"pvar",
 				"args"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -248,7 +248,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}");
 				// Declared with mustSaveStackLocals true, so evaluated debug code can read and
 				// write this function's locals.
-				Microsoft.JScript.ScriptFunction edvDebugPause = DeclareFunction("edvDebugPause", "Where.edvDebugPause:6766", new string[] {"line",
+				Microsoft.JScript.ScriptFunction edvDebugPause = DeclareFunction("edvDebugPause", "EdvDebugPause", new string[] {"line",
 				"localValues",
 				"thisObject"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),

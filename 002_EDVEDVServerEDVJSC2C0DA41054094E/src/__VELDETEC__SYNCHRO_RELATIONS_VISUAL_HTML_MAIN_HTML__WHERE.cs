@@ -4,7 +4,6 @@ using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 using EDV.EDVInterfaces;
 using EDV.EDVServer;
-using EDV.EDVJScript;
 using EDV.EDVServer.EDVJSC;
 using JSConvert = Microsoft.JScript.Convert;
 
@@ -73,7 +72,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 		// Where or an echo throws.
 		try {
 			StringBuilder _echocode;
-			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"echo","Where.echo:6695",new string[]{"expr","newLine"},new JSLocalField[]{
+			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"echo","Echo",new string[]{"expr","newLine"},new JSLocalField[]{
 		new JSLocalField("expr",typeof(Object).TypeHandle,0),
 		new JSLocalField("newLine",typeof(Boolean).TypeHandle,1),
 		new JSLocalField("return value",typeof(Object).TypeHandle,2),
@@ -81,7 +80,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvechocode","Where.edvechocode:6696",new string[]{"pvar","args"},new JSLocalField[]{
+			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvechocode","EdvEchoCode",new string[]{"pvar","args"},new JSLocalField[]{
 		new JSLocalField("pvar",typeof(Object).TypeHandle,0),
 		new JSLocalField("args",typeof(Object).TypeHandle,1),
 		new JSLocalField("return value",typeof(String).TypeHandle,2),
@@ -91,7 +90,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvechocodelinked","Where.edvechocodelinked:6697",new string[]{"pvarlink","psubvar"},new JSLocalField[]{
+			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvechocodelinked","EdvEchoCodeLinked",new string[]{"pvarlink","psubvar"},new JSLocalField[]{
 		new JSLocalField("pvarlink",typeof(String).TypeHandle,0),
 		new JSLocalField("psubvar",typeof(String).TypeHandle,1),
 		new JSLocalField("varName",typeof(Object).TypeHandle,2),
@@ -101,7 +100,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvcodelinked","Where.edvcodelinked:6698",new string[]{"pvarlink","psubvar"},new JSLocalField[]{
+			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvcodelinked","EdvCodeLinked",new string[]{"pvarlink","psubvar"},new JSLocalField[]{
 		new JSLocalField("pvarlink",typeof(String).TypeHandle,0),
 		new JSLocalField("psubvar",typeof(String).TypeHandle,1),
 		new JSLocalField("return value",typeof(Object).TypeHandle,2),
@@ -110,7 +109,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvar","Where.edvar:6699",new string[]{"varName","edvSender"},new JSLocalField[]{
+			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvar","EdvVar",new string[]{"varName","edvSender"},new JSLocalField[]{
 		new JSLocalField("varName",typeof(String).TypeHandle,0),
 		new JSLocalField("edvSender",typeof(Variable).TypeHandle,1),
 		new JSLocalField("return value",typeof(IVariable).TypeHandle,2),
@@ -119,7 +118,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarlinked","Where.edvarlinked:6700",new string[]{"varLinkName"},new JSLocalField[]{
+			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarlinked","EdvVarLinked",new string[]{"varLinkName"},new JSLocalField[]{
 		new JSLocalField("varLinkName",typeof(String).TypeHandle,0),
 		new JSLocalField("return value",typeof(IVariable).TypeHandle,1),
 		new JSLocalField("edvClient",typeof(Client).TypeHandle,2),
@@ -127,7 +126,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarvalue","Where.edvarvalue:6701",new string[]{"varName"},new JSLocalField[]{
+			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarvalue","EdvVarValue",new string[]{"varName"},new JSLocalField[]{
 		new JSLocalField("varName",typeof(String).TypeHandle,0),
 		new JSLocalField("return value",typeof(Object).TypeHandle,1),
 		new JSLocalField("edvClient",typeof(Client).TypeHandle,2),
@@ -135,7 +134,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarvalueserialized","Where.edvarvalueserialized:6702",new string[]{"varName"},new JSLocalField[]{
+			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarvalueserialized","EdvVarValueSerialized",new string[]{"varName"},new JSLocalField[]{
 		new JSLocalField("varName",typeof(String).TypeHandle,0),
 		new JSLocalField("value",typeof(Object).TypeHandle,1),
 		new JSLocalField("return value",typeof(Object).TypeHandle,2),
@@ -144,7 +143,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarname","Where.edvarname:6703",new string[]{"varName","edvSender"},new JSLocalField[]{
+			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvarname","EdvVarName",new string[]{"varName","edvSender"},new JSLocalField[]{
 		new JSLocalField("varName",typeof(String).TypeHandle,0),
 		new JSLocalField("edvSender",typeof(Variable).TypeHandle,1),
 		new JSLocalField("return value",typeof(String).TypeHandle,2),
@@ -153,7 +152,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvnew","Where.edvnew:6704",new string[]{"source","newName"},new JSLocalField[]{
+			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvnew","EdvNew",new string[]{"source","newName"},new JSLocalField[]{
 		new JSLocalField("source",typeof(Object).TypeHandle,0),
 		new JSLocalField("newName",typeof(String).TypeHandle,1),
 		new JSLocalField("return value",typeof(IVariable).TypeHandle,2),
@@ -161,7 +160,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvcode","Where.edvcode:6705",new string[]{"pvar","args"},new JSLocalField[]{
+			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvcode","EdvCode",new string[]{"pvar","args"},new JSLocalField[]{
 		new JSLocalField("pvar",typeof(Object).TypeHandle,0),
 		new JSLocalField("args",typeof(Object).TypeHandle,1),
 		new JSLocalField("return value",typeof(Object).TypeHandle,2),
@@ -170,7 +169,7 @@ public class __VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE : JSCVar
 	false,false,"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",
 	(Object)null,
 	((INeedEngine)this).GetEngine());
-			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvDebugPause","Where.edvDebugPause:6706",new string[]{"line","localValues","thisObject"},new JSLocalField[]{
+			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,"edvDebugPause","EdvDebugPause",new string[]{"line","localValues","thisObject"},new JSLocalField[]{
 		new JSLocalField("line",typeof(int).TypeHandle,0),
 		new JSLocalField("localValues",typeof(Object).TypeHandle,1),
 		new JSLocalField("thisObject",typeof(Object).TypeHandle,2),

@@ -7,9 +7,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	using EDV;
 	using EDV.EDVServer;
 	using EDV.EDVServer.EDVJSC;
-	using EDV.EDVServer.EDVDebugJSC;
 	using EDV.EDVInterfaces;
-	using EDV.EDVServer.Controls;
 
 	using System.CodeDom.Compiler;
 	using Microsoft.JScript;
@@ -69,45 +67,45 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Each helper is declared as a JScript function that closes over this frame. Its extra
 			// locals after "return value" let the nested static method read edvClient and
 			// edvJSData.
-			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:6182", new String [] {"pvarlink", "psubvar", }, new JSLocalField [] {new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
+			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String [] {"pvarlink", "psubvar", }, new JSLocalField [] {new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 									new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 									new JSLocalField("return value", typeof(object).TypeHandle, 2),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:6183", new String [] {"varName", "edvSender", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
+ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvar", "EdvVar", new String [] {"varName", "edvSender", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 									new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:6184", new String [] {"varLinkName", }, new JSLocalField [] {new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
+ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new String [] {"varLinkName", }, new JSLocalField [] {new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 									new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 									new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3),}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:6185", new String [] {"varName", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
+ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new String [] {"varName", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new JSLocalField("return value", typeof(object).TypeHandle, 1),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 									new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3),}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:6186", new String [] {"varName", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
+ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String [] {"varName", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new JSLocalField("value", typeof(object).TypeHandle, 1),
 									new JSLocalField("return value", typeof(object).TypeHandle, 2),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:6187", new String [] {"varName", "edvSender", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
+ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new String [] {"varName", "edvSender", }, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0),
 									new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 									new JSLocalField("return value", typeof(string).TypeHandle, 2),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:6188", new String [] {"source", "newName", }, new JSLocalField [] {new JSLocalField("source", typeof(object).TypeHandle, 0),
+ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new String [] {"source", "newName", }, new JSLocalField [] {new JSLocalField("source", typeof(object).TypeHandle, 0),
 									new JSLocalField("newName", typeof(string).TypeHandle, 1),
 									new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),},
 				false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:6189", new String [] {"pvar", "args", }, new JSLocalField [] {new JSLocalField("pvar", typeof(object).TypeHandle, 0),
+ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new String [] {"pvar", "args", }, new JSLocalField [] {new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 									new JSLocalField("args", typeof(object).TypeHandle, 1),
 									new JSLocalField("return value", typeof(object).TypeHandle, 2),
 									new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 									new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:6190", new String [] {"line", "localValues", "thisObject", }, new JSLocalField [] {new JSLocalField("line", typeof(int).TypeHandle, 0),
+ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_XML_GET_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new String [] {"line", "localValues", "thisObject", }, new JSLocalField [] {new JSLocalField("line", typeof(int).TypeHandle, 0),
 									new JSLocalField("localValues", typeof(object).TypeHandle, 1),
 									new JSLocalField("thisObject", typeof(object).TypeHandle, 2),
 									new JSLocalField("toEval", typeof(string).TypeHandle, 3),

@@ -73,7 +73,7 @@ new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).Typ
                 // Declares the script helper that resolves a variable whose value names another
                 // one. For example, if pvarlink holds ".A" and psubvar is ".B", the helper runs
                 // the code of ".A.B".
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:6125", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new System.String[] {
                         "pvarlink", "psubvar"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
@@ -82,7 +82,7 @@ new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle,
                     , false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Script helper: with a sender it indexes the sender by name, otherwise it looks
                 // the name up on the server for this client and data.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:6126", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvar", "EdvVar", new System.String[] {
                         "varName", "edvSender"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
@@ -91,14 +91,14 @@ new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 
                     , false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Script helper for a two-step lookup. The first variable's value, as text, is the
                 // name of the variable returned.
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:6127", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarlinked", "EdvVarLinked", new System.String[] {
                         "varLinkName"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                             }
                     , false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:6128", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarvalue", "EdvVarValue", new System.String[] {
                         "varName"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
@@ -107,14 +107,14 @@ new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 
                     , false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Script helper that gives the serialized value, except that array values come
                 // back as null.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:6129", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new System.String[] {
                         "varName"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
 new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                             }
                     , false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:6130", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvarname", "EdvVarName", new System.String[] {
                         "varName", "edvSender"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
@@ -123,7 +123,7 @@ new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 
                     , false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Script helper: without newName it only builds a variable from the model; with
                 // newName the client also clones it under that name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:6131", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvnew", "EdvNew", new System.String[] {
                         "source", "newName"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
@@ -132,7 +132,7 @@ new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0
                     , false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Script helper: passing args replaces the call data with a new EDVJSData; leaving
                 // it undefined reuses the current one.
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:6132", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvcode", "EdvCode", new System.String[] {
                         "pvar", "args"
                     }
                 , new Microsoft.JScript.JSLocalField[] {
@@ -141,7 +141,7 @@ new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
                     , false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Debug helper. It is declared with its own stack frame, because eval inside it
                 // needs local slots to read and write.
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:6133", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYNCHRO_USER_PASSWORD_ONSCRIPTING).TypeHandle, "edvDebugPause", "EdvDebugPause", new System.String[] {
                         "line", "localValues", "thisObject"
                     }
                 , new Microsoft.JScript.JSLocalField[] {

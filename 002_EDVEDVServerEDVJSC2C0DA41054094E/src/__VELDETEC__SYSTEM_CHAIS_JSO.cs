@@ -27,8 +27,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         public __VELDETEC__SYSTEM_CHAIS_JSO(EDV.EDVServer.Variable me, EDV.EDVServer.Client edvClient) {
             this.InitializeFields();
-            Microsoft.JScript.FunctionObject v = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_JSO).TypeHandle, "anonymous 7", "__VELDETEC__SYSTEM_CHAIS_JSO.a" +
-                    "nonymous 7", new string[0], new Microsoft.JScript.JSLocalField[] {
+            Microsoft.JScript.FunctionObject v = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_CHAIS_JSO).TypeHandle, "anonymous 7", "Anonymous7", new string[0], new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varRef", typeof(EDV.EDVServer.Variable).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("dt", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("clients", typeof(object).TypeHandle, 2),

@@ -5,7 +5,6 @@ using System.Text;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     //JsaCode.Path = .{VELDETEC}.SYSTEM.DB.CONVERT.mydb.where
 public partial class __VELDETEC__SYSTEM_DB_CONVERT_MYDB__WHERE
- 		: JSCVariable
  		{
  			private delegate void EchoFunction(Object expr, bool newLine = false);
 

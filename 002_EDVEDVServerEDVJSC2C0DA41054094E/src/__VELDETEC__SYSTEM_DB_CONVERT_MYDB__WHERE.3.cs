@@ -7,11 +7,11 @@ using EDV.EDVServer;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-    public partial class __VELDETEC__SYSTEM_DB_CONVERT_MYDB__WHERE : EDV.EDVServer.JSCVariable
+    public partial class __VELDETEC__SYSTEM_DB_CONVERT_MYDB__WHERE
     {
         // Methods
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void itf(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, object expr, [Microsoft.JScript.JSLocalField("newLine")] bool newLine)
+        public static void itf(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
         {
             // The enclosing script frame keeps the shared text buffer in slot 3; reading it here
             // and writing it back at the end is what makes appended text visible to the caller.
@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// enclosing frame; the return value is always null.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string itg(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+        public static string itg(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// the result is sent to the output function in slot 4.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void ith(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("pvarlink")] string pvarlink, [Microsoft.JScript.JSLocalField("psubvar")] string psubvar)
+        public static void ith(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// printing it, and it always appends psubvar even if the name already ends with it.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object iti(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("pvarlink")] string pvarlink, [Microsoft.JScript.JSLocalField("psubvar")] string psubvar)
+        public static object iti(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -204,7 +204,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// through the server with the current client and data.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static IVariable itj(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("varName")] string varName, [Microsoft.JScript.JSLocalField("edvSender")] EDV.EDVServer.Variable edvSender)
+        public static IVariable itj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -235,7 +235,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// name of the variable that is returned.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static IVariable itk(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("varLinkName")] string varLinkName)
+        public static IVariable itk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -258,7 +258,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// Returns the raw value of the named variable without turning it into text.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object itl(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("varName")] string varName)
+        public static object itl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -280,7 +280,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// receive an array from this helper.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object itm(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("varName")] string varName)
+        public static object itm(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -319,7 +319,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// lookup helper.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string itn(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("varName")] string varName, [Microsoft.JScript.JSLocalField("edvSender")] EDV.EDVServer.Variable edvSender)
+        public static string itn(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -348,7 +348,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// under that name, otherwise the unrenamed variable from the model is returned.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static IVariable ito(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("source")] object source, [Microsoft.JScript.JSLocalField("newName")] string newName)
+        public static IVariable ito(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             IVariable variable1;
@@ -373,7 +373,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// given.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object itp(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("pvar")] object pvar, [Microsoft.JScript.JSLocalField("args")] object args)
+        public static object itp(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)obj1).localVars;
@@ -395,7 +395,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// command it does return in this function's own frame.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void itq(object @this, [Microsoft.JScript.JSLocalField("__engine")] Microsoft.JScript.Vsa.VsaEngine v, [Microsoft.JScript.JSLocalField("line")] int line, [Microsoft.JScript.JSLocalField("localValues")] object localValues, [Microsoft.JScript.JSLocalField("thisObject")] object thisObject)
+        public static void itq(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
         {
             object error = null, spare = null;
             Microsoft.JScript.ScriptObject obj1 = v.ScriptObjectStackTop().GetParent();

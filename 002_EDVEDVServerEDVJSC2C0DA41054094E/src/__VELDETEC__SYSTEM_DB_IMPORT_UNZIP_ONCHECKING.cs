@@ -56,7 +56,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvcodelinked", 
-				"ValueFromScript.edvcodelinked:5872", 
+				"ini", 
 				new string[] {"pvarlink", "psubvar"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("pvarlink", typeof (string).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("psubvar", typeof (string).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("return value", typeof (object).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 3), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
 				false, 
@@ -69,7 +69,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvar", 
-				"ValueFromScript.edvar:5873", 
+				"inj", 
 				new string[] {"varName", "edvSender"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("varName", typeof (string).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("edvSender", typeof (global::EDV.EDVServer.Variable).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("return value", typeof (global::EDV.EDVInterfaces.IVariable).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 3), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
 				false, 
@@ -82,7 +82,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvarlinked", 
-				"ValueFromScript.edvarlinked:5874", 
+				"ink", 
 				new string[] {"varLinkName"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("varLinkName", typeof (string).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("return value", typeof (global::EDV.EDVInterfaces.IVariable).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 3)}, 
 				false, 
@@ -95,7 +95,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvarvalue", 
-				"ValueFromScript.edvarvalue:5875", 
+				"inl", 
 				new string[] {"varName"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("varName", typeof (string).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("return value", typeof (object).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 3)}, 
 				false, 
@@ -108,7 +108,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvarvalueserialized", 
-				"ValueFromScript.edvarvalueserialized:5876", 
+				"inm", 
 				new string[] {"varName"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("varName", typeof (string).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("value", typeof (object).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("return value", typeof (object).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 3), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
 				false, 
@@ -121,7 +121,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvarname", 
-				"ValueFromScript.edvarname:5877", 
+				"inn", 
 				new string[] {"varName", "edvSender"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("varName", typeof (string).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("edvSender", typeof (global::EDV.EDVServer.Variable).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("return value", typeof (string).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 3), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
 				false, 
@@ -134,7 +134,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvnew", 
-				"ValueFromScript.edvnew:5878", 
+				"ino", 
 				new string[] {"source", "newName"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("source", typeof (object).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("newName", typeof (string).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("return value", typeof (global::EDV.EDVInterfaces.IVariable).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 3)}, 
 				false, 
@@ -147,7 +147,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvcode", 
-				"ValueFromScript.edvcode:5879", 
+				"inp", 
 				new string[] {"pvar", "args"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("pvar", typeof (object).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("args", typeof (object).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("return value", typeof (object).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("edvClient", typeof (global::EDV.EDVServer.Client).TypeHandle, 3), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
 				false, 
@@ -162,7 +162,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING : JSCVariable
 			(
 				typeof (global::EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_UNZIP_ONCHECKING).TypeHandle, 
 				"edvDebugPause", 
-				"ValueFromScript.edvDebugPause:5880", 
+				"inq", 
 				new string[] {"line", "localValues", "thisObject"}, 
 				new global::Microsoft.JScript.JSLocalField[] {new global::Microsoft.JScript.JSLocalField("line", typeof (int).TypeHandle, 0), new global::Microsoft.JScript.JSLocalField("localValues", typeof (object).TypeHandle, 1), new global::Microsoft.JScript.JSLocalField("thisObject", typeof (object).TypeHandle, 2), new global::Microsoft.JScript.JSLocalField("toEval", typeof (string).TypeHandle, 3), new global::Microsoft.JScript.JSLocalField("msg:571", typeof (object).TypeHandle, 4), new global::Microsoft.JScript.JSLocalField("return value", typeof (object).TypeHandle, 5), new global::Microsoft.JScript.JSLocalField("edvJSData", typeof (global::EDV.EDVServer.EDVJSData).TypeHandle, 6)}, 
 				true, 

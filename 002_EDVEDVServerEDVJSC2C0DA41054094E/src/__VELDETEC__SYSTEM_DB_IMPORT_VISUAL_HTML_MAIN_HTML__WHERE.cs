@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"echo" ,
-						"Where.echo:5836" ,
+						"Echo" ,
 						new String[] {"expr", "newLine"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "expr" , typeof( object ).TypeHandle , 0 ) ,
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvechocode" ,
-						"Where.edvechocode:5837" ,
+						"EdvEchoCode" ,
 						new String[] {"pvar", "args"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "pvar" , typeof( object ).TypeHandle , 0 ) ,
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvechocodelinked" ,
-						"Where.edvechocodelinked:5838" ,
+						"EdvEchoCodeLinked" ,
 						new String[] {"pvarlink", "psubvar"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "pvarlink" , typeof( string ).TypeHandle , 0 ) ,
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvcodelinked" ,
-						"Where.edvcodelinked:5839" ,
+						"EdvCodeLinked" ,
 						new String[] {"pvarlink", "psubvar"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "pvarlink" , typeof( string ).TypeHandle , 0 ) ,
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvar" ,
-						"Where.edvar:5840" ,
+						"EdvVar" ,
 						new String[] {"varName", "edvSender"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "varName" , typeof( string ).TypeHandle , 0 ) ,
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvarlinked" ,
-						"Where.edvarlinked:5841" ,
+						"EdvVarLinked" ,
 						new String[] {"varLinkName"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "varLinkName" , typeof( string ).TypeHandle , 0 ) ,
@@ -211,7 +211,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvarvalue" ,
-						"Where.edvarvalue:5842" ,
+						"EdvVarValue" ,
 						new String[] {"varName"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "varName" , typeof( string ).TypeHandle , 0 ) ,
@@ -226,7 +226,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvarvalueserialized" ,
-						"Where.edvarvalueserialized:5843" ,
+						"EdvVarValueSerialized" ,
 						new String[] {"varName"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "varName" , typeof( string ).TypeHandle , 0 ) ,
@@ -242,7 +242,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvarname" ,
-						"Where.edvarname:5844" ,
+						"EdvVarName" ,
 						new String[] {"varName", "edvSender"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "varName" , typeof( string ).TypeHandle , 0 ) ,
@@ -258,7 +258,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvnew" ,
-						"Where.edvnew:5845" ,
+						"EdvNew" ,
 						new String[] {"source", "newName"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "source" , typeof( object ).TypeHandle , 0 ) ,
@@ -273,7 +273,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvcode" ,
-						"Where.edvcode:5846" ,
+						"EdvCode" ,
 						new String[] {"pvar", "args"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "pvar" , typeof( object ).TypeHandle , 0 ) ,
@@ -292,7 +292,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof( __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_MAIN_HTML__WHERE ).TypeHandle ,
 						"edvDebugPause" ,
-						"Where.edvDebugPause:5847" ,
+						"EdvDebugPause" ,
 						new String[] {"line", "localValues", "thisObject"} ,
 						new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField( "line" , typeof( int ).TypeHandle , 0 ) ,

@@ -60,7 +60,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"echo", 
-					"Where.echo:5734", 
+					"WhereEcho", 
 					new System.String[] {"expr", "newLine"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("expr", typeof(System.Object).TypeHandle, 0), 
@@ -87,7 +87,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvechocode", 
-					"Where.edvechocode:5735", 
+					"WhereEdvEchoCode", 
 					new System.String[] {"pvar", "args"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
@@ -106,7 +106,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvechocodelinked", 
-					"Where.edvechocodelinked:5736", 
+					"WhereEdvEchoCodeLinked", 
 					new System.String[] {"pvarlink", "psubvar"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -127,7 +127,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvcodelinked", 
-					"Where.edvcodelinked:5737", 
+					"WhereEdvCodeLinked", 
 					new System.String[] {"pvarlink", "psubvar"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -145,7 +145,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvar", 
-					"Where.edvar:5738", 
+					"WhereEdvar", 
 					new System.String[] {"varName", "edvSender"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -164,7 +164,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvarlinked", 
-					"Where.edvarlinked:5739", 
+					"WhereEdvarLinked", 
 					new System.String[] {"varLinkName"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
@@ -181,7 +181,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvarvalue", 
-					"Where.edvarvalue:5740", 
+					"WhereEdvarValue", 
 					new System.String[] {"varName"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -198,7 +198,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvarvalueserialized", 
-					"Where.edvarvalueserialized:5741", 
+					"WhereEdvarValueSerialized", 
 					new System.String[] {"varName"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -219,7 +219,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvarname", 
-					"Where.edvarname:5742", 
+					"WhereEdvarName", 
 					new System.String[] {"varName", "edvSender"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -238,7 +238,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvnew", 
-					"Where.edvnew:5743", 
+					"WhereEdvNew", 
 					new System.String[] {"source", "newName"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
@@ -256,7 +256,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvcode", 
-					"Where.edvcode:5744", 
+					"WhereEdvCode", 
 					new System.String[] {"pvar", "args"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
@@ -274,7 +274,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE : JSCVa
 				FunctionDeclaration.JScriptFunctionDeclaration(
 					typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_DEV_SERIALIZEDVALUE__WHERE).TypeHandle, 
 					"edvDebugPause", 
-					"Where.edvDebugPause:5745", 
+					"WhereEdvDebugPause", 
 					new System.String[] {"line", "localValues", "thisObject"}, 
 					new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0), 

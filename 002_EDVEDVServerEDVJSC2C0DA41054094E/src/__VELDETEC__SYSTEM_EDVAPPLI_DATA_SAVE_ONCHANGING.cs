@@ -181,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration
 						.JScriptFunctionDeclaration(
 							typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-							"edvcodelinked", "ValueFromScript.edvcodelinked:5689",
+							"edvcodelinked", "ifp",
 							new string[2] { "pvarlink", "psubvar" },
 							new JSLocalField[5]
 							{
@@ -198,7 +198,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvar =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvar", "ValueFromScript.edvar:5690",
+						"edvar", "ifq",
 						new string[2] { "varName", "edvSender" }, new JSLocalField[5]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -216,7 +216,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarlinked =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarlinked", "ValueFromScript.edvarlinked:5691",
+						"edvarlinked", "ifr",
 						new string[1] { "varLinkName" }, new JSLocalField[4]
 						{
 							new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -232,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarvalue =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarvalue", "ValueFromScript.edvarvalue:5692", new string[1] { "varName" },
+						"edvarvalue", "ifs", new string[1] { "varName" },
 						new JSLocalField[4]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarvalueserialized =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5693",
+						"edvarvalueserialized", "ift",
 						new string[1] { "varName" }, new JSLocalField[5]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -261,7 +261,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarname =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarname", "ValueFromScript.edvarname:5694",
+						"edvarname", "ifu",
 						new string[2] { "varName", "edvSender" }, new JSLocalField[5]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -278,7 +278,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvnew =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvnew", "ValueFromScript.edvnew:5695", new string[2] { "source", "newName" },
+						"edvnew", "ifv", new string[2] { "source", "newName" },
 						new JSLocalField[4]
 						{
 							new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -292,7 +292,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvcode =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvcode", "ValueFromScript.edvcode:5696", new string[2] { "pvar", "args" },
+						"edvcode", "ifw", new string[2] { "pvar", "args" },
 						new JSLocalField[5]
 						{
 							new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -307,7 +307,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvDebugPause =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvDebugPause", "ValueFromScript.edvDebugPause:5697",
+						"edvDebugPause", "ifx",
 						new string[3] { "line", "localValues", "thisObject" }, new JSLocalField[7]
 						{
 							new JSLocalField("line", typeof(int).TypeHandle, 0),

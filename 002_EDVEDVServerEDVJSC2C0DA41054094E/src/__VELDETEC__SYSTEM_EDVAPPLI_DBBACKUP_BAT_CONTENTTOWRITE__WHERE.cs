@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using EDV.EDVServer;
 using EDV.EDVInterfaces;
-using EDV.EDVJScript;
 using EDV.EDVServer.EDVJSC;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {

@@ -62,7 +62,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // source strings are the JScript text of the static ie* methods below.
             try {
                 // Fonction edvcodelinked
-                edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5656",
+                edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvcodelinked", "ief",
                     new string[] { "pvarlink", "psubvar" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvar
-                edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvar", "ValueFromScript.edvar:5657",
+                edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvar", "ieg",
                     new string[] { "varName", "edvSender" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -88,7 +88,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvarlinked
-                edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5658",
+                edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarlinked", "ieh",
                     new string[] { "varLinkName" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvarvalue
-                edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5659",
+                edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarvalue", "iei",
                     new string[] { "varName" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvarvalueserialized
-                edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5660",
+                edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarvalueserialized", "iej",
                     new string[] { "varName" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvarname
-                edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarname", "ValueFromScript.edvarname:5661",
+                edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvarname", "iek",
                     new string[] { "varName", "edvSender" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvnew
-                edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvnew", "ValueFromScript.edvnew:5662",
+                edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvnew", "iel",
                     new string[] { "source", "newName" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvcode
-                edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvcode", "ValueFromScript.edvcode:5663",
+                edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvcode", "iem",
                     new string[] { "pvar", "args" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -163,7 +163,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     null, engine);
 
                 // Fonction edvDebugPause
-                edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5664",
+                edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(ownerType.TypeHandle, "edvDebugPause", "ien",
                     new string[] { "line", "localValues", "thisObject" },
                     new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),

@@ -7,11 +7,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	
 	using EDV;
 	using EDV.EDVServer;
-	using EDV.EDVJSS;
 	using EDV.EDVInterfaces;
-	using EDV.EDVServer.Alarm;
-	using EDV.EDVServer.Audit;
-	using EDV.EDVServer.Security;
 	
 	using System.IO;
 	using System.Diagnostics;

@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "echo", 
-                            "Where.echo:5569", 
+                            "Echo", 
                             new string[] {
                                     "expr", 
                                     "newLine"}, 
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvechocode", 
-                            "Where.edvechocode:5570", 
+                            "EdvEchoCode", 
                             new string[] {
                                     "pvar", 
                                     "args"}, 
@@ -111,7 +111,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvechocodelinked", 
-                            "Where.edvechocodelinked:5571", 
+                            "EdvEchoCodeLinked", 
                             new string[] {
                                     "pvarlink", 
                                     "psubvar"}, 
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvcodelinked", 
-                            "Where.edvcodelinked:5572", 
+                            "EdvCodeLinked", 
                             new string[] {
                                     "pvarlink", 
                                     "psubvar"}, 
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvar", 
-                            "Where.edvar:5573", 
+                            "EdvVar", 
                             new string[] {
                                     "varName", 
                                     "edvSender"}, 
@@ -166,7 +166,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvarlinked", 
-                            "Where.edvarlinked:5574", 
+                            "EdvVarLinked", 
                             new string[] {
                                     "varLinkName"}, 
                             new Microsoft.JScript.JSLocalField[] {
@@ -182,7 +182,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvarvalue", 
-                            "Where.edvarvalue:5575", 
+                            "EdvVarValue", 
                             new string[] {
                                     "varName"}, 
                             new Microsoft.JScript.JSLocalField[] {
@@ -198,7 +198,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvarvalueserialized", 
-                            "Where.edvarvalueserialized:5576", 
+                            "EdvVarValueSerialized", 
                             new string[] {
                                     "varName"}, 
                             new Microsoft.JScript.JSLocalField[] {
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvarname", 
-                            "Where.edvarname:5577", 
+                            "EdvVarName", 
                             new string[] {
                                     "varName", 
                                     "edvSender"}, 
@@ -233,7 +233,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvnew", 
-                            "Where.edvnew:5578", 
+                            "EdvNew", 
                             new string[] {
                                     "source", 
                                     "newName"}, 
@@ -250,7 +250,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvcode", 
-                            "Where.edvcode:5579", 
+                            "EdvCode", 
                             new string[] {
                                     "pvar", 
                                     "args"}, 
@@ -268,7 +268,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                             typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_LOG_HTML__WHERE).TypeHandle, 
                             "edvDebugPause", 
-                            "Where.edvDebugPause:5580", 
+                            "EdvDebugPause", 
                             new string[] {
                                     "line", 
                                     "localValues", 

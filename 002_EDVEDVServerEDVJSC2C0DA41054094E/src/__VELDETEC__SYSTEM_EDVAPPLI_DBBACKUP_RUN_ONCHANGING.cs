@@ -69,7 +69,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 			// Declaration of the functions of this script
 			Microsoft.JScript.ScriptFunction edvcodelinked;
-			edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5542", (new string[] {
+			edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", (new string[] {
 						"pvarlink",
 						"psubvar"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0)
@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvar;
-			edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:5543", (new string[] {
+			edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvar", "EdvVar", (new string[] {
 						"varName",
 						"edvSender"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0)
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarlinked;
-			edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5544", (new string[] {
+			edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", (new string[] {
 						"varLinkName"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0)
                         , new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1)
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarvalue;
-			edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5545", (new string[] {
+			edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", (new string[] {
 						"varName"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0)
                         , new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1)
@@ -110,7 +110,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarvalueserialized;
-			edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5546", (new string[] {
+			edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", (new string[] {
 						"varName"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0)
                         , new Microsoft.JScript.JSLocalField("value", typeof(Object).TypeHandle, 1)
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return value;
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvarname;
-			edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5547", (new string[] {
+			edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", (new string[] {
 						"varName",
 						"edvSender"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0)
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvnew;
-			edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5548", (new string[] {
+			edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvnew", "EdvNew", (new string[] {
 						"source",
 						"newName"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0)
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvcode;
-			edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5549", (new string[] {
+			edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvcode", "EdvCode", (new string[] {
 						"pvar",
 						"args"}), new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0)
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine)(this)).GetEngine());
 			Microsoft.JScript.ScriptFunction edvDebugPause;
-			edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5550", (new string[] {
+			edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_DBBACKUP_RUN_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", (new string[] {
 						"line",
 						"localValues",
 						"thisObject"}), new Microsoft.JScript.JSLocalField[] {

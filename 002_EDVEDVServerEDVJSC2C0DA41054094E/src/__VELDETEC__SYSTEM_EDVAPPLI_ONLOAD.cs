@@ -38,28 +38,28 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object returnValue = null;
             try
             {
-                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5319", new String[] { "pvarlink", "psubvar" }, new JSLocalField[] {
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvcodelinked", "edvcodelinked", new String[] { "pvarlink", "psubvar" }, new JSLocalField[] {
                     new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                     }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
                                 "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvar", "ValueFromScript.edvar:5320", new String[] { "varName", "edvSender" }, new JSLocalField[] {
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvar", "edvar", new String[] { "varName", "edvSender" }, new JSLocalField[] {
                     new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                     }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n" +
                                 "\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
                                 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5321", new String[] { "varLinkName" }, new JSLocalField[] {
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarlinked", "edvarlinked", new String[] { "varLinkName" }, new JSLocalField[] {
                     new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                     }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
                                 "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5322", new String[] { "varName" }, new JSLocalField[] {
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarvalue", "edvarvalue", new String[] { "varName" }, new JSLocalField[] {
                     new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                     }, false, false, "function edvarvalue(varName : String) {\r\n" +
                                 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5323", new String[] { "varName" }, new JSLocalField[] {
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new String[] { "varName" }, new JSLocalField[] {
                     new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                     }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n" +
                                 "\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n" +
@@ -67,24 +67,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 "\t\t\t\t\treturn null;\r\n" +
                                 "\t\t\t\treturn value;\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarname", "ValueFromScript.edvarname:5324", new String[] { "varName", "edvSender" }, new JSLocalField[] {
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvarname", "edvarname", new String[] { "varName", "edvSender" }, new JSLocalField[] {
                     new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                     }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n" +
                                 "\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
                                 "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvnew", "ValueFromScript.edvnew:5325", new String[] { "source", "newName" }, new JSLocalField[] {
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvnew", "edvnew", new String[] { "source", "newName" }, new JSLocalField[] {
                     new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
                     }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n" +
                                 "\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
                                 "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvcode", "ValueFromScript.edvcode:5326", new String[] { "pvar", "args" }, new JSLocalField[] {
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvcode", "edvcode", new String[] { "pvar", "args" }, new JSLocalField[] {
                     new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                     }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n" +
                                 "\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
                                 "\t\t\t}", null, engine);
-                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5327", new String[] { "line", "localValues", "thisObject" }, new JSLocalField[] {
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_ONLOAD).TypeHandle, "edvDebugPause", "edvDebugPause", new String[] { "line", "localValues", "thisObject" }, new JSLocalField[] {
                     new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:511", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)
                     }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n" +
                                 "\t\t\t\tvar toEval : String;\r\n" +

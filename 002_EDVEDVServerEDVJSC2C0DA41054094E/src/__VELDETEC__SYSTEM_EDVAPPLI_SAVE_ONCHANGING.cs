@@ -5,7 +5,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
    using EDV;
    using EDV.EDVServer;
    using EDV.EDVInterfaces;
-   using EDV.EDVTool;
    using Microsoft.JScript;
 
    [Serializable]
@@ -65,7 +64,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
          Object returnValue = null;
          try {
-            Microsoft.JScript.ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvcodelinked","ValueFromScript.edvcodelinked:5156",new String[] {	"pvarlink",
+            Microsoft.JScript.ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvcodelinked","EdvCodeLinked",new String[] {	"pvarlink",
 	"psubvar"},new JSLocalField[] {	new JSLocalField("pvarlink",typeof(String).TypeHandle,0),
 	new JSLocalField("psubvar",typeof(String).TypeHandle,1),
 	new JSLocalField("return value",typeof(Object).TypeHandle,2),
@@ -73,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4)},false,false,@"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvar","ValueFromScript.edvar:5157",new String[] {	"varName",
+            Microsoft.JScript.ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvar","EdvVar",new String[] {	"varName",
 	"edvSender"},new JSLocalField[] {	new JSLocalField("varName",typeof(String).TypeHandle,0),
 	new JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle,1),
 	new JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -82,19 +81,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarlinked","ValueFromScript.edvarlinked:5158",new String[] {	"varLinkName"},new JSLocalField[] {	new JSLocalField("varLinkName",typeof(String).TypeHandle,0),
+            Microsoft.JScript.ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarlinked","EdvVarLinked",new String[] {	"varLinkName"},new JSLocalField[] {	new JSLocalField("varLinkName",typeof(String).TypeHandle,0),
 	new JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1),
 	new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,2),
 	new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,3)},false,false,@"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarvalue","ValueFromScript.edvarvalue:5159",new String[] {	"varName"},new JSLocalField[] {	new JSLocalField("varName",typeof(String).TypeHandle,0),
+            Microsoft.JScript.ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarvalue","EdvVarValue",new String[] {	"varName"},new JSLocalField[] {	new JSLocalField("varName",typeof(String).TypeHandle,0),
 	new JSLocalField("return value",typeof(Object).TypeHandle,1),
 	new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,2),
 	new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,3)},false,false,@"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarvalueserialized","ValueFromScript.edvarvalueserialized:5160",new String[] {	"varName"},new JSLocalField[] {	new JSLocalField("varName",typeof(String).TypeHandle,0),
+            Microsoft.JScript.ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarvalueserialized","EdvVarValueSerialized",new String[] {	"varName"},new JSLocalField[] {	new JSLocalField("varName",typeof(String).TypeHandle,0),
 	new JSLocalField("value",typeof(Object).TypeHandle,1),
 	new JSLocalField("return value",typeof(Object).TypeHandle,2),
 	new JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle,3),
@@ -104,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					return null;
 				return value;
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarname","ValueFromScript.edvarname:5161",new String[] {	"varName",
+            Microsoft.JScript.ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvarname","EdvVarName",new String[] {	"varName",
 	"edvSender"},new JSLocalField[] {	new JSLocalField("varName",typeof(String).TypeHandle,0),
 	new JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle,1),
 	new JSLocalField("return value",typeof(String).TypeHandle,2),
@@ -113,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvnew","ValueFromScript.edvnew:5162",new String[] {	"source",
+            Microsoft.JScript.ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvnew","EdvNew",new String[] {	"source",
 	"newName"},new JSLocalField[] {	new JSLocalField("source",typeof(Object).TypeHandle,0),
 	new JSLocalField("newName",typeof(String).TypeHandle,1),
 	new JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -121,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvcode","ValueFromScript.edvcode:5163",new String[] {	"pvar",
+            Microsoft.JScript.ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvcode","EdvCode",new String[] {	"pvar",
 	"args"},new JSLocalField[] {	new JSLocalField("pvar",typeof(Object).TypeHandle,0),
 	new JSLocalField("args",typeof(Object).TypeHandle,1),
 	new JSLocalField("return value",typeof(Object).TypeHandle,2),
@@ -129,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	new JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle,4)},false,false,@"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}",null,this.ScriptEngine());
-            Microsoft.JScript.ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvDebugPause","ValueFromScript.edvDebugPause:5164",new String[] {	"line",
+            Microsoft.JScript.ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_SAVE_ONCHANGING).TypeHandle,"edvDebugPause","EdvDebugPause",new String[] {	"line",
 	"localValues",
 	"thisObject"},new JSLocalField[] {	new JSLocalField("line",typeof(int).TypeHandle,0),
 	new JSLocalField("localValues",typeof(Object).TypeHandle,1),

@@ -2,7 +2,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 using System;
 using EDV.EDVInterfaces;
 using EDV.EDVServer;
-using EDV.EDVJScript;
 using Microsoft.JScript.Vsa;
 using Microsoft.JScript;
 using System.Runtime.CompilerServices;
@@ -72,7 +71,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                         // edvClient and edvJSData fields are closure slots that the helper
                         // resolves from this method's frame at call time. They are not call
                         // arguments.
-                        _edvjsc_edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:5021", new String [] {
+                        _edvjsc_edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String [] {
                                 "pvarlink",
                                 "psubvar"
                         }, new JSLocalField[] {
@@ -84,7 +83,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                         }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t" +
                                 "\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData)." +
                                 "Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-                        _edvjsc_edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:5022", new String [] {
+                        _edvjsc_edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvar", "Edvar", new String [] {
                                 "varName",
                                 "edvSender"
                         }, new JSLocalField[] {
@@ -96,7 +95,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                         }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariab" +
                                 "le {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t" +
                                 "\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-                        _edvjsc_edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:5023", new String [] {
+                        _edvjsc_edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new String [] {
                                 "varLinkName"
                         }, new JSLocalField[] {
                                 new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
@@ -106,7 +105,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                         }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t" +
                                 "\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Va" +
                                 "lue.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-                        _edvjsc_edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:5024", new String [] {
+                        _edvjsc_edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new String [] {
                                 "varName"
                         }, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -115,7 +114,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
                         }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varNa" +
                                 "me, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-                        _edvjsc_edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:5025", new String [] {
+                        _edvjsc_edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new String [] {
                                 "varName"
                         }, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -127,7 +126,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                                 " edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (" +
                                 "value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n" +
                                 "\t\t\t}", null, ((INeedEngine)this).GetEngine());
-                        _edvjsc_edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:5026", new String [] {
+                        _edvjsc_edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new String [] {
                                 "varName",
                                 "edvSender"
                         }, new JSLocalField[] {
@@ -140,7 +139,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                                 "tring {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;" +
                                 "\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t" +
                                 "}", null, ((INeedEngine)this).GetEngine());
-                        _edvjsc_edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:5027", new String [] {
+                        _edvjsc_edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new String [] {
                                 "source",
                                 "newName"
                         }, new JSLocalField[] {
@@ -151,7 +150,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                         }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newNa" +
                                 "me == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClien" +
                                 "t.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-                        _edvjsc_edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:5028", new String [] {
+                        _edvjsc_edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new String [] {
                                 "pvar",
                                 "args"
                         }, new JSLocalField[] {
@@ -166,7 +165,7 @@ public class __VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING : JSCVariable {
                         // This is the only helper declared with its own stack frame (the true
                         // flag). Eval needs that frame so code typed while paused can read and
                         // assign line, localValues, thisObject and edvJSData by name.
-                        _edvjsc_edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:5029", new String [] {
+                        _edvjsc_edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new String [] {
                                 "line",
                                 "localValues",
                                 "thisObject"

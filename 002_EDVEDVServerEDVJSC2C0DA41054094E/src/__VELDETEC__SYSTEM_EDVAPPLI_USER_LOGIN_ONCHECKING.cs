@@ -3,7 +3,6 @@ using EDV.EDVServer;
 using edvserver = EDV.EDVServer.edvServer;
 using EDV.EDVServer.EDVJSC;
 using EDV.EDVInterfaces;
-using jsc = EDV.JScript.jsc;
 using Microsoft.JScript;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
@@ -63,7 +62,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       try
       {
         ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvcodelinked", "ValueFromScript.edvcodelinked:4976",
+          "edvcodelinked", "edvcodelinked",
           new String[] { "pvarlink", "psubvar" },
           new JSLocalField[] {
             new JSLocalField( "pvarlink", typeof(System.String).TypeHandle, 0 ),
@@ -75,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvar", "ValueFromScript.edvar:4977",
+          "edvar", "edvar",
           new String[] { "varName", "edvSender" },
           new JSLocalField[] {
             new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
@@ -87,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvarlinked", "ValueFromScript.edvarlinked:4978",
+          "edvarlinked", "edvarlinked",
           new String[] { "varLinkName" },
           new JSLocalField[] {
             new JSLocalField( "varLinkName", typeof(System.String).TypeHandle, 0 ),
@@ -98,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvarvalue", "ValueFromScript.edvarvalue:4979",
+          "edvarvalue", "edvarvalue",
           new String[] { "varName" },
           new JSLocalField[] {
             new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
@@ -109,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4980",
+          "edvarvalueserialized", "edvarvalueserialized",
           new String[] { "varName" },
           new JSLocalField[] {
             new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
@@ -121,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvarname", "ValueFromScript.edvarname:4981",
+          "edvarname", "edvarname",
           new String[] { "varName", "edvSender" },
           new JSLocalField[] {
             new JSLocalField( "varName", typeof(System.String).TypeHandle, 0 ),
@@ -133,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvnew", "ValueFromScript.edvnew:4982",
+          "edvnew", "edvnew",
           new String[] { "source", "newName" },
           new JSLocalField[] {
             new JSLocalField( "source", typeof(Object).TypeHandle, 0 ),
@@ -144,7 +143,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvcode", "ValueFromScript.edvcode:4983",
+          "edvcode", "edvcode",
           new String[] { "pvar", "args" },
           new JSLocalField[] {
             new JSLocalField( "pvar", typeof(Object).TypeHandle, 0 ),
@@ -156,7 +155,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",
           null, engine);
         ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_ONCHECKING).TypeHandle,
-          "edvDebugPause", "ValueFromScript.edvDebugPause:4984",
+          "edvDebugPause", "edvDebugPause",
           new String[] { "line", "localValues", "thisObject" },
           new JSLocalField[] {
             new JSLocalField( "line", typeof(System.Int32).TypeHandle, 0 ),

@@ -77,7 +77,7 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
         {
             // Each helper is declared once per run and is bound to this engine, so that its nested
             // static method finds this call's frame as its parent.
-            edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4967", new System.String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+            edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvcodelinked", "edvcodelinked", new System.String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
                 new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                 new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -85,7 +85,7 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}"
                  , null, engine);
-            edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvar", "ValueFromScript.edvar:4968", new System.String[] {"varName", "edvSender"}, new JSLocalField[] {
+            edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvar", "edvar", new System.String[] {"varName", "edvSender"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                 new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -93,21 +93,21 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}"
                  , null, engine);
-            edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4969", new System.String[] {"varLinkName"}, new JSLocalField[] {
+            edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarlinked", "edvarlinked", new System.String[] {"varLinkName"}, new JSLocalField[] {
                 new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}"
                  , null, engine);
-            edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4970", new System.String[] {"varName"}, new JSLocalField[] {
+            edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarvalue", "edvarvalue", new System.String[] {"varName"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                 new JSLocalField("return value", typeof(object).TypeHandle, 1),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}"
                  , null, engine);
-            edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4971", new System.String[] {"varName"}, new JSLocalField[] {
+            edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new System.String[] {"varName"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                 new JSLocalField("value", typeof(object).TypeHandle, 1),
                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -115,7 +115,7 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}"
                  , null, engine);
-            edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4972", new System.String[] {"varName", "edvSender"}, new JSLocalField[] {
+            edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvarname", "edvarname", new System.String[] {"varName", "edvSender"}, new JSLocalField[] {
                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                 new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                 new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -123,14 +123,14 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}"
                  , null, engine);
-            edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4973", new System.String[] {"source", "newName"}, new JSLocalField[] {
+            edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvnew", "edvnew", new System.String[] {"source", "newName"}, new JSLocalField[] {
                 new JSLocalField("source", typeof(object).TypeHandle, 0),
                 new JSLocalField("newName", typeof(string).TypeHandle, 1),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
                 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}"
                  , null, engine);
-            edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4974", new System.String[] {"pvar", "args"}, new JSLocalField[] {
+            edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvcode", "edvcode", new System.String[] {"pvar", "args"}, new JSLocalField[] {
                 new JSLocalField("pvar", typeof(object).TypeHandle, 0),
                 new JSLocalField("args", typeof(object).TypeHandle, 1),
                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -140,7 +140,7 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
                  , null, engine);
             // This is the only helper declared with its own stack frame (the true flag), because
             // eval inside it needs a scope for its locals.
-            edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4975", new System.String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+            edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING).TypeHandle, "edvDebugPause", "edvDebugPause", new System.String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
                 new JSLocalField("line", typeof(int).TypeHandle, 0),
                 new JSLocalField("localValues", typeof(object).TypeHandle, 1),
                 new JSLocalField("thisObject", typeof(object).TypeHandle, 2),

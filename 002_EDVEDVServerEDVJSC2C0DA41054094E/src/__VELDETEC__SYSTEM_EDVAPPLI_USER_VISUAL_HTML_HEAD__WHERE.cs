@@ -71,14 +71,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			// The nested helpers below share the caller's stack frame by slot number, so their
 			// slot order has to match the frame declared above: 0 client, 1 sender, 2 data, 3 echo
 			// buffer, 4 echo function, 16 session, 17 arguments, 18 return value.
-			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Where.echo:4731", new String[] {
+			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Echo", new String[] {
 					"expr", "newLine"
 				}, new JSLocalField[] {new JSLocalField("expr", typeof(Object).TypeHandle, 0),
 					new JSLocalField("newLine", typeof(Boolean).TypeHandle, 1),
 					new JSLocalField("return value", typeof(Object).TypeHandle, 2),
 					new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)
 				}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4732", new String[] {
+			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new String[] {
 					"pvar", "args"
 				}, new JSLocalField[] {new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
 					new JSLocalField("args", typeof(Object).TypeHandle, 1),
@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 4),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 5)
 				}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4733", new String[] {
+			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String[] {
 					"pvarlink", "psubvar"
 				}, new JSLocalField[] {new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(String).TypeHandle, 1),
@@ -96,7 +96,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 					new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)
 				}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4734", new String[] {
+			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] {
 					"pvarlink", "psubvar"
 				}, new JSLocalField[] {new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(String).TypeHandle, 1),
@@ -104,7 +104,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "Where.edvar:4735", new String[] {
+			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "EdvVar", new String[] {
 					"varName", "edvSender"
 				}, new JSLocalField[] {new JSLocalField("varName", typeof(String).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
@@ -112,21 +112,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4736", new String[] {
+			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new String[] {
 					"varLinkName"
 				}, new JSLocalField[] {new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4737", new String[] {
+			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new String[] {
 					"varName"
 				}, new JSLocalField[] {new JSLocalField("varName", typeof(String).TypeHandle, 0),
 					new JSLocalField("return value", typeof(Object).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4738", new String[] {
+			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[] {
 					"varName"
 				}, new JSLocalField[] {new JSLocalField("varName", typeof(String).TypeHandle, 0),
 					new JSLocalField("value", typeof(Object).TypeHandle, 1),
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "Where.edvarname:4739", new String[] {
+			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "EdvVarName", new String[] {
 					"varName", "edvSender"
 				}, new JSLocalField[] {new JSLocalField("varName", typeof(String).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
@@ -142,14 +142,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "Where.edvnew:4740", new String[] {
+			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new String[] {
 					"source", "newName"
 				}, new JSLocalField[] {new JSLocalField("source", typeof(Object).TypeHandle, 0),
 					new JSLocalField("newName", typeof(String).TypeHandle, 1),
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "Where.edvcode:4741", new String[] {
+			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new String[] {
 					"pvar", "args"
 				}, new JSLocalField[] {new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
 					new JSLocalField("args", typeof(Object).TypeHandle, 1),
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, GetEngine());
-			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:4742", new String[] {
+			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_USER_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] {
 					"line", "localValues", "thisObject"
 				}, new JSLocalField[] {new JSLocalField("line", typeof(Int32).TypeHandle, 0),
 					new JSLocalField("localValues", typeof(Object).TypeHandle, 1),

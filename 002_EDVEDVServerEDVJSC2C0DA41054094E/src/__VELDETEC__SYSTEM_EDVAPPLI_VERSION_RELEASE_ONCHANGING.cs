@@ -10,7 +10,7 @@ using EDV.EDVInterfaces;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
     [Serializable]
-    public class __VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_ONCHANGING : JSCVariable
+    public partial class __VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_ONCHANGING : JSCVariable
     {
         /// <summary>
         /// Evaluates code built from a linked setting's value plus a suffix, in the current client

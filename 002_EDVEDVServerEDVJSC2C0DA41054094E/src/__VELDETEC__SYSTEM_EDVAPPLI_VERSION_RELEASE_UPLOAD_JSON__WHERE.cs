@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 // Each helper below is declared with the JScript source it was compiled from. Its local slot list
 // names the outer variables it captures, such as _echocode, edvClient and edvJSData.
-ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"echo","Where.echo:4563",new string[] {
+ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"echo","Echo",new string[] {
 					"expr","newLine"} ,new JSLocalField[] {
 				new JSLocalField("expr", typeof(System.Object).TypeHandle, 0),
 				new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1),
@@ -117,7 +117,7 @@ ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.
 +"\t\t\t\telse _echocode.Append(expr);\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvechocode","Where.edvechocode:4564",new string[] {
+ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvechocode","EdvEchoCode",new string[] {
 					"pvar","args"} ,new JSLocalField[] {
 				new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
 				new JSLocalField("args", typeof(System.Object).TypeHandle, 1),
@@ -129,7 +129,7 @@ ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(type
 +"\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvechocodelinked","Where.edvechocodelinked:4565",new string[] {
+ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvechocodelinked","EdvEchoCodeLinked",new string[] {
 					"pvarlink","psubvar"} ,new JSLocalField[] {
 				new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
@@ -143,7 +143,7 @@ ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaratio
 +"\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvcodelinked","Where.edvcodelinked:4566",new string[] {
+ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvcodelinked","EdvCodeLinked",new string[] {
 					"pvarlink","psubvar"} ,new JSLocalField[] {
 				new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
@@ -154,7 +154,7 @@ ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(ty
 +"\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvar","Where.edvar:4567",new string[] {
+ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvar","EdvAr",new string[] {
 					"varName","edvSender"} ,new JSLocalField[] {
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -166,7 +166,7 @@ ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV
 +"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarlinked","Where.edvarlinked:4568",new string[] {
+ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarlinked","EdvArLinked",new string[] {
 					"varLinkName"} ,new JSLocalField[] {
 				new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -176,7 +176,7 @@ ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(type
 +"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarvalue","Where.edvarvalue:4569",new string[] {
+ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarvalue","EdvArValue",new string[] {
 					"varName"} ,new JSLocalField[] {
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
@@ -186,7 +186,7 @@ ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeo
 +"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarvalueserialized","Where.edvarvalueserialized:4570",new string[] {
+ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarvalueserialized","EdvArValueSerialized",new string[] {
 					"varName"} ,new JSLocalField[] {
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("value", typeof(System.Object).TypeHandle, 1),
@@ -200,7 +200,7 @@ ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclara
 +"\t\t\t\treturn value;\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarname","Where.edvarname:4571",new string[] {
+ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvarname","EdvArName",new string[] {
 					"varName","edvSender"} ,new JSLocalField[] {
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -212,7 +212,7 @@ ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof
 +"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvnew","Where.edvnew:4572",new string[] {
+ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvnew","EdvNew",new string[] {
 					"source","newName"} ,new JSLocalField[] {
 				new JSLocalField("source", typeof(System.Object).TypeHandle, 0),
 				new JSLocalField("newName", typeof(System.String).TypeHandle, 1),
@@ -223,7 +223,7 @@ ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(ED
 +"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvcode","Where.edvcode:4573",new string[] {
+ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvcode","EdvCode",new string[] {
 					"pvar","args"} ,new JSLocalField[] {
 				new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
 				new JSLocalField("args", typeof(System.Object).TypeHandle, 1),
@@ -234,7 +234,7 @@ ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(E
 +"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n"
 +"\t\t\t}", null, engine);
 
-ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvDebugPause","Where.edvDebugPause:4574",new string[] {
+ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_VERSION_RELEASE_UPLOAD_JSON__WHERE).TypeHandle,"edvDebugPause","EdvDebugPause",new string[] {
 					"line","localValues","thisObject"} ,new JSLocalField[] {
 				new JSLocalField("line", typeof(System.Int32).TypeHandle, 0),
 				new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1),

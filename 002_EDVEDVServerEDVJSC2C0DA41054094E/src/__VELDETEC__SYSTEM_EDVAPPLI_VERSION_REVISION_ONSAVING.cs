@@ -71,7 +71,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Each helper is declared with the script text it was built from. The nested
 				// static methods below read the client and data from the enclosing frame when they
 				// run.
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4517", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 								"pvarlink",
 								"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn " +
 						"edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToStri" +
 						"ng() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvar", "ValueFromScript.edvar:4518", new string[] {
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvar", "Edvar", new string[] {
 								"varName",
 								"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -91,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {" +
 						"\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn" +
 						" edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4519", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {
 								"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -99,14 +99,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvS" +
 						"erver.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString" +
 						"(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4520", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarvalue", "EdvarValue", new string[] {
 								"varName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 								new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 								new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, " +
 						"edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4521", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {
 								"varName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer." +
 						"edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetT" +
 						"ype().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4522", new string[] {
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvarname", "EdvarName", new string[] {
 								"varName",
 								"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : S" +
 						"tring {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;" +
 						"\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4523", new string[] {
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvnew", "EdvNew", new string[] {
 								"source",
 								"newName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName =" +
 						"= undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Cl" +
 						"one(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4524", new string[] {
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvcode", "EdvCode", new string[] {
 								"pvar",
 								"args"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(" +
 						"pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t" +
 						"}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4525", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_VERSION_REVISION_ONSAVING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 								"line",
 								"localValues",
 								"thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -2,7 +2,7 @@ using Microsoft.JScript;
 
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 
-public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING: JSCVariable{
+public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
  public static object gfg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
   // Every helper reads client from slot 0 and evtVar from slot 2 of the enclosing frame. The slot

@@ -3,7 +3,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	using Microsoft.JScript;
 	using Microsoft.JScript.Vsa;
 	using EDV.EDVInterfaces;
-	using EDV.EDVJScript;
 	using EDV.EDVServer;
 	
 	
@@ -65,7 +64,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			try {
 				// The function name here must match the frame slot the function is stored in, so
 				// script code can find it by name.
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:4277", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinkedFunction", new string[] {
 							"pvarlink",
 							"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -73,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:4278", new string[] {
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvar", "EdvarFunction", new string[] {
 							"varName",
 							"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -81,26 +80,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:4279", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinkedFunction", new string[] {
 							"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 							new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:4280", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValueFunction", new string[] {
 							"varName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 							new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:4281", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerializedFunction", new string[] {
 							"varName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 							new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
 							new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:4282", new string[] {
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvarname", "EdvarNameFunction", new string[] {
 							"varName",
 							"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -108,14 +107,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:4283", new string[] {
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvnew", "EdvNewFunction", new string[] {
 							"source",
 							"newName"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 							new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
 							new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:4284", new string[] {
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvcode", "EdvCodeFunction", new string[] {
 							"pvar",
 							"args"}, new Microsoft.JScript.JSLocalField[] {
 							new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -123,7 +122,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 							new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 							new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:4285", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_DATA_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPauseFunction", new string[] {
 							"line",
 							"localValues",
 							"thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -63,7 +63,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // The finally block pops the frame pushed above even when a lookup or assignment
             // throws, keeping the engine's scope stack balanced.
             try {
-                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:3971", new string[] {
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                         "pvarlink", 
                         "psubvar"
                     }, new JSLocalField[] {
@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:3972", new string[] {
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {
                         "varName", 
                         "edvSender"
                     }, new JSLocalField[] {
@@ -85,7 +85,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:3973", new string[] {
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                         "varLinkName"
                     }, new JSLocalField[] {
                         new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:3974", new string[] {
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                         "varName"
                     }, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:3975", new string[] {
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                         "varName"
                     }, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:3976", new string[] {
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                         "varName", 
                         "edvSender"
                     }, new JSLocalField[] {
@@ -124,7 +124,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:3977", new string[] {
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
                         "source", 
                         "newName"
                     }, new JSLocalField[] {
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:3978", new string[] {
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
                         "pvar", 
                         "args"
                     }, new JSLocalField[] {
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", 
                         null, 
                         ((INeedEngine)this).GetEngine());
-                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:3979", new string[] {
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_PASSWORD_SETTER_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                         "line", 
                         "localValues", 
                         "thisObject"}, new JSLocalField[] {

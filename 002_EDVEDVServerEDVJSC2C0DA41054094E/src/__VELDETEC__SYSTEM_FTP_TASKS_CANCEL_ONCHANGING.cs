@@ -55,55 +55,55 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvDebugPause;
 				object session = null;
 				object arguments = null;
-				edvcodelinked = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:2399", new String[]{
+				edvcodelinked = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[]{
 				"pvarlink", "psubvar"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("pvarlink", typeof (System.String).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("psubvar", typeof (System.String).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("return value", typeof (System.Object).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)))}
 				, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}"
 				, null, engine);
 				// A given sender is indexed directly by name. Only when no sender is passed is the
 				// name looked up on the server with this call's client and data.
-				edvar = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:2400", new String[]{
+				edvar = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvar", "Edvar", new String[]{
 				"varName", "edvSender"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("varName", typeof (System.String).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("edvSender", typeof (EDV.EDVServer.Variable).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("return value", typeof (EDV.EDVInterfaces.IVariable).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)))}
 				, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}"
 				, null, engine);
-				edvarlinked = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:2401", new String[]{
+				edvarlinked = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new String[]{
 				"varLinkName"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("varLinkName", typeof (System.String).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("return value", typeof (EDV.EDVInterfaces.IVariable).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 3)))}
 				, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}"
 				, null, engine);
-				edvarvalue = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:2402", new String[]{
+				edvarvalue = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new String[]{
 				"varName"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("varName", typeof (System.String).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("return value", typeof (System.Object).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 3)))}
 				, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}"
 				, null, engine);
-				edvarvalueserialized = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:2403", new String[]{
+				edvarvalueserialized = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new String[]{
 				"varName"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("varName", typeof (System.String).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("value", typeof (System.Object).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("return value", typeof (System.Object).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)))}
 				, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}"
 				, null, engine);
-				edvarname = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:2404", new String[]{
+				edvarname = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new String[]{
 				"varName", "edvSender"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("varName", typeof (System.String).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("edvSender", typeof (EDV.EDVServer.Variable).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("return value", typeof (System.String).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)))}
 				, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}"
 				, null, engine);
 				// Without a new name this returns the variable built from the model. With a name,
 				// the result is a clone made by the calling client.
-				edvnew = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:2405", new String[]{
+				edvnew = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new String[]{
 				"source", "newName"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("source", typeof (System.Object).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("newName", typeof (System.String).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("return value", typeof (EDV.EDVInterfaces.IVariable).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3)))}
 				, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}"
 				, null, engine);
 				// Passing args starts the call with fresh data built from them. Leaving args out
 				// passes the current call's data on unchanged.
-				edvcode = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:2406", new String[]{
+				edvcode = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new String[]{
 				"pvar", "args"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("pvar", typeof (System.Object).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("args", typeof (System.Object).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("return value", typeof (System.Object).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("edvClient", typeof (EDV.EDVServer.Client).TypeHandle, 3))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 4)))}
 				, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}"
 				, null, engine);
 				// This is the only helper declared with its own stack frame, because the text it
 				// evaluates may read and assign its locals.
-				edvDebugPause = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:2407", new String[]{
+				edvDebugPause = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_FTP_TASKS_CANCEL_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[]{
 				"line", "localValues", "thisObject"}
 				, new Microsoft.JScript.JSLocalField[]{((new Microsoft.JScript.JSLocalField("line", typeof (System.Int32).TypeHandle, 0))), ((new Microsoft.JScript.JSLocalField("localValues", typeof (System.Object).TypeHandle, 1))), ((new Microsoft.JScript.JSLocalField("thisObject", typeof (System.Object).TypeHandle, 2))), ((new Microsoft.JScript.JSLocalField("toEval", typeof (System.String).TypeHandle, 3))), ((new Microsoft.JScript.JSLocalField("msg:228", typeof (System.Object).TypeHandle, 4))), ((new Microsoft.JScript.JSLocalField("return value", typeof (System.Object).TypeHandle, 5))), ((new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDV.EDVServer.EDVJSData).TypeHandle, 6)))}
 				, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}"

@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object returnValue = null;
             try
             {
-                @edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1733", new string[] {
+                @edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                                     "pvarlink",
                                     "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvSe" +
                         "rver.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + " +
                         "psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                @edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:1734", new string[] {
+                @edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {
                                     "varName",
                                     "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t" +
                         "\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvSer" +
                         "ver.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                @edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1735", new string[] {
+                @edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                                     "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -178,14 +178,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvSer" +
                         "ver.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), ed" +
                         "vClient, edvJSData);\r\n\t\t\t}", null, engine);
-                @edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1736", new string[] {
+                @edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                                     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varNam" +
                         "e, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                @edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1737", new string[] {
+                @edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                                     "varName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -194,7 +194,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer." +
                         "edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetTyp" +
                         "e().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                @edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:1738", new string[] {
+                @edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                                     "varName",
                                     "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -204,7 +204,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : Stri" +
                         "ng {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t" +
                         "\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                @edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:1739", new string[] {
+                @edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
                                     "source",
                                     "newName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -213,7 +213,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == unde" +
                         "fined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variabl" +
                         "e.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                @edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:1740", new string[] {
+                @edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
                                     "pvar",
                                     "args"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -223,7 +223,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.ed" +
                         "vcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
                         "\t\t\t}", null, engine);
-                @edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:1741", new string[] {
+                @edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_COMPILE_OPEN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                                     "line",
                                     "localValues",
                                     "thisObject"}, new Microsoft.JScript.JSLocalField[] {

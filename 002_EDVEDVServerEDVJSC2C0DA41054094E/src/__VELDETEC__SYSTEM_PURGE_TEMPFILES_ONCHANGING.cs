@@ -63,7 +63,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("i", typeof(int).TypeHandle, 15), 
 					new JSLocalField("return value", typeof(object).TypeHandle, 16)}, ((INeedEngine)this).GetEngine());
 			try{
-				ScriptFunction f_edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1219", new string[]{
+				ScriptFunction f_edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{
 	"pvarlink", 
 	"psubvar"}, 
 					new JSLocalField[]{
@@ -73,7 +73,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:1220", new string[]{
+				ScriptFunction f_edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[]{
 	"varName", 
 	"edvSender"}, 
 					new JSLocalField[]{
@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1221", new string[]{
+				ScriptFunction f_edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[]{
 	"varLinkName"}, 
 					new JSLocalField[]{
 						new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
@@ -91,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 						new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1222", new string[]{
+				ScriptFunction f_edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[]{
 	"varName"}, 
 					new JSLocalField[]{
 						new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -99,7 +99,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 						new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1223", new string[]{
+				ScriptFunction f_edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[]{
 	"varName"}, 
 					new JSLocalField[]{
 						new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:1224", new string[]{
+				ScriptFunction f_edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[]{
 	"varName", 
 	"edvSender"}, 
 					new JSLocalField[]{
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:1225", new string[]{
+				ScriptFunction f_edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[]{
 	"source", 
 	"newName"}, 
 					new JSLocalField[]{
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:1226", new string[]{
+				ScriptFunction f_edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[]{
 	"pvar", 
 	"args"}, 
 					new JSLocalField[]{
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 						new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", 
 					null, ((INeedEngine)this).GetEngine());
-				ScriptFunction f_edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:1227", new string[]{
+				ScriptFunction f_edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_PURGE_TEMPFILES_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{
 	"line", 
 	"localValues", 
 	"thisObject"}, 

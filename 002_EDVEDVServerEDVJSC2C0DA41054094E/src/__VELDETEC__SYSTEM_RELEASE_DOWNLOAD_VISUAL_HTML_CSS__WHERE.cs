@@ -86,13 +86,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}, engine);
 			try {
 				global::System.Text.StringBuilder _echocode;
-				global::Microsoft.JScript.ScriptFunction echo = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "Where.echo:1180", new string[] {"expr", "newLine"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction echo = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "echo", new string[] {"expr", "newLine"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("expr", typeof (object), 0),
 					Field("newLine", typeof (bool), 1),
 					Field("return value", typeof (object), 2),
 					Field("_echocode", typeof (global::System.Text.StringBuilder), 3)
 				}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvechocode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:1181", new string[] {"pvar", "args"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvechocode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[] {"pvar", "args"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("pvar", typeof (object), 0),
 					Field("args", typeof (object), 1),
 					Field("return value", typeof (string), 2),
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 4),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 5)
 				}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvechocodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:1182", new string[] {"pvarlink", "psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvechocodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[] {"pvarlink", "psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("pvarlink", typeof (string), 0),
 					Field("psubvar", typeof (string), 1),
 					Field("varName", typeof (object), 2),
@@ -108,60 +108,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 4),
 					Field("echo", typeof (global::Microsoft.JScript.ScriptFunction), 5)
 				}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:1183", new string[] {"pvarlink", "psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {"pvarlink", "psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("pvarlink", typeof (string), 0),
 					Field("psubvar", typeof (string), 1),
 					Field("return value", typeof (object), 2),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 3),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "Where.edvar:1184", new string[] {"varName", "edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "edvar", new string[] {"varName", "edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("varName", typeof (string), 0),
 					Field("edvSender", typeof (global::EDV.EDVServer.Variable), 1),
 					Field("return value", typeof (global::EDV.EDVInterfaces.IVariable), 2),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 3),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:1185", new string[] {"varLinkName"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[] {"varLinkName"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("varLinkName", typeof (string), 0),
 					Field("return value", typeof (global::EDV.EDVInterfaces.IVariable), 1),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 2),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:1186", new string[] {"varName"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[] {"varName"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("varName", typeof (string), 0),
 					Field("return value", typeof (object), 1),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 2),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:1187", new string[] {"varName"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {"varName"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("varName", typeof (string), 0),
 					Field("value", typeof (object), 1),
 					Field("return value", typeof (object), 2),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 3),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "Where.edvarname:1188", new string[] {"varName", "edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "edvarname", new string[] {"varName", "edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("varName", typeof (string), 0),
 					Field("edvSender", typeof (global::EDV.EDVServer.Variable), 1),
 					Field("return value", typeof (string), 2),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 3),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "Where.edvnew:1189", new string[] {"source", "newName"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "edvnew", new string[] {"source", "newName"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("source", typeof (object), 0),
 					Field("newName", typeof (string), 1),
 					Field("return value", typeof (global::EDV.EDVInterfaces.IVariable), 2),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "Where.edvcode:1190", new string[] {"pvar", "args"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "edvcode", new string[] {"pvar", "args"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("pvar", typeof (object), 0),
 					Field("args", typeof (object), 1),
 					Field("return value", typeof (object), 2),
 					Field("edvClient", typeof (global::EDV.EDVServer.Client), 3),
 					Field("edvJSData", typeof (global::EDV.EDVServer.EDVJSData), 4)
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				global::Microsoft.JScript.ScriptFunction edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:1191", new string[] {"line", "localValues", "thisObject"}, new global::Microsoft.JScript.JSLocalField[] {
+				global::Microsoft.JScript.ScriptFunction edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {"line", "localValues", "thisObject"}, new global::Microsoft.JScript.JSLocalField[] {
 					Field("line", typeof (int), 0),
 					Field("localValues", typeof (object), 1),
 					Field("thisObject", typeof (object), 2),

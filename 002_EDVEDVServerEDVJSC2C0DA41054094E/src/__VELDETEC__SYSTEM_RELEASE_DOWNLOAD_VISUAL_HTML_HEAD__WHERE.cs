@@ -75,14 +75,14 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 			// Stays null until the first echo call creates the buffer in frame slot 3. If nothing
 			// is echoed, the method returns null rather than an empty string.
 			StringBuilder _echocode = null;
-			Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Where.echo:1168", new string[2] { "expr", "newLine" }, new Microsoft.JScript.JSLocalField[4]
+			Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Echo", new string[2] { "expr", "newLine" }, new Microsoft.JScript.JSLocalField[4]
 			{
 				new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3)
 			}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \u0022string\u0022 : break;\r\n\t\t\t\t\tcase \u0022boolean\u0022 : expr = expr ? \u0022true\u0022 : \u0022false\u0022; break;\r\n\t\t\t\t\tcase \u0022datetime\u0022 :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \u0022undefined\u0022 : expr = \u0022\u0022; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \u0022\u0022 : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:1169", new string[2] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[6]
+			Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[2] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[6]
 			{
 				new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -91,7 +91,7 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)
 			}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:1170", new string[2] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[6]
+			Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[2] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[6]
 			{
 				new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -100,7 +100,7 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 				new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)
 			}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:1171", new string[2] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[5]
+			Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[2] { "pvarlink", "psubvar" }, new Microsoft.JScript.JSLocalField[5]
 			{
 				new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -108,7 +108,7 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "Where.edvar:1172", new string[2] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[5]
+			Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "EdvVar", new string[2] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[5]
 			{
 				new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -116,21 +116,21 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:1173", new string[1] { "varLinkName" }, new Microsoft.JScript.JSLocalField[4]
+			Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[1] { "varLinkName" }, new Microsoft.JScript.JSLocalField[4]
 			{
 				new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 			}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:1174", new string[1] { "varName" }, new Microsoft.JScript.JSLocalField[4]
+			Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[1] { "varName" }, new Microsoft.JScript.JSLocalField[4]
 			{
 				new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 			}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:1175", new string[1] { "varName" }, new Microsoft.JScript.JSLocalField[5]
+			Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[1] { "varName" }, new Microsoft.JScript.JSLocalField[5]
 			{
 				new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -138,7 +138,7 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "Where.edvarname:1176", new string[2] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[5]
+			Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[2] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[5]
 			{
 				new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
@@ -146,14 +146,14 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 			}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "Where.edvnew:1177", new string[2] { "source", "newName" }, new Microsoft.JScript.JSLocalField[4]
+			Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new string[2] { "source", "newName" }, new Microsoft.JScript.JSLocalField[4]
 			{
 				new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
 				new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 			}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-			Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "Where.edvcode:1178", new string[2] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[5]
+			Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new string[2] { "pvar", "args" }, new Microsoft.JScript.JSLocalField[5]
 			{
 				new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -163,7 +163,7 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 			}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 			// This is the only helper declared with its own stack frame, so code evaluated while
 			// paused can read and assign its locals.
-			Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:1179", new string[3] { "line", "localValues", "thisObject" }, new Microsoft.JScript.JSLocalField[7]
+			Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[3] { "line", "localValues", "thisObject" }, new Microsoft.JScript.JSLocalField[7]
 			{
 				new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 				new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),

@@ -6,8 +6,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System.Data.SqlClient;
     using System.Data.OleDb;
     using EDV.EDVServer;
-    using EDV.EDVServer.Maps;
-    using EDV.EDVServer.Rfc;
     using EDV.EDVServer.EDVJSC;
     
 #line 1 "__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING"
@@ -98,7 +96,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Object session;
                 Object arguments;
                 Object return_value = null;
-                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1018", 
+                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvcodelinked", "edvcodelinked", 
                     new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
                         new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
                         new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), 
@@ -106,7 +104,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:1019", 
+                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvar", "edvar", 
                     new string[] {"varName", "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
                         new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
@@ -114,21 +112,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1020", 
+                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarlinked", "edvarlinked", 
                     new string[] {"varLinkName"}, new JSLocalField[] {
                         new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1021", 
+                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarvalue", "edvarvalue", 
                     new string[] {"varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
                         new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1022", 
+                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", 
                     new string[] {"varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
                         new JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
@@ -136,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:1023", 
+                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvarname", "edvarname", 
                     new string[] {"varName", "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
                         new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
@@ -144,14 +142,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:1024", 
+                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvnew", "edvnew", 
                     new string[] {"source", "newName"}, new JSLocalField[] {
                         new JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
                         new JSLocalField("newName", typeof(System.String).TypeHandle, 1), 
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:1025", 
+                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvcode", "edvcode", 
                     new string[] {"pvar", "args"}, new JSLocalField[] {
                         new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
                         new JSLocalField("args", typeof(System.Object).TypeHandle, 1), 
@@ -159,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:1026", 
+                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_UPLOAD_ZIP_RUN_ONCHECKING).TypeHandle, "edvDebugPause", "edvDebugPause", 
                     new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
                         new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), 
                         new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), 

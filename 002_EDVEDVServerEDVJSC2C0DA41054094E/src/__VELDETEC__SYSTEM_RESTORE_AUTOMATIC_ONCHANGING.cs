@@ -70,7 +70,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 		// Mirror of the script frame slots, kept in sync around every nested call.
 		object[] state = new object[16];
 		try {
-		ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:892", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
 			new JSLocalField("psubvar", typeof(String).TypeHandle, 1),
 			new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -79,7 +79,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n" +
 			"\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvar", "ValueFromScript.edvar:893", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvar", "Edvar", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("varName", typeof(String).TypeHandle, 0),
 			new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 			new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -89,7 +89,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n" +
 			"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:894", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarlinked", "EdvarLinked", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
 			new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
@@ -97,7 +97,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n" +
 			"\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:895", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarvalue", "EdvarValue", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("varName", typeof(String).TypeHandle, 0),
 			new JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
 			new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
@@ -105,7 +105,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"function edvarvalue(varName : String) {\r\n" +
 			"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:896", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("varName", typeof(String).TypeHandle, 0),
 			new JSLocalField("value", typeof(System.Object).TypeHandle, 1),
 			new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -117,7 +117,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"\t\t\t\t\treturn null;\r\n" +
 			"\t\t\t\treturn value;\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarname", "ValueFromScript.edvarname:897", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvarname", "EdvarName", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("varName", typeof(String).TypeHandle, 0),
 			new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 			new JSLocalField("return value", typeof(System.String).TypeHandle, 2),
@@ -127,7 +127,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 			"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvnew", "ValueFromScript.edvnew:898", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("source", typeof(System.Object).TypeHandle, 0),
 			new JSLocalField("newName", typeof(String).TypeHandle, 1),
 			new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -136,7 +136,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n" +
 			"\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvcode", "ValueFromScript.edvcode:899", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
 			new JSLocalField("args", typeof(System.Object).TypeHandle, 1),
 			new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -145,7 +145,7 @@ public class __VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING : EDV.EDVServer.EDV
 			"function edvcode(pvar : Object, args) : Object {\r\n" +
 			"\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 			"\t\t\t}", null, engine);
-		ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:900", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+		ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_AUTOMATIC_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
 			new JSLocalField("line", typeof(System.Int32).TypeHandle, 0),
 			new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1),
 			new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2),

@@ -53,7 +53,7 @@ me.jscObject=(EDV.EDVServer.EDVJSC.JSCVariable)this;
 		// Each helper below is declared with its JScript source text and bound by name to the
 		// static method of the same name. The parameter list and local slots declared here must
 		// match that method's signature.
-		var edvcodelinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvcodelinked","ValueFromScript.edvcodelinked:817",new string[]{"pvarlink","psubvar"},new JSLocalField[]{
+		var edvcodelinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvcodelinked","edvcodelinked",new string[]{"pvarlink","psubvar"},new JSLocalField[]{
 		new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 		new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 		new JSLocalField("return value", typeof(Object).TypeHandle, 2),
@@ -61,7 +61,7 @@ me.jscObject=(EDV.EDVServer.EDVJSC.JSCVariable)this;
 		new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 		},false,false,"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}"
 ,null,((INeedEngine)(this)).GetEngine());
-		var edvar=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvar","ValueFromScript.edvar:818",new string[]{"varName","edvSender"},new JSLocalField[]{
+		var edvar=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvar","edvar",new string[]{"varName","edvSender"},new JSLocalField[]{
 		new JSLocalField("varName", typeof(string).TypeHandle, 0),
 		new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 		new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -69,21 +69,21 @@ me.jscObject=(EDV.EDVServer.EDVJSC.JSCVariable)this;
 		new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 		},false,false,"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}"
 ,null,((INeedEngine)(this)).GetEngine());
-		var edvarlinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarlinked","ValueFromScript.edvarlinked:819",new string[]{"varLinkName"},new JSLocalField[]{
+		var edvarlinked=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarlinked","edvarlinked",new string[]{"varLinkName"},new JSLocalField[]{
 		new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 		new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 		new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 		new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3),
 		},false,false,"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}"
 ,null,((INeedEngine)(this)).GetEngine());
-		var edvarvalue=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarvalue","ValueFromScript.edvarvalue:820",new string[]{"varName"},new JSLocalField[]{
+		var edvarvalue=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarvalue","edvarvalue",new string[]{"varName"},new JSLocalField[]{
 		new JSLocalField("varName", typeof(string).TypeHandle, 0),
 		new JSLocalField("return value", typeof(Object).TypeHandle, 1),
 		new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 		new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3),
 		},false,false,"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}"
 ,null,((INeedEngine)(this)).GetEngine());
-		var edvarvalueserialized=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarvalueserialized","ValueFromScript.edvarvalueserialized:821",new string[]{"varName"},new JSLocalField[]{
+		var edvarvalueserialized=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarvalueserialized","edvarvalueserialized",new string[]{"varName"},new JSLocalField[]{
 		new JSLocalField("varName", typeof(string).TypeHandle, 0),
 		new JSLocalField("value", typeof(Object).TypeHandle, 1),
 		new JSLocalField("return value", typeof(Object).TypeHandle, 2),
@@ -91,7 +91,7 @@ me.jscObject=(EDV.EDVServer.EDVJSC.JSCVariable)this;
 		new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 		},false,false,"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}"
 ,null,((INeedEngine)(this)).GetEngine());
-		var edvarname=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarname","ValueFromScript.edvarname:822",new string[]{"varName","edvSender"},new JSLocalField[]{
+		var edvarname=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvarname","edvarname",new string[]{"varName","edvSender"},new JSLocalField[]{
 		new JSLocalField("varName", typeof(string).TypeHandle, 0),
 		new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 		new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -99,14 +99,14 @@ me.jscObject=(EDV.EDVServer.EDVJSC.JSCVariable)this;
 		new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 		},false,false,"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}"
 ,null,((INeedEngine)(this)).GetEngine());
-		var edvnew=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvnew","ValueFromScript.edvnew:823",new string[]{"source","newName"},new JSLocalField[]{
+		var edvnew=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvnew","edvnew",new string[]{"source","newName"},new JSLocalField[]{
 		new JSLocalField("source", typeof(Object).TypeHandle, 0),
 		new JSLocalField("newName", typeof(string).TypeHandle, 1),
 		new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 		new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		},false,false,"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}"
 ,null,((INeedEngine)(this)).GetEngine());
-		var edvcode=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvcode","ValueFromScript.edvcode:824",new string[]{"pvar","args"},new JSLocalField[]{
+		var edvcode=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvcode","edvcode",new string[]{"pvar","args"},new JSLocalField[]{
 		new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
 		new JSLocalField("args", typeof(Object).TypeHandle, 1),
 		new JSLocalField("return value", typeof(Object).TypeHandle, 2),
@@ -116,7 +116,7 @@ me.jscObject=(EDV.EDVServer.EDVJSC.JSCVariable)this;
 ,null,((INeedEngine)(this)).GetEngine());
 		// This declaration is the only one marked with its own stack frame, because the eval
 		// inside it needs a frame for its locals.
-		var edvDebugPause=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvDebugPause","ValueFromScript.edvDebugPause:825",new string[]{"line","localValues","thisObject"},new JSLocalField[]{
+		var edvDebugPause=FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RESTORE_LOG_ONCHANGING).TypeHandle,"edvDebugPause","edvDebugPause",new string[]{"line","localValues","thisObject"},new JSLocalField[]{
 		new JSLocalField("line", typeof(int).TypeHandle, 0),
 		new JSLocalField("localValues", typeof(Object).TypeHandle, 1),
 		new JSLocalField("thisObject", typeof(Object).TypeHandle, 2),

@@ -56,7 +56,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Each helper is declared against this class's type handle. Its local list ends
 				// with edvClient and, for most helpers, edvJSData. The nested static methods below
 				// find these in the enclosing frame at slots 0 and 2.
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvcodelinked","ValueFromScript.edvcodelinked:454", new String[] {
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvcodelinked","EdvCodeLinked", new String[] {
 				"pvarlink", 
 				"psubvar"
 				},new JSLocalField[] {
@@ -65,7 +65,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("return value", typeof(Object).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvar","ValueFromScript.edvar:455", new String[] {
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvar","EdvVar", new String[] {
 				"varName", 
 				"edvSender"
 				},new JSLocalField[] {
@@ -74,7 +74,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("return value", typeof(EDVInterfaces.IVariable).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarlinked","ValueFromScript.edvarlinked:456", new String[] {
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarlinked","EdvVarLinked", new String[] {
 				"varLinkName"
 				},new JSLocalField[] {
 				new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
@@ -82,14 +82,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}"
 , null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarvalue","ValueFromScript.edvarvalue:457", new String[] {
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarvalue","EdvVarValue", new String[] {
 				"varName"
 				},new JSLocalField[] {
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("return value", typeof(Object).TypeHandle, 1), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarvalueserialized","ValueFromScript.edvarvalueserialized:458", new String[] {
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarvalueserialized","EdvVarValueSerialized", new String[] {
 				"varName"
 				},new JSLocalField[] {
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("return value", typeof(Object).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarname","ValueFromScript.edvarname:459", new String[] {
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvarname","EdvVarName", new String[] {
 				"varName", 
 				"edvSender"
 				},new JSLocalField[] {
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvnew","ValueFromScript.edvnew:460", new String[] {
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvnew","EdvNew", new String[] {
 				"source", 
 				"newName"
 				},new JSLocalField[] {
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("newName", typeof(System.String).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(EDVInterfaces.IVariable).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvcode","ValueFromScript.edvcode:461", new String[] {
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvcode","EdvCode", new String[] {
 				"pvar", 
 				"args"
 				},new JSLocalField[] {
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("return value", typeof(Object).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()); 
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvDebugPause","ValueFromScript.edvDebugPause:462", new String[] {
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof( __VELDETEC__SYSTEM_RESTORE_RUNNING_STOP_ONCHANGING ).TypeHandle, "edvDebugPause","EdvDebugPause", new String[] {
 				"line", 
 				"localValues", 
 				"thisObject"

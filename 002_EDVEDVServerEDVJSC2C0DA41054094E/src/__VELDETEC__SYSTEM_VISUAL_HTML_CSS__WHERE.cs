@@ -100,7 +100,7 @@ using EDV.EDVServer.EDVJSC;
 				// Each helper is created as a nested script function over this method's frame. Its
 				// JSLocalField list names the outer slots it reaches, which is why echo lists
 				// _echocode and the lookup helpers list edvClient and edvJSData.
-				global::Microsoft.JScript.ScriptFunction echo = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "Where.echo:339", new string[] {
+				global::Microsoft.JScript.ScriptFunction echo = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "nx", new string[] {
 						"expr",
 						"newLine"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -116,7 +116,7 @@ using EDV.EDVServer.EDVJSC;
 					"\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n" +
 					"\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
 					"\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvechocode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:340", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvechocode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "ny", new string[] {
 						"pvar",
 						"args"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -127,7 +127,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n" +
 					"\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
 					"\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvechocodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:341", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvechocodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "nz", new string[] {
 						"pvarlink",
 						"psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -139,7 +139,7 @@ using EDV.EDVServer.EDVJSC;
 					"varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r" +
 					"\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t" +
 					"\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:342", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "oa", new string[] {
 						"pvarlink",
 						"psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -149,7 +149,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t" +
 					"\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Valu" +
 					"e.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "Where.edvar:343", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "ob", new string[] {
 						"varName",
 						"edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -159,7 +159,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariab" +
 					"le {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t" +
 					"\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:344", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "oc", new string[] {
 						"varLinkName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 						new global::Microsoft.JScript.JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -167,14 +167,14 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edv" +
 					"Server.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString" +
 					"(), edvClient, edvJSData);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:345", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "od", new string[] {
 						"varName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new global::Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 						new global::Microsoft.JScript.JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 2),
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName" +
 					", edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:346", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "oe", new string[] {
 						"varName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new global::Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -183,7 +183,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.ed" +
 					"var(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType" +
 					"().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "Where.edvarname:347", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "of", new string[] {
 						"varName",
 						"edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -193,7 +193,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : St" +
 					"ring {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "Where.edvnew:348", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "og", new string[] {
 						"source",
 						"newName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -202,7 +202,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newNam" +
 					"e == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient" +
 					".Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "Where.edvcode:349", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "oh", new string[] {
 						"pvar",
 						"args"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -212,7 +212,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.e" +
 					"dvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));" +
 					"\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:350", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "oi", new string[] {
 						"line",
 						"localValues",
 						"thisObject"}, new global::Microsoft.JScript.JSLocalField[] {

@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				// Each nested function lists its own slot layout for its own frame. The names it
 				// shares with the outer frame are reached through the parent scope at runtime.
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Where.echo:327", new String[] {"expr", "newLine"}, new JSLocalField[] {
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "echo", new String[] {"expr", "newLine"}, new JSLocalField[] {
 					new JSLocalField("expr", typeof(Object).TypeHandle, (int)0),
 					new JSLocalField("newLine", typeof(bool).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(Object).TypeHandle, (int)2),
@@ -99,7 +99,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:328", new String[] {"pvar", "args"}, new JSLocalField[] {
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "edvechocode", new String[] {"pvar", "args"}, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(Object).TypeHandle, (int)0),
 					new JSLocalField("args", typeof(Object).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(String).TypeHandle, (int)2),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:329", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(System.String).TypeHandle, (int)0),
 					new JSLocalField("psubvar", typeof(System.String).TypeHandle, (int)1),
 					new JSLocalField("varName", typeof(object).TypeHandle, (int)2),
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:330", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(System.String).TypeHandle, (int)0),
 					new JSLocalField("psubvar", typeof(System.String).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(Object).TypeHandle, (int)2),
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "Where.edvar:331", new String[] {"varName", "edvSender"}, new JSLocalField[] {
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "edvar", new String[] {"varName", "edvSender"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(System.String).TypeHandle, (int)0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, (int)2),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:332", new String[] {"varLinkName"}, new JSLocalField[] {
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new String[] {"varLinkName"}, new JSLocalField[] {
 					new JSLocalField("varLinkName", typeof(System.String).TypeHandle, (int)0),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, (int)1),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int)2),
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:333", new String[] {"varName"}, new JSLocalField[] {
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new String[] {"varName"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(System.String).TypeHandle, (int)0),
 					new JSLocalField("return value", typeof(Object).TypeHandle, (int)1),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int)2),
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:334", new String[] {"varName"}, new JSLocalField[] {
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new String[] {"varName"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(System.String).TypeHandle, (int)0),
 					new JSLocalField("value", typeof(Object).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(Object).TypeHandle, (int)2),
@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					return null;
 				return value;
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "Where.edvarname:335", new String[] {"varName", "edvSender"}, new JSLocalField[] {
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "edvarname", new String[] {"varName", "edvSender"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(System.String).TypeHandle, (int)0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(System.String).TypeHandle, (int)2),
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "Where.edvnew:336", new String[] {"source", "newName"}, new JSLocalField[] {
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "edvnew", new String[] {"source", "newName"}, new JSLocalField[] {
 					new JSLocalField("source", typeof(Object).TypeHandle, (int)0),
 					new JSLocalField("newName", typeof(System.String).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, (int)2),
@@ -187,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "Where.edvcode:337", new String[] {"pvar", "args"}, new JSLocalField[] {
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "edvcode", new String[] {"pvar", "args"}, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(Object).TypeHandle, (int)0),
 					new JSLocalField("args", typeof(Object).TypeHandle, (int)1),
 					new JSLocalField("return value", typeof(Object).TypeHandle, (int)2),
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:338", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
 					new JSLocalField("line", typeof(int).TypeHandle, (int)0),
 					new JSLocalField("localValues", typeof(Object).TypeHandle, (int)1),
 					new JSLocalField("thisObject", typeof(Object).TypeHandle, (int)2),

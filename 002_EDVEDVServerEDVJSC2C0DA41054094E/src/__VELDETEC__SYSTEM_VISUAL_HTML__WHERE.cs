@@ -97,7 +97,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 					// The debug name, parameter list and local field list must agree with the Echo
 					// method below. Echo reaches slot 3 of the caller frame, not a field of its
 					// own, to find the shared buffer.
-					ScriptFunction	echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "echo", "Where.echo:294", new string[] {
+					ScriptFunction	echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "echo", "Echo", new string[] {
 						"expr", 
 						"newLine"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -120,7 +120,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 			}", null, engine);
 					// With args undefined, the caller's current data object is reused. Otherwise
 					// the rendered code gets a fresh EDVJSData built from args.
-					ScriptFunction	edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:295", new string[] {
+					ScriptFunction	edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
 						"pvar", 
 						"args"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -135,7 +135,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 			}", null, engine);
 					// The linked variable's Value is taken as the name of another variable.
 					// psubvar is appended only when it is truthy and not already the suffix.
-					ScriptFunction	edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:296", new string[] {
+					ScriptFunction	edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 						"pvarlink", 
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -152,7 +152,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 			}", null, engine);
 					// Unlike edvechocodelinked, this always appends psubvar, even when the name
 					// already ends with it.
-					ScriptFunction	edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:297", new string[] {
+					ScriptFunction	edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 						"pvarlink", 
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -166,7 +166,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 			}", null, engine);
 					// When a sender is given, the name is resolved relative to that sender instead
 					// of through the server lookup.
-					ScriptFunction	edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:298", new string[] {
+					ScriptFunction	edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
 						"varName", 
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -181,7 +181,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 			}", null, engine);
 					// Two lookups: the first variable's Value, turned into a string, names the
 					// variable that is returned.
-					ScriptFunction	edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:299", new string[] {
+					ScriptFunction	edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 						"varLinkName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
@@ -191,7 +191,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 					}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-					ScriptFunction	edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:300", new string[] {
+					ScriptFunction	edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -203,7 +203,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 			}", null, engine);
 					// Array-valued serialized forms are reported as null, so callers only get
 					// non-array values.
-					ScriptFunction	edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:301", new string[] {
+					ScriptFunction	edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -217,7 +217,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 					return null;
 				return value;
 			}", null, engine);
-					ScriptFunction	edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:302", new string[] {
+					ScriptFunction	edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
 						"varName", 
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -230,7 +230,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
-					ScriptFunction	edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:303", new string[] {
+					ScriptFunction	edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
 						"source", 
 						"newName"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -242,7 +242,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-					ScriptFunction	edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:304", new string[] {
+					ScriptFunction	edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
 						"pvar", 
 						"args"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -257,7 +257,7 @@ echo(""</legend>\r\n\r\n\r\n\r\n<input type=\""submit\"" value=\""Valider le for
 					// The first true flag marks this function as one that keeps a stack frame of
 					// its own. That is needed because eval inside it reads and writes its locals
 					// by slot.
-					ScriptFunction	edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:305", new string[] {
+					ScriptFunction	edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_VISUAL_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 						"line", 
 						"localValues", 
 						"thisObject"

@@ -5,7 +5,6 @@ using Microsoft.JScript.Vsa;
 using EDV;
 using EDV.EDVServer;
 using EDV.EDVInterfaces;
-using EDV.EDVServer.MLEngine;
 using EDV.EDVServer.EDVJSC;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     [Serializable()]
@@ -79,7 +78,7 @@ var NoChar = arguments.NoChar;
             VsaEngine engine = ((INeedEngine)this).GetEngine();
             try {
                 _echocode = null;
-                echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "echo", "Where.echo:126", new String[] { "expr", "newLine" }, new JSLocalField[]{
+                echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "echo", "echo", new String[] { "expr", "newLine" }, new JSLocalField[]{
                 new JSLocalField("expr", typeof(Object).TypeHandle, 0),
                 new JSLocalField("newLine", typeof(Boolean).TypeHandle, 1),
                 new JSLocalField("return value", typeof(Object).TypeHandle, 2),
@@ -96,7 +95,7 @@ var NoChar = arguments.NoChar;
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((INeedEngine)this).GetEngine());
-                edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:127", new String[] { "pvar", "args" }, new JSLocalField[]{
+                edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvechocode", "edvechocode", new String[] { "pvar", "args" }, new JSLocalField[]{
                 new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
                 new JSLocalField("args", typeof(Object).TypeHandle, 1),
                 new JSLocalField("return value", typeof(String).TypeHandle, 2),
@@ -105,7 +104,7 @@ var NoChar = arguments.NoChar;
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((INeedEngine)this).GetEngine());
-                edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:128", new String[] { "pvarlink", "psubvar" }, new JSLocalField[]{
+                edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new String[] { "pvarlink", "psubvar" }, new JSLocalField[]{
                 new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
                 new JSLocalField("psubvar", typeof(String).TypeHandle, 1),
                 new JSLocalField("varName", typeof(Object).TypeHandle, 2),
@@ -116,7 +115,7 @@ var NoChar = arguments.NoChar;
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((INeedEngine)this).GetEngine());
-                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:129", new String[] { "pvarlink", "psubvar" }, new JSLocalField[]{
+                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new String[] { "pvarlink", "psubvar" }, new JSLocalField[]{
                 new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
                 new JSLocalField("psubvar", typeof(String).TypeHandle, 1),
                 new JSLocalField("return value", typeof(Object).TypeHandle, 2),
@@ -126,7 +125,7 @@ var NoChar = arguments.NoChar;
 			}", null, ((INeedEngine)this).GetEngine());
                 // A sender given to edvar is used for the lookup in place of the server. Leaving
                 // it out resolves the name through the current client.
-                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvar", "Where.edvar:130", new String[] { "varName", "edvSender" }, new JSLocalField[]{
+                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvar", "edvar", new String[] { "varName", "edvSender" }, new JSLocalField[]{
                 new JSLocalField("varName", typeof(String).TypeHandle, 0),
                 new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -135,21 +134,21 @@ var NoChar = arguments.NoChar;
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:131", new String[] { "varLinkName" }, new JSLocalField[]{
+                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new String[] { "varLinkName" }, new JSLocalField[]{
                 new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:132", new String[] { "varName" }, new JSLocalField[]{
+                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new String[] { "varName" }, new JSLocalField[]{
                 new JSLocalField("varName", typeof(String).TypeHandle, 0),
                 new JSLocalField("return value", typeof(Object).TypeHandle, 1),
                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine)this).GetEngine());
-                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:133", new String[] { "varName" }, new JSLocalField[]{
+                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new String[] { "varName" }, new JSLocalField[]{
                 new JSLocalField("varName", typeof(String).TypeHandle, 0),
                 new JSLocalField("value", typeof(Object).TypeHandle, 1),
                 new JSLocalField("return value", typeof(Object).TypeHandle, 2),
@@ -160,7 +159,7 @@ var NoChar = arguments.NoChar;
 					return null;
 				return value;
 			}", null, ((INeedEngine)this).GetEngine());
-                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarname", "Where.edvarname:134", new String[] { "varName", "edvSender" }, new JSLocalField[]{
+                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvarname", "edvarname", new String[] { "varName", "edvSender" }, new JSLocalField[]{
                 new JSLocalField("varName", typeof(String).TypeHandle, 0),
                 new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                 new JSLocalField("return value", typeof(String).TypeHandle, 2),
@@ -169,7 +168,7 @@ var NoChar = arguments.NoChar;
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine)this).GetEngine());
-                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvnew", "Where.edvnew:135", new String[] { "source", "newName" }, new JSLocalField[]{
+                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvnew", "edvnew", new String[] { "source", "newName" }, new JSLocalField[]{
                 new JSLocalField("source", typeof(Object).TypeHandle, 0),
                 new JSLocalField("newName", typeof(String).TypeHandle, 1),
                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -177,7 +176,7 @@ var NoChar = arguments.NoChar;
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine)this).GetEngine());
-                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvcode", "Where.edvcode:136", new String[] { "pvar", "args" }, new JSLocalField[]{
+                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvcode", "edvcode", new String[] { "pvar", "args" }, new JSLocalField[]{
                 new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
                 new JSLocalField("args", typeof(Object).TypeHandle, 1),
                 new JSLocalField("return value", typeof(Object).TypeHandle, 2),
@@ -188,7 +187,7 @@ var NoChar = arguments.NoChar;
                 // This is declared with its own stack frame so evaluated text can read and assign
                 // its locals: line, localValues, thisObject, toEval, msg, the return value and
                 // edvJSData.
-                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:137", new String[] { "line", "localValues", "thisObject" }, new JSLocalField[]{
+                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CHARGEMENT_UPDATED__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new String[] { "line", "localValues", "thisObject" }, new JSLocalField[]{
                 new JSLocalField("line", typeof(Int32).TypeHandle, 0),
                 new JSLocalField("localValues", typeof(Object).TypeHandle, 1),
                 new JSLocalField("thisObject", typeof(Object).TypeHandle, 2),

@@ -70,7 +70,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             try {
                 Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvcodelinked", "ValueFromScript.edvcodelinked:7094", new string [] {
+                    "edvcodelinked", "EdvCodeLinked", new string [] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     "g() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvar", "ValueFromScript.edvar:7095", new string [] {
+                    "edvar", "EdvAr", new string [] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -96,7 +96,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     ";\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvarlinked", "ValueFromScript.edvarlinked:7096", new string [] {
+                    "edvarlinked", "EdvArLinked", new string [] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     "Data).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvarvalue", "ValueFromScript.edvarvalue:7097", new string [] {
+                    "edvarvalue", "EdvArValue", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     "t, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:7098", new string [] {
+                    "edvarvalueserialized", "EdvArValueSerialized", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                                     new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     "return value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvarname", "ValueFromScript.edvarname:7099", new string [] {
+                    "edvarname", "EdvArName", new string [] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     "urn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvnew", "ValueFromScript.edvnew:7100", new string [] {
+                    "edvnew", "EdvNew", new string [] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -153,7 +153,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     "urn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvcode", "ValueFromScript.edvcode:7101", new string [] {
+                    "edvcode", "EdvCode", new string [] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                                     new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -166,7 +166,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     "defined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_REDUCE_ONCHANGING).TypeHandle,
-                    "edvDebugPause", "ValueFromScript.edvDebugPause:7102", new string [] {
+                    "edvDebugPause", "EdvDebugPause", new string [] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {

@@ -1,13 +1,9 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	using System;
-	using Veldetec;
 	using EDV;
-	using EDV.HTML;
-	using EDV.EDVClients;
 	
 	
-	[Serializable()]
-	public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_HTMLROW__WHERE : JSCVariable {
+	public partial class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_HTMLROW__WHERE {
 		
 		public static System.Object _edvjsc_source;
 		

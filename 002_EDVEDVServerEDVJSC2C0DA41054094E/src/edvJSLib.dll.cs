@@ -62,7 +62,7 @@ EDV.EDVServer.EDVJSData edvJSData) {
     try {
 // Each helper is declared with its JScript source text and a local layout. The static methods of
 // the same name below carry the compiled body that the engine binds to this declaration.
-ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "ValueFromScript.edvcodelinked:1201", new string[] {
+ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "edvcodelinked", new string[] {
     "pvarlink",
     "psubvar"
 }, new JSLocalField[] {
@@ -72,7 +72,7 @@ ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(ty
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, session);
-ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "ValueFromScript.edvar:1202", new string[] {
+ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "edvar", new string[] {
     "varName",
     "edvSender"
 }, new JSLocalField[] {
@@ -82,7 +82,7 @@ ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, session);
-ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "ValueFromScript.edvarlinked:1203", new string[] {
+ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "edvarlinked", new string[] {
     "varLinkName"
 }, new JSLocalField[] {
     new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -90,7 +90,7 @@ ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(type
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, session);
-ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "ValueFromScript.edvarvalue:1204", new string[] {
+ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "edvarvalue", new string[] {
     "varName"
 }, new JSLocalField[] {
     new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -98,7 +98,7 @@ ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeo
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, session);
-ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "ValueFromScript.edvarvalueserialized:1205", new string[] {
+ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[] {
     "varName"
 }, new JSLocalField[] {
     new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -107,7 +107,7 @@ ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclara
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, session);
-ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "ValueFromScript.edvarname:1206", new string[] {
+ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "edvarname", new string[] {
     "varName",
     "edvSender"
 }, new JSLocalField[] {
@@ -117,7 +117,7 @@ ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, session);
-ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "ValueFromScript.edvnew:1207", new string[] {
+ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "edvnew", new string[] {
     "source",
     "newName"
 }, new JSLocalField[] {
@@ -126,7 +126,7 @@ ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(ED
     new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, session);
-ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "ValueFromScript.edvcode:1208", new string[] {
+ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "edvcode", new string[] {
     "pvar",
     "args"
 }, new JSLocalField[] {
@@ -136,7 +136,7 @@ ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(E
     new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, session);
-ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "ValueFromScript.edvDebugPause:1209", new string[] {
+ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS__LOCAL__FINJOURNEE_LISTE1_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {
     "line",
     "localValues",
     "thisObject"

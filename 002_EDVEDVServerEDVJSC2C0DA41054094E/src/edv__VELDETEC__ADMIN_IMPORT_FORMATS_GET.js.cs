@@ -43,7 +43,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         public __VELDETEC__ADMIN_IMPORT_FORMATS_GET(EDV.EDVServer.Variable me, EDV.EDVServer.Client edvClient) {
             this.InitializeFields();
-            Microsoft.JScript.FunctionObject v = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_FORMATS_GET).TypeHandle, "anonymous 4", "__VELDETEC__ADMIN_IMPORT_FORMATS_GET.anonymous 4", new string[] {
+            Microsoft.JScript.FunctionObject v = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_IMPORT_FORMATS_GET).TypeHandle, "anonymous 4", "hya", new string[] {
                         "table"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("table", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("sql", typeof(object).TypeHandle, 1),

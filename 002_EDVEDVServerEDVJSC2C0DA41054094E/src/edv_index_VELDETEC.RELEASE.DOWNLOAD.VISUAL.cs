@@ -90,7 +90,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				System.Text.StringBuilder _echocode;
 				// Script-side helpers are created per call and closed over this frame. Their
 				// bodies read and write the locals by the slot numbers declared above.
-				Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "echo", "Where.echo:1123", (new string[] {
+				Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "echo", "WhereEcho", (new string[] {
 							"expr", 
 							"newLine"}), (new JSLocalField[] {
 							new JSLocalField("expr", typeof(object).TypeHandle, 0), 
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("return value", typeof(object).TypeHandle, 2), 
 							new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}), false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvechocode = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:1124", (new string[] {
+				Microsoft.JScript.ScriptFunction edvechocode = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvechocode", "WhereEdvEchoCode", (new string[] {
 							"pvar", 
 							"args"}), (new JSLocalField[] {
 							new JSLocalField("pvar", typeof(object).TypeHandle, 0), 
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}), false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvechocodelinked = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:1125", (new string[] {
+				Microsoft.JScript.ScriptFunction edvechocodelinked = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvechocodelinked", "WhereEdvEchoCodeLinked", (new string[] {
 							"pvarlink", 
 							"psubvar"}), (new JSLocalField[] {
 							new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
@@ -118,7 +118,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), 
 							new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}), false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvcodelinked = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:1126", (new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvcodelinked", "WhereEdvCodeLinked", (new string[] {
 							"pvarlink", 
 							"psubvar"}), (new JSLocalField[] {
 							new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}), false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvar = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:1127", (new string[] {
+				Microsoft.JScript.ScriptFunction edvar = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvar", "WhereEdvar", (new string[] {
 							"varName", 
 							"edvSender"}), (new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -136,21 +136,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}), false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvarlinked = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:1128", (new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarlinked", "WhereEdvarLinked", (new string[] {
 							"varLinkName"}), (new JSLocalField[] {
 							new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
 							new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}), false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvarvalue = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:1129", (new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarvalue", "WhereEdvarValue", (new string[] {
 							"varName"}), (new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
 							new JSLocalField("return value", typeof(object).TypeHandle, 1), 
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}), false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:1130", (new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarvalueserialized", "WhereEdvarValueSerialized", (new string[] {
 							"varName"}), (new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
 							new JSLocalField("value", typeof(object).TypeHandle, 1), 
@@ -158,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}), false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvarname = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:1131", (new string[] {
+				Microsoft.JScript.ScriptFunction edvarname = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvarname", "WhereEdvarName", (new string[] {
 							"varName", 
 							"edvSender"}), (new JSLocalField[] {
 							new JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -167,7 +167,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}), false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvnew = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:1132", (new string[] {
+				Microsoft.JScript.ScriptFunction edvnew = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvnew", "WhereEdvNew", (new string[] {
 							"source", 
 							"newName"}), (new JSLocalField[] {
 							new JSLocalField("source", typeof(object).TypeHandle, 0), 
@@ -175,7 +175,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}), false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvcode = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:1133", (new string[] {
+				Microsoft.JScript.ScriptFunction edvcode = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvcode", "WhereEdvCode", (new string[] {
 							"pvar", 
 							"args"}), (new JSLocalField[] {
 							new JSLocalField("pvar", typeof(object).TypeHandle, 0), 
@@ -184,7 +184,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), 
 							new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}), false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", 
 						null, engine));
-				Microsoft.JScript.ScriptFunction edvDebugPause = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvDebugPause", "Where.edvDebugPause:1134", (new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = ((Microsoft.JScript.ScriptFunction)Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML__WHERE).TypeHandle, "edvDebugPause", "WhereEdvDebugPause", (new string[] {
 							"line", 
 							"localValues", 
 							"thisObject"}), (new JSLocalField[] {

@@ -13,7 +13,7 @@ using System;
 	/// entirely in the script text of _edvjsc_source.
 	/// </summary>
 	[System.Serializable]
-	public class __VELDETEC__SYNCHRO_EXPORT_ONCHANGING : EDVJSC.JSCVariable {
+	public partial class __VELDETEC__SYNCHRO_EXPORT_ONCHANGING : JSCVariable {
 
 		/// <summary>
 		/// Changes logged after the TRUNC marker row is inserted get a higher UID than maxUID, so

@@ -1,6 +1,6 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
-    public partial class __VELDETEC__SYNCHRO_IMPORT_RECEIVE_DIR__WHERE : EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCVariable
+    public partial class __VELDETEC__SYNCHRO_IMPORT_RECEIVE_DIR__WHERE
     {
         public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
         {

@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvcodelinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvcodelinked",
-                  "ValueFromScript.edvcodelinked:1340",
+                  "beh",
                   new String[] {"pvarlink",
 "psubvar"},
                   new JSLocalField[] {
@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvarFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvar",
-                  "ValueFromScript.edvar:1341",
+                  "bei",
                   new String[] {"varName",
 "edvSender"},
                   new JSLocalField[] {
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvarlinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvarlinked",
-                  "ValueFromScript.edvarlinked:1342",
+                  "bej",
                   new String[] {"varLinkName"},
                   new JSLocalField[] {
                       new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvarvalueFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvarvalue",
-                  "ValueFromScript.edvarvalue:1343",
+                  "bek",
                   new String[] {"varName"},
                   new JSLocalField[] {
                       new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvarvalueserializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvarvalueserialized",
-                  "ValueFromScript.edvarvalueserialized:1344",
+                  "bel",
                   new String[] {"varName"},
                   new JSLocalField[] {
                       new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvarnameFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvarname",
-                  "ValueFromScript.edvarname:1345",
+                  "bem",
                   new String[] {"varName",
 "edvSender"},
                   new JSLocalField[] {
@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvnewFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvnew",
-                  "ValueFromScript.edvnew:1346",
+                  "ben",
                   new String[] {"source",
 "newName"},
                   new JSLocalField[] {
@@ -205,7 +205,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvcodeFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvcode",
-                  "ValueFromScript.edvcode:1347",
+                  "beo",
                   new String[] {"pvar",
 "args"},
                   new JSLocalField[] {
@@ -225,7 +225,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvDebugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof
                   (__VELDETEC__EDVSTATS_CUVERIE_CHARGEMENTS_LISTE_SQLSELECT_CODESITE_ONSCRIPTING).TypeHandle,
                   "edvDebugPause",
-                  "ValueFromScript.edvDebugPause:1348",
+                  "bep",
                   new String[] {"line",
 "localValues",
 "thisObject"},

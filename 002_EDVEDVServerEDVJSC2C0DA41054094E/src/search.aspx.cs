@@ -102,40 +102,40 @@ public class __VELDETEC__EDVSTATS_PARAMS_PARAMS_EDIT_SQLSELECT__WHERE : JSCVaria
 		// PushStackFrameForMethod must be matched by the PopScriptObject in finally, or the engine
 		// stack stays unbalanced after an exception.
 		try{
-		JS.ScriptFunction echo = DeclareFunction("echo", "Where.echo:1904", new string[]{"expr", "newLine"}, 
+		JS.ScriptFunction echo = DeclareFunction("echo", "Echo", new string[]{"expr", "newLine"}, 
 			new JS.JSLocalField[]{Field("expr", typeof(object), 0), Field("newLine", typeof(bool), 1), Field("return value", typeof(object), 2), Field("_echocode", typeof(StringBuilder), 3)}, 
 			false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvechocode = DeclareFunction("edvechocode", "Where.edvechocode:1905", new string[]{"pvar", "args"}, 
+		JS.ScriptFunction edvechocode = DeclareFunction("edvechocode", "EdvEchoCode", new string[]{"pvar", "args"}, 
 			new JS.JSLocalField[]{Field("pvar", typeof(object), 0), Field("args", typeof(object), 1), Field("return value", typeof(string), 2), Field("echo", typeof(JS.ScriptFunction), 3), Field("edvClient", typeof(EDV.EDVServer.Client), 4), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 5)}, 
 			false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvechocodelinked = DeclareFunction("edvechocodelinked", "Where.edvechocodelinked:1906", new string[]{"pvarlink", "psubvar"}, 
+		JS.ScriptFunction edvechocodelinked = DeclareFunction("edvechocodelinked", "EdvEchoCodeLinked", new string[]{"pvarlink", "psubvar"}, 
 			new JS.JSLocalField[]{Field("pvarlink", typeof(string), 0), Field("psubvar", typeof(string), 1), Field("varName", typeof(object), 2), Field("edvClient", typeof(EDV.EDVServer.Client), 3), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4), Field("echo", typeof(JS.ScriptFunction), 5)}, 
 			false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvcodelinked = DeclareFunction("edvcodelinked", "Where.edvcodelinked:1907", new string[]{"pvarlink", "psubvar"}, 
+		JS.ScriptFunction edvcodelinked = DeclareFunction("edvcodelinked", "EdvCodeLinked", new string[]{"pvarlink", "psubvar"}, 
 			new JS.JSLocalField[]{Field("pvarlink", typeof(string), 0), Field("psubvar", typeof(string), 1), Field("return value", typeof(object), 2), Field("edvClient", typeof(EDV.EDVServer.Client), 3), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)}, 
 			false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvar = DeclareFunction("edvar", "Where.edvar:1908", new string[]{"varName", "edvSender"}, 
+		JS.ScriptFunction edvar = DeclareFunction("edvar", "EdvAr", new string[]{"varName", "edvSender"}, 
 			new JS.JSLocalField[]{Field("varName", typeof(string), 0), Field("edvSender", typeof(EDV.EDVServer.Variable), 1), Field("return value", typeof(EDV.EDVInterfaces.IVariable), 2), Field("edvClient", typeof(EDV.EDVServer.Client), 3), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)}, 
 			false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvarlinked = DeclareFunction("edvarlinked", "Where.edvarlinked:1909", new string[]{"varLinkName"}, 
+		JS.ScriptFunction edvarlinked = DeclareFunction("edvarlinked", "EdvArLinked", new string[]{"varLinkName"}, 
 			new JS.JSLocalField[]{Field("varLinkName", typeof(string), 0), Field("return value", typeof(EDV.EDVInterfaces.IVariable), 1), Field("edvClient", typeof(EDV.EDVServer.Client), 2), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)}, 
 			false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvarvalue = DeclareFunction("edvarvalue", "Where.edvarvalue:1910", new string[]{"varName"}, 
+		JS.ScriptFunction edvarvalue = DeclareFunction("edvarvalue", "EdvArValue", new string[]{"varName"}, 
 			new JS.JSLocalField[]{Field("varName", typeof(string), 0), Field("return value", typeof(object), 1), Field("edvClient", typeof(EDV.EDVServer.Client), 2), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 3)}, 
 			false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvarvalueserialized = DeclareFunction("edvarvalueserialized", "Where.edvarvalueserialized:1911", new string[]{"varName"}, 
+		JS.ScriptFunction edvarvalueserialized = DeclareFunction("edvarvalueserialized", "EdvArValueSerialized", new string[]{"varName"}, 
 			new JS.JSLocalField[]{Field("varName", typeof(string), 0), Field("value", typeof(object), 1), Field("return value", typeof(object), 2), Field("edvClient", typeof(EDV.EDVServer.Client), 3), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)}, 
 			false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvarname = DeclareFunction("edvarname", "Where.edvarname:1912", new string[]{"varName", "edvSender"}, 
+		JS.ScriptFunction edvarname = DeclareFunction("edvarname", "EdvArName", new string[]{"varName", "edvSender"}, 
 			new JS.JSLocalField[]{Field("varName", typeof(string), 0), Field("edvSender", typeof(EDV.EDVServer.Variable), 1), Field("return value", typeof(string), 2), Field("edvClient", typeof(EDV.EDVServer.Client), 3), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)}, 
 			false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvnew = DeclareFunction("edvnew", "Where.edvnew:1913", new string[]{"source", "newName"}, 
+		JS.ScriptFunction edvnew = DeclareFunction("edvnew", "EdvNew", new string[]{"source", "newName"}, 
 			new JS.JSLocalField[]{Field("source", typeof(object), 0), Field("newName", typeof(string), 1), Field("return value", typeof(EDV.EDVInterfaces.IVariable), 2), Field("edvClient", typeof(EDV.EDVServer.Client), 3)}, 
 			false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvcode = DeclareFunction("edvcode", "Where.edvcode:1914", new string[]{"pvar", "args"}, 
+		JS.ScriptFunction edvcode = DeclareFunction("edvcode", "EdvCode", new string[]{"pvar", "args"}, 
 			new JS.JSLocalField[]{Field("pvar", typeof(object), 0), Field("args", typeof(object), 1), Field("return value", typeof(object), 2), Field("edvClient", typeof(EDV.EDVServer.Client), 3), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)}, 
 			false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", engine);
-		JS.ScriptFunction edvDebugPause = DeclareFunction("edvDebugPause", "Where.edvDebugPause:1915", new string[]{"line", "localValues", "thisObject"}, 
+		JS.ScriptFunction edvDebugPause = DeclareFunction("edvDebugPause", "EdvDebugPause", new string[]{"line", "localValues", "thisObject"}, 
 			new JS.JSLocalField[]{Field("line", typeof(int), 0), Field("localValues", typeof(object), 1), Field("thisObject", typeof(object), 2), Field("toEval", typeof(string), 3), Field("msg:182", typeof(object), 4), Field("return value", typeof(object), 5), Field("edvJSData", typeof(EDV.EDVServer.EDVJSData), 6)}, 
 			true, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", engine);
 

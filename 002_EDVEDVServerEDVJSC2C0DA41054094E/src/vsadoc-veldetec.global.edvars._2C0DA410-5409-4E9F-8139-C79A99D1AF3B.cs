@@ -1,7 +1,5 @@
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
-    [System.Serializable]
-    public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_HTMLROW__WHERE
-            : EDV.EDVServer.JSCVariable
+    public partial class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_HTMLROW__WHERE
     {
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static void fsm(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {

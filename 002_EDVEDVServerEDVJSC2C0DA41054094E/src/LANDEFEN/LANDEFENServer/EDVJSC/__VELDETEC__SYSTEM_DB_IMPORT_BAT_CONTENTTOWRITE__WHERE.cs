@@ -2,7 +2,7 @@ using System;
 
 using System.Text;
 
-namespace LANDEFEN.LANDEFENServer.EDVJSC
+namespace EDV.EDVServer.EDVJSC
 {
 	namespace _2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	{
@@ -18,10 +18,10 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 			public const double _edvjsc_time = 1833186701668256000000.0;
 			public static int _edvjsc_line = 43752;
 
-			public __VELDETEC__SYSTEM_DB_IMPORT_BAT_CONTENTTOWRITE__WHERE(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient)
+			public __VELDETEC__SYSTEM_DB_IMPORT_BAT_CONTENTTOWRITE__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
 			{
-				LANDEFEN.LANDEFENInterfaces.IVariable parent;
-				base.me = (LANDEFEN.LANDEFENServer.Variable)(parent = v.Parent);
+				EDV.EDVInterfaces.IVariable parent;
+				base.me = (EDV.EDVServer.Variable)(parent = v.Parent);
 				// When the variable has no parent, the constructor returns before registering this
 				// object as the parent's jscObject.
 				if (Microsoft.JScript.Equality.JScriptEquals(parent, System.DBNull.Value))
@@ -30,7 +30,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 			}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
-			public override object Where(LANDEFEN.LANDEFENServer.Client landefenClient, LANDEFEN.LANDEFENServer.Variable landefenSender, LANDEFEN.LANDEFENServer.EDVJSData landefenJSData)
+			public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
 			{
 				object __retObj = null;
 				Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)this).GetEngine();
@@ -41,9 +41,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				// index. Inserting, removing or reordering an entry here means changing every
 				// localVars[n] access below and the assignments at the end of this setup.
 				Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField[]{
-					new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 0),
-					new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-					new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 2),
+					new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0),
+					new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2),
 					new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3),
 					new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4),
 					new Microsoft.JScript.JSLocalField("edvechocode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5),
@@ -56,7 +56,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 					new Microsoft.JScript.JSLocalField("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 12),
 					new Microsoft.JScript.JSLocalField("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 13),
 					new Microsoft.JScript.JSLocalField("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 14),
-					new Microsoft.JScript.JSLocalField("landefenDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
+					new Microsoft.JScript.JSLocalField("edvDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
 					new Microsoft.JScript.JSLocalField("session", typeof(object).TypeHandle, 16),
 					new Microsoft.JScript.JSLocalField("arguments", typeof(object).TypeHandle, 17),
 					new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 18)
@@ -74,93 +74,93 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 						new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 4),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 5)
-					}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)
+					}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
 					Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvechocodelinked", "LandefenEchoCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4),
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 						new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)
-					}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(landefenServer.edvcode(varName, landefenClient, landefenJSData));\r\n\t\t\t}", null, engine);
+					}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
 					Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvcodelinked", "LandefenCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)
-					}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvar", "Edvar", new string[]{"varName", "landefenSender"}, new Microsoft.JScript.JSLocalField[]{
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+					}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+					Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvar", "Edvar", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
-						new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-						new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)
-					}, false, false, "function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName];\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+						new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+					}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 					Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvarlinked", "EdvarLinked", new string[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
-						new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 1),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)
-					}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
+					}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 					Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvarvalue", "EdvarValue", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)
-					}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Value;\r\n\t\t\t}", null, engine);
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
+					}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
 					Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvarvalueserialized", "EdvarValueSerialized", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)
-					}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvarname", "EdvarName", new string[]{"varName", "landefenSender"}, new Microsoft.JScript.JSLocalField[]{
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+					}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
+					Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvarname", "EdvarName", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
-						new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
+						new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)
-					}, false, false, "function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName].Name;\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Name;\r\n\t\t\t}", null, engine);
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+					}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
 					Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvnew", "LandefenNew", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
-						new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3)
-					}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn landefenClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
+						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
+					}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
 					Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvcode", "LandefenCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
-						new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)
-					}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction landefenDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "landefenDebugPause", "LandefenDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
+						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
+					}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
+					Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvDebugPause", "LandefenDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("msg:583", typeof(object).TypeHandle, 4),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5),
-						new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 6)
-					}, true, false, "function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
+						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)
+					}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
 
 					System.Text.StringBuilder _echocode = null;
 					// session and arguments are null when there is no client or no JS data, so
 					// script code must not assume they exist.
-					object session = !Microsoft.JScript.Equality.JScriptEquals(landefenClient, System.DBNull.Value) ? (object)landefenClient.jsObject : null;
-					object arguments = !Microsoft.JScript.Equality.JScriptEquals(landefenJSData, System.DBNull.Value) ? (object)landefenJSData.Arguments : null;
+					object session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
+					object arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;
 
 					// The top of the engine stack is the frame pushed above. The values are copied
 					// into its slots so that nested functions, which read the parent frame, can
 					// see them.
 					object[] localVars = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;
-					localVars[0] = landefenClient;
-					localVars[1] = landefenSender;
-					localVars[2] = landefenJSData;
+					localVars[0] = edvClient;
+					localVars[1] = edvSender;
+					localVars[2] = edvJSData;
 					localVars[3] = _echocode;
 					localVars[4] = echo;
 					localVars[5] = edvechocode;
@@ -173,7 +173,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 					localVars[12] = edvarname;
 					localVars[13] = edvnew;
 					localVars[14] = edvcode;
-					localVars[15] = landefenDebugPause;
+					localVars[15] = edvDebugPause;
 					localVars[16] = session;
 					localVars[17] = arguments;
 					localVars[18] = __retObj;
@@ -325,34 +325,34 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
 				string __retObj = null;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				Microsoft.JScript.ScriptFunction echo;
 				echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
 				stackFrameHelper.GetParent();
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				localVars2[4] = echo;
 				stackFrameHelper2.GetParent();
 				// When args is given, a fresh EDVJSData is built from it. Otherwise the current
 				// call's data is reused. The code result is appended to the shared output through
 				// echo rather than returned.
-				Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, landefenClient, args != null ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : landefenJSData)}, false, false, v);
+				Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)}, false, false, v);
 				Microsoft.JScript.ScriptObject stackFrameHelper3 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars3 = ((Microsoft.JScript.StackFrame)stackFrameHelper3).localVars;
 				// After echo returns, the client, data and echo function are reloaded from the
 				// parent frame and stored back. This keeps any slot changes made by the nested
 				// call visible in the Where frame.
-				landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars3[0];
-				landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars3[2];
+				edvClient = (EDV.EDVServer.Client)localVars3[0];
+				edvJSData = (EDV.EDVServer.EDVJSData)localVars3[2];
 				echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars3[4], v);
 				stackFrameHelper3.GetParent();
 				Microsoft.JScript.ScriptObject stackFrameHelper4 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars4 = ((Microsoft.JScript.StackFrame)stackFrameHelper4).localVars;
-				localVars4[0] = landefenClient;
-				localVars4[2] = landefenJSData;
+				localVars4[0] = edvClient;
+				localVars4[2] = edvJSData;
 				localVars4[4] = echo;
 				stackFrameHelper4.GetParent();
 				return __retObj;
@@ -364,14 +364,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
 				object varName;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				Microsoft.JScript.ScriptFunction echo;
 				echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
 				stackFrameHelper.GetParent();
 				Microsoft.JScript.LateBinding __toStringCA_184 = new Microsoft.JScript.LateBinding("ToString");
 				Microsoft.JScript.LateBinding __EndsWithCA_193 = new Microsoft.JScript.LateBinding("EndsWith");
-				__toStringCA_184.obj = Microsoft.JScript.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value, v);
+				__toStringCA_184.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 				varName = __toStringCA_184.Call(new object[]{}, false, false, v);
 				// The suffix is added only when psubvar is non-empty and the linked name does not
 				// already end with it. For example, "A.B" with ".C" gives "A.B.C", and "A.B.C"
@@ -385,21 +385,21 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 			
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				localVars2[4] = echo;
 				stackFrameHelper2.GetParent();
-				Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{LANDEFEN.LANDEFENServer.landefenServer.edvcode(varName, landefenClient, landefenJSData)}, false, false, v);
+				Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
 				Microsoft.JScript.ScriptObject stackFrameHelper3 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars3 = ((Microsoft.JScript.StackFrame)stackFrameHelper3).localVars;
-				landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars3[0];
-				landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars3[2];
+				edvClient = (EDV.EDVServer.Client)localVars3[0];
+				edvJSData = (EDV.EDVServer.EDVJSData)localVars3[2];
 				echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars3[4], v);
 				stackFrameHelper3.GetParent();
 				Microsoft.JScript.ScriptObject stackFrameHelper4 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars4 = ((Microsoft.JScript.StackFrame)stackFrameHelper4).localVars;
-				localVars4[0] = landefenClient;
-				localVars4[2] = landefenJSData;
+				localVars4[0] = edvClient;
+				localVars4[2] = edvJSData;
 				localVars4[4] = echo;
 				stackFrameHelper4.GetParent();
 			}
@@ -410,69 +410,69 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
 				object __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
 				Microsoft.JScript.LateBinding __toStringCA_229 = new Microsoft.JScript.LateBinding("ToString");
-				__toStringCA_229.obj = Microsoft.JScript.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value, v);
+				__toStringCA_229.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 				// Unlike the echo variant, this always appends psubvar. "A.B" with ".C" gives
 				// "A.B.C", and "A.B.C" with ".C" gives "A.B.C.C".
-				__retObj = LANDEFEN.LANDEFENServer.landefenServer.edvcode(Microsoft.JScript.Convert.ToString(__toStringCA_229.Call(new object[]{}, false, false, v), true) + psubvar, landefenClient, landefenJSData);
+				__retObj = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(__toStringCA_229.Call(new object[]{}, false, false, v), true) + psubvar, edvClient, edvJSData);
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static LANDEFEN.LANDEFENInterfaces.IVariable Edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender)
+			public static EDV.EDVInterfaces.IVariable Edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
-				LANDEFEN.LANDEFENInterfaces.IVariable __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVInterfaces.IVariable __retObj;
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
 				// A sender variable takes precedence, and the name is resolved by the sender's
 				// indexer. Without a sender, the name is looked up through the server with the
 				// current client and data.
-				if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null))
+				if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
 				{
-					__retObj = landefenSender[varName];
+					__retObj = edvSender[varName];
 				}
 				else
 				{
-					__retObj = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData);
+					__retObj = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 				}
 			
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static LANDEFEN.LANDEFENInterfaces.IVariable EdvarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+			public static EDV.EDVInterfaces.IVariable EdvarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
-				LANDEFEN.LANDEFENInterfaces.IVariable __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVInterfaces.IVariable __retObj;
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
 				Microsoft.JScript.LateBinding __toStringCA_249 = new Microsoft.JScript.LateBinding("ToString");
-				__toStringCA_249.obj = Microsoft.JScript.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value, v);
+				__toStringCA_249.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
 				// This makes two lookups. The first variable's value, as a string, is the name of
 				// the variable that is returned.
-				__retObj = LANDEFEN.LANDEFENServer.landefenServer.edvar(Microsoft.JScript.Convert.ToString(__toStringCA_249.Call(new object[]{}, false, false, v), true), landefenClient, landefenJSData);
+				__retObj = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(__toStringCA_249.Call(new object[]{}, false, false, v), true), edvClient, edvJSData);
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
@@ -483,14 +483,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
 				object __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
-				__retObj = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).Value;
+				__retObj = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
@@ -501,12 +501,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
 				object serializedValue, __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
 				Microsoft.JScript.LateBinding __GetTypeCA_283 = new Microsoft.JScript.LateBinding("GetType");
 				Microsoft.JScript.LateBinding __IsArrayCA_287 = new Microsoft.JScript.LateBinding("IsArray");
-				serializedValue = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;
+				serializedValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				Microsoft.JScript.LateBinding __IsArrayCA_294 = __IsArrayCA_287;
 				__GetTypeCA_283.obj = Microsoft.JScript.Convert.ToObject(serializedValue, v);
 				__IsArrayCA_294.obj = Microsoft.JScript.Convert.ToObject(__GetTypeCA_283.Call(new object[]{}, false, false, v), v);
@@ -518,60 +518,60 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 					__retObj = serializedValue;
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static string EdvarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender)
+			public static string EdvarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
 				string __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
 				// The sender is handled the same way as in Edvar: when it is given, the name is
 				// read from the sender's child rather than from a server lookup.
-				if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null))
+				if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
 				{
-					__retObj = landefenSender[varName].Name;
+					__retObj = edvSender[varName].Name;
 				}
 				else
 				{
-					__retObj = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).Name;
+					__retObj = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 				}
 			
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+			public static EDV.EDVInterfaces.IVariable LandefenNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
-				LANDEFEN.LANDEFENInterfaces.IVariable __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)((Microsoft.JScript.StackFrame)stackFrameHelper).localVars[0];
+				EDV.EDVInterfaces.IVariable __retObj;
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)stackFrameHelper).localVars[0];
 				stackFrameHelper.GetParent();
 				// Without a new name, this returns the variable built from the model. With one,
 				// the built variable is cloned through the client under that name.
 				if (newName == null)
 				{
-					__retObj = LANDEFEN.LANDEFENServer.Variable.FromModel(source);
+					__retObj = EDV.EDVServer.Variable.FromModel(source);
 				}
 				else
 				{
-					__retObj = landefenClient.Clone(LANDEFEN.LANDEFENServer.Variable.FromModel(source), newName);
+					__retObj = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 				}
 			
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
-				((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars[0] = landefenClient;
+				((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars[0] = edvClient;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
@@ -582,16 +582,16 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
 				object __retObj;
-				LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)localVars[0];
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars[2];
+				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
 				// A non-null args replaces the JS data for this call only. The caller's data in
 				// slot 2 is left as it was.
-				__retObj = LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, landefenClient, args != null ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : landefenJSData);
+				__retObj = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
-				localVars2[0] = landefenClient;
-				localVars2[2] = landefenJSData;
+				localVars2[0] = edvClient;
+				localVars2[2] = edvJSData;
 				stackFrameHelper2.GetParent();
 				return __retObj;
 			}
@@ -602,18 +602,18 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				object __local1 = null, __local2 = null;
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				string toEval;
-				LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)((Microsoft.JScript.StackFrame)stackFrameHelper).localVars[2];
+				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)stackFrameHelper).localVars[2];
 				stackFrameHelper.GetParent();
 			
 				// This loop runs while the debugger returns text to evaluate and ends when Pause
 				// returns null. The debug id is 0 when there is no JS data, and the function's own
 				// this is used when thisObject is null or DBNull.
-				while ((toEval = LANDEFEN.LANDEFENServer.LANDEFENDebug.Pause(Microsoft.JScript.Equality.JScriptEquals(landefenJSData, System.DBNull.Value) ? 0 : landefenJSData.landefenDebugId, line, localValues, (Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? @this : thisObject)) != null)
+				while ((toEval = EDV.EDVServer.EDVDebug.Pause(Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? 0 : edvJSData.edvDebugId, line, localValues, (Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? @this : thisObject)) != null)
 				{
 					try
 					{
 						Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
-						((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars[2] = landefenJSData;
+						((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars[2] = edvJSData;
 						stackFrameHelper2.GetParent();
 						Microsoft.JScript.ScriptObject stackFrameHelper3 = v.ScriptObjectStackTop();
 						object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper3).localVars;
@@ -626,10 +626,10 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 						localVars[3] = toEval;
 						localVars[4] = __local1;
 						localVars[5] = __local2;
-						localVars[6] = landefenJSData;
+						localVars[6] = edvJSData;
 						object __local3 = (Microsoft.JScript.Eval.JScriptEvaluate(toEval, v));
 						Microsoft.JScript.ScriptObject stackFrameHelper4 = v.ScriptObjectStackTop().GetParent();
-						landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)((Microsoft.JScript.StackFrame)stackFrameHelper4).localVars[2];
+						edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)stackFrameHelper4).localVars[2];
 						stackFrameHelper4.GetParent();
 						Microsoft.JScript.ScriptObject stackFrameHelper5 = v.ScriptObjectStackTop();
 						object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper5).localVars;
@@ -639,7 +639,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 						toEval = Microsoft.JScript.Convert.ToString(localVars2[3], true);
 						__local1 = localVars2[4];
 						__local2 = localVars2[5];
-						landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)localVars2[6];
+						edvJSData = (EDV.EDVServer.EDVJSData)localVars2[6];
 						// The eval result becomes localValues and is passed to the next Pause
 						// call. An evaluation error instead passes a string starting with "Error :
 						// ", and the loop continues.
@@ -655,7 +655,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				// The final values are stored back into both the parent frame and this frame so
 				// that the caller sees any changes made during the debug session.
 				Microsoft.JScript.ScriptObject stackFrameHelper6 = v.ScriptObjectStackTop().GetParent();
-				((Microsoft.JScript.StackFrame)stackFrameHelper6).localVars[2] = landefenJSData;
+				((Microsoft.JScript.StackFrame)stackFrameHelper6).localVars[2] = edvJSData;
 				stackFrameHelper6.GetParent();
 				Microsoft.JScript.ScriptObject stackFrameHelper7 = v.ScriptObjectStackTop();
 				object[] localVars3 = ((Microsoft.JScript.StackFrame)stackFrameHelper7).localVars;
@@ -665,7 +665,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC
 				localVars3[3] = toEval;
 				localVars3[4] = __local1;
 				localVars3[5] = __local2;
-				localVars3[6] = landefenJSData;
+				localVars3[6] = edvJSData;
 			}
 		
 		}

@@ -1,8 +1,8 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 	[System.Serializable]
-	public class __VELDETEC__ADMIN_CODEBARRES_FORMAT_JSO : LANDEFEN.LANDEFENServer.EDVJSC.JSCVariable{
+	public class __VELDETEC__ADMIN_CODEBARRES_FORMAT_JSO : EDV.EDVServer.EDVJSC.JSCVariable{
 		#region Code source et variables statiques
-		public static object _edvjsc_source = "(function(){\r\n\tvar format = {\r\n\t\t\"cave\" : {\r\n\t\t\t\"year\" : false\r\n\t\t\t, \"fontSize\" : \"8\"\r\n\t\t\t, \"visible\" : false\r\n\t\t}\r\n\t\t, \"ligne1\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne2\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne3\" : {\r\n\t\t\t\"fontSize\" : \"12\"\r\n\t\t\t, \"visible\" : true\r\n\t\t}\r\n\t\t, \"code\" : {\r\n\t\t\t\"fontSize\" : \"32\"\r\n\t\t}\r\n\t\t, \"margin\" : {\r\n\t\t\t\"top\" : \"4\"\r\n\t\t}\r\n\t\t, \"page\" : {\r\n\t\t\t\"rows\" : 8\r\n\t\t\t, \"cols\" : 3\r\n\t\t\t, \"center\" : true\r\n\t\t\t, \"marginTop\" : 12\r\n\t\t\t, \"width\" : 210\r\n\t\t}\r\n\t}\r\n\tfor(var r in VarDataTable(landefenServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format\")).Select(\"Format = '\" + landefenServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format.Selected\").Value + \"'\")){\r\n\t\tif(!format[r[\"Rubrique\"]])\r\n\t\t\tformat[r[\"Rubrique\"]] = {};\r\n\t\tformat[r[\"Rubrique\"]][r[\"Parametre\"]]\r\n\t\t\t= r[\"Valeur\"] == \"false\" || r[\"Valeur\"] == \"False\"\r\n\t\t\t\t? false\r\n\t\t\t\t: r[\"Valeur\"] == \"true\" || r[\"Valeur\"] == \"True\"\r\n\t\t\t\t\t? true\r\n\t\t\t\t\t: r[\"Valeur\"];\r\n\t}\r\n\treturn format;\r\n})";
+		public static object _edvjsc_source = "(function(){\r\n\tvar format = {\r\n\t\t\"cave\" : {\r\n\t\t\t\"year\" : false\r\n\t\t\t, \"fontSize\" : \"8\"\r\n\t\t\t, \"visible\" : false\r\n\t\t}\r\n\t\t, \"ligne1\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne2\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne3\" : {\r\n\t\t\t\"fontSize\" : \"12\"\r\n\t\t\t, \"visible\" : true\r\n\t\t}\r\n\t\t, \"code\" : {\r\n\t\t\t\"fontSize\" : \"32\"\r\n\t\t}\r\n\t\t, \"margin\" : {\r\n\t\t\t\"top\" : \"4\"\r\n\t\t}\r\n\t\t, \"page\" : {\r\n\t\t\t\"rows\" : 8\r\n\t\t\t, \"cols\" : 3\r\n\t\t\t, \"center\" : true\r\n\t\t\t, \"marginTop\" : 12\r\n\t\t\t, \"width\" : 210\r\n\t\t}\r\n\t}\r\n\tfor(var r in VarDataTable(edvServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format\")).Select(\"Format = '\" + edvServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format.Selected\").Value + \"'\")){\r\n\t\tif(!format[r[\"Rubrique\"]])\r\n\t\t\tformat[r[\"Rubrique\"]] = {};\r\n\t\tformat[r[\"Rubrique\"]][r[\"Parametre\"]]\r\n\t\t\t= r[\"Valeur\"] == \"false\" || r[\"Valeur\"] == \"False\"\r\n\t\t\t\t? false\r\n\t\t\t\t: r[\"Valeur\"] == \"true\" || r[\"Valeur\"] == \"True\"\r\n\t\t\t\t\t? true\r\n\t\t\t\t\t: r[\"Valeur\"];\r\n\t}\r\n\treturn format;\r\n})";
 		public const double _edvjsc_time = 1.8331867016688582e+21;
 		public static int _edvjsc_line = 49045;
 		#endregion
@@ -11,7 +11,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 		}
 
 //.anchor __VELDETEC__ADMIN_CODEBARRES_FORMAT_JSO /version 1.8331867016688582e+21 /line 49045 /column 2 /file "__VELDETEC__ADMIN_CODEBARRES_FORMAT_JSO"
-		public __VELDETEC__ADMIN_CODEBARRES_FORMAT_JSO(LANDEFEN.LANDEFENServer.Variable me, LANDEFEN.LANDEFENServer.Client landefenClient){
+		public __VELDETEC__ADMIN_CODEBARRES_FORMAT_JSO(EDV.EDVServer.Variable me, EDV.EDVServer.Client edvClient){
 			// The compiled function is wrapped in a closure and stored as the variable's value, so
 			// evaluating the variable runs BuildFormat.
 			InitializeInstance();
@@ -27,7 +27,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 				},
 				false,
 				false,
-				"function(){\r\n\tvar format = {\r\n\t\t\"cave\" : {\r\n\t\t\t\"year\" : false\r\n\t\t\t, \"fontSize\" : \"8\"\r\n\t\t\t, \"visible\" : false\r\n\t\t}\r\n\t\t, \"ligne1\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne2\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne3\" : {\r\n\t\t\t\"fontSize\" : \"12\"\r\n\t\t\t, \"visible\" : true\r\n\t\t}\r\n\t\t, \"code\" : {\r\n\t\t\t\"fontSize\" : \"32\"\r\n\t\t}\r\n\t\t, \"margin\" : {\r\n\t\t\t\"top\" : \"4\"\r\n\t\t}\r\n\t\t, \"page\" : {\r\n\t\t\t\"rows\" : 8\r\n\t\t\t, \"cols\" : 3\r\n\t\t\t, \"center\" : true\r\n\t\t\t, \"marginTop\" : 12\r\n\t\t\t, \"width\" : 210\r\n\t\t}\r\n\t}\r\n\tfor(var r in VarDataTable(landefenServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format\")).Select(\"Format = '\" + landefenServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format.Selected\").Value + \"'\")){\r\n\t\tif(!format[r[\"Rubrique\"]])\r\n\t\t\tformat[r[\"Rubrique\"]] = {};\r\n\t\tformat[r[\"Rubrique\"]][r[\"Parametre\"]]\r\n\t\t\t= r[\"Valeur\"] == \"false\" || r[\"Valeur\"] == \"False\"\r\n\t\t\t\t? false\r\n\t\t\t\t: r[\"Valeur\"] == \"true\" || r[\"Valeur\"] == \"True\"\r\n\t\t\t\t\t? true\r\n\t\t\t\t\t: r[\"Valeur\"];\r\n\t}\r\n\treturn format;\r\n}",
+				"function(){\r\n\tvar format = {\r\n\t\t\"cave\" : {\r\n\t\t\t\"year\" : false\r\n\t\t\t, \"fontSize\" : \"8\"\r\n\t\t\t, \"visible\" : false\r\n\t\t}\r\n\t\t, \"ligne1\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne2\" : {\r\n\t\t\t\"fontSize\" : \"20\"\r\n\t\t}\r\n\t\t, \"ligne3\" : {\r\n\t\t\t\"fontSize\" : \"12\"\r\n\t\t\t, \"visible\" : true\r\n\t\t}\r\n\t\t, \"code\" : {\r\n\t\t\t\"fontSize\" : \"32\"\r\n\t\t}\r\n\t\t, \"margin\" : {\r\n\t\t\t\"top\" : \"4\"\r\n\t\t}\r\n\t\t, \"page\" : {\r\n\t\t\t\"rows\" : 8\r\n\t\t\t, \"cols\" : 3\r\n\t\t\t, \"center\" : true\r\n\t\t\t, \"marginTop\" : 12\r\n\t\t\t, \"width\" : 210\r\n\t\t}\r\n\t}\r\n\tfor(var r in VarDataTable(edvServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format\")).Select(\"Format = '\" + edvServer.edvar(\".{Veldetec}.Admin.CodeBarres.Format.Selected\").Value + \"'\")){\r\n\t\tif(!format[r[\"Rubrique\"]])\r\n\t\t\tformat[r[\"Rubrique\"]] = {};\r\n\t\tformat[r[\"Rubrique\"]][r[\"Parametre\"]]\r\n\t\t\t= r[\"Valeur\"] == \"false\" || r[\"Valeur\"] == \"False\"\r\n\t\t\t\t? false\r\n\t\t\t\t: r[\"Valeur\"] == \"true\" || r[\"Valeur\"] == \"True\"\r\n\t\t\t\t\t? true\r\n\t\t\t\t\t: r[\"Valeur\"];\r\n\t}\r\n\treturn format;\r\n}",
 				((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// The variable keeps this instance as its script object, which is set before the value
 			// is assigned.
@@ -91,8 +91,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 
 			// Both settings are read on every call, so the result follows the current selection
 			// rather than the one at construction time.
-			LANDEFEN.LANDEFENServer.VarDataTable formats = (LANDEFEN.LANDEFENServer.VarDataTable)(object)LANDEFEN.LANDEFENServer.landefenServer.edvar(".{Veldetec}.Admin.CodeBarres.Format", (LANDEFEN.LANDEFENServer.Client)null, (LANDEFEN.LANDEFENServer.EDVJSData)null);
-			string selected = Microsoft.JScript.Convert.ToString(LANDEFEN.LANDEFENServer.landefenServer.edvar(".{Veldetec}.Admin.CodeBarres.Format.Selected", (LANDEFEN.LANDEFENServer.Client)null, (LANDEFEN.LANDEFENServer.EDVJSData)null).Value, true);
+			System.Data.DataTable formats = (System.Data.DataTable)EDV.EDVServer.edvServer.edvar(".{Veldetec}.Admin.CodeBarres.Format", (EDV.EDVServer.Client)null, (EDV.EDVServer.EDVJSData)null).Value;
+			string selected = Microsoft.JScript.Convert.ToString(EDV.EDVServer.edvServer.edvar(".{Veldetec}.Admin.CodeBarres.Format.Selected", (EDV.EDVServer.Client)null, (EDV.EDVServer.EDVJSData)null).Value, true);
 			// The selected format name is spliced into a DataTable.Select filter, so each single
 			// quote is doubled to keep the literal closed; a name with no matching rows leaves the
 			// built-in defaults unchanged.

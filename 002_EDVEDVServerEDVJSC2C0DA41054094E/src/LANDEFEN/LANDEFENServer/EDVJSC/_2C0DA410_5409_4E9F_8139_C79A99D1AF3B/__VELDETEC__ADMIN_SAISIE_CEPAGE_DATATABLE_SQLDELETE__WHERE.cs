@@ -1,22 +1,22 @@
 using System;
 using System.Text;
 using System.Data.OleDb;
-using LANDEFEN.LANDEFENServer;
-using LANDEFEN.LANDEFENInterfaces;
-using LANDEFEN.LANDEFENServer.EDVJSC;
+using EDV.EDVServer;
+using EDV.EDVInterfaces;
+using EDV.EDVServer.EDVJSC;
 using Microsoft.JScript;
 
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 [System.Serializable()] 
-public class __VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE : LANDEFEN.LANDEFENServer.EDVJSC.JSCVariable {
+public class __VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE : EDV.EDVServer.EDVJSC.JSCVariable {
 public static object _edvjsc_source = "var lsTableName = edvar(\".{VELDETEC}.ADMIN.SAISIE.CEPAGE.TABLENAME\").Value;\r\necho(\"DELETE FROM \");\r\necho(lsTableName);\r\necho(\"\\r\\nWHERE Id\");\r\necho(lsTableName);\r\necho(\" = \'\");\r\necho(edvar(\".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.ROW.ID\").Value);\r\necho(\"\'\\r\\n\");";
 public const double _edvjsc_time = 1.8331867016656178e+21;
 public static int _edvjsc_line = 31380;
 private void Initialize() {}
-public __VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient) {
+public __VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient) {
 Initialize();
-LANDEFEN.LANDEFENInterfaces.IVariable parent;
-me = (LANDEFEN.LANDEFENServer.Variable) (object) (parent = v.Parent);
+EDV.EDVInterfaces.IVariable parent;
+me = (EDV.EDVServer.Variable) (object) (parent = v.Parent);
 if (Microsoft.JScript.Equality.JScriptEquals(parent, System.DBNull.Value)) 
 {
 return;
@@ -46,27 +46,27 @@ binding.obj = Microsoft.JScript.Convert.ToObject(target, engine);
 return binding.GetNonMissingValue();
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)] 
-public override object Where(LANDEFEN.LANDEFENServer.Client landefenClient, LANDEFEN.LANDEFENServer.Variable landefenSender, LANDEFEN.LANDEFENServer.EDVJSData landefenJSData) {
+public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData) {
 Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)(this)).GetEngine();
 object key = null;
-Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 0), new Microsoft.JScript.JSLocalField("landefenSender" , typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode" , typeof(StringBuilder).TypeHandle, 3), new Microsoft.JScript.JSLocalField("echo" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4), new Microsoft.JScript.JSLocalField("edvechocode" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvechocodelinked" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 6), new Microsoft.JScript.JSLocalField("edvcodelinked" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 7), new Microsoft.JScript.JSLocalField("edvar" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 8), new Microsoft.JScript.JSLocalField("edvarlinked" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 9), new Microsoft.JScript.JSLocalField("edvarvalue" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 10), new Microsoft.JScript.JSLocalField("edvarvalueserialized" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 11), new Microsoft.JScript.JSLocalField("edvarname" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 12), new Microsoft.JScript.JSLocalField("edvnew" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 13), new Microsoft.JScript.JSLocalField("edvcode" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 14), new Microsoft.JScript.JSLocalField("landefenDebugPause" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15), new Microsoft.JScript.JSLocalField("session" , typeof(Object).TypeHandle, 16), new Microsoft.JScript.JSLocalField("arguments" , typeof(Object).TypeHandle, 17), new Microsoft.JScript.JSLocalField("lsTableName" , typeof(Object).TypeHandle, 18), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 19)}, engine);
+Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender" , typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode" , typeof(StringBuilder).TypeHandle, 3), new Microsoft.JScript.JSLocalField("echo" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4), new Microsoft.JScript.JSLocalField("edvechocode" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvechocodelinked" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 6), new Microsoft.JScript.JSLocalField("edvcodelinked" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 7), new Microsoft.JScript.JSLocalField("edvar" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 8), new Microsoft.JScript.JSLocalField("edvarlinked" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 9), new Microsoft.JScript.JSLocalField("edvarvalue" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 10), new Microsoft.JScript.JSLocalField("edvarvalueserialized" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 11), new Microsoft.JScript.JSLocalField("edvarname" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 12), new Microsoft.JScript.JSLocalField("edvnew" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 13), new Microsoft.JScript.JSLocalField("edvcode" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 14), new Microsoft.JScript.JSLocalField("edvDebugPause" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15), new Microsoft.JScript.JSLocalField("session" , typeof(Object).TypeHandle, 16), new Microsoft.JScript.JSLocalField("arguments" , typeof(Object).TypeHandle, 17), new Microsoft.JScript.JSLocalField("lsTableName" , typeof(Object).TypeHandle, 18), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 19)}, engine);
 try {
-Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "echo", "Where.echo:4430", new System.String [] {"expr", "newLine"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("expr" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newLine" , typeof(bool).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode" , typeof(StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4431", new System.String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("echo" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 4), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4432", new System.String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar" , typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("varName" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4), new Microsoft.JScript.JSLocalField("echo" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(landefenServer.edvcode(varName, landefenClient, landefenJSData));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4433", new System.String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar" , typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvar", "Where.edvar:4434", new System.String [] {"varName", "landefenSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("landefenSender" , typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName];\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4435", new System.String [] {"varLinkName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varLinkName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value" , typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4436", new System.String [] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Value;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4437", new System.String [] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarname", "Where.edvarname:4438", new System.String [] {"varName", "landefenSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("landefenSender" , typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName].Name;\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Name;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvnew", "Where.edvnew:4439", new System.String [] {"source", "newName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("source" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName" , typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn landefenClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcode", "Where.edvcode:4440", new System.String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient" , typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction landefenDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "landefenDebugPause", "Where.landefenDebugPause:4441", new System.String [] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("line" , typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval" , typeof(string).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:420" , typeof(Object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("landefenJSData" , typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 6)}, true, false, "function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "echo", "Echo", new System.String [] {"expr", "newLine"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("expr" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newLine" , typeof(bool).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode" , typeof(StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocode", "LandefenEchoCode", new System.String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("echo" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 4), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvechocodelinked", "LandefenEchoCodeLinked", new System.String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar" , typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("varName" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new Microsoft.JScript.JSLocalField("echo" , typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcodelinked", "LandefenCodeLinked", new System.String [] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar" , typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvar", "Edvar", new System.String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender" , typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarlinked", "EdvarLinked", new System.String [] {"varLinkName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varLinkName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value" , typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalue", "EdvarValue", new System.String [] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new System.String [] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvarname", "EdvarName", new System.String [] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName" , typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender" , typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvnew", "LandefenNew", new System.String [] {"source", "newName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("source" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName" , typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvcode", "LandefenCode", new System.String [] {"pvar", "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar" , typeof(Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient" , typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
+Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLDELETE__WHERE).TypeHandle, "edvDebugPause", "LandefenDebugPause", new System.String [] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("line" , typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues" , typeof(Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject" , typeof(Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval" , typeof(string).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:420" , typeof(Object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value" , typeof(Object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvJSData" , typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
 object[] locals = FrameLocals(engine);
-locals[0] = landefenClient;
-locals[1] = landefenSender;
-locals[2] = landefenJSData;
+locals[0] = edvClient;
+locals[1] = edvSender;
+locals[2] = edvJSData;
 locals[3] = null;
 locals[4] = echo;
 locals[5] = edvechocode;
@@ -79,9 +79,9 @@ locals[11] = edvarvalueserialized;
 locals[12] = edvarname;
 locals[13] = edvnew;
 locals[14] = edvcode;
-locals[15] = landefenDebugPause;
-locals[16] = !Microsoft.JScript.Equality.JScriptEquals(landefenClient, System.DBNull.Value) ? (object)landefenClient.jsObject : null;
-locals[17] = !Microsoft.JScript.Equality.JScriptEquals(landefenJSData, System.DBNull.Value) ? (object)landefenJSData.Arguments : null;
+locals[15] = edvDebugPause;
+locals[16] = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
+locals[17] = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;
 locals[18] = null;
 locals[19] = null;
 object lsTableName = GetMemberValue(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.TABLENAME"), "Value", engine);
@@ -139,64 +139,64 @@ ParentLocals(engine)[3] = echoCode;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 public static string LandefenEchoCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
 Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction) (Microsoft.JScript.Convert.ToObject2(parent[4], engine));
-CallFunction(engine, echo, LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, client, args != null ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : data));
+CallFunction(engine, echo, EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : data));
 return null;
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 public static void LandefenEchoCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
 Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction) (Microsoft.JScript.Convert.ToObject2(parent[4], engine));
-object varName = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, client, data).Value, "ToString", engine);
+object varName = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, "ToString", engine);
 if ((bool) Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)) {
 if (!Microsoft.JScript.Convert.ToBoolean(CallMember(varName, "EndsWith", engine, psubvar), true)) varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 }
-CallFunction(engine, echo, LANDEFEN.LANDEFENServer.landefenServer.edvcode(varName, client, data));
+CallFunction(engine, echo, EDV.EDVServer.edvServer.edvcode(varName, client, data));
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 public static System.Object LandefenCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
-object linkedName = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, client, data).Value, "ToString", engine);
-return LANDEFEN.LANDEFENServer.landefenServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkedName, true), psubvar), client, data);
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
+object linkedName = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, "ToString", engine);
+return EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkedName, true), psubvar), client, data);
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-public static LANDEFEN.LANDEFENInterfaces.IVariable Edvar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+public static EDV.EDVInterfaces.IVariable Edvar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
-if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)) 
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
+if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) 
 {
-return landefenSender[varName];
+return edvSender[varName];
 } 
-return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data);
+return EDV.EDVServer.edvServer.edvar(varName, client, data);
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-public static LANDEFEN.LANDEFENInterfaces.IVariable EdvarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName) {
+public static EDV.EDVInterfaces.IVariable EdvarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
-object linkedName = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(varLinkName, client, data).Value, "ToString", engine);
-return LANDEFEN.LANDEFENServer.landefenServer.edvar(Microsoft.JScript.Convert.ToString(linkedName, true), client, data);
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
+object linkedName = CallMember(EDV.EDVServer.edvServer.edvar(varLinkName, client, data).Value, "ToString", engine);
+return EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkedName, true), client, data);
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 public static System.Object EdvarValue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
-return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data).Value;
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
+return EDV.EDVServer.edvServer.edvar(varName, client, data).Value;
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 public static System.Object EdvarValueSerialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
-object value = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data).ValueSerialized;
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
+object value = EDV.EDVServer.edvServer.edvar(varName, client, data).ValueSerialized;
 object valueType = CallMember(value, "GetType", engine);
 if (Microsoft.JScript.Convert.ToBoolean(GetMemberValue(valueType, "IsArray", engine), true)) 
 {
@@ -205,39 +205,39 @@ return System.DBNull.Value;
 return value;
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-public static string EdvarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+public static string EdvarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
-if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)) 
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
+if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) 
 {
-return landefenSender[varName].Name;
+return edvSender[varName].Name;
 } 
-return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data).Name;
+return EDV.EDVServer.edvServer.edvar(varName, client, data).Name;
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object source, string newName) {
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (ParentLocals(engine)[0]);
+public static EDV.EDVInterfaces.IVariable LandefenNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object source, string newName) {
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (ParentLocals(engine)[0]);
 if (newName == null) 
 {
-return LANDEFEN.LANDEFENServer.Variable.FromModel(source);
+return EDV.EDVServer.Variable.FromModel(source);
 } 
-return client.Clone((LANDEFEN.LANDEFENInterfaces.IVariable) LANDEFEN.LANDEFENServer.Variable.FromModel(source), newName);
+return client.Clone((EDV.EDVInterfaces.IVariable) EDV.EDVServer.Variable.FromModel(source), newName);
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 public static System.Object LandefenCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args) {
 object[] parent = ParentLocals(engine);
-LANDEFEN.LANDEFENServer.Client client = (LANDEFEN.LANDEFENServer.Client) (parent[0]);
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (parent[2]);
-return LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, client, args != null ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : data);
+EDV.EDVServer.Client client = (EDV.EDVServer.Client) (parent[0]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (parent[2]);
+return EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : data);
 }
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
 public static void LandefenDebugPause(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, int line, System.Object localValues, System.Object thisObject) {
 object msg = null, returnValue = null;
-LANDEFEN.LANDEFENServer.EDVJSData data = (LANDEFEN.LANDEFENServer.EDVJSData) (ParentLocals(engine)[2]);
+EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) (ParentLocals(engine)[2]);
 string toEval;
 object[] own;
-while ((toEval = LANDEFEN.LANDEFENServer.LANDEFENDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(data, System.DBNull.Value) ? data.landefenDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null) {
+while ((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(data, System.DBNull.Value) ? data.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null) {
 try {
 ParentLocals(engine)[2] = data;
 own = FrameLocals(engine);
@@ -249,7 +249,7 @@ own[4] = msg;
 own[5] = returnValue;
 own[6] = data;
 object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, engine);
-data = (LANDEFEN.LANDEFENServer.EDVJSData) (ParentLocals(engine)[2]);
+data = (EDV.EDVServer.EDVJSData) (ParentLocals(engine)[2]);
 own = FrameLocals(engine);
 line = (int) Microsoft.JScript.Convert.Coerce2(own[0], System.TypeCode.Int32, false);
 localValues = own[1];
@@ -257,7 +257,7 @@ thisObject = own[2];
 toEval = Microsoft.JScript.Convert.ToString(own[3], true);
 msg = own[4];
 returnValue = own[5];
-data = (LANDEFEN.LANDEFENServer.EDVJSData) (own[6]);
+data = (EDV.EDVServer.EDVJSData) (own[6]);
 localValues = evaluated;
 }
 catch (System.Exception exception) {

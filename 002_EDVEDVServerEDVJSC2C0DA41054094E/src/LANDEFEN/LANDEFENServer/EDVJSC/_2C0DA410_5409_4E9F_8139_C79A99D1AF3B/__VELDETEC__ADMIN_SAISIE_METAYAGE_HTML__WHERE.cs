@@ -1,12 +1,12 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;
-    using LANDEFEN.LANDEFENServer;
-    using LANDEFEN.LANDEFENInterfaces;
+    using EDV.EDVServer;
+    using EDV.EDVInterfaces;
     
     
-    public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE : JSCVariable {
+    public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE {
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
@@ -83,7 +83,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             saveFrame[4] = writer;
             saveScope.GetParent();
             LateBinding.CallValue(((IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), writer, new object[] {
-                        landefenServer.edvcode(pvar, client, ((args != null) ? new EDVJSData(args) : data))}, false, false, v);
+                        edvServer.edvcode(pvar, client, ((args != null) ? new EDVJSData(args) : data))}, false, false, v);
             // The call may have changed the enclosing frame, so client, data and writer are read
             // again afterwards instead of keeping the values held before the call.
             Microsoft.JScript.ScriptObject reloadScope = v.ScriptObjectStackTop().GetParent();
@@ -115,7 +115,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             scope.GetParent();
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
-            valueToString.obj = Microsoft.JScript.Convert.ToObject(landefenServer.edvar(pvarlink, client, data).Value, v);
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client, data).Value, v);
             linkedName = valueToString.Call(new object[] {
                     }, false, false, v);
             // Any psubvar that JScript treats as true, meaning a non-empty string, is added to the
@@ -133,7 +133,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             saveFrame[4] = writer;
             saveScope.GetParent();
             LateBinding.CallValue(((IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), writer, new object[] {
-                        landefenServer.edvcode(linkedName, client, data)}, false, false, v);
+                        edvServer.edvcode(linkedName, client, data)}, false, false, v);
             Microsoft.JScript.ScriptObject reloadScope = v.ScriptObjectStackTop().GetParent();
             object[] reloadFrame = ((StackFrame)(reloadScope)).localVars;
             client = ((Client)(reloadFrame[0]));
@@ -158,8 +158,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDVJSData data = ((EDVJSData)(frame[2]));
             scope.GetParent();
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
-            valueToString.obj = Microsoft.JScript.Convert.ToObject(landefenServer.edvar(pvarlink, client, data).Value, v);
-            result = landefenServer.edvcode((Microsoft.JScript.Convert.ToString(valueToString.Call(new object[] {
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client, data).Value, v);
+            result = edvServer.edvcode((Microsoft.JScript.Convert.ToString(valueToString.Call(new object[] {
                         }, false, false, v), true) 
                             + psubvar), client, data);
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
@@ -172,18 +172,18 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable dum(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+        public static EDV.EDVInterfaces.IVariable dum(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
-            LANDEFEN.LANDEFENInterfaces.IVariable result;
+            EDV.EDVInterfaces.IVariable result;
             Client client = ((Client)(frame[0]));
             EDVJSData data = ((EDVJSData)(frame[2]));
             scope.GetParent();
-            if ((Microsoft.JScript.Equality.JScriptEquals(landefenSender, null) == false)) {
-                result = landefenSender[varName];
+            if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false)) {
+                result = edvSender[varName];
             }
             else {
-                result = landefenServer.edvar(varName, client, data);
+                result = edvServer.edvar(varName, client, data);
             }
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
             object[] saveFrame = ((StackFrame)(saveScope)).localVars;
@@ -195,16 +195,16 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable dun(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable dun(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
-            LANDEFEN.LANDEFENInterfaces.IVariable result;
+            EDV.EDVInterfaces.IVariable result;
             Client client = ((Client)(frame[0]));
             EDVJSData data = ((EDVJSData)(frame[2]));
             scope.GetParent();
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
-            valueToString.obj = Microsoft.JScript.Convert.ToObject(landefenServer.edvar(varLinkName, client, data).Value, v);
-            result = landefenServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[] {
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, client, data).Value, v);
+            result = edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[] {
                         }, false, false, v), true), client, data);
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
             object[] saveFrame = ((StackFrame)(saveScope)).localVars;
@@ -223,7 +223,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Client client = ((Client)(frame[0]));
             EDVJSData data = ((EDVJSData)(frame[2]));
             scope.GetParent();
-            result = landefenServer.edvar(varName, client, data).Value;
+            result = edvServer.edvar(varName, client, data).Value;
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
             object[] saveFrame = ((StackFrame)(saveScope)).localVars;
             saveFrame[0] = client;
@@ -244,7 +244,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             scope.GetParent();
             Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
             Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
-            serialized = landefenServer.edvar(varName, client, data).ValueSerialized;
+            serialized = edvServer.edvar(varName, client, data).ValueSerialized;
             getType.obj = Microsoft.JScript.Convert.ToObject(serialized, v);
             isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[] {
                         }, false, false, v), v);
@@ -259,18 +259,18 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static string duq(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+        public static string duq(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             string result;
             Client client = ((Client)(frame[0]));
             EDVJSData data = ((EDVJSData)(frame[2]));
             scope.GetParent();
-            if ((Microsoft.JScript.Equality.JScriptEquals(landefenSender, null) == false)) {
-                result = landefenSender[varName].Name;
+            if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false)) {
+                result = edvSender[varName].Name;
             }
             else {
-                result = landefenServer.edvar(varName, client, data).Name;
+                result = edvServer.edvar(varName, client, data).Name;
             }
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
             object[] saveFrame = ((StackFrame)(saveScope)).localVars;
@@ -282,17 +282,17 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable dur(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable dur(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
-            LANDEFEN.LANDEFENInterfaces.IVariable result;
+            EDV.EDVInterfaces.IVariable result;
             Client client = ((Client)(((StackFrame)(scope)).localVars[0]));
             scope.GetParent();
             // Only slot 0 is used here, so the client is the only value written back to the frame.
             if ((newName == null)) {
-                result = LANDEFEN.LANDEFENServer.Variable.FromModel(source);
+                result = EDV.EDVServer.Variable.FromModel(source);
             }
             else {
-                result = client.Clone(((LANDEFEN.LANDEFENInterfaces.IVariable)(LANDEFEN.LANDEFENServer.Variable.FromModel(source))), newName);
+                result = client.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName);
             }
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
             ((StackFrame)(saveScope)).localVars[0] = client;
@@ -309,7 +309,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Client client = ((Client)(frame[0]));
             EDVJSData data = ((EDVJSData)(frame[2]));
             scope.GetParent();
-            result = landefenServer.edvcode(pvar, client, ((args != null) 
+            result = edvServer.edvcode(pvar, client, ((args != null) 
                             ? new EDVJSData(args) : data));
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
             object[] saveFrame = ((StackFrame)(saveScope)).localVars;
@@ -330,8 +330,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             scope.GetParent();
             // A DBNull data is sent as debug id 0. A null or DBNull thisObject is replaced by the
             // function's own this.
-            while ((command = LANDEFENDebug.Pause(((Microsoft.JScript.Equality.JScriptEquals(data, System.DBNull.Value) 
-                                    ? 0L : data.landefenDebugId)), line, localValues, (((Microsoft.JScript.Equality.JScriptEquals(thisObject, null) 
+            while ((command = EDVDebug.Pause(((Microsoft.JScript.Equality.JScriptEquals(data, System.DBNull.Value) 
+                                    ? 0L : data.edvDebugId)), line, localValues, (((Microsoft.JScript.Equality.JScriptEquals(thisObject, null) 
                                     || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) 
                                 ? @this : thisObject)))) != null) {
                 try {

@@ -1,11 +1,11 @@
 using System;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
-using LANDEFEN.LANDEFENInterfaces;
-using LANDEFEN.LANDEFENServer;
+using EDV.EDVInterfaces;
+using EDV.EDVServer;
 using Convert = Microsoft.JScript.Convert;
 
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
   [Serializable]
   public class __VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING : JSCVariable {
 
@@ -25,7 +25,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     private void Init() {
     }
 
-    public __VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient) {
+    public __VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient) {
     Init();
       // A DBNull variable leaves the hook unbound: me is still assigned, but me.jscObject is never
       // set.
@@ -43,17 +43,17 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// </summary>
     [JSFunctionAttribute(JSFunctionAttributeEnum.HasStackFrame)]
     public override Object ValueFromScript(
-            LANDEFEN.LANDEFENServer.Client landefenClient,
-            LANDEFEN.LANDEFENServer.Variable landefenSender,
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData)
+            EDV.EDVServer.Client edvClient,
+            EDV.EDVServer.Variable edvSender,
+            EDV.EDVServer.EDVJSData edvJSData)
     {
       // Slot numbers here are the indices used by every localVars copy below and by the helper
       // methods (0 client, 2 script data). Renumbering one place without the others makes the
       // helpers read the wrong value.
       StackFrame.PushStackFrameForMethod(this, new JSLocalField[] {
-                  new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 0),
-                  new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, (int) 1),
-                  new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 2),
+                  new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 0),
+                  new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, (int) 1),
+                  new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 2),
                   new JSLocalField("edvcodelinked", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 3),
                   new JSLocalField("edvar", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 4),
                   new JSLocalField("edvarlinked", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 5),
@@ -62,7 +62,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                   new JSLocalField("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 8),
                   new JSLocalField("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 9),
                   new JSLocalField("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 10),
-                  new JSLocalField("landefenDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 11),
+                  new JSLocalField("edvDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, (int) 11),
                   new JSLocalField("session", typeof(System.Object).TypeHandle, (int) 12),
                   new JSLocalField("arguments", typeof(System.Object).TypeHandle, (int) 13),
                   new JSLocalField("lKey", typeof(System.String).TypeHandle, (int) 14),
@@ -76,118 +76,118 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
                                         typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                           "edvcodelinked",
-                                          "ValueFromScript.edvcodelinked:2537",
+                                          "dcq",
                                           new String[] { "pvarlink", "psubvar" },
                                           new JSLocalField[] {
                                               new JSLocalField("pvarlink", typeof(System.String).TypeHandle, (int) 0),
                                               new JSLocalField("psubvar", typeof(System.String).TypeHandle, (int) 1),
                                               new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 2),
-                                              new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
-                                              new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                              new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 3),
+                                              new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 4)
                                           },
-                                          false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);\r\n\t\t\t}",
+                                          false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",
                                           null, ((INeedEngine)this).GetEngine());
         ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvar",
-                                            "ValueFromScript.edvar:2538",
-                                            new String[] { "varName", "landefenSender" },
+                                            "dcr",
+                                            new String[] { "varName", "edvSender" },
                                             new JSLocalField[] {
                                                 new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
-                                                new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, (int) 1),
-                                                new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, (int) 2),
-                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
-                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                                new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, (int) 1),
+                                                new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, (int) 2),
+                                                new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 3),
+                                                new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 4)
                                             },
-                                            false, false, "function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName];\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData);\r\n\t\t\t}",
+                                            false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",
                                             null, ((INeedEngine)this).GetEngine());
         ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
                                               typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                               "edvarlinked",
-                                              "ValueFromScript.edvarlinked:2539",
+                                              "dcs",
                                               new String[] { "varLinkName" },
                                               new JSLocalField[] {
                                                   new JSLocalField("varLinkName", typeof(System.String).TypeHandle, (int) 0),
-                                                  new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, (int) 1),
-                                                  new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 2),
-                                                  new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 3)
+                                                  new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, (int) 1),
+                                                  new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 2),
+                                                  new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 3)
                                               },
-                                              false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);\r\n\t\t\t}",
+                                              false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",
                                               null, ((INeedEngine)this).GetEngine());
         ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvarvalue",
-                                            "ValueFromScript.edvarvalue:2540",
+                                            "dct",
                                             new String[] { "varName" },
                                             new JSLocalField[] {
                                                 new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
                                                 new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 1),
-                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 2),
-                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 3)
+                                                new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 2),
+                                                new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 3)
                                             },
-                                            false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Value;\r\n\t\t\t}",
+                                            false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",
                                             null, ((INeedEngine)this).GetEngine());
         ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
                                 typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                 "edvarvalueserialized",
-                                "ValueFromScript.edvarvalueserialized:2541",
+                                "dcu",
                                 new String[] { "varName" },
                                 new JSLocalField[] {
                                     new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
                                     new JSLocalField("value", typeof(System.Object).TypeHandle, (int) 1),
                                     new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 2),
-                                    new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
-                                    new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                    new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 3),
+                                    new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 4)
                                 },
-                                false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
+                                false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
                                 null, ((INeedEngine)this).GetEngine());
         ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvarname",
-                                            "ValueFromScript.edvarname:2542",
-                                            new String[] { "varName", "landefenSender" },
+                                            "dcv",
+                                            new String[] { "varName", "edvSender" },
                                             new JSLocalField[] {
                                                 new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
-                                                new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, (int) 1),
+                                                new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, (int) 1),
                                                 new JSLocalField("return value", typeof(System.String).TypeHandle, (int) 2),
-                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
-                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                                new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 3),
+                                                new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 4)
                                             },
-                                            false, false, "function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName].Name;\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Name;\r\n\t\t\t}",
+                                            false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",
                                             null, ((INeedEngine)this).GetEngine());
         ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvnew",
-                                            "ValueFromScript.edvnew:2543",
+                                            "dcw",
                                             new String[] { "source", "newName" },
                                             new JSLocalField[] {
                                                 new JSLocalField("source", typeof(System.Object).TypeHandle, (int) 0),
                                                 new JSLocalField("newName", typeof(System.String).TypeHandle, (int) 1),
-                                                new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, (int) 2),
-                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3)
+                                                new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, (int) 2),
+                                                new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 3)
                                             },
-                                            false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn landefenClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
+                                            false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
                                             null, ((INeedEngine)this).GetEngine());
         ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvcode",
-                                            "ValueFromScript.edvcode:2544",
+                                            "dcx",
                                             new String[] { "pvar", "args" },
                                             new JSLocalField[] {
                                                 new JSLocalField("pvar", typeof(System.Object).TypeHandle, (int) 0),
                                                 new JSLocalField("args", typeof(System.Object).TypeHandle, (int) 1),
                                                 new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 2),
-                                                new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, (int) 3),
-                                                new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 4)
+                                                new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, (int) 3),
+                                                new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 4)
                                             },
-                                            false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));\r\n\t\t\t}",
+                                            false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",
                                             null, ((INeedEngine)this).GetEngine());
         // The only helper declared with its own frame (true), so code it evaluates can see and
         // change its locals.
-        ScriptFunction landefenDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
+        ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
                                           typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
-                                          "landefenDebugPause",
-                                          "ValueFromScript.landefenDebugPause:2545",
+                                          "edvDebugPause",
+                                          "dcy",
                                           new String[] { "line", "localValues", "thisObject" },
                                           new JSLocalField[] {
                                               new JSLocalField("line", typeof(System.Int32).TypeHandle, (int) 0),
@@ -196,14 +196,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                               new JSLocalField("toEval", typeof(System.String).TypeHandle, (int) 3),
                                               new JSLocalField("msg:242", typeof(System.Object).TypeHandle, (int) 4),
                                               new JSLocalField("return value", typeof(System.Object).TypeHandle, (int) 5),
-                                              new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, (int) 6)
+                                              new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, (int) 6)
                                           },
-                                          true, false, "function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}",
+                                          true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}",
                                           null, ((INeedEngine)this).GetEngine());
         // With no client, session is null instead of failing on a member access.
-        object session = (!Microsoft.JScript.Equality.JScriptEquals(landefenClient, DBNull.Value) ? (object)landefenClient.jsObject : null);
+        object session = (!Microsoft.JScript.Equality.JScriptEquals(edvClient, DBNull.Value) ? (object)edvClient.jsObject : null);
         // With no script data, arguments is null in the same way.
-        object arguments = (!Microsoft.JScript.Equality.JScriptEquals(landefenJSData, DBNull.Value) ? (object)landefenJSData.Arguments : null);
+        object arguments = (!Microsoft.JScript.Equality.JScriptEquals(edvJSData, DBNull.Value) ? (object)edvJSData.Arguments : null);
         string lKey = null;
         object return_value = null;
         // One binding per member access in the script: the first reads Changing, the rest read or
@@ -219,9 +219,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // code run through the frame (nested helpers or an eval in the debug pause) can change
         // them. The pattern repeats around every call below.
         object[] localVars = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-        localVars[0] = landefenClient;
-        localVars[1] = landefenSender;
-        localVars[2] = landefenJSData;
+        localVars[0] = edvClient;
+        localVars[1] = edvSender;
+        localVars[2] = edvJSData;
         localVars[3] = edvcodelinked;
         localVars[4] = edvar;
         localVars[5] = edvarlinked;
@@ -230,20 +230,20 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         localVars[8] = edvarname;
         localVars[9] = edvnew;
         localVars[10] = edvcode;
-        localVars[11] = landefenDebugPause;
+        localVars[11] = edvDebugPause;
         localVars[12] = session;
         localVars[13] = arguments;
         localVars[14] = lKey;
         localVars[15] = return_value;
-        // edvar is called with one argument, so landefenSender is undefined inside it and the
+        // edvar is called with one argument, so edvSender is undefined inside it and the
         // lookup goes through the server by name.
         object obj1 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
         // The read-back picks up any change made to the frame during the call. lKey and the other
         // locals must come from here, not from the copies taken before the call.
         object[] obj2 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-        landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2[0];
-        landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2[1];
-        landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2[2];
+        edvClient = (EDV.EDVServer.Client)obj2[0];
+        edvSender = (EDV.EDVServer.Variable)obj2[1];
+        edvJSData = (EDV.EDVServer.EDVJSData)obj2[2];
         session = obj2[12];
         arguments = obj2[13];
         lKey = Convert.ToString(obj2[14], true);
@@ -255,9 +255,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
           LateBinding edvanon8__JavaScript = edvanon2__JavaScript;
           LateBinding edvanon9__JavaScript = edvanon2__JavaScript;
           object[] localVars__01 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-          localVars__01[0] = landefenClient;
-          localVars__01[1] = landefenSender;
-          localVars__01[2] = landefenJSData;
+          localVars__01[0] = edvClient;
+          localVars__01[1] = edvSender;
+          localVars__01[2] = edvJSData;
           localVars__01[3] = edvcodelinked;
           localVars__01[4] = edvar;
           localVars__01[5] = edvarlinked;
@@ -266,7 +266,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
           localVars__01[8] = edvarname;
           localVars__01[9] = edvnew;
           localVars__01[10] = edvcode;
-          localVars__01[11] = landefenDebugPause;
+          localVars__01[11] = edvDebugPause;
           localVars__01[12] = session;
           localVars__01[13] = arguments;
           localVars__01[14] = lKey;
@@ -275,9 +275,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
           // is not reused.
           object obj1__0001 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
           object[] obj2__01 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-          landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__01[0];
-          landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__01[1];
-          landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__01[2];
+          edvClient = (EDV.EDVServer.Client)obj2__01[0];
+          edvSender = (EDV.EDVServer.Variable)obj2__01[1];
+          edvJSData = (EDV.EDVServer.EDVJSData)obj2__01[2];
           session = obj2__01[12];
           arguments = obj2__01[13];
           lKey = Convert.ToString(obj2__01[14], true);
@@ -288,9 +288,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             LateBinding edvanon10__JavaScript = edvanon3__JavaScript;
             LateBinding edvanon11__JavaScript = edvanon3__JavaScript;
             object[] localVars__02 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            localVars__02[0] = landefenClient;
-            localVars__02[1] = landefenSender;
-            localVars__02[2] = landefenJSData;
+            localVars__02[0] = edvClient;
+            localVars__02[1] = edvSender;
+            localVars__02[2] = edvJSData;
             localVars__02[3] = edvcodelinked;
             localVars__02[4] = edvar;
             localVars__02[5] = edvarlinked;
@@ -299,7 +299,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__02[8] = edvarname;
             localVars__02[9] = edvnew;
             localVars__02[10] = edvcode;
-            localVars__02[11] = landefenDebugPause;
+            localVars__02[11] = edvDebugPause;
             localVars__02[12] = session;
             localVars__02[13] = arguments;
             localVars__02[14] = lKey;
@@ -307,9 +307,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // Reads the current row key before UPDATE and OPEN, which may change it.
             object obj1__0002 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
             object[] obj2__02 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__02[0];
-            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__02[1];
-            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__02[2];
+            edvClient = (EDV.EDVServer.Client)obj2__02[0];
+            edvSender = (EDV.EDVServer.Variable)obj2__02[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)obj2__02[2];
             session = obj2__02[12];
             arguments = obj2__02[13];
             lKey = Convert.ToString(obj2__02[14], true);
@@ -321,9 +321,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             LateBinding edvanon12__JavaScript = edvanon4__JavaScript;
             LateBinding edvanon13__JavaScript = edvanon4__JavaScript;
             object[] localVars__03 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            localVars__03[0] = landefenClient;
-            localVars__03[1] = landefenSender;
-            localVars__03[2] = landefenJSData;
+            localVars__03[0] = edvClient;
+            localVars__03[1] = edvSender;
+            localVars__03[2] = edvJSData;
             localVars__03[3] = edvcodelinked;
             localVars__03[4] = edvar;
             localVars__03[5] = edvarlinked;
@@ -332,7 +332,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__03[8] = edvarname;
             localVars__03[9] = edvnew;
             localVars__03[10] = edvcode;
-            localVars__03[11] = landefenDebugPause;
+            localVars__03[11] = edvDebugPause;
             localVars__03[12] = session;
             localVars__03[13] = arguments;
             localVars__03[14] = lKey;
@@ -341,9 +341,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // changes are written before the table is reloaded.
             object obj1__0003 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATE" }, false, false, ((INeedEngine)this).GetEngine());
             object[] obj2__03 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__03[0];
-            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__03[1];
-            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__03[2];
+            edvClient = (EDV.EDVServer.Client)obj2__03[0];
+            edvSender = (EDV.EDVServer.Variable)obj2__03[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)obj2__03[2];
             session = obj2__03[12];
             arguments = obj2__03[13];
             lKey = Convert.ToString(obj2__03[14], true);
@@ -355,9 +355,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             LateBinding edvanon14__JavaScript = edvanon5__JavaScript;
             LateBinding edvanon15__JavaScript = edvanon5__JavaScript;
             object[] localVars__04 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            localVars__04[0] = landefenClient;
-            localVars__04[1] = landefenSender;
-            localVars__04[2] = landefenJSData;
+            localVars__04[0] = edvClient;
+            localVars__04[1] = edvSender;
+            localVars__04[2] = edvJSData;
             localVars__04[3] = edvcodelinked;
             localVars__04[4] = edvar;
             localVars__04[5] = edvarlinked;
@@ -366,7 +366,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__04[8] = edvarname;
             localVars__04[9] = edvnew;
             localVars__04[10] = edvcode;
-            localVars__04[11] = landefenDebugPause;
+            localVars__04[11] = edvDebugPause;
             localVars__04[12] = session;
             localVars__04[13] = arguments;
             localVars__04[14] = lKey;
@@ -374,9 +374,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // Reopen after the save, so the reloaded table shows the saved data.
             object obj1__0004 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.OPEN" }, false, false, ((INeedEngine)this).GetEngine());
             object[] obj2__04 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__04[0];
-            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__04[1];
-            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__04[2];
+            edvClient = (EDV.EDVServer.Client)obj2__04[0];
+            edvSender = (EDV.EDVServer.Variable)obj2__04[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)obj2__04[2];
             session = obj2__04[12];
             arguments = obj2__04[13];
             lKey = Convert.ToString(obj2__04[14], true);
@@ -388,9 +388,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             LateBinding edvanon16__JavaScript = edvanon6__JavaScript;
             LateBinding edvanon17__JavaScript = edvanon6__JavaScript;
             object[] localVars__05 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            localVars__05[0] = landefenClient;
-            localVars__05[1] = landefenSender;
-            localVars__05[2] = landefenJSData;
+            localVars__05[0] = edvClient;
+            localVars__05[1] = edvSender;
+            localVars__05[2] = edvJSData;
             localVars__05[3] = edvcodelinked;
             localVars__05[4] = edvar;
             localVars__05[5] = edvarlinked;
@@ -399,7 +399,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__05[8] = edvarname;
             localVars__05[9] = edvnew;
             localVars__05[10] = edvcode;
-            localVars__05[11] = landefenDebugPause;
+            localVars__05[11] = edvDebugPause;
             localVars__05[12] = session;
             localVars__05[13] = arguments;
             localVars__05[14] = lKey;
@@ -408,9 +408,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // would overwrite it.
             object obj1__0005 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
             object[] obj2__05 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__05[0];
-            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__05[1];
-            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__05[2];
+            edvClient = (EDV.EDVServer.Client)obj2__05[0];
+            edvSender = (EDV.EDVServer.Variable)obj2__05[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)obj2__05[2];
             session = obj2__05[12];
             arguments = obj2__05[13];
             lKey = Convert.ToString(obj2__05[14], true);
@@ -421,9 +421,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             LateBinding edvanon18__JavaScript = edvanon7__JavaScript;
             LateBinding edvanon19__JavaScript = edvanon7__JavaScript;
             object[] localVars__06 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            localVars__06[0] = landefenClient;
-            localVars__06[1] = landefenSender;
-            localVars__06[2] = landefenJSData;
+            localVars__06[0] = edvClient;
+            localVars__06[1] = edvSender;
+            localVars__06[2] = edvJSData;
             localVars__06[3] = edvcodelinked;
             localVars__06[4] = edvar;
             localVars__06[5] = edvarlinked;
@@ -432,7 +432,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__06[8] = edvarname;
             localVars__06[9] = edvnew;
             localVars__06[10] = edvcode;
-            localVars__06[11] = landefenDebugPause;
+            localVars__06[11] = edvDebugPause;
             localVars__06[12] = session;
             localVars__06[13] = arguments;
             localVars__06[14] = lKey;
@@ -440,9 +440,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // The search runs last, with the restored key already in place.
             object obj1__0006 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.SEARCH" }, false, false, ((INeedEngine)this).GetEngine());
             object[] obj2__06 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            landefenClient = (LANDEFEN.LANDEFENServer.Client)obj2__06[0];
-            landefenSender = (LANDEFEN.LANDEFENServer.Variable)obj2__06[1];
-            landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)obj2__06[2];
+            edvClient = (EDV.EDVServer.Client)obj2__06[0];
+            edvSender = (EDV.EDVServer.Variable)obj2__06[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)obj2__06[2];
             session = obj2__06[12];
             arguments = obj2__06[13];
             lKey = Convert.ToString(obj2__06[14], true);
@@ -455,9 +455,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // Final copy of the locals into the frame, so the frame holds the end state before it is
         // popped.
         object[] localVars__07 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-        localVars__07[0] = landefenClient;
-        localVars__07[1] = landefenSender;
-        localVars__07[2] = landefenJSData;
+        localVars__07[0] = edvClient;
+        localVars__07[1] = edvSender;
+        localVars__07[2] = edvJSData;
         localVars__07[3] = edvcodelinked;
         localVars__07[4] = edvar;
         localVars__07[5] = edvarlinked;
@@ -466,7 +466,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         localVars__07[8] = edvarname;
         localVars__07[9] = edvnew;
         localVars__07[10] = edvcode;
-        localVars__07[11] = landefenDebugPause;
+        localVars__07[11] = edvDebugPause;
         localVars__07[12] = session;
         localVars__07[13] = arguments;
         localVars__07[14] = lKey;
@@ -489,26 +489,26 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) enclosingScope).localVars;
       object return_value;
-      Client landefenClient = (Client) localVars[0];
-      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      Client edvClient = (Client) localVars[0];
+      EDVJSData edvJSData = (EDVJSData) localVars[2];
       ScriptObject locals = enclosingScope.GetParent();
       LateBinding edvanon20__JavaScript = new LateBinding("ToString");
       // The linked variable's Value is used as text: a null Value fails at ToString.
       edvanon20__JavaScript.obj = Convert.ToObject(
-        ((IVariable) landefenServer.edvar(pvarlink, landefenClient, landefenJSData)).Value, v);
+        ((IVariable) edvServer.edvar(pvarlink, edvClient, edvJSData)).Value, v);
       // The code name is the linked variable's value followed by psubvar. For example, a value
       // "X.Y" and psubvar ".Z" run code "X.Y.Z"; no separator is added.
-      return_value = landefenServer.edvcode(
+      return_value = edvServer.edvcode(
         (object) (Convert.ToString(edvanon20__JavaScript.Call(new Object[ 0 ], 
                                                               false, 
                                                               false, v), true) + psubvar), 
-                                                              landefenClient, landefenJSData);
+                                                              edvClient, edvJSData);
       // Writes client and script data back to the caller's frame so the caller's read-back after
       // the call sees them.
       enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
-      localVars[0] = landefenClient;
-      localVars[2] = landefenJSData;
+      localVars[0] = edvClient;
+      localVars[2] = edvJSData;
       locals = enclosingScope.GetParent();
       return return_value;
     }
@@ -518,22 +518,22 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// server resolves it with the frame's client and script data.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static IVariable dcr(object @this, VsaEngine v, String varName, Variable landefenSender) {
+    public static IVariable dcr(object @this, VsaEngine v, String varName, Variable edvSender) {
       ScriptObject locals = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) locals).localVars;
       IVariable return_value;
-      Client landefenClient = (Client) localVars[0];
-      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      Client edvClient = (Client) localVars[0];
+      EDVJSData edvJSData = (EDVJSData) localVars[2];
       locals = locals.GetParent();
       // A sender equal to null or undefined falls through to the server lookup.
-      if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)) {
-        return_value = ((IVariable) landefenSender[ varName ]);
+      if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
+        return_value = ((IVariable) edvSender[ varName ]);
       } else
-        return_value = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData));
+        return_value = ((IVariable) edvServer.edvar(varName, edvClient, edvJSData));
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
-      localVars[0] = landefenClient;
-      localVars[2] = landefenJSData;
+      localVars[0] = edvClient;
+      localVars[2] = edvJSData;
       locals = enclosingScope.GetParent();
       return return_value;
     }
@@ -547,20 +547,20 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) enclosingScope).localVars;
       IVariable return_value;
-      Client landefenClient = (Client) localVars[0];
-      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      Client edvClient = (Client) localVars[0];
+      EDVJSData edvJSData = (EDVJSData) localVars[2];
       ScriptObject locals = enclosingScope.GetParent();
       LateBinding edvanon21__JavaScript = new LateBinding("ToString");
       edvanon21__JavaScript.obj = Convert.ToObject(
-        ((IVariable) landefenServer.edvar(varLinkName, landefenClient, landefenJSData)).Value, v);
+        ((IVariable) edvServer.edvar(varLinkName, edvClient, edvJSData)).Value, v);
       // If the first variable's Value is null, ToString fails before the second lookup.
-      return_value = ((IVariable) landefenServer.edvar(Convert.ToString(
+      return_value = ((IVariable) edvServer.edvar(Convert.ToString(
         edvanon21__JavaScript.Call(new Object[ 0 ], false, false, v), true), 
-                                      landefenClient, landefenJSData));
+                                      edvClient, edvJSData));
       enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
-      localVars[0] = landefenClient;
-      localVars[2] = landefenJSData;
+      localVars[0] = edvClient;
+      localVars[2] = edvJSData;
       locals = enclosingScope.GetParent();
       return return_value;
     }
@@ -573,14 +573,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       ScriptObject locals = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) locals).localVars;
       object return_value;
-      Client landefenClient = (Client) localVars[0];
-      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      Client edvClient = (Client) localVars[0];
+      EDVJSData edvJSData = (EDVJSData) localVars[2];
       locals = locals.GetParent();
-      return_value = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData)).Value;
+      return_value = ((IVariable) edvServer.edvar(varName, edvClient, edvJSData)).Value;
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
-      localVars[0] = landefenClient;
-      localVars[2] = landefenJSData;
+      localVars[0] = edvClient;
+      localVars[2] = edvJSData;
       locals = enclosingScope.GetParent();
       return return_value;
     }
@@ -593,13 +593,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) enclosingScope).localVars;
       object varValue, return_value;
-      Client landefenClient = (Client) localVars[0];
-      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      Client edvClient = (Client) localVars[0];
+      EDVJSData edvJSData = (EDVJSData) localVars[2];
       ScriptObject locals = enclosingScope.GetParent();
       LateBinding edvanon22__JavaScript = new LateBinding("GetType");
       LateBinding edvanon23__JavaScript = new LateBinding("IsArray");
       // A null serialized value fails at GetType.
-      varValue = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData)).ValueSerialized;
+      varValue = ((IVariable) edvServer.edvar(varName, edvClient, edvJSData)).ValueSerialized;
       LateBinding edvanon24__JavaScript = edvanon23__JavaScript;
       LateBinding edvanon25__JavaScript = edvanon23__JavaScript;
       edvanon22__JavaScript.obj = Convert.ToObject(varValue, v);
@@ -613,8 +613,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         return_value = varValue;
       enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
-      localVars[0] = landefenClient;
-      localVars[2] = landefenJSData;
+      localVars[0] = edvClient;
+      localVars[2] = edvJSData;
       locals = enclosingScope.GetParent();
       return return_value;
     }
@@ -623,22 +623,22 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// Static form of edvarname: the same lookup rule as edvar, but it returns the variable's Name.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static String dcv(object @this, VsaEngine v, String varName, Variable landefenSender) {
+    public static String dcv(object @this, VsaEngine v, String varName, Variable edvSender) {
       ScriptObject locals = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) locals).localVars;
       string return_value;
-      Client landefenClient = (Client) localVars[0];
-      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      Client edvClient = (Client) localVars[0];
+      EDVJSData edvJSData = (EDVJSData) localVars[2];
       locals = locals.GetParent();
-      if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)) {
-        return_value = ((IVariable) landefenSender[ varName ]).Name;
+      if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
+        return_value = ((IVariable) edvSender[ varName ]).Name;
       } else
-        return_value = ((IVariable) landefenServer.edvar(varName, landefenClient, landefenJSData)).
+        return_value = ((IVariable) edvServer.edvar(varName, edvClient, edvJSData)).
           Name;
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
-      localVars[0] = landefenClient;
-      localVars[2] = landefenJSData;
+      localVars[0] = edvClient;
+      localVars[2] = edvJSData;
       locals = enclosingScope.GetParent();
       return return_value;
     }
@@ -651,16 +651,16 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     public static IVariable dcw(object @this, VsaEngine v, object source, String newName) {
       ScriptObject locals = v.ScriptObjectStackTop().GetParent();
       IVariable return_value;
-      Client landefenClient = (Client) ((StackFrame) locals).localVars[0];
+      Client edvClient = (Client) ((StackFrame) locals).localVars[0];
       locals = locals.GetParent();
       // With no new name, the model variable is returned as built from source, with no clone.
       if (((object) newName) == null) {
         return_value = Variable.FromModel(source);
       } else
-        return_value = ((IVariable) landefenClient.Clone((IVariable) Variable.
+        return_value = ((IVariable) edvClient.Clone((IVariable) Variable.
                                                       FromModel(source), newName));
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
-      ((StackFrame) enclosingScope).localVars[0] = landefenClient;
+      ((StackFrame) enclosingScope).localVars[0] = edvClient;
       locals = enclosingScope.GetParent();
       return return_value;
     }
@@ -674,21 +674,21 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       ScriptObject locals = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) locals).localVars;
       object return_value;
-      Client landefenClient = (Client) localVars[0];
-      EDVJSData landefenJSData = (EDVJSData) localVars[2];
+      Client edvClient = (Client) localVars[0];
+      EDVJSData edvJSData = (EDVJSData) localVars[2];
       locals = locals.GetParent();
-      return_value = landefenServer.edvcode(pvar, landefenClient, (((object) args) == null ? landefenJSData : new EDVJSData(
+      return_value = edvServer.edvcode(pvar, edvClient, (((object) args) == null ? edvJSData : new EDVJSData(
                                          args)));
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
-      localVars[0] = landefenClient;
-      localVars[2] = landefenJSData;
+      localVars[0] = edvClient;
+      localVars[2] = edvJSData;
       locals = enclosingScope.GetParent();
       return return_value;
     }
 
     /// <summary>
-    /// Static form of landefenDebugPause. It has its own frame, so the code it evaluates runs in
+    /// Static form of edvDebugPause. It has its own frame, so the code it evaluates runs in
     /// that frame's scope.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
@@ -697,17 +697,17 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       object msg = null, frameReturnValue = null;
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       // Only the script data (slot 2) is taken from the caller, to get the debug id.
-      EDVJSData landefenJSData = (EDVJSData) ((StackFrame) enclosingScope).localVars[2];
+      EDVJSData edvJSData = (EDVJSData) ((StackFrame) enclosingScope).localVars[2];
       enclosingScope = enclosingScope.GetParent();
       // Pause blocks and returns text to evaluate; a null return ends the loop. With no script
       // data the debug id is 0, and a null or DBNull thisObject falls back to @this.
-      while (((object) (toEval = LANDEFENDebug.Pause((!Microsoft.JScript.Equality.JScriptEquals(landefenJSData, DBNull.Value) ? landefenJSData.landefenDebugId : 0), line, localValues, Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, DBNull.Value) ? @this : thisObject)))
+      while (((object) (toEval = EDVDebug.Pause((!Microsoft.JScript.Equality.JScriptEquals(edvJSData, DBNull.Value) ? edvJSData.edvDebugId : 0), line, localValues, Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, DBNull.Value) ? @this : thisObject)))
            != null) {
       try {
         // Script data is written to the caller's frame before the eval, so evaluated code sees the
         // current value.
         ScriptObject locals__01 = v.ScriptObjectStackTop().GetParent();
-        ((StackFrame) locals__01).localVars[2] = landefenJSData;
+        ((StackFrame) locals__01).localVars[2] = edvJSData;
         locals__01 = locals__01.GetParent();
         // The locals are copied into this function's frame so the evaluated text can read and
         // assign them by name.
@@ -718,7 +718,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         localVars[3] = toEval;
         localVars[4] = msg;
         localVars[5] = frameReturnValue;
-        localVars[6] = landefenJSData;
+        localVars[6] = edvJSData;
         // Evaluation runs in this function's frame, so the evaluated text can change line,
         // localValues and the other locals.
         object return_value = Microsoft.JScript.Eval.JScriptEvaluate(
@@ -726,7 +726,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // Reads back whatever the evaluated text changed, in both the caller's frame and this
         // function's frame.
         ScriptObject locals = v.ScriptObjectStackTop().GetParent();
-        landefenJSData = (EDVJSData) ((StackFrame) locals).localVars[2];
+        edvJSData = (EDVJSData) ((StackFrame) locals).localVars[2];
         locals = locals.GetParent();
         localVars = ((StackFrame) v.ScriptObjectStackTop()).localVars;
         line = (int) Convert.Coerce2(localVars[0], TypeCode.Int32, false);
@@ -735,7 +735,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         toEval = Convert.ToString(localVars[3], true);
         msg = localVars[4];
         frameReturnValue = localVars[5];
-        landefenJSData = (EDVJSData) localVars[6];
+        edvJSData = (EDVJSData) localVars[6];
         // The eval result replaces localValues, so the next Pause call receives it.
         localValues = return_value;
       } catch (System.Exception exception) {
@@ -747,7 +747,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
       // Final sync of the locals into both frames after the debugger ends the pause.
       ScriptObject enclosingScope__01 = v.ScriptObjectStackTop().GetParent();
-      ((StackFrame) enclosingScope__01).localVars[2] = landefenJSData;
+      ((StackFrame) enclosingScope__01).localVars[2] = edvJSData;
       enclosingScope = enclosingScope__01.GetParent();
       object[] localVars__01 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
       localVars__01[0] = line;
@@ -756,7 +756,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       localVars__01[3] = toEval;
       localVars__01[4] = msg;
       localVars__01[5] = frameReturnValue;
-      localVars__01[6] = landefenJSData;
+      localVars__01[6] = edvJSData;
     }
   }
 }

@@ -1,18 +1,18 @@
 using ntlex = Microsoft.JScript;
 
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
     using System.Text;
     using System.Data.Common;
     using System.Data.OleDb;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;
-    using LANDEFEN;
-    using LANDEFEN.LANDEFENInterfaces;
-    using LANDEFEN.LANDEFENServer;
+    using EDV;
+    using EDV.EDVInterfaces;
+    using EDV.EDVServer;
     
     [System.Serializable()]
-    public class __VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE : LANDEFEN.LANDEFENServer.EDVJSC.JSCVariable
+    public class __VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE : EDV.EDVServer.EDVJSC.JSCVariable
     {
         
         public static object _edvjsc_source;
@@ -29,24 +29,24 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
         }
         
-        public __VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient)
+        public __VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
         {
             InitializeVariable();
-            LANDEFEN.LANDEFENInterfaces.IVariable parent;
-            base.me = ((LANDEFEN.LANDEFENServer.Variable)(parent = v.Parent));
+            EDV.EDVInterfaces.IVariable parent;
+            base.me = ((EDV.EDVServer.Variable)(parent = v.Parent));
             if (ntlex.Equality.JScriptEquals(parent, System.DBNull.Value)) return;
-            base.me.jscObject = ((LANDEFEN.LANDEFENServer.EDVJSC.JSCVariable)this);
+            base.me.jscObject = ((EDV.EDVServer.EDVJSC.JSCVariable)this);
         }
         
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
-        public override object Where(LANDEFEN.LANDEFENServer.Client landefenClient, LANDEFEN.LANDEFENServer.Variable landefenSender, LANDEFEN.LANDEFENServer.EDVJSData landefenJSData)
+        public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
         {
             object returnValue = default(object);
             Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)this).GetEngine();
             ntlex.StackFrame.PushStackFrameForMethod(((object)(this)), new ntlex.JSLocalField[] {
-                        new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 0),
-                        new ntlex.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-                        new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 2),
+                        new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0),
+                        new ntlex.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                        new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2),
                         new ntlex.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3),
                         new ntlex.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4),
                         new ntlex.JSLocalField("edvechocode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5),
@@ -59,96 +59,96 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new ntlex.JSLocalField("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 12),
                         new ntlex.JSLocalField("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 13),
                         new ntlex.JSLocalField("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 14),
-                        new ntlex.JSLocalField("landefenDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
+                        new ntlex.JSLocalField("edvDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
                         new ntlex.JSLocalField("session", typeof(object).TypeHandle, 16),
                         new ntlex.JSLocalField("arguments", typeof(object).TypeHandle, 17),
                         new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 18)}, engine);
             try {
                 System.Text.StringBuilder echoCode;
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "echo", "Where.echo:4256", new string[] {
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "echo", "Echo", new string[] {
                             "expr",
                             "newLine"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("expr", typeof(object).TypeHandle, 0),
                             new ntlex.JSLocalField("newLine", typeof(bool).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new ntlex.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction landefenEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:4257", new string[] {
+                Microsoft.JScript.ScriptFunction edvEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocode", "LandefenEchoCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvar", typeof(object).TypeHandle, 0),
                             new ntlex.JSLocalField("args", typeof(object).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new ntlex.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 4),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction landefenEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:4258", new string[] {
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "LandefenEchoCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new ntlex.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                             new ntlex.JSLocalField("varName", typeof(object).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4),
-                            new ntlex.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(landefenServer.edvcode(varName, landefenClient, landefenJSData));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction landefenCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:4259", new string[] {
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
+                            new ntlex.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "LandefenCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new ntlex.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvar", "Where.edvar:4260", new string[] {
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvar", "LandefenVar", new string[] {
                             "varName",
-                            "landefenSender"}, new Microsoft.JScript.JSLocalField[] {
+                            "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
-                            new ntlex.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-                            new ntlex.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName];\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:4261", new string[] {
+                            new ntlex.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                            new ntlex.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "LandefenVarLinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
-                            new ntlex.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 1),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:4262", new string[] {
+                            new ntlex.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "LandefenVarValue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 1),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:4263", new string[] {
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "LandefenVarValueSerialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new ntlex.JSLocalField("value", typeof(object).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarname", "Where.edvarname:4264", new string[] {
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarname", "LandefenVarName", new string[] {
                             "varName",
-                            "landefenSender"}, new Microsoft.JScript.JSLocalField[] {
+                            "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
-                            new ntlex.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
+                            new ntlex.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(string).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName].Name;\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction landefenNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvnew", "Where.edvnew:4265", new string[] {
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvnew", "LandefenNew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("source", typeof(object).TypeHandle, 0),
                             new ntlex.JSLocalField("newName", typeof(string).TypeHandle, 1),
-                            new ntlex.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn landefenClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction landefenCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcode", "Where.edvcode:4266", new string[] {
+                            new ntlex.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcode", "LandefenCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvar", typeof(object).TypeHandle, 0),
                             new ntlex.JSLocalField("args", typeof(object).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
-                            new ntlex.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction landefenDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "landefenDebugPause", "Where.landefenDebugPause:4267", new string[] {
+                            new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "LandefenDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -158,7 +158,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("toEval", typeof(string).TypeHandle, 3),
                             new ntlex.JSLocalField("msg:404", typeof(object).TypeHandle, 4),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 5),
-                            new ntlex.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 6)}, true, false, "function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
+                            new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
                 object session;
                 object arguments;
                 Microsoft.JScript.LateBinding codeSiteValue = new Microsoft.JScript.LateBinding("Value");
@@ -170,25 +170,25 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding dateFinToString = new Microsoft.JScript.LateBinding("ToString");
                 Microsoft.JScript.LateBinding dateFinHeureValue = new Microsoft.JScript.LateBinding("Value");
                 echoCode = null;
-                session = ((!ntlex.Equality.JScriptEquals(landefenClient, System.DBNull.Value)) ? (object)landefenClient.jsObject : null);
-                arguments = ((!ntlex.Equality.JScriptEquals(landefenJSData, System.DBNull.Value)) ? (object)landefenJSData.Arguments : null);
+                session = ((!ntlex.Equality.JScriptEquals(edvClient, System.DBNull.Value)) ? (object)edvClient.jsObject : null);
+                arguments = ((!ntlex.Equality.JScriptEquals(edvJSData, System.DBNull.Value)) ? (object)edvJSData.Arguments : null);
                 object[] locals = ((ntlex.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                locals[0] = landefenClient;
-                locals[1] = landefenSender;
-                locals[2] = landefenJSData;
+                locals[0] = edvClient;
+                locals[1] = edvSender;
+                locals[2] = edvJSData;
                 locals[3] = echoCode;
                 locals[4] = echo;
-                locals[5] = landefenEchoCode;
-                locals[6] = landefenEchoCodeLinked;
-                locals[7] = landefenCodeLinked;
+                locals[5] = edvEchoCode;
+                locals[6] = edvEchoCodeLinked;
+                locals[7] = edvCodeLinked;
                 locals[8] = edvar;
                 locals[9] = edvarLinked;
                 locals[10] = edvarValue;
                 locals[11] = edvarValueSerialized;
                 locals[12] = edvarName;
-                locals[13] = landefenNew;
-                locals[14] = landefenCode;
-                locals[15] = landefenDebugPause;
+                locals[13] = edvNew;
+                locals[14] = edvCode;
+                locals[15] = edvDebugPause;
                 locals[16] = session;
                 locals[17] = arguments;
                 locals[18] = returnValue;
@@ -316,8 +316,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
             string result = default(string);
             Microsoft.JScript.ScriptFunction echo;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             echo = ((Microsoft.JScript.ScriptFunction)(ntlex.Convert.ToObject2(parentLocals[4], engine)));
             parent.GetParent();
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
@@ -327,11 +327,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             storeLocals[4] = echo;
             storeFrame.GetParent();
             ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
-                        LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, client, ((args != null) ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : jsData))}, false, false, engine);
+                        EDV.EDVServer.edvServer.edvcode(pvar, client, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : jsData))}, false, false, engine);
             Microsoft.JScript.ScriptObject loadFrame = engine.ScriptObjectStackTop().GetParent();
             object[] loadLocals = ((ntlex.StackFrame)(loadFrame)).localVars;
-            client = ((LANDEFEN.LANDEFENServer.Client)(loadLocals[0]));
-            jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(loadLocals[2]));
+            client = ((EDV.EDVServer.Client)(loadLocals[0]));
+            jsData = ((EDV.EDVServer.EDVJSData)(loadLocals[2]));
             echo = ((Microsoft.JScript.ScriptFunction)(ntlex.Convert.ToObject2(loadLocals[4], engine)));
             loadFrame.GetParent();
             Microsoft.JScript.ScriptObject finalFrame = engine.ScriptObjectStackTop().GetParent();
@@ -350,13 +350,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
             object varName;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(ntlex.Convert.ToObject2(parentLocals[4], engine)));
             parent.GetParent();
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
-            valueToString.obj = ntlex.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, client, jsData).Value, engine);
+            valueToString.obj = ntlex.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, jsData).Value, engine);
             varName = valueToString.Call(new object[0], false, false, engine);
             if (((bool)(ntlex.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)))) {
                 endsWith.obj = ntlex.Convert.ToObject(varName, engine);
@@ -370,11 +370,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             storeLocals[4] = echo;
             storeFrame.GetParent();
             ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
-                        LANDEFEN.LANDEFENServer.landefenServer.edvcode(varName, client, jsData)}, false, false, engine);
+                        EDV.EDVServer.edvServer.edvcode(varName, client, jsData)}, false, false, engine);
             Microsoft.JScript.ScriptObject loadFrame = engine.ScriptObjectStackTop().GetParent();
             object[] loadLocals = ((ntlex.StackFrame)(loadFrame)).localVars;
-            client = ((LANDEFEN.LANDEFENServer.Client)(loadLocals[0]));
-            jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(loadLocals[2]));
+            client = ((EDV.EDVServer.Client)(loadLocals[0]));
+            jsData = ((EDV.EDVServer.EDVJSData)(loadLocals[2]));
             echo = ((Microsoft.JScript.ScriptFunction)(ntlex.Convert.ToObject2(loadLocals[4], engine)));
             loadFrame.GetParent();
             Microsoft.JScript.ScriptObject finalFrame = engine.ScriptObjectStackTop().GetParent();
@@ -392,12 +392,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
             object result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parent.GetParent();
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
-            valueToString.obj = ntlex.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, client, jsData).Value, engine);
-            result = LANDEFEN.LANDEFENServer.landefenServer.edvcode((ntlex.Convert.ToString(valueToString.Call(new object[0], false, false, engine), true) + psubvar), client, jsData);
+            valueToString.obj = ntlex.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, jsData).Value, engine);
+            result = EDV.EDVServer.edvServer.edvcode((ntlex.Convert.ToString(valueToString.Call(new object[0], false, false, engine), true) + psubvar), client, jsData);
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((ntlex.StackFrame)(storeFrame)).localVars;
             storeLocals[0] = client;
@@ -408,19 +408,19 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenVar(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender)
+        public static EDV.EDVInterfaces.IVariable LandefenVar(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
-            LANDEFEN.LANDEFENInterfaces.IVariable result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parent.GetParent();
-            if ((!ntlex.Equality.JScriptEquals(landefenSender, null))) {
-                result = ((LANDEFEN.LANDEFENInterfaces.IVariable)(landefenSender[varName]));
+            if ((!ntlex.Equality.JScriptEquals(edvSender, null))) {
+                result = ((EDV.EDVInterfaces.IVariable)(edvSender[varName]));
             }
             else {
-                result = (LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, jsData));
+                result = (EDV.EDVServer.edvServer.edvar(varName, client, jsData));
             }
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((ntlex.StackFrame)(storeFrame)).localVars;
@@ -432,17 +432,17 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenVarLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
+        public static EDV.EDVInterfaces.IVariable LandefenVarLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
-            LANDEFEN.LANDEFENInterfaces.IVariable result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parent.GetParent();
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
-            valueToString.obj = ntlex.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(varLinkName, client, jsData).Value, engine);
-            result = LANDEFEN.LANDEFENServer.landefenServer.edvar(ntlex.Convert.ToString(valueToString.Call(new object[0], false, false, engine), true), client, jsData);
+            valueToString.obj = ntlex.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, jsData).Value, engine);
+            result = EDV.EDVServer.edvServer.edvar(ntlex.Convert.ToString(valueToString.Call(new object[0], false, false, engine), true), client, jsData);
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((ntlex.StackFrame)(storeFrame)).localVars;
             storeLocals[0] = client;
@@ -458,10 +458,10 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
             object result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parent.GetParent();
-            result = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, jsData).Value;
+            result = EDV.EDVServer.edvServer.edvar(varName, client, jsData).Value;
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((ntlex.StackFrame)(storeFrame)).localVars;
             storeLocals[0] = client;
@@ -478,12 +478,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
             object value;
             object result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parent.GetParent();
             Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
             Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
-            value = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, jsData).ValueSerialized;
+            value = EDV.EDVServer.edvServer.edvar(varName, client, jsData).ValueSerialized;
             getType.obj = ntlex.Convert.ToObject(value, engine);
             isArray.obj = ntlex.Convert.ToObject(getType.Call(new object[0], false, false, engine), engine);
             result = (ntlex.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? System.DBNull.Value : value);
@@ -497,19 +497,19 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static string LandefenVarName(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender)
+        public static string LandefenVarName(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
             string result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parent.GetParent();
-            if ((!ntlex.Equality.JScriptEquals(landefenSender, null))) {
-                result = landefenSender[varName].Name;
+            if ((!ntlex.Equality.JScriptEquals(edvSender, null))) {
+                result = edvSender[varName].Name;
             }
             else {
-                result = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, jsData).Name;
+                result = EDV.EDVServer.edvServer.edvar(varName, client, jsData).Name;
             }
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((ntlex.StackFrame)(storeFrame)).localVars;
@@ -521,17 +521,17 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenNew(object self, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
+        public static EDV.EDVInterfaces.IVariable LandefenNew(object self, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-            LANDEFEN.LANDEFENInterfaces.IVariable result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(((ntlex.StackFrame)(parent)).localVars[0]));
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(((ntlex.StackFrame)(parent)).localVars[0]));
             parent.GetParent();
             if ((newName == null)) {
-                result = (LANDEFEN.LANDEFENServer.Variable.FromModel(source));
+                result = (EDV.EDVServer.Variable.FromModel(source));
             }
             else {
-                result = (client.Clone(((LANDEFEN.LANDEFENInterfaces.IVariable)(LANDEFEN.LANDEFENServer.Variable.FromModel(source))), newName));
+                result = (client.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName));
             }
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
             ((ntlex.StackFrame)(storeFrame)).localVars[0] = client;
@@ -546,10 +546,10 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
             object result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(parentLocals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(parentLocals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parent.GetParent();
-            result = LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, client, ((args != null) ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : jsData));
+            result = EDV.EDVServer.edvServer.edvcode(pvar, client, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : jsData));
             Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((ntlex.StackFrame)(storeFrame)).localVars;
             storeLocals[0] = client;
@@ -565,9 +565,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object message = default(object), returnValue = default(object);
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             string toEval;
-            LANDEFEN.LANDEFENServer.EDVJSData jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(((ntlex.StackFrame)(parent)).localVars[2]));
+            EDV.EDVServer.EDVJSData jsData = ((EDV.EDVServer.EDVJSData)(((ntlex.StackFrame)(parent)).localVars[2]));
             parent.GetParent();
-            while ((toEval = LANDEFEN.LANDEFENServer.LANDEFENDebug.Pause((!ntlex.Equality.JScriptEquals(jsData, System.DBNull.Value) ? jsData.landefenDebugId : 0L), line, localValues, (!(ntlex.Equality.JScriptEquals(thisObject, null) 
+            while ((toEval = EDV.EDVServer.EDVDebug.Pause((!ntlex.Equality.JScriptEquals(jsData, System.DBNull.Value) ? jsData.edvDebugId : 0L), line, localValues, (!(ntlex.Equality.JScriptEquals(thisObject, null) 
                             || ntlex.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : self))) != null) {
                 try {
                     Microsoft.JScript.ScriptObject storeFrame = engine.ScriptObjectStackTop().GetParent();
@@ -583,7 +583,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     ownLocals[6] = jsData;
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, engine);
                     Microsoft.JScript.ScriptObject loadFrame = engine.ScriptObjectStackTop().GetParent();
-                    jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(((ntlex.StackFrame)(loadFrame)).localVars[2]));
+                    jsData = ((EDV.EDVServer.EDVJSData)(((ntlex.StackFrame)(loadFrame)).localVars[2]));
                     loadFrame.GetParent();
                     object[] updatedLocals = ((ntlex.StackFrame)(engine.ScriptObjectStackTop())).localVars;
                     line = ((int)(ntlex.Convert.Coerce2(updatedLocals[0], System.TypeCode.Int32, false)));
@@ -592,7 +592,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     toEval = ntlex.Convert.ToString(updatedLocals[3], true);
                     message = updatedLocals[4];
                     returnValue = updatedLocals[5];
-                    jsData = ((LANDEFEN.LANDEFENServer.EDVJSData)(updatedLocals[6]));
+                    jsData = ((EDV.EDVServer.EDVJSData)(updatedLocals[6]));
                     localValues = evaluated;
                 }
                 catch (System.Exception exception) {

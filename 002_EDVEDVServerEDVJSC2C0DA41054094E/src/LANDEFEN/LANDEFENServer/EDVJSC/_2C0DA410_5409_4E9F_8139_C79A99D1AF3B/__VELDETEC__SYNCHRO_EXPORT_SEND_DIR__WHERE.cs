@@ -1,4 +1,4 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
     using System;
     using System.IO;
@@ -6,8 +6,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     using System.Diagnostics;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;
-    using LANDEFEN.LANDEFENInterfaces;
-    using LANDEFEN.LANDEFENServer;
+    using EDV.EDVInterfaces;
+    using EDV.EDVServer;
     
     
     /// <summary>
@@ -19,7 +19,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [System.SerializableAttribute()]
     public class __VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE : JSCVariable
     {
-        public static object _edvjsc_source = "if(!arguments) return(\"(arguments manquants)\");\r\nvar rootPath = arguments.rootPath\r\n, dests = arguments.dests;\r\nif(dests.Length == 0)\r\n\treturn(\"\");\r\nvar errors = \"\";\r\nfor(var dest in dests.GetEnumerator())\r\n\tif(dest[\"Enabled\"]\r\n\t&& dest[\"MediaEnabled\"]\r\n\t&& dest[\"Media\"] == \"Dir\"\r\n\t&& !dest.IsNull(\"Path\") && dest[\"Path\"]) {\r\n\t\tvar files = Directory.GetFiles(rootPath + \"To \" + dest[\"Distant\"], \"*.jso.ok\");\r\n\t\t\r\n\t\t\r\n\t\tif(files.Length == 0)\r\n\t\t\tcontinue;\r\n\t\tvar destPath = Path.Combine(dest[\"Path\"], dest[\"Distant\"] + \"\\\\Import\\\\From \" + dest[\"Local\"] + \"\\\\\");\r\n\t\t\r\n\t\t\r\n\t\ttry {\r\n\t\t\tif(!Directory.Exists(destPath))\r\n\t\t\t\ttry {\r\n\t\t\t\t\tDirectory.CreateDirectory(destPath);\r\n\t\t\t\t}\r\n\t\t\t\tcatch(err){\r\n\t\t\t\t\tif(dest[\"ExportErrorCounter\"] == 0)\r\n\t\t\t\t\t\tlandefenServer.Error = \"Send - Directory.CreateDirectory(\" + destPath + \") : \" + err;\r\n\t\t\t\t\tdest[\"LastError\"] = DateTime.Now.ToString() + \" - Directory.CreateDirectory(\" + destPath + \") : \" + err;\r\n\t\t\t\t\tdest[\"ExportErrorCounter\"]++;\r\n\t\t\t\t\tcontinue;\r\n\t\t\t\t}\r\n\t\r\n\t\t\tif(Directory.Exists(destPath))\r\n\t\t\t\tfor(var i : int = 0; i < files.Length; i++){\r\n\t\t\t\t\tvar file = files[i].Substring(0, files[i].Length - 3);\r\n\t\t\t\t\tif(!File.Exists(file)){\r\n\t\t\t\t\t\tFile.Delete(files[i]);\r\n\t\t\t\t\t\tcontinue;\r\n\t\t\t\t\t}\r\n\t\t\t\t\tif(File.Exists(destPath + Path.GetFileName(file)))\r\n\t\t\t\t\t\tFile.Delete(destPath + Path.GetFileName(file));\r\n\t\t\t\t\tif(File.Exists(destPath + Path.GetFileName(file + \".ok\")))\r\n\t\t\t\t\t\tFile.Delete(destPath + Path.GetFileName(file + \".ok\"));\r\n\t\t\t\t\tFile.Move(file, destPath + Path.GetFileName(file));\r\n\t\t\t\t\tFile.Move(file + \".ok\", destPath + Path.GetFileName(file + \".ok\"));\r\n\t\r\n\t\t\t\t\tdest[\"LastSend\"] = DateTime.Now.TimeOfDay.ToString() + \" - \" + file;\r\n\t\t\t\t}\r\n\t\t\tdest[\"ExportErrorCounter\"] = 0;\r\n\t\t}\r\n\t\tcatch(err){\r\n\t\t\tlandefenServer.Error = errors = \"Synchro.Export.Send.Dir\\tmove \" + files[i] + \" = \" + file + \"\\r\\nto \" + destPath + \"\\r\\nErreur : \" + err;\r\n\t\t\tdest[\"LastError\"] = DateTime.Now.ToString() + \" - \" + landefenServer.Error;\r\n\t\t\tdest[\"ExportErrorCounter\"]++;\r\n\t\t}\r\n\t}\r\nreturn(errors);";
+        public static object _edvjsc_source = "if(!arguments) return(\"(arguments manquants)\");\r\nvar rootPath = arguments.rootPath\r\n, dests = arguments.dests;\r\nif(dests.Length == 0)\r\n\treturn(\"\");\r\nvar errors = \"\";\r\nfor(var dest in dests.GetEnumerator())\r\n\tif(dest[\"Enabled\"]\r\n\t&& dest[\"MediaEnabled\"]\r\n\t&& dest[\"Media\"] == \"Dir\"\r\n\t&& !dest.IsNull(\"Path\") && dest[\"Path\"]) {\r\n\t\tvar files = Directory.GetFiles(rootPath + \"To \" + dest[\"Distant\"], \"*.jso.ok\");\r\n\t\t\r\n\t\t\r\n\t\tif(files.Length == 0)\r\n\t\t\tcontinue;\r\n\t\tvar destPath = Path.Combine(dest[\"Path\"], dest[\"Distant\"] + \"\\\\Import\\\\From \" + dest[\"Local\"] + \"\\\\\");\r\n\t\t\r\n\t\t\r\n\t\ttry {\r\n\t\t\tif(!Directory.Exists(destPath))\r\n\t\t\t\ttry {\r\n\t\t\t\t\tDirectory.CreateDirectory(destPath);\r\n\t\t\t\t}\r\n\t\t\t\tcatch(err){\r\n\t\t\t\t\tif(dest[\"ExportErrorCounter\"] == 0)\r\n\t\t\t\t\t\tedvServer.Error = \"Send - Directory.CreateDirectory(\" + destPath + \") : \" + err;\r\n\t\t\t\t\tdest[\"LastError\"] = DateTime.Now.ToString() + \" - Directory.CreateDirectory(\" + destPath + \") : \" + err;\r\n\t\t\t\t\tdest[\"ExportErrorCounter\"]++;\r\n\t\t\t\t\tcontinue;\r\n\t\t\t\t}\r\n\t\r\n\t\t\tif(Directory.Exists(destPath))\r\n\t\t\t\tfor(var i : int = 0; i < files.Length; i++){\r\n\t\t\t\t\tvar file = files[i].Substring(0, files[i].Length - 3);\r\n\t\t\t\t\tif(!File.Exists(file)){\r\n\t\t\t\t\t\tFile.Delete(files[i]);\r\n\t\t\t\t\t\tcontinue;\r\n\t\t\t\t\t}\r\n\t\t\t\t\tif(File.Exists(destPath + Path.GetFileName(file)))\r\n\t\t\t\t\t\tFile.Delete(destPath + Path.GetFileName(file));\r\n\t\t\t\t\tif(File.Exists(destPath + Path.GetFileName(file + \".ok\")))\r\n\t\t\t\t\t\tFile.Delete(destPath + Path.GetFileName(file + \".ok\"));\r\n\t\t\t\t\tFile.Move(file, destPath + Path.GetFileName(file));\r\n\t\t\t\t\tFile.Move(file + \".ok\", destPath + Path.GetFileName(file + \".ok\"));\r\n\t\r\n\t\t\t\t\tdest[\"LastSend\"] = DateTime.Now.TimeOfDay.ToString() + \" - \" + file;\r\n\t\t\t\t}\r\n\t\t\tdest[\"ExportErrorCounter\"] = 0;\r\n\t\t}\r\n\t\tcatch(err){\r\n\t\t\tedvServer.Error = errors = \"Synchro.Export.Send.Dir\\tmove \" + files[i] + \" = \" + file + \"\\r\\nto \" + destPath + \"\\r\\nErreur : \" + err;\r\n\t\t\tdest[\"LastError\"] = DateTime.Now.ToString() + \" - \" + edvServer.Error;\r\n\t\t\tdest[\"ExportErrorCounter\"]++;\r\n\t\t}\r\n\t}\r\nreturn(errors);";
         
         public static int _edvjsc_line = 54173;
         
@@ -33,10 +33,10 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// Binds this script object to the parent of the given variable. When the parent compares
         /// equal to DBNull, me is still assigned but jscObject is not set on it.
         /// </summary>
-        public __VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient)
+        public __VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
         {
-            LANDEFEN.LANDEFENInterfaces.IVariable parent = v.Parent;
-            base.me = (LANDEFEN.LANDEFENServer.Variable)parent;
+            EDV.EDVInterfaces.IVariable parent = v.Parent;
+            base.me = (EDV.EDVServer.Variable)parent;
             if (Microsoft.JScript.Equality.JScriptEquals(parent, System.DBNull.Value))
             {
                 return;
@@ -51,14 +51,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// would break every helper.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
-        public override object Where(LANDEFEN.LANDEFENServer.Client landefenClient, LANDEFEN.LANDEFENServer.Variable landefenSender, LANDEFEN.LANDEFENServer.EDVJSData landefenJSData)
+        public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
         {
             Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)this).GetEngine();
             object result = null;
             Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField[] {
-                        new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 0),
-                        new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-                        new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 2),
+                        new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0),
+                        new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                        new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4),
                         new Microsoft.JScript.JSLocalField("edvechocode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5),
@@ -71,7 +71,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new Microsoft.JScript.JSLocalField("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 12),
                         new Microsoft.JScript.JSLocalField("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 13),
                         new Microsoft.JScript.JSLocalField("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 14),
-                        new Microsoft.JScript.JSLocalField("landefenDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
+                        new Microsoft.JScript.JSLocalField("edvDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
                         new Microsoft.JScript.JSLocalField("session", typeof(object).TypeHandle, 16),
                         new Microsoft.JScript.JSLocalField("arguments", typeof(object).TypeHandle, 17),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 18),
@@ -101,76 +101,76 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 4),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvechocodelinked", nameof(LandefenEchoCodeLinked), new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4),
-                            new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(landefenServer.edvcode(varName, landefenClient, landefenJSData));\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
+                            new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvcodelinked", nameof(LandefenCodeLinked), new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvar", nameof(LandefenVar), new string[] {
                             "varName",
-                            "landefenSender"}, new Microsoft.JScript.JSLocalField[] {
+                            "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
-                            new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-                            new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName];\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                            new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarlinked", nameof(LandefenVarLinked), new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
-                            new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 1),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarvalue", nameof(LandefenVarValue), new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Value;\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarvalueserialized", nameof(LandefenVarValueSerialized), new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarname", nameof(LandefenVarName), new string[] {
                             "varName",
-                            "landefenSender"}, new Microsoft.JScript.JSLocalField[] {
+                            "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
-                            new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
+                            new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName].Name;\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Name;\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvnew", nameof(LandefenNew), new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
-                            new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn landefenClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvcode", nameof(LandefenCode), new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
-                            new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction landefenDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "landefenDebugPause", nameof(LandefenDebugPause), new string[] {
+                            new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvDebugPause", nameof(LandefenDebugPause), new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -180,20 +180,20 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("msg:712", typeof(object).TypeHandle, 4),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5),
-                            new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 6)}, true, false, "function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
+                            new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
                 Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality(EqualityToken);
                 Microsoft.JScript.Equality mediaEquality = new Microsoft.JScript.Equality(EqualityToken);
                 Microsoft.JScript.Equality counterEquality = new Microsoft.JScript.Equality(EqualityToken);
                 Microsoft.JScript.PostOrPrefixOperator createErrorIncrement = new Microsoft.JScript.PostOrPrefixOperator(PostfixIncrement);
                 Microsoft.JScript.PostOrPrefixOperator moveErrorIncrement = new Microsoft.JScript.PostOrPrefixOperator(PostfixIncrement);
-                object session = !Microsoft.JScript.Equality.JScriptEquals(landefenClient, System.DBNull.Value) ? (object)landefenClient.jsObject : null;
-                object arguments = !Microsoft.JScript.Equality.JScriptEquals(landefenJSData, System.DBNull.Value) ? (object)landefenJSData.Arguments : null;
+                object session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
+                object arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;
                 // Copies the C# locals into the frame's slots so that nested functions and eval
                 // can see them. This must happen before any helper is called.
                 object[] locals = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;
-                locals[0] = landefenClient;
-                locals[1] = landefenSender;
-                locals[2] = landefenJSData;
+                locals[0] = edvClient;
+                locals[1] = edvSender;
+                locals[2] = edvJSData;
                 locals[3] = _echocode;
                 locals[4] = echo;
                 locals[5] = edvechocode;
@@ -206,7 +206,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals[12] = edvarname;
                 locals[13] = edvnew;
                 locals[14] = edvcode;
-                locals[15] = landefenDebugPause;
+                locals[15] = edvDebugPause;
                 locals[16] = session;
                 locals[17] = arguments;
                 // A missing or falsy arguments object returns the fixed message "(arguments
@@ -290,7 +290,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                         // updated each time.
                                         if (counterEquality.EvaluateEquality(GetItem(dest, "ExportErrorCounter", engine), 0))
                                         {
-                                            LANDEFEN.LANDEFENServer.landefenServer.Error = "Send - Directory.CreateDirectory(" + destPath + ") : " + Microsoft.JScript.Convert.ToString(err, true);
+                                            EDV.EDVServer.edvServer.Error = "Send - Directory.CreateDirectory(" + destPath + ") : " + Microsoft.JScript.Convert.ToString(err, true);
                                         }
                                         SetItem(dest, "LastError", System.DateTime.Now.ToString() + " - Directory.CreateDirectory(" + destPath + ") : " + Microsoft.JScript.Convert.ToString(err, true));
                                         // Reads the counter through the same indexed late-bound
@@ -376,8 +376,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                 // the end holds only the last failure across all destinations. The
                                 // per-destination detail is kept in each dest's LastError.
                                 errors = message;
-                                LANDEFEN.LANDEFENServer.landefenServer.Error = message;
-                                SetItem(dest, "LastError", System.DateTime.Now.ToString() + " - " + LANDEFEN.LANDEFENServer.landefenServer.Error);
+                                EDV.EDVServer.edvServer.Error = message;
+                                SetItem(dest, "LastError", System.DateTime.Now.ToString() + " - " + EDV.EDVServer.edvServer.Error);
                                 object counter = Microsoft.JScript.LateBinding.CallValue(null, dest, new object[] { "ExportErrorCounter" }, false, true, engine);
                                 SetItem(dest, "ExportErrorCounter", moveErrorIncrement.EvaluatePostOrPrefix(ref counter));
                             }
@@ -486,13 +486,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static System.String LandefenEchoCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
             Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(parentLocals[4], v);
             // Echoes the result of running another script code. A given args value creates a new
             // EDVJSData; otherwise the caller's script data is reused.
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[] {
-                    LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, landefenClient, args != null ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : landefenJSData)}, false, false, v);
+                    EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)}, false, false, v);
             return null;
         }
         
@@ -500,13 +500,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static void LandefenEchoCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
             Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(parentLocals[4], v);
             // The linked variable's value is taken as the name of the variable to run. psubvar is
             // appended only when it is truthy and not already a suffix; for example, "X" with "_a"
             // gives "X_a", and "X_a" stays as it is.
-            object varName = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value, "ToString", v);
+            object varName = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", v);
             if (Microsoft.JScript.Convert.ToBoolean(psubvar, true))
             {
                 if (!Microsoft.JScript.Convert.ToBoolean(CallMember(varName, "EndsWith", v, psubvar), true))
@@ -515,63 +515,63 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }
             }
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[] {
-                    LANDEFEN.LANDEFENServer.landefenServer.edvcode(varName, landefenClient, landefenJSData)}, false, false, v);
+                    EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static System.Object LandefenCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
-            object linkedName = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value, "ToString", v);
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+            object linkedName = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", v);
             // Unlike the echo variant, psubvar is always appended here without a suffix check.
-            return LANDEFEN.LANDEFENServer.landefenServer.edvcode(Microsoft.JScript.Convert.ToString(linkedName, true) + psubvar, landefenClient, landefenJSData);
+            return EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkedName, true) + psubvar, edvClient, edvJSData);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenVar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, LANDEFEN.LANDEFENServer.Variable landefenSender)
+        public static EDV.EDVInterfaces.IVariable LandefenVar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
             // With a sender given, the name is resolved on the sender itself rather than through
             // the server lookup.
-            if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null))
+            if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
-                return landefenSender[varName];
+                return edvSender[varName];
             }
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData);
+            return EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenVarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
+        public static EDV.EDVInterfaces.IVariable LandefenVarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
             // Follows one level of indirection: the value of varLinkName is used as the name of
             // the variable returned.
-            object linkedName = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value, "ToString", v);
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(Microsoft.JScript.Convert.ToString(linkedName, true), landefenClient, landefenJSData);
+            object linkedName = CallMember(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, "ToString", v);
+            return EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkedName, true), edvClient, edvJSData);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static System.Object LandefenVarValue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).Value;
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+            return EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static System.Object LandefenVarValueSerialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
-            object value = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+            object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
             object valueType = CallMember(value, "GetType", v);
             // Array-valued serialized values are returned as DBNull rather than the array itself.
             if (Microsoft.JScript.Convert.ToBoolean(GetMember(valueType, "IsArray", v), true))
@@ -582,38 +582,38 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.String LandefenVarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, LANDEFEN.LANDEFENServer.Variable landefenSender)
+        public static System.String LandefenVarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
-            if (!Microsoft.JScript.Equality.JScriptEquals(landefenSender, null))
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+            if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
-                return landefenSender[varName].Name;
+                return edvSender[varName].Name;
             }
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).Name;
+            return EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
+        public static EDV.EDVInterfaces.IVariable LandefenNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
         {
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)ParentLocals(v)[0];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)ParentLocals(v)[0];
             // Without a new name the model-built variable is returned as it is; with one, the
             // client clones it under that name.
             if (newName == null)
             {
-                return LANDEFEN.LANDEFENServer.Variable.FromModel(source);
+                return EDV.EDVServer.Variable.FromModel(source);
             }
-            return landefenClient.Clone((LANDEFEN.LANDEFENInterfaces.IVariable)LANDEFEN.LANDEFENServer.Variable.FromModel(source), newName);
+            return edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static System.Object LandefenCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
         {
             object[] parentLocals = ParentLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = (LANDEFEN.LANDEFENServer.Client)parentLocals[0];
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)parentLocals[2];
-            return LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, landefenClient, args != null ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : landefenJSData);
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+            return EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -622,12 +622,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object msg = null;
             object returnValue = null;
             string toEval;
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)ParentLocals(v)[2];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)ParentLocals(v)[2];
             // Loops for as long as the debugger keeps handing back code to run. Each result, or
             // the error text, becomes the localValues shown at the next pause. When there is no
             // script data, debug id 0 is used.
-            while ((toEval = LANDEFEN.LANDEFENServer.LANDEFENDebug.Pause(
-                        !Microsoft.JScript.Equality.JScriptEquals(landefenJSData, System.DBNull.Value) ? landefenJSData.landefenDebugId : 0L,
+            while ((toEval = EDV.EDVServer.EDVDebug.Pause(
+                        !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0L,
                         line,
                         localValues,
                         !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null)
@@ -637,7 +637,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // Locals are written into the frames before eval and read back after it. This
                     // lets evaluated code read and change this function's and the parent's
                     // variables.
-                    ParentLocals(v)[2] = landefenJSData;
+                    ParentLocals(v)[2] = edvJSData;
                     object[] ownLocals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
                     ownLocals[0] = line;
                     ownLocals[1] = localValues;
@@ -645,9 +645,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     ownLocals[3] = toEval;
                     ownLocals[4] = msg;
                     ownLocals[5] = returnValue;
-                    ownLocals[6] = landefenJSData;
+                    ownLocals[6] = edvJSData;
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-                    landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)ParentLocals(v)[2];
+                    edvJSData = (EDV.EDVServer.EDVJSData)ParentLocals(v)[2];
                     ownLocals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
                     line = (int)Microsoft.JScript.Convert.Coerce2(ownLocals[0], System.TypeCode.Int32, false);
                     localValues = ownLocals[1];
@@ -655,7 +655,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     toEval = Microsoft.JScript.Convert.ToString(ownLocals[3], true);
                     msg = ownLocals[4];
                     returnValue = ownLocals[5];
-                    landefenJSData = (LANDEFEN.LANDEFENServer.EDVJSData)ownLocals[6];
+                    edvJSData = (EDV.EDVServer.EDVJSData)ownLocals[6];
                     localValues = evaluated;
                 }
                 catch (System.Exception exception)
@@ -666,7 +666,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             // The final local values are written back so the frame reflects any changes made
             // during the debug session.
-            ParentLocals(v)[2] = landefenJSData;
+            ParentLocals(v)[2] = edvJSData;
             object[] finalLocals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
             finalLocals[0] = line;
             finalLocals[1] = localValues;
@@ -674,7 +674,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             finalLocals[3] = toEval;
             finalLocals[4] = msg;
             finalLocals[5] = returnValue;
-            finalLocals[6] = landefenJSData;
+            finalLocals[6] = edvJSData;
         }
     }
 }

@@ -1,15 +1,15 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
     using System;
     using System.Collections;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;
-    using LANDEFEN;
-    using LANDEFEN.LANDEFENServer;
-    using LANDEFEN.LANDEFENServer.EDVJSC;
+    using EDV;
+    using EDV.EDVServer;
+    using EDV.EDVServer.EDVJSC;
     
     
-    public partial class __VELDETEC__SYNCHRO_IMPORT_ONCHANGING : JSCVariable
+    public partial class __VELDETEC__SYNCHRO_IMPORT_ONCHANGING
     {
         
         /// <summary>
@@ -451,9 +451,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             else
             {
-                // The connection is obtained from landefen.Veldetec.Synchro.cx(true). It is closed
+                // The connection is obtained from edv.Veldetec.Synchro.cx(true). It is closed
                 // after the loop, but only when the loop finishes without throwing.
-                tmp1.obj = Microsoft.JScript.Convert.ToObject(landefen, v);
+                tmp1.obj = Microsoft.JScript.Convert.ToObject(edv, v);
                 tmp2.obj = Microsoft.JScript.Convert.ToObject(tmp1.GetNonMissingValue(), v);
                 tmp3.obj = Microsoft.JScript.Convert.ToObject(tmp2.GetNonMissingValue(), v);
                 cx = tmp3.Call(new object[] {

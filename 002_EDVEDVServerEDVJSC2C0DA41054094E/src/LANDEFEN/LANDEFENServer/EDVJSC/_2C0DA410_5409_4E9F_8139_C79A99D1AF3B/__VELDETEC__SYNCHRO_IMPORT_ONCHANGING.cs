@@ -1,10 +1,10 @@
 using System;
 using Microsoft.JScript;
-using LANDEFEN.LANDEFENInterfaces;
-using LANDEFEN.LANDEFENServer;
+using EDV.EDVInterfaces;
+using EDV.EDVServer;
 using System.Text;
 using Convert = Microsoft.JScript.Convert;
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
    public partial class __VELDETEC__SYNCHRO_IMPORT_ONCHANGING: JSCVariable
    {
@@ -13,13 +13,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // Helpers find the caller's client in slot 0 and its data in slot 2 of the parent frame.
         // They put both back before returning so the calling script keeps the same objects.
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENServer.EDVJSData data = ((LANDEFENServer.EDVJSData)parentFrame.localVars[2]);
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
         // The linked variable holds another variable's name. Its value as a string, plus psubvar,
         // is evaluated as code. For example, a link value of "ORDER" with ".TOTAL" evaluates
         // "ORDER.TOTAL".
         Object result =
-        landefenServer.edvcode( Convert.ToString(new LateBinding("ToString") { obj = Convert.ToObject(landefenServer.edvar( pvarlink , client, data).Value , v) }.Call(new Object[]{  }, false, false, v), true) + psubvar , client, data)
+        edvServer.edvcode( Convert.ToString(new LateBinding("ToString") { obj = Convert.ToObject(edvServer.edvar( pvarlink , client, data).Value , v) }.Call(new Object[]{  }, false, false, v), true) + psubvar , client, data)
         ;
         parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         parentFrame.localVars[0] = client;
@@ -27,14 +27,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         return result;
       } // end method krs
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static LANDEFENInterfaces.IVariable krt(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, LANDEFENServer.Variable landefenSender) {
+      public static EDVInterfaces.IVariable krt(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDVServer.Variable edvSender) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENServer.EDVJSData data = ((LANDEFENServer.EDVJSData)parentFrame.localVars[2]);
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
         // When a sender variable is given, the name is resolved relative to it. Otherwise it is
         // resolved against the client and data.
-        LANDEFENInterfaces.IVariable result =
-        (!Equality.JScriptEquals(landefenSender, null)) ?landefenSender[varName] : landefenServer.edvar( varName, client, data)
+        EDVInterfaces.IVariable result =
+        (!Equality.JScriptEquals(edvSender, null)) ?edvSender[varName] : edvServer.edvar( varName, client, data)
         ;
         parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         parentFrame.localVars[0] = client;
@@ -42,14 +42,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         return result;
       } // end method krt
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static LANDEFENInterfaces.IVariable kru(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName) {
+      public static EDVInterfaces.IVariable kru(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENServer.EDVJSData data = ((LANDEFENServer.EDVJSData)parentFrame.localVars[2]);
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
         // Follows one level of indirection: the value of varLinkName is the name of the variable
         // returned.
-        LANDEFENInterfaces.IVariable result =
-        landefenServer.edvar( Convert.ToString(new LateBinding("ToString") { obj = Convert.ToObject(landefenServer.edvar( varLinkName , client, data).Value , v) }.Call(new Object[]{  }, false, false, v), true) , client, data)
+        EDVInterfaces.IVariable result =
+        edvServer.edvar( Convert.ToString(new LateBinding("ToString") { obj = Convert.ToObject(edvServer.edvar( varLinkName , client, data).Value , v) }.Call(new Object[]{  }, false, false, v), true) , client, data)
         ;
         parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         parentFrame.localVars[0] = client;
@@ -59,10 +59,10 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
       public static Object krv(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENServer.EDVJSData data = ((LANDEFENServer.EDVJSData)parentFrame.localVars[2]);
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
         Object result =
-        landefenServer.edvar( varName, client, data).Value
+        edvServer.edvar( varName, client, data).Value
         ;
         parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         parentFrame.localVars[0] = client;
@@ -72,11 +72,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
       public static Object krw(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENServer.EDVJSData data = ((LANDEFENServer.EDVJSData)parentFrame.localVars[2]);
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
         LateBinding getType = new LateBinding("GetType");
         LateBinding isArray = new LateBinding("IsArray");
-        Object serialized = landefenServer.edvar( varName , client, data).ValueSerialized;
+        Object serialized = edvServer.edvar( varName , client, data).ValueSerialized;
         getType.obj = Convert.ToObject(serialized, v);
         isArray.obj = Convert.ToObject(getType.Call(new Object[]{  }, false, false, v), v);
         // Array values give DBNull, so callers only ever receive a scalar serialized value.
@@ -89,13 +89,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         return result;
       } // end method krw
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static String krx(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, LANDEFENServer.Variable landefenSender) {
+      public static String krx(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDVServer.Variable edvSender) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENServer.EDVJSData data = ((LANDEFENServer.EDVJSData)parentFrame.localVars[2]);
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
         // Resolves like krt but returns only the variable's name.
         String result =
-        (!Equality.JScriptEquals(landefenSender, null)) ? landefenSender[varName].Name : landefenServer.edvar( varName, client, data).Name
+        (!Equality.JScriptEquals(edvSender, null)) ? edvSender[varName].Name : edvServer.edvar( varName, client, data).Name
         ;
         parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         parentFrame.localVars[0] = client;
@@ -103,17 +103,17 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         return result;
       } // end method krx
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static LANDEFENInterfaces.IVariable kry(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName) {
+      public static EDVInterfaces.IVariable kry(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENInterfaces.IVariable result;
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVInterfaces.IVariable result;
         // Without a new name the model is wrapped as is. With one, the client clones it under that
         // name. Slot 2 is neither read nor restored here.
         if (newName == null) {
-          result = LANDEFENServer.Variable.FromModel(source);
+          result = EDVServer.Variable.FromModel(source);
         }
         else {
-          result = client.Clone(((IVariable)(LANDEFENServer.Variable.FromModel(
+          result = client.Clone(((IVariable)(EDVServer.Variable.FromModel(
           source))),
           newName);
         }
@@ -124,12 +124,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
       public static Object krz(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
-        LANDEFENServer.Client client = ((LANDEFENServer.Client)parentFrame.localVars[0]);
-        LANDEFENServer.EDVJSData data = ((LANDEFENServer.EDVJSData)parentFrame.localVars[2]);
+        EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
+        EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
         // When args are given, the code runs against fresh data built from them instead of the
         // caller's data.
         Object result =
-        landefenServer.edvcode( pvar , client, ((args != null) ? new LANDEFENServer.EDVJSData(args) : data))
+        edvServer.edvcode( pvar , client, ((args != null) ? new EDVServer.EDVJSData(args) : data))
         ;
         parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         parentFrame.localVars[0] = client;
@@ -141,11 +141,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         Object err = null, value = null;
         String returnValue;
         Object[] frameVars;
-        LANDEFENServer.EDVJSData debugInfos = ((LANDEFENServer.EDVJSData)(((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
+        EDVServer.EDVJSData debugInfos = ((EDVServer.EDVJSData)(((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
         // Pause returns an expression typed in the debugger, or null to resume. Without debug data
         // the id 0 is passed. The shown "this" falls back to @this when thisObject is null or
         // DBNull.
-        while((returnValue = LANDEFENServer.LANDEFENDebug.Pause( (!Equality.JScriptEquals(debugInfos, System.DBNull.Value)) ? debugInfos.landefenDebugId : 0L , line, localValues, (!(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value))) ? thisObject : @this)) != null)
+        while((returnValue = EDVServer.EDVDebug.Pause( (!Equality.JScriptEquals(debugInfos, System.DBNull.Value)) ? debugInfos.edvDebugId : 0L , line, localValues, (!(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value))) ? thisObject : @this)) != null)
         {
             try
             {
@@ -161,7 +161,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 frameVars[5] = value;
                 frameVars[6] = debugInfos;
                 Object evalResult = Eval.JScriptEvaluate(returnValue, v);
-                debugInfos = ((LANDEFENServer.EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]);
+                debugInfos = ((EDVServer.EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]);
                 frameVars = ((StackFrame)v.ScriptObjectStackTop()).localVars;
                 line = ((int)Convert.Coerce2(frameVars[0], TypeCode.Int32, false));
                 localValues = frameVars[1];
@@ -169,7 +169,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 returnValue = Convert.ToString(frameVars[3], true);
                 err = frameVars[4];
                 value = frameVars[5];
-                debugInfos = ((LANDEFENServer.EDVJSData)frameVars[6]);
+                debugInfos = ((EDVServer.EDVJSData)frameVars[6]);
                 // The evaluation result replaces localValues, so the next Pause shows it to the
                 // user.
                 localValues = evalResult;
@@ -218,7 +218,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       } // end method ksc
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
       public static bool ksd(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object table, Object noUpdateIfExists) {
-        LANDEFENServer.Variable err;
+        EDVServer.Variable err;
         Object duplicate, each;
         String fields;
         StringBuilder q;
@@ -234,7 +234,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // copied in here and written back at the end so the script sees any change. The slot
         // numbers must match the enclosing function's variable order.
         parentVars = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-        err = ((LANDEFENServer.Variable)parentVars[1]);
+        err = ((EDVServer.Variable)parentVars[1]);
         lastError = parentVars[14];
         str = parentVars[19];
         SQLexecutor = parentVars[20];
@@ -296,13 +296,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                           "Duplicata du champ"}, false, false, v), true) || Convert.ToBoolean(new LateBinding("Contains") { obj = Convert.ToObject(duplicate, v) }.Call(new object [] {
                           "Duplicate entry"}, false, false, v), true)) {
                 // With noUpdateIfExists set, the duplicate is only recorded in the last-error
-                // variable and in landefenError, and the row is dropped.
+                // variable and in edvError, and the row is dropped.
                 if (Convert.ToBoolean(noUpdateIfExists, true)) {
                   String errName = err.Name;
                   LateBinding lastErrorValue = new LateBinding("Value") { obj = Convert.ToObject(lastError, v) };
                   String message = ( "INSERT INTO " + Convert.ToString(new LateBinding("name") { obj = Convert.ToObject(table, v) }.GetNonMissingValue(), true) + " :\t" + Convert.ToString(duplicate, true) + "\r\n continue with UPDATE" );
                   lastErrorValue.SetValue(message);
-                  landefenError = (errName + message);
+                  edvError = (errName + message);
                 }
                 else {
                   // The row is queued for update only when the table has more columns than key
@@ -347,4 +347,4 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         return result;
       } // end method ksd
    } // end class __VELDETEC__SYNCHRO_IMPORT_ONCHANGING
-} // end namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+} // end namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B

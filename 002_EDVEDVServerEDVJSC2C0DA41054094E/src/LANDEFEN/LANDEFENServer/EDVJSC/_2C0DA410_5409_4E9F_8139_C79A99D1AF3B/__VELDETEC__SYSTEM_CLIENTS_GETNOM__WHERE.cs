@@ -1,9 +1,9 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System;
     using System.Text;
-    using LANDEFEN.LANDEFENServer;
-    using LANDEFEN.LANDEFENServer.EDVJSC;
-    using LANDEFEN.LANDEFENInterfaces;
+    using EDV.EDVServer;
+    using EDV.EDVServer.EDVJSC;
+    using EDV.EDVInterfaces;
     using Microsoft.JScript;
     
     
@@ -61,26 +61,26 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// equal to DBNull, meaning null under JScript equality, nothing is attached and the object
         /// is left unused.
         /// </summary>
-        public __VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient) {
+        public __VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient) {
             InitializeMembers();
-            LANDEFEN.LANDEFENInterfaces.IVariable parent;
-            this.me = ((LANDEFEN.LANDEFENServer.Variable)(parent = v.Parent));
+            EDV.EDVInterfaces.IVariable parent;
+            this.me = ((EDV.EDVServer.Variable)(parent = v.Parent));
             if ((Microsoft.JScript.Equality.JScriptEquals(parent, System.DBNull.Value))) {
                 return;
             }
-            this.me.jscObject = ((LANDEFEN.LANDEFENServer.EDVJSC.JSCVariable)(this));
+            this.me.jscObject = ((EDV.EDVServer.EDVJSC.JSCVariable)(this));
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
-        public override object Where(LANDEFEN.LANDEFENServer.Client landefenClient, LANDEFEN.LANDEFENServer.Variable landefenSender, LANDEFEN.LANDEFENServer.EDVJSData landefenJSData) {
+        public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData) {
             Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)(this)).GetEngine();
             // The frame layout must match the slot constants above one for one, index for index.
             // The nested functions find these values by those indexes in their parent frame, so
             // reordering either list makes them read the wrong variable.
             Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new JSLocalField[] {
-                        new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 0),
-                        new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-                        new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 2),
+                        new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0),
+                        new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                        new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2),
                         new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3),
                         new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4),
                         new JSLocalField("edvechocode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5),
@@ -93,7 +93,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 12),
                         new JSLocalField("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 13),
                         new JSLocalField("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 14),
-                        new JSLocalField("landefenDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
+                        new JSLocalField("edvDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15),
                         new JSLocalField("session", typeof(Object).TypeHandle, 16),
                         new JSLocalField("arguments", typeof(Object).TypeHandle, 17),
                         new JSLocalField("IdClient", typeof(Object).TypeHandle, 18),
@@ -115,70 +115,70 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("args", typeof(Object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 4),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
                 ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvechocodelinked", "LandefenEchoCodeLinked", new String[] {
                             "pvarlink", "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                             new JSLocalField("varName", typeof(Object).TypeHandle, 2),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4),
-                            new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(landefenServer.edvcode(varName, landefenClient, landefenJSData));\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
+                            new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
                 ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvcodelinked", "LandefenCodeLinked", new String[] {
                             "pvarlink", "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvar", "Edvar", new String[] {
-                            "varName", "landefenSender"}, new JSLocalField[] {
+                            "varName", "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
-                            new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
-                            new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName];\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
+                            new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvarlinked", "EdvarLinked", new String[] {
                             "varLinkName"}, new JSLocalField[] {
                             new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
-                            new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 1),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);\r\n\t\t\t}", null, engine);
+                            new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
                 ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvarvalue", "EdvarValue", new String[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 1),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Value;\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
                 ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvarvalueserialized", "EdvarValueSerialized", new String[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("value", typeof(Object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
                 ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvarname", "EdvarName", new String[] {
-                            "varName", "landefenSender"}, new JSLocalField[] {
+                            "varName", "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
-                            new JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1),
+                            new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                             new JSLocalField("return value", typeof(string).TypeHandle, 2),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {\r\n\t\t\t\tif (landefenSender != undefined) return landefenSender[varName].Name;\r\n\t\t\t\treturn landefenServer.edvar(varName, landefenClient, landefenJSData).Name;\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
                 ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvnew", "LandefenNew", new String[] {
                             "source", "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(Object).TypeHandle, 0),
                             new JSLocalField("newName", typeof(string).TypeHandle, 1),
-                            new JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn landefenClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
+                            new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
                 ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvcode", "LandefenCode", new String[] {
                             "pvar", "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
                             new JSLocalField("args", typeof(Object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
-                            new JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                ScriptFunction landefenDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "landefenDebugPause", "LandefenDebugPause", new String[] {
+                            new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
+                ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvDebugPause", "LandefenDebugPause", new String[] {
                             "line", "localValues", "thisObject"}, new JSLocalField[] {
                             new JSLocalField("line", typeof(int).TypeHandle, 0),
                             new JSLocalField("localValues", typeof(Object).TypeHandle, 1),
@@ -186,15 +186,15 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("toEval", typeof(string).TypeHandle, 3),
                             new JSLocalField("msg:591", typeof(Object).TypeHandle, 4),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 5),
-                            new JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 6)}, true, false, "function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
+                            new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
                 
                 // The stack frame holds the script variables so that the nested functions see them.
                 object[] locals = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
                 // Slots are filled in the same order as the frame layout, and echo's buffer starts
                 // empty as null.
-                locals[ClientSlot] = landefenClient;
-                locals[SenderSlot] = landefenSender;
-                locals[JSDataSlot] = landefenJSData;
+                locals[ClientSlot] = edvClient;
+                locals[SenderSlot] = edvSender;
+                locals[JSDataSlot] = edvJSData;
                 locals[EchoCodeSlot] = null;
                 locals[EchoSlot] = echo;
                 locals[LandefenEchoCodeSlot] = edvechocode;
@@ -207,12 +207,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 locals[EdvarNameSlot] = edvarname;
                 locals[LandefenNewSlot] = edvnew;
                 locals[LandefenCodeSlot] = edvcode;
-                locals[LandefenDebugPauseSlot] = landefenDebugPause;
+                locals[LandefenDebugPauseSlot] = edvDebugPause;
                 // Exposes the client's JScript object to the script as session; without a client,
                 // session is null.
-                locals[SessionSlot] = ((null != landefenClient) ? landefenClient.jsObject : null);
+                locals[SessionSlot] = ((null != edvClient) ? edvClient.jsObject : null);
                 
-                object arguments = ((null != landefenJSData) ? landefenJSData.Arguments : null);
+                object arguments = ((null != edvJSData) ? edvJSData.Arguments : null);
                 // A bare argument that is not a JScript object, such as a string or number id, is
                 // wrapped as { idClient: value }, so the rest of the method only has to read
                 // arguments.idClient. When there are no script data, arguments starts as null, and
@@ -379,11 +379,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static string LandefenEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locals[EchoSlot], v)));
             CallFunction(v, echo, new object[] {
-                        LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, landefenClient, ((args != null) ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : landefenJSData))});
+                        EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData))});
             return null;
         }
         
@@ -391,67 +391,67 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static void LandefenEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locals[EchoSlot], v)));
-            object varName = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value, "ToString", new object[0], v);
+            object varName = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", new object[0], v);
             if (((bool)(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)))) {
                 if (!Microsoft.JScript.Convert.ToBoolean(CallMember(varName, "EndsWith", new object[] { psubvar }, v), true)) {
                     varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
                 }
             }
             CallFunction(v, echo, new object[] {
-                        LANDEFEN.LANDEFENServer.landefenServer.edvcode(varName, landefenClient, landefenJSData)});
+                        EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)});
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object LandefenCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
-            object linked = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value, "ToString", new object[0], v);
-            return LANDEFEN.LANDEFENServer.landefenServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linked, true), psubvar), landefenClient, landefenJSData);
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
+            object linked = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", new object[0], v);
+            return EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linked, true), psubvar), edvClient, edvJSData);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable Edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+        public static EDV.EDVInterfaces.IVariable Edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
-            if ((!(Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)))) {
-                return landefenSender[varName];
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
+            if ((!(Microsoft.JScript.Equality.JScriptEquals(edvSender, null)))) {
+                return edvSender[varName];
             }
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData);
+            return EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable EdvarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
-            object linked = CallMember(LANDEFEN.LANDEFENServer.landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value, "ToString", new object[0], v);
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(Microsoft.JScript.Convert.ToString(linked, true), landefenClient, landefenJSData);
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
+            object linked = CallMember(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, "ToString", new object[0], v);
+            return EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linked, true), edvClient, edvJSData);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object EdvarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).Value;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
+            return EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object EdvarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
-            object value = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
+            object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
             object type = CallMember(value, "GetType", new object[0], v);
             if (Microsoft.JScript.Convert.ToBoolean(GetMember(type, "IsArray", v), true)) {
                 return System.DBNull.Value;
@@ -461,33 +461,33 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string EdvarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+        public static string EdvarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
-            if ((!(Microsoft.JScript.Equality.JScriptEquals(landefenSender, null)))) {
-                return landefenSender[varName].Name;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
+            if ((!(Microsoft.JScript.Equality.JScriptEquals(edvSender, null)))) {
+                return edvSender[varName].Name;
             }
-            return LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, landefenClient, landefenJSData).Name;
+            return EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable LandefenNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(EnclosingLocals(v)[ClientSlot]));
+        public static EDV.EDVInterfaces.IVariable LandefenNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(EnclosingLocals(v)[ClientSlot]));
             if ((newName == null)) {
-                return LANDEFEN.LANDEFENServer.Variable.FromModel(source);
+                return EDV.EDVServer.Variable.FromModel(source);
             }
-            return landefenClient.Clone((LANDEFEN.LANDEFENInterfaces.IVariable)LANDEFEN.LANDEFENServer.Variable.FromModel(source), newName);
+            return edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object LandefenCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             object[] locals = EnclosingLocals(v);
-            LANDEFEN.LANDEFENServer.Client landefenClient = ((LANDEFEN.LANDEFENServer.Client)(locals[ClientSlot]));
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[JSDataSlot]));
-            return LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, landefenClient, ((args != null) ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : landefenJSData));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
+            return EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
         }
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
@@ -496,12 +496,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static void LandefenDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object[] enclosing = EnclosingLocals(v);
             object[] locals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-            LANDEFEN.LANDEFENServer.EDVJSData landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(enclosing[JSDataSlot]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(enclosing[JSDataSlot]));
             object msg = null;
             object returnValue = null;
             string toEval;
-            while ((toEval = LANDEFEN.LANDEFENServer.LANDEFENDebug.Pause(
-                        (!Microsoft.JScript.Equality.JScriptEquals(landefenJSData, System.DBNull.Value)) ? landefenJSData.landefenDebugId : 0L,
+            while ((toEval = EDV.EDVServer.EDVDebug.Pause(
+                        (!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)) ? edvJSData.edvDebugId : 0L,
                         line,
                         localValues,
                         !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null) {
@@ -509,17 +509,17 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // The parent slot and this frame's locals are written before eval and read
                     // back after it, so assignments made by the evaluated code to these variables
                     // are kept. Without the read-back they would be lost.
-                    enclosing[JSDataSlot] = landefenJSData;
-                    StoreDebugLocals(locals, line, localValues, thisObject, toEval, msg, returnValue, landefenJSData);
+                    enclosing[JSDataSlot] = edvJSData;
+                    StoreDebugLocals(locals, line, localValues, thisObject, toEval, msg, returnValue, edvJSData);
                     object result = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-                    landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(enclosing[JSDataSlot]));
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(enclosing[JSDataSlot]));
                     line = ((int)(Microsoft.JScript.Convert.Coerce2(locals[0], System.TypeCode.Int32, false)));
                     localValues = locals[1];
                     thisObject = locals[2];
                     toEval = Microsoft.JScript.Convert.ToString(locals[3], true);
                     msg = locals[4];
                     returnValue = locals[5];
-                    landefenJSData = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[6]));
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(locals[6]));
                     // The evaluation result overwrites localValues, because the next Pause call
                     // reports that value to the debugger.
                     localValues = result;
@@ -529,22 +529,22 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     localValues = ("Error : " + Microsoft.JScript.Convert.ToString(msg, true));
                 }
             }
-            enclosing[JSDataSlot] = landefenJSData;
-            StoreDebugLocals(locals, line, localValues, thisObject, toEval, msg, returnValue, landefenJSData);
+            enclosing[JSDataSlot] = edvJSData;
+            StoreDebugLocals(locals, line, localValues, thisObject, toEval, msg, returnValue, edvJSData);
         }
         
         /// <summary>
-        /// The slot order must match the local layout declared for landefenDebugPause: line,
-        /// localValues, thisObject, toEval, msg, return value and landefenJSData.
+        /// The slot order must match the local layout declared for edvDebugPause: line,
+        /// localValues, thisObject, toEval, msg, return value and edvJSData.
         /// </summary>
-        private static void StoreDebugLocals(object[] locals, int line, object localValues, object thisObject, string toEval, object msg, object returnValue, LANDEFEN.LANDEFENServer.EDVJSData landefenJSData) {
+        private static void StoreDebugLocals(object[] locals, int line, object localValues, object thisObject, string toEval, object msg, object returnValue, EDV.EDVServer.EDVJSData edvJSData) {
             locals[0] = line;
             locals[1] = localValues;
             locals[2] = thisObject;
             locals[3] = toEval;
             locals[4] = msg;
             locals[5] = returnValue;
-            locals[6] = landefenJSData;
+            locals[6] = edvJSData;
         }
     }
 }

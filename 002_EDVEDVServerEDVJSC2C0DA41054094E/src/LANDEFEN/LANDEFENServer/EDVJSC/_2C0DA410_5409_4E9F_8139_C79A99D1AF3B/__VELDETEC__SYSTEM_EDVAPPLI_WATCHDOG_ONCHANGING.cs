@@ -1,15 +1,15 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
 	#pragma warning disable 436 //pour supprimer l'avertissement sur les variables déjà définies
 	using System;
-	using LANDEFEN.LANDEFENServer;
-	using LANDEFEN.LANDEFENServer.EDVJSC;
+	using EDV.EDVServer;
+	using EDV.EDVServer.EDVJSC;
 	using Microsoft.JScript;
 	using Microsoft.JScript.Vsa;
 	/// <summary>
 	/// Wraps one server variable; the script below is the behaviour bound to it.
 	/// </summary>
-	[Serializable]public  class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING:JSCVariable
+	[Serializable]public  partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING:JSCVariable
 	{
 		/// <summary>
 		/// Script text kept as a string and held for the lifetime of the type.
@@ -38,7 +38,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				+ "\t\r\n"
 				+ "\tif(varDateLast.Value.Date < DateTime.Now.Date) {\r\n"
 				+ "\t\t\r\n"
-				+ "\t\tlandefenInfo = edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.WATCHDOG.ONCHANGING\").Name + \" - 1er reset du jour\";\r\n"
+				+ "\t\tedvInfo = edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.WATCHDOG.ONCHANGING\").Name + \" - 1er reset du jour\";\r\n"
 				+ "\t\tedvar(\".{VELDETEC}.GLOBAL.JSO\").Value = true;\r\n"
 				+ "\t}\r\n"
 				+ "\r\n"
@@ -95,11 +95,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				+ "\r\n"
 				+ "\t\t\t\t}\r\n"
 				+ "\t\t\t}\r\n"
-				+ "\t\t\tfor(var r in landefen.Veldetec.Synchro.Relations.edvar.Select(\"Local = '\" + landefen.Veldetec.System.Poste.Key.Value + \"' AND ExportErrorCounter > 1\")){\r\n"
+				+ "\t\t\tfor(var r in edv.Veldetec.Synchro.Relations.edvar.Select(\"Local = '\" + edv.Veldetec.System.Poste.Key.Value + \"' AND ExportErrorCounter > 1\")){\r\n"
 				+ "\t\t\t\tif(!filesCount) filesCount = true;\r\n"
 				+ "\t\t\t\tmsg.AppendLine(r[\"ExportErrorCounter\"] + \" erreurs d'exportation vers \" + r[\"Distant\"] + \" : \" + r[\"LastError\"]);\r\n"
 				+ "\t\t\t}\r\n"
-				+ "\t\t\tfor(var r in landefen.Veldetec.Synchro.Relations.edvar.Select(\"Local = '\" + landefen.Veldetec.System.Poste.Key.Value + \"' AND ImportErrorCounter > 1\")){\r\n"
+				+ "\t\t\tfor(var r in edv.Veldetec.Synchro.Relations.edvar.Select(\"Local = '\" + edv.Veldetec.System.Poste.Key.Value + \"' AND ImportErrorCounter > 1\")){\r\n"
 				+ "\t\t\t\tif(!filesCount) filesCount = true;\r\n"
 				+ "\t\t\t\tmsg.AppendLine(r[\"ImportErrorCounter\"] + \" erreurs d'importation depuis \" + r[\"Distant\"] + \" : \" + r[\"LastError\"]);\r\n"
 				+ "\t\t\t}\r\n"
@@ -109,9 +109,9 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				+ "\t\t\t\tchildren[\"Attachments\"].Value = attach.ToString();\r\n"
 				+ "\t\t\t\tchildren[\"Message\"].Value = msg.ToString();\r\n"
 				+ "\t\t\t\tchildren[\"IsHTML\"].Value = false;\r\n"
-				+ "\t\t\t\tchildren[\"Subject\"].Value = \"Veldetec - Site \" + landefen.Veldetec.System.Poste.Key.Value + \" - \" + edvar(\".{SYS}.HOST\").Value;\r\n"
+				+ "\t\t\t\tchildren[\"Subject\"].Value = \"Veldetec - Site \" + edv.Veldetec.System.Poste.Key.Value + \" - \" + edvar(\".{SYS}.HOST\").Value;\r\n"
 				+ "\t\t\t\tchildren[\"Send\"].Value = true;\r\n"
-				+ "\t\t\t\tlandefenServer.WaitUntil(\"!..EMail.Send\", 60000, landefenClient, landefenSender);\r\n"
+				+ "\t\t\t\tedvServer.WaitUntil(\"!..EMail.Send\", 60000, edvClient, edvSender);\r\n"
 				+ "\t\t\t\tchildren[\"Attachments\"].Value = \"\";\r\n"
 				+ "\t\t\t\tif(maxFileDate\r\n"
 				+ "\t\t\t\t&& (children[\"Status\"].Value == \"Ok\"\r\n"
@@ -127,7 +127,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				+ "\t}\r\n"
 				+ "}\r\n"
 				+ "catch(err){\r\n"
-				+ "\tlandefenError = edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.WATCHDOG.ONCHANGING\").Name + \" - \" + err;\r\n"
+				+ "\tedvError = edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.WATCHDOG.ONCHANGING\").Name + \" - \" + err;\r\n"
 				+ "}\r\n"
 				+ "edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.WATCHDOG\").Value = false;\r\n" + "";
 			 // Assigned once in the static constructor, together with the source.
@@ -136,7 +136,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// <summary>
 		/// Binds this instance to the variable given.
 		/// </summary>
-		public __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING(LANDEFEN.LANDEFENServer.Variable v, LANDEFEN.LANDEFENServer.Client landefenClient)
+		public __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
 		{
 			me = v;
 			// A variable equal to DBNull gets no script object, so its jscObject is left

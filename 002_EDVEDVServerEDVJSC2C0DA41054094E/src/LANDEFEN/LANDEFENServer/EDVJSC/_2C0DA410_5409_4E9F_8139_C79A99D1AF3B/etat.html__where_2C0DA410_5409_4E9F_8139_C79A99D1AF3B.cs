@@ -1,12 +1,12 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     using System;
     using System.Data.SqlClient;
     using Microsoft.JScript;
     using Microsoft.JScript.Vsa;
-    using LANDEFEN.LANDEFENInterfaces;
-    using LANDEFEN.LANDEFENServer.EDVJSC;
+    using EDV.EDVInterfaces;
+    using EDV.EDVServer.EDVJSC;
     
-    public partial class __VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE : JSCVariable {
+    public partial class __VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE {
         
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
@@ -87,8 +87,8 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptFunction callback;
             // The slot layout (0 client, 2 data, 3 output, 4 callback) must stay the same in every
             // helper and in the enclosing function, or the casts here fail.
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             callback = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locals[4], v)));
             parentScope.GetParent();
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
@@ -103,14 +103,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // callback. A non-null args object gives a fresh data context built from it; otherwise
             // the current context is used.
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), callback, new object[] {
-                        LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, client, ((args != null) 
-                                        ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : data))}, false, false, v);
+                        EDV.EDVServer.edvServer.edvcode(pvar, client, ((args != null) 
+                                        ? new EDV.EDVServer.EDVJSData(args) : data))}, false, false, v);
             // The callback may have replaced the client, data or callback in the shared frame, so
             // they are read again after the call and stored once more.
             Microsoft.JScript.ScriptObject reloadScope = v.ScriptObjectStackTop().GetParent();
             object[] reloadLocals = ((Microsoft.JScript.StackFrame)(reloadScope)).localVars;
-            client = ((LANDEFEN.LANDEFENServer.Client)(reloadLocals[0]));
-            data = ((LANDEFEN.LANDEFENServer.EDVJSData)(reloadLocals[2]));
+            client = ((EDV.EDVServer.Client)(reloadLocals[0]));
+            data = ((EDV.EDVServer.EDVJSData)(reloadLocals[2]));
             callback = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(reloadLocals[4], v)));
             reloadScope.GetParent();
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
@@ -131,14 +131,14 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object code;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             Microsoft.JScript.ScriptFunction callback = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locals[4], v)));
             parentScope.GetParent();
             Microsoft.JScript.LateBinding toString3 = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
             // pvarlink names a variable whose value, as text, is itself the code to run.
-            toString3.obj = Microsoft.JScript.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, client, data).Value, v);
+            toString3.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, v);
             code = toString3.Call(new object[0], false, false, v);
             // Any non-empty psubvar counts as true here; null or "" skips the suffix step.
             if (((bool)(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)))) {
@@ -160,12 +160,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // The linked code is run with the current data context; unlike afw, no separate args
             // context can be given.
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), callback, new object[] {
-                        LANDEFEN.LANDEFENServer.landefenServer.edvcode(code, client, data)}, false, false, v);
+                        EDV.EDVServer.edvServer.edvcode(code, client, data)}, false, false, v);
             // Values the callback changed in the frame are taken over before the final write-back.
             Microsoft.JScript.ScriptObject reloadScope = v.ScriptObjectStackTop().GetParent();
             object[] reloadLocals = ((Microsoft.JScript.StackFrame)(reloadScope)).localVars;
-            client = ((LANDEFEN.LANDEFENServer.Client)(reloadLocals[0]));
-            data = ((LANDEFEN.LANDEFENServer.EDVJSData)(reloadLocals[2]));
+            client = ((EDV.EDVServer.Client)(reloadLocals[0]));
+            data = ((EDV.EDVServer.EDVJSData)(reloadLocals[2]));
             callback = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(reloadLocals[4], v)));
             reloadScope.GetParent();
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
@@ -183,15 +183,15 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             Microsoft.JScript.LateBinding toString4 = new Microsoft.JScript.LateBinding("ToString");
             // Unlike afx, the suffix is always concatenated, even when the linked text already
             // ends with it; a null psubvar adds nothing under string concatenation.
-            toString4.obj = Microsoft.JScript.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(pvarlink, client, data).Value, v);
+            toString4.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, v);
             // Example: a linked value "orders" with psubvar ".total" runs the code "orders.total".
-            result = LANDEFEN.LANDEFENServer.landefenServer.edvcode((Microsoft.JScript.Convert.ToString(toString4.Call(new object[0], false, false, v), true) 
+            result = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(toString4.Call(new object[0], false, false, v), true) 
                             + psubvar), client, data);
             // Only client and data are written back; this helper does not touch the callback slot.
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
@@ -205,22 +205,22 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable afz(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+        public static EDV.EDVInterfaces.IVariable afz(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
-            LANDEFEN.LANDEFENInterfaces.IVariable variable;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVInterfaces.IVariable variable;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             // When a sender variable is given, varName is looked up relative to it with its
             // indexer, not through edvar.
-            if ((Microsoft.JScript.Equality.JScriptEquals(landefenSender, null) == false)) {
-                variable = landefenSender[varName];
+            if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false)) {
+                variable = edvSender[varName];
             }
             else {
                 // With no sender, the name is resolved through edvar in the current client and
                 // data context.
-                variable = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data);
+                variable = EDV.EDVServer.edvServer.edvar(varName, client, data);
             }
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((Microsoft.JScript.StackFrame)(storeScope)).localVars;
@@ -233,18 +233,18 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable aga(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable aga(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
-            LANDEFEN.LANDEFENInterfaces.IVariable variable;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVInterfaces.IVariable variable;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             Microsoft.JScript.LateBinding toString5 = new Microsoft.JScript.LateBinding("ToString");
             // Two lookups: the first variable's value, as text, is the name of the second
             // variable, which is the one returned.
-            toString5.obj = Microsoft.JScript.Convert.ToObject(LANDEFEN.LANDEFENServer.landefenServer.edvar(varLinkName, client, data).Value, v);
-            variable = LANDEFEN.LANDEFENServer.landefenServer.edvar(Microsoft.JScript.Convert.ToString(toString5.Call(new object[0], false, false, v), true), client, data);
+            toString5.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, data).Value, v);
+            variable = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toString5.Call(new object[0], false, false, v), true), client, data);
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((Microsoft.JScript.StackFrame)(storeScope)).localVars;
             storeLocals[0] = client;
@@ -260,12 +260,12 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object value;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             // This returns the raw Value with no conversion; a failing lookup surfaces as whatever
             // edvar or Value does.
-            value = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data).Value;
+            value = EDV.EDVServer.edvServer.edvar(varName, client, data).Value;
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((Microsoft.JScript.StackFrame)(storeScope)).localVars;
             storeLocals[0] = client;
@@ -282,13 +282,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object serialized;
             object result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
             Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             // The serialized form is used for the value only when it is not an array.
-            serialized = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data).ValueSerialized;
+            serialized = EDV.EDVServer.edvServer.edvar(varName, client, data).ValueSerialized;
             getType.obj = Microsoft.JScript.Convert.ToObject(serialized, v);
             // IsArray is read on the runtime type of the serialized value through late binding.
             isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
@@ -311,20 +311,20 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string agd(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, LANDEFEN.LANDEFENServer.Variable landefenSender) {
+        public static string agd(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             string name;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             // Same sender rule as afz: a non-null sender resolves varName through its indexer,
             // otherwise edvar is used.
-            if ((Microsoft.JScript.Equality.JScriptEquals(landefenSender, null) == false)) {
-                name = landefenSender[varName].Name;
+            if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false)) {
+                name = edvSender[varName].Name;
             }
             else {
-                name = LANDEFEN.LANDEFENServer.landefenServer.edvar(varName, client, data).Name;
+                name = EDV.EDVServer.edvServer.edvar(varName, client, data).Name;
             }
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((Microsoft.JScript.StackFrame)(storeScope)).localVars;
@@ -337,19 +337,19 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static LANDEFEN.LANDEFENInterfaces.IVariable age(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable age(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
-            LANDEFEN.LANDEFENInterfaces.IVariable variable;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(((Microsoft.JScript.StackFrame)(parentScope)).localVars[0]));
+            EDV.EDVInterfaces.IVariable variable;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(parentScope)).localVars[0]));
             parentScope.GetParent();
             // A null newName wraps the model as a Variable without cloning; any other name, the
             // empty string included, clones it under that name through the client.
             if ((newName == null)) {
-                variable = LANDEFEN.LANDEFENServer.Variable.FromModel(source);
+                variable = EDV.EDVServer.Variable.FromModel(source);
             }
             else {
                 // The client is the only frame local this helper reads or writes.
-                variable = client.Clone(((LANDEFEN.LANDEFENInterfaces.IVariable)(LANDEFEN.LANDEFENServer.Variable.FromModel(source))), newName);
+                variable = client.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName);
             }
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
             ((Microsoft.JScript.StackFrame)(storeScope)).localVars[0] = client;
@@ -364,13 +364,13 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object result;
-            LANDEFEN.LANDEFENServer.Client client = ((LANDEFEN.LANDEFENServer.Client)(locals[0]));
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(locals[2]));
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             // This is the direct form of afw: it returns the edvcode result instead of passing it
             // to a callback.
-            result = LANDEFEN.LANDEFENServer.landefenServer.edvcode(pvar, client, ((args != null) 
-                            ? new LANDEFEN.LANDEFENServer.EDVJSData(args) : data));
+            result = EDV.EDVServer.edvServer.edvcode(pvar, client, ((args != null) 
+                            ? new EDV.EDVServer.EDVJSData(args) : data));
             Microsoft.JScript.ScriptObject storeScope = v.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((Microsoft.JScript.StackFrame)(storeScope)).localVars;
             storeLocals[0] = client;
@@ -390,15 +390,15 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             string command;
             // The data context supplies the debug session id; when the slot holds DBNull, id 0 is
             // passed instead.
-            LANDEFEN.LANDEFENServer.EDVJSData data = ((LANDEFEN.LANDEFENServer.EDVJSData)(((Microsoft.JScript.StackFrame)(parentScope)).localVars[2]));
+            EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(parentScope)).localVars[2]));
             parentScope.GetParent();
             // This loop keeps the script paused and evaluates one command per pass until Pause
             // returns null.
             while (true) {
                 // The this object shown to the debugger is thisObject when it is neither null nor
                 // DBNull, otherwise the function's own this.
-                command = LANDEFEN.LANDEFENServer.LANDEFENDebug.Pause(((Microsoft.JScript.Equality.JScriptEquals(data, System.DBNull.Value) == false) 
-                                ? data.landefenDebugId : 0L), line, localValues, (((Microsoft.JScript.Equality.JScriptEquals(thisObject, null) == false) 
+                command = EDV.EDVServer.EDVDebug.Pause(((Microsoft.JScript.Equality.JScriptEquals(data, System.DBNull.Value) == false) 
+                                ? data.edvDebugId : 0L), line, localValues, (((Microsoft.JScript.Equality.JScriptEquals(thisObject, null) == false) 
                                     && (Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value) == false)) 
                                 ? thisObject : @this));
                 if ((command == null)) {
@@ -424,7 +424,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     Microsoft.JScript.ScriptObject reloadScope = v.ScriptObjectStackTop().GetParent();
                     // Reloading after eval keeps any change made by the command, for example to
                     // line or data.
-                    data = ((LANDEFEN.LANDEFENServer.EDVJSData)(((Microsoft.JScript.StackFrame)(reloadScope)).localVars[2]));
+                    data = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(reloadScope)).localVars[2]));
                     reloadScope.GetParent();
                     object[] reloadLocals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
                     line = ((int)(Microsoft.JScript.Convert.Coerce2(reloadLocals[0], System.TypeCode.Int32, false)));
@@ -433,7 +433,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     command = Microsoft.JScript.Convert.ToString(reloadLocals[3], true);
                     error = reloadLocals[4];
                     errorValue = reloadLocals[5];
-                    data = ((LANDEFEN.LANDEFENServer.EDVJSData)(reloadLocals[6]));
+                    data = ((EDV.EDVServer.EDVJSData)(reloadLocals[6]));
                     // The evaluation result replaces localValues, so the next Pause shows it to
                     // the debugger.
                     localValues = evaluated;

@@ -1,4 +1,4 @@
-namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
+namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 {
     using Microsoft.JScript;
     using System;
@@ -9,12 +9,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     using System.Data.SqlClient;
     using System.Text;
 
-    [Serializable()]
-    public class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE: LANDEFEN.LANDEFENServer.JSCVariable
+    public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE
     {
         [
         Microsoft.JScript.JSFunctionAttribute(JSFunctionAttributeEnum.HasStackFrame)]
-        public override object Where(LANDEFEN.LANDEFENServer.Client landefenClient, LANDEFEN.LANDEFENServer.Variable landefenSender, LANDEFEN.LANDEFENServer.EDVJSData landefenJSData)
+        public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
         {
             Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)this).GetEngine();
             string lIdCoopRef = null;
@@ -23,10 +22,10 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object returnValue = null;
             // Slot numbers here are the frame layout, and the frameVars assignments further down
             // must fill the same indices in the same order. The script functions find names like
-            // _echocode, echo and landefenClient through this frame, so a shifted index hands them
+            // _echocode, echo and edvClient through this frame, so a shifted index hands them
             // the wrong object.
-            Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 0), new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1)
-            , new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)
+            Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1)
+            , new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)
             , new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 4), new Microsoft.JScript.JSLocalField
             ("edvechocode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvechocodelinked", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 6)
             , new Microsoft.JScript.JSLocalField
@@ -38,7 +37,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ("edvarname", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 12), new Microsoft.JScript.JSLocalField
             ("edvnew", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 13), new Microsoft.JScript.JSLocalField
             ("edvcode", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 14), new Microsoft.JScript.JSLocalField
-            ("landefenDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15), new Microsoft.JScript.JSLocalField
+            ("edvDebugPause", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 15), new Microsoft.JScript.JSLocalField
             ("session", typeof(object).TypeHandle, 16), new Microsoft.JScript.JSLocalField("arguments", typeof(object).TypeHandle, 17)
             , new Microsoft.JScript.JSLocalField("_RootPath", typeof(string).TypeHandle, 18), new Microsoft.JScript.JSLocalField
             ("lIdCoopRef", typeof(string).TypeHandle, 19), new Microsoft.JScript.JSLocalField("lnRow", typeof(int).TypeHandle, 20)
@@ -47,7 +46,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 System.Text.StringBuilder _echocode = null;
                 // echo turns booleans into "true" or "false", and undefined or null into "". With
                 // newLine set, AppendLine adds a line break after the text.
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "echo", "Where.echo:2957", new string[] {"expr"
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "echo", "dui", new string[] {"expr"
                 , "newLine"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, 
                 false, false, @"function echo(expr, newLine : Boolean) : void {
 				switch(typeof(expr)){
@@ -62,93 +61,93 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, engine);
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvechocode", "Where.edvechocode:2958", new string[] {"pvar"
-                , "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 4), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 5)}, 
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvechocode", "duj", new string[] {"pvar"
+                , "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, 
                 false, false, @"function edvechocode(pvar : Object, args) : String {
-				echo(landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args)));
+				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, engine);
                 // psubvar is appended only when the linked name does not already end with it. For
                 // example, A.B with psubvar .B stays A.B. edvcodelinked below always appends it.
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvechocodelinked", "Where.edvechocodelinked:2959", new string[] {"pvarlink"
-                , "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, 
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvechocodelinked", "duk", new string[] {"pvarlink"
+                , "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, 
                 false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
-				var varName = landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString();
+				var varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
-				echo(landefenServer.edvcode(varName, landefenClient, landefenJSData));
+				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvcodelinked", "Where.edvcodelinked:2960", new string[] {"pvarlink"
-                , "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, 
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvcodelinked", "dul", new string[] {"pvarlink"
+                , "psubvar"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
                 false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
-				return landefenServer.edvcode(landefenServer.edvar(pvarlink, landefenClient, landefenJSData).Value.ToString() + psubvar, landefenClient, landefenJSData);
+				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, engine);
                 // When a sender is given, the name is resolved on that sender. Otherwise it is
                 // resolved through the server for this client.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvar", "Where.edvar:2961", new string[] {"varName"
-                , "landefenSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, 
-                false, false, @"function edvar(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : IVariable {
-				if (landefenSender != undefined) return landefenSender[varName];
-				return landefenServer.edvar(varName, landefenClient, landefenJSData);
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvar", "dum", new string[] {"varName"
+                , "edvSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
+                false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
+				if (edvSender != undefined) return edvSender[varName];
+				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarlinked", "Where.edvarlinked:2962", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, 
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarlinked", "dun", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, 
                 false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
-				return landefenServer.edvar(landefenServer.edvar(varLinkName, landefenClient, landefenJSData).Value.ToString(), landefenClient, landefenJSData);
+				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarvalue", "Where.edvarvalue:2963", new string[] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 3)}, 
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarvalue", "duo", new string[] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, 
                 false, false, @"function edvarvalue(varName : String) {
-				return landefenServer.edvar(varName, landefenClient, landefenJSData).Value;
+				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, engine);
                 // When the serialized value is an array, this returns null.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarvalueserialized", "Where.edvarvalueserialized:2964", new string[] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, 
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarvalueserialized", "dup", new string[] {"varName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
                 false, false, @"function edvarvalueserialized(varName : String)	{
-				var value = landefenServer.edvar(varName, landefenClient, landefenJSData).ValueSerialized;
+				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				if (value.GetType().IsArray)
 					return null;
 				return value;
 			}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarname", "Where.edvarname:2965", new string[] {"varName"
-                , "landefenSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("landefenSender", typeof(LANDEFEN.LANDEFENServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, 
-                false, false, @"function edvarname(varName : String, landefenSender : LANDEFEN.LANDEFENServer.Variable) : String {
-				if (landefenSender != undefined) return landefenSender[varName].Name;
-				return landefenServer.edvar(varName, landefenClient, landefenJSData).Name;
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvarname", "duq", new string[] {"varName"
+                , "edvSender"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
+                false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
+				if (edvSender != undefined) return edvSender[varName].Name;
+				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, engine);
                 // Without newName this returns the model as built. With newName it returns a
                 // client clone under that name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvnew", "Where.edvnew:2966", new string[] {"source"
-                , "newName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(LANDEFEN.LANDEFENInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3)}, 
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvnew", "dur", new string[] {"source"
+                , "newName"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, 
                 false, false, @"function edvnew(source, newName : String) : IVariable {
 				if (newName == undefined) return Variable.FromModel(source);
-				return landefenClient.Clone(Variable.FromModel(source), newName);
+				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvcode", "Where.edvcode:2967", new string[] {"pvar"
-                , "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("landefenClient", typeof(LANDEFEN.LANDEFENServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 4)}, 
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvcode", "dus", new string[] {"pvar"
+                , "args"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, 
                 false, false, @"function edvcode(pvar : Object, args) : Object {
-				return landefenServer.edvcode(pvar, landefenClient, args === undefined ? landefenJSData : new EDVJSData(args));
+				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, engine);
                 // The loop keeps evaluating the text returned by Pause until it returns null. A
                 // failed evaluation becomes the text "Error : " plus the message, so the debug
-                // session keeps going. A missing landefenJSData sends debug id 0.
-                Microsoft.JScript.ScriptFunction landefenDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "landefenDebugPause", "Where.landefenDebugPause:2968", new string[] {"line"
-                , "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:281", typeof(object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("landefenJSData", typeof(LANDEFEN.LANDEFENServer.EDVJSData).TypeHandle, 6)}, 
-                true, false, @"function landefenDebugPause(line : int, localValues : Object, thisObject : Object) : void {
+                // session keeps going. A missing edvJSData sends debug id 0.
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_METAYAGE_HTML__WHERE).TypeHandle, "edvDebugPause", "dut", new string[] {"line"
+                , "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField [] {new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:281", typeof(object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, 
+                true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
 				var toEval : String;
-				while(( toEval = LANDEFENDebug.Pause(landefenJSData == null ? 0 : landefenJSData.landefenDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)
+				while(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)
 					try {	localValues = eval(toEval, ""unsafe""); } 
 					catch (msg) { localValues = ""Error : "" + msg; }
 			}", null, engine);
 
                 // When the client or the script data equals DBNull under JScript equality, session
                 // or arguments is null instead of being read from that object.
-                object session = Microsoft.JScript.Equality.JScriptEquals(landefenClient, System.DBNull.Value) ? null : (object)landefenClient.jsObject;
-                object arguments = Microsoft.JScript.Equality.JScriptEquals(landefenJSData, System.DBNull.Value) ? null : (object)landefenJSData.Arguments;
-                string _RootPath = landefenSender.Domain;
+                object session = Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : (object)edvClient.jsObject;
+                object arguments = Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? null : (object)edvJSData.Arguments;
+                string _RootPath = edvSender.Domain;
 
                 // Copying the C# locals into the frame is what makes them visible to the JScript
                 // bodies declared above. Any new local the scripts need must be added both to the
                 // field list and here, at the same index.
                 object[] frameVars = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;
-                frameVars[0] = landefenClient;
-                frameVars[1] = landefenSender;
-                frameVars[2] = landefenJSData;
+                frameVars[0] = edvClient;
+                frameVars[1] = edvSender;
+                frameVars[2] = edvJSData;
                 // This is still null here. The echo function creates the StringBuilder on first
                 // use and stores it in the frame slot, not in the C# local.
                 frameVars[3] = _echocode;
@@ -163,7 +162,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 frameVars[12] = edvarname;
                 frameVars[13] = edvnew;
                 frameVars[14] = edvcode;
-                frameVars[15] = landefenDebugPause;
+                frameVars[15] = edvDebugPause;
                 frameVars[16] = session;
                 frameVars[17] = arguments;
                 frameVars[18] = _RootPath;
@@ -176,11 +175,11 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // Both helpers call the script functions through late binding with the frame's
                 // default this object, so the calls run exactly as they would from script.
                 // getVariable passes no sender, so edvar always falls back to
-                // landefenServer.edvar.
+                // edvServer.edvar.
                 Action<object> echoText = value => Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[] { value }, false, false, engine);
                 Func<string, object> getVariable = name => Microsoft.JScript.LateBinding.CallValue(thisObject, edvar, new object[] { name }, false, false, engine);
 
-                echoText("<form class=\"LANDEFENVisual\"><fieldset><legend>");
+                echoText("<form class=\"EDVVisual\"><fieldset><legend>");
                 // TITRE is echoed without HTML encoding, unlike the record fields below.
                 echoText(GetProperty(getVariable(".{VELDETEC}.ADMIN.SAISIE.METAYAGE.TITRE"), "Value", engine));
                 echoText("</legend></fieldset></form>\r\n");
@@ -213,7 +212,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     echoText("<ul>");
                     echoText("<li class=\"editmetayage\" name=\"");
                     echoText(HtmlEncode(GetItem(thisObject, lRow, "Id", engine)));
-                    echoText("\" onclick=\"landefen.Veldetec.saisie.metayage.onclick(this);\">");
+                    echoText("\" onclick=\"edv.Veldetec.saisie.metayage.onclick(this);\">");
                     echoText("<span class=\"edvicon edvimgEdit\">Enregistrement n° ");
                     echoText(HtmlEncode(GetItem(thisObject, lRow, "Id", engine)));
                     echoText("</span></li>");
@@ -222,7 +221,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // The add link for an owner-operator status is offered only when no such record
                 // exists. The two other sections always show their add link.
                 if (lnRow == 0)
-                    echoText(" pas d'enregistrement.<br><a class=\"addpropexp edvicon edvimgAdd\" onclick=\"landefen.Veldetec.saisie.metayage.onclick(this);\">\r\n\t\tEnregistrer un statut Propriétaire-Exploitant</a>");
+                    echoText(" pas d'enregistrement.<br><a class=\"addpropexp edvicon edvimgAdd\" onclick=\"edv.Veldetec.saisie.metayage.onclick(this);\">\r\n\t\tEnregistrer un statut Propriétaire-Exploitant</a>");
                 echoText("\r\n\t</div>\r\n\t<div id=\"divPropAssoc\" edvroot=\"");
                 echoText(_RootPath);
                 echoText("\" name=\"");
@@ -241,7 +240,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         echoText(", liste des propriétaires associés :<br><ul>");
                     echoText("<li class=\"editmetayage\" name=\"");
                     echoText(HtmlEncode(GetItem(thisObject, lRow, "Id", engine)));
-                    echoText("\" onclick=\"landefen.Veldetec.saisie.metayage.onclick(this);\">");
+                    echoText("\" onclick=\"edv.Veldetec.saisie.metayage.onclick(this);\">");
                     echoText("<span class=\"edvicon edvimgEdit\">");
                     echoText(HtmlEncode(GetItem(thisObject, lRow, "Id", engine)));
                     echoText(" - ");
@@ -255,7 +254,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     echoText(" : pas de propriétaire associé.<br>");
                 else
                     echoText("</ul>");
-                echoText("<a class=\"addpropassoc edvicon edvimgAdd\" onclick=\"landefen.Veldetec.saisie.metayage.onclick(this);\">\r\n\t\tAjouter un propriétaire associé</a>\r\n\t</div>\r\n\t\r\n\t<div id=\"divExpAssoc\" edvroot=\"");
+                echoText("<a class=\"addpropassoc edvicon edvimgAdd\" onclick=\"edv.Veldetec.saisie.metayage.onclick(this);\">\r\n\t\tAjouter un propriétaire associé</a>\r\n\t</div>\r\n\t\r\n\t<div id=\"divExpAssoc\" edvroot=\"");
                 echoText(_RootPath);
                 echoText("\" name=\"");
                 echoText(HtmlEncode(lIdCoopRef));
@@ -271,7 +270,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         echoText(", liste des exploitants associés :<br><ul>");
                     echoText("<li class=\"editmetayage\" name=\"");
                     echoText(HtmlEncode(GetItem(thisObject, lRow, "Id", engine)));
-                    echoText("\" onclick=\"landefen.Veldetec.saisie.metayage.onclick(this);\">");
+                    echoText("\" onclick=\"edv.Veldetec.saisie.metayage.onclick(this);\">");
                     echoText("<span class=\"edvicon edvimgEdit\">");
                     echoText(HtmlEncode(GetItem(thisObject, lRow, "Id", engine)));
                     echoText(" - ");
@@ -283,7 +282,7 @@ namespace LANDEFEN.LANDEFENServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     echoText(" : pas d'exploitant associé.<br>");
                 else
                     echoText("</ul>");
-                echoText("<a class=\"addexpassoc edvicon edvimgAdd\" onclick=\"landefen.Veldetec.saisie.metayage.onclick(this);\">");
+                echoText("<a class=\"addexpassoc edvicon edvimgAdd\" onclick=\"edv.Veldetec.saisie.metayage.onclick(this);\">");
                 echoText("Ajouter un exploitant associé</a>");
                 echoText("</div>\r\n\r\n<div id=\"divRowMetayage\" name=\"");
                 // The editor placeholder div takes its name from the HTMLROW variable's Name, not
