@@ -1,0 +1,175 @@
+// Stands in for the script host: the client session the scripts run for, its call data and rights.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using EDV.EDVInterfaces;
+using JSConvert = Microsoft.JScript.Convert;
+
+namespace EDV
+{
+    public class EDVRight
+    {
+        public bool All { get; set; }
+    }
+}
+
+namespace EDV.EDVServer
+{
+    /// <summary>The local session: it sees the whole variable tree (no client domain) and has every right.</summary>
+    public class Client : IClient
+    {
+        /// <summary>The scripts' "session" object.</summary>
+        public object jsObject = new Microsoft.JScript.JSObject();
+
+        public string DomClient => "";
+        public string SessionID { get; } = Guid.NewGuid().ToString("N");
+        public object ClientID => Environment.MachineName;
+        public IDictionary<string, EDVRight> Rights { get; } = new RightList();
+
+        public override string ToString() => Environment.UserName + "@" + Environment.MachineName;
+
+        /// <summary>Brings the client's window forward; this host has no window.</summary>
+        public void Activate() { }
+
+        public IVariable Variable(string name) => edvServer.Find(DomClient + name, true);
+
+        public IVariable Variable(string name, EDVType type)
+        {
+            Variable v = edvServer.Find(DomClient + name, true);
+            v.ValueType = type;
+            return v;
+        }
+
+        public IVariable Variable(string name, string value, EDVType type)
+        {
+            Variable v = edvServer.Find(DomClient + name, true);
+            v.ValueType = type;
+            v.StoredValue = edvTools.Parse(value, type);
+            return v;
+        }
+
+        public bool VariableExists(string name, ref IVariable found)
+        {
+            found = edvServer.Find(DomClient + name, false);
+            return found != null;
+        }
+
+        public bool VariableExists(string name)
+        {
+            IVariable found = null;
+            return VariableExists(name, ref found);
+        }
+
+        public void Remove(string name) => edvServer.Remove(DomClient + name);
+
+        /// <summary>The variables whose name matches the regular expression (case-insensitive).</summary>
+        public Dictionary<string, IVariable> GetVariables(string pattern)
+        {
+            var regex = new Regex(pattern, RegexOptions.IgnoreCase);
+            var found = new Dictionary<string, IVariable>(StringComparer.OrdinalIgnoreCase);
+            foreach (Variable v in edvServer.All())
+                if (regex.IsMatch(v.Name))
+                    found[v.Name] = v;
+            return found;
+        }
+
+        /// <summary>The variable a variable links to by naming it in its value; else the variable itself.</summary>
+        public IVariable GetVarLinked(IVariable v)
+        {
+            if (v is Variable own && own.StoredValue is string name && name.StartsWith("."))
+                return edvServer.Find(edvServer.Resolve(v, name), true);
+            return v;
+        }
+
+        /// <summary>Copies a variable's value, type, WHERE script and children to a new name.</summary>
+        public IVariable Clone(IVariable source, string newName)
+        {
+            Variable target = edvServer.Find(DomClient + newName, true);
+            Copy((Variable)source, target);
+            return target;
+        }
+
+        public void Clone(string sourceDomain, string targetDomain)
+        {
+            Variable source = edvServer.Find(sourceDomain.TrimEnd('.'), false);
+            if (source != null)
+                Copy(source, edvServer.Find(targetDomain.TrimEnd('.'), true));
+        }
+
+        static void Copy(Variable source, Variable target)
+        {
+            if (source == null || source == target)
+                return;
+            target.StoredValue = source.StoredValue;
+            target.GivenType = source.GivenType;
+            target.WhereScript = target.WhereScript ?? source.WhereScript;
+            foreach (Variable child in source.GetChildren())
+                Copy(child, target.Child(child.ShortName, true));
+        }
+
+        /// <summary>Reads "name=value" lines (values escaped as in SaveToVarsFile) into the variables.</summary>
+        public void OpenVarsFile(string file, string domClient)
+        {
+            foreach (string line in File.ReadAllLines(file))
+            {
+                int eq = line.IndexOf('=');
+                if (eq > 0)
+                    edvServer.Find((domClient ?? "") + line.Substring(0, eq), true).StoredValue = Unescape(line.Substring(eq + 1));
+            }
+        }
+
+        public void SaveToVarsFile(string file, string pattern) => Save(file, GetVariables(pattern).Values);
+
+        public void SaveToVarsFile(string file, VariableList list, VariableListOptions options) => Save(file, list);
+
+        static void Save(string file, IEnumerable<IVariable> variables)
+        {
+            var text = new StringBuilder();
+            foreach (Variable v in variables.OfType<Variable>().Where(v => v.WhereScript == null && v.StoredValue != null && !(v.StoredValue is Microsoft.JScript.ScriptFunction)))
+                text.Append(v.Name).Append('=').Append(Escape(v.ValueSerialized)).Append("\r\n");
+            File.WriteAllText(file, text.ToString());
+        }
+
+        static string Escape(object value) => JSConvert.ToString(value, true).Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
+
+        static string Unescape(string text) => Regex.Replace(text, @"\\(.)", m => m.Groups[1].Value == "r" ? "\r" : m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value);
+
+        /// <summary>Every right is granted to the local session.</summary>
+        class RightList : Dictionary<string, EDVRight>, IDictionary<string, EDVRight>
+        {
+            public RightList() : base(StringComparer.OrdinalIgnoreCase) { }
+
+            EDVRight IDictionary<string, EDVRight>.this[string key]
+            {
+                get
+                {
+                    if (!TryGetValue(key, out EDVRight right))
+                        this[key] = right = new EDVRight { All = true };
+                    return right;
+                }
+                set { this[key] = value; }
+            }
+        }
+    }
+
+    /// <summary>The data of a script call: the JScript "arguments" object.</summary>
+    public class EDVJSData
+    {
+        public object Arguments;
+        public long edvDebugId;
+
+        public EDVJSData(object args)
+        {
+            Arguments = args;
+        }
+    }
+
+    /// <summary>There is no debugger in this host: a pause resumes at once.</summary>
+    public static class EDVDebug
+    {
+        public static string Pause(long debugId, int line, object localValues, object thisObject) => null;
+    }
+}

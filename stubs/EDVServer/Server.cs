@@ -1,0 +1,305 @@
+// Stands in for the script host: finding variables, running their scripts, loading the script assembly.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using EDV.EDVInterfaces;
+using EDV.EDVServer.EDVJSC;
+using JSConvert = Microsoft.JScript.Convert;
+
+namespace EDV.EDVServer
+{
+    public static class edvServer
+    {
+        static Variable root = new Variable(null, "");
+        static readonly Dictionary<string, List<Variable>> listeners = new Dictionary<string, List<Variable>>(StringComparer.OrdinalIgnoreCase);
+        static readonly string[] ownEvents = { "ONCHECKING", "ONCHANGING", "ONCHANGED" };
+        const int MaxDepth = 200;
+        static int depth;
+        static Client client;
+
+        /// <summary>The last error and information messages of the scripts.</summary>
+        public static string Error { get; set; }
+        public static string Info { get; set; }
+
+        public static Version Version => typeof(edvServer).Assembly.GetName().Version;
+
+        /// <summary>The client the scripts run for when a caller passes none.</summary>
+        public static Client Client
+        {
+            get { return client ?? (client = new Client()); }
+            set { client = value; }
+        }
+
+        public static IVariable edvar(string name, Client client, EDVJSData data) => Find(name, true);
+
+        public static object edvcode(object pvar, Client client, EDVJSData data)
+        {
+            Variable v = pvar as Variable ?? (pvar is string name ? Find(name, true) : null);
+            return v == null ? pvar : Run(v, client, data ?? new EDVJSData(null));
+        }
+
+        /// <summary>Runs the variable's WHERE script with the given data; without one gives its value.</summary>
+        internal static object Run(Variable v, Client client, EDVJSData data)
+        {
+            if (v.WhereScript == null)
+                return v.Value;
+            if (++depth > MaxDepth)
+            {
+                depth--;
+                throw new EDVException(v.Name + " : too many nested calls");
+            }
+            try { return v.WhereScript.Where(client ?? Client, v, data); }
+            finally { depth--; }
+        }
+
+        /// <summary>Stores the value, then runs the variable's ONCHECKING, ONCHANGING and ONCHANGED scripts and
+        /// every event script that tests the variable's Changing, all while Changing is true.</summary>
+        internal static void SetValue(Variable v, object value)
+        {
+            v.StoredValue = value;
+            if (v.Changing || depth >= MaxDepth)
+                return;
+            v.Changing = true;
+            depth++;
+            try
+            {
+                var own = ownEvents.Select(e => v.Child(e, false)).Where(e => e?.EventScript != null).ToList();
+                foreach (Variable e in own)
+                    RunEvent(e);
+                if (listeners.TryGetValue(v.Name, out List<Variable> list))
+                    foreach (Variable e in list.ToArray())
+                        if (!own.Contains(e))
+                            RunEvent(e);
+            }
+            finally
+            {
+                depth--;
+                v.Changing = false;
+            }
+        }
+
+        static void RunEvent(Variable e)
+        {
+            try
+            {
+                e.EventScript.ValueFromScript(Client, (Variable)e.Parent, new EDVJSData(null));
+            }
+            catch (Exception ex)
+            {
+                while (ex is TargetInvocationException && ex.InnerException != null)
+                    ex = ex.InnerException;
+                Error = e.Name + " : " + ex.Message;
+            }
+        }
+
+        static void RunScripting(Variable e)
+        {
+            var owner = (Variable)e.Parent;
+            e.Scripting = owner.Scripting = true;
+            try { RunEvent(e); }
+            finally { e.Scripting = owner.Scripting = false; }
+        }
+
+        /// <summary>Finds a variable by its full name, creating it (and its parents) if asked.</summary>
+        public static Variable Find(string name, bool create)
+        {
+            Variable v = root;
+            foreach (string part in Split(name))
+                if ((v = v.Child(part, create)) == null)
+                    return null;
+            return v == root ? null : v;
+        }
+
+        internal static IEnumerable<string> Split(string name)
+        {
+            name = (name ?? "").Trim();
+            int i = name.StartsWith(".") ? 1 : 0;
+            while (i < name.Length)
+            {
+                int end = name.IndexOf('.', name[i] == '{' ? Math.Max(i, name.IndexOf('}', i)) : i);
+                if (end < 0) end = name.Length;
+                if (end > i) yield return name.Substring(i, end - i);
+                i = end + 1;
+            }
+        }
+
+        /// <summary>Resolves a name relative to a variable: ".{X}.A" and ".A" are absolute, "A" is a child,
+        /// "..A" is a child too and every further leading dot goes one level up ("...A" is a sibling).</summary>
+        public static string Resolve(IVariable from, string name) => from == null ? name : edvTools.GetNameFromRelative(from.Name, name, null);
+
+        internal static IEnumerable<Variable> All() => root.Descendants();
+
+        internal static void Remove(string name)
+        {
+            Variable v = Find(name, false);
+            ((Variable)v?.Parent)?.RemoveChild(v);
+        }
+
+        public static VariableList GetVariables(string search, int depthOffset, int orderDirection, Client client)
+        {
+            var regex = new Regex(search ?? "", RegexOptions.IgnoreCase);
+            var found = All().Where(v => regex.IsMatch(v.Name)).ToList();
+            if (found.Count > 0)
+            {
+                int top = found.Min(v => Split(v.Name).Count());
+                found = found.Where(v => Split(v.Name).Count() - top <= depthOffset).ToList();
+            }
+            found.Sort((a, b) => string.Compare(a.Name, b.Name, StringComparison.OrdinalIgnoreCase) * (orderDirection == 1 ? -1 : 1));
+            var list = new VariableList(search);
+            list.AddRange(found);
+            return list;
+        }
+
+        public static void Wait(int milliseconds) => Thread.Sleep(milliseconds);
+
+        const int DefaultTimeout = 60000;
+
+        public static bool WaitUntil(string condition, int timeout, Client client, Variable sender) => WaitFor(condition, timeout, sender, true);
+
+        public static bool WaitUntil(string condition, Client client, Variable sender) => WaitFor(condition, DefaultTimeout, sender, true);
+
+        public static bool WaitWhile(string condition, int timeout, Client client, Variable sender) => WaitFor(condition, timeout, sender, false);
+
+        public static bool WaitWhile(string condition, Client client, Variable sender) => WaitFor(condition, DefaultTimeout, sender, false);
+
+        /// <summary>Waits until the condition ("[!]name" or "name == \"text\"", names relative to the sender)
+        /// has the wanted truth; false when the timeout passes first.</summary>
+        static bool WaitFor(string condition, int timeout, Variable sender, bool wanted)
+        {
+            var clock = Stopwatch.StartNew();
+            while (Test(condition, sender) != wanted)
+            {
+                if (clock.ElapsedMilliseconds >= timeout)
+                    return false;
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        static bool Test(string condition, Variable sender)
+        {
+            string name = condition.Trim();
+            bool not = name.StartsWith("!");
+            if (not) name = name.Substring(1).Trim();
+            string expected = null;
+            int eq = name.IndexOf("==");
+            if (eq >= 0)
+            {
+                expected = name.Substring(eq + 2).Trim().Trim('"', '\'');
+                name = name.Substring(0, eq).Trim();
+            }
+            object value = Find(Resolve(sender, name), true).Value;
+            bool result = expected != null ? JSConvert.ToString(value, true) == expected : JSConvert.ToBoolean(value, true);
+            return result != not;
+        }
+
+        /// <summary>Starts afresh with the compiled scripts: each JSCVariable class is bound to the variable its
+        /// name encodes, the assembly's JSCAssembly is created and the ONSCRIPTING scripts are run.</summary>
+        public static JSCAssembly Load(Assembly scripts, Client client)
+        {
+            root = new Variable(null, "");
+            listeners.Clear();
+            Error = Info = null;
+            edvjs.edv = new Project();
+            Client = client;
+            Type[] types;
+            try { types = scripts.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            var classes = types.Where(t => typeof(JSCVariable).IsAssignableFrom(t) && !t.IsAbstract && Regex.IsMatch(t.Name, "^__[A-Z0-9]+__")).ToList();
+
+            // Variable names the sources mention, by their class-name spelling (".", "{", "}" and "@" as "_").
+            var names = new Dictionary<string, string>();
+            var namePattern = new Regex(@"\.\{\w+\}(?:\.(?:\{\w+\}|[\w@]+))*");
+            var changing = new Regex(@"edvar\(\s*""([^""]+)""\s*\)\s*\.\s*Changing", RegexOptions.IgnoreCase);
+            foreach (Type t in classes)
+                foreach (Match m in namePattern.Matches(Variable.ScriptSource(t) as string ?? ""))
+                {
+                    string key = Regex.Replace(m.Value.ToUpperInvariant(), @"[.{}@]", "_");
+                    names[key] = names.TryGetValue(key, out string other) && !string.Equals(other, m.Value, StringComparison.OrdinalIgnoreCase) ? null : m.Value;
+                }
+
+            var scriptings = new List<Variable>();
+            foreach (Type t in classes)
+            {
+                string code = t.Name, ev = null;
+                Match suffix = Regex.Match(code, "(__WHERE|_ONCHECKING|_ONCHANGING|_ONCHANGED|_ONLOAD|_ONSAVING|_ONSCRIPTING)$");
+                if (suffix.Success)
+                {
+                    ev = suffix.Value.TrimStart('_');
+                    code = code.Substring(0, suffix.Index);
+                }
+                if (!names.TryGetValue(code, out string name) || name == null)
+                    name = Regex.Replace(Regex.Replace(code, "__([A-Z0-9]+)__", ".{$1}.").Replace('_', '.'), @"\.+", ".").TrimEnd('.');
+                Variable v = Find(name, true);
+                if (ev == null)
+                {
+                    v.ScriptType = t;
+                    Create(t, v);
+                    continue;
+                }
+                Variable e = v.Child(ev, true);
+                if (ev == "WHERE")
+                {
+                    v.ScriptType = t;
+                    v.WhereScript = Create(t, e);
+                    continue;
+                }
+                e.ScriptType = t;
+                e.EventScript = Create(t, e);
+                if (ev == "ONSCRIPTING")
+                    scriptings.Add(e);
+                foreach (Match m in changing.Matches(Variable.ScriptSource(t) as string ?? ""))
+                {
+                    string target = Find(m.Groups[1].Value, true).Name;
+                    if (!listeners.TryGetValue(target, out List<Variable> list))
+                        listeners[target] = list = new List<Variable>();
+                    if (!list.Contains(e))
+                        list.Add(e);
+                }
+            }
+
+            Type assemblyType = types.FirstOrDefault(t => typeof(JSCAssembly).IsAssignableFrom(t) && !t.IsAbstract);
+            var jscAssembly = assemblyType == null ? new JSCAssembly(new VariableList(""), client)
+                : (JSCAssembly)Activator.CreateInstance(assemblyType, new VariableList(""), client);
+            foreach (Variable e in scriptings)
+                RunScripting(e);
+            return jscAssembly;
+        }
+
+        /// <summary>Binds the variable's scripts anew (what setting its Script does).</summary>
+        internal static void Rebind(Variable v)
+        {
+            if (v.WhereScript != null)
+                v.WhereScript = Create(v.ScriptType, v.Child("WHERE", true));
+            else if (v.ScriptType != null && v.EventScript == null)
+                Create(v.ScriptType, v);
+            Variable scripting = v.Child("ONSCRIPTING", false);
+            if (scripting?.EventScript != null)
+                RunScripting(scripting);
+        }
+
+        static JSCVariable Create(Type t, Variable v)
+        {
+            try
+            {
+                ConstructorInfo ctor = t.GetConstructor(new[] { typeof(Variable), typeof(Client) });
+                if (ctor != null)
+                    return (JSCVariable)ctor.Invoke(new object[] { v, Client });
+                var script = (JSCVariable)Activator.CreateInstance(t);
+                script.me = v;
+                return script;
+            }
+            catch (Exception ex)
+            {
+                while (ex is TargetInvocationException && ex.InnerException != null)
+                    ex = ex.InnerException;
+                Error = v.Name + " : " + ex.Message;
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,245 @@
+// Stands in for the script host: name, value and table helpers, encryption, save locations and printing.
+using System;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using EDV.EDVInterfaces;
+using JSConvert = Microsoft.JScript.Convert;
+
+namespace EDV
+{
+    public static class edvTools
+    {
+        /// <summary>The domain of a name: its text up to and including the last dot before the last part
+        /// (".{V}.A.B" and ".{V}.A.B." give ".{V}.A.").</summary>
+        public static string Domain(string name)
+        {
+            string n = EnsureIsVariable(name);
+            int dot = n.LastIndexOf('.');
+            return dot < 0 ? "" : n.Substring(0, dot + 1);
+        }
+
+        public static string EnsureIsDomain(string name) => name == null ? "." : name.EndsWith(".") ? name : name + ".";
+
+        public static string EnsureIsVariable(string name) => (name ?? "").TrimEnd('.');
+
+        public static string ShortName(string name)
+        {
+            string n = EnsureIsVariable(name);
+            return n.Substring(n.LastIndexOf('.') + 1);
+        }
+
+        public static string ParentName(string name) => EnsureIsVariable(Domain(name));
+
+        /// <summary>A name without the ".{CLIENTS}.id" prefix of a client's copy.</summary>
+        public static string NameWithoutDomClient(string name)
+        {
+            const string clients = ".{CLIENTS}.";
+            if (name == null || !name.StartsWith(clients, StringComparison.OrdinalIgnoreCase))
+                return name;
+            int dot = name.IndexOf('.', clients.Length);
+            return dot < 0 ? "" : name.Substring(dot);
+        }
+
+        /// <summary>Resolves a relative name against a reference name, as a variable's indexer does.</summary>
+        public static string GetNameFromRelative(string reference, string relative, EDVServer.Client client)
+        {
+            relative = relative ?? "";
+            if (relative.StartsWith(".") && !relative.StartsWith(".."))
+                return relative;
+            if (!relative.StartsWith(".."))
+                return EnsureIsVariable(reference) + "." + relative;
+            int dots = relative.Length - relative.TrimStart('.').Length;
+            string at = EnsureIsVariable(reference);
+            for (int i = 2; i < dots && ParentName(at).Length > 0; i++)
+                at = ParentName(at);
+            string rest = relative.Substring(dots);
+            return rest.Length == 0 ? at : at + "." + rest;
+        }
+
+        /// <summary>The name relative to a reference: "..X" for a child X, one more dot per level up.</summary>
+        public static string GetRelativeName(string name, string relativeTo)
+        {
+            string at = EnsureIsVariable(name), target = EnsureIsVariable(relativeTo);
+            for (int dots = 2; at.Length > 0; dots++, at = ParentName(at))
+            {
+                if (string.Equals(target, at, StringComparison.OrdinalIgnoreCase))
+                    return new string('.', dots + 1);
+                if (target.StartsWith(at + ".", StringComparison.OrdinalIgnoreCase))
+                    return new string('.', dots) + target.Substring(at.Length + 1);
+            }
+            return relativeTo;
+        }
+
+        /// <summary>An HTML id proper to the variable.</summary>
+        public static string VarGUID(IVariable v, string suffix)
+        {
+            using (var md5 = MD5.Create())
+            {
+                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes((v?.Name ?? "").ToUpperInvariant()));
+                return "edv" + new Guid(hash).ToString("N") + suffix;
+            }
+        }
+
+        public static string EscapeHtml(object text)
+        {
+            if (text == null || text is DBNull)
+                return "";
+            return WebUtility.HtmlEncode(JSConvert.ToString(text, true));
+        }
+
+        public static object Parse(object value, EDVType type)
+        {
+            if (value == null || value is DBNull)
+                return DefaultTypeValue(type);
+            string text = value as string;
+            switch (type)
+            {
+                case EDVType.Boolean:
+                    if (text == null) return JSConvert.ToBoolean(value, true);
+                    text = text.Trim().ToLowerInvariant();
+                    return text == "true" || text == "1" || text == "on" || text == "yes" || text == "oui" || text == "-1";
+                case EDVType.Double:
+                    return text == null ? JSConvert.ToNumber(value) : double.Parse(text.Trim().Replace(',', '.'), CultureInfo.InvariantCulture);
+                case EDVType.Integer:
+                    return text == null ? (int)JSConvert.ToNumber(value) : int.Parse(text.Trim(), CultureInfo.InvariantCulture);
+                case EDVType.DateTime:
+                    return value is DateTime ? value : DateTime.Parse(JSConvert.ToString(value, true), CultureInfo.CurrentCulture);
+                case EDVType.String:
+                    return JSConvert.ToString(value, true);
+                default:
+                    return value;
+            }
+        }
+
+        public static bool TryParse(object value, EDVType type)
+        {
+            try
+            {
+                Parse(value, type);
+                return true;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
+        }
+
+        public static object DefaultTypeValue(EDVType type)
+        {
+            switch (type)
+            {
+                case EDVType.Boolean: return false;
+                case EDVType.Double: return 0.0;
+                case EDVType.Integer: return 0;
+                case EDVType.DateTime: return DateTime.MinValue;
+                case EDVType.String: return "";
+                default: return null;
+            }
+        }
+
+        /// <summary>A table from text: column names on the first line, then one row a line, cells separated by tabs.</summary>
+        public static DataTable DataTableFromString(string text)
+        {
+            var table = new DataTable();
+            string[] lines = (text ?? "").Replace("\r\n", "\n").Split('\n').Where(l => l.Length > 0).ToArray();
+            if (lines.Length == 0)
+                return table;
+            foreach (string column in lines[0].Split('\t'))
+                table.Columns.Add(column);
+            foreach (string line in lines.Skip(1))
+                table.Rows.Add(line.Split('\t').Take(table.Columns.Count).Cast<object>().ToArray());
+            return table;
+        }
+
+        public static DataTable DataTableFromStringTry(string text, ref Exception error)
+        {
+            try
+            {
+                return DataTableFromString(text);
+            }
+            catch (Exception e)
+            {
+                error = e;
+                return null;
+            }
+        }
+
+        public static string DataTableToString(DataTable table)
+        {
+            if (table == null)
+                return "";
+            var text = new StringBuilder();
+            text.Append(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName))).Append("\r\n");
+            foreach (DataRow row in table.Rows)
+                if (row.RowState != DataRowState.Deleted)
+                    text.Append(string.Join("\t", row.ItemArray.Select(Cell))).Append("\r\n");
+            return text.ToString();
+        }
+
+        static string Cell(object value)
+        {
+            if (value is DateTime d) return d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            if (value is IFormattable f) return f.ToString(null, CultureInfo.InvariantCulture);
+            return (value == null || value is DBNull ? "" : value.ToString()).Replace("\t", " ").Replace("\r", " ").Replace("\n", " ");
+        }
+
+        /// <summary>Sets the table's primary key from a comma-separated list of column names.</summary>
+        public static void SetDataTablePrimaryKey(DataTable table, string columns)
+        {
+            table.PrimaryKey = (columns ?? "").Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).Select(c => table.Columns[c]).ToArray();
+        }
+    }
+
+    /// <summary>Where a variable's value is saved: letters in its SaveLocation text.</summary>
+    public static class SaveLocation
+    {
+        public const string Application = "X";
+        public const string OperatingSystem = "O";
+
+        public static bool ContainsLocation(string saveLocation, string location) =>
+            !string.IsNullOrEmpty(saveLocation) && !string.IsNullOrEmpty(location) && saveLocation.IndexOf(location, StringComparison.OrdinalIgnoreCase) >= 0;
+    }
+
+    public static class edvCrypt
+    {
+        /// <summary>Triple-DES (key: MD5 of the key text) of the UTF-8 text, as Base64.</summary>
+        public static string Encrypt(string text, string key)
+        {
+            using (var md5 = MD5.Create())
+            using (var des = TripleDES.Create())
+            {
+                des.Key = md5.ComputeHash(Encoding.UTF8.GetBytes(key ?? ""));
+                des.Mode = CipherMode.ECB;
+                des.Padding = PaddingMode.PKCS7;
+                byte[] data = Encoding.UTF8.GetBytes(text ?? "");
+                using (ICryptoTransform encryptor = des.CreateEncryptor())
+                    return Convert.ToBase64String(encryptor.TransformFinalBlock(data, 0, data.Length));
+            }
+        }
+    }
+
+    public class edvPrint
+    {
+        public class PageSetupParams
+        {
+            public PageSetupParams(string text, IVariable v = null, IClient c = null)
+            {
+                Text = text;
+            }
+
+            public string Text { get; }
+        }
+
+        /// <summary>This host has no HTML renderer; the callers report the exception as their error.</summary>
+        public static void HtmlToPdf(string html, string pdfFile, PageSetupParams pageSetup) =>
+            throw new NotSupportedException("edvPrint.HtmlToPdf: this host has no HTML-to-PDF renderer");
+    }
+}

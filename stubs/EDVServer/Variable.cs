@@ -1,0 +1,233 @@
+// Stands in for the script host: the tree of named variables the scripts read and set.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using EDV.EDVInterfaces;
+using EDV.EDVServer;
+using EDV.EDVServer.EDVJSC;
+
+namespace EDV.EDVInterfaces
+{
+    public interface IVariable
+    {
+        object Value { get; set; }
+        string Name { get; }
+        object ValueSerialized { get; }
+        string ShortName { get; }
+        object Where(params object[] args);
+        IVariable Parent { get; }
+        IVariable this[string name, string[] path] { get; }
+        IVariable this[string name] { get; }
+        bool Changing { get; }
+        string Domain { get; }
+        EDVType ValueType { get; }
+        string ClassName { get; }
+        VariableList GetChildren();
+    }
+
+    public interface IClient
+    {
+    }
+}
+
+namespace EDV
+{
+    public enum EDVType { Object, String, Boolean, Integer, Double, DateTime, Code, Domain }
+
+    public class EDVException : Exception
+    {
+        public EDVException(string message) : base(message) { }
+    }
+
+    public class VariableList : List<IVariable>
+    {
+        public VariableList(string root) { Root = root; }
+
+        public string Root { get; }
+
+        public IVariable this[string name]
+        {
+            get
+            {
+                foreach (IVariable v in this)
+                    if (string.Equals(v.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(v.ShortName, name, StringComparison.OrdinalIgnoreCase))
+                        return v;
+                return null;
+            }
+        }
+
+        public void Each(Microsoft.JScript.ScriptFunction function)
+        {
+            foreach (IVariable v in ToArray())
+                function.Invoke(v, v);
+        }
+    }
+
+    public class VariableListOptions
+    {
+        public VariableListOptions(string root) { Root = root; }
+
+        public string Root { get; }
+    }
+}
+
+namespace EDV.EDVServer
+{
+    /// <summary>A named variable. Names are case-insensitive; a name is made of dot-separated parts,
+    /// e.g. .{VELDETEC}.SYSTEM.EDVAPPLI. Events of a variable are its sub-variables (X.ONCHANGING, X.WHERE).</summary>
+    public class Variable : IVariable
+    {
+        readonly Dictionary<string, Variable> children = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
+        readonly List<Variable> order = new List<Variable>();
+        readonly Variable parent;
+        object value;
+        EDVType? type;
+        bool computing;
+
+        /// <summary>The script object bound to the variable (set by the script constructors).</summary>
+        public object jscObject;
+        /// <summary>The compiled script that computes the value (X.WHERE), or runs as event/listener.</summary>
+        internal JSCVariable WhereScript, EventScript;
+        internal Type ScriptType;
+
+        internal Variable(Variable parent, string shortName)
+        {
+            this.parent = parent;
+            ShortName = shortName;
+            Name = parent == null ? "" : parent.Name + "." + shortName;
+        }
+
+        public string Name { get; }
+        public string ShortName { get; }
+        public string NameUpper => Name.ToUpperInvariant();
+        public string Domain => edvTools.Domain(Name);
+        public IVariable Parent => parent;
+        /// <summary>The type given to the variable, else Code for a script and the type of the stored value.</summary>
+        public EDVType ValueType
+        {
+            get
+            {
+                if (type != null) return type.Value;
+                if (WhereScript != null || value is Microsoft.JScript.ScriptFunction) return EDVType.Code;
+                switch (value)
+                {
+                    case bool _: return EDVType.Boolean;
+                    case string _: return EDVType.String;
+                    case DateTime _: return EDVType.DateTime;
+                    case int _: case long _: return EDVType.Integer;
+                    case double _: case float _: case decimal _: return EDVType.Double;
+                    default: return EDVType.Object;
+                }
+            }
+            set { type = value; }
+        }
+        public bool Changing { get; internal set; }
+        public bool Scripting { get; internal set; }
+        public bool ReadOnly { get; set; }
+        public bool Asynchron { get; set; }
+        /// <summary>The host class of the variable ("Variable" for every variable here).</summary>
+        public string ClassName => GetType().Name;
+        public string SaveLocation { get; set; } = "";
+
+        /// <summary>Reading runs the variable's WHERE script if it has one; setting runs its events.</summary>
+        public object Value
+        {
+            get
+            {
+                if (WhereScript == null || computing)
+                    return value;
+                computing = true;
+                try { return edvServer.Run(this, null, new EDVJSData(null)); }
+                finally { computing = false; }
+            }
+            set { edvServer.SetValue(this, value); }
+        }
+
+        internal object StoredValue { get => value; set => this.value = value; }
+
+        internal EDVType? GivenType { get => type; set => type = value; }
+
+        public object ValueSerialized
+        {
+            get
+            {
+                object v = Value;
+                if (v is DataTable table)
+                    return edvTools.DataTableToString(table);
+                return v is Microsoft.JScript.ScriptObject ? edvjs.json(v, false) : v;
+            }
+        }
+
+        /// <summary>The source text of the variable's script; setting it (even to itself) binds the script anew.</summary>
+        public object Script
+        {
+            get { return ScriptType == null ? null : ScriptSource(ScriptType); }
+            set { edvServer.Rebind(this); }
+        }
+
+        internal static object ScriptSource(Type t) => t.GetField("_edvjsc_source")?.GetValue(null);
+
+        public IVariable this[string name] => edvServer.Find(edvServer.Resolve(this, name), true);
+
+        public IVariable this[string name, string[] path] => this[name];
+
+        public object Where(params object[] args)
+        {
+            Client client = null;
+            object data = null;
+            foreach (object a in args ?? new object[0])
+            {
+                if (a is Client c) client = c;
+                else if (data == null) data = a;
+            }
+            return edvServer.Run(this, client, new EDVJSData(data));
+        }
+
+        public VariableList GetChildren()
+        {
+            var list = new VariableList(Name);
+            list.AddRange(order);
+            return list;
+        }
+
+        public DataRowCollection Rows => (Value as DataTable)?.Rows;
+
+        public DataRow[] Select(string filter, string sort) => (Value as DataTable)?.Select(filter, sort);
+
+        public DataRow[] Select(string filter) => Select(filter, null);
+
+        public static Variable FromModel(object source)
+        {
+            if (source is Variable v) return v;
+            return source == null ? null : edvServer.Find(Microsoft.JScript.Convert.ToString(source, true), true);
+        }
+
+        internal Variable Child(string shortName, bool create)
+        {
+            if (children.TryGetValue(shortName, out Variable child) || !create)
+                return child;
+            child = new Variable(this, shortName);
+            children[shortName] = child;
+            order.Add(child);
+            return child;
+        }
+
+        internal void RemoveChild(Variable child)
+        {
+            children.Remove(child.ShortName);
+            order.Remove(child);
+        }
+
+        internal IEnumerable<Variable> Descendants()
+        {
+            foreach (Variable c in order.ToArray())
+            {
+                yield return c;
+                foreach (Variable d in c.Descendants())
+                    yield return d;
+            }
+        }
+
+        public override string ToString() => Name;
+    }
+}
