@@ -140,7 +140,8 @@ namespace VelvoZa
                     etape = "Initialisation";
                     _serialPort_DataReceiving = false;
                     _ReceivedBuffer = new StringBuilder();
-                    _serialPort.DataReceived += new SerialDataReceivedEventHandler(_serialPort_DataReceived);
+                    // Data still arriving while Close runs must not throw on the event thread.
+                    _serialPort.DataReceived += (s, e) => { try { _serialPort_DataReceived(s, e); } catch (Exception) when (!Opened) { } };
                     _serialPort.ErrorReceived += new SerialErrorReceivedEventHandler(_serialPort_ErrorReceived);
                     Opened = true;
 
@@ -174,20 +175,18 @@ namespace VelvoZa
             if (_serialPort_DataReceiving)
                 return;
             _serialPort_DataReceiving = true;
-            // Close clears the field first, so the burst is read from the port that raised the event.
-            SerialPort port = (SerialPort)sender;
             lock (_ReceivedBuffer)
             {
                 // The first ReadExisting drains what raised the event; the loop then keeps reading
                 // while bytes arrive within 20 ms, up to 256 rounds (about 5 s), so one burst is
                 // reported as one DataReceived string.
-                _ReceivedBuffer.Append(port.ReadExisting());
+                _ReceivedBuffer.Append(_serialPort.ReadExisting());
                 for (int n = 0; n < 256; n++)
                 {
                     Thread.Sleep(20);
-                    if (!port.IsOpen || port.BytesToRead == 0)
+                    if (!_serialPort.IsOpen || _serialPort.BytesToRead == 0)
                         break;
-                    _ReceivedBuffer.Append(port.ReadExisting());
+                    _ReceivedBuffer.Append(_serialPort.ReadExisting());
                 }
                 // While SuspendEvents is true, data keeps accumulating in _ReceivedBuffer and is
                 // delivered in full with the next event raised after events resume.
