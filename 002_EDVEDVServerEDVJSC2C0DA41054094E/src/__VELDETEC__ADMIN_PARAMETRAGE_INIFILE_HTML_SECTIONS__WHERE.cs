@@ -3,6 +3,7 @@ using System.Web;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Net.Mail;
+using System.Web.Security;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 using EDV;

@@ -9,6 +9,8 @@ using EDV.EDVServer;
 using System.Drawing.Drawing2D;
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic.ApplicationServices;
 using Convert = Microsoft.JScript.Convert;
 using StackFrame = Microsoft.JScript.StackFrame;
 using LateBinding = Microsoft.JScript.LateBinding;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration.Provider;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
