@@ -1,23 +1,62 @@
-// Starts the application's scripts in the script-host stand-in: sets .{VELDETEC}.SYSTEM.EDVAPPLI to true,
-// then for each argument sets NAME=VALUE or prints the value of NAME.
+// Starts the application's scripts in the script-host stand-in: opens the application's settings file
+// (Veldetec.Global.edvars beside this program, or the .edvars file given as the first argument), sets
+// .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
+// (NAME's Where with those arguments, as a form post or a command does) and prints what it gives, or prints NAME.
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using EDV.EDVServer;
 
 static class Program
 {
-    static void Main(string[] args)
+    static int Main(string[] args)
     {
         var client = new Client();
         edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, client);
-        edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", client, null).Value = true;
-        foreach (string arg in args)
+        string settings = args.Length > 0 && args[0].EndsWith(".edvars", StringComparison.OrdinalIgnoreCase) ? args[0]
+            : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Veldetec.Global.edvars");
+        if (File.Exists(settings))
+            client.OpenVarsFile(settings, "");
+        Run(() => edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", client, null).Value = true);
+        foreach (string arg in args.Skip(args.Length > 0 && args[0] == settings ? 1 : 0))
+            Run(() => Apply(arg, client));
+        return 0;
+    }
+
+    static void Apply(string arg, Client client)
+    {
+        int eq = arg.IndexOf('='), ask = arg.IndexOf('?');
+        if (ask > 0 && (eq < 0 || ask < eq))
         {
-            int eq = arg.IndexOf('=');
-            var variable = edvServer.edvar(eq < 0 ? arg : arg.Substring(0, eq), client, null);
-            if (eq < 0)
-                Console.WriteLine(Microsoft.JScript.Convert.ToString(variable.Value, true));
-            else
-                variable.Value = arg.Substring(eq + 1);
+            var arguments = new Microsoft.JScript.JSObject();
+            foreach (string pair in arg.Substring(ask + 1).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int at = pair.IndexOf('=');
+                arguments.SetMemberValue2(Uri.UnescapeDataString(at < 0 ? pair : pair.Substring(0, at)), at < 0 ? "" : Uri.UnescapeDataString(pair.Substring(at + 1)));
+            }
+            Print(edvServer.edvar(arg.Substring(0, ask), client, null).Where(arguments, client));
         }
+        else if (eq < 0)
+            Print(edvServer.edvar(arg, client, null).Value);
+        else
+            edvServer.edvar(arg.Substring(0, eq), client, null).Value = arg.Substring(eq + 1);
+    }
+
+    static void Print(object value) => Console.WriteLine(Microsoft.JScript.Convert.ToString(value, true));
+
+    /// <summary>Runs one step; an error it throws, or one that a script left in edvServer.Error, goes to stderr.</summary>
+    static void Run(Action step)
+    {
+        edvServer.Error = null;
+        try { step(); }
+        catch (Exception e)
+        {
+            while (e is TargetInvocationException && e.InnerException != null)
+                e = e.InnerException;
+            Console.Error.WriteLine("Error: " + e.Message);
+        }
+        if (!string.IsNullOrEmpty(edvServer.Error))
+            Console.Error.WriteLine("edvServer.Error: " + edvServer.Error);
     }
 }

@@ -19,7 +19,7 @@ namespace EDV
 namespace EDV.EDVServer
 {
     /// <summary>The local session: it sees the whole variable tree (no client domain) and has every right.</summary>
-    public class Client : IClient
+    public partial class Client : IClient
     {
         /// <summary>The scripts' "session" object.</summary>
         public object jsObject = new Microsoft.JScript.JSObject();
@@ -110,14 +110,36 @@ namespace EDV.EDVServer
                 Copy(child, target.Child(child.ShortName, true));
         }
 
-        /// <summary>Reads "name=value" lines (values escaped as in SaveToVarsFile) into the variables.</summary>
+        /// <summary>Reads "name=value" or "name:type=value" lines (values escaped as SaveToVarsFile writes them;
+        /// lines starting with # are comments). The type is an EDVType (Boolean, Integer, Double, DateTime, String,
+        /// Object: a value in JSON) or a host class (VarDataTable, VarLog …). Values are stored without events.</summary>
         public void OpenVarsFile(string file, string domClient)
         {
             foreach (string line in File.ReadAllLines(file))
             {
                 int eq = line.IndexOf('=');
-                if (eq > 0)
-                    edvServer.Find((domClient ?? "") + line.Substring(0, eq), true).StoredValue = Unescape(line.Substring(eq + 1));
+                if (eq <= 0 || line.StartsWith("#"))
+                    continue;
+                string name = line.Substring(0, eq), type = null, text = Unescape(line.Substring(eq + 1));
+                int colon = name.LastIndexOf(':');
+                if (colon > 0)
+                {
+                    type = name.Substring(colon + 1);
+                    name = name.Substring(0, colon);
+                }
+                Variable v = edvServer.Find((domClient ?? "") + name, true);
+                if (type == null)
+                    v.StoredValue = text;
+                else if (Enum.TryParse(type, true, out EDVType given))
+                {
+                    v.GivenType = given;
+                    v.StoredValue = given == EDVType.Object ? edvjs.Eval(text) : edvTools.Parse(text, given);
+                }
+                else
+                {
+                    v.StoredValue = text;
+                    v.ClassName = type;
+                }
             }
         }
 
@@ -129,13 +151,18 @@ namespace EDV.EDVServer
         {
             var text = new StringBuilder();
             foreach (Variable v in variables.OfType<Variable>().Where(v => v.WhereScript == null && v.StoredValue != null && !(v.StoredValue is Microsoft.JScript.ScriptFunction)))
-                text.Append(v.Name).Append('=').Append(Escape(v.ValueSerialized)).Append("\r\n");
+            {
+                string type = v.ClassName != "Variable" ? v.ClassName : v.GivenType != null && v.GivenType != EDVType.String ? v.GivenType.ToString()
+                    : v.StoredValue is string ? null : v.ValueType == EDVType.Object ? "Object" : v.ValueType.ToString();
+                object value = v.StoredValue is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) : v.ValueSerialized;
+                text.Append(v.Name).Append(type == null ? "" : ":" + type).Append('=').Append(Escape(value)).Append("\r\n");
+            }
             File.WriteAllText(file, text.ToString());
         }
 
-        static string Escape(object value) => JSConvert.ToString(value, true).Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
+        static string Escape(object value) => JSConvert.ToString(value, true).Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t");
 
-        static string Unescape(string text) => Regex.Replace(text, @"\\(.)", m => m.Groups[1].Value == "r" ? "\r" : m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value);
+        static string Unescape(string text) => Regex.Replace(text, @"\\(.)", m => m.Groups[1].Value == "r" ? "\r" : m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value == "t" ? "\t" : m.Groups[1].Value);
 
         /// <summary>Every right is granted to the local session.</summary>
         class RightList : Dictionary<string, EDVRight>, IDictionary<string, EDVRight>

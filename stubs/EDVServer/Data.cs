@@ -13,7 +13,7 @@ namespace EDV
     /// <summary>A connection opened on first use. The source is a data-source variable (children DBSERVER,
     /// DBNAME, DBUSER, DBPASSWORD, optional DBPORT), its name, or text of "key=value" pairs separated by
     /// ";" or new lines (DBServer/DBName/DBUser/DBPassword or MySQL connection-string keys).</summary>
-    public class edvData
+    public partial class edvData
     {
         static readonly Dictionary<string, string> keys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {

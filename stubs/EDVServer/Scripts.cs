@@ -77,11 +77,11 @@ namespace EDV.EDVServer.EDVJSC
 namespace EDV.EDVServer
 {
     /// <summary>The scripts' global "edv" object: an expando the scripts fill (edv.Veldetec …).</summary>
-    public class Project : JSObject
+    public partial class Project : JSObject
     {
     }
 
-    public static class edvjs
+    public static partial class edvjs
     {
         public static object edv = new Project();
 

@@ -12,14 +12,54 @@ using JSConvert = Microsoft.JScript.Convert;
 
 namespace EDV.EDVServer
 {
-    public static class edvServer
+    public static partial class edvServer
     {
         static Variable root = new Variable(null, "");
         static readonly Dictionary<string, List<Variable>> listeners = new Dictionary<string, List<Variable>>(StringComparer.OrdinalIgnoreCase);
         static readonly string[] ownEvents = { "ONCHECKING", "ONCHANGING", "ONCHANGED" };
         const int MaxDepth = 200;
-        static int depth;
+        [ThreadStatic] static int depth;
         static Client client;
+
+        /// <summary>One thread at a time runs scripts; a thread that waits (Wait, WaitUntil, WaitWhile) lets
+        /// the others (clocks, transfers in the background) run theirs meanwhile.</summary>
+        static readonly object gate = new object();
+        [ThreadStatic] static int held;
+
+        /// <summary>The host classes of variables (VarDataTable, VarLog …), by name: every VarClass of this assembly.</summary>
+        internal static readonly Dictionary<string, VarClass> Classes = typeof(VarClass).Assembly.GetTypes()
+            .Where(t => t.IsSubclassOf(typeof(VarClass)) && !t.IsAbstract)
+            .ToDictionary(t => t.Name, t => (VarClass)Activator.CreateInstance(t), StringComparer.OrdinalIgnoreCase);
+
+        internal static T Locked<T>(Func<T> work)
+        {
+            Monitor.Enter(gate);
+            held++;
+            try { return work(); }
+            finally
+            {
+                held--;
+                Monitor.Exit(gate);
+            }
+        }
+
+        internal static void Locked(Action work) => Locked<object>(() => { work(); return null; });
+
+        /// <summary>Sleeps with the gate open, so that other threads can run scripts.</summary>
+        static void Sleep(int milliseconds)
+        {
+            int n = held;
+            for (int i = 0; i < n; i++)
+                Monitor.Exit(gate);
+            held = 0;
+            try { Thread.Sleep(milliseconds); }
+            finally
+            {
+                for (int i = 0; i < n; i++)
+                    Monitor.Enter(gate);
+                held = n;
+            }
+        }
 
         /// <summary>The last error and information messages of the scripts.</summary>
         public static string Error { get; set; }
@@ -43,7 +83,9 @@ namespace EDV.EDVServer
         }
 
         /// <summary>Runs the variable's WHERE script with the given data; without one gives its value.</summary>
-        internal static object Run(Variable v, Client client, EDVJSData data)
+        internal static object Run(Variable v, Client client, EDVJSData data) => Locked(() => RunLocked(v, client, data));
+
+        static object RunLocked(Variable v, Client client, EDVJSData data)
         {
             if (v.WhereScript == null)
                 return v.Value;
@@ -56,10 +98,14 @@ namespace EDV.EDVServer
             finally { depth--; }
         }
 
-        /// <summary>Stores the value, then runs the variable's ONCHECKING, ONCHANGING and ONCHANGED scripts and
-        /// every event script that tests the variable's Changing, all while Changing is true.</summary>
-        internal static void SetValue(Variable v, object value)
+        /// <summary>Stores the value, then runs the variable's ONCHECKING script; unless that refused the value, its
+        /// host class acts, then come its ONCHANGING and ONCHANGED scripts and every event script that tests the
+        /// variable's Changing, all while Changing is true.</summary>
+        internal static void SetValue(Variable v, object value) => Locked(() => SetLocked(v, value));
+
+        static void SetLocked(Variable v, object value)
         {
+            object old = v.StoredValue;
             v.StoredValue = value;
             if (v.Changing || depth >= MaxDepth)
                 return;
@@ -68,8 +114,17 @@ namespace EDV.EDVServer
             try
             {
                 var own = ownEvents.Select(e => v.Child(e, false)).Where(e => e?.EventScript != null).ToList();
+                Variable checking = own.FirstOrDefault(e => e.ShortName == "ONCHECKING");
+                if (checking != null)
+                {
+                    RunEvent(checking);
+                    if (Refused(old, value, v.StoredValue))
+                        return;
+                }
+                Act(v);
                 foreach (Variable e in own)
-                    RunEvent(e);
+                    if (e != checking)
+                        RunEvent(e);
                 if (listeners.TryGetValue(v.Name, out List<Variable> list))
                     foreach (Variable e in list.ToArray())
                         if (!own.Contains(e))
@@ -79,6 +134,63 @@ namespace EDV.EDVServer
             {
                 depth--;
                 v.Changing = false;
+            }
+        }
+
+        /// <summary>An ONCHECKING script refuses a value by setting the variable back (to its old value, or to a
+        /// false value in place of a true one); one that rewrites it (upper-cases a name) does not.</summary>
+        static bool Refused(object old, object set, object now)
+        {
+            if (Equals(now, set))
+                return false;
+            return Equals(now, old) || JSConvert.ToBoolean(set, true) && !JSConvert.ToBoolean(now, true);
+        }
+
+        /// <summary>The host classes of the variable and of its parent and grandparent answer a read.</summary>
+        internal static bool Read(Variable v, out object value)
+        {
+            value = null;
+            string path = "";
+            for (Variable owner = v; owner != null && owner != root && path.Split('.').Length <= 2; owner = (Variable)owner.Parent)
+            {
+                if (owner.Class != null && owner.Class.Read(owner, path, v, out value))
+                    return true;
+                path = path.Length == 0 ? owner.ShortName : owner.ShortName + "." + path;
+            }
+            return false;
+        }
+
+        /// <summary>The host classes of the variable and of its parent and grandparent answer a Where call.</summary>
+        internal static bool Call(Variable v, object[] args, out object result)
+        {
+            result = null;
+            string path = "";
+            for (Variable owner = v; owner != null && owner != root && path.Split('.').Length <= 2; owner = (Variable)owner.Parent)
+            {
+                VarClass c = owner.Class;
+                if (c != null)
+                {
+                    string at = path;
+                    object found = null;
+                    if (Locked(() => c.Call(owner, at, v, args ?? new object[0], out found)))
+                    {
+                        result = found;
+                        return true;
+                    }
+                }
+                path = path.Length == 0 ? owner.ShortName : owner.ShortName + "." + path;
+            }
+            return false;
+        }
+
+        /// <summary>The host classes of the variable and of its parent and grandparent act on the set.</summary>
+        static void Act(Variable v)
+        {
+            string path = "";
+            for (Variable owner = v; owner != null && owner != root && path.Split('.').Length <= 2; owner = (Variable)owner.Parent)
+            {
+                owner.Class?.Act(owner, path, v);
+                path = path.Length == 0 ? owner.ShortName : owner.ShortName + "." + path;
             }
         }
 
@@ -154,7 +266,7 @@ namespace EDV.EDVServer
             return list;
         }
 
-        public static void Wait(int milliseconds) => Thread.Sleep(milliseconds);
+        public static void Wait(int milliseconds) => Sleep(milliseconds);
 
         const int DefaultTimeout = 60000;
 
@@ -171,11 +283,11 @@ namespace EDV.EDVServer
         static bool WaitFor(string condition, int timeout, Variable sender, bool wanted)
         {
             var clock = Stopwatch.StartNew();
-            while (Test(condition, sender) != wanted)
+            while (Locked(() => Test(condition, sender)) != wanted)
             {
                 if (clock.ElapsedMilliseconds >= timeout)
                     return false;
-                Thread.Sleep(20);
+                Sleep(20);
             }
             return true;
         }

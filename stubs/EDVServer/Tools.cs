@@ -11,7 +11,7 @@ using JSConvert = Microsoft.JScript.Convert;
 
 namespace EDV
 {
-    public static class edvTools
+    public static partial class edvTools
     {
         /// <summary>The domain of a name: its text up to and including the last dot before the last part
         /// (".{V}.A.B" and ".{V}.A.B." give ".{V}.A.").</summary>

@@ -73,15 +73,38 @@ namespace EDV
 
 namespace EDV.EDVServer
 {
+    /// <summary>A kind of host variable (VarDataTable, VarLog …), given by the variable's ClassName. It acts when
+    /// the variable, a child or a grandchild of it is set (path "", "OPEN", "OPEN.START"), after the ONCHECKING
+    /// of the variable set and before its ONCHANGING; it may answer reads and Where calls of them.</summary>
+    public abstract class VarClass
+    {
+        public virtual void Init(Variable v) { }
+
+        public virtual void Act(Variable owner, string path, Variable set) { }
+
+        public virtual bool Read(Variable owner, string path, Variable read, out object value)
+        {
+            value = null;
+            return false;
+        }
+
+        public virtual bool Call(Variable owner, string path, Variable called, object[] args, out object result)
+        {
+            result = null;
+            return false;
+        }
+    }
+
     /// <summary>A named variable. Names are case-insensitive; a name is made of dot-separated parts,
     /// e.g. .{VELDETEC}.SYSTEM.EDVAPPLI. Events of a variable are its sub-variables (X.ONCHANGING, X.WHERE).</summary>
-    public class Variable : IVariable
+    public partial class Variable : IVariable
     {
         readonly Dictionary<string, Variable> children = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
         readonly List<Variable> order = new List<Variable>();
         readonly Variable parent;
         object value;
         EDVType? type;
+        string className;
         bool computing;
 
         /// <summary>The script object bound to the variable (set by the script constructors).</summary>
@@ -125,8 +148,20 @@ namespace EDV.EDVServer
         public bool Scripting { get; internal set; }
         public bool ReadOnly { get; set; }
         public bool Asynchron { get; set; }
-        /// <summary>The host class of the variable ("Variable" for every variable here).</summary>
-        public string ClassName => GetType().Name;
+        /// <summary>The host class of the variable (VarDataTable, VarLog …; "Variable" for a plain one).
+        /// Giving it one lets that class set the variable up.</summary>
+        public string ClassName
+        {
+            get { return className ?? "Variable"; }
+            set
+            {
+                className = value;
+                Class = value != null && edvServer.Classes.TryGetValue(value, out VarClass found) ? found : null;
+                Class?.Init(this);
+            }
+        }
+
+        internal VarClass Class { get; private set; }
         public string SaveLocation { get; set; } = "";
 
         /// <summary>Reading runs the variable's WHERE script if it has one; setting runs its events.</summary>
@@ -134,6 +169,9 @@ namespace EDV.EDVServer
         {
             get
             {
+                object read;
+                if (edvServer.Read(this, out read))
+                    return read;
                 if (WhereScript == null || computing)
                     return value;
                 computing = true;
@@ -173,6 +211,9 @@ namespace EDV.EDVServer
 
         public object Where(params object[] args)
         {
+            object called;
+            if (edvServer.Call(this, args, out called))
+                return called;
             Client client = null;
             object data = null;
             foreach (object a in args ?? new object[0])
