@@ -112,7 +112,8 @@ namespace EDV.EDVServer
 
         /// <summary>Reads "name=value" or "name:type=value" lines (values escaped as SaveToVarsFile writes them;
         /// lines starting with # are comments). The type is an EDVType (Boolean, Integer, Double, DateTime, String,
-        /// Object: a value in JSON) or a host class (VarDataTable, VarLog …). Values are stored without events.</summary>
+        /// Object: a value in JSON or object-literal text) or a host class (VarDataTable, VarLog …); without a type, the
+        /// text takes the type of the value the variable holds. Values are stored without events.</summary>
         public void OpenVarsFile(string file, string domClient)
         {
             foreach (string line in File.ReadAllLines(file))
@@ -129,7 +130,7 @@ namespace EDV.EDVServer
                 }
                 Variable v = edvServer.Find((domClient ?? "") + name, true);
                 if (type == null)
-                    v.StoredValue = text;
+                    v.StoredValue = v.Typed(text);
                 else if (Enum.TryParse(type, true, out EDVType given))
                 {
                     v.GivenType = given;
@@ -147,10 +148,13 @@ namespace EDV.EDVServer
 
         public void SaveToVarsFile(string file, VariableList list, VariableListOptions options) => Save(file, list);
 
+        /// <summary>Runs the ONSAVING scripts of the variables, then writes them.</summary>
         static void Save(string file, IEnumerable<IVariable> variables)
         {
+            List<Variable> saved = variables.OfType<Variable>().ToList();
+            edvServer.RunSaving(saved);
             var text = new StringBuilder();
-            foreach (Variable v in variables.OfType<Variable>().Where(v => v.WhereScript == null && v.StoredValue != null && !(v.StoredValue is Microsoft.JScript.ScriptFunction)))
+            foreach (Variable v in saved.Where(v => v.WhereScript == null && v.StoredValue != null && !(v.StoredValue is Microsoft.JScript.ScriptFunction)))
             {
                 string type = v.ClassName != "Variable" ? v.ClassName : v.GivenType != null && v.GivenType != EDVType.String ? v.GivenType.ToString()
                     : v.StoredValue is string ? null : v.ValueType == EDVType.Object ? "Object" : v.ValueType.ToString();

@@ -43,7 +43,7 @@ namespace EDV
             {
                 foreach (var key in keys)
                 {
-                    object value = v[key.Key].Value;
+                    object value = v[key.Key]?.Value;
                     if (value != null && !(value is DBNull) && JSConvert.ToString(value, true) != "")
                         builder[key.Value] = JSConvert.ToString(value, true);
                 }

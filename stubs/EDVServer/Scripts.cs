@@ -85,8 +85,138 @@ namespace EDV.EDVServer
     {
         public static object edv = new Project();
 
-        /// <summary>There is no JScript compiler in this host.</summary>
-        public static object Eval(string code) => throw new NotSupportedException("edvjs.Eval: this host does not compile JScript text");
+        /// <summary>The value of JSON or object-literal text, in parentheses or not: objects and arrays (as the scripts
+        /// build them), strings in double or single quotes, numbers, true, false, null, undefined; names may go
+        /// unquoted. There is no JScript compiler in this host: other text throws.</summary>
+        public static object Eval(string code)
+        {
+            var literal = new Literal(code ?? "");
+            object value = literal.Value();
+            if (!literal.Peek('\0'))
+                throw literal.Fail();
+            return value;
+        }
+
+        sealed class Literal
+        {
+            readonly string text;
+            int at;
+
+            internal Literal(string text) { this.text = text; }
+
+            internal EDVException Fail() => new EDVException("edvjs.Eval: this host evaluates JSON and object-literal text only, not: "
+                + (text.Length > 80 ? text.Substring(0, 80) + "…" : text));
+
+            /// <summary>Whether the next character after blanks is c ('\0': the end of the text).</summary>
+            internal bool Peek(char c)
+            {
+                while (at < text.Length && char.IsWhiteSpace(text[at]))
+                    at++;
+                return at < text.Length ? text[at] == c : c == '\0';
+            }
+
+            bool Next(char c)
+            {
+                if (!Peek(c) || c == '\0')
+                    return false;
+                at++;
+                return true;
+            }
+
+            internal object Value()
+            {
+                if (Next('('))
+                {
+                    object inner = Value();
+                    if (!Next(')'))
+                        throw Fail();
+                    return inner;
+                }
+                if (Next('{'))
+                {
+                    var o = new JSObject();
+                    while (!Next('}'))
+                    {
+                        string name = Peek('"') || Peek('\'') ? Text() : Word();
+                        if (name.Length == 0 || !Next(':'))
+                            throw Fail();
+                        o.SetMemberValue2(name, Value());
+                        if (!Next(',') && !Peek('}'))
+                            throw Fail();
+                    }
+                    return o;
+                }
+                if (Next('['))
+                {
+                    var items = new List<object>();
+                    while (!Next(']'))
+                    {
+                        items.Add(Value());
+                        if (!Next(',') && !Peek(']'))
+                            throw Fail();
+                    }
+                    return Globals.ConstructArrayLiteral(items.ToArray());
+                }
+                if (Peek('"') || Peek('\''))
+                    return Text();
+                var number = System.Text.RegularExpressions.Regex.Match(text.Substring(at), @"^[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?");
+                if (number.Success)
+                {
+                    at += number.Length;
+                    return double.Parse(number.Value, NumberStyles.Float, CultureInfo.InvariantCulture);
+                }
+                switch (Word())
+                {
+                    case "true": return true;
+                    case "false": return false;
+                    case "null": return DBNull.Value;
+                    case "undefined": return null;
+                    default: throw Fail();
+                }
+            }
+
+            string Word()
+            {
+                int start = at;
+                while (at < text.Length && (char.IsLetterOrDigit(text[at]) || text[at] == '_' || text[at] == '$'))
+                    at++;
+                return text.Substring(start, at - start);
+            }
+
+            string Text()
+            {
+                char quote = text[at++];
+                var s = new StringBuilder();
+                while (at < text.Length && text[at] != quote)
+                {
+                    char c = text[at++];
+                    if (c != '\\' || at == text.Length)
+                    {
+                        s.Append(c);
+                        continue;
+                    }
+                    c = text[at++];
+                    switch (c)
+                    {
+                        case 'n': s.Append('\n'); break;
+                        case 'r': s.Append('\r'); break;
+                        case 't': s.Append('\t'); break;
+                        case 'b': s.Append('\b'); break;
+                        case 'f': s.Append('\f'); break;
+                        case 'u':
+                            if (at + 4 > text.Length)
+                                throw Fail();
+                            s.Append((char)int.Parse(text.Substring(at, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture));
+                            at += 4;
+                            break;
+                        default: s.Append(c); break;
+                    }
+                }
+                if (at++ >= text.Length)
+                    throw Fail();
+                return s.ToString();
+            }
+        }
 
         /// <summary>Merges the members of every following object into the first one (as jQuery's extend) and returns it.</summary>
         public static object Extend(object[] objects)

@@ -76,10 +76,18 @@ namespace EDV.EDVServer
 
         public static IVariable edvar(string name, Client client, EDVJSData data) => Find(name, true);
 
+        /// <summary>Runs the variable's WHERE script; without one gives its value, in which each <?=NAME?> of an existing
+        /// variable NAME (relative to it as its indexer takes names) is replaced by NAME's value.</summary>
         public static object edvcode(object pvar, Client client, EDVJSData data)
         {
             Variable v = pvar as Variable ?? (pvar is string name ? Find(name, true) : null);
-            return v == null ? pvar : Run(v, client, data ?? new EDVJSData(null));
+            if (v == null)
+                return pvar;
+            object value = Run(v, client, data ?? new EDVJSData(null));
+            if (v.WhereScript != null || !(value is string text) || !text.Contains("<?="))
+                return value;
+            return Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
+                ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
         }
 
         /// <summary>Runs the variable's WHERE script with the given data; without one gives its value.</summary>
@@ -105,6 +113,7 @@ namespace EDV.EDVServer
 
         static void SetLocked(Variable v, object value)
         {
+            value = v.Typed(value);
             object old = v.StoredValue;
             v.StoredValue = value;
             if (v.Changing || depth >= MaxDepth)
@@ -208,6 +217,17 @@ namespace EDV.EDVServer
             }
         }
 
+        /// <summary>Runs the ONSAVING scripts of the variables about to be saved.</summary>
+        internal static void RunSaving(IEnumerable<Variable> saved) => Locked(() =>
+        {
+            foreach (Variable v in saved)
+            {
+                Variable e = v.Child("ONSAVING", false);
+                if (e?.EventScript != null)
+                    RunEvent(e);
+            }
+        });
+
         static void RunScripting(Variable e)
         {
             var owner = (Variable)e.Parent;
@@ -217,14 +237,14 @@ namespace EDV.EDVServer
         }
 
         /// <summary>Finds a variable by its full name, creating it (and its parents) if asked.</summary>
-        public static Variable Find(string name, bool create)
+        public static Variable Find(string name, bool create) => Locked(() =>
         {
             Variable v = root;
             foreach (string part in Split(name))
                 if ((v = v.Child(part, create)) == null)
                     return null;
             return v == root ? null : v;
-        }
+        });
 
         internal static IEnumerable<string> Split(string name)
         {
@@ -239,11 +259,11 @@ namespace EDV.EDVServer
             }
         }
 
-        /// <summary>Resolves a name relative to a variable: ".{X}.A" and ".A" are absolute, "A" is a child,
-        /// "..A" is a child too and every further leading dot goes one level up ("...A" is a sibling).</summary>
+        /// <summary>Resolves a name relative to a variable: ".{X}.A" and ".A" are absolute, "A" is a child, "..A" is
+        /// the first existing A going up from the variable (see edvTools.GetNameFromRelative).</summary>
         public static string Resolve(IVariable from, string name) => from == null ? name : edvTools.GetNameFromRelative(from.Name, name, null);
 
-        internal static IEnumerable<Variable> All() => root.Descendants();
+        internal static List<Variable> All() => Locked(() => root.Descendants().ToList());
 
         internal static void Remove(string name)
         {
@@ -251,11 +271,13 @@ namespace EDV.EDVServer
             ((Variable)v?.Parent)?.RemoveChild(v);
         }
 
+        /// <summary>The variables whose name matches the regular expression, down to depthOffset levels below the
+        /// highest of them (a negative depth: the whole subtree).</summary>
         public static VariableList GetVariables(string search, int depthOffset, int orderDirection, Client client)
         {
             var regex = new Regex(search ?? "", RegexOptions.IgnoreCase);
             var found = All().Where(v => regex.IsMatch(v.Name)).ToList();
-            if (found.Count > 0)
+            if (found.Count > 0 && depthOffset >= 0)
             {
                 int top = found.Min(v => Split(v.Name).Count());
                 found = found.Where(v => Split(v.Name).Count() - top <= depthOffset).ToList();
@@ -304,7 +326,7 @@ namespace EDV.EDVServer
                 expected = name.Substring(eq + 2).Trim().Trim('"', '\'');
                 name = name.Substring(0, eq).Trim();
             }
-            object value = Find(Resolve(sender, name), true).Value;
+            object value = Find(Resolve(sender, name), false)?.Value;
             bool result = expected != null ? JSConvert.ToString(value, true) == expected : JSConvert.ToBoolean(value, true);
             return result != not;
         }
@@ -364,7 +386,8 @@ namespace EDV.EDVServer
                 e.EventScript = Create(t, e);
                 if (ev == "ONSCRIPTING")
                     scriptings.Add(e);
-                foreach (Match m in changing.Matches(Variable.ScriptSource(t) as string ?? ""))
+                // An ONSAVING script runs when its variable is saved (Client.SaveToVarsFile), not as a listener.
+                foreach (Match m in changing.Matches(ev == "ONSAVING" ? "" : Variable.ScriptSource(t) as string ?? ""))
                 {
                     string target = Find(m.Groups[1].Value, true).Name;
                     if (!listeners.TryGetValue(target, out List<Variable> list))

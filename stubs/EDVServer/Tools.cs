@@ -44,7 +44,10 @@ namespace EDV
             return dot < 0 ? "" : name.Substring(dot);
         }
 
-        /// <summary>Resolves a relative name against a reference name, as a variable's indexer does.</summary>
+        /// <summary>Resolves a relative name against a reference name, as a variable's indexer does: ".{X}.A" and ".A"
+        /// are absolute, "A" is a child; "..A" is the first existing A going up from the reference (its child A, else
+        /// its parent's, and so on up to the root), each further dot starting one level higher ("..." is the parent);
+        /// when none exists, the A of the starting level.</summary>
         public static string GetNameFromRelative(string reference, string relative, EDVServer.Client client)
         {
             relative = relative ?? "";
@@ -57,7 +60,15 @@ namespace EDV
             for (int i = 2; i < dots && ParentName(at).Length > 0; i++)
                 at = ParentName(at);
             string rest = relative.Substring(dots);
-            return rest.Length == 0 ? at : at + "." + rest;
+            if (rest.Length == 0)
+                return at;
+            for (string up = at; ; up = ParentName(up))
+            {
+                if (EDVServer.edvServer.Find(up + "." + rest, false) is EDVServer.Variable found)
+                    return found.Name;
+                if (up.Length == 0)
+                    return at + "." + rest;
+            }
         }
 
         /// <summary>The name relative to a reference: "..X" for a child X, one more dot per level up.</summary>
@@ -91,9 +102,11 @@ namespace EDV
             return WebUtility.HtmlEncode(JSConvert.ToString(text, true));
         }
 
+        /// <summary>The value as the type; null and empty text give the type's default value, text that is not of the
+        /// type throws a FormatException.</summary>
         public static object Parse(object value, EDVType type)
         {
-            if (value == null || value is DBNull)
+            if (value == null || value is DBNull || value is string empty && empty.Trim().Length == 0 && type >= EDVType.Boolean && type <= EDVType.DateTime)
                 return DefaultTypeValue(type);
             string text = value as string;
             switch (type)
@@ -101,7 +114,11 @@ namespace EDV
                 case EDVType.Boolean:
                     if (text == null) return JSConvert.ToBoolean(value, true);
                     text = text.Trim().ToLowerInvariant();
-                    return text == "true" || text == "1" || text == "on" || text == "yes" || text == "oui" || text == "-1";
+                    if (text == "false" || text == "0" || text == "off" || text == "no" || text == "non")
+                        return false;
+                    if (text == "true" || text == "1" || text == "on" || text == "yes" || text == "oui" || text == "-1")
+                        return true;
+                    throw new FormatException("'" + value + "' is not a Boolean.");
                 case EDVType.Double:
                     return text == null ? JSConvert.ToNumber(value) : double.Parse(text.Trim().Replace(',', '.'), CultureInfo.InvariantCulture);
                 case EDVType.Integer:

@@ -2,6 +2,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using EDV.EDVInterfaces;
 using EDV.EDVServer;
 using EDV.EDVServer.EDVJSC;
@@ -60,6 +63,14 @@ namespace EDV
         {
             foreach (IVariable v in ToArray())
                 function.Invoke(v, v);
+        }
+
+        /// <summary>The same variables in the order of their names.</summary>
+        public VariableList Sorted()
+        {
+            var list = new VariableList(Root);
+            list.AddRange(this.OrderBy(v => v.Name, StringComparer.OrdinalIgnoreCase));
+            return list;
         }
     }
 
@@ -132,22 +143,40 @@ namespace EDV.EDVServer
             {
                 if (type != null) return type.Value;
                 if (WhereScript != null || value is Microsoft.JScript.ScriptFunction) return EDVType.Code;
-                switch (value)
-                {
-                    case bool _: return EDVType.Boolean;
-                    case string _: return EDVType.String;
-                    case DateTime _: return EDVType.DateTime;
-                    case int _: case long _: return EDVType.Integer;
-                    case double _: case float _: case decimal _: return EDVType.Double;
-                    default: return EDVType.Object;
-                }
+                return TypeOf(value);
             }
             set { type = value; }
+        }
+
+        static EDVType TypeOf(object value)
+        {
+            switch (value)
+            {
+                case bool _: return EDVType.Boolean;
+                case string _: return EDVType.String;
+                case DateTime _: return EDVType.DateTime;
+                case int _: case long _: return EDVType.Integer;
+                case double _: case float _: case decimal _: return EDVType.Double;
+                default: return EDVType.Object;
+            }
+        }
+
+        /// <summary>Text set to a variable of type Boolean, Integer, Double or DateTime (its given type, else the type
+        /// of the value it holds) is converted to that type; empty text and text that does not parse stay as they are.</summary>
+        internal object Typed(object set)
+        {
+            EDVType to = type ?? TypeOf(value);
+            if (!(set is string text) || text.Trim().Length == 0 || to < EDVType.Boolean || to > EDVType.DateTime)
+                return set;
+            try { return edvTools.Parse(text, to); }
+            catch (FormatException) { return set; }
+            catch (OverflowException) { return set; }
         }
         public bool Changing { get; internal set; }
         public bool Scripting { get; internal set; }
         public bool ReadOnly { get; set; }
         public bool Asynchron { get; set; }
+        public bool Asynchrone { get => Asynchron; set => Asynchron = value; }
         /// <summary>The host class of the variable (VarDataTable, VarLog …; "Variable" for a plain one).
         /// Giving it one lets that class set the variable up.</summary>
         public string ClassName
@@ -169,14 +198,17 @@ namespace EDV.EDVServer
         {
             get
             {
-                object read;
-                if (edvServer.Read(this, out read))
-                    return read;
-                if (WhereScript == null || computing)
-                    return value;
-                computing = true;
-                try { return edvServer.Run(this, null, new EDVJSData(null)); }
-                finally { computing = false; }
+                return edvServer.Locked(() =>
+                {
+                    object read;
+                    if (edvServer.Read(this, out read))
+                        return read;
+                    if (WhereScript == null || computing)
+                        return value;
+                    computing = true;
+                    try { return edvServer.Run(this, null, new EDVJSData(null)); }
+                    finally { computing = false; }
+                });
             }
             set { edvServer.SetValue(this, value); }
         }
@@ -185,6 +217,7 @@ namespace EDV.EDVServer
 
         internal EDVType? GivenType { get => type; set => type = value; }
 
+        /// <summary>The value as text; setting text to a table variable (or XML text) sets a table read from it.</summary>
         public object ValueSerialized
         {
             get
@@ -194,6 +227,19 @@ namespace EDV.EDVServer
                     return edvTools.DataTableToString(table);
                 return v is Microsoft.JScript.ScriptObject ? edvjs.json(v, false) : v;
             }
+            set { Value = value is string text && (StoredValue is DataTable || text.TrimStart().StartsWith("<")) ? TableFrom(text) : value; }
+        }
+
+        /// <summary>A table from XML (as DataTable.WriteXml writes it, with or without its schema) or tab-separated text.</summary>
+        static DataTable TableFrom(string text)
+        {
+            if (!text.TrimStart().StartsWith("<"))
+                return edvTools.DataTableFromString(text);
+            var set = new DataSet();
+            set.ReadXml(new StringReader(text));
+            DataTable table = set.Tables.Count > 0 ? set.Tables[0] : new DataTable();
+            set.Tables.Remove(table);
+            return table;
         }
 
         /// <summary>The source text of the variable's script; setting it (even to itself) binds the script anew.</summary>
@@ -205,15 +251,34 @@ namespace EDV.EDVServer
 
         internal static object ScriptSource(Type t) => t.GetField("_edvjsc_source")?.GetValue(null);
 
-        public IVariable this[string name] => edvServer.Find(edvServer.Resolve(this, name), true);
+        /// <summary>The variable of that name relative to this one (see edvTools.GetNameFromRelative); null if
+        /// nothing has created it.</summary>
+        public IVariable this[string name] => edvServer.Find(edvServer.Resolve(this, name), false);
 
         public IVariable this[string name, string[] path] => this[name];
 
+        /// <summary>Runs the WHERE script with the arguments (a Client among them is the client; the first other one is
+        /// the script's arguments). Without a WHERE script, a function value is called with the arguments (but the
+        /// client; a single object of named values gives the parameters of those names); no argument or name/value
+        /// pairs set those children, then set the variable to true; else it gives the value.</summary>
         public object Where(params object[] args)
         {
             object called;
             if (edvServer.Call(this, args, out called))
                 return called;
+            if (WhereScript == null)
+            {
+                object[] given = (args ?? new object[0]).Where(a => !(a is Client)).ToArray();
+                if (StoredValue is Microsoft.JScript.ScriptFunction function)
+                    return edvServer.Locked(() => function.Invoke(this, Named(function, given)));
+                if (args == null || args.Length == 0 || given.Length >= 2 && given.Length % 2 == 0 && Enumerable.Range(0, given.Length / 2).All(i => given[2 * i] is string))
+                {
+                    for (int i = 0; i + 1 < given.Length; i += 2)
+                        edvServer.Find(edvServer.Resolve(this, (string)given[i]), true).Value = given[i + 1];
+                    Value = true;
+                    return Value;
+                }
+            }
             Client client = null;
             object data = null;
             foreach (object a in args ?? new object[0])
@@ -222,6 +287,18 @@ namespace EDV.EDVServer
                 else if (data == null) data = a;
             }
             return edvServer.Run(this, client, new EDVJSData(data));
+        }
+
+        /// <summary>A single object of named values (a form post, the start's NAME?k=v) whose names are parameters of
+        /// the function gives those parameters; other arguments go as they are.</summary>
+        static object[] Named(Microsoft.JScript.ScriptFunction function, object[] given)
+        {
+            if (given.Length != 1 || !(given[0] is Microsoft.JScript.JSObject named) || named is Microsoft.JScript.ArrayObject || named is Microsoft.JScript.ScriptFunction)
+                return given;
+            Match head = Regex.Match(function.ToString(), @"^\s*function\s*[\w$]*\s*\(([^)]*)\)");
+            string[] formals = head.Groups[1].Value.Split(',').Select(f => f.Trim()).Where(f => f.Length > 0).ToArray();
+            var names = ((System.Collections.IEnumerable)named).Cast<string>().ToList();
+            return formals.Any(names.Contains) ? formals.Select(f => names.Contains(f) ? named[f] : null).ToArray() : given;
         }
 
         public VariableList GetChildren()
