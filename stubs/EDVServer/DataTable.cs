@@ -1,0 +1,230 @@
+// Stands in for the script host: the DataTable variables (class VarDataTable), whose value is a System.Data.DataTable
+// that the host loads from the variable's data source and writes back when the scripts set its action children.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using JSConvert = Microsoft.JScript.Convert;
+
+namespace EDV.EDVServer
+{
+    /// <summary>A DataTable variable X. Its value is a DataTable, empty until the first OPEN (or the table given as
+    /// tab-separated text in the settings file). Setting an action child to true, or calling its Where, acts after
+    /// the child's ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME) and sets STATUS (1)
+    /// and X; CLOSE empties the rows (STATUS 0); SEARCH sets ROW to the row whose key (primary key, else first
+    /// column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and SQLDELETE (":NAME" and
+    /// "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back. ROW = n copies row n into the ROW.&lt;column&gt;
+    /// children; ROWSCOUNT reads as the number of rows. The data source is X.SOURCE when it has a DBNAME, else
+    /// .{VELDETEC}.GLOBAL.DATASOURCE; a SOURCE with a DBNAME and no DBSERVER is a file: an .ini file (rows Section,
+    /// Key, Value), else a table as tab-separated text, and a SQLSELECT that is not SQL then filters its rows.</summary>
+    public class VarDataTable : VarClass
+    {
+        static readonly string[] actions = { "OPEN", "CLOSE", "SEARCH", "INSERT", "UPDATE", "DELETE", "VALIDATE" };
+        static readonly Regex query = new Regex(@"^\(*\s*(SELECT|SHOW|WITH|CALL|DESCRIBE|DESC|EXPLAIN)\b", RegexOptions.IgnoreCase);
+
+        public override void Init(Variable v)
+        {
+            if (!(v.StoredValue is DataTable))
+                v.StoredValue = edvTools.DataTableFromString(v.StoredValue as string);
+            v.Child("STATUS", true).StoredValue = 0;
+        }
+
+        /// <summary>X.ROWSCOUNT reads as the number of rows of X's table.</summary>
+        public override bool Read(Variable owner, string path, Variable read, out object value)
+        {
+            value = null;
+            if (path.ToUpperInvariant() != "ROWSCOUNT")
+                return false;
+            value = (owner.StoredValue as DataTable)?.Rows.Count ?? 0;
+            return true;
+        }
+
+        public override void Act(Variable owner, string path, Variable set)
+        {
+            string action = path.ToUpperInvariant();
+            if (action == "" && set.StoredValue is string text)
+                set.StoredValue = edvTools.DataTableFromString(text);
+            else if (action == "ROW")
+                ShowRow(owner, JSConvert.ToNumber(set.StoredValue));
+            else if (actions.Contains(action) && JSConvert.ToBoolean(set.StoredValue, true))
+            {
+                try { Do(owner, action, set); }
+                catch (Exception e) { edvServer.Error = set.Name + " : " + e.Message; }
+            }
+        }
+
+        /// <summary>X.OPEN.Where() and the other actions' Where do what setting them to true does.</summary>
+        public override bool Call(Variable owner, string path, Variable called, object[] args, out object result)
+        {
+            result = null;
+            if (!actions.Contains(path.ToUpperInvariant()))
+                return false;
+            called.Value = true;
+            result = called.Value;
+            return true;
+        }
+
+        static void Do(Variable owner, string action, Variable set)
+        {
+            var table = owner.StoredValue as DataTable;
+            switch (action)
+            {
+                case "OPEN":
+                    Open(owner, set);
+                    break;
+                case "CLOSE":
+                    table?.Clear();
+                    owner.Child("STATUS", true).Value = 0;
+                    break;
+                case "SEARCH":
+                    if (table == null || table.Columns.Count == 0)
+                        break;
+                    DataColumn[] key = table.PrimaryKey.Length > 0 ? table.PrimaryKey : new[] { table.Columns[0] };
+                    Variable row = owner.Child("ROW", true);
+                    for (int i = 0; i < table.Rows.Count; i++)
+                        if (table.Rows[i].RowState != DataRowState.Deleted
+                            && key.All(c => Microsoft.JScript.Equality.JScriptEquals(table.Rows[i][c], row.Child(c.ColumnName, false)?.Value)))
+                        {
+                            row.Value = i;
+                            break;
+                        }
+                    break;
+                case "VALIDATE":
+                    if (table != null)
+                        Validate(owner, table, set);
+                    break;
+                default:
+                    string sql = Text(owner.Child("SQL" + action, false)?.Value);
+                    if (sql != "")
+                        Check(set, new edvData(Source(owner)).execute(sql, Values(owner.Child("ROW", true))));
+                    break;
+            }
+        }
+
+        static void Open(Variable owner, Variable open)
+        {
+            string sql = Text(owner.Child("SQLSELECT", false)?.Value).Trim();
+            if (!JSConvert.ToBoolean(open.StoredValue, true))
+                return;
+            Variable source = Source(owner);
+            string file = FileOf(source);
+            if (file == null && !query.IsMatch(sql))
+                return;
+            object loaded = file != null ? ReadFile(file, sql)
+                : new edvData(source).select(Regex.Replace(sql, @"<\?=\s*:(\w+)\s*\?>", ":$1"), Values(owner.Child("SQLSELECT", true)));
+            if (!(loaded is DataTable table))
+            {
+                owner.Child("STATUS", true).Value = 0;
+                Check(open, loaded);
+                return;
+            }
+            owner.Child("STATUS", true).Value = 1;
+            owner.Value = table;
+        }
+
+        /// <summary>Writes the added, changed and deleted rows back, then accepts the changes: to a file source the
+        /// whole table; to a database each row through SQLINSERT, SQLUPDATE or SQLDELETE (":COLUMN" from the row),
+        /// or through commands made from SQLSELECT's table when that text is empty.</summary>
+        static void Validate(Variable owner, DataTable table, Variable set)
+        {
+            Variable source = Source(owner);
+            string file = FileOf(source);
+            if (file != null && !file.EndsWith(".ini", StringComparison.OrdinalIgnoreCase))
+                File.WriteAllText(file, edvTools.DataTableToString(table));
+            else if (file == null)
+            {
+                var cx = new edvData(source);
+                var generated = new List<DataRow>();
+                foreach (DataRow row in table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged).ToArray())
+                {
+                    string sql = Text(owner.Child(row.RowState == DataRowState.Added ? "SQLINSERT" : row.RowState == DataRowState.Modified ? "SQLUPDATE" : "SQLDELETE", false)?.Value);
+                    DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                    if (sql == "")
+                        generated.Add(row);
+                    else if (!Check(set, cx.execute(sql, (Func<string, object>)(name => table.Columns.Contains(name) ? row[name, version] : edvData.Unknown))))
+                        return;
+                }
+                if (generated.Count > 0 && !Check(set, cx.update(Text(owner.Child("SQLSELECT", false)?.Value), Values(owner.Child("SQLSELECT", true)), generated.ToArray())))
+                    return;
+            }
+            table.AcceptChanges();
+        }
+
+        /// <summary>Copies row n of the table into the ROW.&lt;column&gt; children; a row out of range leaves them.</summary>
+        static void ShowRow(Variable owner, double n)
+        {
+            var table = owner.StoredValue as DataTable;
+            if (table == null || !(n >= 0 && n < table.Rows.Count) || table.Rows[(int)n].RowState == DataRowState.Deleted)
+                return;
+            DataRow row = table.Rows[(int)n];
+            Variable children = owner.Child("ROW", true);
+            foreach (DataColumn column in table.Columns)
+                children.Child(column.ColumnName, true).Value = row.IsNull(column) ? null : row[column];
+        }
+
+        /// <summary>The values of the children of a variable, by name (for :NAME and @NAME).</summary>
+        static Func<string, object> Values(Variable parent) => name =>
+        {
+            Variable child = parent.Child(name, false);
+            return child == null ? edvData.Unknown : child.Value;
+        };
+
+        static Variable Source(Variable owner)
+        {
+            Variable source = owner.Child("SOURCE", false);
+            return Text(source?.Child("DBNAME", false)?.Value) != "" ? source : edvServer.Find(".{VELDETEC}.GLOBAL.DATASOURCE", false);
+        }
+
+        /// <summary>The file of a data source that names one (a DBNAME and no DBSERVER; a relative name is taken
+        /// from the program's folder, where the settings file is), else null.</summary>
+        static string FileOf(Variable source)
+        {
+            string name = Text(source?.Child("DBNAME", false)?.Value);
+            return name != "" && Text(source.Child("DBSERVER", false)?.Value) == "" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name) : null;
+        }
+
+        static DataTable ReadFile(string file, string filter)
+        {
+            DataTable table = file.EndsWith(".ini", StringComparison.OrdinalIgnoreCase) ? ReadIni(file)
+                : File.Exists(file) ? edvTools.DataTableFromString(File.ReadAllText(file)) : new DataTable();
+            if (filter == "" || query.IsMatch(filter))
+                return table;
+            DataTable rows = table.Clone();
+            foreach (DataRow row in table.Select(filter))
+                rows.ImportRow(row);
+            return rows;
+        }
+
+        static DataTable ReadIni(string file)
+        {
+            var table = new DataTable();
+            table.Columns.Add("Section");
+            table.Columns.Add("Key");
+            table.Columns.Add("Value");
+            string section = "";
+            foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
+            {
+                string text = line.Trim();
+                int eq = text.IndexOf('=');
+                if (text.StartsWith("[") && text.EndsWith("]"))
+                    section = text.Substring(1, text.Length - 2).Trim();
+                else if (eq > 0 && !text.StartsWith(";"))
+                    table.Rows.Add(section, text.Substring(0, eq).Trim(), text.Substring(eq + 1).Trim());
+            }
+            return table;
+        }
+
+        static string Text(object value) => JSConvert.ToBoolean(value, true) ? JSConvert.ToString(value, true) : "";
+
+        /// <summary>A DataTable or a number of rows is a success; anything else is an error text, left in edvServer.Error.</summary>
+        static bool Check(Variable action, object done)
+        {
+            if (done is DataTable || done is int)
+                return true;
+            edvServer.Error = action.Name + " : " + done;
+            return false;
+        }
+    }
+}
