@@ -23,8 +23,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 			Func<object, string> versionPart = part =>
 			{
-				if (part != null)
-					return part.ToString();
 				return toText(bind(part, "ToString").Call(new object[] { "000" }, false, false, engine));
 			};
 

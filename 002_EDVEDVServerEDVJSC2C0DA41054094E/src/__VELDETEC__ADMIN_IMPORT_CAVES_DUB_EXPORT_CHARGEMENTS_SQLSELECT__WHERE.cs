@@ -210,12 +210,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 
 				dateStartValue.obj = Microsoft.JScript.Convert.ToObject(CallLocalFunction(engine, locals, edvar, ".{VELDETEC}.ADMIN.IMPORT.CAVES.DUB.EXPORT.CHARGEMENTS.SQLSELECT.DATE_DEBUT"), engine);
 				object dateStart = dateStartValue.GetNonMissingValue();
-				object dateStartText;
-				if (dateStart != null) dateStartText = dateStart.ToString();
-				else {
-					dateStartToString.obj = Microsoft.JScript.Convert.ToObject(dateStart, engine);
-					dateStartText = dateStartToString.Call(new object[] { "yyyy-MM-dd" }, false, false, engine);
-				}
+				dateStartToString.obj = Microsoft.JScript.Convert.ToObject(dateStart, engine);
+				object dateStartText = dateStartToString.Call(new object[] { "yyyy-MM-dd" }, false, false, engine);
 				LoadLocals(engine, locals);
 				CallLocalFunction(engine, locals, echo, EscapeSqlValue(dateStartText));
 				CallLocalFunction(engine, locals, echo, " ");
@@ -226,12 +222,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 
 				dateEndValue.obj = Microsoft.JScript.Convert.ToObject(CallLocalFunction(engine, locals, edvar, ".{VELDETEC}.ADMIN.IMPORT.CAVES.DUB.EXPORT.CHARGEMENTS.SQLSELECT.DATE_FIN"), engine);
 				object dateEnd = dateEndValue.GetNonMissingValue();
-				object dateEndText;
-				if (dateEnd != null) dateEndText = dateEnd.ToString();
-				else {
-					dateEndToString.obj = Microsoft.JScript.Convert.ToObject(dateEnd, engine);
-					dateEndText = dateEndToString.Call(new object[] { "yyyy-MM-dd" }, false, false, engine);
-				}
+				dateEndToString.obj = Microsoft.JScript.Convert.ToObject(dateEnd, engine);
+				object dateEndText = dateEndToString.Call(new object[] { "yyyy-MM-dd" }, false, false, engine);
 				LoadLocals(engine, locals);
 				CallLocalFunction(engine, locals, echo, EscapeSqlValue(dateEndText));
 				CallLocalFunction(engine, locals, echo, " ");

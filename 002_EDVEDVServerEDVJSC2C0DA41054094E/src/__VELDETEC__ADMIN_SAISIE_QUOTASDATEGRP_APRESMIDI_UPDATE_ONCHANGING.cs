@@ -324,11 +324,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // slot because UpdateRow reads it from locals for every row of both tables.
                     locals[AddMinutesSlot] = plus.EvaluatePlus(hoursInMinutes, minutes.GetNonMissingValue());
 
-                    // Only rows whose DateDebut, formatted with 'hh', is not '00' are selected, so
+                    // Only rows whose DateDebut hour is not '00' are selected, so
                     // starts at midnight are never touched. An empty result runs the loop zero
                     // times and leaves the table unchanged.
                     locals[DataSlot] = Select(engine, locals, edvar, groupSelectData, groupSelectSource, groupSelect,
-                                "SELECT * FROM QuotasDateGrp WHERE FORMAT(DateDebut, 'hh') <> '00'");
+                                "SELECT * FROM QuotasDateGrp WHERE DATE_FORMAT(DateDebut, '%H') <> '00'");
                     // The row slot is cleared before each loop, so a row left over from an earlier
                     // loop is never seen as current.
                     locals[RowSlot] = null;
@@ -351,7 +351,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // the same filter. Its key also includes IdExploitant, so each grower's record
                     // is updated on its own.
                     locals[DataSlot] = Select(engine, locals, edvar, memberSelectData, memberSelectSource, memberSelect,
-                                "SELECT * FROM QuotasDateGrpMembre WHERE FORMAT(DateDebut, 'hh') <> '00'");
+                                "SELECT * FROM QuotasDateGrpMembre WHERE DATE_FORMAT(DateDebut, '%H') <> '00'");
                     locals[RowSlot] = null;
                     memberRows.obj = Microsoft.JScript.Convert.ToObject(locals[DataSlot], engine);
                     System.Collections.IEnumerator memberEnumerator =

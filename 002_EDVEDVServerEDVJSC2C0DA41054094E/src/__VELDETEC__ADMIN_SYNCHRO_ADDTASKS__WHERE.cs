@@ -383,18 +383,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     }
                     else {
                         // For any other selected key, the table name is passed to cx.columns and
-                        // used as is. The column name comes from the Rows lookup of the returned
-                        // metadata.
+                        // used as is. The column name is the COLUMN_NAME of the first row of the
+                        // returned metadata.
                         locals[ColumnsSlot] = Member(locals[CxSlot], "columns", engine).Call(new object[] {
                                     locals[TableSlot]}, false, false, engine);
                         string tableName = Microsoft.JScript.Convert.ToString(locals[TableSlot], true);
                         string setColumn = Microsoft.JScript.Convert.ToString(
-                                    Member(locals[ColumnsSlot], "Rows", engine).Call(new object[] {
-                                            "COLUMN_NAME"}, false, true, engine),
+                                    Microsoft.JScript.LateBinding.CallValue(null, Member(locals[ColumnsSlot], "Rows", engine).Call(new object[] {
+                                            0}, false, true, engine), new object[] {"COLUMN_NAME"}, false, true, engine),
                                     true);
                         string valueColumn = Microsoft.JScript.Convert.ToString(
-                                    Member(locals[ColumnsSlot], "Rows", engine).Call(new object[] {
-                                            "COLUMN_NAME"}, false, true, engine),
+                                    Microsoft.JScript.LateBinding.CallValue(null, Member(locals[ColumnsSlot], "Rows", engine).Call(new object[] {
+                                            0}, false, true, engine), new object[] {"COLUMN_NAME"}, false, true, engine),
                                     true);
                         // The statement is built from the table name taken from the request and a
                         // column name read back from the column metadata, each wrapped by

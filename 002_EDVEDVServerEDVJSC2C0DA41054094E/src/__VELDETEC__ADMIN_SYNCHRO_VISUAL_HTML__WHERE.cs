@@ -39,7 +39,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			synchros["Appellations"] = "Appellations";
 			synchros["Cuves"] = "Cuves";
 
-			dynamic tables = ((dynamic)edv).Veldetec.cx().tables(false);
+			object veldetec = new Microsoft.JScript.LateBinding("Veldetec", edv).GetNonMissingValue();
+			dynamic tables = ((dynamic)new Microsoft.JScript.LateBinding("cx", veldetec).Call(new object[0], false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine())).tables(false);
 			dynamic tablesTerm = edvServer.edvar(".{VELDETEC}.GLOBAL.TERMINOLOGIE.DATATABLE", edvClient, edvJSData).Value;
 			// The pattern is anchored only at the start, so it excludes every table whose name
 			// begins with one of these words, e.g. "Cuve" also removes "Cuves" and "CuveDetail".

@@ -110,9 +110,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// together: display, sort key, and grouping reference.
 				switch (groupDate as String) {
 					case "c" :
-						groupDateFormat = "%d/%c %H:%I:%S";
-						groupDateTri = "%Y%c%d%H%I%S";
-						groupDateRef = "%Y-%c-%d %H:%I:%S";
+						groupDateFormat = "%d/%c %H:%i:%S";
+						groupDateTri = "%Y%c%d%H%i%S";
+						groupDateRef = "%Y-%c-%d %H:%i:%S";
 						break;
 					case "h" :
 						groupDateFormat = "%d/%c %H:00";

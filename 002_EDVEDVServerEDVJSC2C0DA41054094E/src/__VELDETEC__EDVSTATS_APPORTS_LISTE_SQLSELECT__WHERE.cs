@@ -199,9 +199,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // for "h", 14:37 on a given day sorts as year, month, day then "14", and displays
                 // as "14:00".
                 if (Microsoft.JScript.StrictEquality.JScriptStrictEquals(groupDate, "c")) {
-                    localVars[20] = "%d/%c %H:%I:%S";
-                    localVars[21] = "%Y%c%d%H%I%S";
-                    localVars[22] = "%Y-%c-%d %H:%I:%S";
+                    localVars[20] = "%d/%c %H:%i:%S";
+                    localVars[21] = "%Y%c%d%H%i%S";
+                    localVars[22] = "%Y-%c-%d %H:%i:%S";
                 }
                 else if (Microsoft.JScript.StrictEquality.JScriptStrictEquals(groupDate, "h")) {
                     localVars[20] = "%H:00";

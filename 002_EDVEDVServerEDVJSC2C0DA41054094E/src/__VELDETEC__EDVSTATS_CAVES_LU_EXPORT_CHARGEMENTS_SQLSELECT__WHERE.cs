@@ -143,8 +143,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		
 		private static System.Object FormatDate(Microsoft.JScript.Vsa.VsaEngine engine, System.Object value)
 		{
-			if (value != null)
-				return value.ToString();
 			Microsoft.JScript.LateBinding toStringBinding = new LateBinding("ToString");
 			toStringBinding.obj = Microsoft.JScript.Convert.ToObject(value, engine);
 			return toStringBinding.Call(new System.Object [] {"yyyy-MM-dd"}, false, false, engine);

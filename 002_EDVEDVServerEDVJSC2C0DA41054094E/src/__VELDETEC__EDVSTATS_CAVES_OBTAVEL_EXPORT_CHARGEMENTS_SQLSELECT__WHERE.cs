@@ -425,10 +425,6 @@ WHERE DateCh BETWEEN '");
         {
             valueBinding.obj = Microsoft.JScript.Convert.ToObject(variable, engine);
             object value = valueBinding.GetNonMissingValue();
-            if ((value != null))
-            {
-                return value.ToString();
-            }
             toStringBinding.obj = Microsoft.JScript.Convert.ToObject(value, engine);
             return toStringBinding.Call(new object[] {
                         "yyyy-MM-dd"}, false, false, engine);

@@ -70,13 +70,10 @@ argument}, false, false, engine);
             return valueBinding.GetNonMissingValue();
         }
         /// <summary>
-        /// A non-null value is turned into text by its own ToString. Only the other path passes the
-        /// yyyy-MM-dd pattern.
+        /// The value is turned into text by its ToString with the yyyy-MM-dd pattern.
         /// </summary>
         private object FormatDate(Microsoft.JScript.LateBinding toStringBinding, object value)
         {
-            if (value != null)
-                return value.ToString();
             Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)(this)).GetEngine();
             toStringBinding.obj = Microsoft.JScript.Convert.ToObject(value, engine);
             return toStringBinding.Call(new object[] {

@@ -385,7 +385,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // bound. Each bound is built as date, space, time, so the literal has the form
                 // 'yyyy-MM-dd <time>'.
                 CallEcho(engine, locals, echo,
-                    "SELECT CodeSite, NoChargement, DATE_FORMAT(DateCh, '%d/%c/%Y') AS DateChargement, DATE_FORMAT(DateCh, '%H:%I:%S') AS HeureChargement\r\n, Cuve, Récoltant, R.Nom AS Récoltant_Nom, Sélection, S.Désignation AS Sélection_Désignation, Masse, Degré\r\nFROM ((Chargement C\r\nINNER JOIN Métayage M\r\n\tON C.Métayage = M.IdMétayage)\r\nINNER JOIN Coopérateur R\r\n\tON M.Récoltant = R.IdCoopérateur)\r\nLEFT JOIN Sélection S\r\n\tON C.Sélection = S.IdSélection\r\nWHERE CodeSite = :CODESITE\r\nAND DateCh BETWEEN '");
+                    "SELECT CodeSite, NoChargement, DATE_FORMAT(DateCh, '%d/%c/%Y') AS DateChargement, DATE_FORMAT(DateCh, '%H:%i:%S') AS HeureChargement\r\n, Cuve, Récoltant, R.Nom AS Récoltant_Nom, Sélection, S.Désignation AS Sélection_Désignation, Masse, Degré\r\nFROM ((Chargement C\r\nINNER JOIN Métayage M\r\n\tON C.Métayage = M.IdMétayage)\r\nINNER JOIN Coopérateur R\r\n\tON M.Récoltant = R.IdCoopérateur)\r\nLEFT JOIN Sélection S\r\n\tON C.Sélection = S.IdSélection\r\nWHERE CodeSite = :CODESITE\r\nAND DateCh BETWEEN '");
                 // Lower bound, date part. A string value passes through unchanged; any other value
                 // is formatted as yyyy-MM-dd. Day 5 of month 9 gives "...-09-05".
                 CallEcho(engine, locals, echo,

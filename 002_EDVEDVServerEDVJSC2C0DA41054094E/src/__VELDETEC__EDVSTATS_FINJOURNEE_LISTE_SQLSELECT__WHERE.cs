@@ -193,9 +193,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // NoChargement gives one row per load. "h" groups by hour and "y" by year. Any
                 // other value, including empty, groups by day.
                 if (Microsoft.JScript.StrictEquality.JScriptStrictEquals(groupDate, "c")){
-                    groupDateFormat = "%d/%c %H:%I:%S";
-                    groupDateTri = "%Y%c%d%H%I%S";
-                    groupDateRef = "%Y-%c-%d %H:%I:%S";}
+                    groupDateFormat = "%d/%c %H:%i:%S";
+                    groupDateTri = "%Y%c%d%H%i%S";
+                    groupDateRef = "%Y-%c-%d %H:%i:%S";}
                 else if (Microsoft.JScript.StrictEquality.JScriptStrictEquals(groupDate, "h")){
                     groupDateFormat = "%d/%c %H:00";
                     groupDateTri = "%Y%c%d%H";

@@ -93,7 +93,7 @@ public class __VELDETEC__EDVSTATS__LOCAL__CUMULCAGETTES_SQLSELECT__WHERE : JSCVa
           // First fragment: the select list, the joins and the opening quote of the date literal.
           // PoidsMoyen is the summed Masse divided by the summed IdTare for each grower. For
           // example, 120 and 480 give 4.
-          Microsoft.JScript.LateBinding.CallValue(DefaultThisObject(engine), echo, new System.Object[] { "SELECT Récoltant.[Nom] AS Récoltant, Sum(Chargement.IdTare) AS [CumulsCagettes], Sum(Chargement.Masse) AS [CumulsPesées], Sum(Chargement.Masse)/Sum(Chargement.IdTare) AS [PoidsMoyen]\r\nFROM (Coopérateur AS Récoltant INNER JOIN (Métayage INNER JOIN Chargement ON Métayage.IdMétayage = Chargement.Métayage) ON Récoltant.IdCoopérateur = Métayage.Récoltant)\r\nWHERE FORMAT(DateCh,'DDMMYYYY') = '" }, false, false, engine);
+          Microsoft.JScript.LateBinding.CallValue(DefaultThisObject(engine), echo, new System.Object[] { "SELECT Récoltant.`Nom` AS Récoltant, Sum(Chargement.IdTare) AS `CumulsCagettes`, Sum(Chargement.Masse) AS `CumulsPesées`, Sum(Chargement.Masse)/Sum(Chargement.IdTare) AS `PoidsMoyen`\r\nFROM (Coopérateur AS Récoltant INNER JOIN (Métayage INNER JOIN Chargement ON Métayage.IdMétayage = Chargement.Métayage) ON Récoltant.IdCoopérateur = Métayage.Récoltant)\r\nWHERE DATE_FORMAT(DateCh,'%d%m%Y') = '" }, false, false, engine);
           // After this reload, v holds the builder that echo created in slot 3 on its first call.
           LoadLocals(CurrentLocals(engine), ref edvClient, ref edvSender, ref edvJSData, ref v, ref session, ref arguments, ref returnValue);
 
@@ -109,7 +109,7 @@ public class __VELDETEC__EDVSTATS__LOCAL__CUMULCAGETTES_SQLSELECT__WHERE : JSCVa
           System.Object startDateValue = valueBinding.GetNonMissingValue();
           System.Object startDateText;
           // A DateTime is written as two-digit day, two-digit month and four-digit year with no
-          // separators. This matches the FORMAT(DateCh,'DDMMYYYY') pattern it is compared with in
+          // separators. This matches the DATE_FORMAT(DateCh,'%d%m%Y') pattern it is compared with in
           // SQL.
           if (startDateValue is System.DateTime) startDateText = ((System.DateTime)startDateValue).ToString("ddMMyyyy");
           else {
@@ -128,7 +128,7 @@ public class __VELDETEC__EDVSTATS__LOCAL__CUMULCAGETTES_SQLSELECT__WHERE : JSCVa
           SaveLocals(CurrentLocals(engine), edvClient, edvSender, edvJSData, v, functions, session, arguments, returnValue);
           // Last fragment: it closes the date literal and adds the site filter, grouping and sort.
           // :CODESITE is left in the text as a named parameter and is not filled here.
-          Microsoft.JScript.LateBinding.CallValue(DefaultThisObject(engine), echo, new System.Object[] { "'\r\nAND CodeSite = :CODESITE\r\nGROUP BY Récoltant.[Nom]\r\nORDER BY Récoltant.Nom" }, false, false, engine);
+          Microsoft.JScript.LateBinding.CallValue(DefaultThisObject(engine), echo, new System.Object[] { "'\r\nAND CodeSite = :CODESITE\r\nGROUP BY Récoltant.`Nom`\r\nORDER BY Récoltant.Nom" }, false, false, engine);
           LoadLocals(CurrentLocals(engine), ref edvClient, ref edvSender, ref edvJSData, ref v, ref session, ref arguments, ref returnValue);
 
           // v stays null only if no echo ran. In that case the result is DBNull rather than an

@@ -363,12 +363,10 @@ ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(ty
 		}
 
 		/// <summary>
-		/// Non-null parts are returned through their own ToString. Only a null part is passed to a
-		/// late-bound ToString with the "000" format.
+		/// Each part is passed to a late-bound ToString with the "000" format.
 		/// </summary>
 		private static String FormatVersionPart(Object value, Microsoft.JScript.Vsa.VsaEngine engine)
 		{
-			if (value != null) return value.ToString();
 			LateBinding toString = new LateBinding("ToString");
 			toString.obj = Microsoft.JScript.Convert.ToObject(value, engine);
 			return Microsoft.JScript.Convert.ToString(toString.Call(new Object[] { "000" }, false, false, engine), true);

@@ -195,6 +195,8 @@ namespace Microsoft.JScript
         public static object ToNativeArray(object value, RuntimeTypeHandle handle)
         {
             Type elementType = Type.GetTypeFromHandle(handle);
+            if (IsUndefined(value))
+                return null;
             ArrayWrapper wrapper = value as ArrayWrapper;
             if (wrapper != null)
                 value = wrapper.array;

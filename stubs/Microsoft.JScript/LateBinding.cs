@@ -212,6 +212,10 @@ namespace Microsoft.JScript
             Delegate callback = function as Delegate;
             if (callback != null)
                 return InvokeBest(new[] { callback.Method }, callback.Target, args, callback.Method.Name);
+            // An object with a default member (a DataRow's indexer) is called through it.
+            MemberInfo[] defaults = function == null || function is ScriptObject ? new MemberInfo[0] : function.GetType().GetDefaultMembers();
+            if (defaults.Length > 0)
+                return InvokeBest(defaults.Select(m => m is PropertyInfo ? ((PropertyInfo)m).GetGetMethod() : m as MethodBase), function, args, "default member");
             throw new JScriptError("Function expected: " + Convert.ToString(function, true) + " is not a function.");
         }
 
@@ -417,6 +421,8 @@ namespace Microsoft.JScript
             type = Nullable.GetUnderlyingType(type) ?? type;
             if (arg is ArrayObject && type.IsArray)
                 return 3;
+            if (type == typeof(Type) && TypeObject(arg) != null)
+                return 1;
             if (type == typeof(string))
                 return 4;
             if (type == typeof(bool))
@@ -501,7 +507,15 @@ namespace Microsoft.JScript
             }
             if (target.IsArray && value is ArrayObject)
                 return Convert.ToNativeArray(value, target.GetElementType().TypeHandle);
+            if (target == typeof(Type) && TypeObject(value) != null)
+                return TypeObject(value);
             return value;
+        }
+
+        // The .NET type that a JScript type object (String, Boolean) stands for; null for other values.
+        static Type TypeObject(object value)
+        {
+            return value is StringConstructor ? typeof(string) : value is BooleanConstructor ? typeof(bool) : null;
         }
 
         // Calls a method, constructor or accessor; the callee's own exception is rethrown unwrapped.

@@ -177,7 +177,12 @@ namespace Microsoft.JScript
                 value = length;
                 return true;
             }
-            return base.TryGetMember(name, out value);
+            if (base.TryGetMember(name, out value))
+                return true;
+            if (name != "push" && name != "join")
+                return false;
+            value = new BuiltinMethod(name);
+            return true;
         }
 
         internal override void SetMember(string name, object value)
@@ -262,6 +267,31 @@ namespace Microsoft.JScript
         internal override void SetAt(int index, object value)
         {
             array.SetValue(Binding.CoerceTo(value, array.GetType().GetElementType()), index);
+        }
+    }
+
+    // A built-in method read as a value (arr.push): called, it runs that method on the 'this' it is given.
+    sealed class BuiltinMethod : ScriptFunction
+    {
+        readonly string name;
+
+        internal BuiltinMethod(string name)
+        {
+            this.name = name;
+        }
+
+        internal override object Call(object[] args, object thisob)
+        {
+            object result;
+            ScriptObject target = thisob as ScriptObject;
+            if (target != null && target.TryCallBuiltin(name, args, out result))
+                return result;
+            throw new JScriptError("Function expected: " + name + " is not a method of " + Convert.ToString(thisob, true) + ".");
+        }
+
+        public override string ToString()
+        {
+            return "function " + name + "() { [native code] }";
         }
     }
 

@@ -57,10 +57,10 @@ namespace Microsoft.JScript
         {
         }
 
+        // Plain equality for == and != alike: the compiled code applies the ! of != itself.
         public bool EvaluateEquality(object v1, object v2)
         {
-            bool equal = JScriptEquals(v1, v2);
-            return operatorTok == JSToken.NotEqual ? !equal : equal;
+            return JScriptEquals(v1, v2);
         }
 
         // JScript ==: null and undefined are equal to each other only; numbers, strings and booleans compare by value.

@@ -193,7 +193,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 locals[17] = arguments;
                 locals[18] = returnValue;
                 ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
-                            "SELECT CodeSite, NoChargement, DATE_FORMAT(DateCh, \'%d/%c/%Y\') AS DateChargement, DATE_FORMAT(DateCh, \'%H:%I%S\') AS HeureChargement\r\n, Cuve, Récoltant, R.Nom AS Récoltant_Nom, Sélection, S.Désignation AS Sélection_Désignation, Masse, Degré\r\nFROM ((Chargement C\r\nINNER JOIN Métayage M\r\nON C.Métayage = M.IdMétayage)\r\nINNER JOIN Coopérateur R\r\nON M.Récoltant = R.IdCoopérateur)\r\nLEFT JOIN Sélection S\r\nON C.Sélection = S.IdSélection\r\nWHERE "}, false, false, engine);
+                            "SELECT CodeSite, NoChargement, DATE_FORMAT(DateCh, \'%d/%c/%Y\') AS DateChargement, DATE_FORMAT(DateCh, \'%H:%i:%S\') AS HeureChargement\r\n, Cuve, Récoltant, R.Nom AS Récoltant_Nom, Sélection, S.Désignation AS Sélection_Désignation, Masse, Degré\r\nFROM ((Chargement C\r\nINNER JOIN Métayage M\r\nON C.Métayage = M.IdMétayage)\r\nINNER JOIN Coopérateur R\r\nON M.Récoltant = R.IdCoopérateur)\r\nLEFT JOIN Sélection S\r\nON C.Sélection = S.IdSélection\r\nWHERE "}, false, false, engine);
                 object codeSite = ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                             ".{VELDETEC}.EDVSTATS.EXPORT.CHARGEMENT.DEFAULT.SQLSELECT.CODESITE"}, false, false, engine);
                 codeSiteValue.obj = ntlex.Convert.ToObject(codeSite, engine);
@@ -210,12 +210,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             ".{VELDETEC}.EDVSTATS.EXPORT.CHARGEMENT.DEFAULT.SQLSELECT.DATE_DEBUT"}, false, false, engine);
                 dateDebutValue.obj = ntlex.Convert.ToObject(dateDebut, engine);
                 object dateDebutDate = dateDebutValue.GetNonMissingValue();
-                object dateDebutText;
-                if (dateDebutDate != null) dateDebutText = dateDebutDate.ToString(); else {
-                    dateDebutToString.obj = ntlex.Convert.ToObject(dateDebutDate, engine);
-                    dateDebutText = dateDebutToString.Call(new object[] {
-                                "yyyy-MM-dd"}, false, false, engine);
-                }
+                dateDebutToString.obj = ntlex.Convert.ToObject(dateDebutDate, engine);
+                object dateDebutText = dateDebutToString.Call(new object[] {
+                            "yyyy-MM-dd"}, false, false, engine);
                 ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                             dateDebutText}, false, false, engine);
                 ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
@@ -231,12 +228,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             ".{VELDETEC}.EDVSTATS.EXPORT.CHARGEMENT.DEFAULT.SQLSELECT.DATE_FIN"}, false, false, engine);
                 dateFinValue.obj = ntlex.Convert.ToObject(dateFin, engine);
                 object dateFinDate = dateFinValue.GetNonMissingValue();
-                object dateFinText;
-                if (dateFinDate != null) dateFinText = dateFinDate.ToString(); else {
-                    dateFinToString.obj = ntlex.Convert.ToObject(dateFinDate, engine);
-                    dateFinText = dateFinToString.Call(new object[] {
-                                "yyyy-MM-dd"}, false, false, engine);
-                }
+                dateFinToString.obj = ntlex.Convert.ToObject(dateFinDate, engine);
+                object dateFinText = dateFinToString.Call(new object[] {
+                            "yyyy-MM-dd"}, false, false, engine);
                 ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                             dateFinText}, false, false, engine);
                 ntlex.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
