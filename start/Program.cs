@@ -2,6 +2,7 @@
 // (Veldetec.Global.edvars beside this program, or the .edvars file given as the first argument), sets
 // .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
 // (NAME's Where with those arguments, as a form post or a command does) and prints what it gives, or prints NAME.
+// After each step it prints the error and the information message that the scripts left.
 using System;
 using System.IO;
 using System.Linq;
@@ -17,7 +18,7 @@ static class Program
         string settings = args.Length > 0 && args[0].EndsWith(".edvars", StringComparison.OrdinalIgnoreCase) ? args[0]
             : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Veldetec.Global.edvars");
         if (File.Exists(settings))
-            client.OpenVarsFile(settings, "");
+            Run(() => client.OpenVarsFile(settings, ""));
         Run(() => edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", client, null).Value = true);
         foreach (string arg in args.Skip(args.Length > 0 && args[0] == settings ? 1 : 0))
             Run(() => Apply(arg, client));
@@ -45,10 +46,11 @@ static class Program
 
     static void Print(object value) => Console.WriteLine(Microsoft.JScript.Convert.ToString(value, true));
 
-    /// <summary>Runs one step; an error it throws, or one that a script left in edvServer.Error, goes to stderr.</summary>
+    /// <summary>Runs one step; an error it throws, or one that a script left in edvServer.Error, goes to stderr, and
+    /// what a script left in edvServer.Info to stdout.</summary>
     static void Run(Action step)
     {
-        edvServer.Error = null;
+        edvServer.Error = edvServer.Info = null;
         try { step(); }
         catch (Exception e)
         {
@@ -58,5 +60,7 @@ static class Program
         }
         if (!string.IsNullOrEmpty(edvServer.Error))
             Console.Error.WriteLine("edvServer.Error: " + edvServer.Error);
+        if (!string.IsNullOrEmpty(edvServer.Info))
+            Console.WriteLine("edvServer.Info: " + edvServer.Info);
     }
 }

@@ -85,8 +85,81 @@ namespace EDV.EDVServer
     {
         public static object edv = new Project();
 
-        /// <summary>There is no JScript compiler in this host.</summary>
-        public static object Eval(string code) => throw new NotSupportedException("edvjs.Eval: this host does not compile JScript text");
+        /// <summary>The value of a JScript literal (JSON, or an object literal with bare or single-quoted names, in
+        /// parentheses or not); there is no JScript compiler in this host for other code.</summary>
+        public static object Eval(string code)
+        {
+            int at = 0;
+            code = code ?? "";
+            object value = Literal(code, ref at);
+            if (Skip(code, ref at) < code.Length)
+                throw new NotSupportedException("edvjs.Eval: this host reads only literal values, not " + code);
+            return value;
+        }
+
+        static int Skip(string s, ref int at)
+        {
+            while (at < s.Length && char.IsWhiteSpace(s[at])) at++;
+            return at;
+        }
+
+        static object Literal(string s, ref int at)
+        {
+            char c = Skip(s, ref at) < s.Length ? s[at] : ' ';
+            if (c == '(' || c == '{' || c == '[')
+            {
+                at++;
+                var items = new List<object>();
+                var o = new JSObject();
+                while (Skip(s, ref at) < s.Length && s[at] != (c == '(' ? ')' : c == '{' ? '}' : ']'))
+                {
+                    if (c == '(')
+                        return Close(s, ref at, Literal(s, ref at), ')');
+                    if (c == '[')
+                        items.Add(Literal(s, ref at));
+                    else
+                    {
+                        object name = s[at] == '"' || s[at] == '\'' ? Literal(s, ref at) : Word(s, ref at);
+                        if (Skip(s, ref at) >= s.Length || s[at++] != ':')
+                            throw new NotSupportedException("edvjs.Eval: ':' expected in " + s);
+                        o.SetMemberValue2(JSConvert.ToString(name, true), Literal(s, ref at));
+                    }
+                    if (Skip(s, ref at) < s.Length && s[at] == ',') at++;
+                }
+                at++;
+                return c == '[' ? Globals.ConstructArrayLiteral(items.ToArray()) : (object)o;
+            }
+            if (c == '"' || c == '\'')
+            {
+                var text = new StringBuilder();
+                for (at++; at < s.Length && s[at] != c; at++)
+                    if (s[at] != '\\') text.Append(s[at]);
+                    else if ("bfnrt".IndexOf(s[++at]) >= 0) text.Append("\b\f\n\r\t"["bfnrt".IndexOf(s[at])]);
+                    else if (s[at] == 'u') { text.Append((char)System.Convert.ToInt32(s.Substring(at + 1, 4), 16)); at += 4; }
+                    else text.Append(s[at]);
+                at++;
+                return text.ToString();
+            }
+            string word = Word(s, ref at);
+            if (word == "true" || word == "false") return word == "true";
+            if (word == "null") return null;
+            if (double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out double n)) return n;
+            throw new NotSupportedException("edvjs.Eval: this host reads only literal values, not " + s);
+        }
+
+        static string Word(string s, ref int at)
+        {
+            int start = at;
+            while (at < s.Length && (char.IsLetterOrDigit(s[at]) || "+-._$".IndexOf(s[at]) >= 0)) at++;
+            return s.Substring(start, at - start);
+        }
+
+        static object Close(string s, ref int at, object value, char close)
+        {
+            if (Skip(s, ref at) >= s.Length || s[at++] != close)
+                throw new NotSupportedException("edvjs.Eval: '" + close + "' expected in " + s);
+            return value;
+        }
 
         /// <summary>Merges the members of every following object into the first one (as jQuery's extend) and returns it.</summary>
         public static object Extend(object[] objects)

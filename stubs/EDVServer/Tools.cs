@@ -1,5 +1,6 @@
 // Stands in for the script host: name, value and table helpers, encryption, save locations and printing.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -145,7 +146,14 @@ namespace EDV
             }
         }
 
-        /// <summary>A table from text: column names on the first line, then one row a line, cells separated by tabs.</summary>
+        /// <summary>The column types a table's text can name: "Name:Boolean", "Name:Integer", "Name:Double", "Name:DateTime".</summary>
+        static readonly Dictionary<EDVType, Type> columnTypes = new Dictionary<EDVType, Type>
+        {
+            { EDVType.Boolean, typeof(bool) }, { EDVType.Integer, typeof(int) }, { EDVType.Double, typeof(double) }, { EDVType.DateTime, typeof(DateTime) },
+        };
+
+        /// <summary>A table from text: column names on the first line, then one row a line, cells separated by tabs.
+        /// A column named "Name:Type" (Boolean, Integer, Double, DateTime) has that type, and its empty cells are null.</summary>
         public static DataTable DataTableFromString(string text)
         {
             var table = new DataTable();
@@ -153,11 +161,20 @@ namespace EDV
             if (lines.Length == 0)
                 return table;
             foreach (string column in lines[0].Split('\t'))
-                table.Columns.Add(column);
+            {
+                int colon = column.LastIndexOf(':');
+                if (colon > 0 && Enum.TryParse(column.Substring(colon + 1), out EDVType type) && columnTypes.ContainsKey(type))
+                    table.Columns.Add(column.Substring(0, colon), columnTypes[type]);
+                else
+                    table.Columns.Add(column);
+            }
             foreach (string line in lines.Skip(1))
-                table.Rows.Add(line.Split('\t').Take(table.Columns.Count).Cast<object>().ToArray());
+                table.Rows.Add(line.Split('\t').Take(table.Columns.Count).Select((cell, i) => CellValue(cell, table.Columns[i].DataType)).ToArray());
             return table;
         }
+
+        static object CellValue(string cell, Type type) =>
+            type == typeof(string) ? cell : cell == "" ? DBNull.Value : Parse(cell, columnTypes.First(t => t.Value == type).Key);
 
         public static DataTable DataTableFromStringTry(string text, ref Exception error)
         {
@@ -177,7 +194,8 @@ namespace EDV
             if (table == null)
                 return "";
             var text = new StringBuilder();
-            text.Append(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName))).Append("\r\n");
+            text.Append(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName
+                + string.Concat(columnTypes.Where(t => t.Value == c.DataType).Select(t => ":" + t.Key))))).Append("\r\n");
             foreach (DataRow row in table.Rows)
                 if (row.RowState != DataRowState.Deleted)
                     text.Append(string.Join("\t", row.ItemArray.Select(Cell))).Append("\r\n");

@@ -1,31 +1,12 @@
-using EDV.EDVServer;
 using Xunit;
 
 namespace Scripts.Tests
 {
-    // The scripts assembly loaded into the host as the start program loads it, once for all tests.
-    public class LoadedApplication
+    public class ScriptsTests : IClassFixture<Application>
     {
-        public readonly Client Client = new Client();
+        private readonly Application app;
 
-        public LoadedApplication()
-        {
-            edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, Client);
-            edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", Client, null).Value = true;
-        }
-
-        public object this[string name]
-        {
-            get { return edvServer.edvar(name, Client, null).Value; }
-            set { edvServer.edvar(name, Client, null).Value = value; }
-        }
-    }
-
-    public class ScriptsTests : IClassFixture<LoadedApplication>
-    {
-        private readonly LoadedApplication app;
-
-        public ScriptsTests(LoadedApplication app)
+        public ScriptsTests(Application app)
         {
             this.app = app;
         }

@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.IO;
+using EDV.EDVServer;
+using MySqlConnector;
+using Xunit;
+
+// The script host is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Scripts.Tests
+{
+    /// <summary>The application as the start program runs it, once per test class: a database of its own made from
+    /// the schema file (named by SCRIPTS_TEST_DB, else scripts_test; dropped and made anew), the scripts loaded, the
+    /// shipped settings opened with the data sources pointed at that database, then .{VELDETEC}.SYSTEM.EDVAPPLI set
+    /// to true (the ONLOAD cascade).</summary>
+    public class Application
+    {
+        public static readonly string Database = Environment.GetEnvironmentVariable("SCRIPTS_TEST_DB") ?? "scripts_test";
+        public static readonly string[] DataSources = { ".{VELDETEC}.GLOBAL.DATASOURCE", ".{VELDETEC}.SYNCHRO.DATASOURCE", ".{VELDETEC}.EDVSTATS.EDVAPPLI.DATASOURCE" };
+        public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+
+        public readonly Client Client = new Client();
+        /// <summary>The error that the start left in edvServer.Error (null if none).</summary>
+        public readonly string StartError;
+
+        public Application()
+        {
+            edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, Client);
+            Client.OpenVarsFile(Path.Combine(Folder, "Veldetec.Global.edvars"), "");
+            using (var cx = Connection(null))
+            {
+                Execute(cx, "DROP DATABASE IF EXISTS `" + Database + "`");
+                Execute(cx, "CREATE DATABASE `" + Database + "` CHARACTER SET utf8mb4");
+                cx.ChangeDatabase(Database);
+                Execute(cx, File.ReadAllText(Path.Combine(Folder, "schema.sql")));
+            }
+            foreach (string source in DataSources)
+                this[source + ".DBNAME"] = Database;
+            this[".{VELDETEC}.SYSTEM.EDVAPPLI"] = true;
+            StartError = edvServer.Error;
+        }
+
+        public object this[string name]
+        {
+            get { return edvServer.edvar(name, Client, null).Value; }
+            set { edvServer.edvar(name, Client, null).Value = value; }
+        }
+
+        /// <summary>Calls NAME's Where with a JScript object of the given names and values, as NAME?k=v&amp;k2=v2 does.</summary>
+        public object Where(string name, params object[] namesAndValues)
+        {
+            var arguments = new Microsoft.JScript.JSObject();
+            for (int i = 0; i + 1 < namesAndValues.Length; i += 2)
+                arguments.SetMemberValue2((string)namesAndValues[i], namesAndValues[i + 1]);
+            return edvServer.edvar(name, Client, null).Where(arguments, Client);
+        }
+
+        /// <summary>The rows of a query on the test database ("?" marks take the values in order).</summary>
+        public DataTable Sql(string sql, params object[] values)
+        {
+            using (var cx = Connection(Database))
+            using (var command = new MySqlCommand(sql, cx))
+            using (var adapter = new MySqlDataAdapter(command))
+            {
+                foreach (object value in values)
+                    command.Parameters.Add(new MySqlParameter { Value = value ?? DBNull.Value });
+                var table = new DataTable();
+                adapter.Fill(table);
+                return table;
+            }
+        }
+
+        /// <summary>A connection with the server, user and password of the settings' data source.</summary>
+        MySqlConnection Connection(string database)
+        {
+            var cx = new MySqlConnection(new MySqlConnectionStringBuilder
+            {
+                Server = (string)this[".{VELDETEC}.GLOBAL.DATASOURCE.DBSERVER"],
+                UserID = (string)this[".{VELDETEC}.GLOBAL.DATASOURCE.DBUSER"],
+                Password = (string)this[".{VELDETEC}.GLOBAL.DATASOURCE.DBPASSWORD"],
+                Database = database ?? "",
+                CharacterSet = "utf8mb4",
+                AllowUserVariables = true,
+            }.ConnectionString);
+            cx.Open();
+            return cx;
+        }
+
+        static void Execute(MySqlConnection cx, string sql)
+        {
+            using (var command = new MySqlCommand(sql, cx))
+                command.ExecuteNonQuery();
+        }
+    }
+}
