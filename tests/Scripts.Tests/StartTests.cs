@@ -41,7 +41,7 @@ namespace Scripts.Tests
             }
         }
 
-        [Fact(Skip = "needs data")]
+        [Fact(Skip = "needs host (VariableList.Sorted) and jscript (the String constructor as a Type)")]
         public void StartWithTheShippedSettingsRunsOnLoadToTheEndWithoutErrors()
         {
             Assert.Null(app.StartError);
