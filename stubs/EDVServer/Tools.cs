@@ -2,10 +2,12 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using EDV.EDVInterfaces;
 using JSConvert = Microsoft.JScript.Convert;
 
@@ -238,8 +240,37 @@ namespace EDV
             public string Text { get; }
         }
 
-        /// <summary>This host has no HTML renderer; the callers report the exception as their error.</summary>
-        public static void HtmlToPdf(string html, string pdfFile, PageSetupParams pageSetup) =>
-            throw new NotSupportedException("edvPrint.HtmlToPdf: this host has no HTML-to-PDF renderer");
+        /// <summary>This host has no HTML renderer: the PDF written holds the text of the HTML (styles and scripts dropped, a
+        /// line for each line break or end of block, entities decoded) in Helvetica, 60 lines an A4 page.</summary>
+        public static void HtmlToPdf(string html, string pdfFile, PageSetupParams pageSetup)
+        {
+            string text = Regex.Replace(html ?? "", @"<(style|script|head)\b.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            text = WebUtility.HtmlDecode(Regex.Replace(text, @"<(/?)(\w*)[^>]*>", m => m.Groups[2].Value.ToLowerInvariant() == "br" || m.Groups[1].Value == "/" ? "\n" : " "));
+            string[] lines = text.Split('\n').Select(l => Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l.Length > 0).DefaultIfEmpty("").ToArray();
+            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>" };
+            var pages = new List<string>();
+            Encoding latin = Encoding.GetEncoding(1252);
+            for (int first = 0; first < lines.Length; first += 60)
+            {
+                string content = "BT /F1 10 Tf 12 TL 40 800 Td" + string.Concat(lines.Skip(first).Take(60).Select(l => " (" + Regex.Replace(l, @"[\\()]", @"\$0") + ") '")) + " ET";
+                objects.Add("<< /Length " + latin.GetByteCount(content) + " >>\nstream\n" + content + "\nendstream");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + objects.Count + " 0 R >>");
+                pages.Add(objects.Count + " 0 R");
+            }
+            objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", pages) + "] /Count " + pages.Count + " >>";
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(latin.GetByteCount(pdf.ToString()));
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = latin.GetByteCount(pdf.ToString());
+            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            System.IO.File.WriteAllBytes(pdfFile, latin.GetBytes(pdf.ToString()));
+        }
     }
 }

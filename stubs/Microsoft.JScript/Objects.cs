@@ -388,7 +388,8 @@ namespace Microsoft.JScript
         }
     }
 
-    // There is no COM here: creating an automation object fails as it does when the server is not registered.
+    // There is no COM here: a class of an assembly built on this runtime that carries the ProgID (the script host's
+    // stand-in for WScript.Shell) serves it; any other automation object fails as it does when the server is not registered.
     public sealed class ActiveXObjectConstructor : ScriptFunction
     {
         internal ActiveXObjectConstructor()
@@ -398,6 +399,11 @@ namespace Microsoft.JScript
         public object CreateInstance(params object[] args)
         {
             string progId = args.Length > 0 ? Convert.ToString(args[0], true) : "";
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                if (Array.Exists(assembly.GetReferencedAssemblies(), r => r.Name == "Microsoft.JScript"))
+                    foreach (Type type in assembly.GetExportedTypes())
+                        if (string.Equals((Attribute.GetCustomAttribute(type, typeof(System.Runtime.InteropServices.ProgIdAttribute)) as System.Runtime.InteropServices.ProgIdAttribute)?.Value, progId, StringComparison.OrdinalIgnoreCase))
+                            return Activator.CreateInstance(type);
             throw new System.Runtime.InteropServices.COMException("Automation server can't create object: " + progId, unchecked((int)0x800A01AD));
         }
 
