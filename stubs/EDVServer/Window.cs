@@ -1,6 +1,6 @@
 // Stands in for the script host's window variables (ClassName "VarWin": CONSOLE.VISUAL.WIN …) with a Windows Forms form
 // on a thread of its own (under Xvfb where there is no screen). SHOW=true opens it (or brings it forward), CLOSE=true closes
-// it; the variable is true while it is open. On opening, the ONLOAD script runs, then WIDTH and HEIGHT size it; the items of
+// it (as soon as it is shown, if it is still opening); the variable is true while it is open. On opening, the ONLOAD script runs, then WIDTH and HEIGHT size it; the items of
 // the CTRLMENUSTRIP child make its menu (a click sets the item to true) with a CTRLxxx child that has an ONCLICK script
 // (a click runs it); CTRLLOG, placed at its BOUNDS, shows the lines of the variable its value names. Closing runs ONCLOSING.
 // The JScript text that the event scripts give back for the form itself is not run: this host has no JScript compiler.
@@ -35,6 +35,8 @@ namespace EDV.EDVServer
             }
             else if (path == "CLOSE" && form != null)
                 form.BeginInvoke((Action)form.Close);
+            else if (path == "CLOSE")
+                forms.Remove(owner);
         }
 
         static void Run(Variable win)
@@ -42,7 +44,13 @@ namespace EDV.EDVServer
             try
             {
                 Form form = edvServer.Locked(() => Build(win));
-                form.Shown += (s, e) => win.Value = true;
+                form.Shown += (s, e) => edvServer.Locked(() =>
+                {
+                    if (!forms.ContainsKey(win))
+                        form.BeginInvoke((Action)form.Close);
+                    forms[win] = form;
+                    win.Value = true;
+                });
                 form.FormClosing += (s, e) => Event(win, "ONCLOSING");
                 form.FormClosed += (s, e) => edvServer.Locked(() =>
                 {
@@ -98,8 +106,11 @@ namespace EDV.EDVServer
         static void Event(Variable v, string name)
         {
             Variable e = v.Child(name, false);
-            try { e?.Where(); }
-            catch (Exception ex) { edvServer.Error = e.Name + " : " + ex.Message; }
+            edvServer.Locked(() =>
+            {
+                try { e?.Where(); }
+                catch (Exception ex) { edvServer.Error = e.Name + " : " + ex.Message; }
+            });
         }
 
         static string Lines(object value) => value is IEnumerable list && !(value is string)
