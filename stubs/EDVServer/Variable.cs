@@ -196,11 +196,16 @@ namespace EDV.EDVServer
             }
         }
 
-        /// <summary>The source text of the variable's script; setting it (even to itself) binds the script anew.</summary>
+        /// <summary>The source text of the variable's script; setting it (even to itself) binds the script anew.
+        /// A variable without a script takes a host expression instead (Tasks.cs).</summary>
         public object Script
         {
             get { return ScriptType == null ? null : ScriptSource(ScriptType); }
-            set { edvServer.Rebind(this); }
+            set
+            {
+                if (!SetHostScript(value as string))
+                    edvServer.Rebind(this);
+            }
         }
 
         internal static object ScriptSource(Type t) => t.GetField("_edvjsc_source")?.GetValue(null);
