@@ -176,7 +176,6 @@ namespace EDV.EDVServer
         public bool Scripting { get; internal set; }
         public bool ReadOnly { get; set; }
         public bool Asynchron { get; set; }
-        public bool Asynchrone { get => Asynchron; set => Asynchron = value; }
         /// <summary>The host class of the variable (VarDataTable, VarLog …; "Variable" for a plain one).
         /// Giving it one lets that class set the variable up.</summary>
         public string ClassName
