@@ -14,11 +14,10 @@ static class Program
     static int Main(string[] args)
     {
         var client = new Client();
-        edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, client);
-        string settings = args.Length > 0 && args[0].EndsWith(".edvars", StringComparison.OrdinalIgnoreCase) ? args[0]
+        string settings = args.Length > 0 && !args[0].Contains("=") && args[0].EndsWith(".edvars", StringComparison.OrdinalIgnoreCase) ? args[0]
             : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Veldetec.Global.edvars");
-        if (File.Exists(settings))
-            Run(() => client.OpenVarsFile(settings, ""));
+        Run(() => edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, client,
+            File.Exists(settings) ? settings : null));
         Run(() => edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", client, null).Value = true);
         foreach (string arg in args.Skip(args.Length > 0 && args[0] == settings ? 1 : 0))
             Run(() => Apply(arg, client));

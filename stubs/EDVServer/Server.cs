@@ -332,8 +332,9 @@ namespace EDV.EDVServer
         }
 
         /// <summary>Starts afresh with the compiled scripts: each JSCVariable class is bound to the variable its
-        /// name encodes, the assembly's JSCAssembly is created and the ONSCRIPTING scripts are run.</summary>
-        public static JSCAssembly Load(Assembly scripts, Client client)
+        /// name encodes, the assembly's JSCAssembly is created, the application's vars file (if given) is opened and
+        /// the ONSCRIPTING scripts are run.</summary>
+        public static JSCAssembly Load(Assembly scripts, Client client, string varsFile = null)
         {
             root = new Variable(null, "");
             listeners.Clear();
@@ -400,6 +401,8 @@ namespace EDV.EDVServer
             Type assemblyType = types.FirstOrDefault(t => typeof(JSCAssembly).IsAssignableFrom(t) && !t.IsAbstract);
             var jscAssembly = assemblyType == null ? new JSCAssembly(new VariableList(""), client)
                 : (JSCAssembly)Activator.CreateInstance(assemblyType, new VariableList(""), client);
+            if (varsFile != null)
+                client.OpenVarsFile(varsFile, "");
             foreach (Variable e in scriptings)
                 RunScripting(e);
             return jscAssembly;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using EDV.EDVServer;
 using MySqlConnector;
 using Xunit;
@@ -26,8 +27,7 @@ namespace Scripts.Tests
 
         public Application()
         {
-            edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, Client);
-            Client.OpenVarsFile(Path.Combine(Folder, "Veldetec.Global.edvars"), "");
+            edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, Client, Settings());
             using (var cx = Connection(null))
             {
                 Execute(cx, "DROP DATABASE IF EXISTS `" + Database + "`");
@@ -35,10 +35,17 @@ namespace Scripts.Tests
                 cx.ChangeDatabase(Database);
                 Execute(cx, File.ReadAllText(Path.Combine(Folder, "schema.sql")));
             }
-            foreach (string source in DataSources)
-                this[source + ".DBNAME"] = Database;
             this[".{VELDETEC}.SYSTEM.EDVAPPLI"] = true;
             StartError = edvServer.Error;
+        }
+
+        /// <summary>A copy of the shipped settings whose data sources name the test database.</summary>
+        public static string Settings()
+        {
+            string settings = Path.Combine(Path.GetTempPath(), Database + ".edvars");
+            File.WriteAllLines(settings, File.ReadAllLines(Path.Combine(Folder, "Veldetec.Global.edvars"))
+                .Select(l => DataSources.Any(s => l.StartsWith(s + ".DBNAME=")) ? l.Substring(0, l.IndexOf('=') + 1) + Database : l));
+            return settings;
         }
 
         public object this[string name]

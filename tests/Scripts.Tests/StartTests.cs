@@ -21,9 +21,7 @@ namespace Scripts.Tests
         /// gives what it printed on stdout and on stderr.</summary>
         static (string output, string errors) Start(params string[] args)
         {
-            string settings = Path.Combine(Path.GetTempPath(), Application.Database + ".edvars");
-            File.WriteAllLines(settings, File.ReadAllLines(Path.Combine(Application.Folder, "Veldetec.Global.edvars"))
-                .Select(l => Application.DataSources.Any(s => l.StartsWith(s + ".DBNAME=")) ? l.Substring(0, l.IndexOf('=') + 1) + Application.Database : l));
+            string settings = Application.Settings();
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Application.Folder, "Start.exe") + "\" \"" + settings + "\" "
                 + string.Join(" ", args.Select(a => "\"" + a + "\"")))
             {
@@ -41,7 +39,7 @@ namespace Scripts.Tests
             }
         }
 
-        [Fact(Skip = "needs host (VariableList.Sorted) and jscript (the String constructor as a Type)")]
+        [Fact]
         public void StartWithTheShippedSettingsRunsOnLoadToTheEndWithoutErrors()
         {
             Assert.Null(app.StartError);
