@@ -1,7 +1,8 @@
 // Starts the application's scripts in the script-host stand-in: opens the application's settings file
 // (Veldetec.Global.edvars beside this program, or the .edvars file given as the first argument), sets
 // .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
-// (NAME's Where with those arguments, as a form post or a command does) and prints what it gives, or prints NAME.
+// (NAME's Where with those arguments, as a form post or a command does) and prints what it gives, or prints NAME;
+// @ID opens the application as the web client ID does, and the arguments after it run for that client.
 // After each step it prints the error and the information message that the scripts left.
 using System;
 using System.IO;
@@ -21,7 +22,7 @@ static class Program
             Run(() => client.OpenVarsFile(settings, ""));
         Run(() => edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", client, null).Value = true);
         foreach (string arg in args.Skip(args.Length > 0 && args[0] == settings ? 1 : 0))
-            Run(() => Apply(arg, client));
+            Run(() => { if (arg.StartsWith("@")) client = edvServer.OpenSession(arg.Substring(1), ".{VELDETEC}.SYSTEM.EDVAPPLI"); else Apply(arg, client); });
         return 0;
     }
 

@@ -51,7 +51,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				echoCode = EchoText(echoCode, edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.USER.ID", edvClient, edvJSData).Value);
 				echoCode = Echo(echoCode, ")\">\r\n\t<pre>");
 				object jsObject = new LateBinding("Object", new LateBinding("JS", edv).GetNonMissingValue()).GetNonMissingValue();
-				echoCode = EchoText(echoCode, jsObject.ToString());
+				echoCode = EchoText(echoCode, new LateBinding("ToString", jsObject).Call(new object[] { edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.USER", edvClient, edvJSData).Value }, false, false, null));
 				// The emitted script opens the dialog as soon as the document is ready, because
 				// autoOpen is true. It also sets edv.Appli.Enabled to false.
 				echoCode = Echo(echoCode, "</pre>\r\n\t\r\n\t</fieldset>\r\n\t\r\n</form>\r\n</div>\r\n\r\n<script type=\"text/javascript\">\r\n\r\n\t$(document).ready(function() {\r\n\t\tedv.Appli.Enabled = false;\r\n\t    \t$(\"#dlgEditUser\").dialog({ \r\n\t\t\t\t\tautoOpen: true,\r\n\t\t\t\t\tmodal: true,\r\n\t\t\t\t\tbuttons: { \"Ok\": function() {$(\"#dlgEditUser\").dialog('close'); }\r\n\t\t\t\t\t},\r\n\t\t\t\t\tcloseOnEscape: true,\r\n\t\t\t\t\tresizable: true,\r\n\t\t\t\t\twidth : 500\r\n\t\t\t\t\t}\r\n\t\t);\r\n\t});\r\n\t\r\n</script>\r\n");

@@ -24,7 +24,7 @@ namespace EDV.EDVServer
         /// <summary>The scripts' "session" object.</summary>
         public object jsObject = new Microsoft.JScript.JSObject();
 
-        public string DomClient => "";
+        public string DomClient { get; } = "";
         public string SessionID { get; } = Guid.NewGuid().ToString("N");
         public object ClientID => Environment.MachineName;
         public IDictionary<string, EDVRight> Rights { get; } = new RightList();

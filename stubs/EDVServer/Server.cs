@@ -74,7 +74,7 @@ namespace EDV.EDVServer
             set { client = value; }
         }
 
-        public static IVariable edvar(string name, Client client, EDVJSData data) => Find(name, true);
+        public static IVariable edvar(string name, Client client, EDVJSData data) => Own(client, name) ?? Find(name, true);
 
         public static object edvcode(object pvar, Client client, EDVJSData data)
         {
@@ -318,6 +318,7 @@ namespace EDV.EDVServer
             Error = Info = null;
             edvjs.edv = new Project();
             Client = client;
+            LoadLibrary(scripts);
             Type[] types;
             try { types = scripts.GetTypes(); }
             catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }

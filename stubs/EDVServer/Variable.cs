@@ -117,10 +117,17 @@ namespace EDV.EDVServer
         {
             this.parent = parent;
             ShortName = shortName;
-            Name = parent == null ? "" : parent.Name + "." + shortName;
+            name = parent == null ? "" : parent.Name + "." + shortName;
         }
 
-        public string Name { get; }
+        string name;
+
+        /// <summary>Names are case-insensitive: setting the name spells it anew; it cannot move the variable.</summary>
+        public string Name
+        {
+            get { return name; }
+            set { name = string.Equals(value, name, StringComparison.OrdinalIgnoreCase) ? value : throw new EDVException(name + " : a variable cannot be renamed to " + value); }
+        }
         public string ShortName { get; }
         public string NameUpper => Name.ToUpperInvariant();
         public string Domain => edvTools.Domain(Name);
