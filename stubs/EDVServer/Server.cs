@@ -74,7 +74,7 @@ namespace EDV.EDVServer
             set { client = value; }
         }
 
-        public static IVariable edvar(string name, Client client, EDVJSData data) => Find(name, true);
+        public static IVariable edvar(string name, Client client, EDVJSData data) => Own(client, name) ?? Find(name, true);
 
         /// <summary>Runs the variable's WHERE script; without one gives its value, in which each <?=NAME?> of an existing
         /// variable NAME (relative to it as its indexer takes names) is replaced by NAME's value.</summary>
@@ -341,6 +341,7 @@ namespace EDV.EDVServer
             Error = Info = null;
             edvjs.edv = new Project();
             Client = client;
+            LoadLibrary(scripts);
             Type[] types;
             try { types = scripts.GetTypes(); }
             catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
