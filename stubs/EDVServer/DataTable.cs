@@ -11,11 +11,12 @@ using JSConvert = Microsoft.JScript.Convert;
 namespace EDV.EDVServer
 {
     /// <summary>A DataTable variable X. Its value is a DataTable, empty until the first OPEN (or the table given as
-    /// tab-separated text in the settings file). Setting an action child to true, or calling its Where, acts after
-    /// the child's ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME) and sets STATUS (1)
+    /// tab-separated text in the settings file); its action children exist from the start. Setting an action child
+    /// to true, or calling its Where, acts after the child's ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME) and sets STATUS (1)
     /// and X; CLOSE empties the rows (STATUS 0); SEARCH sets ROW to the row whose key (primary key, else first
     /// column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and SQLDELETE (":NAME" and
-    /// "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back. ROW = n copies row n into the ROW.&lt;column&gt;
+    /// "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back; TOOLS.WRITE sets the key TOOLS.KEY of the section
+    /// TOOLS.KEYPATH of an .ini source to TOOLS' value. ROW = n copies row n into the ROW.&lt;column&gt;
     /// children; ROWSCOUNT reads as the number of rows. The data source is X.SOURCE when it has a DBNAME, else
     /// .{VELDETEC}.GLOBAL.DATASOURCE; a SOURCE with a DBNAME and no DBSERVER is a file: an .ini file (rows Section,
     /// Key, Value), else a table as tab-separated text, and a SQLSELECT that is not SQL then filters its rows.</summary>
@@ -29,6 +30,8 @@ namespace EDV.EDVServer
             if (!(v.StoredValue is DataTable))
                 v.StoredValue = edvTools.DataTableFromString(v.StoredValue as string);
             v.Child("STATUS", true).StoredValue = 0;
+            foreach (string action in actions)
+                v.Child(action, true);
         }
 
         /// <summary>X.ROWSCOUNT reads as the number of rows of X's table.</summary>
@@ -48,6 +51,12 @@ namespace EDV.EDVServer
                 set.StoredValue = edvTools.DataTableFromString(text);
             else if (action == "ROW")
                 ShowRow(owner, JSConvert.ToNumber(set.StoredValue));
+            else if (action == "TOOLS.WRITE" && FileOf(Source(owner)) is string ini && ini.EndsWith(".ini", StringComparison.OrdinalIgnoreCase))
+            {
+                Variable tools = owner.Child("TOOLS", true);
+                object value = tools.Value;
+                WriteIni(ini, Text(tools.Child("KEYPATH", true).Value), Text(tools.Child("KEY", true).Value), value == null || value is DBNull ? "" : JSConvert.ToString(value, true));
+            }
             else if (actions.Contains(action) && JSConvert.ToBoolean(set.StoredValue, true))
             {
                 try { Do(owner, action, set); }
@@ -55,10 +64,20 @@ namespace EDV.EDVServer
             }
         }
 
-        /// <summary>X.OPEN.Where() and the other actions' Where do what setting them to true does.</summary>
+        /// <summary>X.OPEN.Where() and the other actions' Where do what setting them to true does. X.FILE.Where(), where
+        /// X.FILE has no script of its own, opens X and gives its rows as a file: the column names, then a line a row,
+        /// tab-separated.</summary>
         public override bool Call(Variable owner, string path, Variable called, object[] args, out object result)
         {
             result = null;
+            if (path.ToUpperInvariant() == "FILE" && called.WhereScript == null)
+            {
+                owner.Child("OPEN", true).Value = true;
+                var table = owner.StoredValue as DataTable ?? new DataTable();
+                result = string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + "\r\n"
+                    + string.Concat(table.Rows.Cast<DataRow>().Select(r => string.Join("\t", r.ItemArray) + "\r\n"));
+                return true;
+            }
             if (!actions.Contains(path.ToUpperInvariant()))
                 return false;
             called.Value = true;
@@ -197,23 +216,64 @@ namespace EDV.EDVServer
             return rows;
         }
 
+        /// <summary>An .ini file: a row Section, Key, Value a key, and a row of Section "." a section (its name as Key);
+        /// for the INI editor (ADMIN.PARAMETRAGE.INIFILE) each row also has Domain (the section), Enabled (true),
+        /// SortIndex (its line), Comments (the ';' lines above it) and empty Title, Description, DefaultValue, Values
+        /// and DataType.</summary>
         static DataTable ReadIni(string file)
         {
             var table = new DataTable();
-            table.Columns.Add("Section");
-            table.Columns.Add("Key");
-            table.Columns.Add("Value");
-            string section = "";
-            foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
+            foreach (string column in new[] { "Section", "Key", "Value", "Domain" })
+                table.Columns.Add(column);
+            table.Columns.Add("Enabled", typeof(bool));
+            table.Columns.Add("SortIndex", typeof(int));
+            foreach (string column in new[] { "Comments", "Title", "Description", "DefaultValue", "Values", "DataType" })
+                table.Columns.Add(column);
+            string section = "", comments = null;
+            string[] lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+            for (int i = 0; i < lines.Length; i++)
             {
-                string text = line.Trim();
+                string text = lines[i].Trim();
                 int eq = text.IndexOf('=');
+                if (text.StartsWith(";"))
+                {
+                    comments = (comments == null ? "" : comments + "\r\n") + text.Substring(1).Trim();
+                    continue;
+                }
                 if (text.StartsWith("[") && text.EndsWith("]"))
+                {
                     section = text.Substring(1, text.Length - 2).Trim();
-                else if (eq > 0 && !text.StartsWith(";"))
-                    table.Rows.Add(section, text.Substring(0, eq).Trim(), text.Substring(eq + 1).Trim());
+                    table.Rows.Add(".", section, null, section, true, i, comments);
+                }
+                else if (eq > 0)
+                    table.Rows.Add(section, text.Substring(0, eq).Trim(), text.Substring(eq + 1).Trim(), section, true, i, comments);
+                comments = null;
             }
+            table.AcceptChanges();
             return table;
+        }
+
+        /// <summary>Sets a key of a section of an .ini file (adding the key at the end of its section, the section at
+        /// the end of the file).</summary>
+        static void WriteIni(string file, string section, string key, string value)
+        {
+            var lines = (File.Exists(file) ? File.ReadAllLines(file) : new string[0]).ToList();
+            int start = lines.FindIndex(l => string.Equals(l.Trim(), "[" + section + "]", StringComparison.OrdinalIgnoreCase));
+            if (start < 0)
+            {
+                lines.Add("[" + section + "]");
+                start = lines.Count - 1;
+            }
+            int end = lines.FindIndex(start + 1, l => l.Trim().StartsWith("["));
+            if (end < 0)
+                end = lines.Count;
+            int at = lines.FindIndex(start + 1, end - start - 1, l => !l.Trim().StartsWith(";") && l.IndexOf('=') > 0
+                && string.Equals(l.Substring(0, l.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase));
+            if (at >= 0)
+                lines[at] = key + "=" + value;
+            else
+                lines.Insert(end, key + "=" + value);
+            File.WriteAllLines(file, lines);
         }
 
         static string Text(object value) => JSConvert.ToBoolean(value, true) ? JSConvert.ToString(value, true) : "";
