@@ -59,10 +59,11 @@ namespace EDV.EDVServer
             }).Start();
         }
 
-        /// <summary>The text of a child ("" for the variable itself), its WHERE script run if it has one; "" when it has no value.</summary>
+        /// <summary>The text of a child ("" for the variable itself), its WHERE script run if it has one, else its value with each
+        /// <?=NAME?> replaced by NAME's value; "" when it has no value.</summary>
         static string Text(Variable v, string child)
         {
-            object value = (child.Length == 0 ? v : v.Child(child, true)).Value;
+            object value = edvServer.edvcode(child.Length == 0 ? v : v.Child(child, true), null, null);
             return value == null || value is DBNull ? "" : JSConvert.ToString(value, true);
         }
     }
