@@ -169,6 +169,9 @@ namespace Microsoft.JScript
                     .Where(p => p.GetIndexParameters().Length > 0 && p.CanRead).ToArray();
                 if (indexed.Length > 0)
                     return InvokeBest(indexed.Select(p => (MethodBase)p.GetGetMethod()), obj, args, name);
+                // A method read as a value is a function, which has no member of that name: undefined.
+                if (!(obj is ScriptObject) && Property(obj, name) == null && Members(obj.GetType(), name, MemberTypes.Method).Length > 0)
+                    return null;
                 return GetIndexed(GetMember(obj, name), args);
             }
             if (construct)
