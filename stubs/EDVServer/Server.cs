@@ -90,10 +90,11 @@ namespace EDV.EDVServer
                 ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
         }
 
-        /// <summary>Runs the variable's WHERE script with the given data; without one gives its value.</summary>
-        internal static object Run(Variable v, Client client, EDVJSData data) => Locked(() => RunLocked(v, client, data));
+        /// <summary>Runs the variable's WHERE script with the given data (and sender: the caller's, else the variable);
+        /// without one gives its value.</summary>
+        internal static object Run(Variable v, Client client, EDVJSData data, Variable sender = null) => Locked(() => RunLocked(v, client, data, sender));
 
-        static object RunLocked(Variable v, Client client, EDVJSData data)
+        static object RunLocked(Variable v, Client client, EDVJSData data, Variable sender = null)
         {
             if (v.WhereScript == null)
                 return v.Value;
@@ -102,7 +103,7 @@ namespace EDV.EDVServer
                 depth--;
                 throw new EDVException(v.Name + " : too many nested calls");
             }
-            try { return v.WhereScript.Where(client ?? Client, v, data); }
+            try { return v.WhereScript.Where(client ?? Client, sender ?? v, data); }
             finally { depth--; }
         }
 

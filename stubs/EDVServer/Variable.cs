@@ -268,10 +268,11 @@ namespace EDV.EDVServer
 
         public IVariable this[string name, string[] path] => this[name];
 
-        /// <summary>Runs the WHERE script with the arguments (a Client among them is the client; the first other one is
-        /// the script's arguments). Without a WHERE script, a function value is called with the arguments (but the
-        /// client; a single object of named values gives the parameters of those names); no argument or name/value
-        /// pairs set those children, then set the variable to true; else it gives the value.</summary>
+        /// <summary>Runs the WHERE script with the arguments (a Client among them is the client, a Variable the sender, as
+        /// the arguments' edvSender names it in a request; the first other one is the script's arguments). Without a
+        /// WHERE script, a function value is called with the arguments (but the client; a single object of named
+        /// values gives the parameters of those names); no argument or name/value pairs set those children, then set
+        /// the variable to true; else it gives the value.</summary>
         public object Where(params object[] args)
         {
             object called;
@@ -292,12 +293,16 @@ namespace EDV.EDVServer
             }
             Client client = null;
             object data = null;
+            Variable sender = null;
             foreach (object a in args ?? new object[0])
             {
                 if (a is Client c) client = c;
+                else if (a is Variable s && sender == null) sender = s;
                 else if (data == null) data = a;
             }
-            return edvServer.Run(this, client, new EDVJSData(data));
+            if (sender == null && Html.Option(data, "edvSender") is object named)
+                sender = edvServer.Find(Microsoft.JScript.Convert.ToString(named, true), true);
+            return edvServer.Run(this, client, new EDVJSData(data), sender);
         }
 
         /// <summary>A single object of named values (a form post, the start's NAME?k=v) whose names are parameters of
