@@ -255,10 +255,14 @@ namespace EDV.EDVServer
             {
                 int end = name.IndexOf('.', name[i] == '{' ? Math.Max(i, name.IndexOf('}', i)) : i);
                 if (end < 0) end = name.Length;
-                if (end > i) yield return name.Substring(i, end - i);
+                if (end > i) yield return Domain(name.Substring(i, end - i));
                 i = end + 1;
             }
         }
+
+        /// <summary>{JARLOT}, the application's former name, is the domain {VELDETEC}: the compiled scripts say
+        /// {VELDETEC} where their sources say {JARLOT}, but for one script (ADMIN.CODEBARRES.TOPRINT.HTML).</summary>
+        static string Domain(string part) => string.Equals(part, "{JARLOT}", StringComparison.OrdinalIgnoreCase) ? "{VELDETEC}" : part;
 
         /// <summary>Resolves a name relative to a variable: ".{X}.A" and ".A" are absolute, "A" is a child, "..A" is
         /// the first existing A going up from the variable (see edvTools.GetNameFromRelative).</summary>
