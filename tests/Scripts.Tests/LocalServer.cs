@@ -17,7 +17,7 @@ namespace Scripts.Tests
         public readonly string Folder;
         readonly Process process;
 
-        LocalServer(string arguments)
+        LocalServer(string arguments, params string[] folders)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -27,6 +27,8 @@ namespace Scripts.Tests
             if (Directory.Exists(Folder))
                 Directory.Delete(Folder, true);
             Directory.CreateDirectory(Folder);
+            foreach (string folder in folders)
+                Directory.CreateDirectory(Path.Combine(Folder, folder));
             process = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Format(arguments, Port, Folder)) { UseShellExecute = false });
             for (int i = 0; i < 100 && !Listening(); i++)
                 Thread.Sleep(100);
@@ -36,8 +38,9 @@ namespace Scripts.Tests
         public static LocalServer Ftp(string user, string password) =>
             new LocalServer("-m pyftpdlib -i 127.0.0.1 -p {0} -d \"{1}\" -w -u " + user + " -P " + password);
 
-        /// <summary>An SMTP server that keeps every message it gets.</summary>
-        public static LocalServer Smtp() => new LocalServer("-m aiosmtpd -n -l 127.0.0.1:{0} -c aiosmtpd.handlers.Mailbox \"{1}\"");
+        /// <summary>An SMTP server that keeps every message it gets (the Maildir's folders made beforehand: the sink makes
+        /// them only in a folder that does not exist yet).</summary>
+        public static LocalServer Smtp() => new LocalServer("-m aiosmtpd -n -l 127.0.0.1:{0} -c aiosmtpd.handlers.Mailbox \"{1}\"", "tmp", "new", "cur");
 
         /// <summary>The texts of the messages the SMTP sink got, waiting up to the timeout for at least one.</summary>
         public string[] Messages(int timeout = 10000)
