@@ -253,20 +253,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         edvjsc_se1[13] = arguments;
                         edvjsc_se1[14] = dateTime;
                         edvjsc_se1[15] = return_value;
-                        object formatSource = dateTime;
-                        object _edvjsc_ce7;
-                        object edvjsc_ret1;
-                        // The as-cast succeeds for every non-null value, so the parameterless
-                        // ToString branch runs whenever dateTime is set; the "HH:mm:ss" call below
-                        // is reached only when dateTime is null.
-                        if ((_edvjsc_ce7 = formatSource as object) != null) {
-                            edvjsc_ret1 = _edvjsc_ce7.ToString();
-                        } else {
-                            object formatTarget = formatSource;
-                            _edvjsc_ce4.obj = Microsoft.JScript.Convert.ToObject(formatTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                            edvjsc_ret1 = _edvjsc_ce4.Call(new object[] {
-                                        "HH:mm:ss"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                        }
+                        _edvjsc_ce4.obj = Microsoft.JScript.Convert.ToObject(dateTime, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        object edvjsc_ret1 = _edvjsc_ce4.Call(new object[] {
+                                    "HH:mm:ss"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         object[] edvjsc_re1;
                         edvjsc_re1 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
                         edvClient = (EDV.EDVServer.Client)edvjsc_re1[0];

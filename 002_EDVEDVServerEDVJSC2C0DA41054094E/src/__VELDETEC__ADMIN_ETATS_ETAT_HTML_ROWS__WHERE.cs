@@ -394,16 +394,8 @@ echo(""\r\n"");";
               if (equality.EvaluateEquality(typeName, "System.DateTime")) {
                 object dateCell = Microsoft.JScript.LateBinding.CallValue(thisObject, locals[22], new object[] {
                             Microsoft.JScript.Convert.ToNumber(locals[23])}, false, true, engine);
-                object formatted;
-                // A non-null date cell is written with its default ToString. The format string is
-                // passed only on the late-bound branch.
-                if (dateCell != null) {
-                  formatted = dateCell.ToString();
-                }
-                else {
-                  dateToString.obj = Microsoft.JScript.Convert.ToObject(dateCell, engine);
-                  formatted = dateToString.Call(new object[] {"dd/MM/yy HH:mm:ss"}, false, false, engine);
-                }
+                dateToString.obj = Microsoft.JScript.Convert.ToObject(dateCell, engine);
+                object formatted = dateToString.Call(new object[] {"dd/MM/yy HH:mm:ss"}, false, false, engine);
                 Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[] {formatted}, false, false, engine);
               }
               else {

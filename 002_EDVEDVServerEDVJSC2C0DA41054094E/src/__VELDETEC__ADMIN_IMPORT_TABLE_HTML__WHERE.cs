@@ -307,12 +307,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		/// <summary>
-		/// A non-null value goes straight to the .NET parameterless ToString. Only a null value
-		/// takes the late-bound path with args.
+		/// A non-null value without args goes straight to the .NET parameterless ToString. Other
+		/// calls (a format, as for the date cells) take the late-bound path with args.
 		/// </summary>
 		private static object CallToString(Microsoft.JScript.Vsa.VsaEngine engine, object value, params object[] args)
 		{
-			if (value != null)
+			if (value != null && args.Length == 0)
 				return value.ToString();
 			return CallMember(engine, value, "ToString", false, args);
 		}

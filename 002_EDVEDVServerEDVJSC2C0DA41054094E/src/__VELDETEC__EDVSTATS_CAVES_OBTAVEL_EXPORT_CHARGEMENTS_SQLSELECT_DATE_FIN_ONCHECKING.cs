@@ -316,18 +316,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						restoreLocals ();
 						atomicLateBinding3.obj = Convert.ToObject (result, engine);
 						saveLocals ();
-						Object formatted;
-						if (dateTime != null)
-						{
-							formatted = dateTime.ToString ();
-						}
-						else
-						{
-							atomicLateBinding4.obj = Convert.ToObject (dateTime, engine);
-							// Passes "HH:mm:ss", a 24-hour pattern with two digits per part.
-							// Example: 14:05:09 becomes "14:05:09".
-							formatted = atomicLateBinding4.Call (new Object[] { "HH:mm:ss" }, false, false, engine);
-						}
+						atomicLateBinding4.obj = Convert.ToObject (dateTime, engine);
+						// Passes "HH:mm:ss", a 24-hour pattern with two digits per part.
+						// Example: 14:05:09 becomes "14:05:09".
+						Object formatted = atomicLateBinding4.Call (new Object[] { "HH:mm:ss" }, false, false, engine);
 						restoreLocals ();
 						atomicLateBinding3.SetValue (formatted);
 
