@@ -1,6 +1,6 @@
 // Stands in for the script host's log variables (ClassName "VarLog": SYSTEM.EDVAPPLI.LOG, SYNCHRO.LOG …): each value set
-// is queued in the LOGQUEUE child (a System.Collections.Queue) and, when the variable has a DESTINATION, appended to that
-// file (its folder made if need be).
+// is queued in the LOGQUEUE child (a System.Collections.Queue, with the children CLEAR and REDUCE that the log pages set)
+// and, when the variable has a DESTINATION, appended to that file (its folder made if need be).
 using System;
 using System.Collections;
 using System.Globalization;
@@ -16,6 +16,8 @@ namespace EDV.EDVServer
             Variable queue = v.Child("LOGQUEUE", true);
             if (!(queue.StoredValue is Queue))
                 queue.StoredValue = new Queue();
+            queue.Child("CLEAR", true);
+            queue.Child("REDUCE", true);
         }
 
         /// <summary>A line set on the log is queued (and written to the DESTINATION file); LOGQUEUE.CLEAR=true empties the queue.</summary>
