@@ -148,13 +148,15 @@ namespace EDV.EDVServer
 
         public void SaveToVarsFile(string file, VariableList list, VariableListOptions options) => Save(file, list);
 
-        /// <summary>Runs the ONSAVING scripts of the variables, then writes them.</summary>
+        /// <summary>Runs the ONSAVING scripts of the variables, then writes them; an object that is no JScript value (a
+        /// queue, a list, a .NET function, which the host makes anew) is left out, as OpenVarsFile could not read it back.</summary>
         static void Save(string file, IEnumerable<IVariable> variables)
         {
             List<Variable> saved = variables.OfType<Variable>().ToList();
             edvServer.RunSaving(saved);
             var text = new StringBuilder();
-            foreach (Variable v in saved.Where(v => v.WhereScript == null && v.StoredValue != null && !(v.StoredValue is Microsoft.JScript.ScriptFunction)))
+            foreach (Variable v in saved.Where(v => v.WhereScript == null && v.StoredValue != null && !(v.StoredValue is Microsoft.JScript.ScriptFunction)
+                && (v.ClassName != "Variable" || v.StoredValue is IConvertible || v.StoredValue is Microsoft.JScript.ScriptObject)))
             {
                 string type = v.ClassName != "Variable" ? v.ClassName : v.GivenType != null && v.GivenType != EDVType.String ? v.GivenType.ToString()
                     : v.StoredValue is string ? null : v.ValueType == EDVType.Object ? "Object" : v.ValueType.ToString();
