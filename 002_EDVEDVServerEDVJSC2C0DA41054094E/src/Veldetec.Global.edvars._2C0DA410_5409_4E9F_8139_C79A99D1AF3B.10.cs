@@ -21,12 +21,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Action<object, string, object> setMember = (target, memberName, value) => bind(target, memberName).SetValue(value);
 			Func<object, string> toText = value => Microsoft.JScript.Convert.ToString(value, true);
 
-			Func<object, string> versionPart = part =>
-			{
-				if (part != null)
-					return part.ToString();
-				return toText(bind(part, "ToString").Call(new object[] { "000" }, false, false, engine));
-			};
+			Func<object, string> versionPart = part => toText(bind(part, "ToString").Call(new object[] { "000" }, false, false, engine));
 
 			Func<string, string> withTransferPaths = prefix =>
 				prefix

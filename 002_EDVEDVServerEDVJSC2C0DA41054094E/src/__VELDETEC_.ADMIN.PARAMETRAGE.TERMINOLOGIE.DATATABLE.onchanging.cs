@@ -2,7 +2,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     
     
     [System.Serializable()]
-    public class __VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_ONCHANGING : EDV.EDVServer.EDVJSC.JSCVariable {
+    public partial class __VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_DATATABLE_ONCHANGING : EDV.EDVServer.EDVJSC.JSCVariable {
         
         /// <summary>
         /// Script text run on change: only while the datatable is Changing and edv.Veldetec.param
