@@ -1,11 +1,14 @@
 // Stands in for the script host: name, value and table helpers, encryption, save locations and printing.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using EDV.EDVInterfaces;
 using JSConvert = Microsoft.JScript.Convert;
 
@@ -145,7 +148,14 @@ namespace EDV
             }
         }
 
-        /// <summary>A table from text: column names on the first line, then one row a line, cells separated by tabs.</summary>
+        /// <summary>The column types a table's text can name: "Name:Boolean", "Name:Integer", "Name:Double", "Name:DateTime".</summary>
+        static readonly Dictionary<EDVType, Type> columnTypes = new Dictionary<EDVType, Type>
+        {
+            { EDVType.Boolean, typeof(bool) }, { EDVType.Integer, typeof(int) }, { EDVType.Double, typeof(double) }, { EDVType.DateTime, typeof(DateTime) },
+        };
+
+        /// <summary>A table from text: column names on the first line, then one row a line, cells separated by tabs.
+        /// A column named "Name:Type" (Boolean, Integer, Double, DateTime) has that type, and its empty cells are null.</summary>
         public static DataTable DataTableFromString(string text)
         {
             var table = new DataTable();
@@ -153,11 +163,20 @@ namespace EDV
             if (lines.Length == 0)
                 return table;
             foreach (string column in lines[0].Split('\t'))
-                table.Columns.Add(column);
+            {
+                int colon = column.LastIndexOf(':');
+                if (colon > 0 && Enum.TryParse(column.Substring(colon + 1), out EDVType type) && columnTypes.ContainsKey(type))
+                    table.Columns.Add(column.Substring(0, colon), columnTypes[type]);
+                else
+                    table.Columns.Add(column);
+            }
             foreach (string line in lines.Skip(1))
-                table.Rows.Add(line.Split('\t').Take(table.Columns.Count).Cast<object>().ToArray());
+                table.Rows.Add(line.Split('\t').Take(table.Columns.Count).Select((cell, i) => CellValue(cell, table.Columns[i].DataType)).ToArray());
             return table;
         }
+
+        static object CellValue(string cell, Type type) =>
+            type == typeof(string) ? cell : cell == "" ? DBNull.Value : Parse(cell, columnTypes.First(t => t.Value == type).Key);
 
         public static DataTable DataTableFromStringTry(string text, ref Exception error)
         {
@@ -177,7 +196,8 @@ namespace EDV
             if (table == null)
                 return "";
             var text = new StringBuilder();
-            text.Append(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName))).Append("\r\n");
+            text.Append(string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName
+                + string.Concat(columnTypes.Where(t => t.Value == c.DataType).Select(t => ":" + t.Key))))).Append("\r\n");
             foreach (DataRow row in table.Rows)
                 if (row.RowState != DataRowState.Deleted)
                     text.Append(string.Join("\t", row.ItemArray.Select(Cell))).Append("\r\n");
@@ -238,8 +258,37 @@ namespace EDV
             public string Text { get; }
         }
 
-        /// <summary>This host has no HTML renderer; the callers report the exception as their error.</summary>
-        public static void HtmlToPdf(string html, string pdfFile, PageSetupParams pageSetup) =>
-            throw new NotSupportedException("edvPrint.HtmlToPdf: this host has no HTML-to-PDF renderer");
+        /// <summary>This host has no HTML renderer: the PDF written holds the text of the HTML (styles and scripts dropped, a
+        /// line for each line break or end of block, entities decoded) in Helvetica, 60 lines an A4 page.</summary>
+        public static void HtmlToPdf(string html, string pdfFile, PageSetupParams pageSetup)
+        {
+            string text = Regex.Replace(html ?? "", @"<(style|script|head)\b.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            text = WebUtility.HtmlDecode(Regex.Replace(text, @"<(/?)(\w*)[^>]*>", m => m.Groups[2].Value.ToLowerInvariant() == "br" || m.Groups[1].Value == "/" ? "\n" : " "));
+            string[] lines = text.Split('\n').Select(l => Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l.Length > 0).DefaultIfEmpty("").ToArray();
+            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>" };
+            var pages = new List<string>();
+            Encoding latin = Encoding.GetEncoding(1252);
+            for (int first = 0; first < lines.Length; first += 60)
+            {
+                string content = "BT /F1 10 Tf 12 TL 40 800 Td" + string.Concat(lines.Skip(first).Take(60).Select(l => " (" + Regex.Replace(l, @"[\\()]", @"\$0") + ") '")) + " ET";
+                objects.Add("<< /Length " + latin.GetByteCount(content) + " >>\nstream\n" + content + "\nendstream");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + objects.Count + " 0 R >>");
+                pages.Add(objects.Count + " 0 R");
+            }
+            objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", pages) + "] /Count " + pages.Count + " >>";
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(latin.GetByteCount(pdf.ToString()));
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = latin.GetByteCount(pdf.ToString());
+            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            System.IO.File.WriteAllBytes(pdfFile, latin.GetBytes(pdf.ToString()));
+        }
     }
 }

@@ -177,7 +177,12 @@ namespace Microsoft.JScript
                 value = length;
                 return true;
             }
-            return base.TryGetMember(name, out value);
+            if (base.TryGetMember(name, out value))
+                return true;
+            if (name != "push" && name != "join")
+                return false;
+            value = new BuiltinMethod(name);
+            return true;
         }
 
         internal override void SetMember(string name, object value)
@@ -262,6 +267,31 @@ namespace Microsoft.JScript
         internal override void SetAt(int index, object value)
         {
             array.SetValue(Binding.CoerceTo(value, array.GetType().GetElementType()), index);
+        }
+    }
+
+    // A built-in method read as a value (arr.push): called, it runs that method on the 'this' it is given.
+    sealed class BuiltinMethod : ScriptFunction
+    {
+        readonly string name;
+
+        internal BuiltinMethod(string name)
+        {
+            this.name = name;
+        }
+
+        internal override object Call(object[] args, object thisob)
+        {
+            object result;
+            ScriptObject target = thisob as ScriptObject;
+            if (target != null && target.TryCallBuiltin(name, args, out result))
+                return result;
+            throw new JScriptError("Function expected: " + name + " is not a method of " + Convert.ToString(thisob, true) + ".");
+        }
+
+        public override string ToString()
+        {
+            return "function " + name + "() { [native code] }";
         }
     }
 
@@ -388,7 +418,8 @@ namespace Microsoft.JScript
         }
     }
 
-    // There is no COM here: creating an automation object fails as it does when the server is not registered.
+    // There is no COM here: a class of an assembly built on this runtime that carries the ProgID (the script host's
+    // stand-in for WScript.Shell) serves it; any other automation object fails as it does when the server is not registered.
     public sealed class ActiveXObjectConstructor : ScriptFunction
     {
         internal ActiveXObjectConstructor()
@@ -398,6 +429,11 @@ namespace Microsoft.JScript
         public object CreateInstance(params object[] args)
         {
             string progId = args.Length > 0 ? Convert.ToString(args[0], true) : "";
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                if (Array.Exists(assembly.GetReferencedAssemblies(), r => r.Name == "Microsoft.JScript"))
+                    foreach (Type type in assembly.GetExportedTypes())
+                        if (string.Equals((Attribute.GetCustomAttribute(type, typeof(System.Runtime.InteropServices.ProgIdAttribute)) as System.Runtime.InteropServices.ProgIdAttribute)?.Value, progId, StringComparison.OrdinalIgnoreCase))
+                            return Activator.CreateInstance(type);
             throw new System.Runtime.InteropServices.COMException("Automation server can't create object: " + progId, unchecked((int)0x800A01AD));
         }
 
