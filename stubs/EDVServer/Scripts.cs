@@ -85,80 +85,137 @@ namespace EDV.EDVServer
     {
         public static object edv = new Project();
 
-        /// <summary>The value of a JScript literal (JSON, or an object literal with bare or single-quoted names, in
-        /// parentheses or not); there is no JScript compiler in this host for other code.</summary>
+        /// <summary>The value of JSON or object-literal text, in parentheses or not: objects and arrays (as the scripts
+        /// build them), strings in double or single quotes, numbers, true, false, null, undefined; names may go
+        /// unquoted. There is no JScript compiler in this host: other text throws.</summary>
         public static object Eval(string code)
         {
-            int at = 0;
-            code = code ?? "";
-            object value = Literal(code, ref at);
-            if (Skip(code, ref at) < code.Length)
-                throw new NotSupportedException("edvjs.Eval: this host reads only literal values, not " + code);
+            var literal = new Literal(code ?? "");
+            object value = literal.Value();
+            if (!literal.Peek('\0'))
+                throw literal.Fail();
             return value;
         }
 
-        static int Skip(string s, ref int at)
+        sealed class Literal
         {
-            while (at < s.Length && char.IsWhiteSpace(s[at])) at++;
-            return at;
-        }
+            readonly string text;
+            int at;
 
-        static object Literal(string s, ref int at)
-        {
-            char c = Skip(s, ref at) < s.Length ? s[at] : ' ';
-            if (c == '(' || c == '{' || c == '[')
+            internal Literal(string text) { this.text = text; }
+
+            internal EDVException Fail() => new EDVException("edvjs.Eval: this host evaluates JSON and object-literal text only, not: "
+                + (text.Length > 80 ? text.Substring(0, 80) + "…" : text));
+
+            /// <summary>Whether the next character after blanks is c ('\0': the end of the text).</summary>
+            internal bool Peek(char c)
             {
+                while (at < text.Length && char.IsWhiteSpace(text[at]))
+                    at++;
+                return at < text.Length ? text[at] == c : c == '\0';
+            }
+
+            bool Next(char c)
+            {
+                if (!Peek(c) || c == '\0')
+                    return false;
                 at++;
-                var items = new List<object>();
-                var o = new JSObject();
-                while (Skip(s, ref at) < s.Length && s[at] != (c == '(' ? ')' : c == '{' ? '}' : ']'))
+                return true;
+            }
+
+            internal object Value()
+            {
+                if (Next('('))
                 {
-                    if (c == '(')
-                        return Close(s, ref at, Literal(s, ref at), ')');
-                    if (c == '[')
-                        items.Add(Literal(s, ref at));
-                    else
-                    {
-                        object name = s[at] == '"' || s[at] == '\'' ? Literal(s, ref at) : Word(s, ref at);
-                        if (Skip(s, ref at) >= s.Length || s[at++] != ':')
-                            throw new NotSupportedException("edvjs.Eval: ':' expected in " + s);
-                        o.SetMemberValue2(JSConvert.ToString(name, true), Literal(s, ref at));
-                    }
-                    if (Skip(s, ref at) < s.Length && s[at] == ',') at++;
+                    object inner = Value();
+                    if (!Next(')'))
+                        throw Fail();
+                    return inner;
                 }
-                at++;
-                return c == '[' ? Globals.ConstructArrayLiteral(items.ToArray()) : (object)o;
+                if (Next('{'))
+                {
+                    var o = new JSObject();
+                    while (!Next('}'))
+                    {
+                        string name = Peek('"') || Peek('\'') ? Text() : Word();
+                        if (name.Length == 0 || !Next(':'))
+                            throw Fail();
+                        o.SetMemberValue2(name, Value());
+                        if (!Next(',') && !Peek('}'))
+                            throw Fail();
+                    }
+                    return o;
+                }
+                if (Next('['))
+                {
+                    var items = new List<object>();
+                    while (!Next(']'))
+                    {
+                        items.Add(Value());
+                        if (!Next(',') && !Peek(']'))
+                            throw Fail();
+                    }
+                    return Globals.ConstructArrayLiteral(items.ToArray());
+                }
+                if (Peek('"') || Peek('\''))
+                    return Text();
+                var number = System.Text.RegularExpressions.Regex.Match(text.Substring(at), @"^[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?");
+                if (number.Success)
+                {
+                    at += number.Length;
+                    return double.Parse(number.Value, NumberStyles.Float, CultureInfo.InvariantCulture);
+                }
+                switch (Word())
+                {
+                    case "true": return true;
+                    case "false": return false;
+                    case "null": return DBNull.Value;
+                    case "undefined": return null;
+                    default: throw Fail();
+                }
             }
-            if (c == '"' || c == '\'')
+
+            string Word()
             {
-                var text = new StringBuilder();
-                for (at++; at < s.Length && s[at] != c; at++)
-                    if (s[at] != '\\') text.Append(s[at]);
-                    else if ("bfnrt".IndexOf(s[++at]) >= 0) text.Append("\b\f\n\r\t"["bfnrt".IndexOf(s[at])]);
-                    else if (s[at] == 'u') { text.Append((char)System.Convert.ToInt32(s.Substring(at + 1, 4), 16)); at += 4; }
-                    else text.Append(s[at]);
-                at++;
-                return text.ToString();
+                int start = at;
+                while (at < text.Length && (char.IsLetterOrDigit(text[at]) || text[at] == '_' || text[at] == '$'))
+                    at++;
+                return text.Substring(start, at - start);
             }
-            string word = Word(s, ref at);
-            if (word == "true" || word == "false") return word == "true";
-            if (word == "null") return null;
-            if (double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out double n)) return n;
-            throw new NotSupportedException("edvjs.Eval: this host reads only literal values, not " + s);
-        }
 
-        static string Word(string s, ref int at)
-        {
-            int start = at;
-            while (at < s.Length && (char.IsLetterOrDigit(s[at]) || "+-._$".IndexOf(s[at]) >= 0)) at++;
-            return s.Substring(start, at - start);
-        }
-
-        static object Close(string s, ref int at, object value, char close)
-        {
-            if (Skip(s, ref at) >= s.Length || s[at++] != close)
-                throw new NotSupportedException("edvjs.Eval: '" + close + "' expected in " + s);
-            return value;
+            string Text()
+            {
+                char quote = text[at++];
+                var s = new StringBuilder();
+                while (at < text.Length && text[at] != quote)
+                {
+                    char c = text[at++];
+                    if (c != '\\' || at == text.Length)
+                    {
+                        s.Append(c);
+                        continue;
+                    }
+                    c = text[at++];
+                    switch (c)
+                    {
+                        case 'n': s.Append('\n'); break;
+                        case 'r': s.Append('\r'); break;
+                        case 't': s.Append('\t'); break;
+                        case 'b': s.Append('\b'); break;
+                        case 'f': s.Append('\f'); break;
+                        case 'u':
+                            if (at + 4 > text.Length)
+                                throw Fail();
+                            s.Append((char)int.Parse(text.Substring(at, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture));
+                            at += 4;
+                            break;
+                        default: s.Append(c); break;
+                    }
+                }
+                if (at++ >= text.Length)
+                    throw Fail();
+                return s.ToString();
+            }
         }
 
         /// <summary>Merges the members of every following object into the first one (as jQuery's extend) and returns it.</summary>
