@@ -1,7 +1,8 @@
 // Starts the application's scripts in the script-host stand-in: opens the application's settings file
 // (Veldetec.Global.edvars beside this program, or the .edvars file given as the first argument), sets
 // .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
-// (NAME's Where with those arguments, as a form post or a command does) and prints what it gives, or prints NAME;
+// (NAME's Where with those arguments, as a form post or a command does; key.sub=value gives key an object) and prints
+// what it gives, or prints NAME;
 // @ID opens the application as the web client ID does, and the arguments after it run for that client.
 // After each step it prints the error and the information message that the scripts left.
 using System;
@@ -34,7 +35,15 @@ static class Program
             foreach (string pair in arg.Substring(ask + 1).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int at = pair.IndexOf('=');
-                arguments.SetMemberValue2(Uri.UnescapeDataString(at < 0 ? pair : pair.Substring(0, at)), at < 0 ? "" : Uri.UnescapeDataString(pair.Substring(at + 1)));
+                string[] key = Uri.UnescapeDataString(at < 0 ? pair : pair.Substring(0, at)).Split('.');
+                var member = arguments;
+                foreach (string part in key.Take(key.Length - 1))
+                {
+                    if (!(member[part] is Microsoft.JScript.JSObject inner))
+                        member.SetMemberValue2(part, inner = new Microsoft.JScript.JSObject());
+                    member = inner;
+                }
+                member.SetMemberValue2(key[key.Length - 1], at < 0 ? "" : Uri.UnescapeDataString(pair.Substring(at + 1)));
             }
             Print(edvServer.edvar(arg.Substring(0, ask), client, null).Where(arguments, client));
         }
