@@ -27,6 +27,18 @@ namespace Scripts.Tests
 
         DataTable Journal() => app.Sql("SELECT TableName, Action, PK FROM edvsync WHERE Action <> 'TRUNC' ORDER BY UID");
 
+        const string RelationsHeader = "Local\tDistant\tEnabled:Boolean\tMedia\tMediaEnabled:Boolean\tPath\tPeriod:Integer\tDirections:Integer"
+            + "\tFollow:Boolean\tRunTime:DateTime\tLocalToDistant:Boolean\tLastError\tLastReceive\tLastSend\tExportErrorCounter:Integer\tImportErrorCounter:Integer";
+
+        /// <summary>Sets the relations table as the settings page does (XML, then XML.SET): one line a relation, its
+        /// cells Local, Distant, Enabled, Media, MediaEnabled, Path, Period, Directions, Follow separated by tabs.</summary>
+        DataTable Relations(params string[] rows)
+        {
+            app[V + "SYNCHRO.RELATIONS.XML"] = RelationsHeader + string.Concat(rows.Select(r => "\n" + r + "\t\t\t\t\t\t0\t0"));
+            app[V + "SYNCHRO.RELATIONS.XML.SET"] = true;
+            return (DataTable)app[V + "SYNCHRO.RELATIONS"];
+        }
+
         /// <summary>A program that writes the arguments it was started with, one a line, to the file named.</summary>
         string Recorder(string file)
         {
@@ -148,6 +160,87 @@ namespace Scripts.Tests
             Assert.True(File.Exists(Path.Combine(folder, date.ToString("yyyy"), date.ToString("MM"), "edvTrace.Sync.old.log")));
             Assert.False(File.Exists(old));
             Assert.True(File.Exists(recent));
+        }
+
+        // J30
+        [Fact]
+        public void RelationsTableGoesToAndFromItsTextSortedAndItsRowsAreUpdatedFromTheForm()
+        {
+            Relations("CAVE1.C1.P2\tCAVE1.C1.P1\ttrue\tDir\ttrue\t/x\t60\t0\tfalse", "CAVE1.C1.P1\tCAVE1.C1.P2\ttrue\tDir\ttrue\t/x\t60\t0\tfalse");
+            app[V + "SYNCHRO.RELATIONS.SORT"] = true;
+            var form = new Microsoft.JScript.JSObject();
+            foreach (var (name, value) in new[] { ("Local", "CAVE1.C1.P1,CAVE1.C1.P2"), ("Distant", "CAVE1.C1.P2,CAVE1.C1.P1"), ("Enabled", "false,true"),
+                ("MediaEnabled", "true,true"), ("Follow", "true,false"), ("Media", "Ftp,Dir"), ("Path", ",/y"), ("Period", "30,"), ("Directions", "1,x") })
+                form.SetMemberValue2(name, value);
+            app.Where(V + "SYNCHRO.RELATIONS.UPDATEROWS", "synchro", form);
+            app[V + "SYNCHRO.RELATIONS.XML.GET"] = true;
+            Assert.Equal(RelationsHeader
+                + "\r\nCAVE1.C1.P1\tCAVE1.C1.P2\tFalse\tFtp\tTrue\t\t30\t1\tTrue\t\t\t\t\t\t0\t0"
+                + "\r\nCAVE1.C1.P2\tCAVE1.C1.P1\tTrue\tDir\tTrue\t/y\t\t\tFalse\t\t\t\t\t\t0\t0\r\n",
+                app[V + "SYNCHRO.RELATIONS.XML"]);
+
+            Assert.Equal("arguments manquants", app[V + "SYNCHRO.RELATIONS.UPDATEROWS"]);
+            Assert.Equal("Ligne introuvable : {\"clear\":\"LastError\",\"Local\":\"CAVE1.C1.P1\",\"Distant\":\"CAVE1.C1.P9\"}",
+                app.Where(V + "SYNCHRO.RELATIONS.UPDATEROWS", "clear", "LastError", "Local", "CAVE1.C1.P1", "Distant", "CAVE1.C1.P9"));
+        }
+
+        [Fact]
+        public void RelationsMakeTheirFoldersHereAndOnTheFtpServer()
+        {
+            using (var ftp = LocalServer.Ftp("veldetec", "veldetec"))
+            {
+                app[".{SYS}.FTP.PORT"] = ftp.Port;
+                string shared = Path.Combine(folder, "shared");
+                Relations("CAVE1.C1.P1\tCAVE1.C1.P2\ttrue\tDir\ttrue\t" + shared + "\t60\t0\tfalse",
+                    "CAVE1.C1.P1\tCAVE1.C2.P1\ttrue\tFtp\ttrue\t\t60\t0\tfalse",
+                    "CAVE1.C1.P2\tCAVE1.C1.P1\ttrue\tDir\ttrue\t" + shared + "\t60\t0\tfalse");
+                app[V + "SYNCHRO.PATH.ROOTPATH"] = Path.Combine(folder, "root");
+                app[V + "SYNCHRO.RELATIONS.MAKEDIRECTORIES"] = true;
+                Assert.Equal("", app[V + "SYNCHRO.RELATIONS.MAKEDIRECTORIES.ERRORS"]);
+                foreach (string made in new[] { "shared/CAVE1.C1.P2/Import/From CAVE1.C1.P1", "shared/CAVE1.C1.P1/Import/From CAVE1.C1.P2",
+                    "shared/CAVE1.C1.P2/Export/To CAVE1.C1.P1", "root/CAVE1.C1.P1/Import/From CAVE1.C1.P2", "root/CAVE1.C1.P1/Export/To CAVE1.C1.P2" })
+                    Assert.True(Directory.Exists(Path.Combine(folder, made)), made);
+                Assert.True(Directory.Exists(Path.Combine(ftp.Folder, "Synchro/CAVE1.C2.P1/From CAVE1.C1.P1")));
+                Assert.True(Directory.Exists(Path.Combine(ftp.Folder, "Synchro/CAVE1.C1.P1/From CAVE1.C2.P1")));
+                Assert.False(Directory.Exists(Path.Combine(folder, "root/CAVE1.C1.P2")));
+            }
+        }
+
+        [Fact]
+        public void RelationsOfTheClientAreEditedAsACrossTable()
+        {
+            Relations("CAVE1.C1.P1\tCAVE1.C1.P2\ttrue\tDir\ttrue\t/x\t60\t0\tfalse", "CAVE1.C1.P2\tCAVE1.C1.P1\ttrue\tDir\ttrue\t/x\t60\t0\tfalse");
+            app[V + "SYNCHRO.RELATIONS.VISUAL.CLIENTRELATIONS.OPEN"] = true;
+            var cross = (DataTable)app[V + "SYNCHRO.RELATIONS.VISUAL.CLIENTRELATIONS"];
+            Assert.Equal(new[] { "CAVE1.C1.P1", "CAVE1.C1.P2" }, cross.Rows.Cast<DataRow>().Select(r => r["Local"]));
+            Assert.Equal(true, cross.Rows[0]["CAVE1.C1.P2"]);
+            Assert.Equal(DBNull.Value, cross.Rows[0]["CAVE1.C1.P1"]);
+            string page = (string)app[V + "SYNCHRO.RELATIONS.VISUAL.CLIENTRELATIONS.VISUAL.HTML"];
+            Assert.Contains("<td>CAVE1.C1.P1</td><td>C1.P1 - Bascule 1</td>", page);
+
+            cross.Rows[0]["CAVE1.C1.P2"] = false;
+            cross.Rows[0]["Media CAVE1.C1.P2"] = "Ftp";
+            cross.Rows[1]["Follow CAVE1.C1.P2"] = true;
+            cross.Rows[1]["CAVE1.C1.P2"] = true;
+            cross.Rows[1]["Media CAVE1.C1.P2"] = "Dir";
+            app[V + "SYNCHRO.RELATIONS.VISUAL.CLIENTRELATIONS.VALIDATE"] = true;
+            var relations = (DataTable)app[V + "SYNCHRO.RELATIONS"];
+            Assert.Equal(new[] { "CAVE1.C1.P1 CAVE1.C1.P2 False Ftp", "CAVE1.C1.P2 CAVE1.C1.P1 True Dir", "CAVE1.C1.P2 CAVE1.C1.P2 True Dir" },
+                relations.Rows.Cast<DataRow>().Select(r => r["Local"] + " " + r["Distant"] + " " + r["Enabled"] + " " + r["Media"]));
+        }
+
+        [Fact]
+        public void ResetTimesMakesTheRelationsOfThisPosteRunNowOneSecondApart()
+        {
+            var relations = Relations("CAVE1.C1.P1\tCAVE1.C1.P2\ttrue\tDir\ttrue\t/x\t60\t0\tfalse", "CAVE1.C1.P1\tCAVE1.C1.P3\tfalse\tDir\ttrue\t/x\t60\t0\tfalse",
+                "CAVE1.C1.P2\tCAVE1.C1.P1\ttrue\tDir\ttrue\t/x\t60\t0\tfalse");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            app[V + "SYNCHRO.RELATIONS.RESETTIMES"] = true;
+            var enabled = (DateTime)relations.Rows[0]["RunTime"];
+            Assert.InRange(enabled, before, DateTime.Now);
+            Assert.Equal(enabled.AddSeconds(1), relations.Rows[1]["RunTime"]);
+            Assert.Equal(false, relations.Rows[0]["LocalToDistant"]);
+            Assert.Equal(DBNull.Value, relations.Rows[2]["RunTime"]);
         }
 
         // J32
