@@ -26,9 +26,9 @@ namespace EDV.EDVServer
                 return Document(options, stat, client);
             object parameters = Html.Option(options, "SQLSelect");
             foreach (string key in Html.Keys(parameters))
-                stat["SQLSELECT." + key].Value = Html.Option(parameters, key);
+                edvServer.Find(stat.Name + ".SQLSELECT." + key, true).Value = Html.Option(parameters, key);
             foreach (string key in Html.Keys(options).Where(k => k.StartsWith("SQLSelect.", StringComparison.OrdinalIgnoreCase)))
-                stat[key].Value = Html.Option(options, key);
+                edvServer.Find(stat.Name + "." + key, true).Value = Html.Option(options, key);
             object open = Html.Option(options, "open");
             if (!(open is bool b && !b || "false".Equals(open)))
                 Open(stat);
