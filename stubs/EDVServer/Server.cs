@@ -113,7 +113,12 @@ namespace EDV.EDVServer
 
         static void SetLocked(Variable v, object value)
         {
-            value = v.Typed(value);
+            if (Linked(v) is Variable target)
+            {
+                SetLocked(target, value);
+                return;
+            }
+            value = v.Typed(LinkName(v, value));
             object old = v.StoredValue;
             v.StoredValue = value;
             if (v.Changing || depth >= MaxDepth)
@@ -159,6 +164,11 @@ namespace EDV.EDVServer
         internal static bool Read(Variable v, out object value)
         {
             value = null;
+            if (Linked(v) is Variable target)
+            {
+                value = target.Value;
+                return true;
+            }
             string path = "";
             for (Variable owner = v; owner != null && owner != root && path.Split('.').Length <= 2; owner = (Variable)owner.Parent)
             {
