@@ -1,7 +1,8 @@
 // Stands in for the script host's reading of a Script text that is not JScript, as the FTP task queue
 // (SYSTEM.FTP.TASKS, GLOBAL.FTP.TASKS) sets it on its WAITING variable: "NAME" links the variable to NAME,
 // "NAME(\"Key\", \"value\", …)" sets NAME's children by pairs, "NAME:Member(args)" calls a member of NAME.
-// Names are taken from the variable as its indexer takes them ("..Ftp", "...").
+// Names are taken from the variable's parent (the queue) as its indexer takes them: "..Ftp" is the first FTP going
+// up, "..." the queue's parent (the FTP variable).
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -55,7 +56,7 @@ namespace EDV.EDVServer
             link = null;
             if (!m.Success)
                 return text != null;
-            Variable target = edvServer.Find(edvServer.Resolve(this, m.Groups["name"].Value), true);
+            Variable target = edvServer.Find(edvServer.Resolve(parent, m.Groups["name"].Value), true);
             if (!m.Groups["args"].Success)
             {
                 link = target;
