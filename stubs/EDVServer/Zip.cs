@@ -8,21 +8,22 @@ using JSConvert = Microsoft.JScript.Convert;
 namespace EDV.EDVServer
 {
     /// <summary>Zips the files listed in SOURCE (one a line; blank lines and names of no file are passed over) into
-    /// DESTINATION when RUN is set; each entry keeps its path without the drive or root. With the child ASYNCHRON
-    /// true, RUN returns before the zip is done.</summary>
+    /// DESTINATION when RUN is set; each entry keeps its path without the drive or root, but for the files under the
+    /// application's root folder (.{VELDETEC}.GLOBAL.ROOTPATH), which stands for X:\Veldetec: the restore and the import
+    /// read them as Veldetec\Données\…. With the child ASYNCHRON true, RUN returns before the zip is done.</summary>
     public class VarZip : VarRun
     {
         protected override bool Asynchron(Variable owner, Variable run) => JSConvert.ToBoolean(owner.Child("ASYNCHRON", true).Value, true);
 
         protected override Func<Action> Prepare(Variable owner)
         {
-            string[] files = Lines(Text(owner, "SOURCE")).Select(l => Local(l.Trim())).Where(File.Exists).ToArray();
-            string destination = Local(Text(owner, "DESTINATION"));
+            string[] files = Lines(Text(owner, "SOURCE")).Select(l => Local(l.Trim()).Replace("//", "/")).Where(File.Exists).ToArray();
+            string destination = Local(Text(owner, "DESTINATION")), root = Local(Text(edvServer.Find(".{VELDETEC}.GLOBAL.ROOTPATH", true))).TrimEnd('/');
             return () =>
             {
                 using (var zip = new ZipArchive(File.Create(destination), ZipArchiveMode.Create))
                     foreach (string file in files)
-                        zip.CreateEntryFromFile(file, file.TrimStart('/').Replace("//", "/"));
+                        zip.CreateEntryFromFile(file, root.Length > 0 && file.StartsWith(root + "/") ? "Veldetec" + file.Substring(root.Length) : file.TrimStart('/'));
                 return () => End(owner, "Ok");
             };
         }
