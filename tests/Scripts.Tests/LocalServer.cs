@@ -36,8 +36,14 @@ namespace Scripts.Tests
         public static LocalServer Ftp(string user, string password) =>
             new LocalServer("-m pyftpdlib -i 127.0.0.1 -p {0} -d \"{1}\" -w -u " + user + " -P " + password);
 
-        /// <summary>An SMTP server that keeps every message it gets.</summary>
-        public static LocalServer Smtp() => new LocalServer("-m aiosmtpd -n -l 127.0.0.1:{0} -c aiosmtpd.handlers.Mailbox \"{1}\"");
+        /// <summary>An SMTP server that keeps every message it gets, in a Maildir (its folders tmp, new and cur).</summary>
+        public static LocalServer Smtp()
+        {
+            var smtp = new LocalServer("-m aiosmtpd -n -l 127.0.0.1:{0} -c aiosmtpd.handlers.Mailbox \"{1}\"");
+            foreach (string folder in new[] { "tmp", "new", "cur" })
+                Directory.CreateDirectory(Path.Combine(smtp.Folder, folder));
+            return smtp;
+        }
 
         /// <summary>The texts of the messages the SMTP sink got, waiting up to the timeout for at least one.</summary>
         public string[] Messages(int timeout = 10000)
