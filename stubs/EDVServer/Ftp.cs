@@ -19,6 +19,15 @@ namespace EDV.EDVServer
     /// or in the background when asked (RUN.Where() always does: the value is already true when it returns).</summary>
     public abstract class VarRun : VarClass
     {
+        /// <summary>The children the host gives a variable of the class, there from the start (v["X"] finds them).</summary>
+        protected virtual string[] Members => new[] { "SOURCE", "DESTINATION", "RUN", "STATUS" };
+
+        public override void Init(Variable v)
+        {
+            foreach (string member in Members)
+                edvServer.Find(v.Name + "." + member, true);
+        }
+
         public override void Act(Variable owner, string path, Variable set)
         {
             if (path == "RUN" && JSConvert.ToBoolean(set.StoredValue, true))
@@ -103,6 +112,8 @@ namespace EDV.EDVServer
     /// At the end STATUS (and DATA) is set, then RUN goes false, the value false and RUN.DONE true.</summary>
     public class VarFtp : VarRun
     {
+        protected override string[] Members => new[] { "METHOD", "DISTANTPATH", "DATA", "USER", "PASSWORD", "RUN", "RUN.DONE", "STATUS" };
+
         readonly Dictionary<Variable, string> lastPath = new Dictionary<Variable, string>();
 
         protected override Func<Action> Prepare(Variable owner)
