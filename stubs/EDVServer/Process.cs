@@ -77,7 +77,8 @@ namespace EDV.EDVServer
         static void Start(Variable owner, Variable open)
         {
             string program = JSConvert.ToString(owner.Value, true), script = null;
-            var start = new ProcessStartInfo(program, JSConvert.ToString(owner.Child("ARGUMENTS", true).Value ?? "", true))
+            // <?=NAME?> in the arguments is NAME's value (the import names the file chosen); a .bat's are Windows paths.
+            var start = new ProcessStartInfo(program, JSConvert.ToString(edvServer.edvcode(owner.Child("ARGUMENTS", true), null, null) ?? "", true))
                 { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             outputs.Remove(owner);
             Process process;
@@ -87,7 +88,7 @@ namespace EDV.EDVServer
                 {
                     script = Path.GetTempFileName();
                     File.WriteAllText(script, string.Join("\n", File.ReadAllLines(program).Select(Shell)) + "\n");
-                    start.Arguments = "\"" + script + "\" " + start.Arguments;
+                    start.Arguments = "\"" + script + "\" " + start.Arguments.Replace('\\', '/');
                     start.FileName = "/bin/sh";
                 }
                 process = Process.Start(start);
