@@ -86,9 +86,11 @@ namespace EDV.EDVServer
             object value = Run(v, client, data ?? new EDVJSData(null));
             if (v.WhereScript != null || !(value is string text) || !text.Contains("<?="))
                 return value;
-            return Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
-                ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
+            return Expand(v, text);
         }
+
+        static string Expand(Variable v, string text) => Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
+            ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
 
         /// <summary>Runs the variable's WHERE script with the given data; without one gives its value.</summary>
         internal static object Run(Variable v, Client client, EDVJSData data) => Locked(() => RunLocked(v, client, data));
@@ -165,6 +167,12 @@ namespace EDV.EDVServer
                 if (owner.Class != null && owner.Class.Read(owner, path, v, out value))
                     return true;
                 path = path.Length == 0 ? owner.ShortName : owner.ShortName + "." + path;
+            }
+            // A variable of type Code without a script reads as its text with each <?=NAME?> replaced (as edvcode gives it).
+            if (v.WhereScript == null && v.GivenType == EDVType.Code && v.StoredValue is string code && code.Contains("<?="))
+            {
+                value = Expand(v, code);
+                return true;
             }
             return false;
         }
