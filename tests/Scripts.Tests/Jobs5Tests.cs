@@ -50,6 +50,7 @@ namespace Scripts.Tests
             app[V + "ADMIN.INNER.@"] = "Accueil";
             string page = (string)app[V + "ADMIN.VISUAL.HTML.MAIN.HTML"];
             Assert.Contains(".{Veldetec}.Admin.Saisie.CSS", page);
+            Assert.Contains("<h3><a href=\"#\">Saisie</a></h3>", page);
             Assert.Contains("onclick=\"LoadPageInner('.{HTML}.edvStat&edvSender=.{Veldetec}.edvStats.DB.User.Edit&edvArgs.SQLSelect.IdContact=1&edvArgs.provider=Document')\">Marie</a>", page);
             Assert.Contains("href=\"?.{VELDETEC}.ADMIN.Login.Logged=false\">Déconnexion</a>", page);
             Assert.Contains("CAVE1.C1.P1 - Cave de démonstration - Chai principal - Bascule 1", page);
@@ -61,10 +62,12 @@ namespace Scripts.Tests
             LogIn();
             app[V + "ADMIN.INNER.@"] = "Saisie.Commune";
             Assert.Equal(S + "COMMUNE", app[V + "ADMIN.INNER.@"]);
-            Assert.Contains("<legend>Communes</legend>", (string)app[V + "ADMIN.VISUAL.HTML"]);
+            string page = (string)app[V + "ADMIN.VISUAL.HTML"];
+            Assert.Contains("<a href=\"?.{VELDETEC}.ADMIN.INNER.@=.{VELDETEC}.ADMIN.SAISIE.COMMUNE\" class=\"edvicon edvimgOk\">Communes</a>", page);
+            Assert.Contains("<legend>Communes</legend>", page);
 
             app[V + "ADMIN.INNER.@"] = "Saisie.Nulle";
-            string page = (string)app[V + "ADMIN.VISUAL.HTML"];
+            page = (string)app[V + "ADMIN.VISUAL.HTML"];
             Assert.Contains("Bienvenue sur le site d'administration", page);
             Assert.Contains("<i>page .{VELDETEC}.ADMIN.Saisie.Nulle introuvable</i>", page);
         }
