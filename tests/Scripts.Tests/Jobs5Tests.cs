@@ -41,6 +41,7 @@ namespace Scripts.Tests
         [Fact]
         public void J35AdminSiteAsksForTheLoginThenShowsTheMenuAndTheHomePage()
         {
+            // The menu's logout link; with no user id the logout saves no parameters (the shared parameters file).
             app[V + "SYSTEM.EDVAPPLI.USER.ID"] = "";
             app[V + "ADMIN.LOGIN.LOGGED"] = false;
             Assert.Equal(false, app[V + "SYSTEM.EDVAPPLI.USER.LOGIN"]);
