@@ -11,9 +11,10 @@ using JSConvert = Microsoft.JScript.Convert;
 namespace EDV.EDVServer
 {
     /// <summary>A DataTable variable X. Its value is a DataTable, empty until the first OPEN (or the table given as
-    /// tab-separated text in the settings file). Setting an action child to true, or calling its Where, acts after
-    /// the child's ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME) and sets STATUS (1)
-    /// and X; CLOSE empties the rows (STATUS 0); SEARCH sets ROW to the row whose key (primary key, else first
+    /// tab-separated text in the settings file). Its action children exist from the start (a script may call
+    /// edvSender["..Update"].Where()). Setting an action child to true, or calling its Where, acts after
+    /// the child's ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME), sets STATUS (1)
+    /// and X, then ROW to the first row (the scripts keep the row key before an OPEN and search it again); CLOSE empties the rows (STATUS 0); SEARCH sets ROW to the row whose key (primary key, else first
     /// column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and SQLDELETE (":NAME" and
     /// "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back. ROW = n copies row n into the ROW.&lt;column&gt;
     /// children; ROWSCOUNT reads as the number of rows. The data source is X.SOURCE when it has a DBNAME, else
@@ -29,6 +30,8 @@ namespace EDV.EDVServer
             if (!(v.StoredValue is DataTable))
                 v.StoredValue = edvTools.DataTableFromString(v.StoredValue as string);
             v.Child("STATUS", true).StoredValue = 0;
+            foreach (string action in actions)
+                v.Child(action, true);
         }
 
         /// <summary>X.ROWSCOUNT reads as the number of rows of X's table.</summary>
@@ -122,6 +125,7 @@ namespace EDV.EDVServer
             }
             owner.Child("STATUS", true).Value = 1;
             owner.Value = table;
+            owner.Child("ROW", true).Value = 0;
         }
 
         /// <summary>Writes the added, changed and deleted rows back, then accepts the changes: to a file source the
