@@ -1,8 +1,9 @@
 // Starts the application's scripts in the script-host stand-in: opens the application's settings file
 // (Veldetec.Global.edvars beside this program, or the .edvars file given as the first argument), sets
 // .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
-// (NAME's Where with those arguments, as a form post or a command does) and prints what it gives, or prints NAME;
-// @ID opens the application as the web client ID does, and the arguments after it run for that client.
+// (NAME's Where with those arguments, as a form post or a command does; a value in [ ] or { } is JSON) and prints
+// what it gives, or prints NAME; @ID opens the application as the web client ID does, and the arguments after it
+// run for that client.
 // After each step it prints the error and the information message that the scripts left.
 using System;
 using System.IO;
@@ -34,7 +35,7 @@ static class Program
             foreach (string pair in arg.Substring(ask + 1).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int at = pair.IndexOf('=');
-                arguments.SetMemberValue2(Uri.UnescapeDataString(at < 0 ? pair : pair.Substring(0, at)), at < 0 ? "" : Uri.UnescapeDataString(pair.Substring(at + 1)));
+                arguments.SetMemberValue2(Uri.UnescapeDataString(at < 0 ? pair : pair.Substring(0, at)), at < 0 ? "" : Argument(Uri.UnescapeDataString(pair.Substring(at + 1))));
             }
             Print(edvServer.edvar(arg.Substring(0, ask), client, null).Where(arguments, client));
         }
@@ -43,6 +44,9 @@ static class Program
         else
             edvServer.edvar(arg.Substring(0, eq), client, null).Value = arg.Substring(eq + 1);
     }
+
+    /// <summary>An argument's value: a JSON array or object (a list the form posts, as [{"IdCuve":"C1"}]), else the text.</summary>
+    static object Argument(string text) => text.StartsWith("[") || text.StartsWith("{") ? edvjs.Eval(text) : text;
 
     static void Print(object value) => Console.WriteLine(Microsoft.JScript.Convert.ToString(value, true));
 
