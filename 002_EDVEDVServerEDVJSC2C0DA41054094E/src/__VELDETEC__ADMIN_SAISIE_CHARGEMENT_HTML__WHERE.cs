@@ -110,9 +110,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				string codeSiteText = Microsoft.JScript.Convert.ToString(GetIndexed(engine, lRow, "CodeSite"), true);
 				string noChargementText = Microsoft.JScript.Convert.ToString(GetIndexed(engine, lRow, "NoChargement"), true);
 				object dateCh = GetIndexed(engine, lRow, "DateCh");
-				string dateText;
-				if (dateCh != null) dateText = dateCh.ToString();
-				else dateText = Microsoft.JScript.Convert.ToString(CallMember(engine, dateCh, "ToString", "dd/MM HH:mm"), true);
+				string dateText = Microsoft.JScript.Convert.ToString(CallMember(engine, dateCh, "ToString", "dd/MM HH:mm"), true);
 				string ownerText;
 				// Names longer than 22 characters are cut to their first 20 characters followed by
 				// "...". For example, a name of 30 characters shows as 20 characters plus "...",

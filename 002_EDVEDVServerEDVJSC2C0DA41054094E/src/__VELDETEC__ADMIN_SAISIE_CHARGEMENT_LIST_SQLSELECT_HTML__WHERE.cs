@@ -255,24 +255,16 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_HTML__WHERE : JS
 			
 			object dateDebut = GetMember(dateDebutValue, CallFunction(edvar, ".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.LIST.SQLSELECT.DATECHDEBUT"));
 			object dateDebutText;
-			if (dateDebut != null) dateDebutText = dateDebut.ToString();
-			else
-			{
-				dateDebutToString.obj = Convert.ToObject(dateDebut, engine);
-				dateDebutText = dateDebutToString.Call(new object[] {"dd/MM/yyyy"}, false, false, engine);
-			}
+			dateDebutToString.obj = Convert.ToObject(dateDebut, engine);
+			dateDebutText = dateDebutToString.Call(new object[] {"dd/MM/yyyy"}, false, false, engine);
 			CallFunction(echo, HtmlText(dateDebutText));
 			CallFunction(echo, "\" size=\"9\">");
 			CallFunction(echo, " et le <input id=\"dtFin\" name=\"DateChFin\" value=\"");
 			
 			object dateFin = GetMember(dateFinValue, CallFunction(edvar, ".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.LIST.SQLSELECT.DATECHFIN"));
 			object dateFinText;
-			if (dateFin != null) dateFinText = dateFin.ToString();
-			else
-			{
-				dateFinToString.obj = Convert.ToObject(dateFin, engine);
-				dateFinText = dateFinToString.Call(new object[] {"dd/MM/yyyy"}, false, false, engine);
-			}
+			dateFinToString.obj = Convert.ToObject(dateFin, engine);
+			dateFinText = dateFinToString.Call(new object[] {"dd/MM/yyyy"}, false, false, engine);
 			CallFunction(echo, HtmlText(dateFinText));
 			CallFunction(echo, "\" size=\"9\">");
 			CallFunction(echo, "&nbsp;<a title=\"efface la date\" onclick=\"document.getElementById('dtFin').value='31/12/");
