@@ -39,12 +39,16 @@ namespace Scripts.Tests
             StartError = edvServer.Error;
         }
 
-        /// <summary>A copy of the shipped settings whose data sources name the test database.</summary>
+        /// <summary>A copy of the shipped settings whose data sources name the test database, and whose parameters
+        /// file is a new one of the tests' own.</summary>
         public static string Settings()
         {
             string settings = Path.Combine(Path.GetTempPath(), Database + ".edvars");
+            string parameters = Path.Combine(Path.GetTempPath(), Database + ".Data.txt");
+            File.WriteAllText(parameters, "IdParam\tValue\tVisual\tTitle\tUserLevel\tCategory\r\n");
             File.WriteAllLines(settings, File.ReadAllLines(Path.Combine(Folder, "Veldetec.Global.edvars"))
-                .Select(l => DataSources.Any(s => l.StartsWith(s + ".DBNAME=")) ? l.Substring(0, l.IndexOf('=') + 1) + Database : l));
+                .Select(l => DataSources.Any(s => l.StartsWith(s + ".DBNAME=")) ? l.Substring(0, l.IndexOf('=') + 1) + Database
+                    : l.StartsWith(".{VELDETEC}.SYSTEM.EDVAPPLI.DATA.SOURCE.DBNAME=") ? l.Substring(0, l.IndexOf('=') + 1) + parameters : l));
             return settings;
         }
 
