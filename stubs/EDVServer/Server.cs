@@ -86,9 +86,11 @@ namespace EDV.EDVServer
             object value = Run(v, client, data ?? new EDVJSData(null));
             if (v.WhereScript != null || !(value is string text) || !text.Contains("<?="))
                 return value;
-            return Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
-                ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
+            return Expand(v, text);
         }
+
+        static string Expand(Variable v, string text) => Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
+            ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
 
         /// <summary>Runs the variable's WHERE script with the given data (and sender: the caller's, else the variable);
         /// without one gives its value.</summary>
@@ -114,7 +116,12 @@ namespace EDV.EDVServer
 
         static void SetLocked(Variable v, object value)
         {
-            value = v.Typed(value);
+            if (Linked(v) is Variable target)
+            {
+                SetLocked(target, value);
+                return;
+            }
+            value = v.Typed(LinkName(v, value));
             object old = v.StoredValue;
             v.StoredValue = value;
             if (v.Changing || depth >= MaxDepth)
@@ -160,12 +167,23 @@ namespace EDV.EDVServer
         internal static bool Read(Variable v, out object value)
         {
             value = null;
+            if (Linked(v) is Variable target)
+            {
+                value = target.Value;
+                return true;
+            }
             string path = "";
             for (Variable owner = v; owner != null && owner != root && path.Split('.').Length <= 2; owner = (Variable)owner.Parent)
             {
                 if (owner.Class != null && owner.Class.Read(owner, path, v, out value))
                     return true;
                 path = path.Length == 0 ? owner.ShortName : owner.ShortName + "." + path;
+            }
+            // A variable of type Code without a script reads as its text with each <?=NAME?> replaced (as edvcode gives it).
+            if (v.WhereScript == null && v.GivenType == EDVType.Code && v.StoredValue is string code && code.Contains("<?="))
+            {
+                value = Expand(v, code);
+                return true;
             }
             return false;
         }
