@@ -61,8 +61,10 @@ namespace EDV.EDVServer
             }
         }
 
-        /// <summary>The last error and information messages of the scripts.</summary>
-        public static string Error { get; set; }
+        static string error;
+
+        /// <summary>The last error and information messages of the scripts; an error is logged too (Log.cs).</summary>
+        public static string Error { get { return error; } set { VarLog.Error(error = value); } }
         public static string Info { get; set; }
 
         public static Version Version => typeof(edvServer).Assembly.GetName().Version;
