@@ -293,46 +293,46 @@ namespace Scripts.Tests
             app[V + "SYSTEM.EDVAPPLI.USER.LOGIN"] = false;
         }
 
-        /// <summary>A log file of the application, as the host writes it, with one error in it.</summary>
-        string LogFile(DateTime written)
+        /// <summary>The application's log in a folder of the tests, with a line in it; the watchdog's e-mail turned on.</summary>
+        void Watch()
         {
-            string logs = Path.Combine(folder, "Log"), file = Path.Combine(logs, "Veldetec." + written.ToString("yyyyMMdd") + ".log");
-            Directory.CreateDirectory(logs);
+            string logs = Path.Combine(folder, "Log");
             Directory.CreateDirectory(Path.Combine(folder, "web", "temp"));
-            File.WriteAllText(file, "10:00:00 Démarrage\n************ ERROR ************\n10:00:01 Export vers CAVE1.C1.P2 : timeout\n   à la ligne 12\n");
-            File.SetLastWriteTime(file, written);
+            app[V + "SYSTEM.EDVAPPLI.LOG.DESTINATION"] = Path.Combine(logs, "Veldetec.log");
             app[V + "SYSTEM.EDVAPPLI.LOG.ROOTPATH"] = logs;
             app[".{SYS}.WEB.ROOTPATH"] = Path.Combine(folder, "web");
+            app[V + "SYSTEM.EDVAPPLI.LOG"] = "Démarrage";
             app[V + "SYSTEM.EDVAPPLI.WATCHDOG.EMAIL"] = true;
             app[V + "SYSTEM.EDVAPPLI.WATCHDOG.EMAIL.LAST"] = new DateTime(2020, 1, 1);
-            return file;
         }
 
         [Fact]
-        public void J07_TheWatchdogMailsTheNewLogFilesWithTheirErrorLines()
+        public void J07_TheWatchdogMailsTheNewLogFilesWithTheirErrors()
         {
-            DateTime written = DateTime.Now.AddMinutes(-5);
-            written = written.AddTicks(-(written.Ticks % TimeSpan.TicksPerSecond));
-            string file = LogFile(written);
+            Watch();
+            object key = app[V + "SYSTEM.POSTE.KEY"];
+            app[V + "SYSTEM.POSTE.KEY"] = 0;
+            Check();
+            app[V + "SYSTEM.POSTE.KEY"] = key;
             var relations = (DataTable)app[V + "SYNCHRO.RELATIONS"];
-            DataRow relation = relations.Select("Local = '" + app[V + "SYSTEM.POSTE.KEY"] + "'")[0];
+            DataRow relation = relations.Select("Local = '" + key + "'")[0];
             relation["ExportErrorCounter"] = 4;
             relation["LastError"] = "FTP timeout";
             using (LocalServer smtp = LocalServer.Smtp())
             {
                 app[V + "SYSTEM.EDVAPPLI.EMAIL.SMTP.PORT"] = smtp.Port;
                 app[V + "SYSTEM.EDVAPPLI.WATCHDOG"] = true;
-                string message = smtp.Messages().Single();
-                Assert.Contains("Subject: Veldetec - Site " + app[V + "SYSTEM.POSTE.KEY"] + " - localhost", message);
+                string message = smtp.Messages().Single().Replace("\r\n", "\n");
+                Assert.Contains("Subject: Veldetec - Site " + key + " - localhost", message);
                 Assert.Contains("To: admin@mail.example", message);
-                Assert.Contains("\n10:00:01 Export vers CAVE1.C1.P2 : timeout\n", message.Replace("\r\n", "\n"));
-                Assert.Contains("4 erreurs d'exportation vers CAVE1.C1.P2 : FTP timeout", message);
-                Assert.Contains("filename=" + Path.GetFileName(file), message);
+                Assert.Contains("\n" + V + "SYSTEM.EDVAPPLI.ERRORS.CHECK.ONCHANGING : Identifiant du poste : Valeur incorrecte\n", message);
+                Assert.Contains("\n4 erreurs d'exportation vers CAVE1.C1.P2 : FTP timeout\n", message);
+                Assert.Contains("filename=Veldetec.log", message);
             }
             relation["ExportErrorCounter"] = 0;
-            Assert.Equal(written, app[V + "SYSTEM.EDVAPPLI.WATCHDOG.EMAIL.LAST"]);
+            Assert.True((DateTime)app[V + "SYSTEM.EDVAPPLI.WATCHDOG.EMAIL.LAST"] > DateTime.Now.AddMinutes(-1));
             Assert.Equal(false, app[V + "SYSTEM.EDVAPPLI.WATCHDOG"]);
-            Assert.True(File.Exists(Path.Combine(folder, "web", "temp", Path.GetFileName(file))));
+            Assert.True(File.Exists(Path.Combine(folder, "web", "temp", "Veldetec.log")));
         }
 
         [Fact]
@@ -343,7 +343,7 @@ namespace Scripts.Tests
             app[V + "SYSTEM.EDVAPPLI.WATCHDOG"] = true;
             Assert.Equal(DateTime.Now.Date, ((DateTime)app[V + "GLOBAL.JSO.LASTTIME"]).Date);
 
-            LogFile(DateTime.Now.AddMinutes(-5));
+            Watch();
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             app[V + "SYSTEM.EDVAPPLI.EMAIL.SMTP.PORT"] = ((IPEndPoint)listener.LocalEndpoint).Port;
