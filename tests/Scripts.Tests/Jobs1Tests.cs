@@ -366,13 +366,13 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void J08_TheBackupBatchDumpsTheDatabase()
+        public void J08_BackupNowWritesTheBatchThatDumpsTheDatabase()
         {
             string dir = Path.Combine(folder, "sauvegarde") + "/", bat = Path.Combine(folder, "Veldetec.DBBackup.bat");
             app.Sql("INSERT INTO Commune (IdCommune, Nom) VALUES ('67000', 'STRASBOURG')");
             app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT"] = bat;
             app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.ARGUMENTS"] = "now " + Application.Database + " " + dir;
-            app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.OPEN"] = true;
+            app[V + "SYSTEM.EDVAPPLI.DBBACKUP.RUN.NOW"] = true;
             Assert.True(edvServer.WaitWhile(V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.OPEN", 60000, app.Client, null));
 
             Assert.Null(edvServer.Error);
