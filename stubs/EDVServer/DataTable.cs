@@ -67,7 +67,8 @@ namespace EDV.EDVServer
 
         /// <summary>X.OPEN.Where() and the other actions' Where do what setting them to true does. X.FILE.Where(), where
         /// X.FILE has no script of its own, opens X and gives its rows as a file: the column names, then a line a row,
-        /// tab-separated.</summary>
+        /// tab-separated. X.SUBMIT.Where({sections: {S: {rows: {K: {Value: v}}}}}) writes each key K = v of each
+        /// section S into X's .ini source, then opens X again.</summary>
         public override bool Call(Variable owner, string path, Variable called, object[] args, out object result)
         {
             result = null;
@@ -77,6 +78,22 @@ namespace EDV.EDVServer
                 var table = owner.StoredValue as DataTable ?? new DataTable();
                 result = string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + "\r\n"
                     + string.Concat(table.Rows.Cast<DataRow>().Select(r => string.Join("\t", r.ItemArray) + "\r\n"));
+                return true;
+            }
+            if (path.ToUpperInvariant() == "SUBMIT" && FileOf(Source(owner)) is string ini && ini.EndsWith(".ini", StringComparison.OrdinalIgnoreCase))
+            {
+                object sections = Html.Option(args.FirstOrDefault(a => a is Microsoft.JScript.ScriptObject), "sections");
+                foreach (string section in Html.Keys(sections))
+                {
+                    object rows = Html.Option(Html.Option(sections, section), "rows");
+                    foreach (string key in Html.Keys(rows))
+                    {
+                        object value = Html.Option(Html.Option(rows, key), "Value");
+                        WriteIni(ini, section, key, value == null || value is DBNull ? "" : JSConvert.ToString(value, true));
+                    }
+                }
+                owner.Child("OPEN", true).Value = true;
+                result = "";
                 return true;
             }
             if (!actions.Contains(path.ToUpperInvariant()))
@@ -147,7 +164,8 @@ namespace EDV.EDVServer
 
         /// <summary>Writes the added, changed and deleted rows back, then accepts the changes: to a file source the
         /// whole table; to a database each row through SQLINSERT, SQLUPDATE or SQLDELETE (":COLUMN" from the row),
-        /// or through commands made from SQLSELECT's table when that text is empty.</summary>
+        /// or through commands made from SQLSELECT's table when that text is empty (none when SQLSELECT is no query: a
+        /// script keeps such a table itself, as the label formats are kept in their SQLSELECT).</summary>
         static void Validate(Variable owner, DataTable table, Variable set)
         {
             Variable source = Source(owner);
@@ -167,7 +185,8 @@ namespace EDV.EDVServer
                     else if (!Check(set, cx.execute(sql, (Func<string, object>)(name => table.Columns.Contains(name) ? row[name, version] : edvData.Unknown))))
                         return;
                 }
-                if (generated.Count > 0 && !Check(set, cx.update(Text(owner.Child("SQLSELECT", false)?.Value), Values(owner.Child("SQLSELECT", true)), generated.ToArray())))
+                string select = Text(owner.Child("SQLSELECT", false)?.Value);
+                if (generated.Count > 0 && query.IsMatch(select.Trim()) && !Check(set, cx.update(select, Values(owner.Child("SQLSELECT", true)), generated.ToArray())))
                     return;
             }
             table.AcceptChanges();
