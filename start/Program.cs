@@ -56,10 +56,12 @@ static class Program
     static void Print(object value) => Console.WriteLine(Microsoft.JScript.Convert.ToString(value, true));
 
     /// <summary>Runs one step; an error it throws, or one that a script left in edvServer.Error, goes to stderr, and
-    /// what a script left in edvServer.Info to stdout.</summary>
+    /// what a script left in edvServer.Info to stdout. A step starts with no error, the empty text (a script reads the
+    /// error's length: IMPORT.ALL.IMPORTATION.RESULT).</summary>
     static void Run(Action step)
     {
-        edvServer.Error = edvServer.Info = null;
+        edvServer.Error = "";
+        edvServer.Info = null;
         try { step(); }
         catch (Exception e)
         {
