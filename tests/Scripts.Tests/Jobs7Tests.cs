@@ -209,6 +209,37 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void TableImportsReadTheChosenFilesAfterThePurgeIsConfirmed()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Application.Database + ".groupements.txt");
+            File.WriteAllText(file, "G01  Nord      \r\nG02  Sud\r\n");
+            app.Sql("DELETE FROM MSysEtats WHERE Parametres IS NOT NULL");
+            app.Sql("INSERT INTO Groupement (IdGrp, Nom) VALUES ('G09', 'Ancien')");
+            app.Sql("INSERT INTO MSysEtats (IdEtat, Titre, `SQL`, Format, LongChps, Parametres) VALUES"
+                + " (585, 'Groupements', 'Groupement', '', 'IdGrp\t3\tIdGrp\rChamp Nul\t2\tx\rNom\t10\tNom', 'X1|P1|S1|F" + file + "'),"
+                + " (586, 'Cépages', 'Cépage', ';', 'IdCépage\t2\tIdCépage', 'X0|P1|S0|F')");
+            string all = V + ".ADMIN.IMPORT.ALL";
+
+            string list = Text(all + ".HTML");
+            Assert.Contains("value=\"" + file + "\"", list);
+            Assert.Contains(">Groupements</a>", list);
+            app[all + ".IMPORTATION.CONFIRMPURGES.CHECK"] = true;
+            string confirm = Text(all + ".IMPORTATION.HTML");
+            Assert.Contains("<small>(Groupements)</small>", confirm);
+            Assert.DoesNotContain("Cépages", confirm);
+            Assert.Empty(app.Sql("SELECT * FROM Groupement WHERE IdGrp = 'G01'").Rows);
+
+            app[all + ".IMPORTATION.CONFIRMPURGES"] = true;
+            Assert.Contains("L'importation est en cours de préparation", Text(all + ".IMPORTATION.HTML"));
+            Assert.Equal("\nImportation terminée\nGroupements : 1 ligne(s) supprimée(s)\nGroupements : 2 ligne(s) importée(s) sur 2\n\n",
+                Text(all + ".IMPORTATION.RESULT").Replace("\r\n", "\n"));
+            DataTable rows = app.Sql("SELECT IdGrp, Nom FROM Groupement ORDER BY IdGrp");
+            Assert.Equal(new object[] { "G01", "Nord", "G02", "Sud" }, rows.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            Assert.Contains(", Groupement", Text(V + ".ADMIN.IMPORT.ASSISTANT.STEPS.SYNCHRO.NEED"));
+            Assert.Equal(false, app[all + ".IMPORTATION.CONFIRMPURGES"]);
+        }
+
+        [Fact]
         public void TableImportChoicesAreSavedOnlyWhenTheyMatchTheList()
         {
             app.Sql("DELETE FROM MSysEtats WHERE Parametres IS NOT NULL");
@@ -270,6 +301,30 @@ namespace Scripts.Tests
             Assert.Contains("<legend>Importation des coopérateurs</legend>", Text(V + ".ADMIN.IMPORT.ASSISTANT.HTML"));
         }
 
+        [Fact]
+        public void ImportAssistantImportsTheMembersAndTheirSharesKeepingThoseWithLoads()
+        {
+            string members = Path.Combine(Path.GetTempPath(), Application.Database + ".cooperateurs.txt");
+            string shares = Path.Combine(Path.GetTempPath(), Application.Database + ".metayages.txt");
+            File.WriteAllText(members, "A10;MULLER;Jean;1 rue;67000;HAGUENAU\nA11;SCHMITT;Anne;2 rue;68000;COLMAR\n");
+            File.WriteAllText(shares, "AM10;A10;0;;B10;\nAM11;A11;A10;1/2;B11;\n");
+            app.Sql("INSERT INTO Coopérateur (IdCoopérateur, Nom) VALUES ('A01', 'ANCIEN'), ('A02', 'LIVREUR')");
+            app.Sql("INSERT INTO Métayage (IdMétayage, Récoltant, Propriétaire) VALUES ('AM01', 'A01', 'A01'), ('AM02', 'A02', 'A02')");
+            app.Sql("INSERT INTO Chargement (CodeSite, NoChargement, DateCh, Métayage) VALUES ('AS', 1, '2026-09-01', 'AM02')");
+            string step = V + ".ADMIN.IMPORT.ASSISTANT.STEPS.IMPORT.COOPERATEUR";
+
+            Assert.Equal("Arguments manquants", app[step]);
+            app.Where(step, "fileCooperateur", members, "fileMetayage", shares, "purge", "on");
+            Assert.Equal("", app[V + ".ADMIN.IMPORT.DATA.ERROR"]);
+            Assert.Empty(app.Sql("SELECT * FROM Coopérateur WHERE IdCoopérateur = 'A01'").Rows);
+            Assert.Single(app.Sql("SELECT * FROM Coopérateur WHERE IdCoopérateur = 'A02'").Rows);
+            Assert.Equal("SCHMITT", app.Sql("SELECT Nom FROM Coopérateur WHERE IdCoopérateur = 'A11'").Rows[0][0]);
+            Assert.Equal("-", app.Sql("SELECT Nom FROM Coopérateur WHERE IdCoopérateur = '000000'").Rows[0][0]);
+            DataTable share = app.Sql("SELECT Propriétaire, Part, CodeBadge FROM Métayage WHERE IdMétayage IN ('AM10', 'AM11') ORDER BY IdMétayage");
+            Assert.Equal(new object[] { "A10", "", "B10", "A10", "1/2", "B11" }, share.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            Assert.False(File.Exists(members));
+        }
+
         // J60
 
         [Fact]
@@ -278,6 +333,37 @@ namespace Scripts.Tests
             app[V + ".ADMIN.IMPORT.DATA.TABLENAME"] = "Inconnue";
             app[V + ".ADMIN.IMPORT.DATA.IMPORT"] = true;
             Assert.Equal("Importation non paramétrée", app[V + ".ADMIN.IMPORT.DATA.ERROR"]);
+        }
+
+        [Fact]
+        public void ImportEngineUpdatesTheRowsItKnowsAndInsertsTheOthers()
+        {
+            app.Sql("INSERT INTO LieuDit (IdLieuDit, Désignation, IdCommune) VALUES ('D1', 'Ancien nom', '67000')");
+            string file = Path.Combine(Path.GetTempPath(), Application.Database + ".lieuxdits.txt");
+            File.WriteAllText(file, "D1;Schlossberg;67000\nD2;Rosacker;68000\nligne sans format\n");
+            app[V + ".ADMIN.IMPORT.DATA.TABLENAME"] = "LieuDit";
+            app[V + ".ADMIN.IMPORT.DATA.FILE"] = file;
+            app[V + ".ADMIN.IMPORT.DATA.IMPORT"] = true;
+            Assert.Equal("", app[V + ".ADMIN.IMPORT.DATA.ERROR"]);
+            DataTable rows = app.Sql("SELECT IdLieuDit, Désignation, IdCommune FROM LieuDit WHERE IdLieuDit IN ('D1', 'D2') ORDER BY IdLieuDit");
+            Assert.Equal(new object[] { "D1", "Schlossberg", "67000", "D2", "Rosacker", "68000" }, rows.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            Assert.False(File.Exists(file));
+            Assert.Contains(", LieuDit", Text(V + ".ADMIN.IMPORT.ASSISTANT.STEPS.SYNCHRO.NEED"));
+        }
+
+        [Fact]
+        public void ImportEngineInsertsDirectlyIntoAnEmptyTableAndReportsTheRowsItCannotWrite()
+        {
+            app.Sql("DELETE FROM QuotasGrp");
+            string file = Path.Combine(Path.GetTempPath(), Application.Database + ".quotasgrp.txt");
+            File.WriteAllLines(file, Enumerable.Range(1, 31).Select(i => "Q" + i + ";G1;RI;AOC;" + (i * 100)).Concat(new[] { "Q1;G1;RI;AOC;5" }));
+            app[V + ".ADMIN.IMPORT.DATA.TABLENAME"] = "QuotasGrp";
+            app[V + ".ADMIN.IMPORT.DATA.FILE"] = file;
+            app[V + ".ADMIN.IMPORT.DATA.IMPORT"] = true;
+            Assert.Contains("Erreur ligne IdQuotas = Q1", Text(V + ".ADMIN.IMPORT.DATA.ERROR"));
+            Assert.Equal(31L, app.Sql("SELECT COUNT(*) FROM QuotasGrp").Rows[0][0]);
+            Assert.Equal(3100.0, app.Sql("SELECT Quotas FROM QuotasGrp WHERE IdQuotas = 'Q31'").Rows[0][0]);
+            Assert.True(File.Exists(file));
         }
 
         // J61
@@ -327,6 +413,7 @@ namespace Scripts.Tests
             Assert.Contains("name=\"edvargs.format.cave.visible\" type=\"checkbox\" checked=\"checked\"", form);
 
             app.Where(format + ".SAVE", "selected", "A4", "format", Args("ligne1", Args("fontSize", "30"), "code", Args("double", "true")));
+            Assert.Null(edvServer.Error);
             Assert.Equal("Format\tRubrique\tParametre\tValeur\r\nA4\tcave\tvisible\ttrue\r\nA4\tcode\tdouble\ttrue\r\nA4\tligne1\tfontSize\t30\r\n"
                 + "A4\tpage\trows\t10\r\nA5\tligne1\tfontSize\t12\r\n", app[format + ".SQLSELECT"]);
             Assert.Contains("name=\"edvargs.format.code.double\" type=\"checkbox\" checked=\"checked\"", Text(format + ".HTML"));
@@ -341,6 +428,7 @@ namespace Scripts.Tests
             string page = Text(V + ".ADMIN.CODEBARRES.HTML");
             Assert.Contains("<option value=\"Qualit&#233;\">", page);
             Assert.Contains("<option value=\"Pupitre\">Commandes</option>", page);
+            Assert.Contains("<option value=\"S&#233;lection\" selected=\"selected\">", page);
             app[V + ".ADMIN.CODEBARRES.SOURCE.SQLSELECT.TABLENAME"] = "Qualité";
             string source = Text(V + ".ADMIN.CODEBARRES.SOURCE.HTML");
             Assert.Contains("<td>K/Q1\r\n\t<td>Bonne", source);
@@ -390,6 +478,10 @@ namespace Scripts.Tests
             Assert.Equal(false, app[data + ".VALIDATE"]);
             Assert.Equal(new[] { "; Balance de la réception", "[Balance]", "; port série", "Port=COM4", "Vitesse=19200", "[Quai1]", "Imprimante=PDF" }, File.ReadAllLines(ini));
             Assert.Empty(table.Select("", "", DataViewRowState.ModifiedCurrent));
+
+            app.Where(data + ".SUBMIT", "sections", Args("Quai1", Args("rows", Args("Imprimante", Args("Value", "Zebra"), "Copies", Args("Value", "2")))));
+            Assert.Equal(new[] { "[Quai1]", "Imprimante=Zebra", "Copies=2" }, File.ReadAllLines(ini).Skip(5));
+            Assert.Equal("Zebra", ((DataTable)app[data]).Select("Section = 'Quai1' AND Key = 'Imprimante'")[0]["Value"]);
         }
 
         // J65
@@ -421,6 +513,20 @@ namespace Scripts.Tests
             app[t + ".DATATABLE.UPDATEANDSAVE"] = true;
             Assert.Equal("Appellation d'origine", app.Sql("SELECT Titre FROM terminologie WHERE Variable = 'Sélection'").Rows[0][0]);
             Assert.Contains("value=\"Appellation d&#39;origine\"", Text(t + ".HTMLROW"));
+
+            string ini = Path.Combine(Path.GetTempPath(), Application.Database + ".terminologie.ini");
+            File.WriteAllText(ini, "[Quais]\r\nTypeCépage=SAISIE\r\n");
+            app[V + ".EDVSTATS.PARAMS.INI.ALL.SOURCE.DBNAME"] = ini;
+            app[V + ".ADMIN.PARAMETRAGE.INIFILE.DATA.SOURCE.DBNAME"] = ini;
+            app[V + ".EDVSTATS.PARAMS.INI.ALL.OPEN"] = true;
+            app[t + ".DATATABLE.OPEN"] = true;
+            app[t + ".DATATABLE.ROW.ID"] = "Sélection";
+            app[t + ".DATATABLE.SEARCH"] = true;
+            Assert.Equal("LISTE", app[t + ".DATATABLE.ROW.INPUT"]);
+            Assert.Contains("<var class=\"edvicon imgEDVTypeString\">C&#233;page</var>", Text(t + ".HTML"));
+            app[t + ".DATATABLE.ROW.INPUT"] = "SAISIE";
+            app[t + ".DATATABLE.UPDATEANDSAVE"] = true;
+            Assert.Equal(new[] { "[Quais]", "TypeCépage=SAISIE", "TypeSélection=SAISIE" }, File.ReadAllLines(ini));
 
             app[t + ".DATATABLE.ROW.ID"] = "Cépage";
             app[t + ".DATATABLE.DELETE"] = true;
