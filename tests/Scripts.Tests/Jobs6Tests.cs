@@ -60,17 +60,19 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void J48ExtraInformationIsDeletedAndAnotherIndexReopensTheTable()
+        public void J48ExtraInformationIsDeletedThenTheNextOneUpdated()
         {
             app.Sql("INSERT INTO InfoChargnt1 VALUES ('01', 'Bio'), ('02', 'HVE')");
             Assert.Contains("01 - Bio</li>", (string)app[S + "INFOCHARGNT.HTML"]);
             app[S + "INFOCHARGNT.DATATABLE.ROW.ID"] = "01";
             app.Where(S + "DELETE", "tableName", "INFOCHARGNT");
-            Assert.Equal("02", app.Sql("SELECT GROUP_CONCAT(IdInfoChargnt1) FROM InfoChargnt1").Rows[0][0]);
             Assert.Equal("02", app[S + "INFOCHARGNT.DATATABLE.ROW.ID"]);
+            app[S + "INFOCHARGNT.DATATABLE.ROW.DESIGNATION"] = "Haute valeur environnementale";
+            Submit("INFOCHARGNT", "Update");
+            Assert.Equal("02 Haute valeur environnementale", app.Sql("SELECT GROUP_CONCAT(CONCAT_WS(' ', IdInfoChargnt1, Désignation)) FROM InfoChargnt1").Rows[0][0]);
             app[S + "INFOCHARGNT.INDEX"] = 2;
             Assert.Equal(0, app[S + "INFOCHARGNT.DATATABLE.STATUS"]);
-            Assert.Equal("<option value=\"02\">02 - HVE</option>", app[S + "INFOCHARGNT.HTMLOPTIONS"]);
+            Assert.Equal("<option value=\"02\">02 - Haute valeur environnementale</option>", app[S + "INFOCHARGNT.HTMLOPTIONS"]);
         }
 
         [Fact]
@@ -117,8 +119,9 @@ namespace Scripts.Tests
         {
             app.Sql("INSERT IGNORE INTO Coopérateur (IdCoopérateur, Nom) VALUES ('K001', 'MARTIN'), ('K002', 'DURAND')");
             app.Sql("INSERT IGNORE INTO Métayage (IdMétayage, Récoltant, Propriétaire) VALUES ('KM1', 'K001', 'K001'), ('KM2', 'K002', 'K001')");
-            app.Sql("INSERT INTO Chargement (CodeSite, NoChargement, DateCh, Masse, Degré, Métayage, Sélection, IdTare) VALUES"
-                + " (?, 1, '2026-09-10 08:30:00', 1200, 11.5, 'KM1', 'CR', 3), (?, 2, '2026-09-11 09:00:00', 800, 10.8, 'KM2', 'AL', 2)", site, site);
+            app.Sql("INSERT INTO Chargement (CodeSite, NoChargement, DateCh, DateSortie, Masse, Degré, Métayage, Sélection, Cuve, IdTare) VALUES"
+                + " (?, 1, '2026-09-10 08:30:00', '2026-09-10 08:40:00', 1200, 11.5, 'KM1', 'CR', 'K1', 3),"
+                + " (?, 2, '2026-09-11 09:00:00', '2026-09-11 09:10:00', 800, 10.8, 'KM2', 'AL', 'K2', 2)", site, site);
         }
 
         /// <summary>The loads list's search as a session starts it, on one site.</summary>
@@ -141,7 +144,9 @@ namespace Scripts.Tests
             string page = (string)app[S + "CHARGEMENT.HTML"];
             Assert.Contains("<span>L.<b>1</b></span><span>10/09 08:30</span><span>MARTIN</span>", page);
             Assert.Equal(2, app[S + "CHARGEMENT.DATATABLE.ROW.NOCHARGEMENT"]);
-            Assert.Equal("DURAND", app[S + "CHARGEMENT.DATATABLE.ROW.NOMRECOLTANT"]);
+            Assert.Contains("<b>&nbsp;L.2&nbsp;</b>", page);
+            Assert.Contains("KM2 - DURAND&nbsp;/&nbsp;MARTIN</span>", page);
+            Assert.Contains("name=\"DataTable.Row.Masse\" value=\"800.0\"", page);
             app[S + "CHARGEMENT.DATATABLE.ROW.MASSE"] = "850,5";
             Submit("CHARGEMENT", "Update");
             Assert.Equal(850.5, app.Sql("SELECT Masse FROM Chargement WHERE CodeSite = 'L' AND NoChargement = 2").Rows[0][0]);
@@ -255,6 +260,21 @@ namespace Scripts.Tests
 
             app[S + "QUOTASDATEGRP.DATATABLE.SQLSELECT.DATEDEBUT"] = DateTime.Today.AddDays(-91);
             Assert.Equal(DateTime.Today, app[S + "QUOTASDATEGRP.DATATABLE.SQLSELECT.DATEDEBUT"]);
+        }
+
+        [Fact]
+        public void J55OperatorsAreTheUsersTheSignedInUserMaySee()
+        {
+            app.Sql("INSERT INTO Site (CodeSite, Nom) VALUES ('C1', 'Chai')");
+            app.Sql("INSERT INTO rights VALUES (0, '.', 'rw'), (1, '.', 'rw'), (2, '.', 'r')");
+            app.Sql("INSERT INTO user VALUES (12, 1, PASSWORD('secret'), 1), (13, 2, PASSWORD('x'), 1), (14, 0, PASSWORD('y'), 1)");
+            app.Sql("INSERT INTO contact (IdContact, Name, ShortName, Enabled) VALUES (12, 'Dupont', 'JDU', 1), (13, 'Martin', 'PMA', 1), (14, 'Admin', 'ADM', 1)");
+            Assert.DoesNotContain("<td>", (string)app[S + "OPERATEURS.HTML"]);
+            Assert.Equal("Ok", app.Where(".{VELDETEC}.SYSTEM.EDVAPPLI.USER.LOGIN.CHECK", "UserKey", "12", "Password", "secret"));
+            string page = (string)app[S + "OPERATEURS.HTML"];
+            Assert.Contains("<td>12</td><td>1</td><td>Dupont</td>", page);
+            Assert.Contains("<td>13</td><td>2</td><td>Martin</td>", page);
+            Assert.DoesNotContain("Admin", page);
         }
     }
 }
