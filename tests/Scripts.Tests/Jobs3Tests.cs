@@ -384,11 +384,12 @@ namespace Scripts.Tests
             Assert.Equal("Impossible de faire cette opération sur un poste qui ne soit pas en développement.", edvServer.Error);
             Assert.Equal(false, app[V + ".SYSTEM.RESTORE.RUNNING"]);
 
-            app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = true;
+            app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = "true";
             Assert.Equal("CAVE1.C1.P1", app[V + ".SYSTEM.RESTORE.AUTOMATIC.ORIGINALKEY"]);
             app[V + ".SYSTEM.POSTE"] = "P2";
-            app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = false;
+            app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = "false";
             Assert.Equal("Attention, la référence du poste a changé : CAVE1.C1.P1", edvServer.Info);
+            Assert.Equal("P1", app[V + ".SYSTEM.POSTE"]);
             app[V + ".SYSTEM.RESTORE.AUTOMATIC.ORIGINALKEY"] = "";
 
             Source(sources, "CAVE1.C1.P1")["LastDate"] = DateTime.Now;
