@@ -29,6 +29,11 @@ namespace EDV.EDVServer
             if (!(v.StoredValue is DataTable))
                 v.StoredValue = edvTools.DataTableFromString(v.StoredValue as string);
             v.Child("STATUS", true).StoredValue = 0;
+            foreach (string action in actions)
+                v.Child(action, true);
+            // ROWSCOUNT.LIMIT, the most rows a statistic shows: -1, every row, is all this host loads
+            Variable limit = v.Child("ROWSCOUNT", true).Child("LIMIT", true);
+            limit.StoredValue = limit.StoredValue ?? -1;
         }
 
         /// <summary>X.ROWSCOUNT reads as the number of rows of X's table.</summary>
@@ -112,7 +117,7 @@ namespace EDV.EDVServer
             string file = FileOf(source);
             if (file == null && !query.IsMatch(sql))
                 return;
-            object loaded = file != null ? ReadFile(file, sql)
+            object loaded = file != null ? ReadFile(file, sql, owner.StoredValue as DataTable)
                 : new edvData(source).select(Regex.Replace(sql, @"<\?=\s*:(\w+)\s*\?>", ":$1"), Values(owner.Child("SQLSELECT", true)));
             if (!(loaded is DataTable table))
             {
@@ -185,10 +190,11 @@ namespace EDV.EDVServer
             return name != "" && Text(source.Child("DBSERVER", false)?.Value) == "" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name) : null;
         }
 
-        static DataTable ReadFile(string file, string filter)
+        /// <summary>The rows of the file; a file not written yet reads as no rows of the columns the table has.</summary>
+        static DataTable ReadFile(string file, string filter, DataTable columns)
         {
             DataTable table = file.EndsWith(".ini", StringComparison.OrdinalIgnoreCase) ? ReadIni(file)
-                : File.Exists(file) ? edvTools.DataTableFromString(File.ReadAllText(file)) : new DataTable();
+                : File.Exists(file) ? edvTools.DataTableFromString(File.ReadAllText(file)) : columns?.Clone() ?? new DataTable();
             if (filter == "" || query.IsMatch(filter))
                 return table;
             DataTable rows = table.Clone();
