@@ -292,23 +292,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         /// <summary>
-        /// Looks up the date variable through the script's edvar and turns its value into text. The
-        /// "yyyy-MM-dd" format call is reached only when the value is null.
+        /// Looks up the date variable through the script's edvar and turns its value into text with the
+        /// "yyyy-MM-dd" format call.
         /// </summary>
         private object FormatDate(object[] locals, Microsoft.JScript.ScriptFunction edvar, Microsoft.JScript.LateBinding valueBinding, Microsoft.JScript.LateBinding toStringBinding) {
             Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)(this)).GetEngine();
             object variable = this.CallScript(locals, edvar, DateDebutVariable);
             valueBinding.obj = Microsoft.JScript.Convert.ToObject(variable, engine);
             object value = valueBinding.GetNonMissingValue();
-            object text;
-            if (value != null) {
-                text = value.ToString();
-            }
-            else {
-                toStringBinding.obj = Microsoft.JScript.Convert.ToObject(value, engine);
-                text = toStringBinding.Call(new object[] {
-                            "yyyy-MM-dd"}, false, false, engine);
-            }
+            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(value, engine);
+            object text = toStringBinding.Call(new object[] {
+                        "yyyy-MM-dd"}, false, false, engine);
             // Reloads the locals, since the edvar call may have written to the frame.
             this.LoadLocals(locals);
             return text;
