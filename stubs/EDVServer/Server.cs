@@ -213,8 +213,14 @@ namespace EDV.EDVServer
             }
         }
 
+        /// <summary>The event scripts running now: a script that sets its own variable (the statistics' build
+        /// number, J66) does not run again inside itself.</summary>
+        static readonly HashSet<Variable> running = new HashSet<Variable>();
+
         static void RunEvent(Variable e)
         {
+            if (!running.Add(e))
+                return;
             try
             {
                 e.EventScript.ValueFromScript(Client, (Variable)e.Parent, new EDVJSData(null));
@@ -225,6 +231,7 @@ namespace EDV.EDVServer
                     ex = ex.InnerException;
                 Error = e.Name + " : " + ex.Message;
             }
+            finally { running.Remove(e); }
         }
 
         /// <summary>Runs the ONSAVING scripts of the variables about to be saved.</summary>
