@@ -61,8 +61,10 @@ namespace EDV.EDVServer
             }
         }
 
-        /// <summary>The last error and information messages of the scripts.</summary>
-        public static string Error { get; set; }
+        static string error;
+
+        /// <summary>The last error and information messages of the scripts; an error is logged too (Log.cs).</summary>
+        public static string Error { get { return error; } set { VarLog.Error(error = value); } }
         public static string Info { get; set; }
 
         public static Version Version => typeof(edvServer).Assembly.GetName().Version;
@@ -86,9 +88,11 @@ namespace EDV.EDVServer
             object value = Run(v, client, data ?? new EDVJSData(null));
             if (v.WhereScript != null || !(value is string text) || !text.Contains("<?="))
                 return value;
-            return Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
-                ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
+            return Expand(v, text);
         }
+
+        static string Expand(Variable v, string text) => Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
+            ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
 
         /// <summary>Runs the variable's WHERE script with the given data; without one gives its value.</summary>
         internal static object Run(Variable v, Client client, EDVJSData data) => Locked(() => RunLocked(v, client, data));
@@ -175,6 +179,12 @@ namespace EDV.EDVServer
                 if (owner.Class != null && owner.Class.Read(owner, path, v, out value))
                     return true;
                 path = path.Length == 0 ? owner.ShortName : owner.ShortName + "." + path;
+            }
+            // A variable of type Code without a script reads as its text with each <?=NAME?> replaced (as edvcode gives it).
+            if (v.WhereScript == null && v.GivenType == EDVType.Code && v.StoredValue is string code && code.Contains("<?="))
+            {
+                value = Expand(v, code);
+                return true;
             }
             return false;
         }
