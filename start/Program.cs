@@ -3,7 +3,8 @@
 // .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
 // (NAME's Where with those arguments, as a form post or a command does; key.sub=value gives key an object) and prints
 // what it gives, or prints NAME;
-// @ID opens the application as the web client ID does, and the arguments after it run for that client.
+// @ID opens the application as the web client ID does (@ID=NAME opens the application variable NAME, e.g. the statistics'
+// .{VELDETEC}.EDVSTATS.EDVAPPLI), and the arguments after it run for that client.
 // After each step it prints the error and the information message that the scripts left.
 using System;
 using System.IO;
@@ -22,7 +23,7 @@ static class Program
             File.Exists(settings) ? settings : null));
         Run(() => edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", client, null).Value = true);
         foreach (string arg in args.Skip(args.Length > 0 && args[0] == settings ? 1 : 0))
-            Run(() => { if (arg.StartsWith("@")) client = edvServer.OpenSession(arg.Substring(1), ".{VELDETEC}.SYSTEM.EDVAPPLI"); else Apply(arg, client); });
+            Run(() => { if (arg.StartsWith("@")) client = edvServer.OpenSession(arg.Substring(1).Split('=')[0], arg.Contains("=") ? arg.Substring(arg.IndexOf('=') + 1) : ".{VELDETEC}.SYSTEM.EDVAPPLI"); else Apply(arg, client); });
         return 0;
     }
 
