@@ -106,6 +106,23 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void StatisticsApplicationOfAWebClientIsAClonedCopyOfItsOwn()
+        {
+            app[S + "EDVAPPLI"] = true;
+            object shared = app[S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE"];
+            Client web = edvServer.OpenSession("jobs8", S + "EDVAPPLI");
+            try
+            {
+                edvServer.edvar(S + "EDVAPPLI.SESSIONCLONE", web, null).Value = true;
+                Assert.Equal(".{CLIENTS}.jobs8" + S + "EDVAPPLI.SESSIONCLONE.ONCHANGING\r\n CLONE(" + S + "  ,  .{CLIENTS}.jobs8" + S + ")", edvServer.Info);
+                edvServer.edvar(S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE", web, null).Value = "y";
+                Assert.Equal("y", edvServer.edvar(S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE", web, null).Value);
+                Assert.Equal(shared, app[S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE"]);
+            }
+            finally { edvServer.Client = app.Client; }
+        }
+
+        [Fact]
         public void StatisticsApplicationPutsAShortcutToItsVisualClientOnTheDesktop()
         {
             string name = "jobs8-" + Guid.NewGuid().ToString("N");
