@@ -24,6 +24,8 @@ namespace EDV.EDVServer
     {
         static readonly string[] actions = { "OPEN", "CLOSE", "SEARCH", "INSERT", "UPDATE", "DELETE", "VALIDATE" };
         static readonly Regex query = new Regex(@"^\(*\s*(SELECT|SHOW|WITH|CALL|DESCRIBE|DESC|EXPLAIN)\b", RegexOptions.IgnoreCase);
+        static readonly Regex variables = new Regex(@"^SELECT\s+(?<columns>.+?)\s+FROM\s+(?<domain>\.\S+)\s+DEPTH\s+(?<depth>\d+)\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         public override void Init(Variable v)
         {
@@ -118,7 +120,8 @@ namespace EDV.EDVServer
             string file = FileOf(source);
             if (file == null && !query.IsMatch(sql))
                 return;
-            object loaded = file != null ? ReadFile(file, sql, owner.StoredValue as DataTable)
+            Match tree = variables.Match(sql);
+            object loaded = file != null ? ReadFile(file, sql, owner.StoredValue as DataTable) : tree.Success ? Variables(tree)
                 : new edvData(source).select(Regex.Replace(sql, @"<\?=\s*:(\w+)\s*\?>", ":$1"), Values(owner.Child("SQLSELECT", true)));
             if (!(loaded is DataTable table))
             {
@@ -190,6 +193,22 @@ namespace EDV.EDVServer
         {
             string name = Text(source?.Child("DBNAME", false)?.Value);
             return name != "" && Text(source.Child("DBSERVER", false)?.Value) == "" ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name) : null;
+        }
+
+        /// <summary>The host's query of its variables (the statistics' variables browser, J67): "SELECT Property, …
+        /// FROM .domain. DEPTH n" gives the named properties of the variables of the domain, down to n levels below its
+        /// children; a property a variable lacks is null.</summary>
+        static DataTable Variables(Match tree)
+        {
+            string[] columns = tree.Groups["columns"].Value.Split(',').Select(c => c.Trim()).ToArray();
+            var table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column);
+            Variable domain = edvServer.Find(tree.Groups["domain"].Value.TrimEnd('.'), false);
+            int top = domain?.Name.Count(c => c == '.') ?? 0, depth = int.Parse(tree.Groups["depth"].Value);
+            foreach (Variable v in domain?.Descendants().Where(d => d.Name.Count(c => c == '.') - top <= depth + 1) ?? new Variable[0])
+                table.Rows.Add(columns.Select(c => typeof(Variable).GetProperty(c)?.GetValue(v)?.ToString()).ToArray());
+            return table;
         }
 
         /// <summary>The rows of the file; a file not written yet reads as no rows of the columns the table has.</summary>
