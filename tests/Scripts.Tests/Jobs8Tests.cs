@@ -158,7 +158,7 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void StatisticsEngineGuardsDesignModeAndDangerousStatisticsSurfacesSqlErrorsAndResetsCachedResults()
+        public void StatisticsEngineGuardsDesignModeAndDangerousStatisticsSurfacesSqlErrorsBrowsesVariablesAndResetsCachedResults()
         {
             app[V + "ADMIN.USERLEVEL"] = 1;
             app[S + "DESIGNMODE"] = true;
@@ -178,6 +178,9 @@ namespace Scripts.Tests
             Assert.Null(edvServer.Error);
             app[S + "SYSTEM.EDVSQL.QUERY.ERROR"] = "Table 'x' doesn't exist";
             Assert.Equal(S + "SYSTEM.EDVSQL.QUERY.ERROR.ONCHANGING : Table 'x' doesn't exist", edvServer.Error);
+
+            Assert.Equal(new[] { "CHRONO|" + S + "CUVERIE.|Object|", "CHRONOCCC|" + S + "CUVERIE.|Object|" },
+                Stat("SYSTEM.JALDEVEL", "SUBDOMAIN", S + "CUVERIE").Take(2));
 
             app.Client.Variable(S + "APPORTS.LISTE.edvStat", EDVType.Object).Value = new Microsoft.JScript.JSObject();
             app.Client.Variable(S + "APPORTS.JOURNAL.edvStat", "cache", EDVType.String);
