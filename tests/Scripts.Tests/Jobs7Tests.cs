@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using EDV;
 using EDV.EDVServer;
 using Microsoft.JScript;
 using Xunit;
@@ -98,8 +99,10 @@ namespace Scripts.Tests
 
         // J57
 
+        /// <summary>The day whose loads are sent (the file's name and the message give it), as the clock sets it.</summary>
         void SetExportDay(DateTime day)
         {
+            app[V + ".ADMIN.EXPORT.DATE"] = day;
             string sql = V + ".EDVSTATS.EXPORT.CHARGEMENT.DEFAULT.SQLSELECT";
             app[sql + ".DATE_DEBUT"] = day;
             app[sql + ".DATE_FIN"] = day;
@@ -122,7 +125,7 @@ namespace Scripts.Tests
 
                 string message = smtp.Messages().Single();
                 Assert.Contains("To: cave@example.org", message);
-                Assert.Contains("filename=CAVE1_", message);
+                Assert.Contains("filename=CAVE1_20260920-", message);
                 string file = (string)app[V + ".ADMIN.EXPORT.DATA.FILE"];
                 string[] lines = File.ReadAllLines(file);
                 Assert.Equal(3, lines.Length);
@@ -164,6 +167,7 @@ namespace Scripts.Tests
                 app[V + ".ADMIN.EXPORT.EMAIL.SMTP.PORT"] = smtp.Port;
                 app[V + ".ADMIN.EXPORT.EMAIL.TO"] = "cave@example.org";
                 app[V + ".ADMIN.EXPORT.SEND.STATUS"] = "";
+                app[V + ".ADMIN.EXPORT.DATE"] = DateTime.Today.AddDays(-1);
                 app[V + ".ADMIN.EXPORT.SEND.CLOCK.LAST"] = "01/01/1900";
                 app[V + ".ADMIN.EXPORT.SEND.CLOCK.NOW"] = 1;
                 if (DateTime.Now.Hour < 10)
@@ -482,6 +486,23 @@ namespace Scripts.Tests
             app.Where(data + ".SUBMIT", "sections", Args("Quai1", Args("rows", Args("Imprimante", Args("Value", "Zebra"), "Copies", Args("Value", "2")))));
             Assert.Equal(new[] { "[Quai1]", "Imprimante=Zebra", "Copies=2" }, File.ReadAllLines(ini).Skip(5));
             Assert.Equal("Zebra", ((DataTable)app[data]).Select("Section = 'Quai1' AND Key = 'Imprimante'")[0]["Value"]);
+        }
+
+        [Fact]
+        public void SystemParametersPageShowsTheVisualParametersByCategory()
+        {
+            app[V + ".SYSTEM.EDVAPPLI.DATA"] = edvTools.DataTableFromString("IdParam\tValue\tVisual:Boolean\tTitle\tUserLevel\tCategory\tSortIndex:Integer\tUnit\r\n"
+                + ":DBBACKUP.PATH\t/sauvegardes/\ttrue\tDossier des sauvegardes\t3\tSauvegarde\t10\t\r\n"
+                + "..Global.DataSource.DBPassword\tx\ttrue\tMot de passe\t3\tBase\t5\t\r\n"
+                + ":WATCHDOG.PERIOD\t600000\tfalse\tPériode\t3\tSystème\t20\tms\r\n");
+            string page = Text(V + ".ADMIN.PARAMETRAGE.SYSTEM.HTML");
+            Assert.Contains("<legend>Paramétrage de CAVE1.C1.P1 - version 3.1.0.0</legend>", page);
+            Assert.Contains("<tr class=\"category\"><td colspan=\"2\">Base</tr>", page);
+            Assert.Contains("name=\".{VELDETEC}.GLOBAL.DATASOURCE.DBPASSWORD\"", page);
+            Assert.Contains("<span class=\"edvicon imgEDVTypeNum\">Nbre de serveurs</span><td>1", page);
+            Assert.Contains("<tr class=\"category\"><td colspan=\"2\">Sauvegarde</tr><tr><td><span class=\"edvicon imgEDVTypeString\">Dossier des sauvegardes</span>", page);
+            Assert.True(page.IndexOf("DBPASSWORD") < page.IndexOf("DBBACKUP.PATH"));
+            Assert.DoesNotContain("WATCHDOG.PERIOD", page);
         }
 
         // J65
