@@ -141,7 +141,9 @@ namespace Microsoft.JScript
             if (property != null)
                 return Invoke(property.GetGetMethod(), obj, new object[0]);
             FieldInfo field = member as FieldInfo;
-            return field != null ? field.GetValue(obj) : null;
+            if (field != null)
+                return field.GetValue(obj);
+            return !(obj is ScriptObject) && Members(obj.GetType(), name, MemberTypes.Method).Length > 0 ? new MethodValue(obj, name) : null;
         }
 
         internal static void SetMember(object obj, string name, object value)

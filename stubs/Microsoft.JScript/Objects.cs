@@ -295,6 +295,29 @@ namespace Microsoft.JScript
         }
     }
 
+    // A .NET method read as a value (cx.transaction): called, it runs that method of the object it was read from.
+    sealed class MethodValue : ScriptFunction
+    {
+        readonly object obj;
+        readonly string name;
+
+        internal MethodValue(object obj, string name)
+        {
+            this.obj = obj;
+            this.name = name;
+        }
+
+        internal override object Call(object[] args, object thisob)
+        {
+            return Binding.CallMember(obj, name, args, false, false);
+        }
+
+        public override string ToString()
+        {
+            return "function " + name + "() { [native code] }";
+        }
+    }
+
     public sealed class RegExpObject : JSObject
     {
         internal readonly Regex regex;
