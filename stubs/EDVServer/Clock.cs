@@ -1,7 +1,8 @@
 // Stands in for the script host's clock variables (ClassName "VarClock": SYNCHRO.AUTOMATE, ADMIN.EXPORT.SEND.CLOCK,
 // SYSTEM.EDVAPPLI.WATCHDOG, GLOBAL.BACKUP.DOWORK …): while the RUN child is true, every PERIOD milliseconds a timer sets
 // the variable to true, so that its scripts run. START=true sets RUN to true (the clock starts anew), CANCEL=true sets it
-// to false; a new PERIOD (or PERIOD.SECONDS) takes effect at once. A clock whose RUN is true in the settings runs from the start.
+// to false; a new PERIOD (or PERIOD.SECONDS, there from the start) takes effect at once. A clock whose RUN is true in the
+// settings runs from the start.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -15,6 +16,7 @@ namespace EDV.EDVServer
 
         public override void Init(Variable v)
         {
+            v.Child("PERIOD", true).Child("SECONDS", true);
             if (JSConvert.ToBoolean(v.Child("RUN", true).StoredValue, true))
                 Arm(v);
         }
