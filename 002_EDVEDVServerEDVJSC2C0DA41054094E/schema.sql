@@ -80,9 +80,10 @@ CREATE TABLE IF NOT EXISTS edvsync (UID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
 CREATE FUNCTION IF NOT EXISTS DATE_FORMAT_FR(d DATETIME, f VARCHAR(100)) RETURNS VARCHAR(100) DETERMINISTIC
 	RETURN DATE_FORMAT(d, f, 'fr_FR');
 
--- The synchronisation import connects as edvsync@localhost, whose changes the triggers do not journal
+-- The synchronisation (SYNCHRO.DATASOURCE) connects as edvsync@localhost, whose changes the triggers do not journal;
+-- it makes the journal and its triggers and upgrades the database
 CREATE USER IF NOT EXISTS edvsync@localhost IDENTIFIED BY 'edvsync';
-SET @grant = CONCAT('GRANT SELECT, INSERT, UPDATE, DELETE ON `', DATABASE(), '`.* TO edvsync@localhost');
+SET @grant = CONCAT('GRANT ALL PRIVILEGES ON `', DATABASE(), '`.* TO edvsync@localhost');
 PREPARE grant_edvsync FROM @grant;
 EXECUTE grant_edvsync;
 DEALLOCATE PREPARE grant_edvsync;
