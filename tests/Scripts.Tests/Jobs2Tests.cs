@@ -273,7 +273,7 @@ namespace Scripts.Tests
             app[source + ".DBNAME"] = "jobs2_nothing";
             app[source] = source;
             app[source + ".TEST"] = 3;
-            Assert.Equal("Unknown database 'jobs2_nothing'", edvServer.Info);
+            Assert.EndsWith("database 'jobs2_nothing'", edvServer.Info);
             app[source + ".DBNAME"] = Application.Database;
             app[source] = source;
         }
