@@ -39,6 +39,32 @@ namespace Scripts.Tests
             return (DataTable)app[V + "SYNCHRO.RELATIONS"];
         }
 
+        /// <summary>A relation line of this poste (CAVE1.C1.P1) with another, enabled, every 60 s, both ways.</summary>
+        static string Relation(string distant, string media, string path, bool follow = false) =>
+            "CAVE1.C1.P1\t" + distant + "\ttrue\t" + media + "\ttrue\t" + path + "\t60\t0\t" + follow.ToString().ToLowerInvariant();
+
+        /// <summary>Points the synchronisation's folders into the test's folder (root: the relations of medium Dir
+        /// share it) and gives the root: this poste exports from root/CAVE1.C1.P1/Export/, imports into
+        /// root/CAVE1.C1.P1/Import/.</summary>
+        string Root()
+        {
+            string root = Path.Combine(folder, "Synchro");
+            app[V + "SYNCHRO.PATH.ROOTPATH"] = root;
+            app[V + "SYNCHRO.PATH.EXPORT"] = root + "/CAVE1.C1.P1/Export/";
+            app[V + "SYNCHRO.PATH.IMPORT"] = root + "/CAVE1.C1.P1/Import/";
+            return root;
+        }
+
+        /// <summary>A change file as another poste's export writes it, put where that poste sends it to this one.</summary>
+        static string Received(string folder, string name, string json)
+        {
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, name);
+            File.WriteAllText(file, json, System.Text.Encoding.UTF8);
+            File.WriteAllText(file + ".ok", "1");
+            return file;
+        }
+
         /// <summary>A program that writes the arguments it was started with, one a line, to the file named.</summary>
         string Recorder(string file)
         {
@@ -46,6 +72,199 @@ namespace Scripts.Tests
             File.WriteAllText(program, "#!/bin/sh\nprintf '%s\\n' \"$@\" > '" + file + "'\n");
             System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();
             return program;
+        }
+
+        // J26
+        [Fact]
+        public void AutomatonTickExportsThenImportsOnceEnabled()
+        {
+            string root = Root();
+            Relations(Relation("CAVE1.C1.P2", "Dir", root));
+            app[V + "SYNCHRO.RELATIONS.MAKEDIRECTORIES"] = true;
+            app[V + "SYNCHRO.INITDB"] = true;
+            app.Sql("DELETE FROM edvsync");
+            app.Sql("INSERT INTO Ramassage (IdRamassage, Désignation) VALUES ('R1', 'MACHINE')");
+            Received(Path.Combine(root, "CAVE1.C1.P1/Import/From CAVE1.C1.P2"), "edvSync.jlt.CAVE1.C1.P2.1.jso",
+                "{\"ramassage\":{\"pk\":[\"IdRamassage\"],\"columns\":[\"IdRamassage\",\"Désignation\"],\"inserted\":[[\"R2\",\"MAIN\"]]}}");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+
+            app[V + "SYNCHRO.AUTOMATE"] = true;
+            Assert.Equal(false, app[V + "SYNCHRO.AUTOMATE"]);
+            Assert.True((DateTime)app[V + "SYNCHRO.EXPORT.LASTTIME"] < before);
+
+            app[V + "SYNCHRO.AUTOMATE.ENABLED"] = true;
+            try
+            {
+                Assert.Equal(true, app[V + "SYNCHRO.AUTOMATE.RUN"]);
+                app[V + "SYNCHRO.AUTOMATE"] = true;
+            }
+            finally
+            {
+                app[V + "SYNCHRO.AUTOMATE.ENABLED"] = false;
+                app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;
+            }
+            Assert.Equal(false, app[V + "SYNCHRO.AUTOMATE.RUN"]);
+            Assert.InRange((DateTime)app[V + "SYNCHRO.EXPORT.LASTTIME"], before, DateTime.Now);
+            Assert.InRange((DateTime)app[V + "SYNCHRO.IMPORT.LASTTIME"], before, DateTime.Now);
+            Assert.Equal(false, app[V + "SYNCHRO.EXPORT"]);
+            Assert.Equal(false, app[V + "SYNCHRO.IMPORT"]);
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P2/Import/From CAVE1.C1.P1"), "*.jso"));
+            Assert.Equal("MAIN", app.Sql("SELECT Désignation FROM Ramassage WHERE IdRamassage = 'R2'").Rows[0][0]);
+            Assert.Empty(Journal().Rows);
+            var next = (DateTime)((DataTable)app[V + "SYNCHRO.RELATIONS"]).Rows[0]["RunTime"];
+            Assert.InRange(next, before.AddSeconds(29), DateTime.Now.AddSeconds(31));
+        }
+
+        // J27
+        [Fact]
+        public void ExportWritesTheJournalsChangesToAFileAndSendsItToTheOtherPoste()
+        {
+            string root = Root();
+            Relations(Relation("CAVE1.C1.P2", "Dir", root), "CAVE1.C1.P2\tCAVE1.C1.P1\ttrue\tDir\ttrue\t" + root + "\t60\t0\tfalse");
+            app[V + "SYNCHRO.RELATIONS.MAKEDIRECTORIES"] = true;
+            app[V + "SYNCHRO.INITDB"] = true;
+            app.Sql("DELETE FROM edvsync");
+            app.Sql("INSERT INTO Groupement (IdGrp, Nom) VALUES ('G1', 'NORD'), ('G2', 'SUD'), ('G3', 'EST')");
+            app.Sql("UPDATE Groupement SET Nom = 'OUEST' WHERE IdGrp IN ('G2', 'G3')");
+            app.Sql("DELETE FROM Groupement WHERE IdGrp = 'G1'");
+            Assert.Equal("6 lignes", app[V + "SYNCHRO.EXPORT.COUNTROWS"]);
+            app.Sql("DELETE FROM edvsync WHERE PK = 'G3' AND Action = 'INSERT'");
+
+            app[V + "SYNCHRO.EXPORT.NOW"] = true;
+            app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;
+            Assert.Equal(false, app[V + "SYNCHRO.EXPORT"]);
+            Assert.Equal("", app[V + "SYNCHRO.EXPORT.COUNTROWS"]);
+            string[] sent = Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P2/Import/From CAVE1.C1.P1"), "edvSync.jlt.CAVE1.C1.P1.*.jso");
+            Assert.Single(sent);
+            Assert.True(File.Exists(sent[0] + ".ok"));
+            Assert.Equal("{\"groupement\":{\"pk\":[\"IdGrp\"],\"columns\":[\"IdGrp\",\"Nom\"],\"deleted\":[[\"G1\"]],"
+                + "\"updated\":[[\"G3\",\"OUEST\"]],\"inserted\":[[\"G2\",\"OUEST\"]]}}", File.ReadAllText(sent[0]));
+            Assert.Empty(Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P1/Export"), "*.jso"));
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P1/Export/Done"), "*.jso", SearchOption.AllDirectories));
+            Assert.Equal(V + "SYNCHRO.EXPORT - exportation de " + root + "/CAVE1.C1.P1/Export/" + Path.GetFileName(sent[0]) + "\r\n", app[V + "SYNCHRO.LOG"]);
+        }
+
+        [Fact]
+        public void ExportSendsByFtpWhenThePosteHasAnFtpUserAndKeepsTheFilesOtherwise()
+        {
+            using (var ftp = LocalServer.Ftp("veldetec", "veldetec"))
+            {
+                app[".{SYS}.FTP.PORT"] = ftp.Port;
+                string root = Root();
+                Relations(Relation("CAVE1.C2.P1", "Ftp", ""));
+                app[V + "SYNCHRO.RELATIONS.MAKEDIRECTORIES"] = true;
+                app[V + "SYNCHRO.INITDB"] = true;
+                app.Sql("DELETE FROM edvsync");
+                string waiting = Path.Combine(root, "CAVE1.C1.P1/Export/To CAVE1.C2.P1");
+                try
+                {
+                    app[V + "SYNCHRO.EXPORT.FTP.USER"] = "";
+                    app.Sql("INSERT INTO Tare (IdTare, Valeur) VALUES (1, 2.5)");
+                    app[V + "SYNCHRO.EXPORT.NOW"] = true;
+                    Assert.Single(Directory.GetFiles(waiting, "*.jso"));
+
+                    app[V + "SYNCHRO.EXPORT.FTP.USER"] = "veldetec";
+                    app.Sql("INSERT INTO Tare (IdTare, Valeur) VALUES (2, 3.5)");
+                    app[V + "SYNCHRO.EXPORT.NOW"] = true;
+                }
+                finally
+                {
+                    app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;
+                }
+                Assert.Empty(Directory.GetFiles(waiting));
+                string[] sent = Directory.GetFiles(Path.Combine(ftp.Folder, "Synchro/CAVE1.C2.P1/From CAVE1.C1.P1"));
+                Assert.Equal(4, sent.Length);
+                Assert.Contains(sent.Where(f => f.EndsWith(".jso")).Select(File.ReadAllText), t => t.Contains("[[2,3.5]]"));
+                Assert.Equal("Ok", app[V + "SYNCHRO.EXPORT.FTP.STATUS"]);
+            }
+        }
+
+        // J28
+        [Fact]
+        public void ImportAppliesTheReceivedChangesWithoutJournalingThem()
+        {
+            string root = Root();
+            Relations(Relation("CAVE1.C1.P2", "Dir", root));
+            app.Sql("INSERT INTO Site (CodeSite, Nom) VALUES ('S1', 'BLAYE'), ('S3', 'BOURG')");
+            app[V + "SYNCHRO.INITDB"] = true;
+            app.Sql("DELETE FROM edvsync");
+            string file = Received(Path.Combine(root, "CAVE1.C1.P1/Import/From CAVE1.C1.P2"), "edvSync.jlt.CAVE1.C1.P2.1.jso",
+                "{\"site\":{\"pk\":[\"CodeSite\"],\"columns\":[\"CodeSite\",\"Nom\",\"IdChai\",\"Password\"],\"deleted\":[[\"S1\"]],"
+                + "\"updated\":[[\"S3\",\"CARS\",\"C1\",null]],\"inserted\":[[\"S2\",\"TAURIAC\",\"C1\",null]]}}");
+
+            app[V + "SYNCHRO.IMPORT.NOW"] = true;
+            app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;
+            Assert.Equal(false, app[V + "SYNCHRO.IMPORT"]);
+            Assert.Equal(new[] { "S2 TAURIAC", "S3 CARS" }, app.Sql("SELECT CodeSite, Nom FROM Site ORDER BY CodeSite").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Empty(Journal().Rows);
+            Assert.False(File.Exists(file));
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P1/Import/Done"), "edvSync.jlt.CAVE1.C1.P2.1.jso", SearchOption.AllDirectories));
+            Assert.Equal(V + "SYNCHRO.IMPORT - importation de " + root + "/CAVE1.C1.P1/Import/edvSync.jlt.CAVE1.C1.P2.1.jso\r\n", app[V + "SYNCHRO.LOG"]);
+            Assert.Contains("edvSync.jlt.CAVE1.C1.P2.1.jso", (string)((DataTable)app[V + "SYNCHRO.RELATIONS"]).Rows[0]["LastReceive"]);
+        }
+
+        [Fact]
+        public void ImportInsertsWhatItCannotUpdateUpdatesWhatItCannotInsertAndSkipsOtherPostesTables()
+        {
+            string root = Root();
+            Relations(Relation("CAVE1.C1.P2", "Dir", root));
+            app.Sql("DELETE FROM edvsync");
+            app.Sql("INSERT INTO InfoChargnt2 (IdInfoChargnt2, Désignation) VALUES ('I1', 'ANCIEN')");
+            Received(Path.Combine(root, "CAVE1.C1.P1/Import/From CAVE1.C1.P2"), "edvSync.jlt.CAVE1.C1.P2.2.jso",
+                "{\"infochargnt2\":{\"pk\":[\"IdInfoChargnt2\"],\"columns\":[\"IdInfoChargnt2\",\"Désignation\"],"
+                + "\"updated\":[[\"I2\",\"NOUVEAU\"]],\"inserted\":[[\"I1\",\"REMPLACE\"]],\"requested\":[[\"I1\"]]},"
+                + "\"infochargnt1\":{\"to\":\"CAVE1.C1.P3\",\"pk\":[\"IdInfoChargnt1\"],\"columns\":[\"IdInfoChargnt1\",\"Désignation\"],\"inserted\":[[\"X\",\"X\"]]}}");
+
+            app[V + "SYNCHRO.IMPORT.NOW"] = true;
+            Assert.Equal(new[] { "I1 REMPLACE", "I2 NOUVEAU" },
+                app.Sql("SELECT * FROM InfoChargnt2 ORDER BY 1").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Empty(app.Sql("SELECT * FROM InfoChargnt1").Rows);
+            Assert.Equal(new[] { "infochargnt2 INSERT I1" }, Journal().Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+            app.Sql("DELETE FROM edvsync");
+        }
+
+        [Fact]
+        public void ImportOfABadFileChangesNothingAndKeepsIt()
+        {
+            string root = Root();
+            Relations(Relation("CAVE1.C1.P2", "Dir", root));
+            app.Sql("INSERT INTO Qualité (IdQualité, Désignation) VALUES ('QB', 'BONNE')");
+            Received(Path.Combine(root, "CAVE1.C1.P1/Import/From CAVE1.C1.P2"), "edvSync.jlt.CAVE1.C1.P2.3.jso",
+                "{\"qualité\":{\"pk\":[\"IdQualité\"],\"deleted\":[[\"QB\"]]},\"inconnue\":{\"pk\":[\"Id\"],\"deleted\":[[\"1\"]]}}");
+            edvServer.Error = null;
+            app[V + "SYNCHRO.IMPORT.NOW"] = true;
+            Assert.StartsWith(V + "SYNCHRO.IMPORT.ONCHANGING - " + root + "/CAVE1.C1.P1/Import/edvSync.jlt.CAVE1.C1.P2.3.jso\r\n- Etape : table.deleted", edvServer.Error);
+            Assert.Single(app.Sql("SELECT * FROM Qualité WHERE IdQualité = 'QB'").Rows);
+            Assert.True(File.Exists(Path.Combine(root, "CAVE1.C1.P1/Import/edvSync.jlt.CAVE1.C1.P2.3.jso")));
+            Assert.Equal(false, app[V + "SYNCHRO.IMPORT"]);
+            File.Delete(Path.Combine(root, "CAVE1.C1.P1/Import/edvSync.jlt.CAVE1.C1.P2.3.jso.ok"));
+        }
+
+        [Fact]
+        public void ImportReceivesByFtpAndForwardsToTheOtherPostesWhenFollowed()
+        {
+            using (var ftp = LocalServer.Ftp("veldetec", "veldetec"))
+            {
+                app[".{SYS}.FTP.PORT"] = ftp.Port;
+                string root = Root();
+                Relations(Relation("CAVE1.C2.P1", "Ftp", "", true), Relation("CAVE1.C1.P2", "Dir", root));
+                app[V + "SYNCHRO.RELATIONS.MAKEDIRECTORIES"] = true;
+                Received(Path.Combine(ftp.Folder, "Synchro/CAVE1.C1.P1/From CAVE1.C2.P1"), "edvSync.jlt.CAVE1.C2.P1.1.jso",
+                    "{\"ramassage\":{\"pk\":[\"IdRamassage\"],\"columns\":[\"IdRamassage\",\"Désignation\"],\"inserted\":[[\"RF\",\"FTP\"]]}}");
+
+                app[V + "SYNCHRO.IMPORT.FTP.USER"] = "";
+                app[V + "SYNCHRO.IMPORT.FTP.RUN"] = true;
+                Assert.Equal(false, app[V + "SYNCHRO.IMPORT.FTP.RUN"]);
+                app[V + "SYNCHRO.IMPORT.NOW"] = true;
+                Assert.Empty(app.Sql("SELECT * FROM Ramassage WHERE IdRamassage = 'RF'").Rows);
+
+                app[V + "SYNCHRO.IMPORT.FTP.USER"] = "veldetec";
+                app.Where(V + "SYNCHRO.RELATIONS.UPDATEROWS", "clear", "RunTime", "Local", "CAVE1.C1.P1", "Distant", "CAVE1.C2.P1");
+                app[V + "SYNCHRO.IMPORT.NOW"] = true;
+                Assert.Equal("FTP", app.Sql("SELECT Désignation FROM Ramassage WHERE IdRamassage = 'RF'").Rows[0][0]);
+                Assert.Empty(Directory.GetFiles(Path.Combine(ftp.Folder, "Synchro/CAVE1.C1.P1/From CAVE1.C2.P1")));
+                Assert.True(File.Exists(Path.Combine(root, "CAVE1.C1.P1/Export/To CAVE1.C1.P2/edvSync.jlt.CAVE1.C2.P1.1.jso")));
+            }
         }
 
         // J29
@@ -243,6 +462,23 @@ namespace Scripts.Tests
             Assert.Equal(DBNull.Value, relations.Rows[2]["RunTime"]);
         }
 
+        [Fact]
+        public void SynchronisationSettingsPageListsTheRelationsAndTheAutomaton()
+        {
+            Relations(Relation("CAVE1.C1.P2", "Dir", "/x"), "CAVE1.C1.P2\tCAVE1.C1.P1\tfalse\tFtp\ttrue\t\t60\t0\tfalse", "CAVE1.C1.P3\tCAVE1.C1.P2\ttrue\tDir\ttrue\t/x\t60\t0\tfalse");
+            string page = (string)app[V + "ADMIN.PARAMETRAGE.SYNCHRO.HTML"];
+            Assert.Contains("<legend>Synchronisations en référence à CAVE1.C1.P1</legend>", page);
+            Assert.Contains("<tr class=\"poste-local\">", page);
+            Assert.Contains("<tr class=\"poste-distant disabled\">", page);
+            Assert.DoesNotContain("CAVE1.C1.P3", page);
+            Assert.Contains("name=\".{VELDETEC}.SYNCHRO.AUTOMATE.PERIOD.SECONDS\" value=\"60\"", page);
+            Assert.Contains("Automate arr&#234;t&#233;", page);
+
+            app[V + "SYNCHRO.RELATIONS.RESETTIMES.RUN"] = true;
+            Assert.True(edvServer.WaitWhile(V + "GLOBAL.FTP.TASKS.PLAYING", 10000, null, null));
+            Assert.IsType<DateTime>(((DataTable)app[V + "SYNCHRO.RELATIONS"]).Rows[0]["RunTime"]);
+        }
+
         // J32
         [Fact]
         public void ManualResynchronisationTouchesTheRowsOfTheChosenTables()
@@ -282,21 +518,21 @@ namespace Scripts.Tests
             app[V + "ADMIN.EXE"] = Recorder(started);
             app[V + "CONSOLE.SHOWLOG"] = true;
             app[V + "CONSOLE.SELFOPEN"] = true;
-            Assert.True(edvServer.WaitUntil(V + "CONSOLE.VISUAL.WIN", 20000, null, null));
+            Assert.True(edvServer.WaitUntil(V + "CONSOLE.VISUAL.WIN", 20000, null, null), "the console opens");
             Assert.Equal(250, app[V + "CONSOLE.VISUAL.WIN.HEIGHT"]);
             Assert.Equal(600, app[V + "CONSOLE.VISUAL.WIN.WIDTH"]);
 
             app[V + "CONSOLE.VISUAL.WIN.CTRLMENUSTRIP.MNUADMIN"] = true;
             Assert.Equal(V + "CONSOLE.VISUAL.WIN.CTRLMENUSTRIP.MNUADMIN.ONCHANGING", edvServer.Info);
-            Assert.True(edvServer.WaitWhile(V + "ADMIN.EXE.OPEN", 10000, null, null));
+            Assert.True(edvServer.WaitWhile(V + "ADMIN.EXE.OPEN", 10000, null, null), "the admin program ends");
             Assert.True(File.Exists(started));
             app[V + "CONSOLE.VISUAL.WIN.CTRLMENUSTRIP.MNUAPPORTS"] = true;
-            Assert.True(edvServer.WaitUntil(V + "EDVSTATS.APPORTS.VISUAL.WIN", 20000, null, null));
+            Assert.True(edvServer.WaitUntil(V + "EDVSTATS.APPORTS.VISUAL.WIN", 20000, null, null), "the deliveries window opens");
             app[V + "EDVSTATS.APPORTS.VISUAL.WIN.CLOSE"] = true;
 
             app[V + "SYSTEM.EDVAPPLI.DATA.SAVE"] = false;
             app[V + "CONSOLE.VISUAL.WIN.CLOSE"] = true;
-            Assert.True(edvServer.WaitWhile(V + "CONSOLE.VISUAL.WIN", 20000, null, null));
+            Assert.True(edvServer.WaitWhile(V + "CONSOLE.VISUAL.WIN", 20000, null, null), "the console closes");
             Assert.Equal(true, app[V + "SYSTEM.EDVAPPLI.DATA.SAVE"]);
             Assert.True(edvServer.WaitWhile(V + "EDVSTATS.APPORTS.VISUAL.WIN", 20000, null, null));
         }
