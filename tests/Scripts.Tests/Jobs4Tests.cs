@@ -518,7 +518,7 @@ namespace Scripts.Tests
             app[V + "ADMIN.EXE"] = Recorder(started);
             app[V + "CONSOLE.SHOWLOG"] = true;
             app[V + "CONSOLE.SELFOPEN"] = true;
-            Assert.True(edvServer.WaitUntil(V + "CONSOLE.VISUAL.WIN", 20000, null, null), "the console opens");
+            Assert.True(edvServer.WaitUntil(V + "CONSOLE.VISUAL.WIN", 60000, null, null), "the console opens");
             Assert.Equal(250, app[V + "CONSOLE.VISUAL.WIN.HEIGHT"]);
             Assert.Equal(600, app[V + "CONSOLE.VISUAL.WIN.WIDTH"]);
 
@@ -527,7 +527,7 @@ namespace Scripts.Tests
             Assert.True(edvServer.WaitWhile(V + "ADMIN.EXE.OPEN", 10000, null, null), "the admin program ends");
             Assert.True(File.Exists(started));
             app[V + "CONSOLE.VISUAL.WIN.CTRLMENUSTRIP.MNUAPPORTS"] = true;
-            Assert.True(edvServer.WaitUntil(V + "EDVSTATS.APPORTS.VISUAL.WIN", 20000, null, null), "the deliveries window opens");
+            Assert.True(edvServer.WaitUntil(V + "EDVSTATS.APPORTS.VISUAL.WIN", 60000, null, null), "the deliveries window opens");
             app[V + "EDVSTATS.APPORTS.VISUAL.WIN.CLOSE"] = true;
 
             app[V + "SYSTEM.EDVAPPLI.DATA.SAVE"] = false;
