@@ -50,10 +50,11 @@ namespace EDV
         /// <summary>Resolves a relative name against a reference name, as a variable's indexer does: ".{X}.A" and ".A"
         /// are absolute, "A" is a child; "..A" is the first existing A going up from the reference (its child A, else
         /// its parent's, and so on up to the root), each further dot starting one level higher ("..." is the parent);
-        /// when none exists, the A of the starting level.</summary>
+        /// when none exists, the A of the starting level. ":A" is a child too (a parameter's name in the application's
+        /// parameters table, which the system parameters page resolves against the application variable).</summary>
         public static string GetNameFromRelative(string reference, string relative, EDVServer.Client client)
         {
-            relative = relative ?? "";
+            relative = (relative ?? "").TrimStart(':');
             if (relative.StartsWith(".") && !relative.StartsWith(".."))
                 return relative;
             if (!relative.StartsWith(".."))
