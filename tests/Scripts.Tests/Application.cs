@@ -45,7 +45,7 @@ namespace Scripts.Tests
         {
             string settings = Path.Combine(Path.GetTempPath(), Database + ".edvars");
             string parameters = Path.Combine(Path.GetTempPath(), Database + ".Data.txt");
-            File.WriteAllText(parameters, "IdParam\tValue\tVisual\tTitle\tUserLevel\tCategory\r\n");
+            File.WriteAllText(parameters, "IdParam\tValue\tVisual:Boolean\tTitle\tUserLevel\tCategory\r\n");
             File.WriteAllLines(settings, File.ReadAllLines(Path.Combine(Folder, "Veldetec.Global.edvars"))
                 .Select(l => DataSources.Any(s => l.StartsWith(s + ".DBNAME=")) ? l.Substring(0, l.IndexOf('=') + 1) + Database
                     : l.StartsWith(".{VELDETEC}.SYSTEM.EDVAPPLI.DATA.SOURCE.DBNAME=") ? l.Substring(0, l.IndexOf('=') + 1) + parameters : l));

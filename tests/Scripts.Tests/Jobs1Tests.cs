@@ -131,7 +131,7 @@ namespace Scripts.Tests
             DataTable saved = edvTools.DataTableFromString(File.ReadAllText(file));
             Assert.Equal("Bascule 2", saved.Select("IdParam = 'POSTE.NOMLONG'")[0]["Value"]);
             DataRow model = saved.Select("IdParam = ':DBBACKUP.PATH'")[0];
-            Assert.Equal(new object[] { folder + "/bk/", "Text", "Dossier des sauvegardes de la base", "3", "Sauvegarde", 10 },
+            Assert.Equal(new object[] { folder + "/bk/", "True", "Dossier des sauvegardes de la base", "3", "Sauvegarde", 10 },
                 new[] { model["Value"], model["Visual"], model["Title"], model["UserLevel"], model["Category"], model["SortIndex"] });
         }
 
