@@ -462,6 +462,9 @@ namespace Scripts.Tests
             string system = (string)app[V + "SYSTEM.EDVAPPLI.VISUAL.HTML.MAIN.HTML"];
             Assert.Contains("<meta name=\"edvRoot\" content=\"" + V + "SYSTEM.EDVAPPLI.\"/>", system);
             Assert.Contains("#MainInner {", system);
+            Assert.Contains("<legend>Paramétrage de CAVE1.C1.P1 - version 3.1.0.0</legend>", system);
+            Assert.Contains("<tr class=\"category\"><td colspan=\"2\">Sauvegarde</tr><tr><td><span class=\"edvicon imgEDVTypeString\">Dossier des sauvegardes de la base</span>"
+                + "<td><input type=\"text\" name=\"" + V + "SYSTEM.EDVAPPLI.DBBACKUP.PATH\" value=\"/var/lib/veldetec/backup/\"/></tr>", system);
             Assert.Contains("<h3>Session utilisateur</h3>\r\n<pre>{}</pre>", system);
         }
 
