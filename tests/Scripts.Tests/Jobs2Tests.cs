@@ -47,9 +47,10 @@ namespace Scripts.Tests
                 return archive.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
         }
 
-        /// <summary>The application file to update or publish, and the domain that a save writes.</summary>
+        /// <summary>The application file to update or publish, the domain that a save writes and its backup folder.</summary>
         string AppFile(string text)
         {
+            app[".{SYS}.PATH.BACKUP"] = folder;
             app[V + "SYSTEM.EDVAPPLI.SAVE.DOMAINS"] = @"^\.\{VELDETEC\}\.SYSTEM\.EDVAPPLI\.VERSION";
             return (string)(app[V + "SYSTEM.EDVAPPLI.SAVE.FILE"] = File(Path.Combine(folder, "app", "Veldetec.Global.edvars"), text));
         }
