@@ -205,6 +205,8 @@ namespace Scripts.Tests
                 Assert.Equal(new[] { "Veldetec.versions.txt", "Veldetec.zip", "Veldetec.zip.ok" }, Directory.GetFiles(Path.Combine(ftp.Folder, "download")).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Matches(@"^Veldetec\t\d{14}\t", System.IO.File.ReadAllText(Path.Combine(ftp.Folder, "download", "Veldetec.versions.txt")));
                 Assert.Single(Entries(Path.Combine(ftp.Folder, "download", "Veldetec.zip")), e => e.EndsWith("/SetupVeldetec.exe"));
+                app[p + ".ZIP.SOURCE.DELETE"] = true;
+                Assert.False(System.IO.File.Exists(Path.Combine(output, "SetupVeldetec.exe")));
 
                 Directory.Delete(setup, true);
                 app[p] = true;
