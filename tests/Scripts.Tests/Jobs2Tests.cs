@@ -47,9 +47,10 @@ namespace Scripts.Tests
                 return archive.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
         }
 
-        /// <summary>The application file to update or publish, and the domain that a save writes.</summary>
+        /// <summary>The application file to update or publish, the domain that a save writes and its backup folder.</summary>
         string AppFile(string text)
         {
+            app[".{SYS}.PATH.BACKUP"] = folder;
             app[V + "SYSTEM.EDVAPPLI.SAVE.DOMAINS"] = @"^\.\{VELDETEC\}\.SYSTEM\.EDVAPPLI\.VERSION";
             return (string)(app[V + "SYSTEM.EDVAPPLI.SAVE.FILE"] = File(Path.Combine(folder, "app", "Veldetec.Global.edvars"), text));
         }
@@ -204,6 +205,8 @@ namespace Scripts.Tests
                 Assert.Equal(new[] { "Veldetec.versions.txt", "Veldetec.zip", "Veldetec.zip.ok" }, Directory.GetFiles(Path.Combine(ftp.Folder, "download")).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Matches(@"^Veldetec\t\d{14}\t", System.IO.File.ReadAllText(Path.Combine(ftp.Folder, "download", "Veldetec.versions.txt")));
                 Assert.Single(Entries(Path.Combine(ftp.Folder, "download", "Veldetec.zip")), e => e.EndsWith("/SetupVeldetec.exe"));
+                app[p + ".ZIP.SOURCE.DELETE"] = true;
+                Assert.False(System.IO.File.Exists(Path.Combine(output, "SetupVeldetec.exe")));
 
                 Directory.Delete(setup, true);
                 app[p] = true;
@@ -462,6 +465,9 @@ namespace Scripts.Tests
             string system = (string)app[V + "SYSTEM.EDVAPPLI.VISUAL.HTML.MAIN.HTML"];
             Assert.Contains("<meta name=\"edvRoot\" content=\"" + V + "SYSTEM.EDVAPPLI.\"/>", system);
             Assert.Contains("#MainInner {", system);
+            Assert.Contains("<legend>Paramétrage de CAVE1.C1.P1 - version 3.1.0.0</legend>", system);
+            Assert.Contains("<tr class=\"category\"><td colspan=\"2\">Sauvegarde</tr><tr><td><span class=\"edvicon imgEDVTypeString\">Dossier des sauvegardes de la base</span>"
+                + "<td><input type=\"text\" name=\"" + V + "SYSTEM.EDVAPPLI.DBBACKUP.PATH\" value=\"/var/lib/veldetec/backup/\"/></tr>", system);
             Assert.Contains("<h3>Session utilisateur</h3>\r\n<pre>{}</pre>", system);
         }
 
