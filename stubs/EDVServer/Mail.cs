@@ -59,8 +59,8 @@ namespace EDV.EDVServer
             }).Start();
         }
 
-        /// <summary>The text of a child ("" for the variable itself), its WHERE script run if it has one, else its value with each
-        /// <?=NAME?> replaced by NAME's value; "" when it has no value.</summary>
+        /// <summary>The text of a child ("" for the variable itself), its WHERE script run if it has one, else its value
+        /// with each <?=NAME?> replaced by NAME's value; "" when it has no value.</summary>
         static string Text(Variable v, string child)
         {
             object value = edvServer.edvcode(child.Length == 0 ? v : v.Child(child, true), null, null);
