@@ -133,6 +133,7 @@ namespace Scripts.Tests
                 Assert.StartsWith("E\t1\t20/9/2026\t", lines[1]);
                 Assert.Contains("\tMULLER\t", lines[1]);
                 Assert.StartsWith("E\t2\t20/9/2026\t", lines[2]);
+                File.Delete(file);
             }
         }
 
@@ -147,6 +148,7 @@ namespace Scripts.Tests
                 app[V + ".ADMIN.EXPORT.SEND"] = true;
                 Assert.Equal("Aucun chargement", app[V + ".ADMIN.EXPORT.SEND.STATUS"]);
                 Assert.Empty(smtp.Messages(1000));
+                File.Delete((string)app[V + ".ADMIN.EXPORT.DATA.FILE"]);
             }
 
             app.Sql("INSERT INTO Chargement (CodeSite, NoChargement, DateCh, Masse) VALUES ('T', 1, '2026-09-20 08:30:00', 1), ('T', 4, '2026-09-20 09:30:00', 1)");
@@ -182,6 +184,7 @@ namespace Scripts.Tests
                 app[V + ".ADMIN.EXPORT.SEND.CLOCK.NOW"] = 1;
                 System.Threading.Thread.Sleep(1000);
                 Assert.Single(smtp.Messages());
+                File.Delete((string)app[V + ".ADMIN.EXPORT.DATA.FILE"]);
             }
         }
 
