@@ -94,10 +94,11 @@ namespace EDV.EDVServer
         static string Expand(Variable v, string text) => Regex.Replace(text, @"<\?=\s*(.*?)\s*\?>", m => Find(Resolve(v, m.Groups[1].Value), false) is Variable found
             ? JSConvert.ToString(found.Value ?? "", true) : m.Value);
 
-        /// <summary>Runs the variable's WHERE script with the given data; without one gives its value.</summary>
-        internal static object Run(Variable v, Client client, EDVJSData data) => Locked(() => RunLocked(v, client, data));
+        /// <summary>Runs the variable's WHERE script with the given data (and sender: the caller's, else the variable);
+        /// without one gives its value.</summary>
+        internal static object Run(Variable v, Client client, EDVJSData data, Variable sender = null) => Locked(() => RunLocked(v, client, data, sender));
 
-        static object RunLocked(Variable v, Client client, EDVJSData data)
+        static object RunLocked(Variable v, Client client, EDVJSData data, Variable sender = null)
         {
             if (v.WhereScript == null)
                 return v.Value;
@@ -106,7 +107,7 @@ namespace EDV.EDVServer
                 depth--;
                 throw new EDVException(v.Name + " : too many nested calls");
             }
-            try { return v.WhereScript.Where(client ?? Client, v, data); }
+            try { return v.WhereScript.Where(client ?? Client, sender ?? v, data); }
             finally { depth--; }
         }
 
@@ -281,10 +282,14 @@ namespace EDV.EDVServer
             {
                 int end = name.IndexOf('.', name[i] == '{' ? Math.Max(i, name.IndexOf('}', i)) : i);
                 if (end < 0) end = name.Length;
-                if (end > i) yield return name.Substring(i, end - i);
+                if (end > i) yield return Domain(name.Substring(i, end - i));
                 i = end + 1;
             }
         }
+
+        /// <summary>{JARLOT}, the application's former name, is the domain {VELDETEC}: the compiled scripts say
+        /// {VELDETEC} where their sources say {JARLOT}, but for one script (ADMIN.CODEBARRES.TOPRINT.HTML).</summary>
+        static string Domain(string part) => string.Equals(part, "{JARLOT}", StringComparison.OrdinalIgnoreCase) ? "{VELDETEC}" : part;
 
         /// <summary>Resolves a name relative to a variable: ".{X}.A" and ".A" are absolute, "A" is a child, "..A" is
         /// the first existing A going up from the variable (see edvTools.GetNameFromRelative).</summary>
