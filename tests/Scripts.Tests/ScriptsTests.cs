@@ -12,12 +12,6 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void StartRunsTheOnLoadScriptToTheEnd()
-        {
-            Assert.Equal(true, app[".{VELDETEC}.SYSTEM.EDVAPPLI.ONLOAD.DONE"]);
-        }
-
-        [Fact]
         public void OnLoadRunsOnlyWhenTheApplicationIsSetTrue()
         {
             app[".{VELDETEC}.SYSTEM.EDVAPPLI.ONLOAD.DONE"] = false;

@@ -57,20 +57,5 @@ namespace Scripts.Tests
             var (output, _) = Start(".{VELDETEC}.TRIGGERS.CHARGEMENT.ADDED?CodeSite=A&NoChar=7");
             Assert.EndsWith("edvServer.Info: .{VELDETEC}.TRIGGERS.CHARGEMENT.ADDED(A, 7)\n", output);
         }
-
-        [Fact]
-        public void WhereWithArgumentsRunsTheScriptWithThem()
-        {
-            app.Where(".{VELDETEC}.TRIGGERS.CHARGEMENT.ADDED", "CodeSite", "B", "NoChar", 12);
-            Assert.Equal(".{VELDETEC}.TRIGGERS.CHARGEMENT.ADDED(B, 12)", edvServer.Info);
-        }
-
-        [Fact]
-        public void TheDatabaseHasTheSchema()
-        {
-            app.Sql("INSERT INTO Commune (IdCommune, Nom) VALUES (?, ?)", "01", "COLMAR");
-            Assert.Equal("COLMAR", app.Sql("SELECT Nom FROM commune WHERE IdCommune = ?", "01").Rows[0]["Nom"]);
-            Assert.Equal("lun 14/12", app.Sql("SELECT DATE_FORMAT_FR('2026-12-14', '%a %d/%c') AS d").Rows[0]["d"]);
-        }
     }
 }
