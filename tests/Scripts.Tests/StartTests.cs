@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using EDV.EDVServer;
 using Xunit;
 
 namespace Scripts.Tests
