@@ -199,14 +199,22 @@ namespace EDV.EDVServer
             table.AcceptChanges();
         }
 
-        /// <summary>Copies row n of the table into the ROW.&lt;column&gt; children; a row out of range leaves them.</summary>
+        /// <summary>Copies row n of the table into the ROW.&lt;column&gt; children; a row out of range leaves them, and
+        /// gives a column that has no child yet one holding its type's default (0 for a number: "no row").</summary>
         static void ShowRow(Variable owner, double n)
         {
             var table = owner.StoredValue as DataTable;
-            if (table == null || !(n >= 0 && n < table.Rows.Count) || table.Rows[(int)n].RowState == DataRowState.Deleted)
+            if (table == null)
                 return;
-            DataRow row = table.Rows[(int)n];
             Variable children = owner.Child("ROW", true);
+            if (!(n >= 0 && n < table.Rows.Count) || table.Rows[(int)n].RowState == DataRowState.Deleted)
+            {
+                foreach (DataColumn column in table.Columns)
+                    if (children.Child(column.ColumnName, false) == null)
+                        children.Child(column.ColumnName, true).StoredValue = column.DataType.IsValueType ? Activator.CreateInstance(column.DataType) : null;
+                return;
+            }
+            DataRow row = table.Rows[(int)n];
             foreach (DataColumn column in table.Columns)
                 children.Child(column.ColumnName, true).Value = row.IsNull(column) ? null : row[column];
         }

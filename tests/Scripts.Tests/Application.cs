@@ -27,7 +27,6 @@ namespace Scripts.Tests
 
         public Application()
         {
-            edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, Client, Settings());
             using (var cx = Connection(null))
             {
                 Execute(cx, "DROP DATABASE IF EXISTS `" + Database + "`");
@@ -35,6 +34,7 @@ namespace Scripts.Tests
                 cx.ChangeDatabase(Database);
                 Execute(cx, File.ReadAllText(Path.Combine(Folder, "schema.sql")));
             }
+            edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, Client, Settings());
             this[".{VELDETEC}.SYSTEM.EDVAPPLI"] = true;
             StartError = edvServer.Error;
         }
@@ -82,14 +82,18 @@ namespace Scripts.Tests
             }
         }
 
+        /// <summary>A value of the shipped settings file.</summary>
+        static string Setting(string name) =>
+            File.ReadLines(Path.Combine(Folder, "Veldetec.Global.edvars")).First(l => l.StartsWith(name + "=")).Substring(name.Length + 1);
+
         /// <summary>A connection with the server, user and password of the settings' data source.</summary>
-        MySqlConnection Connection(string database)
+        static MySqlConnection Connection(string database)
         {
             var cx = new MySqlConnection(new MySqlConnectionStringBuilder
             {
-                Server = (string)this[".{VELDETEC}.GLOBAL.DATASOURCE.DBSERVER"],
-                UserID = (string)this[".{VELDETEC}.GLOBAL.DATASOURCE.DBUSER"],
-                Password = (string)this[".{VELDETEC}.GLOBAL.DATASOURCE.DBPASSWORD"],
+                Server = Setting(".{VELDETEC}.GLOBAL.DATASOURCE.DBSERVER"),
+                UserID = Setting(".{VELDETEC}.GLOBAL.DATASOURCE.DBUSER"),
+                Password = Setting(".{VELDETEC}.GLOBAL.DATASOURCE.DBPASSWORD"),
                 Database = database ?? "",
                 CharacterSet = "utf8mb4",
                 AllowUserVariables = true,

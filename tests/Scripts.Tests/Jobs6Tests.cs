@@ -277,4 +277,23 @@ namespace Scripts.Tests
             Assert.DoesNotContain("Admin", page);
         }
     }
+
+    /// <summary>J52 in a session that has shown no load yet: the form of the current load has no row to show.</summary>
+    public class Jobs6NewSessionTests : IClassFixture<Application>
+    {
+        private readonly Application app;
+
+        public Jobs6NewSessionTests(Application app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void J52SearchWithoutAMatchSaysSo()
+        {
+            app[".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.LIST.SQLSELECT.NOCHARGEMENT"] = "a.99";
+            app[".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.LIST.OPEN"] = true;
+            Assert.Contains("<li><i>aucun résultat</i>", (string)app[".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.HTML"]);
+        }
+    }
 }
