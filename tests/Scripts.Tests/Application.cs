@@ -59,12 +59,15 @@ namespace Scripts.Tests
         }
 
         /// <summary>Calls NAME's Where with a JScript object of the given names and values, as NAME?k=v&amp;k2=v2 does.</summary>
-        public object Where(string name, params object[] namesAndValues)
+        public object Where(string name, params object[] namesAndValues) => edvServer.edvar(name, Client, null).Where(Arguments(namesAndValues), Client);
+
+        /// <summary>A JScript object of the given names and values, as a form post gives (nested for key.sub=value).</summary>
+        public static Microsoft.JScript.JSObject Arguments(params object[] namesAndValues)
         {
             var arguments = new Microsoft.JScript.JSObject();
             for (int i = 0; i + 1 < namesAndValues.Length; i += 2)
                 arguments.SetMemberValue2((string)namesAndValues[i], namesAndValues[i + 1]);
-            return edvServer.edvar(name, Client, null).Where(arguments, Client);
+            return arguments;
         }
 
         /// <summary>The rows of a query on the test database ("?" marks take the values in order).</summary>

@@ -98,9 +98,7 @@ namespace Scripts.Tests
             var cx = (edvData)((ScriptFunction)veldetec["cx"]).Invoke(veldetec, true);
             Assert.Equal(2, ((DataTable)cx.select("SELECT Nom FROM Commune WHERE IdCommune LIKE '68%'")).Rows.Count);
 
-            var data = new JSObject();
-            data.SetMemberValue2("Masse", 4850);
-            ((ScriptFunction)veldetec["log"]).Invoke(veldetec, "pesee", "J02", "ticket", data);
+            ((ScriptFunction)veldetec["log"]).Invoke(veldetec, "pesee", "J02", "ticket", Application.Arguments("Masse", 4850));
             ((ScriptFunction)veldetec["log"]).Invoke(veldetec, "pesee", "J02");
             DataTable rows = app.Sql("SELECT IdSite, label, data FROM log WHERE param = 'J02' ORDER BY label DESC");
             Assert.Equal(new object[] { app[V + "SYSTEM.POSTE.KEY"], "ticket", "{\"Masse\":4850}" }, rows.Rows[0].ItemArray);

@@ -496,11 +496,7 @@ namespace Scripts.Tests
             app.Sql("INSERT INTO Commune (IdCommune, Nom) VALUES ('09', 'CARS')");
             app[V + "SYNCHRO.INITDB"] = true;
             app.Sql("DELETE FROM edvsync");
-            var tables = new Microsoft.JScript.JSObject();
-            tables.SetMemberValue2("Cuves", "on");
-            tables.SetMemberValue2("Appellations", "on");
-            tables.SetMemberValue2("qualité", "on");
-            Assert.Equal("", app.Where(V + "ADMIN.SYNCHRO.ADDTASKS", "tables", tables));
+            Assert.Equal("", app.Where(V + "ADMIN.SYNCHRO.ADDTASKS", "tables", Application.Arguments("Cuves", "on", "Appellations", "on", "qualité", "on")));
             Assert.Equal(new[] { "cuve UPDATE S1\t|V1", "cuve UPDATE S1\t|V2", "sélection UPDATE A1", "cépagesélection UPDATE M\t|A1", "qualité UPDATE Q1" },
                 Journal().Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
             app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;

@@ -22,14 +22,6 @@ namespace Scripts.Tests
             edvServer.Error = edvServer.Info = null;
         }
 
-        /// <summary>A JScript object of names and values, as a form post gives nested arguments.</summary>
-        static JSObject Args(params object[] namesAndValues)
-        {
-            var o = new JSObject();
-            for (int i = 0; i + 1 < namesAndValues.Length; i += 2)
-                o.SetMemberValue2((string)namesAndValues[i], namesAndValues[i + 1]);
-            return o;
-        }
 
         string Text(string name) => Microsoft.JScript.Convert.ToString(app[name], true);
 
@@ -419,7 +411,7 @@ namespace Scripts.Tests
             Assert.Contains("name=\"edvargs.format.ligne1.fontSize\" size=\"2\" value=\"20\"", form);
             Assert.Contains("name=\"edvargs.format.cave.visible\" type=\"checkbox\" checked=\"checked\"", form);
 
-            app.Where(format + ".SAVE", "selected", "A4", "format", Args("ligne1", Args("fontSize", "30"), "code", Args("double", "true")));
+            app.Where(format + ".SAVE", "selected", "A4", "format", Application.Arguments("ligne1", Application.Arguments("fontSize", "30"), "code", Application.Arguments("double", "true")));
             Assert.Null(edvServer.Error);
             Assert.Equal("Format\tRubrique\tParametre\tValeur\r\nA4\tcave\tvisible\ttrue\r\nA4\tcode\tdouble\ttrue\r\nA4\tligne1\tfontSize\t30\r\n"
                 + "A4\tpage\trows\t10\r\nA5\tligne1\tfontSize\t12\r\n", app[format + ".SQLSELECT"]);
@@ -445,7 +437,7 @@ namespace Scripts.Tests
             Assert.Equal("Ok\r\n", app.Where(V + ".ADMIN.CODEBARRES.TOPRINT.SAVE", "data", data));
             Assert.Contains("<td>K/Q2\r\n\t\t<td>Moyenne", Text(V + ".ADMIN.CODEBARRES.TOPRINT.HTML"));
 
-            string pdf = ((string)app.Where(V + ".ADMIN.CODEBARRES.PRINT.EXECUTE", "data", data, "nbEx", "2", "start", Args("row", "1", "col", "2"))).Trim();
+            string pdf = ((string)app.Where(V + ".ADMIN.CODEBARRES.PRINT.EXECUTE", "data", data, "nbEx", "2", "start", Application.Arguments("row", "1", "col", "2"))).Trim();
             Assert.Equal("temp/{VELDETEC}.ADMIN.CODEBARRES.PRINT.EXECUTE." + Environment.MachineName + ".pdf", pdf);
             string file = Path.Combine((string)app[".{SYS}.WEB.ROOTPATH"], pdf);
             Assert.StartsWith("%PDF", File.ReadAllText(file));
@@ -486,7 +478,7 @@ namespace Scripts.Tests
             Assert.Equal(new[] { "; Balance de la réception", "[Balance]", "; port série", "Port=COM4", "Vitesse=19200", "[Quai1]", "Imprimante=PDF" }, File.ReadAllLines(ini));
             Assert.Empty(table.Select("", "", DataViewRowState.ModifiedCurrent));
 
-            app.Where(data + ".SUBMIT", "sections", Args("Quai1", Args("rows", Args("Imprimante", Args("Value", "Zebra"), "Copies", Args("Value", "2")))));
+            app.Where(data + ".SUBMIT", "sections", Application.Arguments("Quai1", Application.Arguments("rows", Application.Arguments("Imprimante", Application.Arguments("Value", "Zebra"), "Copies", Application.Arguments("Value", "2")))));
             Assert.Equal(new[] { "[Quai1]", "Imprimante=Zebra", "Copies=2" }, File.ReadAllLines(ini).Skip(5));
             Assert.Equal("Zebra", ((DataTable)app[data]).Select("Section = 'Quai1' AND Key = 'Imprimante'")[0]["Value"]);
         }

@@ -43,11 +43,8 @@ namespace Scripts.Tests
         /// gives its rows as "cell|cell|…" lines.</summary>
         string[] Stat(string statistic, params object[] parameters)
         {
-            var sqlSelect = new Microsoft.JScript.JSObject();
-            for (int i = 0; i + 1 < parameters.Length; i += 2)
-                sqlSelect.SetMemberValue2((string)parameters[i], parameters[i + 1]);
             edvServer.Error = null;
-            string html = (string)app.Where(".{HTML}.EDVSTAT", "edvSender", S + statistic, "SQLSelect", sqlSelect);
+            string html = (string)app.Where(".{HTML}.EDVSTAT", "edvSender", S + statistic, "SQLSelect", Application.Arguments(parameters));
             Assert.Contains("<table class=\"edvStat\"", html);
             return Rows((DataTable)app[S + statistic]);
         }
