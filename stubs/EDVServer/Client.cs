@@ -148,8 +148,9 @@ namespace EDV.EDVServer
 
         public void SaveToVarsFile(string file, VariableList list, VariableListOptions options) => Save(file, list);
 
-        /// <summary>Runs the ONSAVING scripts of the variables, then writes them; an object that is no JScript value (a
-        /// queue, a list, a .NET function, which the host makes anew) is left out, as OpenVarsFile could not read it back.</summary>
+        /// <summary>Runs the ONSAVING scripts of the variables, then writes them (a Code value as its code, not as it reads); an
+        /// object that is no JScript value (a queue, a list, a .NET function, which the host makes anew) is left out, as
+        /// OpenVarsFile could not read it back.</summary>
         static void Save(string file, IEnumerable<IVariable> variables)
         {
             List<Variable> saved = variables.OfType<Variable>().ToList();
@@ -160,7 +161,8 @@ namespace EDV.EDVServer
             {
                 string type = v.ClassName != "Variable" ? v.ClassName : v.GivenType != null && v.GivenType != EDVType.String ? v.GivenType.ToString()
                     : v.StoredValue is string ? null : v.ValueType == EDVType.Object ? "Object" : v.ValueType.ToString();
-                object value = v.StoredValue is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) : v.ValueSerialized;
+                object value = v.StoredValue is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
+                    : v.GivenType == EDVType.Code ? v.StoredValue : v.ValueSerialized;
                 text.Append(v.Name).Append(type == null ? "" : ":" + type).Append('=').Append(Escape(value)).Append("\r\n");
             }
             File.WriteAllText(file, text.ToString());

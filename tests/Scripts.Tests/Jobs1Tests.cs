@@ -183,7 +183,9 @@ namespace Scripts.Tests
             Assert.Single(Directory.GetFiles(backup, "Veldetec.Global.*.edvars"));
             app.Client.OpenVarsFile(file, ".{CLIENTS}.J04");
             Assert.Equal(7, app[".{CLIENTS}.J04" + V + "SYSTEM.EDVAPPLI.VERSION.REVISION"]);
-            Assert.Equal(app[V + "SYSTEM.POSTE.KEY"], app[".{CLIENTS}.J04" + V + "SYSTEM.POSTE.KEY"]);
+            app[V + "SYSTEM.POSTE"] = "P2";
+            Assert.Equal("CAVE1.C1.P2", app[".{CLIENTS}.J04" + V + "SYSTEM.POSTE.KEY"]);
+            app[V + "SYSTEM.POSTE"] = "P1";
         }
 
         [Fact]
