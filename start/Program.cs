@@ -1,5 +1,6 @@
-// Starts the application's scripts in the script-host stand-in: opens the application's settings file
-// (Veldetec.Global.edvars beside this program, or the .edvars file given as the first argument), sets
+// Starts the application's scripts in the script-host stand-in: opens the settings beside this program
+// (Veldetec.Global.edvars: the host's values and the application's), then the .edvars file given as the first argument
+// over them (the application file, which holds the application's variables alone), sets
 // .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
 // (NAME's Where with those arguments, as a form post or a command does; key.sub=value gives key an object) and prints
 // what it gives, or prints NAME;
@@ -17,10 +18,9 @@ static class Program
     static int Main(string[] args)
     {
         var client = new Client();
-        string settings = args.Length > 0 && !args[0].Contains("=") && args[0].EndsWith(".edvars", StringComparison.OrdinalIgnoreCase) ? args[0]
-            : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Veldetec.Global.edvars");
+        string settings = args.Length > 0 && !args[0].Contains("=") && args[0].EndsWith(".edvars", StringComparison.OrdinalIgnoreCase) ? args[0] : null;
         Run(() => edvServer.Load(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.JSCAssembly).Assembly, client,
-            File.Exists(settings) ? settings : null));
+            new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Veldetec.Global.edvars"), settings }.Where(File.Exists).ToArray()));
         Run(() => edvServer.edvar(".{VELDETEC}.SYSTEM.EDVAPPLI", client, null).Value = true);
         foreach (string arg in args.Skip(args.Length > 0 && args[0] == settings ? 1 : 0))
             Run(() => { if (arg.StartsWith("@")) client = edvServer.OpenSession(arg.Substring(1).Split('=')[0], arg.Contains("=") ? arg.Substring(arg.IndexOf('=') + 1) : ".{VELDETEC}.SYSTEM.EDVAPPLI"); else Apply(arg, client); });

@@ -364,9 +364,9 @@ namespace EDV.EDVServer
         }
 
         /// <summary>Starts afresh with the compiled scripts: each JSCVariable class is bound to the variable its
-        /// name encodes, the assembly's JSCAssembly is created, the application's vars file (if given) is opened and
-        /// the ONSCRIPTING scripts are run.</summary>
-        public static JSCAssembly Load(Assembly scripts, Client client, string varsFile = null)
+        /// name encodes, the assembly's JSCAssembly is created, the vars files given are opened in turn (each over
+        /// the ones before) and the ONSCRIPTING scripts are run.</summary>
+        public static JSCAssembly Load(Assembly scripts, Client client, params string[] varsFiles)
         {
             root = new Variable(null, "");
             listeners.Clear();
@@ -434,7 +434,7 @@ namespace EDV.EDVServer
             Type assemblyType = types.FirstOrDefault(t => typeof(JSCAssembly).IsAssignableFrom(t) && !t.IsAbstract);
             var jscAssembly = assemblyType == null ? new JSCAssembly(new VariableList(""), client)
                 : (JSCAssembly)Activator.CreateInstance(assemblyType, new VariableList(""), client);
-            if (varsFile != null)
+            foreach (string varsFile in varsFiles ?? new string[0])
                 client.OpenVarsFile(varsFile, "");
             foreach (Variable e in scriptings)
                 RunScripting(e);
