@@ -200,6 +200,34 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void J39CooperateurFormShowsTheMembersSharesLoadsAndWeight()
+        {
+            Data("Coopérateur Métayage Chargement", "Coopérateur VALUES ('01', 'DUPONT', '', '', '', '')", "Coopérateur VALUES ('02', 'MARTIN', '', '', '', '')",
+                "Métayage VALUES ('01', '01', '02', '1/2', 'B01', 'G1')", "Métayage VALUES ('02', '02', '02', '1', 'B02', 'G1')",
+                "Chargement (CodeSite, NoChargement, Masse, Métayage) VALUES ('A', 1, 1000, '01'), ('A', 2, 500, '02'), ('P1', 1, 300, '02')");
+            app[S + "COOPERATEUR.HTML.SEARCH"] = "";
+            app[S + "COOPERATEUR.DATATABLE.ROW.ID"] = "02";
+            app[S + "COOPERATEUR.DATATABLE.SEARCH"] = true;
+            Assert.Contains("name=\".{VELDETEC}.EDVSTATS.DB.COOPERATEUR.FICHE\">\r\n<thead><tr><th>IdCoop&#233;rateur</th><th>Nom</th><th>NbreM&#233;ts</th>"
+                + "<th>NbreChars</th><th>Poids</th></tr></thead>\r\n<tbody>\r\n<tr><td>02</td><td>MARTIN</td><td>2</td><td>2</td><td>1500</td></tr>\r\n</tbody>",
+                (string)app[S + "COOPERATEUR.HTML"]);
+        }
+
+        [Fact]
+        public void J40GroupementFormOpensTheSharesOfTheGroupWithTheirMembersNames()
+        {
+            Data("Coopérateur Métayage Groupement", "Coopérateur VALUES ('01', 'DUPONT', '', '', '', '')", "Coopérateur VALUES ('02', 'MARTIN', '', '', '', '')",
+                "Groupement VALUES ('G1', 'GROUPE UN')", "Métayage VALUES ('01', '01', '02', '1/2', 'B01', 'G1')", "Métayage VALUES ('02', '02', '02', '1', 'B02', 'G2')");
+            app[S + "GROUPEMENT.DATATABLE.OPEN"] = true;
+            app[S + "GROUPEMENT.DATATABLE.ROW.ID"] = "G1";
+            app[S + "GROUPEMENT.DATATABLE.SEARCH"] = true;
+            Assert.Contains("edvCode=.{HTML}.edvStat&edvSender=.{VELDETEC}.EDVSTATS.DB.Groupements.Membres&edvArgs.SQLSelect.IdGrp=G1\"",
+                (string)app[S + "GROUPEMENT.HTML"]);
+            string members = (string)app.Where(".{HTML}.EDVSTAT", "edvSender", V + "EDVSTATS.DB.Groupements.Membres", "SQLSelect.IdGrp", "G1");
+            Assert.Contains("<tbody>\r\n<tr><td>01</td><td>01</td><td>DUPONT</td><td>02</td><td>MARTIN</td><td>1/2</td><td>B01</td></tr>\r\n</tbody>", members);
+        }
+
+        [Fact]
         public void J40GroupementNewRowAsksForItsIdAndSavesTheNameInCapitals()
         {
             Data("Groupement", "Groupement VALUES ('G1', 'GROUPE UN')");

@@ -229,6 +229,15 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void EndOfDayLocalListTotalsTheLoadsBetweenItsTwoDatesAndHours()
+        {
+            string[] rows = Stat("{LOCAL}.FINJOURNEE.LISTE1", "DATE_DEBUT", "2026-12-13 08:00", "DATE_FIN", "2026-12-13 10:30");
+            Assert.Equal("08:00:00", app[S + "{LOCAL}.FINJOURNEE.LISTE1.SQLSELECT.DATE_DEBUT_HEURE"]);
+            Assert.Equal(new[] { "Tous les chais|2026-12-13 00:00|09:45|10:05|Toutes appellations|2|1450|11.51" },
+                rows.Select(r => r.Split('|')).Select(c => string.Join("|", c[0], c[3], c[4], c[5], c[8], c[11], c[12], c[13])));
+        }
+
+        [Fact]
         public void EndOfDayListsTheLoadsOfTheAppellationOnEverySiteAndStartsAtToday()
         {
             Assert.Equal(DateTime.Now.Date, app[S + "FINJOURNEE.CHARGEMENTS.SQLSELECT.DATE_DEBUT"]);
