@@ -260,7 +260,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 CallScriptFunction(engine, echo, "Date : <input id=\"txtDateCh\" name=\"DataTable.Row.DateCh\" value=\"");
                 CallScriptFunction(engine, echo, CallLateMember(engine, dateCh, "ToString", "dd/MM/yyyy HH:mm"));
                 CallScriptFunction(engine, echo, "\" size=\"15\"/>\r\n\t&nbsp;&nbsp;&nbsp;sortie : <input id=\"txtDateSortie\" name=\"DataTable.Row.DateSortie\" value=\"");
-                CallScriptFunction(engine, echo, CallLateMember(engine, GetLateMember(engine, GetLateIndexed(engine, varDataRow, "DateSortie"), "Value"), "ToString", "HH:mm"));
+                CallScriptFunction(engine, echo, ValueToString(engine, GetLateMember(engine, GetLateIndexed(engine, varDataRow, "DateSortie"), "Value"), "HH:mm"));
                 CallScriptFunction(engine, echo, "\" size=\"5\"/>\r\n\t&nbsp;&nbsp;&nbsp;Quai : <input id=\"txtQuai\" name=\"DataTable.Row.NoQuai\" value=\"");
                 CallScriptFunction(engine, echo, GetLateMember(engine, GetLateIndexed(engine, varDataRow, "NoQuai"), "Value"));
                 CallScriptFunction(engine, echo, "\" size=\"1\"/>\r\n\t<br>\r\n\t<br>");
@@ -288,13 +288,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 CallScriptFunction(engine, echo, "\" size=\"6\"");
                 CallScriptFunction(engine, echo, " onchange=\"edv.Veldetec.saisie.Chargement.calculateCC(this)\"");
                 CallScriptFunction(engine, echo, "/> kg</td>\r\n\t<td>&nbsp;\r\n\t<td>Degrés : </td><td><input id=\"txtDegre\" name=\"DataTable.Row.Degre\" value=\"");
-                CallScriptFunction(engine, echo, CallLateMember(engine, GetLateMember(engine, GetLateIndexed(engine, varDataRow, "Degre"), "Value"), "ToString", "0.0"));
+                CallScriptFunction(engine, echo, ValueToString(engine, GetLateMember(engine, GetLateIndexed(engine, varDataRow, "Degre"), "Value"), "0.0"));
                 CallScriptFunction(engine, echo, "\" size=\"3\"/> %Vol</td>\r\n\t<td>&nbsp;\r\n\t<tr>\r\n\t<td>Tare : </td><td colspan=\"4\">\r\n\t<SELECT id=\"txtTare\" class=\"row-Tare\" name=\"DataTable.Row.IdTare\" onmousedown=\"edv.Veldetec.saisie.getHTMLOptions(this, 'Tare')\"");
                 CallScriptFunction(engine, echo, " onchange=\"edv.Veldetec.saisie.Chargement.calculateCC(this)\"");
                 CallScriptFunction(engine, echo, "><option value=\"");
                 CallScriptFunction(engine, echo, tare);
                 CallScriptFunction(engine, echo, "\" selected>");
-                CallScriptFunction(engine, echo, Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Plus.DoOp(tare, " - "), CallLateMember(engine, GetLateMember(engine, GetLateIndexed(engine, varDataRow, "Tare_Designation"), "Value"), "ToString")));
+                CallScriptFunction(engine, echo, Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Plus.DoOp(tare, " - "), ValueToString(engine, GetLateMember(engine, GetLateIndexed(engine, varDataRow, "Tare_Designation"), "Value"))));
                 CallScriptFunction(engine, echo, "</option>\r\n\t</select> nbre de cagettes - kg</td>\r\n\t</table>\r\n\t<br>\r\n\t<table>\r\n\t<tr>\r\n\t<td>");
                 CallScriptFunction(engine, echo, CallLateMember(engine, veldetec, "terme", "Sélection"));
                 CallScriptFunction(engine, echo, " : </td><td>\r\n\t<SELECT id=\"txtSelection\" name=\"DataTable.Row.Selection\" onmousedown=\"edv.Veldetec.saisie.getHTMLOptions(this, 'Selection')\">\r\n\t<option value=\"");
@@ -615,6 +615,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.LateBinding binding = new Microsoft.JScript.LateBinding(name);
             binding.obj = Microsoft.JScript.Convert.ToObject(target, engine);
             return binding.Call(args, false, false, engine);
+        }
+
+        // The text of a column of the load: a column with no value (NULL) prints empty, as echo prints it.
+        private static object ValueToString(Microsoft.JScript.Vsa.VsaEngine engine, object value, params object[] format) {
+            return value == null || value is System.DBNull ? "" : CallLateMember(engine, value, "ToString", format);
         }
 
         private static object GetLateIndexed(Microsoft.JScript.Vsa.VsaEngine engine, object target, params object[] index) {

@@ -153,6 +153,19 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void J51LoadsPageShowsALoadWithoutDegreeExitTimeOrTareRowEmptyThere()
+        {
+            Loads("R");
+            app.Sql("UPDATE Chargement SET Degré = NULL, DateSortie = NULL, IdTare = 99 WHERE CodeSite = 'R' AND NoChargement = 2");
+            Search("R");
+            string page = (string)app[S + "CHARGEMENT.HTML"];
+            Assert.Contains("<b>&nbsp;R.2&nbsp;</b>", page);
+            Assert.Contains("name=\"DataTable.Row.DateSortie\" value=\"\"", page);
+            Assert.Contains("name=\"DataTable.Row.Degre\" value=\"\"", page);
+            Assert.Contains("<option value=\"99\" selected>99 - </option>", page);
+        }
+
+        [Fact]
         public void J51VatAllocationOfALoadIsRewrittenWithTheVatContents()
         {
             Loads("W");
