@@ -120,18 +120,36 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void J09_ConsoleUpdateNeedsTheConfirmation()
+        public void J09_ConsoleUpdateNeedsTheConfirmationThenDownloadsAndStartsThePackage()
         {
-            app[V + "SYSTEM.PACKAGE.DOWNLOAD"] = false;
-            app[V + "CONSOLE.UPDATEJARLOT.CONFIRMED"] = false;
-            app[V + "CONSOLE.UPDATEJARLOT"] = true;
-            Assert.Equal(false, app[V + "CONSOLE.UPDATEJARLOT"]);
-            Assert.Equal(false, app[V + "SYSTEM.PACKAGE.DOWNLOAD"]);
+            using (LocalServer ftp = Ftp())
+            {
+                string p = V + "SYSTEM.PACKAGE.DOWNLOAD", output = Path.Combine(folder, "Setup", "Output"), root = Directory.CreateDirectory(Path.Combine(folder, "root")).FullName;
+                app[p] = false;
+                app[V + "CONSOLE.UPDATEJARLOT.CONFIRMED"] = false;
+                app[V + "CONSOLE.UPDATEJARLOT"] = true;
+                Assert.Equal(false, app[V + "CONSOLE.UPDATEJARLOT"]);
+                Assert.Equal(false, app[p]);
 
-            app[V + "CONSOLE.UPDATEJARLOT.CONFIRMED"] = true;
-            app[V + "CONSOLE.UPDATEJARLOT"] = true;
-            Assert.Equal(true, app[V + "SYSTEM.PACKAGE.DOWNLOAD"]);
-            Assert.Equal(true, app[V + "CONSOLE.VISUAL.WIN.CLOSE"]);
+                // The package as the package upload sends it: its setup (a tar here) zipped under its path, then the token file.
+                File(Path.Combine(folder, "package", "Lisezmoi.txt"), "v2");
+                System.Diagnostics.Process.Start("/bin/tar", "-cf " + folder + "/SetupVeldetec.exe -C " + folder + "/package .").WaitForExit();
+                using (var zip = ZipFile.Open(Path.Combine(Directory.CreateDirectory(Path.Combine(ftp.Folder, "download")).FullName, "Veldetec.zip"), ZipArchiveMode.Create))
+                    zip.CreateEntryFromFile(Path.Combine(folder, "SetupVeldetec.exe"), "Veldetec/Setup/Output/SetupVeldetec.exe");
+                app[p + ".UNZIP.SOURCE"] = Path.Combine(output, "Veldetec.zip");
+                app[p + ".UNZIP.DESTINATION"] = output;
+                app[p + ".SETUP.ARGUMENTS"] = "-xf " + output + "/Veldetec/Setup/Output/SetupVeldetec.exe -C " + root;
+                app[V + "SYSTEM.FTP.PASSWORD.SETTER"] = "veldetec";
+                app[p] = "1";
+                Assert.Equal("Aucune mise à jour n'est disponible.", edvServer.Info);
+
+                File(Path.Combine(ftp.Folder, "download", "Veldetec.zip.ok"), "");
+                app[V + "CONSOLE.UPDATEJARLOT.CONFIRMED"] = true;
+                app[V + "CONSOLE.UPDATEJARLOT"] = true;
+                Assert.Equal(true, app[V + "CONSOLE.VISUAL.WIN.CLOSE"]);
+                edvServer.WaitWhile(p + ".SETUP.OPEN", 10000, null, null);
+                Assert.Equal("v2", System.IO.File.ReadAllText(Path.Combine(root, "Lisezmoi.txt")));
+            }
         }
 
         [Fact]
