@@ -17,6 +17,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	edvar("".{VELDETEC}.SYSTEM.EDVAPPLI.USER"").Value = null;
 	edvar("".{VELDETEC}.SYSTEM.EDVAPPLI.USER.ID"").Value = """";
 	edvar("".{VELDETEC}.SYSTEM.EDVAPPLI.USER.NAME"").Value = """";
+	edvar("".{VELDETEC}.ADMIN.USERLEVEL"").Value = 0;
 	if (edvarExists(edvClient.DomClient + "".{Session}.VeldetecUser""))
 		edvar(edvClient.DomClient + "".{Session}.VeldetecUser"").Value = edvar("".{VELDETEC}.SYSTEM.EDVAPPLI.USER.LOGIN.USERKEY"").Value;
 
@@ -178,6 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         LateBinding userValue = new LateBinding( "Value" );
         LateBinding userIdClearValue = new LateBinding( "Value" );
         LateBinding userNameValue = new LateBinding( "Value" );
+        LateBinding userLevelValue = new LateBinding( "Value" );
         LateBinding sessionUserValue = new LateBinding( "Value" );
         LateBinding userKeyValue = new LateBinding( "Value" );
         // When no client is passed in, session is left null; likewise for the arguments of
@@ -220,6 +222,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             userIdClearValue.SetValue("");
             userNameValue.obj = CallEdvar(engine, locals, edvar, ".{VELDETEC}.SYSTEM.EDVAPPLI.USER.NAME");
             userNameValue.SetValue("");
+            userLevelValue.obj = CallEdvar(engine, locals, edvar, ".{VELDETEC}.ADMIN.USERLEVEL");
+            userLevelValue.SetValue(0);
 
             // edvarExists is a static call made outside the script function table. The locals are
             // still saved and restored around it, so the frame matches the array at the point

@@ -34,7 +34,7 @@ namespace Scripts.Tests
         {
             Data("user contact rights site", "user VALUES (1, 1, PASSWORD('secret'), 1)",
                 "contact (IdContact, ContactType, Name, ShortName, Enabled) VALUES (1, '', 'Marie', 'marie', 1)",
-                "rights VALUES (1, '.Admin', '3')", "site VALUES ('C1', 'Chai principal', 'C1', NULL)");
+                "rights VALUES (1, 'Admin', '3')", "site VALUES ('C1', 'Chai principal', 'C1', NULL)");
             Assert.Equal("Ok", app.Where(V + "SYSTEM.EDVAPPLI.USER.LOGIN.CHECK", "UserKey", "marie", "Password", "secret"));
         }
 
@@ -55,6 +55,11 @@ namespace Scripts.Tests
             Assert.Contains("onclick=\"LoadPageInner('.{HTML}.edvStat&edvSender=.{Veldetec}.edvStats.DB.User.Edit&edvArgs.SQLSelect.IdContact=1&edvArgs.provider=Document')\">Marie</a>", page);
             Assert.Contains("href=\"?.{VELDETEC}.ADMIN.Login.Logged=false\">Déconnexion</a>", page);
             Assert.Contains("CAVE1.C1.P1 - Cave de démonstration - Chai principal - Bascule 1", page);
+            // Her admin level, 3, shows the installer's links, until she logs out.
+            Assert.Contains("onclick=\"edvSet('.{Veldetec}.System.Package.Download=1');\">Télécharger une mise à jour</a>", page);
+            app[V + "SYSTEM.EDVAPPLI.USER.ID"] = "";
+            app[V + "ADMIN.LOGIN.LOGGED"] = false;
+            Assert.Equal(0, app[V + "ADMIN.USERLEVEL"]);
         }
 
         [Fact]
