@@ -92,7 +92,7 @@ namespace Scripts.Tests
             Assert.Equal(false, app[V + "SYNCHRO.AUTOMATE"]);
             Assert.True((DateTime)app[V + "SYNCHRO.EXPORT.LASTTIME"] < before);
 
-            app[V + "SYNCHRO.AUTOMATE.ENABLED"] = true;
+            app[V + "SYNCHRO.AUTOMATE.ENABLED"] = "true";
             try
             {
                 Assert.Equal(true, app[V + "SYNCHRO.AUTOMATE.RUN"]);
@@ -100,11 +100,15 @@ namespace Scripts.Tests
             }
             finally
             {
-                app[V + "SYNCHRO.AUTOMATE.ENABLED"] = false;
+                app[V + "SYNCHRO.AUTOMATE.ENABLED"] = "false";
                 app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;
             }
             Assert.Equal(false, app[V + "SYNCHRO.AUTOMATE.RUN"]);
-            Assert.InRange((DateTime)app[V + "SYNCHRO.EXPORT.LASTTIME"], before, DateTime.Now);
+            var exported = (DateTime)app[V + "SYNCHRO.EXPORT.LASTTIME"];
+            Assert.InRange(exported, before, DateTime.Now);
+            app[V + "SYNCHRO.AUTOMATE"] = true;
+            Assert.Equal(false, app[V + "SYNCHRO.AUTOMATE"]);
+            Assert.Equal(exported, app[V + "SYNCHRO.EXPORT.LASTTIME"]);
             Assert.InRange((DateTime)app[V + "SYNCHRO.IMPORT.LASTTIME"], before, DateTime.Now);
             Assert.Equal(false, app[V + "SYNCHRO.EXPORT"]);
             Assert.Equal(false, app[V + "SYNCHRO.IMPORT"]);

@@ -337,7 +337,7 @@ namespace Scripts.Tests
             app.Sql("INSERT IGNORE INTO rights VALUES (1, 'Admin', 'rw'), (5, 'Stats', 'r')");
             app[V + "GLOBAL.PARAMS.RESETALL"] = true;
 
-            Assert.Equal(new[] { "USERTYPE|Types d'utilisateur" }, Stat("PARAMS.PARAMS.DOMAINS", "ROOT", false));
+            Assert.Equal(new[] { "USERTYPE|Types d'utilisateur" }, Stat("PARAMS.PARAMS.DOMAINS", "ROOT", "false"));
             Assert.Equal(new[] { "1|Administrateur", "5|Opérateur" }, Stat("PARAMS.PARAMS.LIST", "DOMAIN", "USERTYPE").Select(r => string.Join("|", r.Split('|').Skip(1).Take(2))));
             Assert.Equal(new[] { ".|USERTYPE|2" }, Stat("PARAMS.PARAMS.EDIT", "DOMAIN", ".", "IDPARAM", "USERTYPE").Select(r => { var c = r.Split('|'); return c[0] + "|" + c[1] + "|" + c[9]; }));
             Assert.Equal(new[] { "Admin|Administration|rw|", "Stats|Statistiques||r" }, Stat("PARAMS.RIGHTS"));
