@@ -63,6 +63,7 @@ namespace Scripts.Tests
         public void J48ExtraInformationIsDeletedThenTheNextOneUpdated()
         {
             app.Sql("INSERT INTO InfoChargnt1 VALUES ('01', 'Bio'), ('02', 'HVE')");
+            app.Sql("INSERT INTO InfoChargnt2 VALUES ('01', 'Trié')");
             Assert.Contains("01 - Bio</li>", (string)app[S + "INFOCHARGNT.HTML"]);
             app[S + "INFOCHARGNT.DATATABLE.ROW.ID"] = "01";
             app.Where(S + "DELETE", "tableName", "INFOCHARGNT");
@@ -72,7 +73,11 @@ namespace Scripts.Tests
             Assert.Equal("02 Haute valeur environnementale", app.Sql("SELECT GROUP_CONCAT(CONCAT_WS(' ', IdInfoChargnt1, Désignation)) FROM InfoChargnt1").Rows[0][0]);
             app[S + "INFOCHARGNT.INDEX"] = 2;
             Assert.Equal(0, app[S + "INFOCHARGNT.DATATABLE.STATUS"]);
-            Assert.Equal("<option value=\"02\">02 - Haute valeur environnementale</option>", app[S + "INFOCHARGNT.HTMLOPTIONS"]);
+            Assert.Equal("<option value=\"01\">01 - Tri&#233;</option>", app[S + "INFOCHARGNT.HTMLOPTIONS"]);
+            app[S + "INFOCHARGNT.DATATABLE.NEWROW"] = true;
+            app[S + "INFOCHARGNT.DATATABLE.ROW.DESIGNATION"] = "Égrappé";
+            Submit("INFOCHARGNT", "Insert");
+            Assert.Equal("01 Trié,02 Égrappé", app.Sql("SELECT GROUP_CONCAT(CONCAT_WS(' ', IdInfoChargnt2, Désignation)) FROM InfoChargnt2").Rows[0][0]);
         }
 
         [Fact]
