@@ -369,7 +369,7 @@ namespace Scripts.Tests
             string dir = Path.Combine(folder, "sauvegarde") + "/", bat = Path.Combine(folder, "Veldetec.DBBackup.bat");
             app.Sql("INSERT INTO Commune (IdCommune, Nom) VALUES ('67000', 'STRASBOURG')");
             app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT"] = bat;
-            app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.ARGUMENTS"] = "now " + Application.Database + " " + dir;
+            app[V + "SYSTEM.EDVAPPLI.DBBACKUP.PATH"] = dir;
             app[V + "SYSTEM.EDVAPPLI.DBBACKUP.RUN.NOW"] = true;
             Assert.True(edvServer.WaitWhile(V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.OPEN", 60000, app.Client, null));
 
@@ -385,10 +385,10 @@ namespace Scripts.Tests
         {
             string dir = Path.Combine(folder, "sauvegarde") + "/", bat = Path.Combine(folder, "Veldetec.DBBackup.bat");
             Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "MySQL.veldetec.20261214.sql", "-- dump");
+            File.WriteAllText(dir + "MySQL.veldetec.now.sql", "-- dump");
             File.WriteAllText(bat, "");
             app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT"] = bat;
-            app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.ARGUMENTS"] = "20261214 veldetec " + dir;
+            app[V + "SYSTEM.EDVAPPLI.DBBACKUP.PATH"] = dir;
             app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.OPEN"] = false;
             Assert.Equal("-- dump", File.ReadAllText(dir + "Veldetec.sql"));
             Assert.False(File.Exists(bat));
