@@ -94,7 +94,6 @@ namespace Scripts.Tests
         /// <summary>The day whose loads are sent (the file's name and the message give it), as the clock sets it.</summary>
         void SetExportDay(DateTime day)
         {
-            app[V + ".ADMIN.EXPORT.DATE"] = day;
             string sql = V + ".EDVSTATS.EXPORT.CHARGEMENT.DEFAULT.SQLSELECT";
             app[sql + ".DATE_DEBUT"] = day;
             app[sql + ".DATE_FIN"] = day;
@@ -161,7 +160,6 @@ namespace Scripts.Tests
                 app[V + ".ADMIN.EXPORT.EMAIL.SMTP.PORT"] = smtp.Port;
                 app[V + ".ADMIN.EXPORT.EMAIL.TO"] = "cave@example.org";
                 app[V + ".ADMIN.EXPORT.SEND.STATUS"] = "";
-                app[V + ".ADMIN.EXPORT.DATE"] = DateTime.Today.AddDays(-1);
                 app[V + ".ADMIN.EXPORT.SEND.CLOCK.LAST"] = "01/01/1900";
                 app[V + ".ADMIN.EXPORT.SEND.CLOCK.NOW"] = 1;
                 if (DateTime.Now.Hour < 10)
@@ -172,7 +170,7 @@ namespace Scripts.Tests
                 }
                 Assert.Equal("Ok", app[V + ".ADMIN.EXPORT.SEND.STATUS"]);
                 Assert.Equal(DateTime.Today.AddDays(-1), ((DateTime)app[V + ".ADMIN.EXPORT.SEND.CLOCK.LAST"]).Date);
-                Assert.Single(smtp.Messages());
+                Assert.Contains("filename=CAVE1_" + DateTime.Today.AddDays(-1).ToString("yyyyMMdd") + "-", Assert.Single(smtp.Messages()));
                 app[V + ".ADMIN.EXPORT.SEND.CLOCK.NOW"] = 1;
                 System.Threading.Thread.Sleep(1000);
                 Assert.Single(smtp.Messages());
