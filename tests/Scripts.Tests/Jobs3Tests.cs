@@ -363,9 +363,17 @@ namespace Scripts.Tests
                     app[V + ".SYSTEM.RESTORE.RUNNING"] = true;
                     Assert.Contains("Récupération du poste déjà à jour.", log.Cast<string>());
                     Assert.Contains("<td>CAVE1.C1.P2</td>", (string)app[V + ".SYSTEM.RESTORE.SOURCES.VISUAL.HTML"]);
+
+                    app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = "true";
+                    app[V + ".SYSTEM.RESTORE.AUTOMATIC.PERIOD"] = "1";
+                    app[V + ".SYSTEM.RESTORE.RUNNING"] = true;
+                    app[V + ".SYSTEM.RESTORE.DONE"] = false;
+                    Assert.True(edvServer.WaitUntil(V + ".SYSTEM.RESTORE.DONE", 20000, app.Client, null), "the clock's tick runs the retrieval");
+                    app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = "false";
                 }
                 finally
                 {
+                    app[V + ".SYSTEM.RESTORE.PULSE.RUN"] = false;
                     app[V + ".SYSTEM.ISDEV"] = false;
                     app[".{SYS}.FTP.PORT"] = "2121";
                     Directory.Delete(folder, true);
