@@ -201,9 +201,10 @@ namespace Scripts.Tests
                 app[p] = true;
 
                 Assert.Equal(false, app[p + ".RUNNING"]);
-                Assert.Matches(@"\nAppVerName=Veldetec Update v3\.1\.0\.0 du ", System.IO.File.ReadAllText(Path.Combine(setup, "Veldetec.iss")));
+                string version = "3.1.0." + app[V + "SYSTEM.EDVAPPLI.VERSION.REVISION"];
+                Assert.Contains("\nAppVerName=Veldetec Update v" + version + " du ", System.IO.File.ReadAllText(Path.Combine(setup, "Veldetec.iss")));
                 Assert.Equal(new[] { "Veldetec.versions.txt", "Veldetec.zip", "Veldetec.zip.ok" }, Directory.GetFiles(Path.Combine(ftp.Folder, "download")).Select(Path.GetFileName).OrderBy(n => n));
-                Assert.Matches(@"^Veldetec\t\d{14}\t", System.IO.File.ReadAllText(Path.Combine(ftp.Folder, "download", "Veldetec.versions.txt")));
+                Assert.Matches(@"^Veldetec\t\d{14}\t.*\t" + version.Replace(".", "\\.") + @"\s*$", System.IO.File.ReadAllText(Path.Combine(ftp.Folder, "download", "Veldetec.versions.txt")));
                 Assert.Single(Entries(Path.Combine(ftp.Folder, "download", "Veldetec.zip")), e => e.EndsWith("/SetupVeldetec.exe"));
                 app[p + ".ZIP.SOURCE.DELETE"] = true;
                 Assert.False(System.IO.File.Exists(Path.Combine(output, "SetupVeldetec.exe")));
@@ -465,7 +466,7 @@ namespace Scripts.Tests
             string system = (string)app[V + "SYSTEM.EDVAPPLI.VISUAL.HTML.MAIN.HTML"];
             Assert.Contains("<meta name=\"edvRoot\" content=\"" + V + "SYSTEM.EDVAPPLI.\"/>", system);
             Assert.Contains("#MainInner {", system);
-            Assert.Contains("<legend>Paramétrage de CAVE1.C1.P1 - version 3.1.0.0</legend>", system);
+            Assert.Contains("<legend>Paramétrage de CAVE1.C1.P1 - version 3.1.0." + app[V + "SYSTEM.EDVAPPLI.VERSION.REVISION"] + "</legend>", system);
             Assert.Contains("<tr class=\"category\"><td colspan=\"2\">Sauvegarde</tr><tr><td><span class=\"edvicon imgEDVTypeString\">Dossier des sauvegardes de la base</span>"
                 + "<td><input type=\"text\" name=\"" + V + "SYSTEM.EDVAPPLI.DBBACKUP.PATH\" value=\"/var/lib/veldetec/backup/\"/></tr>", system);
             Assert.Contains("<h3>Session utilisateur</h3>\r\n<pre>{}</pre>", system);
