@@ -2,7 +2,7 @@
 // (Veldetec.Global.edvars beside this program, or the .edvars file given as the first argument), sets
 // .{VELDETEC}.SYSTEM.EDVAPPLI to true, then for each argument sets NAME=VALUE, calls NAME?key=value&key2=value2
 // (NAME's Where with those arguments, as a form post or a command does; key.sub=value gives key an object) and prints
-// what it gives, or prints NAME;
+// what it gives, or prints NAME (a name that nothing has made reads as a missing variable, undefined; NAME=VALUE makes it);
 // @ID opens the application as the web client ID does (@ID=NAME opens the application variable NAME, e.g. the statistics'
 // .{VELDETEC}.EDVSTATS.EDVAPPLI), and the arguments after it run for that client.
 // After each step it prints the error and the information message that the scripts left.
@@ -46,12 +46,12 @@ static class Program
                 }
                 member.SetMemberValue2(key[key.Length - 1], at < 0 ? "" : Uri.UnescapeDataString(pair.Substring(at + 1)));
             }
-            Print(edvServer.edvar(arg.Substring(0, ask), client, null).Where(arguments, client));
+            Print(edvServer.edvar(arg.Substring(0, ask), client, null)?.Where(arguments, client));
         }
         else if (eq < 0)
-            Print(edvServer.edvar(arg, client, null).Value);
+            Print(edvServer.edvar(arg, client, null)?.Value);
         else
-            edvServer.edvar(arg.Substring(0, eq), client, null).Value = arg.Substring(eq + 1);
+            (edvServer.edvar(arg.Substring(0, eq), client, null) ?? edvServer.Find(arg.Substring(0, eq), true)).Value = arg.Substring(eq + 1);
     }
 
     static void Print(object value) => Console.WriteLine(Microsoft.JScript.Convert.ToString(value, true));

@@ -13,12 +13,18 @@ namespace EDV
     public class EDVRight
     {
         public bool All { get; set; }
+
+        /// <summary>A right tests true in a script (if(edvClient.Rights["."])) while it is granted.</summary>
+        public static bool operator true(EDVRight right) => right != null && right.All;
+
+        public static bool operator false(EDVRight right) => right == null || !right.All;
     }
 }
 
 namespace EDV.EDVServer
 {
-    /// <summary>The local session: it sees the whole variable tree (no client domain) and has every right.</summary>
+    /// <summary>The local session: it sees the whole variable tree (no client domain) and has every right; a web client
+    /// (Sessions.cs) has only the rights that the scripts grant it.</summary>
     public partial class Client : IClient
     {
         /// <summary>The scripts' "session" object.</summary>
@@ -27,7 +33,7 @@ namespace EDV.EDVServer
         public string DomClient { get; } = "";
         public string SessionID { get; } = Guid.NewGuid().ToString("N");
         public object ClientID => Environment.MachineName;
-        public IDictionary<string, EDVRight> Rights { get; } = new RightList();
+        public IDictionary<string, EDVRight> Rights { get; } = new RightList(true);
 
         public override string ToString() => Environment.UserName + "@" + Environment.MachineName;
 
@@ -113,9 +119,11 @@ namespace EDV.EDVServer
         /// <summary>Reads "name=value" or "name:type=value" lines (values escaped as SaveToVarsFile writes them;
         /// lines starting with # are comments). The type is an EDVType (Boolean, Integer, Double, DateTime, String,
         /// Object: a value in JSON or object-literal text) or a host class (VarDataTable, VarLog …); without a type, the
-        /// text takes the type of the value the variable holds. Values are stored without events.</summary>
+        /// text takes the type of the value the variable holds. Values are stored without events. Opened into a client's
+        /// domain, the variables there get the application's scripts (edvServer.BindScripts).</summary>
         public void OpenVarsFile(string file, string domClient)
         {
+            var domains = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (string line in File.ReadAllLines(file))
             {
                 int eq = line.IndexOf('=');
@@ -129,6 +137,7 @@ namespace EDV.EDVServer
                     name = name.Substring(0, colon);
                 }
                 Variable v = edvServer.Find((domClient ?? "") + name, true);
+                domains.Add("." + edvServer.Split(name).FirstOrDefault());
                 if (type == null)
                     v.StoredValue = v.Typed(text);
                 else if (Enum.TryParse(type, true, out EDVType given))
@@ -142,6 +151,8 @@ namespace EDV.EDVServer
                     v.ClassName = type;
                 }
             }
+            if (!string.IsNullOrEmpty(domClient))
+                edvServer.BindScripts(domClient, domains);
         }
 
         public void SaveToVarsFile(string file, string pattern) => Save(file, GetVariables(pattern).Values);
@@ -170,17 +181,20 @@ namespace EDV.EDVServer
 
         static string Unescape(string text) => Regex.Replace(text, @"\\(.)", m => m.Groups[1].Value == "r" ? "\r" : m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value == "t" ? "\t" : m.Groups[1].Value);
 
-        /// <summary>Every right is granted to the local session.</summary>
-        class RightList : Dictionary<string, EDVRight>, IDictionary<string, EDVRight>
+        /// <summary>The client's right on each domain (".", ".Admin" …): the first read of a domain gives its right,
+        /// granted to the local session, not to a web client until a script sets its All (USER.LOGIN.CHECK).</summary>
+        internal class RightList : Dictionary<string, EDVRight>, IDictionary<string, EDVRight>
         {
-            public RightList() : base(StringComparer.OrdinalIgnoreCase) { }
+            readonly bool granted;
+
+            public RightList(bool granted) : base(StringComparer.OrdinalIgnoreCase) { this.granted = granted; }
 
             EDVRight IDictionary<string, EDVRight>.this[string key]
             {
                 get
                 {
                     if (!TryGetValue(key, out EDVRight right))
-                        this[key] = right = new EDVRight { All = true };
+                        this[key] = right = new EDVRight { All = granted };
                     return right;
                 }
                 set { this[key] = value; }

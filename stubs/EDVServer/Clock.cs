@@ -17,6 +17,8 @@ namespace EDV.EDVServer
         public override void Init(Variable v)
         {
             v.Child("PERIOD", true).Child("SECONDS", true);
+            v.Child("START", true);
+            v.Child("CANCEL", true);
             if (JSConvert.ToBoolean(v.Child("RUN", true).StoredValue, true))
                 Arm(v);
         }

@@ -256,6 +256,12 @@ namespace EDV.EDVServer
     /// IsDirectory, Date, Size.</summary>
     public class VarFileList : VarClass
     {
+        public override void Init(Variable v)
+        {
+            foreach (string member in new[] { "PATH", "OPEN" })
+                v.Child(member, true);
+        }
+
         public override void Act(Variable owner, string path, Variable set)
         {
             if (path != "OPEN" || !JSConvert.ToBoolean(set.StoredValue, true))

@@ -26,7 +26,13 @@ namespace EDV.EDVServer
 
         static VarClass FileClass => edvServer.Classes.TryGetValue("VarFile", out VarClass file) ? file : null;
 
-        public override void Init(Variable v) => FileClass?.Init(v);
+        /// <summary>The children the host gives a program variable, there from the start, and those of a file.</summary>
+        public override void Init(Variable v)
+        {
+            foreach (string member in new[] { "ARGUMENTS", "OPEN", "OPEN.START", "OPENANDWAIT" })
+                edvServer.Find(v.Name + "." + member, true);
+            FileClass?.Init(v);
+        }
 
         public override void Act(Variable owner, string path, Variable set)
         {

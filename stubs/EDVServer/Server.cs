@@ -76,7 +76,13 @@ namespace EDV.EDVServer
             set { client = value; }
         }
 
-        public static IVariable edvar(string name, Client client, EDVJSData data) => Own(client, name) ?? Find(name, true);
+        /// <summary>The client's own copy of the variable, else the shared one; null for a name that nothing (the settings,
+        /// a script's variable, an earlier set, Variable(…)) has made, as the scripts' "edvar(…) == null" tests expect.</summary>
+        public static IVariable edvar(string name, Client client, EDVJSData data)
+        {
+            name = Single(client, name);
+            return Own(client, name) ?? Find(name, false);
+        }
 
         /// <summary>Runs the variable's WHERE script; without one gives its value, in which each <?=NAME?> of an existing
         /// variable NAME (relative to it as its indexer takes names) is replaced by NAME's value.</summary>
@@ -297,10 +303,13 @@ namespace EDV.EDVServer
 
         internal static List<Variable> All() => Locked(() => root.Descendants().ToList());
 
+        /// <summary>Removes the variable and its children; a script's variable (one with a script of its own or an event
+        /// script) is made by the application and stays: a script that removes a domain's variables keeps its own.</summary>
         internal static void Remove(string name)
         {
             Variable v = Find(name, false);
-            ((Variable)v?.Parent)?.RemoveChild(v);
+            if (v != null && v.ScriptType == null && !v.GetChildren().OfType<Variable>().Any(e => e.EventScript != null))
+                ((Variable)v.Parent)?.RemoveChild(v);
         }
 
         /// <summary>The variables whose name matches the regular expression, down to depthOffset levels below the

@@ -3,6 +3,7 @@
 // copies, and sets the copy's SESSION: the application's SESSION scripts then refuse the session or clone the rest of
 // the application into it. A client's scripts see its own copies first, then the shared variables.
 using System.Collections.Generic;
+using System.Linq;
 using JSConvert = Microsoft.JScript.Convert;
 
 namespace EDV.EDVServer
@@ -11,10 +12,11 @@ namespace EDV.EDVServer
     {
         public Client() { }
 
-        /// <summary>A web client, whose variables live under .{CLIENTS}.id.</summary>
+        /// <summary>A web client, whose variables live under .{CLIENTS}.id; it starts with no right.</summary>
         internal Client(string id)
         {
             DomClient = ".{CLIENTS}." + id;
+            Rights = new RightList(false);
         }
     }
 
@@ -41,20 +43,37 @@ namespace EDV.EDVServer
         {
             copy.StoredValue = source.StoredValue;
             copy.GivenType = source.GivenType;
+            if (BindScript(source, copy) && copy.ShortName == "ONSCRIPTING")
+                scriptings.Add(copy);
+            foreach (Variable child in source.GetChildren())
+                Bind(child, copy.Child(child.ShortName, true), scriptings);
+        }
+
+        /// <summary>Binds the source's script anew to the copy; true for an event script.</summary>
+        static bool BindScript(Variable source, Variable copy)
+        {
             copy.ScriptType = source.ScriptType;
             if (source.WhereScript != null)
                 copy.WhereScript = Create(source.ScriptType, copy.Child("WHERE", true));
             else if (source.EventScript != null)
             {
                 copy.EventScript = Create(source.ScriptType, copy);
-                if (copy.ShortName == "ONSCRIPTING")
-                    scriptings.Add(copy);
+                return true;
             }
             else if (source.ScriptType != null)
                 Create(source.ScriptType, copy);
-            foreach (Variable child in source.GetChildren())
-                Bind(child, copy.Child(child.ShortName, true), scriptings);
+            return false;
         }
+
+        /// <summary>After a vars file was opened into a client's domain: the copies there get the scripts of the shared
+        /// variables of the domains the file filled, as a session's copies do (their values are the file's).</summary>
+        internal static void BindScripts(string domClient, IEnumerable<string> domains) => Locked(() =>
+        {
+            foreach (string domain in domains)
+                foreach (Variable source in Find(domain, false)?.Descendants().ToList() ?? new List<Variable>())
+                    if (source.ScriptType != null && Find(domClient + source.Name, true) is Variable copy && copy.ScriptType == null)
+                        BindScript(source, copy);
+        });
 
         /// <summary>The client's own copy of the variable, if the client is a web client that holds one (a copy
         /// with a value, a type or a script, not a mere parent of other copies).</summary>
@@ -64,6 +83,14 @@ namespace EDV.EDVServer
             Variable v = domain.Length == 0 ? null : Find(domain + name, false);
             return v != null && (v.StoredValue != null || v.GivenType != null || v.ScriptType != null || v.WhereScript != null
                 || v.EventScript != null) ? v : null;
+        }
+
+        /// <summary>A script names a web client's copy as edvClient.DomClient + the name that edvar gave it; for the
+        /// client's own copy that name starts with the client's domain already, and names that copy.</summary>
+        static string Single(Client client, string name)
+        {
+            string domain = (client ?? Client).DomClient;
+            return domain.Length > 0 && name != null && name.StartsWith(domain + domain, System.StringComparison.OrdinalIgnoreCase) ? name.Substring(domain.Length) : name;
         }
     }
 }

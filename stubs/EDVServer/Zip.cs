@@ -13,6 +13,8 @@ namespace EDV.EDVServer
     /// read them as Veldetec\Données\…. With the child ASYNCHRON true, RUN returns before the zip is done.</summary>
     public class VarZip : VarRun
     {
+        protected override string[] Members => base.Members.Concat(new[] { "ASYNCHRON" }).ToArray();
+
         protected override bool Asynchron(Variable owner, Variable run) => JSConvert.ToBoolean(owner.Child("ASYNCHRON", true).Value, true);
 
         protected override Func<Action> Prepare(Variable owner)

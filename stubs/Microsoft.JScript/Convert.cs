@@ -46,6 +46,10 @@ namespace Microsoft.JScript
                 return text.Length > 0;
             if (IsNumeric(value) || value is Enum)
                 return ToBoolean(ToNumber(value));
+            // As in JScript .NET, an object whose type defines operator true is tested by it (the host's rights).
+            System.Reflection.MethodInfo truth = value.GetType().GetMethod("op_True", new[] { value.GetType() });
+            if (truth != null && truth.IsStatic && truth.ReturnType == typeof(bool))
+                return (bool)truth.Invoke(null, new[] { value });
             return true;
         }
 

@@ -54,12 +54,12 @@ namespace Scripts.Tests
 
         public object this[string name]
         {
-            get { return edvServer.edvar(name, Client, null).Value; }
-            set { edvServer.edvar(name, Client, null).Value = value; }
+            get { return edvServer.edvar(name, Client, null)?.Value; }
+            set { (edvServer.edvar(name, Client, null) ?? edvServer.Find(name, true)).Value = value; }
         }
 
         /// <summary>Calls NAME's Where with a JScript object of the given names and values, as NAME?k=v&amp;k2=v2 does.</summary>
-        public object Where(string name, params object[] namesAndValues) => edvServer.edvar(name, Client, null).Where(Arguments(namesAndValues), Client);
+        public object Where(string name, params object[] namesAndValues) => edvServer.edvar(name, Client, null)?.Where(Arguments(namesAndValues), Client);
 
         /// <summary>A JScript object of the given names and values, as a form post gives (nested for key.sub=value).</summary>
         public static Microsoft.JScript.JSObject Arguments(params object[] namesAndValues)

@@ -291,6 +291,27 @@ namespace Scripts.Tests
             app[V + "SYSTEM.EDVAPPLI.USER.LOGIN"] = false;
         }
 
+        [Fact]
+        public void J06_AnApplicationsLoginOpensItsFileBesideTheApplicationFile()
+        {
+            object saveFile = app[V + "SYSTEM.EDVAPPLI.SAVE.FILE"];
+            Users();
+            Assert.Equal("Ok", Login("12", "secret"));
+            app[V + "SYSTEM.EDVAPPLI.SAVE.FILE"] = Path.Combine(folder, "Veldetec.Global.edvars");
+            File.WriteAllText(Path.Combine(folder, "Veldetec.Stats.edvars"), V + "STATS.TITRE=Statistiques\r\n");
+            try
+            {
+                Assert.Equal(V, app.Where(V + "SYSTEM.APPLICATION.LOGIN", "ApplicationId", "Stats", "Poste", "P1"));
+                Assert.Equal("Statistiques", app[V + "STATS.TITRE"]);
+                Assert.Equal("P1", app[V + "STATS.POSTE"]);
+            }
+            finally
+            {
+                app[V + "SYSTEM.EDVAPPLI.SAVE.FILE"] = saveFile;
+                app[V + "SYSTEM.EDVAPPLI.USER.LOGIN"] = false;
+            }
+        }
+
         /// <summary>The application's log in a folder of the tests, with a line in it; the watchdog's e-mail turned on.</summary>
         void Watch()
         {

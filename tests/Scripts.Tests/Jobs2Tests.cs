@@ -279,6 +279,10 @@ namespace Scripts.Tests
             Assert.EndsWith("database 'jobs2_nothing'", edvServer.Info);
             app[source + ".DBNAME"] = Application.Database;
             app[source] = source;
+
+            Client web = edvServer.OpenSession("J13", V + "SYSTEM.EDVAPPLI");
+            try { Assert.IsType<DBNull>(edvServer.edvar(V + "GLOBAL.DATASOURCE.GETVALUES", web, null).Value); }
+            finally { edvServer.Client = app.Client; }
         }
 
         /// <summary>The backup's settings pointed at this test: root path, dump of the test database, zip, FTP and SMTP.</summary>
@@ -444,7 +448,7 @@ namespace Scripts.Tests
 
             Assert.True(Directory.Exists(started));
             Assert.Equal(true, app[V + "GLOBAL.OPENADMIN.DONE"]);
-            Assert.Null(app[V + "GLOBAL.OPENJARLOT.DONE"]);
+            Assert.NotEqual(true, app[V + "GLOBAL.OPENJARLOT.DONE"]);
 
             Directory.Delete(started);
             app[V + "SYSTEM.EDVAPPLI"] = true;
