@@ -40,18 +40,21 @@ namespace EDV.EDVServer
         /// <summary>Brings the client's window forward; this host has no window.</summary>
         public void Activate() { }
 
-        public IVariable Variable(string name) => edvServer.Find(DomClient + name, true);
+        /// <summary>A name in the client's domain: a name that already starts with it (a copy's name that edvar gave) stays.</summary>
+        string InDomain(string name) => DomClient.Length > 0 && name.StartsWith(DomClient + ".", StringComparison.OrdinalIgnoreCase) ? name : DomClient + name;
+
+        public IVariable Variable(string name) => edvServer.Find(InDomain(name), true);
 
         public IVariable Variable(string name, EDVType type)
         {
-            Variable v = edvServer.Find(DomClient + name, true);
+            Variable v = edvServer.Find(InDomain(name), true);
             v.ValueType = type;
             return v;
         }
 
         public IVariable Variable(string name, string value, EDVType type)
         {
-            Variable v = edvServer.Find(DomClient + name, true);
+            Variable v = edvServer.Find(InDomain(name), true);
             v.ValueType = type;
             v.StoredValue = edvTools.Parse(value, type);
             return v;
