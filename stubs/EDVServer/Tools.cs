@@ -128,13 +128,16 @@ namespace EDV
                 case EDVType.Integer:
                     return text == null ? (int)JSConvert.ToNumber(value) : int.Parse(text.Trim(), CultureInfo.InvariantCulture);
                 case EDVType.DateTime:
-                    return value is DateTime ? value : DateTime.Parse(JSConvert.ToString(value, true), CultureInfo.CurrentCulture);
+                    return value is DateTime ? value : DateTime.Parse(JSConvert.ToString(value, true), French);
                 case EDVType.String:
                     return JSConvert.ToString(value, true);
                 default:
                     return value;
             }
         }
+
+        /// <summary>Dates in text are read day first, as on the French host the scripts were written for.</summary>
+        static readonly CultureInfo French = CultureInfo.GetCultureInfo("fr-FR");
 
         public static bool TryParse(object value, EDVType type)
         {

@@ -169,11 +169,12 @@ namespace EDV.EDVServer
         }
 
         /// <summary>Text set to a variable of type Boolean, Integer, Double or DateTime (its given type, else the type
-        /// of the value it holds) is converted to that type; empty text and text that does not parse stay as they are.</summary>
+        /// of the value it holds) is converted to that type; empty text gives the default of a given DateTime type (as the
+        /// settings load it: an emptied date field), other empty text and text that does not parse stay as they are.</summary>
         internal object Typed(object set)
         {
             EDVType to = type ?? TypeOf(value);
-            if (!(set is string text) || text.Trim().Length == 0 || to < EDVType.Boolean || to > EDVType.DateTime)
+            if (!(set is string text) || text.Trim().Length == 0 && type != EDVType.DateTime || to < EDVType.Boolean || to > EDVType.DateTime)
                 return set;
             try { return edvTools.Parse(text, to); }
             catch (FormatException) { return set; }

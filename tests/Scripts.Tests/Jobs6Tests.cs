@@ -204,6 +204,17 @@ namespace Scripts.Tests
             Assert.Contains("Q 1", Loaded());
             Assert.DoesNotContain("Q 2", Loaded());
             Assert.Contains("name=\"DateChDebut\" value=\"10/09/2026\"", (string)app[list + ".SQLSELECT.HTML"]);
+
+            // the form posts its dates as it shows them, day first; an emptied date searches no date
+            app[list + ".SQLSELECT.DATECHDEBUT"] = "11/09/2026";
+            app[list + ".SQLSELECT.DATECHFIN"] = "31/12/2026";
+            app[list + ".SQLSELECT.IDSELECTION"] = "";
+            app[list + ".SQLSELECT.CODESITE"] = "Q";
+            app[list + ".OPEN"] = true;
+            Assert.Equal("Q 2", Loaded());
+            app[list + ".SQLSELECT.DATECHDEBUT"] = "";
+            app[list + ".OPEN"] = true;
+            Assert.Equal("Q 1,Q 2", Loaded());
         }
 
         string Loaded()
