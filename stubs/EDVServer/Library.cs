@@ -65,7 +65,7 @@ namespace EDV.EDVServer
 
     /// <summary>A variable of the host's library: the host computes its value and answers its Where calls, whose
     /// arguments come in any order (the sender variable, the arguments object, the client); a web request names
-    /// the sender in its arguments (edvSender=NAME).</summary>
+    /// the sender in its arguments (edvSender=NAME), whereas a null that a script passes as the sender stays null.</summary>
     public class VarLibrary : VarClass
     {
         internal delegate object Function(Variable sender, object arguments, Client client);
@@ -96,7 +96,7 @@ namespace EDV.EDVServer
                 else if (arguments == null && !(a is Missing || a is Empty || a is DBNull)) arguments = a;
             }
             object named = Html.Option(arguments, "edvSender");
-            if (sender == null && named != null)
+            if (sender == null && named != null && !args.Any(a => a == null || a is DBNull))
                 sender = edvServer.Find(JSConvert.ToString(named, true), true);
             result = f(sender, arguments, client ?? edvServer.Client);
             return true;

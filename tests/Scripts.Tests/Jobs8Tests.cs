@@ -246,6 +246,13 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void ControlsGeneralDocumentOpensAsTheStatisticsDisplayShowsIt()
+        {
+            // its document shows .{HTML}.EDVSTAT.DOCUMENT with a null sender (its "Purge", which nothing defines)
+            Assert.Equal("", app.Where(".{HTML}.EDVSTAT", "edvSender", S + "CONTROLES.GENERAL", "provider", "Document"));
+        }
+
+        [Fact]
         public void ControlsListTheLoadsOfSharesAndTheBadgesThatAreAShareId()
         {
             Assert.Equal(new[] { "A|1|M01", "A|2|M01", "A|7|M01", "A|5|M02" },
