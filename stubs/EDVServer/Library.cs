@@ -121,6 +121,7 @@ namespace EDV.EDVServer
             Library(".{HTML}.ICON", (s, a, c) => Html.Icon(a, s));
             Library(".{HTML}.EDVSTAT", (s, a, c) => Statistics.Stat(a, s, c));
             Library(".{HTML}.EDVSTAT.DOCUMENT", (s, a, c) => Statistics.Document(a, s, c));
+            Library(".{HTML}.EDVSTAT.PDF.PRINT", (s, a, c) => Statistics.Pdf(a, s, c));
             Library(".{APPLICATIONS}.EDVSTATS.VISUAL.HTML", Statistics.Application);
             Library(".{APPLICATIONS}.EDVSTATS.VISUAL.HTML.CSS", (s, a, c) => Web.Css(a) + Statistics.Style);
             Library(".{APPLICATIONS}.EDVSTATS.VISUAL.HTML.HEAD", (s, a, c) => Web.Head(a));

@@ -181,6 +181,8 @@ namespace EDV.EDVServer
                     return true;
                 path = path.Length == 0 ? owner.ShortName : owner.ShortName + "." + path;
             }
+            if (Statistics.File(v, out value))
+                return true;
             // A variable of type Code without a script reads as its text with each <?=NAME?> replaced (as edvcode gives it).
             if (v.WhereScript == null && v.GivenType == EDVType.Code && v.StoredValue is string code && code.Contains("<?="))
             {

@@ -1,6 +1,7 @@
 // Stands in for the script host: its statistics display (edv.HTML.edvStat, .{HTML}.edvStat, .{HTML}.EDVSTAT.DOCUMENT,
-// .{HTML}.TABLE and the statistics application .{APPLICATIONS}.EDVSTATS.VISUAL.HTML). A statistic is a DataTable
-// variable with a SQLSELECT child: its OPEN loads it (stubs/EDVServer/DataTable.cs) and its rows show as an HTML table.
+// .{HTML}.edvStat.Pdf.Print, a document's X.edvDocument.File, .{HTML}.TABLE and the statistics application
+// .{APPLICATIONS}.EDVSTATS.VISUAL.HTML). A statistic is a DataTable variable with a SQLSELECT child: its OPEN loads it
+// (stubs/EDVServer/DataTable.cs) and its rows show as an HTML table.
 using System;
 using System.Data;
 using System.Linq;
@@ -83,6 +84,30 @@ namespace EDV.EDVServer
                 text.Append("<div class=\"edvDocument\" name=\"").Append(Html.Escape(child.Name)).Append("\">\r\n")
                     .Append(Document(options, child, client)).Append("\r\n</div>\r\n");
             return text.ToString();
+        }
+
+        /// <summary>Prints the document to a PDF file of the web root's temp folder (named as the labels' PDF is:
+        /// the sender's name and the client's ID) and gives the file's path.</summary>
+        internal static string Pdf(object options, Variable document, Client client)
+        {
+            if (document == null)
+                return "";
+            string pdf = System.IO.Path.Combine(Html.Text(edvServer.Find(".{SYS}.WEB.ROOTPATH", true).Value), "temp",
+                edvTools.NameWithoutDomClient(document.Name).Substring(1) + "." + client.ClientID + ".pdf");
+            edvPrint.HtmlToPdf(Document(options, document, client), pdf, null);
+            return pdf;
+        }
+
+        /// <summary>X.EDVDOCUMENT.FILE (without a script of its own), which the statistics pages link for saving,
+        /// reads as X's document.</summary>
+        internal static bool File(Variable v, out object document)
+        {
+            document = null;
+            if (v.WhereScript != null || !v.ShortName.Equals("FILE", StringComparison.OrdinalIgnoreCase)
+                || !(v.Parent is Variable parent) || !parent.ShortName.Equals("EDVDOCUMENT", StringComparison.OrdinalIgnoreCase))
+                return false;
+            document = Document(null, (Variable)parent.Parent, edvServer.Client);
+            return true;
         }
 
         /// <summary>The statistics application's page (the sender is its VISUAL.HTML): the sender's MENU, then the

@@ -226,6 +226,14 @@ namespace Scripts.Tests
             Assert.Equal(new[] { "Tous les chais||Toutes appellations|5|4850", "Chai A|A|Toutes appellations|4|3950", "Chai A|A|Crémant cagettes|1|1500",
                 "Chai A|A|Blaye|1|800", "Chai A|A|Crémant|2|1650", "Chai B|B|Toutes appellations|1|900", "Chai B|B|Blaye|1|900" },
                 Rows((DataTable)app[S + "FINJOURNEE.LISTE"]).Select(r => r.Split('|')).Select(c => string.Join("|", c[0], c[1], c[8], c[11], c[12])));
+
+            // the page's print button and its save link
+            string pdf = (string)app.Where(".{HTML}.edvStat.Pdf.Print", "edvSender", S + "FINJOURNEE", "provider", "Document");
+            Assert.StartsWith("%PDF-1.4", File.ReadAllText(pdf));
+            Assert.Contains("(Cumuls journaliers) '", File.ReadAllText(pdf));
+            Assert.Contains("(4850) '", File.ReadAllText(pdf));
+            File.Delete(pdf);
+            Assert.Contains("Tous les chais", (string)app[S + "FINJOURNEE.edvDocument.File"]);
         }
 
         [Fact]
