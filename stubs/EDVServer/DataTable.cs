@@ -14,14 +14,15 @@ namespace EDV.EDVServer
     /// tab-separated text in the settings file). Its action children exist from the start (a script may call
     /// edvSender["..Update"].Where()). Setting an action child to true, or calling its Where, acts after the child's
     /// ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME), sets STATUS (1) and X, then
-    /// ROW to the first row (the scripts keep the row key before an OPEN and search it again); CLOSE empties the rows
-    /// (STATUS 0); SEARCH sets ROW to the row whose key (primary key, else first column) has the ROW.* values; INSERT,
-    /// UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and SQLDELETE (":NAME" and "@NAME" from X.ROW.NAME); VALIDATE
-    /// writes the changed rows back; TOOLS.WRITE sets the key TOOLS.KEY of the section TOOLS.KEYPATH of an .ini source
-    /// to TOOLS' value. ROW = n copies row n into the ROW.&lt;column&gt; children; ROWSCOUNT reads as the number of
-    /// rows. The data source is X.SOURCE when it has a DBNAME, else .{VELDETEC}.GLOBAL.DATASOURCE; a SOURCE with a
-    /// DBNAME and no DBSERVER is a file: an .ini file (rows Section, Key, Value), else a table as tab-separated text,
-    /// and a SQLSELECT that is not SQL then filters its rows.</summary>
+    /// ROW to the first row (the scripts keep the row key before an OPEN and search it again), after which OPEN reads
+    /// false; CLOSE empties the rows (STATUS 0) until X is read or opened again; SEARCH sets ROW to the row whose key
+    /// (primary key, else first column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and
+    /// SQLDELETE (":NAME" and "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back; TOOLS.WRITE sets the key
+    /// TOOLS.KEY of the section TOOLS.KEYPATH of an .ini source to TOOLS' value. ROW = n copies row n into the
+    /// ROW.&lt;column&gt; children; ROWSCOUNT reads as the number of rows. The data source is X.SOURCE when it has a
+    /// DBNAME, else .{VELDETEC}.GLOBAL.DATASOURCE; a SOURCE with a DBNAME and no DBSERVER is a file: an .ini file (rows
+    /// Section, Key, Value), else a table as tab-separated text, and a SQLSELECT that is not SQL then filters its
+    /// rows.</summary>
     public class VarDataTable : VarClass
     {
         static readonly string[] actions = { "OPEN", "CLOSE", "SEARCH", "INSERT", "UPDATE", "DELETE", "VALIDATE" };
@@ -41,10 +42,16 @@ namespace EDV.EDVServer
             limit.StoredValue = limit.StoredValue ?? -1;
         }
 
-        /// <summary>X.ROWSCOUNT reads as the number of rows of X's table.</summary>
+        /// <summary>The tables that CLOSE has emptied.</summary>
+        static readonly HashSet<Variable> closed = new HashSet<Variable>();
+
+        /// <summary>X.ROWSCOUNT reads as the number of rows of X's table; X read once CLOSE has emptied it opens again (a
+        /// report page closes its table, then its next rows are asked for: J56).</summary>
         public override bool Read(Variable owner, string path, Variable read, out object value)
         {
             value = null;
+            if (path == "" && closed.Remove(owner))
+                owner.Child("OPEN", true).Value = true;
             if (path.ToUpperInvariant() != "ROWSCOUNT")
                 return false;
             value = (owner.StoredValue as DataTable)?.Rows.Count ?? 0;
@@ -68,6 +75,10 @@ namespace EDV.EDVServer
             {
                 try { Do(owner, action, set); }
                 catch (Exception e) { edvServer.Error = set.Name + " : " + e.Message; }
+                // OPEN is a trigger, false once the open has run: a report's ROWS.FROM ONCHECKING resets FROM to 0
+                // while its table's OPEN reads true, and its next rows are asked for after the open (J56)
+                if (action == "OPEN")
+                    set.StoredValue = false;
             }
         }
 
@@ -115,10 +126,12 @@ namespace EDV.EDVServer
             switch (action)
             {
                 case "OPEN":
+                    closed.Remove(owner);
                     Open(owner, set);
                     break;
                 case "CLOSE":
                     table?.Clear();
+                    closed.Add(owner);
                     owner.Child("STATUS", true).Value = 0;
                     break;
                 case "SEARCH":

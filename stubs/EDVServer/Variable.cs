@@ -270,28 +270,29 @@ namespace EDV.EDVServer
         public IVariable this[string name, string[] path] => this[name];
 
         /// <summary>Runs the WHERE script with the arguments (a Client among them is the client, a Variable the sender, as
-        /// the arguments' edvSender names it in a request; the first other one is the script's arguments). Without a
-        /// WHERE script, a function value is called with the arguments (but the client; a single object of named
-        /// values gives the parameters of those names); no argument or name/value pairs set those children, then set
-        /// the variable to true; else it gives the value.</summary>
+        /// the arguments' edvSender names it in a request; the first other one is the script's arguments); name/value
+        /// pairs set those children first and are no arguments. Without a WHERE script, a function value is called with
+        /// the arguments (but the client; a single object of named values gives the parameters of those names); no
+        /// argument or name/value pairs set those children, then set the variable to true; else it gives the value.</summary>
         public object Where(params object[] args)
         {
             object called;
             if (edvServer.Call(this, args, out called))
                 return called;
-            if (WhereScript == null)
+            object[] given = (args ?? new object[0]).Where(a => !(a is Client)).ToArray();
+            bool pairs = given.Length >= 2 && given.Length % 2 == 0 && Enumerable.Range(0, given.Length / 2).All(i => given[2 * i] is string);
+            if (WhereScript == null && StoredValue is Microsoft.JScript.ScriptFunction function)
+                return edvServer.Locked(() => function.Invoke(this, Named(function, given)));
+            // name/value pairs set those children, with or without a script (a report page's ROWS.Where("From", 0): J56)
+            for (int i = 0; pairs && i + 1 < given.Length; i += 2)
+                edvServer.Find(edvServer.Resolve(this, (string)given[i]), true).Value = given[i + 1];
+            if (WhereScript == null && (args == null || args.Length == 0 || pairs))
             {
-                object[] given = (args ?? new object[0]).Where(a => !(a is Client)).ToArray();
-                if (StoredValue is Microsoft.JScript.ScriptFunction function)
-                    return edvServer.Locked(() => function.Invoke(this, Named(function, given)));
-                if (args == null || args.Length == 0 || given.Length >= 2 && given.Length % 2 == 0 && Enumerable.Range(0, given.Length / 2).All(i => given[2 * i] is string))
-                {
-                    for (int i = 0; i + 1 < given.Length; i += 2)
-                        edvServer.Find(edvServer.Resolve(this, (string)given[i]), true).Value = given[i + 1];
-                    Value = true;
-                    return Value;
-                }
+                Value = true;
+                return Value;
             }
+            if (pairs)
+                args = args.Where(a => a is Client).ToArray();
             Client client = null;
             object data = null;
             Variable sender = null;

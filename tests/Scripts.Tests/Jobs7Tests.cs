@@ -49,6 +49,27 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void ReportShowsItsRowsAPageAtATime()
+        {
+            app.Sql("INSERT INTO MSysEtats (IdEtat, Titre, `SQL`, Exportation, Format, LongChps, Parametres) VALUES (567, 'Soixante', 'SELECT seq FROM seq_1_to_60', 0, '', '', NULL)");
+            app[V + ".ADMIN.ETATS.DATATABLE.OPEN"] = true;
+            app[V + ".ADMIN.ETATS.ETAT.IDETAT"] = "567";
+            string page = Text(V + ".ADMIN.ETATS.ETAT.HTML");
+            Assert.Contains("<i>60 ligne(s)</i>", page);
+            Assert.Contains("<tr><td>1</td></tr>", page);
+            Assert.Contains("<tr><td>50</td></tr>", page);
+            Assert.DoesNotContain("<tr><td>51</td></tr>", page);
+            Assert.Contains("afficher les lignes suivantes", page);
+
+            // the link's request: FROM, then the rows
+            app[V + ".ADMIN.ETATS.ETAT.HTML.ROWS.FROM"] = "50";
+            string next = Text(V + ".ADMIN.ETATS.ETAT.HTML.ROWS");
+            Assert.StartsWith("<tr><td>51</td></tr>", next);
+            Assert.Contains("<tr><td>60</td></tr>", next);
+            Assert.Contains("<tr><td>1</td></tr>", Text(V + ".ADMIN.ETATS.ETAT.HTML"));
+        }
+
+        [Fact]
         public void ReportParametersAreTakenFromTheSqlAndAnUnclosedOneIsAnError()
         {
             app[V + ".ADMIN.ETATS.ETAT.DATATABLE.SQLSELECT"] = "SELECT * FROM Chargement WHERE CodeSite = <<Site>> AND DateCh >= <<DateDebut>> AND CodeSite <> <<Site>>";
