@@ -77,11 +77,14 @@ namespace EDV.EDVServer
         }
 
         /// <summary>The client's own copy of the variable, else the shared one; null for a name that nothing (the settings,
-        /// a script's variable, an earlier set, Variable(…)) has made, as the scripts' "edvar(…) == null" tests expect.</summary>
+        /// a script's variable, an earlier set, Variable(…)) has made, as the scripts' "edvar(…) == null" tests expect.
+        /// X.EDVDOCUMENT.FILE, which the statistics pages link for saving, is the host's for any X there is.</summary>
         public static IVariable edvar(string name, Client client, EDVJSData data)
         {
             name = Single(client, name);
-            return Own(client, name) ?? Find(name, false);
+            const string file = ".EDVDOCUMENT.FILE";
+            return Own(client, name) ?? Find(name, name.EndsWith(file, StringComparison.OrdinalIgnoreCase)
+                && Find(name.Substring(0, name.Length - file.Length), false) != null);
         }
 
         /// <summary>Runs the variable's WHERE script; without one gives its value, in which each <?=NAME?> of an existing
