@@ -326,6 +326,7 @@ namespace Scripts.Tests
             using (LocalServer smtp = LocalServer.Smtp())
             {
                 Backup(ftp, smtp);
+                app[V + "SYSTEM.POSTE.NOMLONG"] = "Bascule 1"; // plain text, so that the subject is not encoded
                 app[V + "GLOBAL.BACKUP.DOWORK"] = true;
 
                 Assert.Equal("Backup terminé", edvServer.Info);
