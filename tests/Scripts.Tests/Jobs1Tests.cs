@@ -219,10 +219,18 @@ namespace Scripts.Tests
             string web = ".{CLIENTS}.J05A", refused = ".{CLIENTS}.J05B";
             try
             {
-                edvServer.OpenSession("J05A", V + "SYSTEM.EDVAPPLI");
+                Client client = edvServer.OpenSession("J05A", V + "SYSTEM.EDVAPPLI");
                 Assert.Equal(true, app[web + V + "SYSTEM.EDVAPPLI"]);
                 Assert.Equal(app[V + "SYSTEM.POSTE.KEY"], edvServer.Find(web + V + "SYSTEM.POSTE.KEY", false)?.Value);
                 Assert.StartsWith("Connexion de ", Text(web + V + "SYSTEM.EDVAPPLI.LOG"));
+                // The web client's login is its own: the admin menu's link reads it, the shared login stays out.
+                Users();
+                Assert.Equal("Ok", Microsoft.JScript.Convert.ToString(edvServer.edvar(V + "SYSTEM.EDVAPPLI.USER.LOGIN.CHECK", client, null)
+                    .Where(Application.Arguments("UserKey", "13", "Password", "autre"), client), true));
+                Assert.Equal(true, edvServer.edvar(V + "ADMIN.LOGIN.LOGGED", client, null).Value);
+                Assert.Equal("Martin", edvServer.edvar(V + "ADMIN.LOGIN.NOMCOMPLET", client, null).Value);
+                Assert.Equal(false, app[V + "SYSTEM.EDVAPPLI.USER.LOGIN"]);
+                Assert.IsType<DBNull>(app[V + "SYSTEM.EDVAPPLI.USER"]);
 
                 app[V + "SYSTEM.EDVAPPLI.SESSION.FORBIDDEN"] = true;
                 edvServer.OpenSession("J05B", V + "SYSTEM.EDVAPPLI");
