@@ -115,6 +115,9 @@ namespace EDV.EDVServer
             Library(".{WEB}.CSS", (s, a, c) => Web.Css(a));
             Library(".{WEB}.HEAD", (s, a, c) => Web.Head(a));
             Library(".{WEB}.MAIN", Web.Main);
+            // the editors' scripts (the code editor, TinyMCE) are not served here: their page head parts are empty
+            Library(".{WEB}.EDV.UI.EDVCODEEDITOR.HEAD", (s, a, c) => "");
+            Library(".{WEB}.EDV.JQUERY.TINYMCE.HEAD", (s, a, c) => "");
             Library(".{HTML}.SELECT", (s, a, c) => Html.Select(a, s));
             Library(".{HTML}.TABLE", (s, a, c) => Statistics.Table(s?.Value as System.Data.DataTable, s));
             Library(".{HTML}.DATETIMEPICKER", (s, a, c) => Html.DateTimePicker(a, s));

@@ -363,6 +363,7 @@ namespace Scripts.Tests
                     app[V + ".SYSTEM.RESTORE.RUNNING"] = true;
                     Assert.Contains("Récupération du poste déjà à jour.", log.Cast<string>());
                     Assert.Contains("<td>CAVE1.C1.P2</td>", (string)app[V + ".SYSTEM.RESTORE.SOURCES.VISUAL.HTML"]);
+                    Assert.Contains("edvHtml.min.js", (string)app[V + ".SYSTEM.RESTORE.VISUAL.HTML.HEAD"]);
 
                     app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = "true";
                     app[V + ".SYSTEM.RESTORE.AUTOMATIC.PERIOD"] = "1";
