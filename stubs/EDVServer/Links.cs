@@ -6,10 +6,10 @@ namespace EDV.EDVServer
 {
     public static partial class edvServer
     {
-        /// <summary>The other variable that X.@ names, if it exists; else null.</summary>
+        /// <summary>The other variable that X.@ names (the client's own copy first), if it exists; else null.</summary>
         static Variable Linked(Variable v)
         {
-            Variable target = v.Child("@", false)?.StoredValue is string name && name.StartsWith(".") ? Find(name, false) : null;
+            Variable target = v.Child("@", false)?.StoredValue is string name && name.StartsWith(".") ? Own(Client, name) ?? Find(name, false) : null;
             return target == v ? null : target;
         }
 

@@ -263,9 +263,9 @@ namespace EDV.EDVServer
 
         internal static object ScriptSource(Type t) => t.GetField("_edvjsc_source")?.GetValue(null);
 
-        /// <summary>The variable of that name relative to this one (see edvTools.GetNameFromRelative); null if
-        /// nothing has created it.</summary>
-        public IVariable this[string name] => edvServer.Find(edvServer.Resolve(this, name), false);
+        /// <summary>The variable of that name relative to this one (see edvTools.GetNameFromRelative), the client's own
+        /// copy first, as edvar gives it; null if nothing has created it.</summary>
+        public IVariable this[string name] => edvServer.edvar(edvServer.Resolve(this, name), null, null);
 
         public IVariable this[string name, string[] path] => this[name];
 
