@@ -1,6 +1,7 @@
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using EDV.EDVServer;
 using Xunit;
 
 namespace Scripts.Tests
@@ -60,6 +61,22 @@ namespace Scripts.Tests
             app[V + "SYSTEM.EDVAPPLI.USER.ID"] = "";
             app[V + "ADMIN.LOGIN.LOGGED"] = false;
             Assert.Equal(0, app[V + "ADMIN.USERLEVEL"]);
+        }
+
+        [Fact]
+        public void J35WebClientsMenuNamesTheUserWhoLoggedInThere()
+        {
+            LogIn();
+            app[V + "SYSTEM.EDVAPPLI.USER.ID"] = app[V + "SYSTEM.EDVAPPLI.USER.NAME"] = "";
+            Client web = edvServer.OpenSession("W35", V + "SYSTEM.EDVAPPLI");
+            try
+            {
+                Assert.Equal("Ok", edvServer.edvar(V + "SYSTEM.EDVAPPLI.USER.LOGIN.CHECK", web, null)
+                    .Where(Application.Arguments("UserKey", "marie", "Password", "secret"), web));
+                Assert.Contains("IdContact=1&edvArgs.provider=Document')\">Marie</a>",
+                    (string)edvServer.edvar(V + "ADMIN.VISUAL.HTML.MAIN.HTML", web, null).Value);
+            }
+            finally { edvServer.Client = app.Client; }
         }
 
         [Fact]
