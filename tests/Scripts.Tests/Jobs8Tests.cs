@@ -193,6 +193,8 @@ namespace Scripts.Tests
             Assert.Equal(new[] { "Chai A|A|dim 13/12|09:45|20261213|2026-12-13|d|CR|Crémant|2|1650|10.96",
                 "Chai A|A|sam 12/12|08:15|20261212|2026-12-12|d|CR|Crémant|1|1200|10.5" },
                 Stat("APPORTS.LISTE", "CODESITE", "A", "GROUPDATE", "d", "IDAPPELLATION", "CR", "DATE_DEBUT", "2026-12-12", "DATE_FIN", "2026-12-13"));
+            Assert.Equal(new[] { "Toutes appellations|5|4850" }, Stat("APPORTS.APPELLATIONS.LISTE", "GROUPDATE", "d", "DATE_DEBUT", "2026-12-13", "DATE_FIN", "2026-12-13")
+                .Select(r => string.Join("|", r.Split('|').Skip(8).Take(3))));
         }
 
         [Fact]
