@@ -15,8 +15,8 @@ namespace EDV.EDVServer
     /// edvSender["..Update"].Where()). Setting an action child to true, or calling its Where, acts after the child's
     /// ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME), sets STATUS (1) and X, then
     /// ROW to the first row (the scripts keep the row key before an OPEN and search it again), after which OPEN reads
-    /// false; CLOSE empties the rows (STATUS 0) until X is read or opened again; SEARCH sets ROW to the row whose key
-    /// (primary key, else first column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and
+    /// false; CLOSE empties the rows (STATUS 0), which each read of X loads anew until an OPEN; SEARCH sets ROW to the
+    /// row whose key (primary key, else first column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and
     /// SQLDELETE (":NAME" and "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back; TOOLS.WRITE sets the key
     /// TOOLS.KEY of the section TOOLS.KEYPATH of an .ini source to TOOLS' value. ROW = n copies row n into the
     /// ROW.&lt;column&gt; children; ROWSCOUNT reads as the number of rows. The data source is X.SOURCE when it has a
@@ -45,13 +45,17 @@ namespace EDV.EDVServer
         /// <summary>The tables that CLOSE has emptied.</summary>
         static readonly HashSet<Variable> closed = new HashSet<Variable>();
 
-        /// <summary>X.ROWSCOUNT reads as the number of rows of X's table; X read once CLOSE has emptied it opens again (a
-        /// report page closes its table, then its next rows are asked for: J56).</summary>
+        /// <summary>X.ROWSCOUNT reads as the number of rows of X's table; X read once CLOSE has emptied it loads its rows
+        /// anew and stays closed, until an OPEN (a report page closes its table, then its next rows are asked for: J56; the
+        /// vat consolidation opens the chronology when it is empty and closes it after: J71).</summary>
         public override bool Read(Variable owner, string path, Variable read, out object value)
         {
             value = null;
-            if (path == "" && closed.Remove(owner))
+            if (path == "" && closed.Contains(owner))
+            {
                 owner.Child("OPEN", true).Value = true;
+                closed.Add(owner);
+            }
             if (path.ToUpperInvariant() != "ROWSCOUNT")
                 return false;
             value = (owner.StoredValue as DataTable)?.Rows.Count ?? 0;

@@ -287,6 +287,11 @@ namespace Scripts.Tests
                 Stat("CUVERIE.CHRONO", "CODESITE", "A", "DATE", "2026-12-13").Select(r => r.Split('|')).Select(c => string.Join("|", c[2], c[3], c[6], c[7], c[8], c[13])));
             Assert.Equal(new[] { "|60|1|1500", "C1|CR|1|1000", "C2|CR (x 1), BL (x 1)|2|1450" },
                 Stat("CUVERIE.CONSOLIDATION", "CODESITE", "A").Select(r => r.Split('|')).Select(c => string.Join("|", c[2], c[3], c[7], c[8])));
+
+            // asked for its own site and day, the chronology closed, it opens the chronology of that day each time
+            app[S + "CUVERIE.CHRONO.CLOSE"] = true;
+            foreach (string[] day in new[] { new[] { "2026-12-12", "C1|CR|1|1200" }, new[] { "2026-12-13", "C1|CR|1|1000" } })
+                Assert.Contains(day[1], Stat("CUVERIE.CONSOLIDATION", "CODESITE", "A", "DATE", day[0]).Select(r => r.Split('|')).Select(c => string.Join("|", c[2], c[3], c[7], c[8])));
         }
 
         [Fact]
