@@ -16,13 +16,13 @@ namespace EDV.EDVServer
     /// ONCHECKING: OPEN loads the rows of X.SQLSELECT (":NAME" from X.SQLSELECT.NAME), sets STATUS (1) and X, then
     /// ROW to the first row (the scripts keep the row key before an OPEN and search it again), after which OPEN reads
     /// false; CLOSE empties the rows (STATUS 0), which each read of X loads anew until an OPEN; SEARCH sets ROW to the
-    /// row whose key (primary key, else first column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT, SQLUPDATE and
-    /// SQLDELETE (":NAME" and "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back; TOOLS.WRITE sets the key
-    /// TOOLS.KEY of the section TOOLS.KEYPATH of an .ini source to TOOLS' value. ROW = n copies row n into the
-    /// ROW.&lt;column&gt; children; ROWSCOUNT reads as the number of rows. The data source is X.SOURCE when it has a
-    /// DBNAME, else .{VELDETEC}.GLOBAL.DATASOURCE; a SOURCE with a DBNAME and no DBSERVER is a file: an .ini file (rows
-    /// Section, Key, Value), else a table as tab-separated text, and a SQLSELECT that is not SQL then filters its
-    /// rows.</summary>
+    /// row whose key (primary key, else first column) has the ROW.* values; INSERT, UPDATE and DELETE run X.SQLINSERT,
+    /// SQLUPDATE and SQLDELETE (":NAME" and "@NAME" from X.ROW.NAME); VALIDATE writes the changed rows back;
+    /// TOOLS.WRITE sets the key TOOLS.KEY of the section TOOLS.KEYPATH of an .ini source to TOOLS' value. ROW = n
+    /// copies row n into the ROW.&lt;column&gt; children; ROWSCOUNT reads as the number of rows. The data source is
+    /// X.SOURCE when it has a DBNAME, else .{VELDETEC}.GLOBAL.DATASOURCE; a SOURCE with a DBNAME and no DBSERVER is a
+    /// file: an .ini file (rows Section, Key, Value), else a table as tab-separated text, and a SQLSELECT that is not
+    /// SQL then filters its rows.</summary>
     public class VarDataTable : VarClass
     {
         static readonly string[] actions = { "OPEN", "CLOSE", "SEARCH", "INSERT", "UPDATE", "DELETE", "VALIDATE" };
