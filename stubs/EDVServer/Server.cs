@@ -382,6 +382,7 @@ namespace EDV.EDVServer
         /// the ones before) and the ONSCRIPTING scripts are run.</summary>
         public static JSCAssembly Load(Assembly scripts, Client client, params string[] varsFiles)
         {
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = edvTools.French;
             root = new Variable(null, "");
             listeners.Clear();
             Error = Info = null;

@@ -136,8 +136,17 @@ namespace EDV
             }
         }
 
-        /// <summary>Dates in text are read day first, as on the French host the scripts were written for.</summary>
-        static readonly CultureInfo French = CultureInfo.GetCultureInfo("fr-FR");
+        /// <summary>Dates in text are day first, as on the French host the scripts were written for: read so, and written
+        /// so as the process's culture (edvServer.Load), numbers keeping their invariant form; a date a script writes as
+        /// text (a parameters file's Value) then reads back as itself.</summary>
+        internal static readonly CultureInfo French = FrenchDates();
+
+        static CultureInfo FrenchDates()
+        {
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.DateTimeFormat = (DateTimeFormatInfo)CultureInfo.GetCultureInfo("fr-FR").DateTimeFormat.Clone();
+            return culture;
+        }
 
         public static bool TryParse(object value, EDVType type)
         {

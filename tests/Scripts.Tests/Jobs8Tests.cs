@@ -66,12 +66,12 @@ namespace Scripts.Tests
         public void StatisticsApplicationLoadsItsParametersAndSavesThemWithItsLocalStatisticsAndBuildNumber()
         {
             string data = Path.Combine(folder, "EdvStats.Data.txt"), file = Path.Combine(folder, "EdvStats.edvars"), local = Path.Combine(folder, "Local.edvars");
-            File.WriteAllText(data, "IdParam\tValue\r\nFINJOURNEE.LISTE.SQLSELECT.GROUPDATE\th\r\nAPPORTS.LISTE.SQLSELECT.DATE_DEBUT\t2026-12-12\r\n");
+            File.WriteAllText(data, "IdParam\tValue\r\nFINJOURNEE.LISTE.SQLSELECT.GROUPDATE\th\r\nAPPORTS.LISTE.SQLSELECT.DATE_DEBUT\t2026-12-05\r\n");
             app[S + "EDVAPPLI.DATA.SOURCE.DBNAME"] = data;
             app[S + "EDVAPPLI"] = false;
             app[S + "EDVAPPLI"] = true;
             Assert.Equal("h", app[S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE"]);
-            Assert.Equal(new DateTime(2026, 12, 12), app[S + "APPORTS.LISTE.SQLSELECT.DATE_DEBUT"]);
+            Assert.Equal(new DateTime(2026, 12, 5), app[S + "APPORTS.LISTE.SQLSELECT.DATE_DEBUT"]);
 
             app[S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE"] = "d";
             app[S + "EDVAPPLI.SAVE.FILE"] = file;
@@ -82,6 +82,10 @@ namespace Scripts.Tests
             Assert.Contains(V + "EDVSTATS.{LOCAL}.GRANDLIVRE:VarDataTable=", File.ReadAllText(local));
             Assert.Equal(V + "EDVSTATS.{Local} est enregistré dans " + local, edvServer.Info);
             Assert.Equal(build + 1, app[S + "EDVAPPLI.VERSION.BUILD"]);
+            // the date saved as text loads back as itself
+            app[S + "EDVAPPLI"] = false;
+            app[S + "EDVAPPLI"] = true;
+            Assert.Equal(new DateTime(2026, 12, 5), app[S + "APPORTS.LISTE.SQLSELECT.DATE_DEBUT"]);
         }
 
         [Fact]
