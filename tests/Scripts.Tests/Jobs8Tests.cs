@@ -66,12 +66,12 @@ namespace Scripts.Tests
         public void StatisticsApplicationLoadsItsParametersAndSavesThemWithItsLocalStatisticsAndBuildNumber()
         {
             string data = Path.Combine(folder, "EdvStats.Data.txt"), file = Path.Combine(folder, "EdvStats.edvars"), local = Path.Combine(folder, "Local.edvars");
-            File.WriteAllText(data, "IdParam\tValue\r\nFINJOURNEE.LISTE.SQLSELECT.GROUPDATE\th\r\nAPPORTS.LISTE.SQLSELECT.DATE_DEBUT\t2026-12-12\r\n");
+            File.WriteAllText(data, "IdParam\tValue\r\nFINJOURNEE.LISTE.SQLSELECT.GROUPDATE\th\r\nAPPORTS.LISTE.SQLSELECT.DATE_DEBUT\t2026-12-05\r\n");
             app[S + "EDVAPPLI.DATA.SOURCE.DBNAME"] = data;
             app[S + "EDVAPPLI"] = false;
             app[S + "EDVAPPLI"] = true;
             Assert.Equal("h", app[S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE"]);
-            Assert.Equal(new DateTime(2026, 12, 12), app[S + "APPORTS.LISTE.SQLSELECT.DATE_DEBUT"]);
+            Assert.Equal(new DateTime(2026, 12, 5), app[S + "APPORTS.LISTE.SQLSELECT.DATE_DEBUT"]);
 
             app[S + "FINJOURNEE.LISTE.SQLSELECT.GROUPDATE"] = "d";
             app[S + "EDVAPPLI.SAVE.FILE"] = file;
@@ -82,6 +82,10 @@ namespace Scripts.Tests
             Assert.Contains(V + "EDVSTATS.{LOCAL}.GRANDLIVRE:VarDataTable=", File.ReadAllText(local));
             Assert.Equal(V + "EDVSTATS.{Local} est enregistré dans " + local, edvServer.Info);
             Assert.Equal(build + 1, app[S + "EDVAPPLI.VERSION.BUILD"]);
+            // the date saved as text loads back as itself
+            app[S + "EDVAPPLI"] = false;
+            app[S + "EDVAPPLI"] = true;
+            Assert.Equal(new DateTime(2026, 12, 5), app[S + "APPORTS.LISTE.SQLSELECT.DATE_DEBUT"]);
         }
 
         [Fact]
@@ -193,6 +197,8 @@ namespace Scripts.Tests
             Assert.Equal(new[] { "Chai A|A|dim 13/12|09:45|20261213|2026-12-13|d|CR|Crémant|2|1650|10.96",
                 "Chai A|A|sam 12/12|08:15|20261212|2026-12-12|d|CR|Crémant|1|1200|10.5" },
                 Stat("APPORTS.LISTE", "CODESITE", "A", "GROUPDATE", "d", "IDAPPELLATION", "CR", "DATE_DEBUT", "2026-12-12", "DATE_FIN", "2026-12-13"));
+            Assert.Equal(new[] { "Toutes appellations|5|4850" }, Stat("APPORTS.APPELLATIONS.LISTE", "GROUPDATE", "d", "DATE_DEBUT", "2026-12-13", "DATE_FIN", "2026-12-13")
+                .Select(r => string.Join("|", r.Split('|').Skip(8).Take(3))));
         }
 
         [Fact]
@@ -285,6 +291,11 @@ namespace Scripts.Tests
                 Stat("CUVERIE.CHRONO", "CODESITE", "A", "DATE", "2026-12-13").Select(r => r.Split('|')).Select(c => string.Join("|", c[2], c[3], c[6], c[7], c[8], c[13])));
             Assert.Equal(new[] { "|60|1|1500", "C1|CR|1|1000", "C2|CR (x 1), BL (x 1)|2|1450" },
                 Stat("CUVERIE.CONSOLIDATION", "CODESITE", "A").Select(r => r.Split('|')).Select(c => string.Join("|", c[2], c[3], c[7], c[8])));
+
+            // asked for its own site and day, the chronology closed, it opens the chronology of that day each time
+            app[S + "CUVERIE.CHRONO.CLOSE"] = true;
+            foreach (string[] day in new[] { new[] { "2026-12-12", "C1|CR|1|1200" }, new[] { "2026-12-13", "C1|CR|1|1000" } })
+                Assert.Contains(day[1], Stat("CUVERIE.CONSOLIDATION", "CODESITE", "A", "DATE", day[0]).Select(r => r.Split('|')).Select(c => string.Join("|", c[2], c[3], c[7], c[8])));
         }
 
         [Fact]
