@@ -63,6 +63,10 @@ namespace Scripts.Tests
                 File(Path.Combine(ftp.Folder, "Release", "lastVersions.jso"), "{ \"edvars\" : \"003.001.000.012\", \"edv\" : \"001.000.000.000\", \"EDVSetup\" : \"SetupEDV.msi\" }");
                 File(Path.Combine(ftp.Folder, "Release", "Veldetec.Global.edvars"), "new");
                 string file = AppFile("old");
+                edvServer.Error = null;
+                app[V + "SYSTEM.EDVAPPLI.VERSION.RELEASE"] = true;
+                Assert.Null(edvServer.Error);
+                Assert.Equal("old", System.IO.File.ReadAllText(file));
                 app[V + "SYSTEM.EDVAPPLI.VERSION.RELEASE.INSTALL"] = true;
                 app[V + "SYSTEM.EDVAPPLI.VERSION.RELEASE"] = true;
 
