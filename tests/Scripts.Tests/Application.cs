@@ -40,15 +40,17 @@ namespace Scripts.Tests
         }
 
         /// <summary>A copy of the shipped settings whose data sources name the test database, and whose parameters
-        /// file is a new one of the tests' own.</summary>
+        /// file and application file (SAVE.FILE, which the installed start opens) are the tests' own.</summary>
         public static string Settings()
         {
             string settings = Path.Combine(Path.GetTempPath(), Database + ".edvars");
             string parameters = Path.Combine(Path.GetTempPath(), Database + ".Data.txt");
+            string application = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Database)).FullName, "Veldetec.Global.edvars");
             File.WriteAllText(parameters, "IdParam\tValue\tVisual:Boolean\tTitle\tUserLevel\tCategory\r\n");
             File.WriteAllLines(settings, File.ReadAllLines(Path.Combine(Folder, "Veldetec.Global.edvars"))
                 .Select(l => DataSources.Any(s => l.StartsWith(s + ".DBNAME=")) ? l.Substring(0, l.IndexOf('=') + 1) + Database
-                    : l.StartsWith(".{VELDETEC}.SYSTEM.EDVAPPLI.DATA.SOURCE.DBNAME=") ? l.Substring(0, l.IndexOf('=') + 1) + parameters : l));
+                    : l.StartsWith(".{VELDETEC}.SYSTEM.EDVAPPLI.DATA.SOURCE.DBNAME=") ? l.Substring(0, l.IndexOf('=') + 1) + parameters
+                    : l.StartsWith(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE:") ? l.Substring(0, l.IndexOf('=') + 1) + application : l));
             return settings;
         }
 
