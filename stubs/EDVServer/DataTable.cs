@@ -216,7 +216,8 @@ namespace EDV.EDVServer
             table.AcceptChanges();
         }
 
-        /// <summary>Copies row n of the table into the ROW.&lt;column&gt; children; a row out of range leaves them, and
+        /// <summary>Copies row n of the table into the ROW.&lt;column&gt; children, each of a value column given that
+        /// column's type (text set on it is converted, a NULL cell too); a row out of range leaves them, and
         /// gives a column that has no child yet one holding its type's default (0 for a number: "no row").</summary>
         static void ShowRow(Variable owner, double n)
         {
@@ -233,7 +234,12 @@ namespace EDV.EDVServer
             }
             DataRow row = table.Rows[(int)n];
             foreach (DataColumn column in table.Columns)
-                children.Child(column.ColumnName, true).Value = row.IsNull(column) ? null : row[column];
+            {
+                Variable child = children.Child(column.ColumnName, true);
+                if (column.DataType.IsValueType)
+                    child.GivenType = Variable.TypeOf(Activator.CreateInstance(column.DataType));
+                child.Value = row.IsNull(column) ? null : row[column];
+            }
         }
 
         /// <summary>The values of the children of a variable, by name (for :NAME and @NAME).</summary>

@@ -155,7 +155,7 @@ namespace EDV.EDVServer
             set { type = value; }
         }
 
-        static EDVType TypeOf(object value)
+        internal static EDVType TypeOf(object value)
         {
             switch (value)
             {
@@ -169,13 +169,17 @@ namespace EDV.EDVServer
         }
 
         /// <summary>Text set to a variable of type Boolean, Integer, Double or DateTime (its given type, else the type
-        /// of the value it holds) is converted to that type; empty text gives the default of a given DateTime type (as the
-        /// settings load it: an emptied date field), other empty text and text that does not parse stay as they are.</summary>
+        /// of the value it holds) is converted to that type; empty text gives null on a DataTable's ROW child (an emptied
+        /// field, stored as NULL), else the default of a given DateTime type (as the settings load it: an emptied date
+        /// field), other empty text and text that does not parse stay as they are.</summary>
         internal object Typed(object set)
         {
             EDVType to = type ?? TypeOf(value);
-            if (!(set is string text) || text.Trim().Length == 0 && type != EDVType.DateTime || to < EDVType.Boolean || to > EDVType.DateTime)
+            bool row = parent?.parent?.Class is VarDataTable && string.Equals(parent.ShortName, "ROW", StringComparison.OrdinalIgnoreCase);
+            if (!(set is string text) || text.Trim().Length == 0 && type != EDVType.DateTime && !row || to < EDVType.Boolean || to > EDVType.DateTime)
                 return set;
+            if (text.Trim().Length == 0 && row)
+                return null;
             try { return edvTools.Parse(text, to); }
             catch (FormatException) { return set; }
             catch (OverflowException) { return set; }

@@ -171,6 +171,21 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void J51LoadWithoutDegreeIsEditedToADecimalCommaAndItsEmptiedExitTimeIsStoredAsNull()
+        {
+            Loads("D");
+            app.Sql("UPDATE Chargement SET Degré = NULL WHERE CodeSite = 'D' AND NoChargement = 2");
+            Search("D");
+            Assert.Contains("<b>&nbsp;D.2&nbsp;</b>", (string)app[S + "CHARGEMENT.HTML"]);
+            app[S + "CHARGEMENT.DATATABLE.ROW.DEGRE"] = "12,5";
+            app[S + "CHARGEMENT.DATATABLE.ROW.DATESORTIE"] = "";
+            Submit("CHARGEMENT", "Update");
+            DataRow row = app.Sql("SELECT Degré, DateSortie FROM Chargement WHERE CodeSite = 'D' AND NoChargement = 2").Rows[0];
+            Assert.Equal(12.5, row[0]);
+            Assert.Equal(DBNull.Value, row[1]);
+        }
+
+        [Fact]
         public void J51VatAllocationOfALoadIsRewrittenWithTheVatContents()
         {
             Loads("W");
