@@ -89,7 +89,8 @@ namespace EDV.EDVServer
         /// <summary>X.OPEN.Where() and the other actions' Where do what setting them to true does. X.FILE.Where(), where
         /// X.FILE has no script of its own, opens X and gives its rows as a file: the column names, then a line a row,
         /// tab-separated. X.SUBMIT.Where({sections: {S: {rows: {K: {Value: v}}}}}) writes each key K = v of each
-        /// section S into X's .ini source, then opens X again.</summary>
+        /// section S into X's .ini source, then reads the file into X's rows in place (a new key, a new row), so that
+        /// the rows a script keeps show the new values (the INI editor's JSO.LAST: J64); X not opened yet opens.</summary>
         public override bool Call(Variable owner, string path, Variable called, object[] args, out object result)
         {
             result = null;
@@ -113,7 +114,22 @@ namespace EDV.EDVServer
                         WriteIni(ini, section, key, value == null || value is DBNull ? "" : JSConvert.ToString(value, true));
                     }
                 }
-                owner.Child("OPEN", true).Value = true;
+                var table = owner.StoredValue as DataTable;
+                if (table == null || table.Columns.Count == 0)
+                    owner.Child("OPEN", true).Value = true;
+                else
+                {
+                    foreach (DataRow read in ReadIni(ini).Rows)
+                    {
+                        DataRow row = table.Rows.Cast<DataRow>().FirstOrDefault(r => string.Equals(r["Section"] as string, read["Section"] as string, StringComparison.OrdinalIgnoreCase)
+                            && string.Equals(r["Key"] as string, read["Key"] as string, StringComparison.OrdinalIgnoreCase));
+                        if (row == null)
+                            table.ImportRow(read);
+                        else
+                            row.ItemArray = read.ItemArray;
+                    }
+                    table.AcceptChanges();
+                }
                 result = "";
                 return true;
             }

@@ -503,6 +503,22 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void IniEditorShowsASectionWithTheValuesSubmittedAfterItWasShown()
+        {
+            string ini = Path.Combine(Path.GetTempPath(), Application.Database + ".quai.ini");
+            File.WriteAllLines(ini, new[] { "[Quai1]", "Imprimante=PDF", "Copies=1" });
+            string data = V + ".ADMIN.PARAMETRAGE.INIFILE.DATA";
+            app[data + ".SOURCE.DBNAME"] = ini;
+            app[data + ".JSO.LAST"] = null;
+            app[data + ".OPEN"] = true;
+            string sections = V + ".ADMIN.PARAMETRAGE.INIFILE.HTML.SECTIONS";
+            Assert.Contains("Copies</span></td>\r\n\t<td class=\"col-Value\">1</td>", (string)app.Where(sections, "domain", "Quai1"));
+
+            app.Where(data + ".SUBMIT", "sections", Application.Arguments("Quai1", Application.Arguments("rows", Application.Arguments("Copies", Application.Arguments("Value", "3")))));
+            Assert.Contains("Copies</span></td>\r\n\t<td class=\"col-Value\">3</td>", (string)app.Where(sections, "domain", "Quai1"));
+        }
+
+        [Fact]
         public void SystemParametersPageShowsTheVisualParametersByCategory()
         {
             app[V + ".SYSTEM.EDVAPPLI.DATA"] = edvTools.DataTableFromString("IdParam\tValue\tVisual:Boolean\tTitle\tUserLevel\tCategory\tSortIndex:Integer\tUnit\r\n"
