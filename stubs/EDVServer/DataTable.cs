@@ -179,9 +179,13 @@ namespace EDV.EDVServer
             }
         }
 
+        /// <summary>A failed OPEN (an error of its query, or SQLSELECT's script throwing) leaves X empty, with its
+        /// columns.</summary>
         static void Open(Variable owner, Variable open)
         {
-            string sql = Text(owner.Child("SQLSELECT", false)?.Value).Trim();
+            string sql;
+            try { sql = Text(owner.Child("SQLSELECT", false)?.Value).Trim(); }
+            catch { owner.Value = (owner.StoredValue as DataTable)?.Clone(); throw; }
             if (!JSConvert.ToBoolean(open.StoredValue, true))
                 return;
             Variable source = Source(owner);
@@ -193,6 +197,7 @@ namespace EDV.EDVServer
                 : new edvData(source).select(Regex.Replace(sql, @"<\?=\s*:(\w+)\s*\?>", ":$1"), Values(owner.Child("SQLSELECT", true)));
             if (!(loaded is DataTable table))
             {
+                owner.Value = (owner.StoredValue as DataTable)?.Clone();
                 owner.Child("STATUS", true).Value = 0;
                 Check(open, loaded);
                 return;

@@ -324,6 +324,14 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void DatabaseStatisticOfAnUnknownTableShowsTheErrorAndNoRows()
+        {
+            Assert.NotEmpty(Stat("DB.ANYTABLE", "TABLENAME", "Site"));
+            Assert.Empty(Stat("DB.ANYTABLE", "TABLENAME", "Inconnue"));
+            Assert.StartsWith(S + "DB.ANYTABLE.OPEN : You have an error in your SQL syntax", edvServer.Error);
+        }
+
+        [Fact]
         public void DatabaseStatisticsWriteTheSharesFileListTheDaysLoadsAndEditOnlyUsersOfTheSessionsLevel()
         {
             Assert.StartsWith("IdMétayage;Récoltant;Propriétaire;Part;CodeBadge;IdGrp\r\nM01;C001;C001;1;B01;G1\r\nM02;C002;C001;0.5;B02;G1",
@@ -358,7 +366,7 @@ namespace Scripts.Tests
             Assert.Equal(DateTime.Now.Date.ToString(), ((Microsoft.JScript.JSObject)app[S + "EXPORT.MSYSETATS.DATA.SQLSELECT._ETATPARAMS"])["DATEDU"]);
             Assert.Equal(new[] { "A|6|800", "A|7|1500" }, Stat("EXPORT.MSYSETATS.DATA", "IDETAT", 3, "DATEDU", "2026-12-13 10:00", "CHAI", "A"));
 
-            Stat("EXPORT.MSYSETATS.DATA", "IDETAT", 9);
+            Assert.Empty(Stat("EXPORT.MSYSETATS.DATA", "IDETAT", 9));
             Assert.Equal(S + "EXPORT.MSYSETATS.DATA.OPEN : Aucun état 9", edvServer.Error);
         }
 
