@@ -162,21 +162,21 @@ namespace EDV.EDVServer
 
         public void SaveToVarsFile(string file, VariableList list, VariableListOptions options) => Save(file, list);
 
-        /// <summary>Runs the ONSAVING scripts of the variables, then writes them (a Code value as its code, not as it reads); an
-        /// object that is no JScript value (a queue, a list, a .NET function, which the host makes anew) is left out, as
-        /// OpenVarsFile could not read it back.</summary>
+        /// <summary>Runs the ONSAVING scripts of the variables, then writes them (one whose change is running as it was
+        /// before that change, a Code value as its code, not as it reads); an object that is no JScript value (a queue, a
+        /// list, a .NET function, which the host makes anew) is left out, as OpenVarsFile could not read it back.</summary>
         static void Save(string file, IEnumerable<IVariable> variables)
         {
             List<Variable> saved = variables.OfType<Variable>().ToList();
             edvServer.RunSaving(saved);
             var text = new StringBuilder();
-            foreach (Variable v in saved.Where(v => v.WhereScript == null && v.StoredValue != null && !(v.StoredValue is Microsoft.JScript.ScriptFunction)
-                && (v.ClassName != "Variable" || v.StoredValue is IConvertible || v.StoredValue is Microsoft.JScript.ScriptObject)))
+            foreach (Variable v in saved.Where(v => v.WhereScript == null && v.Saved != null && !(v.Saved is Microsoft.JScript.ScriptFunction)
+                && (v.ClassName != "Variable" || v.Saved is IConvertible || v.Saved is Microsoft.JScript.ScriptObject)))
             {
                 string type = v.ClassName != "Variable" ? v.ClassName : v.GivenType != null && v.GivenType != EDVType.String ? v.GivenType.ToString()
-                    : v.StoredValue is string ? null : v.ValueType == EDVType.Object ? "Object" : v.ValueType.ToString();
-                object value = v.StoredValue is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
-                    : v.GivenType == EDVType.Code ? v.StoredValue : v.ValueSerialized;
+                    : v.Saved is string ? null : v.ValueType == EDVType.Object ? "Object" : v.ValueType.ToString();
+                object value = v.Saved is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
+                    : v.GivenType == EDVType.Code ? v.Saved : v.Changing ? EDV.EDVServer.Variable.Serialized(v.Saved) : v.ValueSerialized;
                 text.Append(v.Name).Append(type == null ? "" : ":" + type).Append('=').Append(Escape(value)).Append("\r\n");
             }
             File.WriteAllText(file, text.ToString());

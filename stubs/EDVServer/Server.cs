@@ -122,7 +122,7 @@ namespace EDV.EDVServer
 
         /// <summary>Stores the value, then runs the variable's ONCHECKING script; unless that refused the value, its
         /// host class acts, then come its ONCHANGING and ONCHANGED scripts and every event script that tests the
-        /// variable's Changing, all while Changing is true.</summary>
+        /// variable's Changing, all while Changing is true (a save then writes the value it had before).</summary>
         internal static void SetValue(Variable v, object value) => Locked(() => SetLocked(v, value));
 
         static void SetLocked(Variable v, object value)
@@ -138,6 +138,7 @@ namespace EDV.EDVServer
             if (v.Changing || depth >= MaxDepth)
                 return;
             v.Changing = true;
+            v.Before = old;
             depth++;
             try
             {
@@ -162,6 +163,7 @@ namespace EDV.EDVServer
             {
                 depth--;
                 v.Changing = false;
+                v.Before = null;
             }
         }
 

@@ -222,19 +222,27 @@ namespace EDV.EDVServer
 
         internal object StoredValue { get => value; set => this.value = value; }
 
+        /// <summary>The value it held before the change that is running (set while Changing).</summary>
+        internal object Before;
+
+        /// <summary>What a save writes: the value, or while its change runs, the value it had before that change.</summary>
+        internal object Saved => Changing ? Before : value;
+
         internal EDVType? GivenType { get => type; set => type = value; }
 
         /// <summary>The value as text; setting text to a table variable (or XML text) sets a table read from it.</summary>
         public object ValueSerialized
         {
-            get
-            {
-                object v = Value;
-                if (v is DataTable table)
-                    return edvTools.DataTableToString(table);
-                return v is Microsoft.JScript.ScriptObject ? edvjs.json(v, false) : v;
-            }
+            get { return Serialized(Value); }
             set { Value = value is string text && (StoredValue is DataTable || text.TrimStart().StartsWith("<")) ? TableFrom(text) : value; }
+        }
+
+        /// <summary>A value as text: a table as tab-separated text, a script object as JSON, another as it is.</summary>
+        internal static object Serialized(object v)
+        {
+            if (v is DataTable table)
+                return edvTools.DataTableToString(table);
+            return v is Microsoft.JScript.ScriptObject ? edvjs.json(v, false) : v;
         }
 
         /// <summary>A table from XML (as DataTable.WriteXml writes it, with or without its schema) or tab-separated text.</summary>

@@ -202,24 +202,32 @@ namespace Scripts.Tests
             }
         }
 
+        /// <summary>The package's Setup folder (script, program, Output) with its settings pointed at it, and the application
+        /// file; gives the Setup folder.</summary>
+        string Package()
+        {
+            string setup = Path.Combine(folder, "Setup"), output = Path.Combine(setup, "Output");
+            File(Path.Combine(setup, "Veldetec.iss"), "[Setup]\r\nAppName=Veldetec\r\nAppVerName=Veldetec 1\r\nOutputDir=Output\r\n");
+            File(Path.Combine(setup, "Veldetec.exe"), "program");
+            Directory.CreateDirectory(output);
+            string p = V + "SYSTEM.PACKAGE.UPLOAD";
+            app[p + ".SCRIPT"] = Path.Combine(setup, "Veldetec.iss");
+            app[p + ".COMPILE.ARGUMENTS"] = "-cf " + output + "/SetupVeldetec.exe -C " + setup + " --exclude=./Output .";
+            app[p + ".PACKAGE"] = app[p + ".ZIP.SOURCE"] = Path.Combine(output, "SetupVeldetec.exe");
+            app[p + ".ZIP.DESTINATION"] = Path.Combine(output, "Veldetec.zip");
+            app[p + ".ZIP.DESTINATION.OK"] = Path.Combine(output, "Veldetec.zip.ok");
+            app[p + ".VERSIONS"] = Path.Combine(output, "Veldetec.versions.txt");
+            AppFile("");
+            app[V + "SYSTEM.FTP.PASSWORD.SETTER"] = "veldetec";
+            return setup;
+        }
+
         [Fact]
         public void J10_PackageUploadBuildsZipsAndSendsThePackageWithItsTokenAndVersions()
         {
             using (LocalServer ftp = Ftp())
             {
-                string setup = Path.Combine(folder, "Setup"), output = Path.Combine(setup, "Output");
-                File(Path.Combine(setup, "Veldetec.iss"), "[Setup]\r\nAppName=Veldetec\r\nAppVerName=Veldetec 1\r\nOutputDir=Output\r\n");
-                File(Path.Combine(setup, "Veldetec.exe"), "program");
-                Directory.CreateDirectory(output);
-                string p = V + "SYSTEM.PACKAGE.UPLOAD";
-                app[p + ".SCRIPT"] = Path.Combine(setup, "Veldetec.iss");
-                app[p + ".COMPILE.ARGUMENTS"] = "-cf " + output + "/SetupVeldetec.exe -C " + setup + " --exclude=./Output .";
-                app[p + ".PACKAGE"] = app[p + ".ZIP.SOURCE"] = Path.Combine(output, "SetupVeldetec.exe");
-                app[p + ".ZIP.DESTINATION"] = Path.Combine(output, "Veldetec.zip");
-                app[p + ".ZIP.DESTINATION.OK"] = Path.Combine(output, "Veldetec.zip.ok");
-                app[p + ".VERSIONS"] = Path.Combine(output, "Veldetec.versions.txt");
-                AppFile("");
-                app[V + "SYSTEM.FTP.PASSWORD.SETTER"] = "veldetec";
+                string setup = Package(), output = Path.Combine(setup, "Output"), p = V + "SYSTEM.PACKAGE.UPLOAD";
                 app[p] = true;
 
                 Assert.Equal(false, app[p + ".RUNNING"]);
@@ -234,6 +242,24 @@ namespace Scripts.Tests
                 Directory.Delete(setup, true);
                 app[p] = true;
                 Assert.Equal("Le fichier " + Path.Combine(output, "SetupVeldetec.exe") + " n'existe pas.", edvServer.Error);
+            }
+        }
+
+        [Fact]
+        public void J10_ASecondPackageGoesOutAfterANewStartThatOpensTheSavedApplication()
+        {
+            using (LocalServer ftp = Ftp())
+            {
+                Package();
+                string p = V + "SYSTEM.PACKAGE.UPLOAD";
+                app[V + "SYSTEM.EDVAPPLI.SAVE.DOMAINS"] = @"^\.\{VELDETEC\}\.SYSTEM\.(EDVAPPLI\.VERSION|PACKAGE)";
+                app[p] = true;
+                int revision = Convert.ToInt32(app[V + "SYSTEM.EDVAPPLI.VERSION.REVISION"]);
+                app.Client.OpenVarsFile((string)app[V + "SYSTEM.EDVAPPLI.SAVE.FILE"], null);
+                app[p] = true;
+
+                Assert.Equal(revision + 1, Convert.ToInt32(app[V + "SYSTEM.EDVAPPLI.VERSION.REVISION"]));
+                Assert.EndsWith("\t3.1.0." + (revision + 1), System.IO.File.ReadAllText(Path.Combine(ftp.Folder, "download", "Veldetec.versions.txt")).TrimEnd());
             }
         }
 
