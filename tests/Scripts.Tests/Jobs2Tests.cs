@@ -373,6 +373,39 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void J14_AutomaticBackupRunsOnItsClockUntilAutoIsSetToFalse()
+        {
+            using (LocalServer ftp = Ftp())
+            {
+                Backup(ftp, null);
+                string zip = Path.Combine(ftp.Folder, "Backup", "CAVE1.C1.P1", "veldetec.zip");
+                try
+                {
+                    app[V + "GLOBAL.BACKUP.DOWORK.PERIOD"] = "300";
+                    app[V + "GLOBAL.BACKUP.AUTO"] = "true";
+                    Assert.True(edvServer.WaitUntil(V + "GLOBAL.BACKUP.RUNNING", 10000, app.Client, null), "the clock's tick runs the backup");
+                    edvServer.WaitWhile(V + "GLOBAL.BACKUP.RUNNING", 20000, app.Client, null);
+                    Assert.True(System.IO.File.Exists(zip));
+
+                    app[V + "GLOBAL.BACKUP.AUTO"] = "false";
+                    Assert.Equal(false, app[V + "GLOBAL.BACKUP.DOWORK.RUN"]);
+                    edvServer.WaitWhile(V + "GLOBAL.BACKUP.RUNNING", 20000, app.Client, null);
+                    System.IO.File.Delete(zip);
+                    System.Threading.Thread.Sleep(1000);
+                    Assert.False(System.IO.File.Exists(zip), "no backup after AUTO=false");
+                }
+                finally
+                {
+                    app[V + "GLOBAL.BACKUP.AUTO"] = false;
+                    edvServer.WaitWhile(V + "GLOBAL.BACKUP.RUNNING", 20000, app.Client, null);
+                    app[V + "GLOBAL.BACKUP.DOWORK.RUN"] = false;
+                    app[V + "GLOBAL.BACKUP.DOWORK.PERIOD"] = 86400000;
+                    app[V + "GLOBAL.ROOTPATH"] = "/var/lib/veldetec";
+                }
+            }
+        }
+
+        [Fact]
         public void J15_RestoreDownloadsThePostesBackupAndCopiesItsDataFiles()
         {
             using (LocalServer ftp = Ftp())
