@@ -2,7 +2,8 @@
 // SYSTEM.EDVAPPLI.WATCHDOG, GLOBAL.BACKUP.DOWORK …): while the RUN child is true, every PERIOD milliseconds a timer sets
 // the variable to true, so that its scripts run. START=true sets RUN to true (the clock starts anew), CANCEL=true sets it
 // to false; a new PERIOD (or PERIOD.SECONDS, there from the start) takes effect at once. A clock whose RUN is true in the
-// settings runs from the start.
+// settings runs from the start. A clock whose WHILE child links to a variable (WHILE.@ in the settings) ticks only while
+// that variable is true: a tick when it is false stops the clock (RUN false) instead.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -72,7 +73,11 @@ namespace EDV.EDVServer
             {
                 if (!timers.TryGetValue(clock, out Timer current) || current != timer)
                     return;
-                try { clock.Value = true; }
+                try
+                {
+                    if (JSConvert.ToBoolean(clock.Child("WHILE", false)?.Value ?? true, true)) clock.Value = true;
+                    else clock.Child("RUN", true).Value = false;
+                }
                 catch (Exception e) { edvServer.Error = clock.Name + " : " + e.Message; }
                 if (timers.TryGetValue(clock, out current) && current == timer)
                     timer.Change(Math.Max(Period(clock), 1), Timeout.Infinite);

@@ -370,7 +370,11 @@ namespace Scripts.Tests
                     app[V + ".SYSTEM.RESTORE.RUNNING"] = true;
                     app[V + ".SYSTEM.RESTORE.DONE"] = false;
                     Assert.True(edvServer.WaitUntil(V + ".SYSTEM.RESTORE.DONE", 20000, app.Client, null), "the clock's tick runs the retrieval");
+                    log.Clear();
                     app[V + ".SYSTEM.RESTORE.AUTOMATIC"] = "false";
+                    Assert.True(edvServer.WaitWhile(V + ".SYSTEM.RESTORE.PULSE.RUN", 20000, app.Client, null), "the clock stops");
+                    Assert.DoesNotContain("Démarrage du processus de récupération des sauvegardes", log.Cast<string>());
+                    Assert.Equal("CAVE1.C1.P1", app[V + ".SYSTEM.POSTE.KEY"]);
                 }
                 finally
                 {
