@@ -89,8 +89,7 @@ namespace EDV.EDVServer
         /// <summary>X.OPEN.Where() and the other actions' Where do what setting them to true does. X.FILE.Where(), where
         /// X.FILE has no script of its own, opens X and gives its rows as a file: the column names, then a line a row,
         /// tab-separated. X.SUBMIT.Where({sections: {S: {rows: {K: {Value: v}}}}}) writes each key K = v of each
-        /// section S into X's .ini source, then reads the file into X's rows in place (a new key, a new row), so that
-        /// the rows a script keeps show the new values (the INI editor's JSO.LAST: J64); X not opened yet opens.</summary>
+        /// section S into X's .ini source, then opens X again.</summary>
         public override bool Call(Variable owner, string path, Variable called, object[] args, out object result)
         {
             result = null;
@@ -114,22 +113,7 @@ namespace EDV.EDVServer
                         WriteIni(ini, section, key, value == null || value is DBNull ? "" : JSConvert.ToString(value, true));
                     }
                 }
-                var table = owner.StoredValue as DataTable;
-                if (table == null || table.Columns.Count == 0)
-                    owner.Child("OPEN", true).Value = true;
-                else
-                {
-                    foreach (DataRow read in ReadIni(ini).Rows)
-                    {
-                        DataRow row = table.Rows.Cast<DataRow>().FirstOrDefault(r => string.Equals(r["Section"] as string, read["Section"] as string, StringComparison.OrdinalIgnoreCase)
-                            && string.Equals(r["Key"] as string, read["Key"] as string, StringComparison.OrdinalIgnoreCase));
-                        if (row == null)
-                            table.ImportRow(read);
-                        else
-                            row.ItemArray = read.ItemArray;
-                    }
-                    table.AcceptChanges();
-                }
+                owner.Child("OPEN", true).Value = true;
                 result = "";
                 return true;
             }
@@ -202,9 +186,34 @@ namespace EDV.EDVServer
                 Check(open, loaded);
                 return;
             }
+            if (file != null && file.EndsWith(".ini", StringComparison.OrdinalIgnoreCase) && owner.StoredValue is DataTable shown
+                && shown.Columns.Count == table.Columns.Count)
+                table = Refresh(shown, table);
             owner.Child("STATUS", true).Value = 1;
             owner.Value = table;
             owner.Child("ROW", true).Value = 0;
+        }
+
+        /// <summary>Makes the rows of X, opened from an .ini file, those read from it again, in place: a row of the same
+        /// Section and Key takes the values read, a new key gets a new row and a key gone from the file loses its row; so
+        /// the rows that a script keeps (the INI editor's JSO.LAST: J64) show the file after a SUBMIT or "recharger".</summary>
+        static DataTable Refresh(DataTable shown, DataTable read)
+        {
+            var kept = new HashSet<DataRow>();
+            foreach (DataRow row in read.Rows)
+            {
+                DataRow same = shown.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && !kept.Contains(r)
+                    && string.Equals(r["Section"] as string, row["Section"] as string, StringComparison.OrdinalIgnoreCase)
+                    && string.Equals(r["Key"] as string, row["Key"] as string, StringComparison.OrdinalIgnoreCase));
+                if (same == null)
+                    shown.Rows.Add(same = shown.NewRow());
+                same.ItemArray = row.ItemArray;
+                kept.Add(same);
+            }
+            foreach (DataRow row in shown.Rows.Cast<DataRow>().Where(r => !kept.Contains(r)).ToArray())
+                shown.Rows.Remove(row);
+            shown.AcceptChanges();
+            return shown;
         }
 
         /// <summary>Writes the added, changed and deleted rows back, then accepts the changes: to a file source the

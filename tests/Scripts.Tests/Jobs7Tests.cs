@@ -513,6 +513,7 @@ namespace Scripts.Tests
             app[data + ".OPEN"] = true;
             string sections = V + ".ADMIN.PARAMETRAGE.INIFILE.HTML.SECTIONS";
             Assert.Contains("Copies</span></td>\r\n\t<td class=\"col-Value\">1</td>", (string)app.Where(sections, "domain", "Quai1"));
+            app[data + ".OPEN"] = true;
 
             app.Where(data + ".SUBMIT", "sections", Application.Arguments("Quai1", Application.Arguments("rows", Application.Arguments("Copies", Application.Arguments("Value", "3")))));
             Assert.Contains("Copies</span></td>\r\n\t<td class=\"col-Value\">3</td>", (string)app.Where(sections, "domain", "Quai1"));
