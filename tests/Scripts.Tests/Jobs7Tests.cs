@@ -199,6 +199,27 @@ namespace Scripts.Tests
             }
         }
 
+        [Fact]
+        public void ExportClockStopsOnceAutoIsSetToFalse()
+        {
+            string clock = V + ".ADMIN.EXPORT.SEND.CLOCK";
+            try
+            {
+                app[clock + ".LAST"] = DateTime.Today.AddDays(-1);
+                app[clock + ".PERIOD"] = 200;
+                app[V + ".ADMIN.EXPORT.SEND.AUTO"] = "true";
+                Assert.Equal(true, app[clock + ".RUN"]);
+                app[V + ".ADMIN.EXPORT.SEND.AUTO"] = "false";
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(false, app[clock + ".RUN"]);
+            }
+            finally
+            {
+                app[clock + ".RUN"] = false;
+                app[clock + ".PERIOD"] = 3600000;
+            }
+        }
+
         // J58
 
         [Fact]
