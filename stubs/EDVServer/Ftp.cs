@@ -143,8 +143,8 @@ namespace EDV.EDVServer
                         foreach (string local in files)
                         {
                             FtpWebRequest request = site.Request(path.EndsWith("/") ? path + Path.GetFileName(local) : path, method);
-                            using (Stream to = request.GetRequestStream())
                             using (FileStream from = File.OpenRead(local))
+                            using (Stream to = request.GetRequestStream())
                                 from.CopyTo(to);
                             request.GetResponse().Close();
                         }

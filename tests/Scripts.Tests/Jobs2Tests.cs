@@ -375,7 +375,7 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void J14_BackupStopsOnAFailedDumpAndTheMailOnABusyOrFailedZip()
+        public void J14_BackupStopsOnAFailedDumpAndTheMailAndUploadOnABusyOrFailedZip()
         {
             using (LocalServer ftp = Ftp())
             {
@@ -394,6 +394,13 @@ namespace Scripts.Tests
                 app[V + "GLOBAL.BACKUP.EMAIL.SEND"] = true;
                 Assert.Equal(false, app[V + "GLOBAL.BACKUP.EMAIL.SEND"]);
                 Assert.StartsWith("Erreur de compression : ", (string)app[V + "GLOBAL.BACKUP.EMAIL.STATUS"]);
+
+                // A backup whose zip fails: its upload fails too, and the server's backup stays as it was.
+                string zip = File(Path.Combine(ftp.Folder, "Backup", "CAVE1.C1.P1", "veldetec.zip"), "good");
+                app[V + "SYSTEM.EDVAPPLI.DBBACKUP.BAT.ARGUMENTS"] = "now " + Application.Database + " " + folder + "/";
+                app[V + "GLOBAL.BACKUP.DOWORK"] = true;
+                Assert.StartsWith("Could not find a part of the path", (string)app[V + "GLOBAL.FTP.STATUS"]);
+                Assert.Equal("good", System.IO.File.ReadAllText(zip));
                 app[V + "GLOBAL.ROOTPATH"] = "/var/lib/veldetec";
             }
         }
