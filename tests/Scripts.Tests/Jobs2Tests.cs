@@ -100,7 +100,7 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void J09_ReleaseDownloadFetchesAndUnzipsTheReleasesNewerThanTheLocalOne()
+        public void J09_ReleaseDownloadFetchesAndUnzipsTheReleasesNewerThanTheLocalOneWhichANewStartKeeps()
         {
             using (LocalServer ftp = Ftp())
             {
@@ -118,6 +118,10 @@ namespace Scripts.Tests
                 Assert.Equal("240401120000", app[V + "SYSTEM.RELEASE.LOCAL"]);
                 Assert.Equal(new[] { "240301120000.txt", "240401120000.txt" }, Directory.GetFiles(Path.Combine(folder, "Release", "Veldetec")).Select(Path.GetFileName).OrderBy(n => n));
 
+                // A new start: the settings' LOCAL, then the parameters file (ONLOAD's DATA.OPEN); nothing is fetched again.
+                app[V + "SYSTEM.RELEASE.LOCAL"] = "0";
+                app[V + "SYSTEM.EDVAPPLI.DATA.OPEN"] = true;
+                Assert.Equal("240401120000", app[V + "SYSTEM.RELEASE.LOCAL"]);
                 app[V + "SYSTEM.RELEASE.DOWNLOAD"] = false;
                 Assert.Equal("Aucune mise à jour n'est disponible.", edvServer.Info);
             }

@@ -171,32 +171,56 @@ namespace Scripts.Tests
         }
 
         [Fact]
-        public void ExportClockSendsOnceADayAfterTenOClock()
+        public void ExportClockSendsOnceADayAfterTenOClockAndANewStartKeepsItsChoicesAndLastDay()
         {
+            string clock = V + ".ADMIN.EXPORT.SEND.CLOCK";
             app.Sql("INSERT INTO Coopérateur (IdCoopérateur, Nom) VALUES ('K1', 'KLEIN')");
             app.Sql("INSERT INTO Métayage (IdMétayage, Récoltant, Propriétaire) VALUES ('KM1', 'K1', 'K1')");
             app.Sql("INSERT INTO Chargement (CodeSite, NoChargement, DateCh, Masse, Métayage) VALUES ('K', 1, ?, 1000, 'KM1')", DateTime.Today.AddDays(-1).AddHours(9));
             using (LocalServer smtp = LocalServer.Smtp())
-            {
-                app[V + ".ADMIN.EXPORT.EMAIL.SMTP.PORT"] = smtp.Port;
-                app[V + ".ADMIN.EXPORT.EMAIL.TO"] = "cave@example.org";
-                app[V + ".ADMIN.EXPORT.SEND.STATUS"] = "";
-                app[V + ".ADMIN.EXPORT.SEND.CLOCK.LAST"] = "01/01/1900";
-                app[V + ".ADMIN.EXPORT.SEND.CLOCK.NOW"] = 1;
-                if (DateTime.Now.Hour < 10)
+                try
                 {
-                    Assert.Equal("", app[V + ".ADMIN.EXPORT.SEND.STATUS"]);
-                    Assert.Empty(smtp.Messages(1000));
-                    return;
+                    app[V + ".ADMIN.EXPORT.EMAIL.SMTP.PORT"] = smtp.Port;
+                    // The export page's "valider": the check box, the address and its hidden DATA.SAVE.
+                    app[V + ".ADMIN.EXPORT.SEND.AUTO"] = "true";
+                    app[V + ".ADMIN.EXPORT.EMAIL.TO"] = "cave@example.org";
+                    app[V + ".SYSTEM.EDVAPPLI.DATA.SAVE"] = true;
+                    app[V + ".ADMIN.EXPORT.SEND.STATUS"] = "";
+                    app[clock + ".LAST"] = "01/01/1900";
+                    app[clock + ".NOW"] = 1;
+                    bool sent = DateTime.Now.Hour >= 10;
+                    if (sent)
+                    {
+                        Assert.Equal("Ok", app[V + ".ADMIN.EXPORT.SEND.STATUS"]);
+                        Assert.Equal(DateTime.Today.AddDays(-1), ((DateTime)app[clock + ".LAST"]).Date);
+                        Assert.Contains("filename=CAVE1_" + DateTime.Today.AddDays(-1).ToString("yyyyMMdd") + "-", Assert.Single(smtp.Messages()));
+                    }
+                    else
+                    {
+                        Assert.Equal("", app[V + ".ADMIN.EXPORT.SEND.STATUS"]);
+                        Assert.Empty(smtp.Messages(1000));
+                    }
+
+                    // A new start: the settings' values, then the parameters file (ONLOAD's DATA.OPEN).
+                    app[V + ".ADMIN.EXPORT.SEND.AUTO"] = false;
+                    app[V + ".ADMIN.EXPORT.EMAIL.TO"] = null;
+                    app[clock + ".LAST"] = "01/01/1900";
+                    app[V + ".SYSTEM.EDVAPPLI.DATA.OPEN"] = true;
+                    Assert.Equal(true, app[V + ".ADMIN.EXPORT.SEND.AUTO"]);
+                    Assert.Equal("cave@example.org", app[V + ".ADMIN.EXPORT.EMAIL.TO"]);
+                    if (!sent)
+                        return;
+                    Assert.Equal(DateTime.Today.AddDays(-1), ((DateTime)app[clock + ".LAST"]).Date);
+                    app[clock + ".NOW"] = 1;
+                    System.Threading.Thread.Sleep(1000);
+                    Assert.Single(smtp.Messages());
+                    File.Delete((string)app[V + ".ADMIN.EXPORT.DATA.FILE"]);
                 }
-                Assert.Equal("Ok", app[V + ".ADMIN.EXPORT.SEND.STATUS"]);
-                Assert.Equal(DateTime.Today.AddDays(-1), ((DateTime)app[V + ".ADMIN.EXPORT.SEND.CLOCK.LAST"]).Date);
-                Assert.Contains("filename=CAVE1_" + DateTime.Today.AddDays(-1).ToString("yyyyMMdd") + "-", Assert.Single(smtp.Messages()));
-                app[V + ".ADMIN.EXPORT.SEND.CLOCK.NOW"] = 1;
-                System.Threading.Thread.Sleep(1000);
-                Assert.Single(smtp.Messages());
-                File.Delete((string)app[V + ".ADMIN.EXPORT.DATA.FILE"]);
-            }
+                finally
+                {
+                    app[V + ".ADMIN.EXPORT.SEND.AUTO"] = false;
+                    app[clock + ".RUN"] = false;
+                }
         }
 
         [Fact]
