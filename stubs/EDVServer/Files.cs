@@ -10,12 +10,7 @@ namespace EDV.EDVServer
     /// that other file does.</summary>
     public class VarFile : VarClass
     {
-        /// <summary>The children the host gives a file variable, there from the start.</summary>
-        public override void Init(Variable v)
-        {
-            foreach (string member in new[] { "CONTENT", "CONTENTTOWRITE", "READCONTENT", "WRITECONTENT", "WRITECONTENT.DONE", "EXISTS" })
-                edvServer.Find(v.Name + "." + member, true);
-        }
+        protected override string[] Members => new[] { "CONTENT", "CONTENTTOWRITE", "READCONTENT", "WRITECONTENT", "WRITECONTENT.DONE", "EXISTS" };
 
         public override void Act(Variable owner, string path, Variable set)
         {

@@ -19,14 +19,7 @@ namespace EDV.EDVServer
     /// or in the background when asked (RUN.Where() always does: the value is already true when it returns).</summary>
     public abstract class VarRun : VarClass
     {
-        /// <summary>The children the host gives a variable of the class, there from the start (v["X"] finds them).</summary>
-        protected virtual string[] Members => new[] { "SOURCE", "DESTINATION", "RUN", "STATUS" };
-
-        public override void Init(Variable v)
-        {
-            foreach (string member in Members)
-                edvServer.Find(v.Name + "." + member, true);
-        }
+        protected override string[] Members => new[] { "SOURCE", "DESTINATION", "RUN", "STATUS" };
 
         public override void Act(Variable owner, string path, Variable set)
         {
@@ -256,11 +249,7 @@ namespace EDV.EDVServer
     /// IsDirectory, Date, Size.</summary>
     public class VarFileList : VarClass
     {
-        public override void Init(Variable v)
-        {
-            foreach (string member in new[] { "PATH", "OPEN" })
-                v.Child(member, true);
-        }
+        protected override string[] Members => new[] { "PATH", "OPEN" };
 
         public override void Act(Variable owner, string path, Variable set)
         {

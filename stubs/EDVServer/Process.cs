@@ -26,11 +26,12 @@ namespace EDV.EDVServer
 
         static VarClass FileClass => edvServer.Classes.TryGetValue("VarFile", out VarClass file) ? file : null;
 
-        /// <summary>The children the host gives a program variable, there from the start, and those of a file.</summary>
+        protected override string[] Members => new[] { "ARGUMENTS", "OPEN", "OPEN.START", "OPENANDWAIT" };
+
+        /// <summary>A program variable's children, and those of a file.</summary>
         public override void Init(Variable v)
         {
-            foreach (string member in new[] { "ARGUMENTS", "OPEN", "OPEN.START", "OPENANDWAIT" })
-                edvServer.Find(v.Name + "." + member, true);
+            base.Init(v);
             FileClass?.Init(v);
         }
 

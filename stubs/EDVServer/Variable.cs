@@ -89,7 +89,14 @@ namespace EDV.EDVServer
     /// of the variable set and before its ONCHANGING; it may answer reads and Where calls of them.</summary>
     public abstract class VarClass
     {
-        public virtual void Init(Variable v) { }
+        /// <summary>The children the host gives a variable of the class, there from the start (v["X"] finds them).</summary>
+        protected virtual string[] Members => new string[0];
+
+        public virtual void Init(Variable v)
+        {
+            foreach (string member in Members)
+                edvServer.Find(v.Name + "." + member, true);
+        }
 
         public virtual void Act(Variable owner, string path, Variable set) { }
 

@@ -19,12 +19,7 @@ namespace EDV.EDVServer
     {
         static readonly Dictionary<Variable, Form> forms = new Dictionary<Variable, Form>();
 
-        /// <summary>The children the host gives a window variable, there from the start.</summary>
-        public override void Init(Variable v)
-        {
-            foreach (string member in new[] { "SHOW", "CLOSE", "WIDTH", "HEIGHT" })
-                v.Child(member, true);
-        }
+        protected override string[] Members => new[] { "SHOW", "CLOSE", "WIDTH", "HEIGHT" };
 
         public override void Act(Variable owner, string path, Variable set)
         {
