@@ -15,11 +15,11 @@ namespace EDV.EDVServer
     {
         static readonly Dictionary<Variable, Timer> timers = new Dictionary<Variable, Timer>();
 
+        protected override string[] Members => new[] { "PERIOD.SECONDS", "START", "CANCEL" };
+
         public override void Init(Variable v)
         {
-            v.Child("PERIOD", true).Child("SECONDS", true);
-            v.Child("START", true);
-            v.Child("CANCEL", true);
+            base.Init(v);
             if (JSConvert.ToBoolean(v.Child("RUN", true).StoredValue, true))
                 Arm(v);
         }
