@@ -182,11 +182,11 @@ namespace EDV.EDVServer
         internal object Typed(object set)
         {
             EDVType to = type ?? TypeOf(value);
-            bool row = parent?.parent?.Class is VarDataTable && string.Equals(parent.ShortName, "ROW", StringComparison.OrdinalIgnoreCase);
-            if (!(set is string text) || text.Trim().Length == 0 && type != EDVType.DateTime && !row || to < EDVType.Boolean || to > EDVType.DateTime)
+            if (!(set is string text) || to < EDVType.Boolean || to > EDVType.DateTime)
                 return set;
-            if (text.Trim().Length == 0 && row)
-                return null;
+            if (text.Trim().Length == 0)
+                return parent?.parent?.Class is VarDataTable && string.Equals(parent.ShortName, "ROW", StringComparison.OrdinalIgnoreCase) ? null
+                    : type == EDVType.DateTime ? edvTools.DefaultTypeValue(to) : set;
             try { return edvTools.Parse(text, to); }
             catch (FormatException) { return set; }
             catch (OverflowException) { return set; }
