@@ -175,18 +175,19 @@ namespace VelvoZa
             if (_serialPort_DataReceiving)
                 return;
             _serialPort_DataReceiving = true;
+            SerialPort port = (SerialPort)sender;
             lock (_ReceivedBuffer)
             {
                 // The first ReadExisting drains what raised the event; the loop then keeps reading
                 // while bytes arrive within 20 ms, up to 256 rounds (about 5 s), so one burst is
                 // reported as one DataReceived string.
-                _ReceivedBuffer.Append(_serialPort.ReadExisting());
+                _ReceivedBuffer.Append(port.ReadExisting());
                 for (int n = 0; n < 256; n++)
                 {
                     Thread.Sleep(20);
-                    if (!_serialPort.IsOpen || _serialPort.BytesToRead == 0)
+                    if (!port.IsOpen || port.BytesToRead == 0)
                         break;
-                    _ReceivedBuffer.Append(_serialPort.ReadExisting());
+                    _ReceivedBuffer.Append(port.ReadExisting());
                 }
                 // While SuspendEvents is true, data keeps accumulating in _ReceivedBuffer and is
                 // delivered in full with the next event raised after events resume.
