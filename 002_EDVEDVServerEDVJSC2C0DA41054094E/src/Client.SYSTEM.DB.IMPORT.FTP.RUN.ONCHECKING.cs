@@ -263,10 +263,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // Same aliasing as above: obj5 and lateBinding5 are one binding, so the Value
                     // read next belongs to the PASSWORD variable.
                     obj5.obj = Convert.ToObject(obj6, base.GetEngine());
-                    // Null and the empty string are treated alike: Convert.ToString with the
-                    // null-to-empty flag turns a null Value into "", and both count as an empty
-                    // password. A password of only spaces is not empty and passes.
-                    bool passwordEmpty = string.IsNullOrEmpty(Convert.ToString(lateBinding5.GetNonMissingValue(), true));
+                    // Null (undefined or JScript null) and the empty string are treated alike and
+                    // count as an empty password. A password of only spaces is not empty and passes.
+                    object password = lateBinding5.GetNonMissingValue();
+                    bool passwordEmpty = password == null || password is DBNull || string.IsNullOrEmpty(Convert.ToString(password, true));
                     // The frame is reread after the test so the branch below starts from the same
                     // slot values the script engine holds.
                     object[] localVarsChecked = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
