@@ -11,8 +11,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             __VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE._edvjsc_source = "var codeSite = edvar(\".{VELDETEC}.EDVSTATS.FINJOURNEE.LISTE.SQLSELECT.CODESITE\").Value" +
                 "\r\nvar groupDate;\r\nvar groupDateFormat;\r\nvar groupDateTri;\r\nvar groupDateRef;\r\nswitch" +
                 "(groupDate = edvar(\".{VELDETEC}.EDVSTATS.FINJOURNEE.LISTE.SQLSELECT.GROUPDATE\").Value" +
-                "){\r\n\tcase \"c\" : groupDateFormat = \"%d/%c %H:%I:%S\";\r\n\t\tgroupDateTri= \"%Y%c%d%H%" +
-                "I%S\";\r\n\t\tgroupDateRef= \"%Y-%c-%d %H:%I:%S\";\r\n\t\tbreak;\r\n\tcase \"h\" : groupDate" +
+                "){\r\n\tcase \"c\" : groupDateFormat = \"%d/%c %H:%i:%S\";\r\n\t\tgroupDateTri= \"%Y%c%d%H%" +
+                "i%S\";\r\n\t\tgroupDateRef= \"%Y-%c-%d %H:%i:%S\";\r\n\t\tbreak;\r\n\tcase \"h\" : groupDate" +
                 "Format= \"%d/%c %H:00\";\r\n\t\tgroupDateTri= \"%Y%c%d%H\";\r\n\t\tgroupDateRef= \"%Y-%c-%" +
                 "d %H:00\";\r\n\t\tbreak;\r\n\tcase \"y\" : groupDateFormat= \"%Y\";\r\n\t\tgroupDateTri= " +
                 "\"%Y\";\r\n\t\tgroupDateRef= \"%Y-01-01\";\r\n\t\tbreak;\r\n\tcase \"d\" :\r\n\tdefault : g" +
