@@ -88,7 +88,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				+ "\t\t\t\t\t\tif(pos <= 0) break;\r\n"
 				+ "\t\t\t\t\t\tpos = text.IndexOf(\"\\n\", pos + 24);\r\n"
 				+ "\t\t\t\t\t\tif(pos == -1) break;\r\n"
-				+ "\t\t\t\t\t\tif((posLine = text.IndexOf(\"\\n\", pos + 1)) < 0) posLine = text.Length;\r\n"
+				+ "\t\t\t\t\t\tif((posLine = text.IndexOf(\"\\n\", pos + 1)) < 0) posLine = text.Length - 1;\r\n"
 				+ "\t\t\t\t\t\tmsg.AppendLine(text.Substring(pos + 1, posLine - pos));\r\n"
 				+ "\t\t\t\t\t\tpos = posLine + 1;\r\n"
 				+ "\t\t\t\t\t};\r\n"
