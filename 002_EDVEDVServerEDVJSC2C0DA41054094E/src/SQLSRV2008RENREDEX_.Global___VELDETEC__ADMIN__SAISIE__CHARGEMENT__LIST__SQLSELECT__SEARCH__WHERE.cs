@@ -77,9 +77,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			value = Edvar(".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.LIST.SQLSELECT.DATECHDEBUT", edvClient, edvJSData).Value;
 			if (ToDateTime(value) != DateTime.MinValue) {
 				if (sqlWhere.Length > 0) sqlWhere.AppendLine("AND");
-				sqlWhere.Append("C.DateCh BETWEEN :DATECHDEBUT");
+				sqlWhere.Append("C.DateCh >= :DATECHDEBUT");
 				if (ToDateTime(value = Edvar(".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.LIST.SQLSELECT.DATECHFIN", edvClient, edvJSData).Value) == DateTime.MinValue) value = DateTime.MaxValue;
-				sqlWhere.AppendLine(" AND DATE_ADD(:DATECHFIN, INTERVAL 1 DAY)");
+				if (ToDateTime(value) != DateTime.MaxValue) sqlWhere.Append(" AND C.DateCh <= DATE_ADD(:DATECHFIN, INTERVAL 1 DAY)");
+				sqlWhere.AppendLine();
 			}
 
 			value = Edvar(".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.LIST.SQLSELECT.IDSELECTION", edvClient, edvJSData).Value;

@@ -245,6 +245,9 @@ namespace Scripts.Tests
             app[list + ".SQLSELECT.CODESITE"] = "Q";
             app[list + ".OPEN"] = true;
             Assert.Equal("Q 2", Loaded());
+            app[list + ".SQLSELECT.DATECHFIN"] = "";
+            app[list + ".OPEN"] = true;
+            Assert.Equal("Q 2", Loaded());
             app[list + ".SQLSELECT.DATECHDEBUT"] = "";
             app[list + ".OPEN"] = true;
             Assert.Equal("Q 1,Q 2", Loaded());
