@@ -112,8 +112,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				lRows = GetMember(engine, varDataTable.Value, "Rows");
 				locals[20] = lRows;
 				// Single quotes are doubled so the search text stays inside the quoted literals of
-				// the DataTable filter below. For example, O'Neil becomes O''Neil. The doubled
-				// form is also what gets echoed back into the search box.
+				// the DataTable filter below. For example, O'Neil becomes O''Neil. The search box
+				// is given the text with the doubling undone.
 				lsSearch = Microsoft.JScript.Convert.ToString(CallMethod(engine, GetMember(engine, CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.COOPERATEUR.HTML.SEARCH"), "Value"), "Replace", new object[] {"'", "''"}), true);
 				locals[21] = lsSearch;
 				if (!string.Equals(lsSearch, "")) {
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// HtmlText encodes only strings; any other value is passed to echo unchanged. The
 				// search text sits inside a double-quoted attribute, so encoding keeps a typed
 				// quote from ending that attribute.
-				CallFunction(engine, echo, HtmlText(lsSearch));
+				CallFunction(engine, echo, HtmlText(lsSearch.Replace("''", "'")));
 				CallFunction(engine, echo, "\"");
 				CallFunction(engine, echo, " onkeypress=\"if(getKeyPress(event)==13){ ");
 				CallFunction(engine, echo, "edvGetHTML('PageInner', '");

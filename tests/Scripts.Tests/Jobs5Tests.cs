@@ -218,6 +218,13 @@ namespace Scripts.Tests
             list = (string)app[S + "COOPERATEUR.HTML"];
             Assert.Contains("<p class=\"edvError\">recherche incorrecte</p>", list);
             Assert.Contains(">01 - DUPONT</li>", list);
+
+            // A name with an apostrophe: the box gives back the text typed, so that Enter searches it again.
+            app.Sql("INSERT INTO Coopérateur VALUES ('03', 'D''ARTAGNAN', 'Charles', '', '', '')");
+            app[S + "COOPERATEUR.HTML.SEARCH"] = "d'art";
+            list = (string)app[S + "COOPERATEUR.HTML"];
+            Assert.Contains("id=\"jlt-coop-search\" size=\"35\" value=\"d&#39;art\"", list);
+            Assert.Contains("<li name=\"03\" class=\" selected", list);
             app[S + "COOPERATEUR.HTML.SEARCH"] = "";
         }
 
