@@ -215,8 +215,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// The browser expects a reply starting with "Ok" on success; anything else is
 				// shown in an alert. A <REDIR> part found after position 0 supplies the redirect
 				// target, which is the text after the 7-character tag up to </REDIR>; with no such
-				// part the URL echoed at 199 is used. The QVUser cookie is kept for 62 days.
-				CallFunction(engine, echo, "&edvargs={UserKey: \"' + userKey + '\", Password: \"' + password + '\"}', undefined, \"code\");\t\t\r\n\t\tif (check.substr(0,2)==\"Ok\"){\r\n\t\t\tsetCookie(\"QVUser\", userKey, 62);\r\n\t\t\tvar pos;\r\n\t\t\tif((pos = check.indexOf(\"<REDIR>\")) > 0)\r\n\t\t\t\tdocument.location.href = check.substr(pos + 7, check.indexOf(\"</REDIR>\")-(pos+7));\r\n\t\t\telse\r\n\t\t\t\tdocument.location.href = \"");
+				// part the URL echoed at 199 is used. The QVUser cookie is kept for 62 days. A "+"
+				// in the password is still sent bare, and the server reads it as a space, as the
+				// day key check of USERS.GETUSER expects.
+				CallFunction(engine, echo, "&edvargs={UserKey: ' + encodeURIComponent(JSON.stringify(userKey)) + ', Password: ' + encodeURIComponent(JSON.stringify(password)).replace(/%2B/g, \"+\") + '}', undefined, \"code\");\t\t\r\n\t\tif (check.substr(0,2)==\"Ok\"){\r\n\t\t\tsetCookie(\"QVUser\", userKey, 62);\r\n\t\t\tvar pos;\r\n\t\t\tif((pos = check.indexOf(\"<REDIR>\")) > 0)\r\n\t\t\t\tdocument.location.href = check.substr(pos + 7, check.indexOf(\"</REDIR>\")-(pos+7));\r\n\t\t\telse\r\n\t\t\t\tdocument.location.href = \"");
 
 				object url;
 				// Same rule as for the user key: a truthy Url argument overrides the application
