@@ -90,7 +90,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
           LoadLocals(locals, ref edvClient, ref edvSender, ref edvJSData, ref session, ref arguments, ref varList, ref edvStatVar, ref traceItem, ref returnValue);
           varList = listVar;
           LateBinding listValue = new LateBinding("Value", Microsoft.JScript.Convert.ToObject(varList, engine));
-          // A list whose Value is null skips the loop, but the Clear call below still runs on that
+          // A list whose Value is null skips the loop, and the Clear call below is skipped for that
           // same Value.
           if (!Microsoft.JScript.Equality.JScriptEquals(listValue.GetNonMissingValue(), System.DBNull.Value)) {
             traceItem = null;
@@ -122,8 +122,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
           // emptied would break the enumerator.
           StoreLocals(locals, edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, varList, edvStatVar, traceItem, returnValue);
           LateBinding clearValue = new LateBinding("Value", Microsoft.JScript.Convert.ToObject(varList, engine));
-          LateBinding clear = new LateBinding("Clear", Microsoft.JScript.Convert.ToObject(clearValue.GetNonMissingValue(), engine));
-          clear.Call(new Object[0], false, false, engine);
+          Object listToClear = clearValue.GetNonMissingValue();
+          if (!Microsoft.JScript.Equality.JScriptEquals(listToClear, System.DBNull.Value)) {
+            LateBinding clear = new LateBinding("Clear", Microsoft.JScript.Convert.ToObject(listToClear, engine));
+            clear.Call(new Object[0], false, false, engine);
+          }
           LoadLocals(locals, ref edvClient, ref edvSender, ref edvJSData, ref session, ref arguments, ref varList, ref edvStatVar, ref traceItem, ref returnValue);
         }
         StoreLocals(locals, edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, varList, edvStatVar, traceItem, returnValue);
