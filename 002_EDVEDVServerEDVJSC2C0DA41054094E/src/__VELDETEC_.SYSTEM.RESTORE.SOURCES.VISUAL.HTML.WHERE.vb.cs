@@ -57,6 +57,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return "";
 			return WebUtility.HtmlEncode(Convert.ToString(value, true));
 		}
+
+		/// <summary>
+		/// Converts a script value to text for a single-quoted script string inside an attribute;
+		/// ASCII letters and digits are kept and every other character becomes a \uXXXX escape.
+		/// </summary>
+		private static string JsText (object value)
+		{
+			if (Equality.JScriptEquals(value, DBNull.Value))
+				return "";
+			StringBuilder sb = new StringBuilder();
+			foreach (char c in Convert.ToString(value, true)) {
+				if ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z') || (c >= '0' && c <= '9'))
+					sb.Append(c);
+				else
+					sb.Append("\\u").Append(((int)c).ToString("x4"));
+			}
+			return sb.ToString();
+		}
 						
 		[JSFunction (JSFunctionAttributeEnum.HasStackFrame)]
 		public override object Where (Client edvClient, Variable edvSender, EDVJSData edvJSData) {
@@ -211,17 +229,17 @@ GetDureeString = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETE
 						CallInScope(engine, echo, false, "&nbsp;<a href=\"\" onClick=\"edvSet('");
 						CallInScope(engine, echo, false, locals[19]);
 						CallInScope(engine, echo, false, ".IdClient=");
-						// These key values are written raw into a JavaScript string inside an
-						// attribute, unlike the encoded key cell above.
-						CallInScope(engine, echo, false, CallInScope(engine, locals[20], true, "IdClient"));
+						// These key values are escaped for a JavaScript string inside an
+						// attribute, unlike the HTML-encoded key cell above.
+						CallInScope(engine, echo, false, JsText(CallInScope(engine, locals[20], true, "IdClient")));
 						CallInScope(engine, echo, false, "&");
 						CallInScope(engine, echo, false, locals[19]);
 						CallInScope(engine, echo, false, ".IdChai=");
-						CallInScope(engine, echo, false, CallInScope(engine, locals[20], true, "IdChai"));
+						CallInScope(engine, echo, false, JsText(CallInScope(engine, locals[20], true, "IdChai")));
 						CallInScope(engine, echo, false, "&");
 						CallInScope(engine, echo, false, locals[19]);
 						CallInScope(engine, echo, false, ".IdPoste=");
-						CallInScope(engine, echo, false, CallInScope(engine, locals[20], true, "IdPoste"));
+						CallInScope(engine, echo, false, JsText(CallInScope(engine, locals[20], true, "IdPoste")));
 						CallInScope(engine, echo, false, "&");
 						CallInScope(engine, echo, false, locals[19]);
 						CallInScope(engine, echo, false, "=true')\">X</a>\r\n\t");
