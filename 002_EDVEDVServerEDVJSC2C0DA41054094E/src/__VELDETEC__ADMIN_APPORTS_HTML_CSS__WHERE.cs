@@ -231,11 +231,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             options,
                             stackFrameLocalVarsArray[17]});
                 // The shared generator receives the merged options together with this call's own
-                // sender and script data, read from frame slots 1 and 2.
+                // sender and client, read from frame slots 1 and 0.
                 object sharedCss = Where.Call(new object[] {
                             whereArguments,
                             stackFrameLocalVarsArray[1],
-                            stackFrameLocalVarsArray[2]}, false, false, engine);
+                            stackFrameLocalVarsArray[0]}, false, false, engine);
                 // The shared stylesheet is echoed before the page styles. The page rules appear
                 // later in the output so that they can override rules with the same selectors.
                 LateBinding.CallValue(defaultThisObject0, echo, new object[] {
