@@ -382,11 +382,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                         System.DBNull.Value});
                     i = Microsoft.JScript.Convert.ToNumber(i) + 1;
                 }
-                // The position is set back from the start arguments instead of being carried over
-                // from the blank pass. col is one less than startCol, so the first increment in
-                // the label loop lands exactly on start.col of start.row.
-                col = ((double)Microsoft.JScript.Convert.ToInt32(this.GetLateMember(this.GetLateMember(arguments, "start"), "col"))) - 1;
-                row = Microsoft.JScript.Convert.ToInt32(this.GetLateMember(this.GetLateMember(arguments, "start"), "row"));
+                // The position is carried over from the blank pass, so the first increment in the
+                // label loop wraps the same way and lands exactly on start.col of start.row. With no
+                // blank cell it is set from the start arguments: col is one less than startCol.
+                if (Microsoft.JScript.Convert.ToNumber(nbEmpty) <= 0) {
+                    col = ((double)Microsoft.JScript.Convert.ToInt32(this.GetLateMember(this.GetLateMember(arguments, "start"), "col"))) - 1;
+                    row = Microsoft.JScript.Convert.ToInt32(this.GetLateMember(this.GetLateMember(arguments, "start"), "row"));
+                }
                 dtRowIndex = 0;
                 dtRow = null;
                 // Label text is HTML-encoded in place before any cell is written, because addCell
