@@ -88,8 +88,10 @@ echo(""<br/>"");
 	}
 	addCell(null);
 }
+if(nbEmpty <= 0){
 col = int(arguments.start.col) - 1;
 row = int(arguments.start.row);
+}
 var dtRowIndex : int = 0;
 for(var dtRow in dt.Rows) {
 	for(var nEx : int = 0; nEx < arguments.nbEx; nEx++) {
