@@ -83,20 +83,26 @@ try {
 			throw new Exception(cumuls);
 		
 		cumuls = cumuls.Rows[0];
-		if(!raz.IsNull(""Fin"")){
-			cx.execute(""DELETE FROM cuveschgcontenu WHERE CodeSite = ? AND IdCuve = ? AND DateChg = ?""
-				, [arguments.CodeSite, cuve, raz[""Fin""].AddSeconds(-1)]);
+		r = cx.execute(""DELETE FROM cuveschgcontenu WHERE CodeSite = ? AND IdCuve = ? AND DateChg = ?""
+			, [arguments.CodeSite, cuve, raz.IsNull(""Fin"") ? raz[""DateCh""] : raz[""Fin""].AddSeconds(-1)]);
+		if(isNaN(r))
+			throw new Exception(r);
+		if(raz.IsNull(""Fin"")){
 			if(true || raz[""DateCh""].Date == DateTime.Now.Date){
-				cx.execute(""UPDATE cuve SET Contenu = ?, Degrés = ?, Tare = ?""
+				r = cx.execute(""UPDATE cuve SET Contenu = ?, Degrés = ?, Tare = ?""
 					+ "" WHERE CodeSite = ? AND IdCuve = ?""
 					, [cumuls[""Poids""], cumuls[""DegMoy""], cumuls[""Tare""], arguments.CodeSite, cuve]);
+				if(isNaN(r))
+					throw new Exception(r);
 			}
 		}
 		
-		cx.execute(""INSERT INTO cuveschgcontenu (CodeSite, IdCuve, DateChg, ContenuAvant, ContenuApres, DegrésAvant, DegrésApres, TareAvant, TareApres)""
+		r = cx.execute(""INSERT INTO cuveschgcontenu (CodeSite, IdCuve, DateChg, ContenuAvant, ContenuApres, DegrésAvant, DegrésApres, TareAvant, TareApres)""
 			+ "" VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?)""
 			, [arguments.CodeSite, cuve, raz.IsNull(""Fin"") ? raz[""DateCh""] : raz[""Fin""].AddSeconds(-1)
 				, 0, cumuls[""Poids""], 0, cumuls[""DegMoy""], 0, cumuls[""Tare""]]);
+		if(isNaN(r))
+			throw new Exception(r);
 		
 	}
 	cx.close(true);
@@ -418,25 +424,32 @@ public static int _edvjsc_line = 28018;
 				// values.
 				cumuls = IndexMember(cumuls, "Rows", 0, engine);
 				// Fin being set means a later reset exists on the same day. Its history row one
-				// second earlier holds the running total up to that point, so it is deleted here
-				// and rewritten below with the new totals. The tank's current state is overwritten
-				// in this branch only.
-				if(!IsNull(raz, "Fin", engine)){
-					CallMember(cx, "execute", engine, "DELETE FROM cuveschgcontenu WHERE CodeSite = ? AND IdCuve = ? AND DateChg = ?"
-						, ArrayLiteral(GetMember(arguments, "CodeSite", engine), cuve, CallMember(Index(raz, "Fin", engine), "AddSeconds", engine, -1)));
-					CallMember(cx, "execute", engine, "UPDATE cuve SET Contenu = ?, Degrés = ?, Tare = ?"
+				// second earlier holds the running total up to that point; with no later reset
+				// that row sits at the loading's own date. It is deleted here and rewritten below
+				// with the new totals. The tank's current state is overwritten only when no later
+				// reset exists.
+				r = CallMember(cx, "execute", engine, "DELETE FROM cuveschgcontenu WHERE CodeSite = ? AND IdCuve = ? AND DateChg = ?"
+					, ArrayLiteral(GetMember(arguments, "CodeSite", engine), cuve, IsNull(raz, "Fin", engine) ? Index(raz, "DateCh", engine) : CallMember(Index(raz, "Fin", engine), "AddSeconds", engine, -1)));
+				if(GlobalObject.isNaN(r))
+					throw new Exception(Convert.ToString(r, true));
+				if(IsNull(raz, "Fin", engine)){
+					r = CallMember(cx, "execute", engine, "UPDATE cuve SET Contenu = ?, Degrés = ?, Tare = ?"
 						+ " WHERE CodeSite = ? AND IdCuve = ?"
 						, ArrayLiteral(Index(cumuls, "Poids", engine), Index(cumuls, "DegMoy", engine), Index(cumuls, "Tare", engine), GetMember(arguments, "CodeSite", engine), cuve));
+					if(GlobalObject.isNaN(r))
+						throw new Exception(Convert.ToString(r, true));
 				}
 
 				// This writes the closing history row for the window. With no later reset it is
 				// stamped at the loading's own date; otherwise it is stamped one second before
 				// Fin, so that it sorts just ahead of the reset. The "before" columns are always
 				// zero and the "after" columns hold the recomputed totals.
-				CallMember(cx, "execute", engine, "INSERT INTO cuveschgcontenu (CodeSite, IdCuve, DateChg, ContenuAvant, ContenuApres, DegrésAvant, DegrésApres, TareAvant, TareApres)"
+				r = CallMember(cx, "execute", engine, "INSERT INTO cuveschgcontenu (CodeSite, IdCuve, DateChg, ContenuAvant, ContenuApres, DegrésAvant, DegrésApres, TareAvant, TareApres)"
 					+ " VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?)"
 					, ArrayLiteral(GetMember(arguments, "CodeSite", engine), cuve, IsNull(raz, "Fin", engine) ? Index(raz, "DateCh", engine) : CallMember(Index(raz, "Fin", engine), "AddSeconds", engine, -1)
 						, 0, Index(cumuls, "Poids", engine), 0, Index(cumuls, "DegMoy", engine), 0, Index(cumuls, "Tare", engine)));
+				if(GlobalObject.isNaN(r))
+					throw new Exception(Convert.ToString(r, true));
 			}
 			// close(true) is reached only after every tank has been processed without throwing.
 			CallMember(cx, "close", engine, true);

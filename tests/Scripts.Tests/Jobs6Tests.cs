@@ -197,6 +197,17 @@ namespace Scripts.Tests
                 + " FROM CuvesChargnts WHERE CodeSite = 'W' AND NoChargement = 1").Rows[0][0]);
             Assert.Equal("K1 700 11.5,K2 500 11.5,K9 0", app.Sql("SELECT GROUP_CONCAT(CONCAT_WS(' ', IdCuve, IFNULL(ContenuApres, 0), DegrésApres) ORDER BY IdCuve)"
                 + " FROM CuvesChgContenu WHERE CodeSite = 'W' AND DateChg = '2026-09-10 08:30:00'").Rows[0][0]);
+
+            // edited again, with no later emptying that day: the vat's history row is rewritten and its content set
+            app.Sql("INSERT INTO Cuve (IdCuve, CodeSite, Désignation, Capacité, Contenu) VALUES ('K1', 'W', 'Cuve 1', 2000, 0)");
+            object submitted = app.Where(S + "CHARGEMENT.SUBMITCC", "CodeSite", "W", "NoChargement", 1,
+                "CC", edvjs.Eval("[{IdCuve: 'K1', Quantite: 900, Tare: 2}, {IdCuve: 'K2', Quantite: 300, Tare: 1}]"));
+            DataTable vat = app.Sql("SELECT Contenu FROM Cuve WHERE CodeSite = 'W' AND IdCuve = 'K1'");
+            app.Sql("DELETE FROM Cuve WHERE CodeSite = 'W'");   // J49 counts the vats of every site
+            Assert.Equal("", submitted);
+            Assert.Equal("K1 900 11.5,K2 300 11.5,K9 0", app.Sql("SELECT GROUP_CONCAT(CONCAT_WS(' ', IdCuve, IFNULL(ContenuApres, 0), DegrésApres) ORDER BY IdCuve)"
+                + " FROM CuvesChgContenu WHERE CodeSite = 'W' AND DateChg = '2026-09-10 08:30:00'").Rows[0][0]);
+            Assert.Equal(900.0, vat.Rows[0][0]);
         }
 
         [Fact]
