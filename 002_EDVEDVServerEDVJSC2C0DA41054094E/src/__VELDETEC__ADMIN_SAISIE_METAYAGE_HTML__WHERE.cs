@@ -57,7 +57,7 @@ echo(""\"" onclick=\""edv.Veldetec.saisie.metayage.onclick(this);\"">"");
 echo(""<span class=\""edvicon edvimgEdit\"">"");
 echo(lRow[""Id""]);
 echo("" - "");
-echo(lRow[""NomProprietaire""]);
+echo(edvTools.EscapeHtml(lRow[""NomProprietaire""]));
 echo(""</span>"");
 
 echo(""</li>"");
@@ -83,7 +83,7 @@ echo(""\"" onclick=\""edv.Veldetec.saisie.metayage.onclick(this);\"">"");
 echo(""<span class=\""edvicon edvimgEdit\"">"");
 echo(lRow[""Id""]);
 echo("" - "");
-echo(lRow[""NomRecoltant""]);
+echo(edvTools.EscapeHtml(lRow[""NomRecoltant""]));
 echo(""</span>"");
 
 echo(""</li>"");
