@@ -70,7 +70,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		private static object QuoteLiteral(object value) {
-			string text = value as string;
+			string text = value == null || value is DBNull ? null : Convert.ToString(value, true);
 			return text != null ? text.Replace("'", "''") : value;
 		}
 
