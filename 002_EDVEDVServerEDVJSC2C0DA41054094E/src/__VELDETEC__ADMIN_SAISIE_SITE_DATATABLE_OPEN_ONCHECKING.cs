@@ -514,7 +514,7 @@ return returnValue;
 			// The debug ID is 0 when there is no script data.
 			EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)sc).localVars[2];
 			sc.GetParent();
-			while ((toEval = EDV.EDVServer.EDVDebug.Pause((Microsoft.JScript.Equality.JScriptEquals(jsData, System.DBNull.Value) ? 0 : jsData.edvDebugId), line, localValues, (Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value) ? thisObject : @this))) != null)
+			while ((toEval = EDV.EDVServer.EDVDebug.Pause((Microsoft.JScript.Equality.JScriptEquals(jsData, System.DBNull.Value) ? 0 : jsData.edvDebugId), line, localValues, (Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value) ? @this : thisObject))) != null)
 			{
 				try
 				{
