@@ -232,7 +232,7 @@ try {
                     designationText = toStringBinding.Call(new object[0], false, false, engine);
                 }
                 Microsoft.JScript.LateBinding replaceBinding = new Microsoft.JScript.LateBinding("Replace");
-                replaceBinding.obj = Microsoft.JScript.Convert.ToObject(designationText, engine);
+                replaceBinding.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.Convert.ToString(designationText, true).Replace("\\", "\\\\"), engine);
                 object escapedDesignation = replaceBinding.Call(new object[] {
                     "\'",
                     "\'\'"}, false, false, engine);
@@ -240,7 +240,9 @@ try {
                 CallScript(engine, locals, echo, "\', \'");
                 CallScript(engine, locals, echo, EscapeQuotes(GetValue(engine, CallScript(engine, locals, edvar, ".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW.IDCHAI"))));
                 CallScript(engine, locals, echo, "\', PASSWORD(\'");
-                CallScript(engine, locals, echo, EscapeQuotes(GetValue(engine, CallScript(engine, locals, edvar, ".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW.PASSWORD"))));
+                // The password keeps its backslashes as escapes: the login (USER.USERS.GETUSER) and the site's update hash
+                // PASSWORD('...') so, and a site's operator must log in with the password given here.
+                CallScript(engine, locals, echo, EscapeQuotes(GetValue(engine, CallScript(engine, locals, edvar, ".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW.PASSWORD")), false));
                 CallScript(engine, locals, echo, "\'))");
                 System.Text.StringBuilder echoCode = (System.Text.StringBuilder)locals[3];
                 if (!Microsoft.JScript.Equality.JScriptEquals(echoCode, System.DBNull.Value)) {
@@ -287,9 +289,9 @@ engine.PopScriptObject();
             return valueBinding.GetNonMissingValue();
         }
         
-        private static object EscapeQuotes(object value) {
+        private static object EscapeQuotes(object value, bool backslashes = true) {
             string text = value as string;
-            return text != null ? text.Replace("\'", "\'\'") : value;
+            return text != null ? (backslashes ? text.Replace("\\", "\\\\") : text).Replace("\'", "\'\'") : value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
