@@ -1274,7 +1274,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 edvRoot = Microsoft.JScript.Convert.ToString(_stack_local_vars46[19], true);
                 lTitle = _stack_local_vars46[20];
                 ReturnValue = _stack_local_vars46[21];
-                object  innerOutput = innerVar.Where(new object[] {
+                object  innerOutput = (innerVar == null) ? null : innerVar.Where(new object[] {
                             arguments, 
                             edvClient});
                 object[] _stack_local_vars107 = stackFrame.localVars;
