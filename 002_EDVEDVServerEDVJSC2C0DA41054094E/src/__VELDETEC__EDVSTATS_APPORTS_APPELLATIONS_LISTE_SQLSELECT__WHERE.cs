@@ -18,9 +18,9 @@ var groupDateFormat;
 var groupDateTri;
 var groupDateRef;
 switch(groupDate = edvar("".{VELDETEC}.EDVSTATS.APPORTS.APPELLATIONS.LISTE.SQLSELECT.GROUPDATE"").Value){
-	case ""c"" : groupDateFormat = ""%d/%c %H:%I:%S"";
-		groupDateTri= ""%Y%c%d%H%I%S"";
-		groupDateRef= ""%Y-%c-%d %H:%I:%S"";
+	case ""c"" : groupDateFormat = ""%d/%c %H:%i:%S"";
+		groupDateTri= ""%Y%c%d%H%i%S"";
+		groupDateRef= ""%Y-%c-%d %H:%i:%S"";
 		break;
 	case ""h"" : groupDateFormat= ""%d/%c %H:00"";
 		groupDateTri= ""%Y%c%d%H"";
