@@ -188,9 +188,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     JSCVariable.edvInfo = "Copie de la sauvegarde vers " + Convert.ToString(lsPath, true);
                     // File.Copy without the overwrite argument throws if the target exists, so any
                     // earlier copy is deleted first.
-                    if (File.Exists(Convert.ToString(lsPath, true)))
-                        File.Delete(Convert.ToString(lsPath, true));
-                    File.Copy(Convert.ToString(srcFile, true), Convert.ToString(lsPath, true));
+                    if (!string.Equals(Path.GetFullPath(Convert.ToString(srcFile, true)), Path.GetFullPath(Convert.ToString(lsPath, true)), StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (File.Exists(Convert.ToString(lsPath, true)))
+                            File.Delete(Convert.ToString(lsPath, true));
+                        File.Copy(Convert.ToString(srcFile, true), Convert.ToString(lsPath, true));
+                    }
 
                     JSCVariable.edvInfo = "Copie terminée";
                     // The flag is switched off only after the copy has succeeded.

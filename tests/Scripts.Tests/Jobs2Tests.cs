@@ -374,6 +374,11 @@ namespace Scripts.Tests
                 Assert.Contains("To: admin@mail.example", message);
                 Assert.Contains("Subject: Veldetec - Sauvegarde de CAVE1.C1.P1", message);
                 Assert.Contains("filename=veldetec.zip", message);
+
+                app[V + "GLOBAL.BACKUP.COPY.SOURCE"] = Path.Combine(folder, "veldetec.zip");
+                app[V + "GLOBAL.BACKUP.COPY.PATH"] = folder;
+                app[V + "GLOBAL.BACKUP.COPY.RUNNING"] = true;
+                Assert.True(System.IO.File.Exists(Path.Combine(folder, "veldetec.zip")));
                 app[V + "GLOBAL.ROOTPATH"] = "/var/lib/veldetec";
             }
         }
