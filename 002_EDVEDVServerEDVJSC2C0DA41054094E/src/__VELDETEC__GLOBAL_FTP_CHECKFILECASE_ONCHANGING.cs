@@ -190,7 +190,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					lCompareTo = callMember(edvOnChange11, new object[0]);
 					// An empty file name, after uppercasing, falls back to the default archive
 					// name. The default applies only when the name is empty, not when it is null.
-					if(edvOnChange12.EvaluateEquality(lCompareTo, "")) lCompareTo = "veldetec.zip";
+					if(edvOnChange12.EvaluateEquality(lCompareTo, "")) lCompareTo = "VELDETEC.ZIP";
 					lbFound = false;
 					edvOnChange13.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.DATA");
 					edvOnChange14.obj = Microsoft.JScript.Convert.ToObject(edvOnChange13.GetNonMissingValue(), engine);
