@@ -191,10 +191,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					for (locals[FileIndexSlot] = 0d; copyLoopTest.EvaluateRelational((object)FileIndex(locals), FileCount(locals, engine)) < 0; locals[FileIndexSlot] = FileIndex(locals) + 1)
 					{
 						// The third argument overwrites an existing file of the same name in the
-						// destination. The destination name is the folder value joined directly to
-						// the bare file name, with no separator added here, so the folder setting
-						// must already end in a separator to land inside it.
-						File.Copy(FileNameAt(locals), string.Concat(Convert.ToString(locals[DirDestSlot], true), Path.GetFileName(FileNameAt(locals))), true);
+						// destination. The destination name is the folder value combined with the
+						// bare file name, adding a separator only when the folder setting lacks one.
+						File.Copy(FileNameAt(locals), Path.Combine(Convert.ToString(locals[DirDestSlot], true), Path.GetFileName(FileNameAt(locals))), true);
 					}
 					// Deletion runs only after every copy has succeeded. If any File.Copy throws,
 					// the exception leaves the method before this loop, so no original is removed.

@@ -468,6 +468,9 @@ namespace Scripts.Tests
                 Assert.Equal(new[] { "Apports.jtk", "Veldetec.ini" }, Directory.GetFiles(Path.Combine(folder, "Données")).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Empty(Directory.GetFiles(Path.Combine(folder, "Restore", "Veldetec", "Données")));
                 Assert.Equal(false, app[V + "GLOBAL.RESTORE.RUNNING"]);
+                app[V + "GLOBAL.RESTORE.COPYFILES.TO"] = Path.Combine(folder, "Copie");
+                app[V + "GLOBAL.RESTORE.DOWORK"] = true;
+                Assert.Equal(new[] { "Apports.jtk", "Veldetec.ini" }, Directory.GetFiles(Path.Combine(folder, "Copie")).Select(Path.GetFileName).OrderBy(n => n));
 
                 System.IO.File.Delete(backup);
                 app[V + "GLOBAL.RESTORE.DOWORK"] = false;
