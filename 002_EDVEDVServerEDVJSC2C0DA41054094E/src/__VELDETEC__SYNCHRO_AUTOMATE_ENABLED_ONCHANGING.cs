@@ -20,7 +20,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       "ynchro.Export.edvar.Value = false;\r\n\t\t}\r\n\r\n\t\tif(edv.Veldetec.Synchro.Import.edvar.Value\r\n\t\t&& edv." +
       "Veldetec.Synchro.Import.LastTime.Value.AddMinutes(1) < DateTime.Now){\r\n\t\t\tedvServer.Error = \"Synchro.En" +
       "abled = true : Import est bloqué sur True depuis \" + DateTime.Now.Subtract(DateTime(edv.Veldetec.Synchro." +
-      "Import.LastTime.Value)).ToString();\r\n\t\t\tedv.Veldetec.Synchro.Export.edvar.Value = false;\r\n\t\t}\r\n\t}\r" +
+      "Import.LastTime.Value)).ToString();\r\n\t\t\tedv.Veldetec.Synchro.Import.edvar.Value = false;\r\n\t\t}\r\n\t}\r" +
       "\n}\r\n";
       public const double _edvjsc_time = 1.8331867016680883e+21;
       public static int _edvjsc_line = 55115;
@@ -240,7 +240,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             LateBinding Value048 = new LateBinding("Value");
             LateBinding Veldetec049 = new LateBinding("Veldetec");
             LateBinding Synchro050 = new LateBinding("Synchro");
-            LateBinding Export051 = new LateBinding("Export");
+            LateBinding Import051 = new LateBinding("Import");
             LateBinding edvar052 = new LateBinding("edvar");
             LateBinding Value053 = new LateBinding("Value");
             // Session and arguments are null when the client or data is DBNull. Other nulls are
@@ -379,12 +379,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                            edvServer.Error = message02 + value04;
                            Veldetec049.obj = Convert.ToObject((object)JSCVariable.edv, engine);
                            Synchro050.obj = Convert.ToObject(Veldetec049.GetNonMissingValue(), engine);
-                           Export051.obj = Convert.ToObject(Synchro050.GetNonMissingValue(), engine);
-                           edvar052.obj = Convert.ToObject(Export051.GetNonMissingValue(), engine);
+                           Import051.obj = Convert.ToObject(Synchro050.GetNonMissingValue(), engine);
+                           edvar052.obj = Convert.ToObject(Import051.GetNonMissingValue(), engine);
                            Value053.obj = Convert.ToObject(edvar052.GetNonMissingValue(), engine);
-                           // This clears the Export flag, not the Import flag. That is what the
-                           // embedded script does too, so any change here has to be made in both
-                           // places.
                            Value053.SetValue((object)(false));
                         }
                      }
