@@ -299,16 +299,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     value.obj = Convert.ToObject(excludedTables, engine);
                     replace.obj = Convert.ToObject(value.GetNonMissingValue(), engine);
                     // Replacing the CRLF pairs turns the list of table names, one per line, into
-                    // the alternatives of the pattern. A list that ends with a line break leaves
-                    // an empty alternative.
+                    // the alternatives of the pattern. Empty alternatives, such as one left by a
+                    // trailing line break, are dropped.
                     string excludedList = Convert.ToString(replace.Call(new object[] { lineBreakPattern, "|" }, false, false, engine), true);
+                    excludedList = Regex.Replace(excludedList, "\\|+", "|").Trim('|');
                     // Each line of EXCLUDEDTABLES becomes one alternative of the pattern. For
                     // example, "logs\r\ntmp" gives \b(edvsync|logs|tmp)\b. The lines are used as
                     // regex text as they stand. edvsync is always excluded, so the log table never
                     // gets triggers that would write into itself. Because of \b the names match as
                     // whole words, and since '_' is a word character, "tmp" does not match
                     // "tmp_x".
-                    excluded = new Regex("\\b(edvsync|" + excludedList + ")\\b");
+                    excluded = new Regex("\\b(edvsync" + (excludedList.Length == 0 ? "" : "|" + excludedList) + ")\\b");
 
                     actions = Globals.ConstructArrayLiteral(new object[] {
                         "INSERT", "UPDATE", "DELETE"});

@@ -287,6 +287,19 @@ namespace Scripts.Tests
 
             app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;
             Assert.Equal(0L, app.Sql("SELECT COUNT(*) FROM information_schema.TRIGGERS WHERE TRIGGER_SCHEMA = DATABASE()").Rows[0][0]);
+
+            // A list of excluded tables that ends with a line break excludes no other table.
+            app[V + "SYNCHRO.INITDB.EXCLUDEDTABLES"] = "localparameter\r\nlog\r\n";
+            try
+            {
+                app[V + "SYNCHRO.INITDB"] = true;
+                Assert.Equal(3L, app.Sql("SELECT COUNT(*) FROM information_schema.TRIGGERS WHERE TRIGGER_SCHEMA = DATABASE() AND EVENT_OBJECT_TABLE = 'commune'").Rows[0][0]);
+            }
+            finally
+            {
+                app[V + "SYNCHRO.INITDB.EXCLUDEDTABLES"] = "localparameter\r\nlog";
+                app[V + "SYNCHRO.INITDB.CLEARTRIGGERS"] = true;
+            }
         }
 
         [Fact]
