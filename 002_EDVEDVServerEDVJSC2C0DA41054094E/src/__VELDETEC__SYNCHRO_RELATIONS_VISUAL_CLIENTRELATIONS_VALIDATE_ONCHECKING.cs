@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					while (relationRows.MoveNext())
 					{
 						locals[SlotRow] = relationRows.Current;
-						locals[SlotSrcRow] = Invoke(locals[SlotSource], "Select", new System.Object[] {ClientFilter(locals)}, engine);
+						locals[SlotSrcRow] = Invoke(locals[SlotSource], "Select", new System.Object[] {string.Concat("Local = '", Microsoft.JScript.Convert.ToString(Item(DefaultThis(engine), locals[SlotRow], "Local", engine), true), "'")}, engine);
 						// With no matching row in the edited table, the stored relation is dropped
 						// from dest.
 						if (Equality.JScriptEquals(Member(locals[SlotSrcRow], "Length", engine), 0))
