@@ -128,7 +128,7 @@ public partial class __VELDETEC__SYSTEM_DB_CONVERT_MYDB__WHERE
  							{
  								if (nField != 0)
  								echo(")");
- 								echo("\r\n, KEY " + field["Index_Name"] + "(");
+ 								echo("\r\n, KEY `" + field["Index_Name"] + "`(");
  							}
  							else echo(", ");
  							echo("`" + field["Column_Name"] + "`");
