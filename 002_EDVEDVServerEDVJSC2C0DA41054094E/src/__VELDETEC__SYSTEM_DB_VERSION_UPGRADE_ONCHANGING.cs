@@ -43,13 +43,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				bool updateVersionParam = IsTrue((object)versionTable.Rows.Count);
 				if(updateVersionParam){
 					curVersion = versionTable.Rows[0]["Value"];
-					// The version was found only in the older "parameter" table. Removing it there
-					// and clearing updateVersionParam makes the final write an INSERT into
-					// localparameter, so the value moves tables.
+					// The version was found only in the older "parameter" table. Clearing
+					// updateVersionParam makes the final write an INSERT into localparameter, and
+					// the row is removed from "parameter" only then, so the value moves tables
+					// when a newer version is recorded and stays where it is otherwise.
 					if(!localparameterExists){
-						cx.select("DELETE FROM parameter"
-						+ " WHERE Domain = '{SYS}' AND IdParam = 'DBVERSION'");
-
 						updateVersionParam = false;
 					}
 				}
@@ -113,8 +111,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if(needUpdate)
 					if(updateVersionParam)
 						cx.execute("UPDATE localparameter SET Value = ? WHERE Domain = '{SYS}' AND IdParam = 'DBVERSION'", (object)Microsoft.JScript.Globals.ConstructArrayLiteral(new object[]{curVersion}));
-					else
+					else {
+						if(!localparameterExists)
+							cx.select("DELETE FROM parameter"
+							+ " WHERE Domain = '{SYS}' AND IdParam = 'DBVERSION'");
 						cx.execute("INSERT INTO localparameter (Value, Domain, IdParam) VALUES(?,?,?)", (object)Microsoft.JScript.Globals.ConstructArrayLiteral(new object[]{curVersion, "{SYS}", "DBVERSION"}));
+					}
 
 				// The connection is closed only on this path; an exception thrown above leaves it
 				// open.
