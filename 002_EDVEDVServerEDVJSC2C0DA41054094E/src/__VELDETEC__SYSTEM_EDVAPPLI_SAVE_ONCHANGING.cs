@@ -239,7 +239,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                   Object copyAllowed;
                   if(existsScript != null) {
                      copyFileValue.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.COPY.FILE"), this.ScriptEngine());
-                     copyAllowed = existsScript.Where((EDV.EDVServer.Client)copyFileValue.GetNonMissingValue(), (EDV.EDVServer.Variable)null, (EDV.EDVServer.EDVJSData)null);
+                     copyAllowed = existsScript.Where(edvClient, (EDV.EDVServer.Variable)null, new EDV.EDVServer.EDVJSData(copyFileValue.GetNonMissingValue()));
                   } else {
                      existsWhere.obj = Microsoft.JScript.Convert.ToObject(existsVariable, this.ScriptEngine());
                      Object[] whereArguments = new Object[1];
