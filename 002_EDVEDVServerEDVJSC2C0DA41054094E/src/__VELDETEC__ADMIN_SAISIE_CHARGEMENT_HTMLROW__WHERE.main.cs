@@ -213,9 +213,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     return "Erreur : dtCC = " + Microsoft.JScript.Convert.ToString(dtCC, true);
                 if (Microsoft.JScript.Convert.ToBoolean(isDialog, true)) {
                     CallScriptFunction(engine, echo, "<param class=\"edvDialogOption\" name=\"title\" value=\"Chargement n° ");
-                    CallScriptFunction(engine, echo, codeSite);
+                    CallScriptFunction(engine, echo, HtmlText(codeSite));
                     CallScriptFunction(engine, echo, ".");
-                    CallScriptFunction(engine, echo, noChar);
+                    CallScriptFunction(engine, echo, HtmlText(noChar));
                     CallScriptFunction(engine, echo, " du ");
                     CallScriptFunction(engine, echo, CallLateMember(engine, dateCh, "ToString", "dddd d MMM yyyy HH:mm"));
                     CallScriptFunction(engine, echo, "\"/>");
@@ -228,17 +228,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 CallScriptFunction(engine, echo, "\">\r\n\t<input type=\"hidden\" name=\"edvRoot\" value=\"");
                 CallScriptFunction(engine, echo, _RootPath);
                 CallScriptFunction(engine, echo, "\"/>\r\n\t<input type=\"hidden\" id=\"txtCodeSite\" name=\"DataTable.Row.CodeSite\" value=\"");
-                CallScriptFunction(engine, echo, codeSite);
+                CallScriptFunction(engine, echo, HtmlText(codeSite));
                 CallScriptFunction(engine, echo, "\"/>\r\n\t<input type=\"hidden\" id=\"txtNoChar\" name=\"DataTable.Row.NoChargement\" value=\"");
-                CallScriptFunction(engine, echo, noChar);
+                CallScriptFunction(engine, echo, HtmlText(noChar));
                 CallScriptFunction(engine, echo, "\"/>");
                 // Outside a dialog the form has its own title bar, with a close button and one that opens it in a dialog.
                 if (!Microsoft.JScript.Convert.ToBoolean(isDialog, true)) {
                     CallScriptFunction(engine, echo, "<div class=\"titlebar\" style=\"background-color:#D5D5FF; padding:5px 0 5px 4px; margin-bottom: 1em;\">");
                     CallScriptFunction(engine, echo, "Chargement n° <span style=\"border:1px solid;\"><b>&nbsp;");
-                    CallScriptFunction(engine, echo, codeSite);
+                    CallScriptFunction(engine, echo, HtmlText(codeSite));
                     CallScriptFunction(engine, echo, ".");
-                    CallScriptFunction(engine, echo, noChar);
+                    CallScriptFunction(engine, echo, HtmlText(noChar));
                     CallScriptFunction(engine, echo, "&nbsp;</b></span>\r\n\t\t<span class=\"edvicon edvimgClose pointer\" style=\"float:right; margin-left:4px;\"");
                     CallScriptFunction(engine, echo, " onclick=\"var $form = $(this).parents('form:first'), $cont;");
                     CallScriptFunction(engine, echo, "if(!$form.is('.ui-dialog-content')) $dialog = $form.parent(); else $dialog = $form;");
@@ -377,11 +377,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             CallScriptFunction(engine, echo, "\" name=\"DataTable.Row.");
                             CallScriptFunction(engine, echo, ic);
                             CallScriptFunction(engine, echo, "\" value=\"");
-                            CallScriptFunction(engine, echo, value);
+                            CallScriptFunction(engine, echo, HtmlText(value));
                             CallScriptFunction(engine, echo, "\"/>");
                             if (Microsoft.JScript.Convert.ToBoolean(value, true) && Microsoft.JScript.Convert.ToBoolean(isFile, true)) {
                                 CallScriptFunction(engine, echo, "<a class=\"char-viewfile\" href=\"file:///");
-                                CallScriptFunction(engine, echo, CallLateMember(engine, CallLateMember(engine, isFile, "Replace", "%1", value), "Replace", "\\", "/"));
+                                CallScriptFunction(engine, echo, HtmlText(CallLateMember(engine, CallLateMember(engine, isFile, "Replace", "%1", value), "Replace", "\\", "/")));
                                 CallScriptFunction(engine, echo, "\" target=\"_blank\">afficher</a>");
                             }
                         }
@@ -431,7 +431,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     CallScriptFunction(engine, echo, Microsoft.JScript.Relational.JScriptCompare(nCC, 1) > 0 ? "" : "DataTable.Row.Cuve");
                     CallScriptFunction(engine, echo, "\"");
                     CallScriptFunction(engine, echo, " onmousedown=\"edv.Veldetec.saisie.getHTMLOptions(this, 'Cuve', 'edvArgs.CodeSite=");
-                    CallScriptFunction(engine, echo, codeSite);
+                    CallScriptFunction(engine, echo, JsText(codeSite));
                     CallScriptFunction(engine, echo, "')\"");
                     CallScriptFunction(engine, echo, " onchange=\"edv.Veldetec.saisie.Chargement.calculateCC(this)\"");
                     CallScriptFunction(engine, echo, ">");
@@ -468,7 +468,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     CallScriptFunction(engine, echo, Microsoft.JScript.Relational.JScriptCompare(nCC, 1) > 0 ? "" : "DataTable.Row.Cuve");
                     CallScriptFunction(engine, echo, "\"");
                     CallScriptFunction(engine, echo, " onmousedown=\"edv.Veldetec.saisie.getHTMLOptions(this, 'Cuve', 'edvArgs.CodeSite=");
-                    CallScriptFunction(engine, echo, codeSite);
+                    CallScriptFunction(engine, echo, JsText(codeSite));
                     CallScriptFunction(engine, echo, "')\"");
                     CallScriptFunction(engine, echo, " onchange=\"edv.Veldetec.saisie.Chargement.calculateCC(this)\"");
                     CallScriptFunction(engine, echo, ">");
@@ -544,9 +544,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 CallScriptFunction(engine, echo, " onclick=\"edvGetHtml('");
                 CallScriptFunction(engine, echo, edvSender.Domain);
                 CallScriptFunction(engine, echo, "Print', 'edvArgs.CodeSite=");
-                CallScriptFunction(engine, echo, codeSite);
+                CallScriptFunction(engine, echo, JsText(codeSite));
                 CallScriptFunction(engine, echo, "&edvArgs.NoChar=");
-                CallScriptFunction(engine, echo, noChar);
+                CallScriptFunction(engine, echo, JsText(noChar));
                 CallScriptFunction(engine, echo, "');");
                 CallScriptFunction(engine, echo, "\"");
                 CallScriptFunction(engine, echo, ">imprimer</a>\r\n\t<td align=\"right\" colspan=\"5\"><br>\r\n\t<a href=\"#\" title=\"Validation des modifications\">\r\n\t\t<img src=\"Veldetec/Images/Valider.png\" border=\"0\"");
@@ -620,6 +620,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // The text of a column of the load: a column with no value (NULL) prints empty, as echo prints it.
         private static object ValueToString(Microsoft.JScript.Vsa.VsaEngine engine, object value, params object[] format) {
             return value == null || value is System.DBNull ? "" : CallLateMember(engine, value, "ToString", format);
+        }
+
+        // A value written into the page's HTML or an attribute (null as nothing, as echo writes it), and one
+        // written into a script string of an attribute (onclick, onmousedown): its backslashes and quotes
+        // escaped for the script, then for the HTML.
+        private static string HtmlText(object value) {
+            return value == null || value is System.DBNull ? "" : System.Security.SecurityElement.Escape(Microsoft.JScript.Convert.ToString(value, true));
+        }
+
+        private static string JsText(object value) {
+            return HtmlText(Microsoft.JScript.Convert.ToString(value, true).Replace("\\", "\\\\").Replace("'", "\\'"));
         }
 
         private static object GetLateIndexed(Microsoft.JScript.Vsa.VsaEngine engine, object target, params object[] index) {

@@ -44,9 +44,9 @@ if(!(dtCC instanceof System.Data.DataTable))
 	return(""Erreur : dtCC = "" + dtCC);
 if(isDialog){
 echo(""<param class=\""edvDialogOption\"" name=\""title\"" value=\""Chargement n° "");
-echo(codeSite);
+echo(System.Security.SecurityElement.Escape(String(codeSite)));
 echo(""."");
-echo(noChar);
+echo(System.Security.SecurityElement.Escape(String(noChar)));
 echo("" du "");
 echo(dateCh.ToString(""dddd d MMM yyyy HH:mm""));
 echo(""\""/>"");
@@ -60,17 +60,17 @@ echo(edvar("".{VELDETEC}.ADMIN.SAISIE.SUBMIT"").Name);
 echo(""\"">\r\n\t<input type=\""hidden\"" name=\""edvRoot\"" value=\"""");
 echo(_RootPath);
 echo(""\""/>\r\n\t<input type=\""hidden\"" id=\""txtCodeSite\"" name=\""DataTable.Row.CodeSite\"" value=\"""");
-echo(codeSite);
+echo(System.Security.SecurityElement.Escape(String(codeSite)));
 echo(""\""/>\r\n\t<input type=\""hidden\"" id=\""txtNoChar\"" name=\""DataTable.Row.NoChargement\"" value=\"""");
-echo(noChar);
+echo(System.Security.SecurityElement.Escape(String(noChar)));
 echo(""\""/>"");
 if(!isDialog){
 echo(""<div class=\""titlebar\"" style=\""background-color:#D5D5FF; padding:5px 0 5px 4px; margin-bottom: 1em;\"">"");
 
 echo(""Chargement n° <span style=\""border:1px solid;\""><b>&nbsp;"");
-echo(codeSite);
+echo(System.Security.SecurityElement.Escape(String(codeSite)));
 echo(""."");
-echo(noChar);
+echo(System.Security.SecurityElement.Escape(String(noChar)));
 echo(""&nbsp;</b></span>\r\n\t\t<span class=\""edvicon edvimgClose pointer\"" style=\""float:right; margin-left:4px;\"""");
 
 echo("" onclick=\""var $form = $(this).parents('form:first'), $cont;"");
@@ -228,13 +228,13 @@ echo(ic);
 echo(""\"" name=\""DataTable.Row."");
 echo(ic);
 echo(""\"" value=\"""");
-echo(value);
+echo(value == null ? """" : System.Security.SecurityElement.Escape(String(value)));
 echo(""\""/>"");
 if(value && isFile){
 					
 					
 echo(""<a class=\""char-viewfile\"" href=\""file:///"");
-echo(isFile.Replace(""%1"", value).Replace(""\\"", ""/""));
+echo(System.Security.SecurityElement.Escape(String(isFile.Replace(""%1"", value).Replace(""\\"", ""/""))));
 echo(""\"" target=\""_blank\"">afficher</a>"");
 }
 			}
@@ -278,7 +278,7 @@ echo(nCC > 1 ? """" : ""DataTable.Row.Cuve"");
 echo(""\"""");
 
 echo("" onmousedown=\""edv.Veldetec.saisie.getHTMLOptions(this, 'Cuve', 'edvArgs.CodeSite="");
-echo(codeSite);
+echo(System.Security.SecurityElement.Escape(String(codeSite).replace(/\\/g, ""\\\\"").replace(/'/g, ""\\'"")));
 echo(""')\"""");
 
 echo("" onchange=\""edv.Veldetec.saisie.Chargement.calculateCC(this)\"""");
@@ -324,7 +324,7 @@ echo(nCC > 1 ? """" : ""DataTable.Row.Cuve"");
 echo(""\"""");
 
 echo("" onmousedown=\""edv.Veldetec.saisie.getHTMLOptions(this, 'Cuve', 'edvArgs.CodeSite="");
-echo(codeSite);
+echo(System.Security.SecurityElement.Escape(String(codeSite).replace(/\\/g, ""\\\\"").replace(/'/g, ""\\'"")));
 echo(""')\"""");
 
 echo("" onchange=\""edv.Veldetec.saisie.Chargement.calculateCC(this)\"""");
@@ -422,9 +422,9 @@ echo(""\r\n\t</td>\r\n\t<td>&nbsp;\r\n\t<tr><td style=\""vertical-align:bottom\"
 echo("" onclick=\""edvGetHtml('"");
 echo(edvSender.Domain);
 echo(""Print', 'edvArgs.CodeSite="");
-echo(codeSite);
+echo(System.Security.SecurityElement.Escape(String(codeSite).replace(/\\/g, ""\\\\"").replace(/'/g, ""\\'"")));
 echo(""&edvArgs.NoChar="");
-echo(noChar);
+echo(System.Security.SecurityElement.Escape(String(noChar).replace(/\\/g, ""\\\\"").replace(/'/g, ""\\'"")));
 echo(""');"");
 
 echo(""\"""");
