@@ -292,7 +292,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                             nColumn = 0;
                                             if (AppendKey(engine, sql, table, ref nColumn) == 0) {
                                                 edvError = Microsoft.JScript.Convert.ToString(GetLateMember(engine, CallScriptFunction(engine, edvar, ".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING"), "Name"), true) + " - clé primaire inconnue " + Microsoft.JScript.Convert.ToString(GetLateMember(engine, table, "name"), true);
-                                                return null;
+                                                throw new EDV.EDVException("clé primaire inconnue " + Microsoft.JScript.Convert.ToString(GetLateMember(engine, table, "name"), true));
                                             }
                                             break;
                                         case "DELETE":
@@ -300,7 +300,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                             nColumn = 0;
                                             if (AppendKey(engine, sql, table, ref nColumn) == 0) {
                                                 edvError = Microsoft.JScript.Convert.ToString(GetLateMember(engine, CallScriptFunction(engine, edvar, ".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING"), "Name"), true) + " - clé primaire inconnue " + Microsoft.JScript.Convert.ToString(GetLateMember(engine, table, "name"), true);
-                                                return null;
+                                                throw new EDV.EDVException("clé primaire inconnue " + Microsoft.JScript.Convert.ToString(GetLateMember(engine, table, "name"), true));
                                             }
                                             break;
                                         case "REQUEST":
@@ -308,7 +308,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                             nColumn = 0;
                                             if (AppendKey(engine, sql, table, ref nColumn) == 0) {
                                                 edvError = Microsoft.JScript.Convert.ToString(GetLateMember(engine, CallScriptFunction(engine, edvar, ".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING"), "Name"), true) + " - clé primaire inconnue " + Microsoft.JScript.Convert.ToString(GetLateMember(engine, table, "name"), true);
-                                                return null;
+                                                throw new EDV.EDVException("clé primaire inconnue " + Microsoft.JScript.Convert.ToString(GetLateMember(engine, table, "name"), true));
                                             }
                                             break;
                                         case "TRUNC":
@@ -316,7 +316,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                             break;
                                         default:
                                             edvError = Microsoft.JScript.Convert.ToString(GetLateMember(engine, CallScriptFunction(engine, edvar, ".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING"), "Name"), true) + " - action inconnue " + Microsoft.JScript.Convert.ToString(action, true);
-                                            return null;
+                                            throw new EDV.EDVException("action inconnue " + Microsoft.JScript.Convert.ToString(action, true));
                                     }
                                     SetLateIndexed(table, action, CallLateMember(engine, sql, "ToString"));
                                 }

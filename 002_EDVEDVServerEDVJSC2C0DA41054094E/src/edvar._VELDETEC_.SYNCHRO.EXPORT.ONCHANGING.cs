@@ -191,7 +191,7 @@ using System;
 			"\t\t\t\t\t\t}\r\n" +
 			"\t\t\t\t\t\tif(nColumn == 0){\r\n" +
 			"\t\t\t\t\t\t\tedvError = edvar(\".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING\").Name + \" - clé primaire inconnue \" + table.name;\r\n" +
-			"\t\t\t\t\t\t\treturn;\r\n" +
+			"\t\t\t\t\t\t\tthrow \"clé primaire inconnue \" + table.name;\r\n" +
 			"\t\t\t\t\t\t}\r\n" +
 			"\t\t\t\t\t\tbreak;\r\n" +
 			"\r\n" +
@@ -206,7 +206,7 @@ using System;
 			"\t\t\t\t\t\t}\r\n" +
 			"\t\t\t\t\t\tif(nColumn == 0){\r\n" +
 			"\t\t\t\t\t\t\tedvError = edvar(\".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING\").Name + \" - clé primaire inconnue \" + table.name;\r\n" +
-			"\t\t\t\t\t\t\treturn;\r\n" +
+			"\t\t\t\t\t\t\tthrow \"clé primaire inconnue \" + table.name;\r\n" +
 			"\t\t\t\t\t\t}\r\n" +
 			"\r\n" +
 			"\t\t\t\t\t\tbreak;\r\n" +
@@ -223,7 +223,7 @@ using System;
 			"\t\t\t\t\t\t}\r\n" +
 			"\t\t\t\t\t\tif(nColumn == 0){\r\n" +
 			"\t\t\t\t\t\t\tedvError = edvar(\".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING\").Name + \" - clé primaire inconnue \" + table.name;\r\n" +
-			"\t\t\t\t\t\t\treturn;\r\n" +
+			"\t\t\t\t\t\t\tthrow \"clé primaire inconnue \" + table.name;\r\n" +
 			"\t\t\t\t\t\t}\r\n" +
 			"\r\n" +
 			"\t\t\t\t\t\tbreak;\r\n" +
@@ -235,7 +235,7 @@ using System;
 			"\r\n" +
 			"\t\t\t\t\tdefault:\r\n" +
 			"\t\t\t\t\t\tedvError = edvar(\".{VELDETEC}.SYNCHRO.EXPORT.ONCHANGING\").Name + \" - action inconnue \" + table.rows[pk];\r\n" +
-			"\t\t\t\t\t\treturn;\r\n" +
+			"\t\t\t\t\t\tthrow \"action inconnue \" + table.rows[pk];\r\n" +
 			"\t\t\t\t\t}\r\n" +
 			"\t\t\t\t\ttable[table.rows[pk]] = sql.ToString();\r\n" +
 			"\t\t\t\t}\r\n" +

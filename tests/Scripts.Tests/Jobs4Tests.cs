@@ -146,6 +146,12 @@ namespace Scripts.Tests
             Assert.Empty(Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P1/Export"), "*.jso"));
             Assert.Single(Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P1/Export/Done"), "*.jso", SearchOption.AllDirectories));
             Assert.Equal(V + "SYNCHRO.EXPORT - exportation de " + root + "/CAVE1.C1.P1/Export/" + Path.GetFileName(sent[0]) + "\r\n", app[V + "SYNCHRO.LOG"]);
+
+            // A change of a table whose key is unknown ends the export with its error, not half done.
+            app.Sql("INSERT INTO edvsync (TableName, Action, PK) VALUES ('journal', 'UPDATE', '1')");
+            app[V + "SYNCHRO.EXPORT.NOW"] = true;
+            Assert.Equal(false, app[V + "SYNCHRO.EXPORT"]);
+            Assert.Contains("clé primaire inconnue journal", edvServer.Error);
         }
 
         [Fact]
