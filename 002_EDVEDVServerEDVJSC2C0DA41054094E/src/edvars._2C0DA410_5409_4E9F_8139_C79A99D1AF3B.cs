@@ -124,9 +124,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                     while (followEnumerator.MoveNext())
                                     {
                                         destFollow = followEnumerator.Current;
-                                        // Only follow-up entries whose Distant equals this site's
-                                        // Distant get a copy.
-                                        if (!Microsoft.JScript.Equality.JScriptEquals(GetItem(destFollow, "Distant", engine), GetItem(dest, "Distant", engine)))
+                                        // Follow-up entries whose Distant equals this site's
+                                        // Distant are skipped; the other sites get a copy.
+                                        if (Microsoft.JScript.Equality.JScriptEquals(GetItem(destFollow, "Distant", engine), GetItem(dest, "Distant", engine)))
                                         {
                                             continue;
                                         }

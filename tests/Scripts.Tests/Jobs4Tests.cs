@@ -211,6 +211,15 @@ namespace Scripts.Tests
             Assert.Single(Directory.GetFiles(Path.Combine(root, "CAVE1.C1.P1/Import/Done"), "edvSync.jlt.CAVE1.C1.P2.1.jso", SearchOption.AllDirectories));
             Assert.Equal(V + "SYNCHRO.IMPORT - importation de " + root + "/CAVE1.C1.P1/Import/edvSync.jlt.CAVE1.C1.P2.1.jso\r\n", app[V + "SYNCHRO.LOG"]);
             Assert.Contains("edvSync.jlt.CAVE1.C1.P2.1.jso", (string)((DataTable)app[V + "SYNCHRO.RELATIONS"]).Rows[0]["LastReceive"]);
+
+            // A followed poste's changes go on to the other postes, not back to it.
+            Relations(Relation("CAVE1.C1.P2", "Dir", root, true), Relation("CAVE1.C2.P1", "Dir", root));
+            app[V + "SYNCHRO.RELATIONS.MAKEDIRECTORIES"] = true;
+            Received(Path.Combine(root, "CAVE1.C1.P1/Import/From CAVE1.C1.P2"), "edvSync.jlt.CAVE1.C1.P2.4.jso",
+                "{\"ramassage\":{\"pk\":[\"IdRamassage\"],\"columns\":[\"IdRamassage\",\"Désignation\"],\"inserted\":[[\"RD\",\"DIR\"]]}}");
+            app[V + "SYNCHRO.IMPORT.NOW"] = true;
+            Assert.True(File.Exists(Path.Combine(root, "CAVE1.C1.P1/Export/To CAVE1.C2.P1/edvSync.jlt.CAVE1.C1.P2.4.jso")));
+            Assert.False(File.Exists(Path.Combine(root, "CAVE1.C1.P1/Export/To CAVE1.C1.P2/edvSync.jlt.CAVE1.C1.P2.4.jso")));
         }
 
         [Fact]
