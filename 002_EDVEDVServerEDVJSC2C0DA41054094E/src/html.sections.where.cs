@@ -281,19 +281,19 @@ public partial class __VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_SECTIONS__WHERE 
                 // icon through CSS.
                 CallScriptFunction(engine, echo, GetLateIndexed(engine, lRow, "DataType"));
                 CallScriptFunction(engine, echo, "\"></span>");
-                // Only the label text goes through EscapeHtml.
+                // The label text goes through EscapeHtml.
                 CallScriptFunction(engine, echo, EDV.edvTools.EscapeHtml(text));
                 CallScriptFunction(engine, echo, "</span>");
                 // Comments and Description each get their own pre block. Each block is written
                 // only when its column is neither null nor empty.
                 if ((! Microsoft.JScript.Convert.ToBoolean(CallLateMember(engine, lRow, "IsNull", "Comments"), true)) && Microsoft.JScript.Convert.ToBoolean(GetLateIndexed(engine, lRow, "Comments"), true)) {
                     CallScriptFunction(engine, echo, "<pre>");
-                    CallScriptFunction(engine, echo, GetLateIndexed(engine, lRow, "Comments"));
+                    CallScriptFunction(engine, echo, System.Security.SecurityElement.Escape(Microsoft.JScript.Convert.ToString(GetLateIndexed(engine, lRow, "Comments"), true)));
                     CallScriptFunction(engine, echo, "</pre>");
                 }
                 if ((! Microsoft.JScript.Convert.ToBoolean(CallLateMember(engine, lRow, "IsNull", "Description"), true)) && Microsoft.JScript.Convert.ToBoolean(GetLateIndexed(engine, lRow, "Description"), true)) {
                     CallScriptFunction(engine, echo, "<pre>");
-                    CallScriptFunction(engine, echo, GetLateIndexed(engine, lRow, "Description"));
+                    CallScriptFunction(engine, echo, System.Security.SecurityElement.Escape(Microsoft.JScript.Convert.ToString(GetLateIndexed(engine, lRow, "Description"), true)));
                     CallScriptFunction(engine, echo, "</pre>");
                 }
                 CallScriptFunction(engine, echo, "</li>");
