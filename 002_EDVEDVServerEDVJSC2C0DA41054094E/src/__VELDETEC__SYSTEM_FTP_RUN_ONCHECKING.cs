@@ -171,9 +171,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     arguments = frameLocals[13];
                     returnValue = frameLocals[14];
                     valueBinding.obj = Convert.ToObject(passwordVariable, ((INeedEngine) this).GetEngine());
-                    // Null, a missing string and an empty string all count as empty here. A
-                    // password made only of spaces is not empty and passes the check.
-                    bool passwordEmpty = string.IsNullOrEmpty(Convert.ToString(valueBinding.GetNonMissingValue(), true));
+                    // Null (undefined or JScript null) and an empty string all count as empty here.
+                    // A password made only of spaces is not empty and passes the check.
+                    object password = valueBinding.GetNonMissingValue();
+                    bool passwordEmpty = password == null || password is DBNull || string.IsNullOrEmpty(Convert.ToString(password, true));
                     frameLocals = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                     edvClient = ((EDV.EDVServer.Client) (frameLocals[0]));
                     edvSender = ((EDV.EDVServer.Variable) (frameLocals[1]));
