@@ -179,6 +179,10 @@ edvInfo = "Copie de la sauvegarde vers " + Microsoft.JScript.Convert.ToString(ls
 storeLocals();
 bool destExists = File.Exists(Microsoft.JScript.Convert.ToString(lsPath, true));
 loadLocals();
+// A copy folder that already holds the backup leaves it in place: deleting the target would
+// delete the source.
+if(!string.Equals(Path.GetFullPath(Microsoft.JScript.Convert.ToString(srcFile, true)), Path.GetFullPath(Microsoft.JScript.Convert.ToString(lsPath, true)), StringComparison.OrdinalIgnoreCase))
+{
 // File.Copy without overwrite throws when the target exists, so an earlier copy is deleted first.
 // If the copy then fails, the old copy is already gone.
 if(destExists)
@@ -190,6 +194,7 @@ loadLocals();
 storeLocals();
 File.Copy(Microsoft.JScript.Convert.ToString(srcFile, true), Microsoft.JScript.Convert.ToString(lsPath, true));
 loadLocals();
+}
 edvInfo = "Copie terminée";
 
 // RUNNING is cleared only after a successful copy, so a copy still in progress never shows the

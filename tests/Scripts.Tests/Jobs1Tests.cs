@@ -437,6 +437,9 @@ namespace Scripts.Tests
             app[copy + "RUNNING"] = true;
             Assert.Equal("-- dump", File.ReadAllText(Path.Combine(folder, "cle", "Veldetec.sql")));
             Assert.Equal(false, app[copy + "RUNNING"]);
+            app[copy + "PATH"] = dir;
+            app[copy + "RUNNING"] = true;
+            Assert.Equal("-- dump", File.ReadAllText(dir + "Veldetec.sql"));
 
             edvServer.Error = null;
             app[V + "SYSTEM.EDVAPPLI.DBBACKUP.PATH"] = Path.Combine(folder, "mes sauvegardes");
