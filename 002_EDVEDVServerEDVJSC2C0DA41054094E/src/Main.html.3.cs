@@ -313,7 +313,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         && Microsoft.JScript.Convert.ToBoolean(GetMember(engine, GetMember(engine, locals[ArgumentsSlot], "Main"), "Inner"), true)) {
                     CallFunction(engine, echo, "<div id=\"MainInner\">");
                     EDV.EDVInterfaces.IVariable inner = edvSender[Microsoft.JScript.Convert.ToString(GetMember(engine, GetMember(engine, locals[ArgumentsSlot], "Main"), "Inner"), true)];
-                    object innerContent = inner.Where(new object[] { locals[ArgumentsSlot], edvClient });
+                    object innerContent = inner?.Where(new object[] { locals[ArgumentsSlot], edvClient });
                     CallFunction(engine, echo, innerContent);
                     CallFunction(engine, echo, "</div>");
                 }
