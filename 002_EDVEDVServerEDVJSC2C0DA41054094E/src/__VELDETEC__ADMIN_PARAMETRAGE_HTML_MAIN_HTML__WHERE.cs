@@ -110,9 +110,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         else if(Truthy(Member(arguments, "Main")) && Truthy(Member(Member(arguments, "Main"), "Inner"))){
         echo("<div id=\"MainInner\">");
         
-        // The Main.Inner path is resolved relative to the sender, and its Where is called with the
-        // same arguments and client.
-        echo(edvSender[Text(Member(Member(arguments, "Main"), "Inner"))].Where(new object[] { arguments, edvClient }));
+        // The Main.Inner path is resolved relative to the sender, and its Where, if it exists, is
+        // called with the same arguments and client.
+        echo(edvSender[Text(Member(Member(arguments, "Main"), "Inner"))]?.Where(new object[] { arguments, edvClient }));
         
         echo("</div>");
         }
