@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 return value;
             }
-            return text.Replace("'", "''");
+            return text.Replace("\\", "\\\\").Replace("'", "''");
         }
         
         private void SaveLocals(object[] locals)
@@ -307,7 +307,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 object designationVariable = this.CallLocal(locals, EdvarSlot, ".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW.DESIGNATION");
                 object designation = GetMember("Value", designationVariable, this.CurrentEngine());
                 object designationText = designation != null ? designation.ToString() : CallMember("ToString", designation, new object[0], this.CurrentEngine());
-                this.CallLocal(locals, EchoSlot, CallMember("Replace", designationText, new object[] { "'", "''" }, this.CurrentEngine()));
+                this.CallLocal(locals, EchoSlot, CallMember("Replace", Microsoft.JScript.Convert.ToString(designationText, true).Replace("\\", "\\\\"), new object[] { "'", "''" }, this.CurrentEngine()));
                 
                 this.CallLocal(locals, EchoSlot, "'\r\n, IdChai = '");
                 object cellarVariable = this.CallLocal(locals, EdvarSlot, ".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW.IDCHAI");
