@@ -355,7 +355,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 returnValue = frameLocals[19];
                 rowIdValue.obj = Microsoft.JScript.Convert.ToObject(rowIdVariable, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 echoArguments[0] = rowIdValue.GetNonMissingValue();
-                if (echoArguments[0] is string) echoArguments[0] = ((string)echoArguments[0]).Replace("'", "''");
+                if (echoArguments[0] is string) echoArguments[0] = ((string)echoArguments[0]).Replace("\\", "\\\\").Replace("'", "''");
                 Microsoft.JScript.LateBinding.CallValue(echoThis, echoFunction, echoArguments, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 frameLocals = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars;
                 edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
