@@ -397,8 +397,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             "\r\n"}, false, false, engine);
                 LateBinding.CallValue(thisObject, echo, new System.Object[] {
                             Microsoft.JScript.Equality.JScriptEquals(groupDate, "c") ? ", NoChargement" : ""}, false, false, engine);
-                // Newest periods come first. Rows within one period are ordered only by site, when
-                // a site is selected.
+                // Days come oldest first (a yearly grouping has no day key), and within a day the newest
+                // period first; rows of one period are ordered by site only when a site is selected.
                 LateBinding.CallValue(thisObject, echo, new System.Object[] {
                             "\r\nORDER BY "}, false, false, engine);
                 LateBinding.CallValue(thisObject, echo, new System.Object[] {
