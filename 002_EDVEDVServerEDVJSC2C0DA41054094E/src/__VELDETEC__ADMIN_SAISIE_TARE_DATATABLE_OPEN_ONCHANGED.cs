@@ -48,14 +48,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // arguments, 14 return value. The nested helpers read slots 0 and 2 of this frame by
             // position, so inserting or reordering a field shifts what they see.
             StackFrame.PushStackFrameForMethod(this, new JSLocalField[] { new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2), new JSLocalField("edvcodelinked", typeof(ScriptFunction).TypeHandle, 3), new JSLocalField("edvar", typeof(ScriptFunction).TypeHandle, 4), new JSLocalField("edvarlinked", typeof(ScriptFunction).TypeHandle, 5), new JSLocalField("edvarvalue", typeof(ScriptFunction).TypeHandle, 6), new JSLocalField("edvarvalueserialized", typeof(ScriptFunction).TypeHandle, 7), new JSLocalField("edvarname", typeof(ScriptFunction).TypeHandle, 8), new JSLocalField("edvnew", typeof(ScriptFunction).TypeHandle, 9), new JSLocalField("edvcode", typeof(ScriptFunction).TypeHandle, 10), new JSLocalField("edvDebugPause", typeof(ScriptFunction).TypeHandle, 11), new JSLocalField("session", typeof(Object).TypeHandle, 12), new JSLocalField("arguments", typeof(Object).TypeHandle, 13), new JSLocalField("return value", typeof(Object).TypeHandle, 14) }, engine);
-            Object obj;
-            Object obj2;
-            Object obj3 = null;
+            Object session;
+            Object arguments;
+            Object returnValue = null;
             try
             {
                 // The nested script helpers are declared inside this call's frame so that script
                 // code can reach them by name through slots 3 to 11.
-                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "cfu", new String[]
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "cfu", new String[]
                 {
                     "pvarlink",
                     "psubvar"
@@ -68,7 +68,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer" +
 ".edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() " + "+ psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "cfv", new String[]
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "cfv", new String[]
                 {
                     "varName",
                     "edvSender"
@@ -82,7 +82,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSe" +
 "nder != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.ed" +
 "var(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "cfw", new String[]
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "cfw", new String[]
                 {
                     "varLinkName"
                 }, new JSLocalField[]
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.ed" +
 "var(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), e" +
 "dvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "cfx", new String[]
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "cfx", new String[]
                 {
                     "varName"
                 }, new JSLocalField[]
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClie" +
 "nt, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "cfy", new String[]
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "cfy", new String[]
                 {
                     "varName"
                 }, new JSLocalField[]
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 ".edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value" +
 ".GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t" +
 "\t\t}", null, engine);
-                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "cfz", new String[]
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "cfz", new String[]
                 {
                     "varName",
                     "edvSender"
@@ -133,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edv" +
 "Sender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edv" +
 "Server.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "cga", new String[]
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "cga", new String[]
                 {
                     "source",
                     "newName"
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == unde" +
 "fined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone" +
 "(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "cgb", new String[]
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "cgb", new String[]
                 {
                     "pvar",
                     "args"
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(" +
 "pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 "\t\t\t}", null, engine);
-                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "cgc", new String[]
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "cgc", new String[]
                 {
                     "line",
                     "localValues",
@@ -180,19 +180,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 " undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t" +
 "\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg)" +
 " { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
-                LateBinding lateBinding = new LateBinding("Changing");
-                LateBinding lateBinding2 = new LateBinding("Value");
-                LateBinding lateBinding3 = new LateBinding("Value");
-                LateBinding lateBinding4 = new LateBinding("Value");
-                LateBinding lateBinding5 = new LateBinding("Value");
-                LateBinding lateBinding6 = new LateBinding("Value");
+                LateBinding openChanging = new LateBinding("Changing");
+                LateBinding rowValue = new LateBinding("Value");
+                LateBinding rowIdValue = new LateBinding("Value");
+                LateBinding searchIdValue = new LateBinding("Value");
+                LateBinding searchValue = new LateBinding("Value");
+                LateBinding rowCheckValue = new LateBinding("Value");
                 Equality equality = new Equality(53);
-                LateBinding lateBinding7 = new LateBinding("Value");
+                LateBinding rowResetValue = new LateBinding("Value");
                 // A DBNull client gives a null session, and a DBNull script data object gives null
                 // arguments. The return value in slot 14 starts as null and is never set here, so
                 // this method always returns null.
-                obj = (!Equality.JScriptEquals(edvClient, System.DBNull.Value) ? edvClient.jsObject : null);
-                obj2 = (!Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.Arguments : null);
+                session = (!Equality.JScriptEquals(edvClient, System.DBNull.Value) ? edvClient.jsObject : null);
+                arguments = (!Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.Arguments : null);
                 // Every script call is bracketed by a write of all locals into the frame and a
                 // read back afterwards. This keeps the C# locals and the script-visible frame in
                 // step in both directions.
@@ -200,19 +200,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 @localVars[0] = edvClient;
                 @localVars[1] = edvSender;
                 @localVars[2] = edvJSData;
-                @localVars[3] = scriptFunction;
-                @localVars[4] = scriptFunction2;
-                @localVars[5] = scriptFunction3;
-                @localVars[6] = scriptFunction4;
-                @localVars[7] = scriptFunction5;
-                @localVars[8] = scriptFunction6;
-                @localVars[9] = scriptFunction7;
-                @localVars[10] = scriptFunction8;
-                @localVars[11] = scriptFunction9;
-                @localVars[12] = obj;
-                @localVars[13] = obj2;
-                @localVars[14] = obj3;
-                Object obj4 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                @localVars[3] = edvcodelinked;
+                @localVars[4] = edvar;
+                @localVars[5] = edvarlinked;
+                @localVars[6] = edvarvalue;
+                @localVars[7] = edvarvalueserialized;
+                @localVars[8] = edvarname;
+                @localVars[9] = edvnew;
+                @localVars[10] = edvcode;
+                @localVars[11] = edvDebugPause;
+                @localVars[12] = session;
+                @localVars[13] = arguments;
+                @localVars[14] = returnValue;
+                Object openVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new Object[]
                 {
                     ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.OPEN"
                 }, false, false, engine);
@@ -223,36 +223,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvClient = (EDV.EDVServer.Client)@localVars[0];
                 edvSender = (EDV.EDVServer.Variable)@localVars[1];
                 edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
-                obj = @localVars[12];
-                obj2 = @localVars[13];
-                obj3 = @localVars[14];
+                session = @localVars[12];
+                arguments = @localVars[13];
+                returnValue = @localVars[14];
                 // Changing is read late-bound on the OPEN variable; the whole block runs only
                 // while the open state is changing, and a missing value converts to false.
-                lateBinding.obj = Convert.ToObject(obj4, engine);
-                if (Convert.ToBoolean(lateBinding.GetNonMissingValue(), true))
+                openChanging.obj = Convert.ToObject(openVariable, engine);
+                if (Convert.ToBoolean(openChanging.GetNonMissingValue(), true))
                 {
-                    // Each assignment takes two names for one binding: one to set its target
-                    // object and one to write Value. Both must be the same binding, or the write
-                    // would land on the previous target.
-                    LateBinding lateBinding8 = lateBinding2;
-                    LateBinding lateBinding9 = lateBinding2;
                     @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
                     @localVars[0] = edvClient;
                     @localVars[1] = edvSender;
                     @localVars[2] = edvJSData;
-                    @localVars[3] = scriptFunction;
-                    @localVars[4] = scriptFunction2;
-                    @localVars[5] = scriptFunction3;
-                    @localVars[6] = scriptFunction4;
-                    @localVars[7] = scriptFunction5;
-                    @localVars[8] = scriptFunction6;
-                    @localVars[9] = scriptFunction7;
-                    @localVars[10] = scriptFunction8;
-                    @localVars[11] = scriptFunction9;
-                    @localVars[12] = obj;
-                    @localVars[13] = obj2;
-                    @localVars[14] = obj3;
-                    Object obj5 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    @localVars[3] = edvcodelinked;
+                    @localVars[4] = edvar;
+                    @localVars[5] = edvarlinked;
+                    @localVars[6] = edvarvalue;
+                    @localVars[7] = edvarvalueserialized;
+                    @localVars[8] = edvarname;
+                    @localVars[9] = edvnew;
+                    @localVars[10] = edvcode;
+                    @localVars[11] = edvDebugPause;
+                    @localVars[12] = session;
+                    @localVars[13] = arguments;
+                    @localVars[14] = returnValue;
+                    Object rowVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new Object[]
                     {
                         ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW"
                     }, false, false, engine);
@@ -260,32 +255,30 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     edvClient = (EDV.EDVServer.Client)@localVars[0];
                     edvSender = (EDV.EDVServer.Variable)@localVars[1];
                     edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
-                    obj = @localVars[12];
-                    obj2 = @localVars[13];
-                    obj3 = @localVars[14];
-                    lateBinding9.obj = Convert.ToObject(obj5, engine);
+                    session = @localVars[12];
+                    arguments = @localVars[13];
+                    returnValue = @localVars[14];
+                    rowValue.obj = Convert.ToObject(rowVariable, engine);
                     // The row is set to -1 first so that the check after the search can tell
                     // whether the search picked a row.
-                    lateBinding8.SetValue(-1);
-                    LateBinding lateBinding10 = lateBinding3;
-                    LateBinding lateBinding11 = lateBinding3;
+                    rowValue.SetValue(-1);
                     @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
                     @localVars[0] = edvClient;
                     @localVars[1] = edvSender;
                     @localVars[2] = edvJSData;
-                    @localVars[3] = scriptFunction;
-                    @localVars[4] = scriptFunction2;
-                    @localVars[5] = scriptFunction3;
-                    @localVars[6] = scriptFunction4;
-                    @localVars[7] = scriptFunction5;
-                    @localVars[8] = scriptFunction6;
-                    @localVars[9] = scriptFunction7;
-                    @localVars[10] = scriptFunction8;
-                    @localVars[11] = scriptFunction9;
-                    @localVars[12] = obj;
-                    @localVars[13] = obj2;
-                    @localVars[14] = obj3;
-                    Object obj6 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    @localVars[3] = edvcodelinked;
+                    @localVars[4] = edvar;
+                    @localVars[5] = edvarlinked;
+                    @localVars[6] = edvarvalue;
+                    @localVars[7] = edvarvalueserialized;
+                    @localVars[8] = edvarname;
+                    @localVars[9] = edvnew;
+                    @localVars[10] = edvcode;
+                    @localVars[11] = edvDebugPause;
+                    @localVars[12] = session;
+                    @localVars[13] = arguments;
+                    @localVars[14] = returnValue;
+                    Object rowIdVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new Object[]
                     {
                         ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW.ID"
                     }, false, false, engine);
@@ -293,29 +286,27 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     edvClient = (EDV.EDVServer.Client)@localVars[0];
                     edvSender = (EDV.EDVServer.Variable)@localVars[1];
                     edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
-                    obj = @localVars[12];
-                    obj2 = @localVars[13];
-                    obj3 = @localVars[14];
-                    lateBinding11.obj = Convert.ToObject(obj6, engine);
-                    LateBinding lateBinding12 = lateBinding4;
-                    LateBinding lateBinding13 = lateBinding4;
+                    session = @localVars[12];
+                    arguments = @localVars[13];
+                    returnValue = @localVars[14];
+                    rowIdValue.obj = Convert.ToObject(rowIdVariable, engine);
                     @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
                     @localVars[0] = edvClient;
                     @localVars[1] = edvSender;
                     @localVars[2] = edvJSData;
-                    @localVars[3] = scriptFunction;
-                    @localVars[4] = scriptFunction2;
-                    @localVars[5] = scriptFunction3;
-                    @localVars[6] = scriptFunction4;
-                    @localVars[7] = scriptFunction5;
-                    @localVars[8] = scriptFunction6;
-                    @localVars[9] = scriptFunction7;
-                    @localVars[10] = scriptFunction8;
-                    @localVars[11] = scriptFunction9;
-                    @localVars[12] = obj;
-                    @localVars[13] = obj2;
-                    @localVars[14] = obj3;
-                    Object obj7 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    @localVars[3] = edvcodelinked;
+                    @localVars[4] = edvar;
+                    @localVars[5] = edvarlinked;
+                    @localVars[6] = edvarvalue;
+                    @localVars[7] = edvarvalueserialized;
+                    @localVars[8] = edvarname;
+                    @localVars[9] = edvnew;
+                    @localVars[10] = edvcode;
+                    @localVars[11] = edvDebugPause;
+                    @localVars[12] = session;
+                    @localVars[13] = arguments;
+                    @localVars[14] = returnValue;
+                    Object searchIdVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new Object[]
                     {
                         ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.SEARCH.ID"
                     }, false, false, engine);
@@ -323,32 +314,30 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     edvClient = (EDV.EDVServer.Client)@localVars[0];
                     edvSender = (EDV.EDVServer.Variable)@localVars[1];
                     edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
-                    obj = @localVars[12];
-                    obj2 = @localVars[13];
-                    obj3 = @localVars[14];
-                    lateBinding13.obj = Convert.ToObject(obj7, engine);
+                    session = @localVars[12];
+                    arguments = @localVars[13];
+                    returnValue = @localVars[14];
+                    searchIdValue.obj = Convert.ToObject(searchIdVariable, engine);
                     // The searched ID is copied into the row ID before the search starts, so the
                     // search sees the requested ID.
-                    lateBinding10.SetValue(lateBinding12.GetNonMissingValue());
-                    LateBinding lateBinding14 = lateBinding5;
-                    LateBinding lateBinding15 = lateBinding5;
+                    rowIdValue.SetValue(searchIdValue.GetNonMissingValue());
                     @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
                     @localVars[0] = edvClient;
                     @localVars[1] = edvSender;
                     @localVars[2] = edvJSData;
-                    @localVars[3] = scriptFunction;
-                    @localVars[4] = scriptFunction2;
-                    @localVars[5] = scriptFunction3;
-                    @localVars[6] = scriptFunction4;
-                    @localVars[7] = scriptFunction5;
-                    @localVars[8] = scriptFunction6;
-                    @localVars[9] = scriptFunction7;
-                    @localVars[10] = scriptFunction8;
-                    @localVars[11] = scriptFunction9;
-                    @localVars[12] = obj;
-                    @localVars[13] = obj2;
-                    @localVars[14] = obj3;
-                    Object obj8 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    @localVars[3] = edvcodelinked;
+                    @localVars[4] = edvar;
+                    @localVars[5] = edvarlinked;
+                    @localVars[6] = edvarvalue;
+                    @localVars[7] = edvarvalueserialized;
+                    @localVars[8] = edvarname;
+                    @localVars[9] = edvnew;
+                    @localVars[10] = edvcode;
+                    @localVars[11] = edvDebugPause;
+                    @localVars[12] = session;
+                    @localVars[13] = arguments;
+                    @localVars[14] = returnValue;
+                    Object searchVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new Object[]
                     {
                         ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.SEARCH"
                     }, false, false, engine);
@@ -356,33 +345,30 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     edvClient = (EDV.EDVServer.Client)@localVars[0];
                     edvSender = (EDV.EDVServer.Variable)@localVars[1];
                     edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
-                    obj = @localVars[12];
-                    obj2 = @localVars[13];
-                    obj3 = @localVars[14];
-                    lateBinding15.obj = Convert.ToObject(obj8, engine);
+                    session = @localVars[12];
+                    arguments = @localVars[13];
+                    returnValue = @localVars[14];
+                    searchValue.obj = Convert.ToObject(searchVariable, engine);
                     // Setting SEARCH to true starts the search; the row is read only after this
                     // line, so it reflects the search result.
-                    lateBinding14.SetValue(true);
-                    Equality equality2 = equality;
-                    LateBinding lateBinding16 = lateBinding6;
-                    LateBinding lateBinding17 = lateBinding6;
+                    searchValue.SetValue(true);
                     @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
                     @localVars[0] = edvClient;
                     @localVars[1] = edvSender;
                     @localVars[2] = edvJSData;
-                    @localVars[3] = scriptFunction;
-                    @localVars[4] = scriptFunction2;
-                    @localVars[5] = scriptFunction3;
-                    @localVars[6] = scriptFunction4;
-                    @localVars[7] = scriptFunction5;
-                    @localVars[8] = scriptFunction6;
-                    @localVars[9] = scriptFunction7;
-                    @localVars[10] = scriptFunction8;
-                    @localVars[11] = scriptFunction9;
-                    @localVars[12] = obj;
-                    @localVars[13] = obj2;
-                    @localVars[14] = obj3;
-                    Object obj9 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                    @localVars[3] = edvcodelinked;
+                    @localVars[4] = edvar;
+                    @localVars[5] = edvarlinked;
+                    @localVars[6] = edvarvalue;
+                    @localVars[7] = edvarvalueserialized;
+                    @localVars[8] = edvarname;
+                    @localVars[9] = edvnew;
+                    @localVars[10] = edvcode;
+                    @localVars[11] = edvDebugPause;
+                    @localVars[12] = session;
+                    @localVars[13] = arguments;
+                    @localVars[14] = returnValue;
+                    Object rowCheckVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new Object[]
                     {
                         ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW"
                     }, false, false, engine);
@@ -390,34 +376,32 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     edvClient = (EDV.EDVServer.Client)@localVars[0];
                     edvSender = (EDV.EDVServer.Variable)@localVars[1];
                     edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
-                    obj = @localVars[12];
-                    obj2 = @localVars[13];
-                    obj3 = @localVars[14];
-                    lateBinding17.obj = Convert.ToObject(obj9, engine);
+                    session = @localVars[12];
+                    arguments = @localVars[13];
+                    returnValue = @localVars[14];
+                    rowCheckValue.obj = Convert.ToObject(rowCheckVariable, engine);
                     // If the row is still -1, the search selected nothing and the first row, index
                     // 0, is chosen. The comparison uses JScript loose equality, so a row value
                     // such as the string "-1" also matches.
-                    if (equality2.EvaluateEquality(lateBinding16.GetNonMissingValue(), -1))
+                    if (equality.EvaluateEquality(rowCheckValue.GetNonMissingValue(), -1))
                     {
-                        LateBinding lateBinding18 = lateBinding7;
-                        LateBinding lateBinding19 = lateBinding7;
                         @localVars = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
                         @localVars[0] = edvClient;
                         @localVars[1] = edvSender;
                         @localVars[2] = edvJSData;
-                        @localVars[3] = scriptFunction;
-                        @localVars[4] = scriptFunction2;
-                        @localVars[5] = scriptFunction3;
-                        @localVars[6] = scriptFunction4;
-                        @localVars[7] = scriptFunction5;
-                        @localVars[8] = scriptFunction6;
-                        @localVars[9] = scriptFunction7;
-                        @localVars[10] = scriptFunction8;
-                        @localVars[11] = scriptFunction9;
-                        @localVars[12] = obj;
-                        @localVars[13] = obj2;
-                        @localVars[14] = obj3;
-                        Object obj10 = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new Object[]
+                        @localVars[3] = edvcodelinked;
+                        @localVars[4] = edvar;
+                        @localVars[5] = edvarlinked;
+                        @localVars[6] = edvarvalue;
+                        @localVars[7] = edvarvalueserialized;
+                        @localVars[8] = edvarname;
+                        @localVars[9] = edvnew;
+                        @localVars[10] = edvcode;
+                        @localVars[11] = edvDebugPause;
+                        @localVars[12] = session;
+                        @localVars[13] = arguments;
+                        @localVars[14] = returnValue;
+                        Object rowResetVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new Object[]
                         {
                             ".{VELDETEC}.ADMIN.SAISIE.TARE.DATATABLE.ROW"
                         }, false, false, engine);
@@ -425,11 +409,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         edvClient = (EDV.EDVServer.Client)@localVars[0];
                         edvSender = (EDV.EDVServer.Variable)@localVars[1];
                         edvJSData = (EDV.EDVServer.EDVJSData)@localVars[2];
-                        obj = @localVars[12];
-                        obj2 = @localVars[13];
-                        obj3 = @localVars[14];
-                        lateBinding19.obj = Convert.ToObject(obj10, engine);
-                        lateBinding18.SetValue(0);
+                        session = @localVars[12];
+                        arguments = @localVars[13];
+                        returnValue = @localVars[14];
+                        rowResetValue.obj = Convert.ToObject(rowResetVariable, engine);
+                        rowResetValue.SetValue(0);
                     }
                 }
                 // Final sync of locals into the frame before it is popped.
@@ -437,24 +421,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 @localVars[0] = edvClient;
                 @localVars[1] = edvSender;
                 @localVars[2] = edvJSData;
-                @localVars[3] = scriptFunction;
-                @localVars[4] = scriptFunction2;
-                @localVars[5] = scriptFunction3;
-                @localVars[6] = scriptFunction4;
-                @localVars[7] = scriptFunction5;
-                @localVars[8] = scriptFunction6;
-                @localVars[9] = scriptFunction7;
-                @localVars[10] = scriptFunction8;
-                @localVars[11] = scriptFunction9;
-                @localVars[12] = obj;
-                @localVars[13] = obj2;
-                @localVars[14] = obj3;
+                @localVars[3] = edvcodelinked;
+                @localVars[4] = edvar;
+                @localVars[5] = edvarlinked;
+                @localVars[6] = edvarvalue;
+                @localVars[7] = edvarvalueserialized;
+                @localVars[8] = edvarname;
+                @localVars[9] = edvnew;
+                @localVars[10] = edvcode;
+                @localVars[11] = edvDebugPause;
+                @localVars[12] = session;
+                @localVars[13] = arguments;
+                @localVars[14] = returnValue;
             }
             finally
             {
                 ((INeedEngine)this).GetEngine().PopScriptObject();
             }
-            return obj3;
+            return returnValue;
         } //ValueFromScript
         
         /// <summary>
@@ -566,29 +550,27 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] @localVars = ((StackFrame)scriptObject).localVars;
-            Object obj;
+            Object value;
             Object @return;
             Client client = (Client)@localVars[0];
             EDVJSData edvjsdata = (EDVJSData)@localVars[2];
             scriptObject = scriptObject.GetParent();
-            LateBinding lateBinding = new LateBinding("GetType");
-            LateBinding lateBinding2 = new LateBinding("IsArray");
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
             // The serialized value is returned as is unless its type is an array; an array gives
             // DBNull. GetType is called on the value, so the value must not be null.
-            obj = edvServer.edvar(varName, client, edvjsdata).ValueSerialized;
-            LateBinding lateBinding3 = lateBinding2;
-            LateBinding lateBinding4 = lateBinding2;
-            lateBinding.obj = Convert.ToObject(obj, v);
-            lateBinding4.obj = Convert.ToObject(lateBinding.Call(new Object[]
+            value = edvServer.edvar(varName, client, edvjsdata).ValueSerialized;
+            getType.obj = Convert.ToObject(value, v);
+            isArray.obj = Convert.ToObject(getType.Call(new Object[]
                 {
                 }, false, false, v), v);
-            if (Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true))
+            if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
             {
                 @return = System.DBNull.Value;
             }
             else
             {
-                @return = obj;
+                @return = value;
             }
             scriptObject = v.ScriptObjectStackTop().GetParent();
             @localVars = ((StackFrame)scriptObject).localVars;
@@ -673,7 +655,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
         public static void cgc(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject)
         {
-            Object obj = null, obj2 = null;
+            Object msg = null, returnValue = null;
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             EDVJSData edvjsdata = (EDVJSData)((StackFrame)scriptObject).localVars[2];
             scriptObject = scriptObject.GetParent();
@@ -693,14 +675,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     @localVars2[1] = localValues;
                     @localVars2[2] = thisObject;
                     @localVars2[3] = toEval;
-                    @localVars2[4] = obj;
-                    @localVars2[5] = obj2;
+                    @localVars2[4] = msg;
+                    @localVars2[5] = returnValue;
                     @localVars2[6] = edvjsdata;
                     // The evaluated expression runs against this frame, so it can read and
                     // overwrite line, localValues, thisObject and the script data. The slots are
                     // filled before the call and read back after it so those edits take effect in
                     // this loop.
-                    Object obj4 = Eval.JScriptEvaluate(toEval, v);
+                    Object evalResult = Eval.JScriptEvaluate(toEval, v);
                     ScriptObject scriptObject5 = v.ScriptObjectStackTop().GetParent();
                     edvjsdata = (EDVJSData)((StackFrame)scriptObject5).localVars[2];
                     scriptObject5 = scriptObject5.GetParent();
@@ -709,20 +691,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     localValues = @localVars2[1];
                     thisObject = @localVars2[2];
                     toEval = Convert.ToString(@localVars2[3], true);
-                    obj = @localVars2[4];
-                    obj2 = @localVars2[5];
+                    msg = @localVars2[4];
+                    returnValue = @localVars2[5];
                     edvjsdata = (EDVJSData)@localVars2[6];
                     // The result of the evaluation replaces localValues, so the next Pause call
                     // reports what was just evaluated instead of the original locals.
-                    localValues = obj4;
+                    localValues = evalResult;
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
                     // A failing expression does not end the pause loop; its message is handed back
                     // through localValues as "Error : " plus the text, and the loop asks for the
                     // next expression.
-                    obj = Try.JScriptExceptionValue(ex2, v);
-                    localValues = "Error : " + Convert.ToString(obj, true);
+                    msg = Try.JScriptExceptionValue(ex, v);
+                    localValues = "Error : " + Convert.ToString(msg, true);
                 }
             }
             // Final values are written back to the caller's frame (script data in slot 2) and to
@@ -735,8 +717,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             localVars3[1] = localValues;
             localVars3[2] = thisObject;
             localVars3[3] = toEval;
-            localVars3[4] = obj;
-            localVars3[5] = obj2;
+            localVars3[4] = msg;
+            localVars3[5] = returnValue;
             localVars3[6] = edvjsdata;
         } //cgc
     }
