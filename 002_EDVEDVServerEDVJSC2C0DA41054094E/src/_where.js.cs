@@ -100,36 +100,36 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// With no arguments, the page defaults to sorting by name, as if orderByKey were
 				// true. In that case orderBy becomes "Domain, SortIndex".
 				if(!Convert.ToBoolean(arguments, true)){
-					JSObject JSObject_arrayLiteral = (JSObject)((INeedEngine)this).GetEngine().GetOriginalObjectConstructor().ConstructObject();
-				JSObject_arrayLiteral.SetMemberValue2("orderByKey", true);
-				arguments = JSObject_arrayLiteral;
+					JSObject defaultArguments = (JSObject)((INeedEngine)this).GetEngine().GetOriginalObjectConstructor().ConstructObject();
+				defaultArguments.SetMemberValue2("orderByKey", true);
+				arguments = defaultArguments;
 				}
 			if(Convert.ToBoolean(arguments, true)){
-				LateBinding LateBinding_member_access_expression = new LateBinding("orderByKey");
-				LateBinding_member_access_expression.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
-				if(Convert.ToBoolean(LateBinding_member_access_expression.GetNonMissingValue(), true)){
-					LateBinding LateBinding_member_access_expression0 = new LateBinding("orderByKey");
-					LateBinding_member_access_expression0.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
+				LateBinding LateBinding_orderByKey = new LateBinding("orderByKey");
+				LateBinding_orderByKey.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
+				if(Convert.ToBoolean(LateBinding_orderByKey.GetNonMissingValue(), true)){
+					LateBinding LateBinding_orderByKeyTryParse = new LateBinding("orderByKey");
+					LateBinding_orderByKeyTryParse.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
 					// orderByKey is read three ways. A boolean-parsable true gives "Domain", and
 					// false gives an empty base. Any other truthy value is used as given: "Name"
 					// gives "Name, SortIndex". A falsy value gives an empty base.
-					bool TryEdvToParse = edvTools.TryParse(LateBinding_member_access_expression0.GetNonMissingValue(), EDVType.Boolean);
-		if(TryEdvToParse){
-			LateBinding LateBinding_member_access_expression1 = new LateBinding("orderByKey");
-			LateBinding_member_access_expression1.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
-			object EdvToParse = edvTools.Parse(LateBinding_member_access_expression1.GetNonMissingValue(), EDVType.Boolean);
-			if(Convert.ToBoolean(EdvToParse, true)){
+					bool orderByKeyIsBoolean = edvTools.TryParse(LateBinding_orderByKeyTryParse.GetNonMissingValue(), EDVType.Boolean);
+		if(orderByKeyIsBoolean){
+			LateBinding LateBinding_orderByKeyParse = new LateBinding("orderByKey");
+			LateBinding_orderByKeyParse.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
+			object orderByKeyAsBoolean = edvTools.Parse(LateBinding_orderByKeyParse.GetNonMissingValue(), EDVType.Boolean);
+			if(Convert.ToBoolean(orderByKeyAsBoolean, true)){
 				orderByBase = "Domain";
 			}else{
 				orderByBase = "";
 			}
 		}else{
-			LateBinding LateBinding_member_access_expression2 = new LateBinding("orderByKey");
-			LateBinding_member_access_expression2.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
-			if(Convert.ToBoolean(LateBinding_member_access_expression2.GetNonMissingValue(), true)){
-				LateBinding LateBinding_member_access_expression3 = new LateBinding("orderByKey");
-				LateBinding_member_access_expression3.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
-				orderByBase = LateBinding_member_access_expression3.GetNonMissingValue();
+			LateBinding LateBinding_orderByKeyTest = new LateBinding("orderByKey");
+			LateBinding_orderByKeyTest.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
+			if(Convert.ToBoolean(LateBinding_orderByKeyTest.GetNonMissingValue(), true)){
+				LateBinding LateBinding_orderByKeyValue = new LateBinding("orderByKey");
+				LateBinding_orderByKeyValue.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
+				orderByBase = LateBinding_orderByKeyValue.GetNonMissingValue();
 			}else{
 				orderByBase = "";
 			}
@@ -148,9 +148,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// renders unchecked. Otherwise it is the boolean parse of arguments.disabled.
 				disabled = arguments;
 				if(Convert.ToBoolean(arguments, true)){
-					LateBinding LateBinding_member_access_expression4 = new LateBinding("disabled");
-					LateBinding_member_access_expression4.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
-					disabled = edvTools.Parse(LateBinding_member_access_expression4.GetNonMissingValue(), EDVType.Boolean);
+					LateBinding LateBinding_disabled = new LateBinding("disabled");
+					LateBinding_disabled.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
+					disabled = edvTools.Parse(LateBinding_disabled.GetNonMissingValue(), EDVType.Boolean);
 				}
 				// The frame slots are refreshed after the computed values change so that debug
 				// eval and the nested functions see the current values.
@@ -163,9 +163,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// being asked.
 				bool openData = false;
 				if(Convert.ToBoolean(arguments, true)){
-					LateBinding LateBinding_member_access_expression5 = new LateBinding("open");
-					LateBinding_member_access_expression5.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
-					openData = Convert.ToBoolean(LateBinding_member_access_expression5.GetNonMissingValue(), true);
+					LateBinding LateBinding_open = new LateBinding("open");
+					LateBinding_open.obj = Convert.ToObject(arguments, ((INeedEngine)this).GetEngine());
+					openData = Convert.ToBoolean(LateBinding_open.GetNonMissingValue(), true);
 				}
 				if(!openData){
 					LateBinding LateBinding_rows = new LateBinding("Rows");
@@ -194,10 +194,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}
 				if(!innerOnly){
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"<form class=\"EDVVisual edvIniFile\" method=\"post\" action=\"?edvroot="},false,false,((INeedEngine)this).GetEngine());
-						LateBinding LateBinding_member_access_expression6 = new LateBinding("Name");
-						object LateBinding_get_value = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),edvar,new Object[] {".{VELDETEC}.ADMIN.PARAMETRAGE.INIFILE"},false,false,((INeedEngine)this).GetEngine());
-						LateBinding_member_access_expression6.obj = Convert.ToObject(LateBinding_get_value, ((INeedEngine)this).GetEngine());
-						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {LateBinding_member_access_expression6.GetNonMissingValue()},false,false,((INeedEngine)this).GetEngine());
+						LateBinding LateBinding_name = new LateBinding("Name");
+						object iniFileVariable = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),edvar,new Object[] {".{VELDETEC}.ADMIN.PARAMETRAGE.INIFILE"},false,false,((INeedEngine)this).GetEngine());
+						LateBinding_name.obj = Convert.ToObject(iniFileVariable, ((INeedEngine)this).GetEngine());
+						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {LateBinding_name.GetNonMissingValue()},false,false,((INeedEngine)this).GetEngine());
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"\">\r\n<fieldset><legend>Paramètres de Veldetec.ini"},false,false,((INeedEngine)this).GetEngine());
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"<span class=\"edvToolbar\">"},false,false,((INeedEngine)this).GetEngine());
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"<label><input type=\"checkbox\" "},false,false,((INeedEngine)this).GetEngine());
@@ -226,10 +226,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						// variable's Domain, then asks for the code again, so the client side
 						// forces a fresh load.
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"edvSet('"},false,false,((INeedEngine)this).GetEngine());
-						LateBinding LateBinding_member_access_expression8 = new LateBinding("Domain");
-						object LateBinding_get_value9 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),edvar,new Object[] {".{VELDETEC}.ADMIN.PARAMETRAGE.INIFILE.HTML"},false,false,((INeedEngine)this).GetEngine());
-						LateBinding_member_access_expression8.obj = Convert.ToObject(LateBinding_get_value9, ((INeedEngine)this).GetEngine());
-						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {LateBinding_member_access_expression8.GetNonMissingValue()},false,false,((INeedEngine)this).GetEngine());
+						LateBinding LateBinding_domain = new LateBinding("Domain");
+						object htmlVariable = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),edvar,new Object[] {".{VELDETEC}.ADMIN.PARAMETRAGE.INIFILE.HTML"},false,false,((INeedEngine)this).GetEngine());
+						LateBinding_domain.obj = Convert.ToObject(htmlVariable, ((INeedEngine)this).GetEngine());
+						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {LateBinding_domain.GetNonMissingValue()},false,false,((INeedEngine)this).GetEngine());
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"Data.Open','', '1');"},false,false,((INeedEngine)this).GetEngine());
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"edvGetCode($ul, $(this).parents('form:first'));"},false,false,((INeedEngine)this).GetEngine());
 						LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"edv.IniFile($ul);"},false,false,((INeedEngine)this).GetEngine());
@@ -237,9 +237,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"</label>\r\n</span>\r\n</legend>\r\n</fieldset></form>\r\n"},false,false,((INeedEngine)this).GetEngine());
 				}
 				LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {"\r\n"},false,false,((INeedEngine)this).GetEngine());
-				LateBinding LateBinding_member_access_expression12 = new LateBinding("Where");
-				object LateBinding_get_value12 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),edvar,new Object[] {".{VELDETEC}.ADMIN.PARAMETRAGE.INIFILE.HTML.SECTIONS"},false,false,((INeedEngine)this).GetEngine());
-				LateBinding_member_access_expression12.obj = Convert.ToObject(LateBinding_get_value12, ((INeedEngine)this).GetEngine());
+				LateBinding LateBinding_where = new LateBinding("Where");
+				object sectionsVariable = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),edvar,new Object[] {".{VELDETEC}.ADMIN.PARAMETRAGE.INIFILE.HTML.SECTIONS"},false,false,((INeedEngine)this).GetEngine());
+				LateBinding_where.obj = Convert.ToObject(sectionsVariable, ((INeedEngine)this).GetEngine());
 				object[] jsarguments = new object[2];
 				// The defaults object comes first and the caller's arguments second. The order
 				// matters when both define domain.
@@ -250,7 +250,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				object extendedArguments = edvjs.Extend(jsarguments);
 				// The sections variable receives every caller argument, including orderByKey,
 				// disabled and innerOnly, merged with the default domain.
-				object sectionsHtml = LateBinding_member_access_expression12.Call(new object[] { extendedArguments },false,false,((INeedEngine)this).GetEngine());
+				object sectionsHtml = LateBinding_where.Call(new object[] { extendedArguments },false,false,((INeedEngine)this).GetEngine());
 				LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {sectionsHtml},false,false,((INeedEngine)this).GetEngine());
 				// This script runs the client-side initialisation when the body is ready, for both
 				// the full and the inner-only output.
@@ -276,25 +276,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		public static void JScriptFNecho(Object @this,VsaEngine v,Object expr,bool newLine){
 			// Echo is nested, so it takes the shared builder from the parent frame. That frame is
 			// the one built in Where, and its slot 3 must hold a StringBuilder or nothing.
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			StringBuilder _echocode = (StringBuilder)((StackFrame)expr0).localVars[3] /* _echocode */;
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			StringBuilder _echocode = (StringBuilder)((StackFrame)frame).localVars[3] /* _echocode */;
+			frame.GetParent();
 
-				LateBinding ToString = new LateBinding("ToString");
-				LateBinding ToString0 = new LateBinding("ToString");
+				LateBinding dateToString = new LateBinding("ToString");
+				LateBinding valueToString = new LateBinding("ToString");
 				// Conversion rules: strings pass through, booleans become "true" or "false",
 				// undefined and null become empty text, and anything else goes through its own
-				// ToString.
+				// dateToString.
 				switch (Typeof.JScriptTypeof(expr)){
 				case "string" : break;
-				case "boolean" : expr = Convert.ToBoolean((object)expr, true) ? "true" : "false"; break;
-				case "datetime" :	ToString.obj = Convert.ToObject(expr,v);
-				expr = ToString.Call(new object [] {}, false, false, v);
+				case "boolean" : expr = Convert.ToBoolean(expr, true) ? "true" : "false"; break;
+				case "datetime" :	dateToString.obj = Convert.ToObject(expr,v);
+				expr = dateToString.Call(new object [] {}, false, false, v);
  break;
 				case "undefined" : expr = ""; break;
 				default :
 				if (Equality.JScriptEquals(expr, DBNull.Value)) expr = "";
-				else { ToString0.obj = Convert.ToObject(expr,v); expr = ToString0.Call(new object [] {}, false, false, v); }
+				else { valueToString.obj = Convert.ToObject(expr,v); expr = valueToString.Call(new object [] {}, false, false, v); }
 				break;
 				}
 				// The first echo call creates the builder. Every later call reuses it through the
@@ -309,40 +309,40 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			
 			// The builder is written back into the caller's slot 3 so that later echo calls append
 			// to the same builder and the caller can collect the whole output.
-			ScriptObject expr00 = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)expr00).localVars[3] = _echocode /* _echocode */;
-			Object expr01 = expr00.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)endFrame).localVars[3] = _echocode /* _echocode */;
+			endFrame.GetParent();
 
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static String JScriptFNedvechocode(Object @this,VsaEngine v,Object pvar,Object args){
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(localVars0[4],v);
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(frameLocals[4],v);
+			frame.GetParent();
 
 				// With no args, the current request data is reused. Otherwise a new data object is
 				// built from args.
 				LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {edvServer.edvcode(pvar, edvClient, args == null ? edvJSData : new EDV.EDVServer.EDVJSData(args))},false,false,v);
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-localVars01[4] = echo /* echo */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+endLocals[4] = echo /* echo */;
+			endFrame.GetParent();
 			return null as String;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static void JScriptFNedvechocodelinked(Object @this,VsaEngine v,String pvarlink,String psubvar){
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(localVars0[4],v);
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(frameLocals[4],v);
+			frame.GetParent();
 
 				LateBinding ToString = new LateBinding("ToString");
 				LateBinding EndsWith = new LateBinding("EndsWith");
@@ -356,43 +356,43 @@ localVars01[4] = echo /* echo */;
 					}
 				LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(),echo,new Object[] {edvServer.edvcode(varName, edvClient, edvJSData)},false,false,v);
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-localVars01[4] = echo /* echo */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+endLocals[4] = echo /* echo */;
+			endFrame.GetParent();
 
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object JScriptFNedvcodelinked(Object @this,VsaEngine v,String pvarlink,String psubvar){
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			frame.GetParent();
 
 				LateBinding ToString = new LateBinding("ToString");
 				ToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value,v);
 				
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+			endFrame.GetParent();
 			// Unlike the echo variant, this one always appends psubvar. Callers must pass a name
 			// that does not already end with it.
 			return edvServer.edvcode(Convert.ToString(ToString.Call(new object [] {}, false, false, v), true) + psubvar, edvClient, edvJSData);
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable JScriptFNedvar(Object @this,VsaEngine v,String varName,EDV.EDVServer.Variable edvSender){
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
 			EDV.EDVInterfaces.IVariable return_value;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			Object expr1 = expr0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			frame.GetParent();
 
 				// When a sender is given, the name is looked up relative to that sender. Otherwise
 				// it goes through the server with this request's client and data.
@@ -403,61 +403,61 @@ localVars01[2] = edvJSData /* edvJSData */;
 				}
 				
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+			endFrame.GetParent();
 			return return_value;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable JScriptFNedvarlinked(Object @this,VsaEngine v,String varLinkName){
 			EDV.EDVInterfaces.IVariable return_value;
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			frame.GetParent();
 
 				LateBinding ToString = new LateBinding("ToString");
 				ToString.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value,v);
 				return_value = edvServer.edvar(Convert.ToString(ToString.Call(new object [] {}, false, false, v), true), edvClient, edvJSData);
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+			endFrame.GetParent();
 			return return_value;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object JScriptFNedvarvalue(Object @this,VsaEngine v,String varName){
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
 			Object return_value;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			Object expr1 = expr0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			frame.GetParent();
 
 				return_value = edvServer.edvar(varName, edvClient, edvJSData).Value;
 				
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+			endFrame.GetParent();
 			return return_value;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object JScriptFNedvarvalueserialized(Object @this,VsaEngine v,String varName){
 			Object return_value;
 			Object value;
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			frame.GetParent();
 
 				LateBinding GetType = new LateBinding("GetType");
 				LateBinding IsArray = new LateBinding("IsArray");
@@ -469,21 +469,21 @@ localVars01[2] = edvJSData /* edvJSData */;
 				return_value = Convert.ToBoolean(IsArray.GetNonMissingValue(), true) ? DBNull.Value : value;
 				
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+			endFrame.GetParent();
 			return return_value;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static String JScriptFNedvarname(Object @this,VsaEngine v,String varName,EDV.EDVServer.Variable edvSender){
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
 			String return_value;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			Object expr1 = expr0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			frame.GetParent();
 
 				if(!Equality.JScriptEquals(edvSender,null)){
 					return_value = edvSender[varName].Name;
@@ -492,20 +492,20 @@ localVars01[2] = edvJSData /* edvJSData */;
 				}
 				
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+			endFrame.GetParent();
 			return return_value;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable JScriptFNedvnew(Object @this,VsaEngine v,Object source,String newName){
 			EDV.EDVInterfaces.IVariable return_value;
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			frame.GetParent();
 
 				// Without a new name, only the model variable is returned. With a name, it is
 				// cloned into this client under that name.
@@ -516,29 +516,29 @@ localVars01[2] = edvJSData /* edvJSData */;
 				}
 				
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+			endFrame.GetParent();
 			return return_value;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object JScriptFNedvcode(Object @this,VsaEngine v,Object pvar,Object args){
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars0 = ((StackFrame)expr0).localVars;
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			Object[] frameLocals = ((StackFrame)frame).localVars;
 			Object return_value;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars0[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars0[2];
-			Object expr1 = expr0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameLocals[2];
+			frame.GetParent();
 
 				return_value = edvServer.edvcode(pvar, edvClient, args == null ? edvJSData : new EDV.EDVServer.EDVJSData(args));
 				
 			
-			ScriptObject expr01 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars01 = ((StackFrame)expr01).localVars;
-			localVars01[0] = edvClient /* edvClient */;
-localVars01[2] = edvJSData /* edvJSData */;
-			Object expr02 = expr01.GetParent();
+			ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Object[] endLocals = ((StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient /* edvClient */;
+endLocals[2] = edvJSData /* edvJSData */;
+			endFrame.GetParent();
 			return return_value;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
@@ -547,36 +547,36 @@ localVars01[2] = edvJSData /* edvJSData */;
 			Object return_value = null;
 			String toEval;
 			EDV.EDVServer.EDVJSData edvJSData;
-			ScriptObject expr0 = v.ScriptObjectStackTop().GetParent();
-			edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)expr0).localVars[2];
-			Object expr1 = expr0.GetParent();
+			ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)frame).localVars[2];
+			frame.GetParent();
 			// The loop keeps pausing until the debugger returns null. Each evaluated result
 			// becomes the next localValues shown.
 			while((toEval = EDVDebug.Pause(Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? 0L : edvJSData.edvDebugId, line, localValues, (Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? @this : thisObject)) != null){
 				try {
 					// Locals are written into the frame before eval and read back after it, so
 					// evaluated code can read and change them.
-					ScriptObject expr00 = v.ScriptObjectStackTop().GetParent();
-					((StackFrame)expr00).localVars[2] = edvJSData /* edvJSData */;
-					Object[] expr02 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-					expr02[0] = line /* line */;
-					expr02[1] = localValues /* localValues */;
-					expr02[2] = thisObject /* thisObject */;
-					expr02[3] = toEval /* toEval */;
-					expr02[4] = msg /* msg:491 */;
-					expr02[5] = return_value /* return value */;
-					expr02[6] = edvJSData /* edvJSData */;
+					ScriptObject outerFrame = v.ScriptObjectStackTop().GetParent();
+					((StackFrame)outerFrame).localVars[2] = edvJSData /* edvJSData */;
+					Object[] pauseLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+					pauseLocals[0] = line /* line */;
+					pauseLocals[1] = localValues /* localValues */;
+					pauseLocals[2] = thisObject /* thisObject */;
+					pauseLocals[3] = toEval /* toEval */;
+					pauseLocals[4] = msg /* msg:491 */;
+					pauseLocals[5] = return_value /* return value */;
+					pauseLocals[6] = edvJSData /* edvJSData */;
 					Object evaluated = Eval.JScriptEvaluate(toEval,v);
-					ScriptObject expr03 = v.ScriptObjectStackTop().GetParent();
-					edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)expr03).localVars[2];
-					Object[] expr05 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-					line = (Int32)Convert.Coerce2(expr05[0], TypeCode.Int32, false);
-					localValues = expr05[1];
-					thisObject = expr05[2];
-					toEval = Convert.ToString(expr05[3], true);
-					msg = expr05[4];
-					return_value = expr05[5];
-					edvJSData = (EDV.EDVServer.EDVJSData)expr05[6];
+					ScriptObject outerFrameAfterEval = v.ScriptObjectStackTop().GetParent();
+					edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)outerFrameAfterEval).localVars[2];
+					Object[] pauseLocalsAfterEval = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+					line = (Int32)Convert.Coerce2(pauseLocalsAfterEval[0], TypeCode.Int32, false);
+					localValues = pauseLocalsAfterEval[1];
+					thisObject = pauseLocalsAfterEval[2];
+					toEval = Convert.ToString(pauseLocalsAfterEval[3], true);
+					msg = pauseLocalsAfterEval[4];
+					return_value = pauseLocalsAfterEval[5];
+					edvJSData = (EDV.EDVServer.EDVJSData)pauseLocalsAfterEval[6];
 					localValues = evaluated;
 				} catch (System.Exception e) {
 					msg = Try.JScriptExceptionValue(e,v);
@@ -585,17 +585,17 @@ localVars01[2] = edvJSData /* edvJSData */;
 			}
 			// The final values are written back so the enclosing frame keeps any changes made
 			// during the pause.
-			ScriptObject expr10 = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)expr10).localVars[2] = edvJSData /* edvJSData */;
-			Object expr11 = expr10.GetParent();
-			Object[] expr12 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-			expr12[0] = line /* line */;
-			expr12[1] = localValues /* localValues */;
-			expr12[2] = thisObject /* thisObject */;
-			expr12[3] = toEval /* toEval */;
-			expr12[4] = msg /* msg:491 */;
-			expr12[5] = return_value /* return value */;
-			expr12[6] = edvJSData /* edvJSData */;
+			ScriptObject outerFrameAtEnd = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)outerFrameAtEnd).localVars[2] = edvJSData /* edvJSData */;
+			outerFrameAtEnd.GetParent();
+			Object[] pauseLocalsAtEnd = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+			pauseLocalsAtEnd[0] = line /* line */;
+			pauseLocalsAtEnd[1] = localValues /* localValues */;
+			pauseLocalsAtEnd[2] = thisObject /* thisObject */;
+			pauseLocalsAtEnd[3] = toEval /* toEval */;
+			pauseLocalsAtEnd[4] = msg /* msg:491 */;
+			pauseLocalsAtEnd[5] = return_value /* return value */;
+			pauseLocalsAtEnd[6] = edvJSData /* edvJSData */;
 		}
 	}
 }
