@@ -227,8 +227,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         object arguments;
         object session;
         Microsoft.JScript.LateBinding CSS = new Microsoft.JScript.LateBinding("CSS");
-        Microsoft.JScript.LateBinding callvalue = new Microsoft.JScript.LateBinding("Where");
-        Microsoft.JScript.LateBinding callvalue_1 = new Microsoft.JScript.LateBinding("Where");
+        Microsoft.JScript.LateBinding cssWhere = new Microsoft.JScript.LateBinding("Where");
+        Microsoft.JScript.LateBinding css2Where = new Microsoft.JScript.LateBinding("Where");
         session = !Microsoft.JScript.Equality.JScriptEquals((object) edvClient, (object) System.DBNull.Value) ? edvClient.jsObject : (object) null;
         arguments = !Microsoft.JScript.Equality.JScriptEquals((object) edvJSData, (object) System.DBNull.Value) ? edvJSData.Arguments : (object) null;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0] = (object) edvClient;
@@ -255,10 +255,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // return value are read back after it. A nested helper or eval may replace any of them
         // through the frame.
         var thisObject = ((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
-        var callee23 = echo;
-        object[] args24 = new object[1];
-        var args = args24;
-        int N = 0;
+        var webCssEcho = echo;
+        object[] webCssEchoArgs = new object[1];
+        int webCssIndex = 0;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0] = (object) edvClient;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[1] = (object) edvSender;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[2] = (object) edvJSData;
@@ -278,10 +277,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[16] = session;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[17] = arguments;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18] = JSreturn;
-        Microsoft.JScript.LateBinding callee22 = callvalue;
-        Microsoft.JScript.LateBinding callvalue_3 = callvalue;
-        Microsoft.JScript.LateBinding obj = CSS;
-        Microsoft.JScript.LateBinding obj_2 = CSS;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0] = (object) edvClient;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[1] = (object) edvSender;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[2] = (object) edvJSData;
@@ -303,7 +298,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18] = JSreturn;
         // Evaluates edv["{WEB}"]. The true flag makes this an indexer access rather than a plain
         // call.
-        object var = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), EDV.EDVServer.EDVJSC.JSCVariable.edv, new object[1]
+        object webVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), EDV.EDVServer.EDVJSC.JSCVariable.edv, new object[1]
         {
           (object) "{WEB}"
         }, false, true, ((Microsoft.JScript.INeedEngine) this).GetEngine());
@@ -314,13 +309,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         session = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[16];
         arguments = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[17];
         JSreturn = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18];
-        // callee22, callvalue_3 and callvalue are one LateBinding. Binding it to the CSS member of
+        // Binding cssWhere, a LateBinding on Where, to the CSS member of
         // the {WEB} variable makes the following Call invoke that object's Where.
-        obj_2.obj = Microsoft.JScript.Convert.ToObject(var, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        callvalue_3.obj = Microsoft.JScript.Convert.ToObject(obj.GetNonMissingValue(), ((Microsoft.JScript.INeedEngine) this).GetEngine());
+        CSS.obj = Microsoft.JScript.Convert.ToObject(webVariable, ((Microsoft.JScript.INeedEngine) this).GetEngine());
+        cssWhere.obj = Microsoft.JScript.Convert.ToObject(CSS.GetNonMissingValue(), ((Microsoft.JScript.INeedEngine) this).GetEngine());
         // The argument order is sender, arguments, client, matching the script text. This differs
         // from this class's own Where signature, which takes the client first.
-        object o = callee22.Call(new object[3]
+        object webCss = cssWhere.Call(new object[3]
         {
           (object) edvSender,
           arguments,
@@ -335,8 +330,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         JSreturn = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18];
         // The result of the {WEB} CSS call is placed in the single echo argument slot. It is
         // appended before the literal style block, so the shared styles come first in the output.
-        args[N] = o;
-        Microsoft.JScript.LateBinding.CallValue(thisObject, (object) callee23, args24, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
+        webCssEchoArgs[webCssIndex] = webCss;
+        Microsoft.JScript.LateBinding.CallValue(thisObject, (object) webCssEcho, webCssEchoArgs, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
         edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0];
         edvSender = (EDV.EDVServer.Variable) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[1];
         edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[2];
@@ -395,11 +390,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[16] = session;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[17] = arguments;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18] = JSreturn;
-        object obj_1 = ((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
-        var callee19 = echo;
-        object[] args20 = new object[1];
-        var args_3 = args20;
-        int N_4 = 0;
+        object css2EchoThis = ((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
+        var css2Echo = echo;
+        object[] css2EchoArgs = new object[1];
+        int css2Index = 0;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0] = (object) edvClient;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[1] = (object) edvSender;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[2] = (object) edvJSData;
@@ -419,8 +413,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[16] = session;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[17] = arguments;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18] = JSreturn;
-        Microsoft.JScript.LateBinding callee18 = callvalue_1;
-        Microsoft.JScript.LateBinding callvalue_2 = callvalue_1;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0] = (object) edvClient;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[1] = (object) edvSender;
         ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[2] = (object) edvJSData;
@@ -443,7 +435,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // Called with one argument, edvar has no sender and resolves the name through the server
         // with this request's client and data. The leading dot is part of the name and is passed
         // on as is.
-        object o_1 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object) edvar, new object[1]
+        object css2Variable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object) edvar, new object[1]
         {
           (object) ".{VELDETEC}.ADMIN.IMPORT.ASSISTANT.HTML.CSS2"
         }, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
@@ -454,10 +446,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         session = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[16];
         arguments = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[17];
         JSreturn = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18];
-        // callee18 and callvalue_2 are the same LateBinding. Binding it to the resolved variable
+        // Binding css2Where to the resolved variable
         // makes the next Call invoke that variable's Where with only the client.
-        callvalue_2.obj = Microsoft.JScript.Convert.ToObject(o_1, ((Microsoft.JScript.INeedEngine) this).GetEngine());
-        object o_2 = callee18.Call(new object[1]
+        css2Where.obj = Microsoft.JScript.Convert.ToObject(css2Variable, ((Microsoft.JScript.INeedEngine) this).GetEngine());
+        object css2 = css2Where.Call(new object[1]
         {
           (object) edvClient
         }, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
@@ -468,8 +460,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         session = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[16];
         arguments = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[17];
         JSreturn = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18];
-        args_3[N_4] = o_2;
-        Microsoft.JScript.LateBinding.CallValue(obj_1, (object) callee19, args20, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
+        css2EchoArgs[css2Index] = css2;
+        Microsoft.JScript.LateBinding.CallValue(css2EchoThis, (object) css2Echo, css2EchoArgs, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
         edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0];
         edvSender = (EDV.EDVServer.Variable) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[1];
         edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[2];
@@ -532,7 +524,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18] = JSreturn;
           // The accumulated text is the return value. In order, it holds the shared CSS, the
           // #MainInner block, the CSS2 output and the closing tag.
-          string o_3 = _echocode.ToString();
+          string output = _echocode.ToString();
           edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[0];
           edvSender = (EDV.EDVServer.Variable) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[1];
           edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[2];
@@ -540,7 +532,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           session = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[16];
           arguments = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[17];
           JSreturn = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars[18];
-          JSreturn = o_3;
+          JSreturn = output;
         }
         else
           JSreturn = System.DBNull.Value;
@@ -578,25 +570,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       // of the JSLocalField array pushed in Where.
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
       var _echocode = (System.Text.StringBuilder) ((Microsoft.JScript.StackFrame) caller).localVars[3];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
-      Microsoft.JScript.LateBinding obj_4 = new Microsoft.JScript.LateBinding("ToString");
-      Microsoft.JScript.LateBinding obj_6 = new Microsoft.JScript.LateBinding("ToString");
-      string str = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+      caller.GetParent();
+      Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+      Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+      string type = Microsoft.JScript.Typeof.JScriptTypeof(expr);
       // Strings pass through unchanged. Booleans become "true"/"false", undefined and null become
       // empty text, and everything else goes through its own ToString. For example, echo(true)
       // appends "true" and echo(null) appends nothing.
-      if (!System.String.Equals(str, "string"))
+      if (!System.String.Equals(type, "string"))
       {
-        if (System.String.Equals(str, "boolean"))
+        if (System.String.Equals(type, "boolean"))
         {
           expr = !Microsoft.JScript.Convert.ToBoolean(expr, true) ? "false" : "true";
         }
-        else if (System.String.Equals(str, "datetime"))
+        else if (System.String.Equals(type, "datetime"))
         {
-          obj_4.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-          expr = obj_4.Call(new object[0], false, false, v);
+          dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+          expr = dateToString.Call(new object[0], false, false, v);
         }
-        else if (System.String.Equals(str, "undefined"))
+        else if (System.String.Equals(type, "undefined"))
         {
           expr = "";
         }
@@ -606,8 +598,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         else
         {
-          obj_6.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-          expr = obj_6.Call(new object[0], false, false, v);
+          valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+          expr = valueToString.Call(new object[0], false, false, v);
         }
       }
       // The buffer is created on first use and written back to slot 3 below. Where reads slot 3
@@ -621,13 +613,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         _echocode.AppendLine(Microsoft.JScript.Convert.ToString(expr, true));
       else
         _echocode.Append(expr);
-      Microsoft.JScript.ScriptObject votar;
+      Microsoft.JScript.ScriptObject endFrame;
       // This reads the same parent frame as at the top of the method. It stores the possibly new
       // buffer so later echo calls and Where append to one shared builder.
-      votar = v.ScriptObjectStackTop().GetParent();
-      ((Microsoft.JScript.StackFrame) votar).localVars[3] = (object) _echocode;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_627;
-      enclosingScopeObject_627 = votar.GetParent();
+      endFrame = v.ScriptObjectStackTop().GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[3] = (object) _echocode;
+      endFrame.GetParent();
       return;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -637,103 +628,97 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       // echo instead.
       string JSreturn = null;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptFunction scope_echo;
-      scope_echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(scopeLocal[4], v);
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
-      Microsoft.JScript.ScriptObject votar;
-      votar = v.ScriptObjectStackTop().GetParent();
-      var votarLocal = ((Microsoft.JScript.StackFrame) votar).localVars;
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      Microsoft.JScript.ScriptFunction echo;
+      echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(callerLocals[4], v);
+      caller.GetParent();
+      Microsoft.JScript.ScriptObject frameBeforeEcho;
+      frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+      var localsBeforeEcho = ((Microsoft.JScript.StackFrame) frameBeforeEcho).localVars;
       // Client, data and echo are written back to the caller's frame before the call. Echo, in
       // turn, reads the caller frame's buffer slot.
-      votarLocal[0] = (object) scope_session;
-      votarLocal[2] = (object) scope_arguments;
-      votarLocal[4] = (object) scope_echo;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      enclosingScopeObject_172 = votar.GetParent();
+      localsBeforeEcho[0] = (object) edvClient;
+      localsBeforeEcho[2] = (object) edvJSData;
+      localsBeforeEcho[4] = (object) echo;
+      frameBeforeEcho.GetParent();
       // When args is null, the caller's script data is reused. Otherwise a fresh EDVJSData wraps
       // the given arguments, so the called code sees only those.
-      Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), (object) scope_echo, new object[1]
+      Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), (object) echo, new object[1]
       {
-        EDV.EDVServer.edvServer.edvcode(pvar, scope_session, args != null ? new EDV.EDVServer.EDVJSData(args) : scope_arguments)
+        EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)
       }, false, false, v);
-      Microsoft.JScript.ScriptObject let;
-      let = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal_1 = ((Microsoft.JScript.StackFrame) let).localVars;
-      scope_session = (EDV.EDVServer.Client) scopeLocal_1[0];
-      scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal_1[2];
-      scope_echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(scopeLocal_1[4], v);
-      Microsoft.JScript.ScriptObject enclosingScopeObject_538;
-      enclosingScopeObject_538 = let.GetParent();
-      Microsoft.JScript.ScriptObject ltb;
-      ltb = v.ScriptObjectStackTop().GetParent();
-      var ltbLocal = ((Microsoft.JScript.StackFrame) ltb).localVars;
-      ltbLocal[0] = (object) scope_session;
-      ltbLocal[2] = (object) scope_arguments;
-      ltbLocal[4] = (object) scope_echo;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_539;
-      enclosingScopeObject_539 = ltb.GetParent();
+      Microsoft.JScript.ScriptObject frameAfterEcho;
+      frameAfterEcho = v.ScriptObjectStackTop().GetParent();
+      var localsAfterEcho = ((Microsoft.JScript.StackFrame) frameAfterEcho).localVars;
+      edvClient = (EDV.EDVServer.Client) localsAfterEcho[0];
+      edvJSData = (EDV.EDVServer.EDVJSData) localsAfterEcho[2];
+      echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v);
+      frameAfterEcho.GetParent();
+      Microsoft.JScript.ScriptObject endFrame;
+      endFrame = v.ScriptObjectStackTop().GetParent();
+      var endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+      endLocals[0] = (object) edvClient;
+      endLocals[2] = (object) edvJSData;
+      endLocals[4] = (object) echo;
+      endFrame.GetParent();
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static void Where_edvechocodelinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
     {
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptFunction scope_echo;
-      scope_echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(scopeLocal[4], v);
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
-      Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("ToString");
-      Microsoft.JScript.LateBinding obj_5 = new Microsoft.JScript.LateBinding("EndsWith");
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      Microsoft.JScript.ScriptFunction echo;
+      echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(callerLocals[4], v);
+      caller.GetParent();
+      Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+      Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
       // The linked variable's value is taken as text and used as the name of the variable whose
       // code runs.
-      obj.obj = Microsoft.JScript.Convert.ToObject((object) EDV.EDVServer.edvServer.edvar(pvarlink, scope_session, scope_arguments).Value, v);
-      object var = obj.Call(new object[0], false, false, v);
-      bool boolean;
+      linkToString.obj = Microsoft.JScript.Convert.ToObject((object) EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+      object varName = linkToString.Call(new object[0], false, false, v);
+      bool hasSubvar;
       // An empty or null psubvar counts as false, so no suffix is added. For example, with a link
       // value of "A.B" and psubvar ".C", the name becomes "A.B.C"; a value already ending in ".C"
       // is left unchanged.
-      boolean = (bool) Microsoft.JScript.Convert.Coerce2((object) psubvar, System.TypeCode.Boolean, true);
-      if (boolean)
+      hasSubvar = (bool) Microsoft.JScript.Convert.Coerce2((object) psubvar, System.TypeCode.Boolean, true);
+      if (hasSubvar)
       {
-        obj_5.obj = Microsoft.JScript.Convert.ToObject(var, v);
-        bool boolean_1;
-        boolean_1 = Microsoft.JScript.Convert.ToBoolean(obj_5.Call(new object[1] { psubvar }, false, false, v), true);
-        if (!boolean_1)
-          var = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(var, true), (object) psubvar);
+        endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+        bool endsWithSubvar;
+        endsWithSubvar = Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[1] { psubvar }, false, false, v), true);
+        if (!endsWithSubvar)
+          varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), (object) psubvar);
       }
-      Microsoft.JScript.ScriptObject let;
-      let = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal_1 = ((Microsoft.JScript.StackFrame) let).localVars;
-      scopeLocal_1[0] = (object) scope_session;
-      scopeLocal_1[2] = (object) scope_arguments;
-      scopeLocal_1[4] = (object) scope_echo;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_435;
-      enclosingScopeObject_435 = let.GetParent();
-      Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), (object) scope_echo, new object[1]
+      Microsoft.JScript.ScriptObject frameBeforeEcho;
+      frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+      var localsBeforeEcho = ((Microsoft.JScript.StackFrame) frameBeforeEcho).localVars;
+      localsBeforeEcho[0] = (object) edvClient;
+      localsBeforeEcho[2] = (object) edvJSData;
+      localsBeforeEcho[4] = (object) echo;
+      frameBeforeEcho.GetParent();
+      Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), (object) echo, new object[1]
       {
-        EDV.EDVServer.edvServer.edvcode(var, scope_session, scope_arguments)
+        EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)
       }, false, false, v);
-      Microsoft.JScript.ScriptObject ltb;
-      ltb = v.ScriptObjectStackTop().GetParent();
-      var ltbLocal = ((Microsoft.JScript.StackFrame) ltb).localVars;
-      scope_session = (EDV.EDVServer.Client) ltbLocal[0];
-      scope_arguments = (EDV.EDVServer.EDVJSData) ltbLocal[2];
-      scope_echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(ltbLocal[4], v);
-      Microsoft.JScript.ScriptObject enclosingScopeObject_541;
-      enclosingScopeObject_541 = ltb.GetParent();
-      Microsoft.JScript.ScriptObject ltc;
-      ltc = v.ScriptObjectStackTop().GetParent();
-      var ltcLocal = ((Microsoft.JScript.StackFrame) ltc).localVars;
-      ltcLocal[0] = (object) scope_session;
-      ltcLocal[2] = (object) scope_arguments;
-      ltcLocal[4] = (object) scope_echo;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_542;
-      enclosingScopeObject_542 = ltc.GetParent();
+      Microsoft.JScript.ScriptObject frameAfterEcho;
+      frameAfterEcho = v.ScriptObjectStackTop().GetParent();
+      var localsAfterEcho = ((Microsoft.JScript.StackFrame) frameAfterEcho).localVars;
+      edvClient = (EDV.EDVServer.Client) localsAfterEcho[0];
+      edvJSData = (EDV.EDVServer.EDVJSData) localsAfterEcho[2];
+      echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v);
+      frameAfterEcho.GetParent();
+      Microsoft.JScript.ScriptObject endFrame;
+      endFrame = v.ScriptObjectStackTop().GetParent();
+      var endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+      endLocals[0] = (object) edvClient;
+      endLocals[2] = (object) edvJSData;
+      endLocals[4] = (object) echo;
+      endFrame.GetParent();
       return;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -741,22 +726,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       object JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
-      Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("ToString");
-      obj.obj = Microsoft.JScript.Convert.ToObject((object) EDV.EDVServer.edvServer.edvar(pvarlink, scope_session, scope_arguments).Value, v);
-      object o_1;
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      caller.GetParent();
+      Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+      linkToString.obj = Microsoft.JScript.Convert.ToObject((object) EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
       // Unlike edvechocodelinked, psubvar is appended with no check for an existing suffix. For
       // example, "A.B" + ".C" gives "A.B.C", and "A.B.C" + ".C" gives "A.B.C.C". A null psubvar
       // adds nothing in C# concatenation.
-      JSreturn = o_1 = EDV.EDVServer.edvServer.edvcode((object) (Microsoft.JScript.Convert.ToString(obj.Call(new object[0], false, false, v), true) + psubvar), scope_session, scope_arguments);
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      Microsoft.JScript.ScriptObject let;
-      enclosingScopeObject_172 = (let = v.ScriptObjectStackTop().GetParent()).GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      ((Microsoft.JScript.StackFrame) let).localVars[2] = (object) scope_arguments;
+      JSreturn = EDV.EDVServer.edvServer.edvcode((object) (Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
+      Microsoft.JScript.ScriptObject endFrame;
+      (endFrame = v.ScriptObjectStackTop().GetParent()).GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[2] = (object) edvJSData;
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -764,10 +747,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       EDV.EDVInterfaces.IVariable JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      caller.GetParent();
       // When a sender is given, the name is looked up on that variable. The server and the
       // request's client and data are not involved.
       if (!Microsoft.JScript.Equality.JScriptEquals((object) edvSender, (object) null))
@@ -776,15 +759,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       }
       else
       {
-        EDV.EDVInterfaces.IVariable o;
-        o = EDV.EDVServer.edvServer.edvar(varName, scope_session, scope_arguments);
-        JSreturn = o;
+        JSreturn = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
       }
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      Microsoft.JScript.ScriptObject let;
-      enclosingScopeObject_172 = (let = v.ScriptObjectStackTop().GetParent()).GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      ((Microsoft.JScript.StackFrame) let).localVars[2] = (object) scope_arguments;
+      Microsoft.JScript.ScriptObject endFrame;
+      (endFrame = v.ScriptObjectStackTop().GetParent()).GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[2] = (object) edvJSData;
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -792,21 +772,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       EDV.EDVInterfaces.IVariable JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
-      Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("ToString");
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      caller.GetParent();
+      Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
       // This is a two-step lookup. The first variable's value, as text, is the name of the
       // variable returned.
-      obj.obj = Microsoft.JScript.Convert.ToObject((object) EDV.EDVServer.edvServer.edvar(varLinkName, scope_session, scope_arguments).Value, v);
-      EDV.EDVInterfaces.IVariable o_1;
-      JSreturn = o_1 = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(obj.Call(new object[0], false, false, v), true), scope_session, scope_arguments);
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      Microsoft.JScript.ScriptObject let;
-      enclosingScopeObject_172 = (let = v.ScriptObjectStackTop().GetParent()).GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      ((Microsoft.JScript.StackFrame) let).localVars[2] = (object) scope_arguments;
+      linkToString.obj = Microsoft.JScript.Convert.ToObject((object) EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+      JSreturn = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+      Microsoft.JScript.ScriptObject endFrame;
+      (endFrame = v.ScriptObjectStackTop().GetParent()).GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[2] = (object) edvJSData;
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -814,17 +792,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       object JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
-      object o_1;
-      JSreturn = o_1 = EDV.EDVServer.edvServer.edvar(varName, scope_session, scope_arguments).Value;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      Microsoft.JScript.ScriptObject let;
-      enclosingScopeObject_172 = (let = v.ScriptObjectStackTop().GetParent()).GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      ((Microsoft.JScript.StackFrame) let).localVars[2] = (object) scope_arguments;
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      caller.GetParent();
+      JSreturn = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+      Microsoft.JScript.ScriptObject endFrame;
+      (endFrame = v.ScriptObjectStackTop().GetParent()).GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[2] = (object) edvJSData;
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -832,27 +808,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       object JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
-      Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("GetType");
-      Microsoft.JScript.LateBinding obj_5 = new Microsoft.JScript.LateBinding("IsArray");
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      caller.GetParent();
+      Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+      Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
       // When the serialized value is an array, DBNull.Value is returned instead of the value. Any
       // other value, including strings, is returned as is.
-      object o = EDV.EDVServer.edvServer.edvar(varName, scope_session, scope_arguments).ValueSerialized;
-      Microsoft.JScript.LateBinding obj_6 = obj_5;
-      Microsoft.JScript.LateBinding obj_7 = obj_5;
-      obj.obj = Microsoft.JScript.Convert.ToObject(o, v);
-      obj_7.obj = Microsoft.JScript.Convert.ToObject(obj.Call(new object[0], false, false, v), v);
-      bool boolean;
-      boolean = Microsoft.JScript.Convert.ToBoolean(obj_6.GetNonMissingValue(), true);
-      JSreturn = !boolean ? o : System.DBNull.Value;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      Microsoft.JScript.ScriptObject let;
-      enclosingScopeObject_172 = (let = v.ScriptObjectStackTop().GetParent()).GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      ((Microsoft.JScript.StackFrame) let).localVars[2] = (object) scope_arguments;
+      object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+      getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+      isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+      bool valueIsArray;
+      valueIsArray = Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true);
+      JSreturn = !valueIsArray ? value : System.DBNull.Value;
+      Microsoft.JScript.ScriptObject endFrame;
+      (endFrame = v.ScriptObjectStackTop().GetParent()).GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[2] = (object) edvJSData;
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -860,24 +833,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       string JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      caller.GetParent();
       if (!Microsoft.JScript.Equality.JScriptEquals((object) edvSender, (object) null))
       {
         JSreturn = edvSender[varName].Name;
       }
       else
       {
-        string o;
-        JSreturn = o = EDV.EDVServer.edvServer.edvar(varName, scope_session, scope_arguments).Name;
+        JSreturn = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
       }
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      Microsoft.JScript.ScriptObject let;
-      enclosingScopeObject_172 = (let = v.ScriptObjectStackTop().GetParent()).GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      ((Microsoft.JScript.StackFrame) let).localVars[2] = (object) scope_arguments;
+      Microsoft.JScript.ScriptObject endFrame;
+      (endFrame = v.ScriptObjectStackTop().GetParent()).GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[2] = (object) edvJSData;
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -885,8 +856,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       EDV.EDVInterfaces.IVariable JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame) caller).localVars[0];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame) caller).localVars[0];
+      caller.GetParent();
       // With no new name, the model is only turned into a variable. With a name, it is cloned
       // through the client under that name.
       if ((object) newName == null)
@@ -895,13 +866,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       }
       else
       {
-        JSreturn = scope_session.Clone((EDV.EDVInterfaces.IVariable) EDV.EDVServer.Variable.FromModel(source), newName);
+        JSreturn = edvClient.Clone((EDV.EDVInterfaces.IVariable) EDV.EDVServer.Variable.FromModel(source), newName);
       }
-      Microsoft.JScript.ScriptObject let;
-      let = v.ScriptObjectStackTop().GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      enclosingScopeObject_172 = let.GetParent();
+      Microsoft.JScript.ScriptObject endFrame;
+      endFrame = v.ScriptObjectStackTop().GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      endFrame.GetParent();
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -909,18 +879,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       object JSreturn;
       Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-      var scopeLocal = ((Microsoft.JScript.StackFrame) caller).localVars;
-      EDV.EDVServer.Client scope_session = (EDV.EDVServer.Client) scopeLocal[0];
-      EDV.EDVServer.EDVJSData scope_arguments = (EDV.EDVServer.EDVJSData) scopeLocal[2];
-      Microsoft.JScript.ScriptObject enclosingScopeObject_628 = caller.GetParent();
+      var callerLocals = ((Microsoft.JScript.StackFrame) caller).localVars;
+      EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) callerLocals[0];
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) callerLocals[2];
+      caller.GetParent();
       // When args is null, the caller's script data is passed on. When args is present, a new
       // EDVJSData built from args replaces it.
-      JSreturn = EDV.EDVServer.edvServer.edvcode(pvar, scope_session, args != null ? new EDV.EDVServer.EDVJSData(args) : scope_arguments);
-      Microsoft.JScript.ScriptObject enclosingScopeObject_172;
-      Microsoft.JScript.ScriptObject let;
-      enclosingScopeObject_172 = (let = v.ScriptObjectStackTop().GetParent()).GetParent();
-      ((Microsoft.JScript.StackFrame) let).localVars[0] = (object) scope_session;
-      ((Microsoft.JScript.StackFrame) let).localVars[2] = (object) scope_arguments;
+      JSreturn = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
+      Microsoft.JScript.ScriptObject endFrame;
+      (endFrame = v.ScriptObjectStackTop().GetParent()).GetParent();
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[0] = (object) edvClient;
+      ((Microsoft.JScript.StackFrame) endFrame).localVars[2] = (object) edvJSData;
       return JSreturn;
     }
     [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -929,46 +898,46 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       object msg = null;
       object returnValue = null;
       string toEval;
-      Microsoft.JScript.ScriptObject enclosingScopeObjectHolder_171;
-      EDV.EDVServer.EDVJSData scope_edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) (enclosingScopeObjectHolder_171 = v.ScriptObjectStackTop().GetParent())).localVars[2];
-      enclosingScopeObjectHolder_171.GetParent();
+      Microsoft.JScript.ScriptObject frame;
+      EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) (frame = v.ScriptObjectStackTop().GetParent())).localVars[2];
+      frame.GetParent();
       // The loop blocks in EDVDebug.Pause until it returns null. Each non-null string is
       // evaluated, and the result is handed back as localValues on the next pause. The debug id
       // falls back to 0 with no script data, and the this-object falls back to this function's own
       // this when none is given.
-      while ((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals((object) scope_edvJSData, (object) System.DBNull.Value) ? scope_edvJSData.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, (object) null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, (object) System.DBNull.Value)) ? thisObject : @this)) != null)
+      while ((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals((object) edvJSData, (object) System.DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, (object) null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, (object) System.DBNull.Value)) ? thisObject : @this)) != null)
       {
         try
         {
-          Microsoft.JScript.ScriptObject caller_156_5;
-          caller_156_5 = v.ScriptObjectStackTop().GetParent();
-          ((Microsoft.JScript.StackFrame) caller_156_5).localVars[2] = (object) scope_edvJSData;
-          caller_156_5.GetParent();
+          Microsoft.JScript.ScriptObject outerFrame;
+          outerFrame = v.ScriptObjectStackTop().GetParent();
+          ((Microsoft.JScript.StackFrame) outerFrame).localVars[2] = (object) edvJSData;
+          outerFrame.GetParent();
           // Locals are stored into this function's own frame before eval so the evaluated text can
           // read them by name. They are read back afterward because eval may change them.
-          var caller_156_5_Locals = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-          caller_156_5_Locals[0] = (object) line;
-          caller_156_5_Locals[1] = localValues;
-          caller_156_5_Locals[2] = thisObject;
-          caller_156_5_Locals[3] = (object) toEval;
-          caller_156_5_Locals[4] = msg;
-          caller_156_5_Locals[5] = returnValue;
-          caller_156_5_Locals[6] = (object) scope_edvJSData;
-          object callee;
-          callee = Microsoft.JScript.Eval.JScriptEvaluate((object) toEval, v);
-          Microsoft.JScript.ScriptObject caller_156_4;
-          caller_156_4 = v.ScriptObjectStackTop().GetParent();
-          scope_edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) caller_156_4).localVars[2];
-          caller_156_4.GetParent();
-          var thisObject_Locals = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-          line = (int) Microsoft.JScript.Convert.Coerce2(thisObject_Locals[0], System.TypeCode.Int32, false);
-          localValues = thisObject_Locals[1];
-          thisObject = thisObject_Locals[2];
-          toEval = Microsoft.JScript.Convert.ToString(thisObject_Locals[3], true);
-          msg = thisObject_Locals[4];
-          returnValue = thisObject_Locals[5];
-          scope_edvJSData = (EDV.EDVServer.EDVJSData) thisObject_Locals[6];
-          localValues = callee;
+          var pauseLocals = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+          pauseLocals[0] = (object) line;
+          pauseLocals[1] = localValues;
+          pauseLocals[2] = thisObject;
+          pauseLocals[3] = (object) toEval;
+          pauseLocals[4] = msg;
+          pauseLocals[5] = returnValue;
+          pauseLocals[6] = (object) edvJSData;
+          object evalResult;
+          evalResult = Microsoft.JScript.Eval.JScriptEvaluate((object) toEval, v);
+          Microsoft.JScript.ScriptObject outerFrameAfterEval;
+          outerFrameAfterEval = v.ScriptObjectStackTop().GetParent();
+          edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) outerFrameAfterEval).localVars[2];
+          outerFrameAfterEval.GetParent();
+          var pauseLocalsAfterEval = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+          line = (int) Microsoft.JScript.Convert.Coerce2(pauseLocalsAfterEval[0], System.TypeCode.Int32, false);
+          localValues = pauseLocalsAfterEval[1];
+          thisObject = pauseLocalsAfterEval[2];
+          toEval = Microsoft.JScript.Convert.ToString(pauseLocalsAfterEval[3], true);
+          msg = pauseLocalsAfterEval[4];
+          returnValue = pauseLocalsAfterEval[5];
+          edvJSData = (EDV.EDVServer.EDVJSData) pauseLocalsAfterEval[6];
+          localValues = evalResult;
         }
         catch (System.Exception ex)
         {
@@ -978,20 +947,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
         }
       }
-      Microsoft.JScript.ScriptObject caller_156_1;
-      caller_156_1 = v.ScriptObjectStackTop().GetParent();
-      ((Microsoft.JScript.StackFrame) caller_156_1).localVars[2] = (object) scope_edvJSData;
-      caller_156_1.GetParent();
+      Microsoft.JScript.ScriptObject outerFrameAtEnd;
+      outerFrameAtEnd = v.ScriptObjectStackTop().GetParent();
+      ((Microsoft.JScript.StackFrame) outerFrameAtEnd).localVars[2] = (object) edvJSData;
+      outerFrameAtEnd.GetParent();
       // The final locals are stored back on exit so the frame reflects changes made during the
       // pause.
-      var caller_156_1_Locals = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-      caller_156_1_Locals[0] = (object) line;
-      caller_156_1_Locals[1] = localValues;
-      caller_156_1_Locals[2] = thisObject;
-      caller_156_1_Locals[3] = (object) toEval;
-      caller_156_1_Locals[4] = msg;
-      caller_156_1_Locals[5] = returnValue;
-      caller_156_1_Locals[6] = (object) scope_edvJSData;
+      var pauseLocalsAtEnd = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+      pauseLocalsAtEnd[0] = (object) line;
+      pauseLocalsAtEnd[1] = localValues;
+      pauseLocalsAtEnd[2] = thisObject;
+      pauseLocalsAtEnd[3] = (object) toEval;
+      pauseLocalsAtEnd[4] = msg;
+      pauseLocalsAtEnd[5] = returnValue;
+      pauseLocalsAtEnd[6] = (object) edvJSData;
       return;
     }
   }
