@@ -162,20 +162,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine) this).GetEngine());
 #pragma warning restore 429
 #pragma warning disable 618
-        // The Changing binding is made once and then shared through two aliases. One alias takes
-        // the target object and the other reads the value, and both refer to the same LateBinding
-        // instance.
-        Microsoft.JScript.LateBinding __lateBinding1 = new Microsoft.JScript.LateBinding("Changing");
+        Microsoft.JScript.LateBinding openChanging = new Microsoft.JScript.LateBinding("Changing");
 #pragma warning restore 618
 #pragma warning disable 618
-        Microsoft.JScript.LateBinding __lateBinding2 = new Microsoft.JScript.LateBinding("Name");
+        Microsoft.JScript.LateBinding onChangingName = new Microsoft.JScript.LateBinding("Name");
 #pragma warning restore 618
         // When the client or script data is DBNull, session and arguments are set to null instead
         // of being dereferenced.
         object session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object) edvClient.jsObject : null;
         object arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object) edvJSData.Arguments : null;
-        Microsoft.JScript.LateBinding __lateBinding3 = __lateBinding1;
-        Microsoft.JScript.LateBinding __lateBinding4 = __lateBinding1;
         object[] localVars;
         // The slot numbers 0 to 14 must match the order of the JSLocalField array passed to
         // PushStackFrameForMethod. The nested helpers read slot 0 as edvClient and slot 2 as
@@ -200,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // frame, and afterwards the frame is read back. Nested helpers take edvClient and
         // edvJSData from the frame by slot, so the slots must be in place before the call. A
         // helper may also change them, so the values are refreshed afterwards.
-        object __f2 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+        object openVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
           ".{VELDETEC}.GLOBAL.OPENJARLOT.VELDETEC.OPEN"
         }, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
         object[] localVars1;
@@ -211,13 +206,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         session = localVars1[12];
         arguments = localVars1[13];
         __result = localVars1[14];
-        __lateBinding4.obj = Microsoft.JScript.Convert.ToObject(__f2, ((Microsoft.JScript.INeedEngine) this).GetEngine());
+        openChanging.obj = Microsoft.JScript.Convert.ToObject(openVariable, ((Microsoft.JScript.INeedEngine) this).GetEngine());
         // Changing is read through late binding on the object edvar returned, and a missing member
         // counts as an error. The truth test follows JScript rules, so any truthy value enters the
         // branch and not only true.
-        if (Microsoft.JScript.Convert.ToBoolean(__lateBinding3.GetNonMissingValue(), true)) {
-          Microsoft.JScript.LateBinding __lateBinding8 = __lateBinding2;
-          Microsoft.JScript.LateBinding __lateBinding9 = __lateBinding2;
+        if (Microsoft.JScript.Convert.ToBoolean(openChanging.GetNonMissingValue(), true)) {
           object[] localVars2;
           localVars2 = ((Microsoft.JScript.StackFrame) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
           localVars2[0] = (object) edvClient;
@@ -238,7 +231,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           // value. The script never assigns it, so the method returns null unless a helper sets
           // that slot.
           localVars2[14] = (object) __result;
-          object __f6 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+          object onChangingVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) ((Microsoft.JScript.INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
             ".{VELDETEC}.GLOBAL.OPENJARLOT.VELDETEC.OPEN.ONCHANGING"
           }, false, false, ((Microsoft.JScript.INeedEngine) this).GetEngine());
           object[] localVars3;
@@ -249,11 +242,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           session = localVars3[12];
           arguments = localVars3[13];
           __result = localVars3[14];
-          __lateBinding9.obj = Microsoft.JScript.Convert.ToObject(__f6, ((Microsoft.JScript.INeedEngine) this).GetEngine());
+          onChangingName.obj = Microsoft.JScript.Convert.ToObject(onChangingVariable, ((Microsoft.JScript.INeedEngine) this).GetEngine());
           // edvInfo is a static field on JSCVariable, so the value written here is shared by every
           // compiled variable in the process and not just by this instance. It holds only the Name
           // of the ONCHANGING variable.
-          EDV.EDVServer.EDVJSC.JSCVariable.edvInfo = Microsoft.JScript.Convert.ToString(__lateBinding8.GetNonMissingValue(), true);
+          EDV.EDVServer.EDVJSC.JSCVariable.edvInfo = Microsoft.JScript.Convert.ToString(onChangingName.GetNonMissingValue(), true);
         }
 
         object[] localVars4;
@@ -290,10 +283,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
       parent1.GetParent();
-      Microsoft.JScript.LateBinding __lateBinding1 = new Microsoft.JScript.LateBinding("ToString");
+      Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
       object __result;
-      __lateBinding1.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
-      __result = edvServer.edvcode(Microsoft.JScript.Convert.ToString(__lateBinding1.Call(new object[0], false, false, engine), true) + psubvar, edvClient, edvJSData);
+      linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
+      __result = edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, engine), true) + psubvar, edvClient, edvJSData);
       Microsoft.JScript.ScriptObject parent2;
       parent2 = engine.ScriptObjectStackTop().GetParent();
       object[] localVars1;
@@ -344,10 +337,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
       parent1.GetParent();
-      Microsoft.JScript.LateBinding __lateBinding1 = new Microsoft.JScript.LateBinding("ToString");
+      Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
       EDV.EDVInterfaces.IVariable __result;
-      __lateBinding1.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
-      __result = edvServer.edvar(Microsoft.JScript.Convert.ToString(__lateBinding1.Call(new object[0], false, false, engine), true), edvClient, edvJSData);
+      linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
+      __result = edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, engine), true), edvClient, edvJSData);
       Microsoft.JScript.ScriptObject parent2;
       parent2 = engine.ScriptObjectStackTop().GetParent();
       object[] localVars1;
@@ -390,19 +383,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
       parent1.GetParent();
-      Microsoft.JScript.LateBinding __lateBinding1 = new Microsoft.JScript.LateBinding("GetType");
-      Microsoft.JScript.LateBinding __lateBinding2 = new Microsoft.JScript.LateBinding("IsArray");
+      Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+      Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
       object __result;
       object value;
       value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-      Microsoft.JScript.LateBinding __lateBinding4 = __lateBinding2;
-      Microsoft.JScript.LateBinding __lateBinding5 = __lateBinding2;
-      __lateBinding1.obj = Microsoft.JScript.Convert.ToObject(value, engine);
-      __lateBinding5.obj = Microsoft.JScript.Convert.ToObject(__lateBinding1.Call(new object[0], false, false, engine), engine);
+      getType.obj = Microsoft.JScript.Convert.ToObject(value, engine);
+      isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, engine), engine);
       // A serialized value whose runtime type is an array is replaced with DBNull, which is
       // JScript's null, so callers never receive an array from this helper. A null ValueSerialized
       // would fail at the GetType call.
-      if (Microsoft.JScript.Convert.ToBoolean(__lateBinding4.GetNonMissingValue(), true)) {
+      if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) {
         __result = System.DBNull.Value;
       } else {
         __result = value;
