@@ -231,7 +231,7 @@ var NoChar = arguments.NoChar;
             // _echocode is read from slot 3 of the calling Where frame rather than passed in, so
             // output collected across several echo calls lands in one builder.
             System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((StackFrame)parent_script_object).localVars[3];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             LateBinding toStringCall;
             // Each type is turned into text before it is appended. Booleans become "true"/"false",
             // undefined and null become an empty string, and any other value uses its own
@@ -268,9 +268,9 @@ var NoChar = arguments.NoChar;
             // branch passes the object to Append, which takes any value.
             if (newLine) _echocode.AppendLine(Microsoft.JScript.Convert.ToString(expr, true));
             else _echocode.Append(expr);
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            ((StackFrame)scope_2).localVars[3] = _echocode;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            ((StackFrame)endFrame).localVars[3] = _echocode;
+            endFrame.GetParent();
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static System.String edvechocode(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine _local_vsa_engine, System.Object pvar, System.Object args) {
@@ -280,30 +280,30 @@ var NoChar = arguments.NoChar;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
             ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(_local_fields[4], _local_vsa_engine);
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            _local_fields_2[4] = echo;
-            ScriptObject scope_3 = scope_2.GetParent();
+            parent_script_object.GetParent();
+            ScriptObject frameBeforeEcho = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] localsBeforeEcho = ((StackFrame)frameBeforeEcho).localVars;
+            localsBeforeEcho[0] = edvClient;
+            localsBeforeEcho[2] = edvJSData;
+            localsBeforeEcho[4] = echo;
+            frameBeforeEcho.GetParent();
             // A null args reuses the caller's edvJSData. Any other value is wrapped in a new
             // EDVJSData, so the linked code sees only those arguments.
             LateBinding.CallValue(((IActivationObject)_local_vsa_engine.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new Object[] { EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData) }, false, false, _local_vsa_engine);
-            ScriptObject scope_4 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_4 = ((StackFrame)scope_4).localVars;
+            ScriptObject frameAfterEcho = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] localsAfterEcho = ((StackFrame)frameAfterEcho).localVars;
             // The caller's slots are reloaded after the call because the called code may have
             // replaced them. They are then written back so both frames agree.
-            edvClient = (EDV.EDVServer.Client)_local_fields_4[0];
-            edvJSData = (EDV.EDVServer.EDVJSData)_local_fields_4[2];
-            echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(_local_fields_4[4], _local_vsa_engine);
-            ScriptObject grandparent_script_object_2 = scope_4.GetParent();
-            ScriptObject scope_5 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_5 = ((StackFrame)scope_5).localVars;
-            _local_fields_5[0] = edvClient;
-            _local_fields_5[2] = edvJSData;
-            _local_fields_5[4] = echo;
-            ScriptObject scope_6 = scope_5.GetParent();
+            edvClient = (EDV.EDVServer.Client)localsAfterEcho[0];
+            edvJSData = (EDV.EDVServer.EDVJSData)localsAfterEcho[2];
+            echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], _local_vsa_engine);
+            frameAfterEcho.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endLocals[4] = echo;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -314,7 +314,7 @@ var NoChar = arguments.NoChar;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
             ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(_local_fields[4], _local_vsa_engine);
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             LateBinding toStringCall = new LateBinding("ToString");
             LateBinding endsWithCall = new LateBinding("EndsWith");
             toStringCall.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, _local_vsa_engine);
@@ -327,25 +327,25 @@ var NoChar = arguments.NoChar;
                 if (!Microsoft.JScript.Convert.ToBoolean(endsWithCall.Call(new Object[] { psubvar }, false, false, _local_vsa_engine), true))
                     varName = Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
             }
-            ScriptObject scope_4 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_4 = ((StackFrame)scope_4).localVars;
-            _local_fields_4[0] = edvClient;
-            _local_fields_4[2] = edvJSData;
-            _local_fields_4[4] = echo;
-            ScriptObject grandparent_script_object_2 = scope_4.GetParent();
+            ScriptObject frameBeforeEcho = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] localsBeforeEcho = ((StackFrame)frameBeforeEcho).localVars;
+            localsBeforeEcho[0] = edvClient;
+            localsBeforeEcho[2] = edvJSData;
+            localsBeforeEcho[4] = echo;
+            frameBeforeEcho.GetParent();
             LateBinding.CallValue(((IActivationObject)_local_vsa_engine.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new Object[] { EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData) }, false, false, _local_vsa_engine);
-            ScriptObject scope_5 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_5 = ((StackFrame)scope_5).localVars;
-            edvClient = (EDV.EDVServer.Client)_local_fields_5[0];
-            edvJSData = (EDV.EDVServer.EDVJSData)_local_fields_5[2];
-            echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(_local_fields_5[4], _local_vsa_engine);
-            ScriptObject grandparent_script_object_3 = scope_5.GetParent();
-            ScriptObject scope_6 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_6 = ((StackFrame)scope_6).localVars;
-            _local_fields_6[0] = edvClient;
-            _local_fields_6[2] = edvJSData;
-            _local_fields_6[4] = echo;
-            ScriptObject scope_7 = scope_6.GetParent();
+            ScriptObject frameAfterEcho = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] localsAfterEcho = ((StackFrame)frameAfterEcho).localVars;
+            edvClient = (EDV.EDVServer.Client)localsAfterEcho[0];
+            edvJSData = (EDV.EDVServer.EDVJSData)localsAfterEcho[2];
+            echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], _local_vsa_engine);
+            frameAfterEcho.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endLocals[4] = echo;
+            endFrame.GetParent();
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static System.Object edvcodelinked(System.Object thisObj, Microsoft.JScript.Vsa.VsaEngine _local_vsa_engine, System.String pvarlink, System.String psubvar) {
@@ -354,17 +354,17 @@ var NoChar = arguments.NoChar;
             System.Object return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             LateBinding toStringCall = new LateBinding("ToString");
             toStringCall.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, _local_vsa_engine);
             // Unlike the echoing variant, this always appends psubvar, even when the name already
             // ends with it.
             return_value = EDV.EDVServer.edvServer.edvcode(String.Concat(Microsoft.JScript.Convert.ToString(toStringCall.Call(new Object[] {}, false, false, _local_vsa_engine), true), psubvar), edvClient, edvJSData);
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -374,15 +374,15 @@ var NoChar = arguments.NoChar;
             EDV.EDVInterfaces.IVariable return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             // With a sender, the name is looked up among that variable's own children. Otherwise
             // it is resolved through the server for the current client and data.
             return_value = edvSender != null ? edvSender[varName] : EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -392,17 +392,17 @@ var NoChar = arguments.NoChar;
             EDV.EDVInterfaces.IVariable return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             LateBinding toStringCall = new LateBinding("ToString");
             toStringCall.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, _local_vsa_engine);
             // Two lookups are made: the value of the first variable is taken as the name of the
             // second one.
             return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringCall.Call(new Object[] {}, false, false, _local_vsa_engine), true), edvClient, edvJSData);
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -412,13 +412,13 @@ var NoChar = arguments.NoChar;
             System.Object return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             return_value = ((EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value));
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -428,7 +428,7 @@ var NoChar = arguments.NoChar;
             System.Object return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             LateBinding getTypeCall = new LateBinding("GetType");
             LateBinding isArrayMember = new LateBinding("IsArray");
             System.Object value = ((EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized));
@@ -437,11 +437,11 @@ var NoChar = arguments.NoChar;
             // An array-valued serialized result is returned as DBNull instead of the array, so
             // callers never receive an array here.
             return_value = Microsoft.JScript.Convert.ToBoolean(isArrayMember.GetNonMissingValue(), true) ? (System.Object)System.DBNull.Value : value;
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -451,15 +451,15 @@ var NoChar = arguments.NoChar;
             System.String return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             // The same sender-or-server rule as edvar applies, but only the resolved name is
             // returned.
             return_value = edvSender != null ? (edvSender[varName].Name) : (EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name);
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -467,13 +467,13 @@ var NoChar = arguments.NoChar;
             ScriptObject parent_script_object = _local_vsa_engine.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)parent_script_object).localVars[0];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             // Without newName the variable comes straight from the model. With newName it is
             // cloned through the client under that name.
             return_value = newName != null ? edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName) : (EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source));
-            ScriptObject grandparent_script_object_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            ((StackFrame)grandparent_script_object_2).localVars[0] = edvClient;
-            ScriptObject scope_2 = grandparent_script_object_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            ((StackFrame)endFrame).localVars[0] = edvClient;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -483,15 +483,15 @@ var NoChar = arguments.NoChar;
             System.Object return_value;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_local_fields[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_local_fields[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             // The same argument rule as edvechocode applies: null args keeps the caller's
             // edvJSData.
             return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-            ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            Object[] _local_fields_2 = ((StackFrame)scope_2).localVars;
-            _local_fields_2[0] = edvClient;
-            _local_fields_2[2] = edvJSData;
-            ScriptObject scope_3 = scope_2.GetParent();
+            ScriptObject endFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((StackFrame)endFrame).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
@@ -501,7 +501,7 @@ var NoChar = arguments.NoChar;
             Object return_value = null;
             ScriptObject parent_script_object = _local_vsa_engine.ScriptObjectStackTop().GetParent();
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)parent_script_object).localVars[2];
-            ScriptObject grandparent_script_object = parent_script_object.GetParent();
+            parent_script_object.GetParent();
             // The loop keeps pausing until EDVDebug.Pause returns null. Each non-null result is
             // evaluated, and its value, or an error text, becomes localValues for the next pause.
             // With no EDVJSData the debug id is 0. With no usable thisObject the helper's own this
@@ -512,29 +512,29 @@ var NoChar = arguments.NoChar;
                     // the evaluated text sees the present line, localValues and edvJSData. After
                     // the evaluation they are read back, so assignments the text makes take
                     // effect.
-                    ScriptObject scope_2 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-                    ((StackFrame)scope_2).localVars[2] = edvJSData;
-                    ScriptObject grandparent_script_object_2 = scope_2.GetParent();
-                    Object[] _local_fields = ((StackFrame)_local_vsa_engine.ScriptObjectStackTop()).localVars;
-                    _local_fields[0] = line;
-                    _local_fields[1] = localValues;
-                    _local_fields[2] = thisObject;
-                    _local_fields[3] = toEval;
-                    _local_fields[4] = msg;
-                    _local_fields[5] = return_value;
-                    _local_fields[6] = edvJSData;
+                    ScriptObject outerFrame = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+                    ((StackFrame)outerFrame).localVars[2] = edvJSData;
+                    outerFrame.GetParent();
+                    Object[] pauseLocals = ((StackFrame)_local_vsa_engine.ScriptObjectStackTop()).localVars;
+                    pauseLocals[0] = line;
+                    pauseLocals[1] = localValues;
+                    pauseLocals[2] = thisObject;
+                    pauseLocals[3] = toEval;
+                    pauseLocals[4] = msg;
+                    pauseLocals[5] = return_value;
+                    pauseLocals[6] = edvJSData;
                     Object evalResult = Eval.JScriptEvaluate(toEval, _local_vsa_engine);
-                    ScriptObject scope_3 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-                    edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)scope_3).localVars[2];
-                    ScriptObject grandparent_script_object_3 = scope_3.GetParent();
-                    Object[] _local_fields_2 = ((StackFrame)_local_vsa_engine.ScriptObjectStackTop()).localVars;
-                    line = (int)Microsoft.JScript.Convert.Coerce2(_local_fields_2[0], TypeCode.Int32, false);
-                    localValues = _local_fields_2[1];
-                    thisObject = _local_fields_2[2];
-                    toEval = Microsoft.JScript.Convert.ToString(_local_fields_2[3], true);
-                    msg = _local_fields_2[4];
-                    return_value = _local_fields_2[5];
-                    edvJSData = (EDV.EDVServer.EDVJSData)_local_fields_2[6];
+                    ScriptObject outerFrameAfterEval = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+                    edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)outerFrameAfterEval).localVars[2];
+                    outerFrameAfterEval.GetParent();
+                    Object[] pauseLocalsAfterEval = ((StackFrame)_local_vsa_engine.ScriptObjectStackTop()).localVars;
+                    line = (int)Microsoft.JScript.Convert.Coerce2(pauseLocalsAfterEval[0], TypeCode.Int32, false);
+                    localValues = pauseLocalsAfterEval[1];
+                    thisObject = pauseLocalsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(pauseLocalsAfterEval[3], true);
+                    msg = pauseLocalsAfterEval[4];
+                    return_value = pauseLocalsAfterEval[5];
+                    edvJSData = (EDV.EDVServer.EDVJSData)pauseLocalsAfterEval[6];
                     // The evaluation result replaces whatever the text assigned to localValues, so
                     // the next pause always shows the result.
                     localValues = evalResult;
@@ -548,17 +548,17 @@ var NoChar = arguments.NoChar;
             }
             // The final values are stored back into the frames so the caller's edvJSData and the
             // helper's slots reflect any change made during evaluation.
-            ScriptObject scope_4 = _local_vsa_engine.ScriptObjectStackTop().GetParent();
-            ((StackFrame)scope_4).localVars[2] = edvJSData;
-            ScriptObject grandparent_script_object_4 = scope_4.GetParent();
-            Object[] _local_fields_3 = ((StackFrame)_local_vsa_engine.ScriptObjectStackTop()).localVars;
-            _local_fields_3[0] = line;
-            _local_fields_3[1] = localValues;
-            _local_fields_3[2] = thisObject;
-            _local_fields_3[3] = toEval;
-            _local_fields_3[4] = msg;
-            _local_fields_3[5] = return_value;
-            _local_fields_3[6] = edvJSData;
+            ScriptObject outerFrameAtEnd = _local_vsa_engine.ScriptObjectStackTop().GetParent();
+            ((StackFrame)outerFrameAtEnd).localVars[2] = edvJSData;
+            outerFrameAtEnd.GetParent();
+            Object[] pauseLocalsAtEnd = ((StackFrame)_local_vsa_engine.ScriptObjectStackTop()).localVars;
+            pauseLocalsAtEnd[0] = line;
+            pauseLocalsAtEnd[1] = localValues;
+            pauseLocalsAtEnd[2] = thisObject;
+            pauseLocalsAtEnd[3] = toEval;
+            pauseLocalsAtEnd[4] = msg;
+            pauseLocalsAtEnd[5] = return_value;
+            pauseLocalsAtEnd[6] = edvJSData;
         }
         #endregion
     }
