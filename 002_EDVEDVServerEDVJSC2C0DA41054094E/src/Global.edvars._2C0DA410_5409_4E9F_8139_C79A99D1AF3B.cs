@@ -122,32 +122,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             Microsoft.JScript.ScriptObject scriptObject1 = v.ScriptObjectStackTop().GetParent();
             object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)scriptObject1).localVars;
-            object obj1;
-            object obj2;
+            object value;
+            object result;
             Client client = (Client)localVars1[0];
             EDVJSData edvjsData = (EDVJSData)localVars1[2];
             scriptObject1.GetParent();
             // The serialized form is checked for being an array; an array yields DBNull in place
             // of the value, anything else is returned as it is.
-            obj1 = EDV.EDVServer.edvServer.edvar(varName, client, edvjsData).ValueSerialized;
-            var obj3 = obj1;
-            Microsoft.JScript.LateBinding lateBinding2 = new Microsoft.JScript.LateBinding("IsArray");
-            var arg01 = Microsoft.JScript.Convert.ToObject(new Microsoft.JScript.LateBinding("GetType")
+            value = EDV.EDVServer.edvServer.edvar(varName, client, edvjsData).ValueSerialized;
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
+            var valueType = Microsoft.JScript.Convert.ToObject(new Microsoft.JScript.LateBinding("GetType")
             {
-                obj = Microsoft.JScript.Convert.ToObject(obj3, v)
+                obj = Microsoft.JScript.Convert.ToObject(value, v)
             }.Call(new object[0], false, false, v), v);
-            lateBinding2.obj = Microsoft.JScript.Convert.ToObject(arg01, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(valueType, v);
             // A null serialized value fails here at GetType, before the array check.
-            if (Microsoft.JScript.Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true))
-                obj2 = System.DBNull.Value;
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
+                result = System.DBNull.Value;
             else
-                obj2 = obj1;
+                result = value;
             Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
             object[] localVars2 = ((Microsoft.JScript.StackFrame)(object)scriptObject2).localVars;
             localVars2[0] = (object)client;
             localVars2[2] = (object)edvjsData;
             scriptObject2.GetParent();
-            return obj2;
+            return result;
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -227,16 +226,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
         {
-            object obj1 = null;
-            object obj2 = null;
+            object msg = null;
+            object returnValue = null;
             Microsoft.JScript.ScriptObject scriptObject1 = v.ScriptObjectStackTop().GetParent();
-            string str;
+            string toEval;
             EDVJSData edvjsData = (EDVJSData)((Microsoft.JScript.StackFrame)(object)scriptObject1).localVars[2];
             scriptObject1.GetParent();
             // Loops as long as the debugger hands back text to run; each result, or the error
             // text, becomes localValues for the next pause. A missing debug data falls back to id
             // 0, a missing this-object to the function's own this.
-            while ((str = EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals((object)edvjsData, (object)System.DBNull.Value) ? edvjsData.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)System.DBNull.Value)) ? thisObject : @this)) != null)
+            while ((toEval = EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals((object)edvjsData, (object)System.DBNull.Value) ? edvjsData.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)System.DBNull.Value)) ? thisObject : @this)) != null)
             {
                 try
                 {
@@ -249,11 +248,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     localVars1[0] = (object)line;
                     localVars1[1] = localValues;
                     localVars1[2] = thisObject;
-                    localVars1[3] = (object)str;
-                    localVars1[4] = obj1;
-                    localVars1[5] = obj2;
+                    localVars1[3] = (object)toEval;
+                    localVars1[4] = msg;
+                    localVars1[5] = returnValue;
                     localVars1[6] = (object)edvjsData;
-                    var obj3 = Microsoft.JScript.Eval.JScriptEvaluate((object)str, v);
+                    var evalResult = Microsoft.JScript.Eval.JScriptEvaluate((object)toEval, v);
                     Microsoft.JScript.ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
                     edvjsData = (EDVJSData)((Microsoft.JScript.StackFrame)(object)scriptObject3).localVars[2];
                     scriptObject3.GetParent();
@@ -261,19 +260,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     line = (int)Microsoft.JScript.Convert.Coerce2(localVars2[0], TypeCode.Int32, false);
                     localValues = localVars2[1];
                     thisObject = localVars2[2];
-                    str = Microsoft.JScript.Convert.ToString(localVars2[3], true);
-                    obj1 = localVars2[4];
-                    obj2 = localVars2[5];
+                    toEval = Microsoft.JScript.Convert.ToString(localVars2[3], true);
+                    msg = localVars2[4];
+                    returnValue = localVars2[5];
                     edvjsData = (EDVJSData)localVars2[6];
                     // The eval result overrides whatever the evaluated text left in localValues.
-                    localValues = obj3;
+                    localValues = evalResult;
                 }
                 catch (Exception ex)
                 {
-                    obj1 = Microsoft.JScript.Try.JScriptExceptionValue((object)ex, v);
+                    msg = Microsoft.JScript.Try.JScriptExceptionValue((object)ex, v);
                     // An error does not end the loop; its text is handed to the next pause, for
                     // example "Error : " followed by the message.
-                    localValues = string.Concat("Error : ", Microsoft.JScript.Convert.ToString(obj1, true));
+                    localValues = string.Concat("Error : ", Microsoft.JScript.Convert.ToString(msg, true));
                 }
             }
             // Final locals go back into the frame so the function's frame agrees with the values
@@ -285,9 +284,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             localVars[0] = (object)line;
             localVars[1] = localValues;
             localVars[2] = thisObject;
-            localVars[3] = (object)str;
-            localVars[4] = obj1;
-            localVars[5] = obj2;
+            localVars[3] = (object)toEval;
+            localVars[4] = msg;
+            localVars[5] = returnValue;
             localVars[6] = (object)edvjsData;
         }
 
@@ -346,7 +345,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }, ((Microsoft.JScript.INeedEngine)this).GetEngine());
             try
             {
-                Microsoft.JScript.ScriptFunction scriptFunction6 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[2]
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[2]
                 {
                     "pvarlink",
                     "psubvar"
@@ -358,7 +357,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction1 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[2]
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[2]
                 {
                     "varName",
                     "edvSender"
@@ -370,7 +369,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction2 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[1]
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[1]
                 {
                     "varLinkName"
                 }, new Microsoft.JScript.JSLocalField[4]
@@ -380,7 +379,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 2),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction3 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[1]
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[1]
                 {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[4]
@@ -390,7 +389,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 2),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction4 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[1]
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[1]
                 {
                     "varName"
                 }, new Microsoft.JScript.JSLocalField[5]
@@ -401,7 +400,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction5 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[2]
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[2]
                 {
                     "varName",
                     "edvSender"
@@ -413,7 +412,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction7 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[2]
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[2]
                 {
                     "source",
                     "newName"
@@ -424,7 +423,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("return value", typeof (EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                     new Microsoft.JScript.JSLocalField("edvClient", typeof (Client).TypeHandle, 3)
                 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction scriptFunction8 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[2]
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[2]
                 {
                     "pvar",
                     "args"
@@ -438,7 +437,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Declared with its own stack frame (the first true flag), which the static body
                 // relies on when it writes into the stack top.
-                Microsoft.JScript.ScriptFunction scriptFunction9 = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[3]
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_LOG_LOGQUEUE_CLEAR_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[3]
                 {
                     "line",
                     "localValues",
@@ -453,16 +452,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new Microsoft.JScript.JSLocalField("return value", typeof (object).TypeHandle, 5),
                     new Microsoft.JScript.JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 6)
                 }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.LateBinding fgLateBinding1 = new Microsoft.JScript.LateBinding("Changing");
-                Microsoft.JScript.LateBinding fgLateBinding2 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.LateBinding fgLateBinding3 = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding clearChanging = new Microsoft.JScript.LateBinding("Changing");
+                Microsoft.JScript.LateBinding logQueueValue = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding logQueueCheckValue = new Microsoft.JScript.LateBinding("Value");
                 // "session" gets the client's script object and "arguments" the data's arguments,
                 // each null when its source is missing.
-                object obj1 = !Microsoft.JScript.Equality.JScriptEquals((object)edvClient, (object)System.DBNull.Value) ? (object)edvClient.jsObject : (object)null;
-                object obj2 = !Microsoft.JScript.Equality.JScriptEquals((object)edvJSData, (object)System.DBNull.Value) ? (object)edvJSData.Arguments : (object)null;
+                object session = !Microsoft.JScript.Equality.JScriptEquals((object)edvClient, (object)System.DBNull.Value) ? (object)edvClient.jsObject : (object)null;
+                object arguments = !Microsoft.JScript.Equality.JScriptEquals((object)edvJSData, (object)System.DBNull.Value) ? (object)edvJSData.Arguments : (object)null;
                 object returnValue = null;
-                Microsoft.JScript.LateBinding fgLateBinding4 = fgLateBinding1;
-                Microsoft.JScript.LateBinding fgLateBinding5 = fgLateBinding1;
                 // Before every helper call the locals are written into the frame, and after it
                 // they are read back, so a helper that changes client, sender or data also changes
                 // them here.
@@ -470,21 +467,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 localVars1[0] = (object)edvClient;
                 localVars1[1] = (object)edvSender;
                 localVars1[2] = (object)edvJSData;
-                localVars1[3] = (object)scriptFunction6;
-                localVars1[4] = (object)scriptFunction1;
-                localVars1[5] = (object)scriptFunction2;
-                localVars1[6] = (object)scriptFunction3;
-                localVars1[7] = (object)scriptFunction4;
-                localVars1[8] = (object)scriptFunction5;
-                localVars1[9] = (object)scriptFunction7;
-                localVars1[10] = (object)scriptFunction8;
-                localVars1[11] = (object)scriptFunction9;
-                localVars1[12] = obj1;
-                localVars1[13] = obj2;
+                localVars1[3] = (object)edvcodelinked;
+                localVars1[4] = (object)edvar;
+                localVars1[5] = (object)edvarlinked;
+                localVars1[6] = (object)edvarvalue;
+                localVars1[7] = (object)edvarvalueserialized;
+                localVars1[8] = (object)edvarname;
+                localVars1[9] = (object)edvnew;
+                localVars1[10] = (object)edvcode;
+                localVars1[11] = (object)edvDebugPause;
+                localVars1[12] = session;
+                localVars1[13] = arguments;
                 localVars1[14] = returnValue;
                 // The CLEAR variable's Changing flag decides everything; when it is false nothing
                 // else is looked up and the return value stays null.
-                object obj3 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object)scriptFunction1, new object[1]
+                object clearVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object)edvar, new object[1]
                 {
                     (object) ".{VELDETEC}.SYNCHRO.LOG.LOGQUEUE.CLEAR"
                 }, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
@@ -492,31 +489,29 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvClient = (Client)localVars2[0];
                 edvSender = (Variable)localVars2[1];
                 edvJSData = (EDVJSData)localVars2[2];
-                obj1 = localVars2[12];
-                obj2 = localVars2[13];
+                session = localVars2[12];
+                arguments = localVars2[13];
                 returnValue = localVars2[14];
-                fgLateBinding5.obj = Microsoft.JScript.Convert.ToObject(obj3, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                if (Microsoft.JScript.Convert.ToBoolean(fgLateBinding4.GetNonMissingValue(), true))
+                clearChanging.obj = Microsoft.JScript.Convert.ToObject(clearVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                if (Microsoft.JScript.Convert.ToBoolean(clearChanging.GetNonMissingValue(), true))
                 {
-                    Microsoft.JScript.LateBinding fgLateBinding6 = fgLateBinding3;
-                    Microsoft.JScript.LateBinding fgLateBinding7 = fgLateBinding3;
                     object[] localVars3 = ((Microsoft.JScript.StackFrame)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
                     localVars3[0] = (object)edvClient;
                     localVars3[1] = (object)edvSender;
                     localVars3[2] = (object)edvJSData;
-                    localVars3[3] = (object)scriptFunction6;
-                    localVars3[4] = (object)scriptFunction1;
-                    localVars3[5] = (object)scriptFunction2;
-                    localVars3[6] = (object)scriptFunction3;
-                    localVars3[7] = (object)scriptFunction4;
-                    localVars3[8] = (object)scriptFunction5;
-                    localVars3[9] = (object)scriptFunction7;
-                    localVars3[10] = (object)scriptFunction8;
-                    localVars3[11] = (object)scriptFunction9;
-                    localVars3[12] = obj1;
-                    localVars3[13] = obj2;
+                    localVars3[3] = (object)edvcodelinked;
+                    localVars3[4] = (object)edvar;
+                    localVars3[5] = (object)edvarlinked;
+                    localVars3[6] = (object)edvarvalue;
+                    localVars3[7] = (object)edvarvalueserialized;
+                    localVars3[8] = (object)edvarname;
+                    localVars3[9] = (object)edvnew;
+                    localVars3[10] = (object)edvcode;
+                    localVars3[11] = (object)edvDebugPause;
+                    localVars3[12] = session;
+                    localVars3[13] = arguments;
                     localVars3[14] = returnValue;
-                    object obj5 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object)scriptFunction1, new object[1]
+                    object logQueueCheckVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object)edvar, new object[1]
                     {
                         (object) ".{VELDETEC}.SYNCHRO.LOG.LOGQUEUE"
                     }, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
@@ -524,35 +519,33 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     edvClient = (Client)localVars4[0];
                     edvSender = (Variable)localVars4[1];
                     edvJSData = (EDVJSData)localVars4[2];
-                    obj1 = localVars4[12];
-                    obj2 = localVars4[13];
+                    session = localVars4[12];
+                    arguments = localVars4[13];
                     returnValue = localVars4[14];
-                    fgLateBinding7.obj = Microsoft.JScript.Convert.ToObject(obj5, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    logQueueCheckValue.obj = Microsoft.JScript.Convert.ToObject(logQueueCheckVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                     // The queue is replaced only when LOGQUEUE already has a value; an unset queue
                     // is left unset rather than created.
-                    if (!Microsoft.JScript.Equality.JScriptEquals(fgLateBinding6.GetNonMissingValue(), (object)System.DBNull.Value))
+                    if (!Microsoft.JScript.Equality.JScriptEquals(logQueueCheckValue.GetNonMissingValue(), (object)System.DBNull.Value))
                     {
-                        Microsoft.JScript.LateBinding fgLateBinding8 = fgLateBinding2;
-                        Microsoft.JScript.LateBinding fgLateBinding9 = fgLateBinding2;
                         object[] localVars5 = ((Microsoft.JScript.StackFrame)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
                         localVars5[0] = (object)edvClient;
                         localVars5[1] = (object)edvSender;
                         localVars5[2] = (object)edvJSData;
-                        localVars5[3] = (object)scriptFunction6;
-                        localVars5[4] = (object)scriptFunction1;
-                        localVars5[5] = (object)scriptFunction2;
-                        localVars5[6] = (object)scriptFunction3;
-                        localVars5[7] = (object)scriptFunction4;
-                        localVars5[8] = (object)scriptFunction5;
-                        localVars5[9] = (object)scriptFunction7;
-                        localVars5[10] = (object)scriptFunction8;
-                        localVars5[11] = (object)scriptFunction9;
-                        localVars5[12] = obj1;
-                        localVars5[13] = obj2;
+                        localVars5[3] = (object)edvcodelinked;
+                        localVars5[4] = (object)edvar;
+                        localVars5[5] = (object)edvarlinked;
+                        localVars5[6] = (object)edvarvalue;
+                        localVars5[7] = (object)edvarvalueserialized;
+                        localVars5[8] = (object)edvarname;
+                        localVars5[9] = (object)edvnew;
+                        localVars5[10] = (object)edvcode;
+                        localVars5[11] = (object)edvDebugPause;
+                        localVars5[12] = session;
+                        localVars5[13] = arguments;
                         localVars5[14] = returnValue;
                         // LOGQUEUE is looked up a second time for the assignment, so the Value set
                         // here is on whatever that lookup returns.
-                        object obj6 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object)scriptFunction1, new object[1]
+                        object logQueueVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), (object)edvar, new object[1]
                         {
                             (object) ".{VELDETEC}.SYNCHRO.LOG.LOGQUEUE"
                         }, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
@@ -560,25 +553,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         edvClient = (Client)localVars6[0];
                         edvSender = (Variable)localVars6[1];
                         edvJSData = (EDVJSData)localVars6[2];
-                        obj1 = localVars6[12];
-                        obj2 = localVars6[13];
+                        session = localVars6[12];
+                        arguments = localVars6[13];
                         returnValue = localVars6[14];
-                        fgLateBinding9.obj = Microsoft.JScript.Convert.ToObject(obj6, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        logQueueValue.obj = Microsoft.JScript.Convert.ToObject(logQueueVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         object[] localVars7 = ((Microsoft.JScript.StackFrame)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
                         localVars7[0] = (object)edvClient;
                         localVars7[1] = (object)edvSender;
                         localVars7[2] = (object)edvJSData;
-                        localVars7[3] = (object)scriptFunction6;
-                        localVars7[4] = (object)scriptFunction1;
-                        localVars7[5] = (object)scriptFunction2;
-                        localVars7[6] = (object)scriptFunction3;
-                        localVars7[7] = (object)scriptFunction4;
-                        localVars7[8] = (object)scriptFunction5;
-                        localVars7[9] = (object)scriptFunction7;
-                        localVars7[10] = (object)scriptFunction8;
-                        localVars7[11] = (object)scriptFunction9;
-                        localVars7[12] = obj1;
-                        localVars7[13] = obj2;
+                        localVars7[3] = (object)edvcodelinked;
+                        localVars7[4] = (object)edvar;
+                        localVars7[5] = (object)edvarlinked;
+                        localVars7[6] = (object)edvarvalue;
+                        localVars7[7] = (object)edvarvalueserialized;
+                        localVars7[8] = (object)edvarname;
+                        localVars7[9] = (object)edvnew;
+                        localVars7[10] = (object)edvcode;
+                        localVars7[11] = (object)edvDebugPause;
+                        localVars7[12] = session;
+                        localVars7[13] = arguments;
                         localVars7[14] = returnValue;
                         // A fresh empty queue replaces the old one instead of emptying it, so
                         // anyone still holding the old queue keeps its items.
@@ -587,27 +580,27 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         edvClient = (Client)localVars8[0];
                         edvSender = (Variable)localVars8[1];
                         edvJSData = (EDVJSData)localVars8[2];
-                        obj1 = localVars8[12];
-                        obj2 = localVars8[13];
+                        session = localVars8[12];
+                        arguments = localVars8[13];
                         returnValue = localVars8[14];
-                        fgLateBinding8.SetValue((object)queue);
+                        logQueueValue.SetValue((object)queue);
                     }
                 }
                 object[] localVars9 = ((Microsoft.JScript.StackFrame)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
                 localVars9[0] = (object)edvClient;
                 localVars9[1] = (object)edvSender;
                 localVars9[2] = (object)edvJSData;
-                localVars9[3] = (object)scriptFunction6;
-                localVars9[4] = (object)scriptFunction1;
-                localVars9[5] = (object)scriptFunction2;
-                localVars9[6] = (object)scriptFunction3;
-                localVars9[7] = (object)scriptFunction4;
-                localVars9[8] = (object)scriptFunction5;
-                localVars9[9] = (object)scriptFunction7;
-                localVars9[10] = (object)scriptFunction8;
-                localVars9[11] = (object)scriptFunction9;
-                localVars9[12] = obj1;
-                localVars9[13] = obj2;
+                localVars9[3] = (object)edvcodelinked;
+                localVars9[4] = (object)edvar;
+                localVars9[5] = (object)edvarlinked;
+                localVars9[6] = (object)edvarvalue;
+                localVars9[7] = (object)edvarvalueserialized;
+                localVars9[8] = (object)edvarname;
+                localVars9[9] = (object)edvnew;
+                localVars9[10] = (object)edvcode;
+                localVars9[11] = (object)edvDebugPause;
+                localVars9[12] = session;
+                localVars9[13] = arguments;
                 localVars9[14] = returnValue;
                 // The script never sets a return value, so this is null on every path.
                 return returnValue;
