@@ -284,7 +284,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				LateBinding valueToString = new LateBinding("ToString");
 				// Conversion rules: strings pass through, booleans become "true" or "false",
 				// undefined and null become empty text, and anything else goes through its own
-				// dateToString.
+				// ToString.
 				switch (Typeof.JScriptTypeof(expr)){
 				case "string" : break;
 				case "boolean" : expr = Convert.ToBoolean(expr, true) ? "true" : "false"; break;
