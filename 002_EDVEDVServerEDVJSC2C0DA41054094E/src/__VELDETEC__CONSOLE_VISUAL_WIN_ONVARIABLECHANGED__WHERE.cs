@@ -245,9 +245,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each property read in the echo sequence gets its own LateBinding, so a binding's
                 // obj is never overwritten by a later lookup before its value has been read.
                 LateBinding valueBinding = new LateBinding("Value");
-                LateBinding nameBinding = new LateBinding("Name");
-                LateBinding nameBinding_2 = new LateBinding("Name");
-                LateBinding nameBinding_3 = new LateBinding("Name");
+                LateBinding veldetecItemName = new LateBinding("Name");
+                LateBinding restartItemName = new LateBinding("Name");
+                LateBinding stopItemName = new LateBinding("Name");
                 _echocode = null;
                 // With no client, session becomes null rather than throwing. The comparison with
                 // DBNull.Value in JScript equality also matches null.
@@ -312,12 +312,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // value is inlined as literal source text, so the generated "if (!...)" sees
                 // whatever its string form is at generation time. Later changes to the state are
                 // not picked up until Where runs again.
-                object sender = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
-                ScriptFunction func = echo;
-                object[] argValues = new object[1];
-                object[] argValues_2 = argValues;
-                int argValues_3 = 0;
-                LateBinding abacus = valueBinding;
+                object serverStateEchoThis = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
+                ScriptFunction serverStateEcho = echo;
+                object[] serverStateArgs = new object[1];
+                int serverStateIndex = 0;
                 // Looks the variable up through the edvar helper with no sender. The lookup
                 // therefore goes through the server by name and not through a child of edvSender.
                 valueBinding.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
@@ -325,8 +323,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // GetNonMissingValue reads Value from the object bound just above. A missing
                 // property is turned into a value, so echo receives a value instead of a missing
                 // marker.
-                argValues_2[argValues_3] = abacus.GetNonMissingValue();
-                Microsoft.JScript.LateBinding.CallValue(sender, func, argValues, false, false, engine);
+                serverStateArgs[serverStateIndex] = valueBinding.GetNonMissingValue();
+                Microsoft.JScript.LateBinding.CallValue(serverStateEchoThis, serverStateEcho, serverStateArgs, false, false, engine);
                 edvClient = ((EDV.EDVServer.Client)(((StackFrame)engine.ScriptObjectStackTop()).localVars[0]));
                 edvSender = ((EDV.EDVServer.Variable)(((StackFrame)engine.ScriptObjectStackTop()).localVars[1]));
                 edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)engine.ScriptObjectStackTop()).localVars[2]));
@@ -387,19 +385,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Echoes the handler variable's Name. Appending ".mnuVeldetec" then gives the full
                 // sender name the handler compares against, for example "X" becomes
                 // "X.mnuVeldetec".
-                object sender_2 = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
-                ScriptFunction func_2 = echo;
-                object[] argValues_4 = new object[1];
-                object[] argValues_5 = argValues_4;
-                int argValues_6 = 0;
-                LateBinding abacus_2 = nameBinding;
+                object veldetecItemEchoThis = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
+                ScriptFunction veldetecItemEcho = echo;
+                object[] veldetecItemArgs = new object[1];
+                int veldetecItemIndex = 0;
                 // This lookup is repeated for each of the three menu items. Each one is a fresh
                 // server call, so all three names match only if the variable's name does not
                 // change during generation.
-                nameBinding.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+                veldetecItemName.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.CONSOLE.VISUAL.WIN.ONVARIABLECHANGED"}, false, false, engine), engine);
-                argValues_5[argValues_6] = abacus_2.GetNonMissingValue();
-                Microsoft.JScript.LateBinding.CallValue(sender_2, func_2, argValues_4, false, false, engine);
+                veldetecItemArgs[veldetecItemIndex] = veldetecItemName.GetNonMissingValue();
+                Microsoft.JScript.LateBinding.CallValue(veldetecItemEchoThis, veldetecItemEcho, veldetecItemArgs, false, false, engine);
                 edvClient = ((EDV.EDVServer.Client)(((StackFrame)engine.ScriptObjectStackTop()).localVars[0]));
                 edvSender = ((EDV.EDVServer.Variable)(((StackFrame)engine.ScriptObjectStackTop()).localVars[1]));
                 edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)engine.ScriptObjectStackTop()).localVars[2]));
@@ -457,16 +453,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 ((StackFrame)engine.ScriptObjectStackTop()).localVars[17] = arguments;
                 ((StackFrame)engine.ScriptObjectStackTop()).localVars[18] = value;
                 // Second copy of the name prefix, used for the restart item.
-                object sender_5 = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
-                ScriptFunction func_5 = echo;
-                object[] argValues_7 = new object[1];
-                object[] argValues_8 = argValues_7;
-                int argValues_9 = 0;
-                LateBinding abacus_5 = nameBinding_2;
-                nameBinding_2.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+                object restartItemEchoThis = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
+                ScriptFunction restartItemEcho = echo;
+                object[] restartItemArgs = new object[1];
+                int restartItemIndex = 0;
+                restartItemName.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.CONSOLE.VISUAL.WIN.ONVARIABLECHANGED"}, false, false, engine), engine);
-                argValues_8[argValues_9] = abacus_5.GetNonMissingValue();
-                Microsoft.JScript.LateBinding.CallValue(sender_5, func_5, argValues_7, false, false, engine);
+                restartItemArgs[restartItemIndex] = restartItemName.GetNonMissingValue();
+                Microsoft.JScript.LateBinding.CallValue(restartItemEchoThis, restartItemEcho, restartItemArgs, false, false, engine);
                 edvClient = ((EDV.EDVServer.Client)(((StackFrame)engine.ScriptObjectStackTop()).localVars[0]));
                 edvSender = ((EDV.EDVServer.Variable)(((StackFrame)engine.ScriptObjectStackTop()).localVars[1]));
                 edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)engine.ScriptObjectStackTop()).localVars[2]));
@@ -535,16 +529,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 ((StackFrame)engine.ScriptObjectStackTop()).localVars[17] = arguments;
                 ((StackFrame)engine.ScriptObjectStackTop()).localVars[18] = value;
                 // Third copy of the name prefix, used for the stop item.
-                object sender_8 = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
-                ScriptFunction func_8 = echo;
-                object[] argValues_10 = new object[1];
-                object[] argValues_11 = argValues_10;
-                int argValues_12 = 0;
-                LateBinding abacus_8 = nameBinding_3;
-                nameBinding_3.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+                object stopItemEchoThis = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject();
+                ScriptFunction stopItemEcho = echo;
+                object[] stopItemArgs = new object[1];
+                int stopItemIndex = 0;
+                stopItemName.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.CONSOLE.VISUAL.WIN.ONVARIABLECHANGED"}, false, false, engine), engine);
-                argValues_11[argValues_12] = abacus_8.GetNonMissingValue();
-                Microsoft.JScript.LateBinding.CallValue(sender_8, func_8, argValues_10, false, false, engine);
+                stopItemArgs[stopItemIndex] = stopItemName.GetNonMissingValue();
+                Microsoft.JScript.LateBinding.CallValue(stopItemEchoThis, stopItemEcho, stopItemArgs, false, false, engine);
                 edvClient = ((EDV.EDVServer.Client)(((StackFrame)engine.ScriptObjectStackTop()).localVars[0]));
                 edvSender = ((EDV.EDVServer.Variable)(((StackFrame)engine.ScriptObjectStackTop()).localVars[1]));
                 edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)engine.ScriptObjectStackTop()).localVars[2]));
@@ -653,8 +645,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             ScriptObject activation_0 = engine.ScriptObjectStackTop().GetParent();
             System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((StackFrame)activation_0).localVars[3]));
             activation_0.GetParent();
-            LateBinding abacus = new LateBinding("ToString");
-            LateBinding result = new LateBinding("ToString");
+            LateBinding dateToString = new LateBinding("ToString");
+            LateBinding valueToString = new LateBinding("ToString");
             // The conversion depends on the JScript typeof label. Strings pass through. Booleans
             // become "true" or "false", not the .NET "True" or "False". Dates use their ToString.
             // undefined and null become "". Anything else uses its own ToString.
@@ -664,8 +656,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     expr = (!Microsoft.JScript.Convert.ToBoolean(expr, true)) ? "false" : "true";
                 }
                 else if (string.Equals(expr_variant_label, "datetime")) {
-                    abacus.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
-                    expr = abacus.Call(new object[0], false, false, engine);
+                    dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
+                    expr = dateToString.Call(new object[0], false, false, engine);
                 }
                 else if (string.Equals(expr_variant_label, "undefined")) {
                     expr = "";
@@ -674,8 +666,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     expr = "";
                 }
                 else {
-                    result.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
-                    expr = result.Call(new object[0], false, false, engine);
+                    valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
+                    expr = valueToString.Call(new object[0], false, false, engine);
                 }
             }
             // The buffer is created on first use. After that every call appends to the same
@@ -751,10 +743,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvjsData = ((EDV.EDVServer.EDVJSData)(local_vars_0[2]));
             ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(local_vars_0[4], engine)));
             activation_0.GetParent();
-            LateBinding abacus = new LateBinding("ToString");
+            LateBinding linkToString = new LateBinding("ToString");
             LateBinding result = new LateBinding("EndsWith");
-            abacus.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client, edvjsData).Value, engine);
-            object varName = abacus.Call(new object[0], false, false, engine);
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client, edvjsData).Value, engine);
+            object varName = linkToString.Call(new object[0], false, false, engine);
             // JScript truthiness means that both null and "" skip the suffix step.
             if ((bool)Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)) {
                 result.obj = Microsoft.JScript.Convert.ToObject(varName, engine);
@@ -796,9 +788,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(local_vars_0[0]));
             EDV.EDVServer.EDVJSData edvjsData = ((EDV.EDVServer.EDVJSData)(local_vars_0[2]));
             activation_0.GetParent();
-            LateBinding abacus = new LateBinding("ToString");
-            abacus.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client, edvjsData).Value, engine);
-            object result = edvServer.edvcode((object)string.Concat(Microsoft.JScript.Convert.ToString(abacus.Call(new object[0], false, false, engine), true), psubvar), client, edvjsData);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client, edvjsData).Value, engine);
+            object result = edvServer.edvcode((object)string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, engine), true), psubvar), client, edvjsData);
             ScriptObject activation_1 = engine.ScriptObjectStackTop().GetParent();
             object[] local_vars_1 = ((StackFrame)(activation_1)).localVars;
             local_vars_1[0] = client;
@@ -847,9 +839,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(local_vars_0[0]));
             EDV.EDVServer.EDVJSData edvjsData = ((EDV.EDVServer.EDVJSData)(local_vars_0[2]));
             activation_0.GetParent();
-            LateBinding abacus = new LateBinding("ToString");
-            abacus.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, client, edvjsData).Value, engine);
-            EDV.EDVInterfaces.IVariable result = edvServer.edvar(Microsoft.JScript.Convert.ToString(abacus.Call(new object[0], false, false, engine), true), client, edvjsData);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, client, edvjsData).Value, engine);
+            EDV.EDVInterfaces.IVariable result = edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, engine), true), client, edvjsData);
             ScriptObject activation_1 = engine.ScriptObjectStackTop().GetParent();
             object[] local_vars_1 = ((StackFrame)(activation_1)).localVars;
             local_vars_1[0] = client;
@@ -890,18 +882,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(local_vars_0[0]));
             EDV.EDVServer.EDVJSData edvjsData = ((EDV.EDVServer.EDVJSData)(local_vars_0[2]));
             activation_0.GetParent();
-            LateBinding abacus = new LateBinding("GetType");
-            LateBinding abacus_2 = new LateBinding("IsArray");
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
             object value = edvServer.edvar(varName, client, edvjsData).ValueSerialized;
-            abacus.obj = Microsoft.JScript.Convert.ToObject(value, engine);
-            abacus_2.obj = Microsoft.JScript.Convert.ToObject(abacus.Call(new object[0], false, false, engine), engine);
-            object result_1 = (Microsoft.JScript.Convert.ToBoolean(abacus_2.GetNonMissingValue(), true)) ? System.DBNull.Value : value;
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, engine);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, engine), engine);
+            object result = (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) ? System.DBNull.Value : value;
             ScriptObject activation_1 = engine.ScriptObjectStackTop().GetParent();
             object[] local_vars_1 = ((StackFrame)(activation_1)).localVars;
             local_vars_1[0] = client;
             local_vars_1[2] = edvjsData;
             activation_1.GetParent();
-            return result_1;
+            return result;
         }
         
         /// <summary>
