@@ -16,32 +16,32 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			StringBuilder stringBuilder0 = (StringBuilder)(((StackFrame)scriptObject0).localVars[3]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
-			LateBinding lateBinding0 = new LateBinding("ToString");
-			LateBinding lateBinding1 = new LateBinding("ToString");
+			LateBinding dateToString = new LateBinding("ToString");
+			LateBinding valueToString = new LateBinding("ToString");
 			// Normalises by JScript typeof. Booleans become lowercase "true"/"false", undefined
 			// and DBNull become "", and other non-strings go through their own ToString.
-			string string0 = Typeof.JScriptTypeof(expr);
-			if( !string.Equals(string0, "string") ) {
-				if( string.Equals(string0, "boolean") ) {
+			string type = Typeof.JScriptTypeof(expr);
+			if( !string.Equals(type, "string") ) {
+				if( string.Equals(type, "boolean") ) {
 					expr = ( Microsoft.JScript.Convert.ToBoolean(expr) ? "true" : "false" );
 				}
-				else if( string.Equals(string0, "datetime") ) {
-					lateBinding0.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-					expr = lateBinding0.Call(new object[] {}, false, false, v);
+				else if( string.Equals(type, "datetime") ) {
+					dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+					expr = dateToString.Call(new object[] {}, false, false, v);
 				}
-				else if( string.Equals(string0, "undefined") ) {
+				else if( string.Equals(type, "undefined") ) {
 					expr = "";
 				}
 				else {
-					object object0;
+					object text;
 					if( Microsoft.JScript.Equality.JScriptEquals(expr, System.DBNull.Value) ) {
-						object0 = "";
+						text = "";
 					}
 					else {
-						lateBinding1.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-						object0 = lateBinding1.Call(new object[] {}, false, false, v);
+						valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+						text = valueToString.Call(new object[] {}, false, false, v);
 					}
-					expr = object0;
+					expr = text;
 				}
 			}
 			if( Microsoft.JScript.Equality.JScriptEquals(stringBuilder0, System.DBNull.Value) ) {
@@ -67,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static string krg(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			string string0 = default(string);
+			string result = default(string);
 			ScriptFunction scriptFunction0;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			object3[2] = eDVJSData0;
 			object3[4] = scriptFunction0;
 			ScriptObject scriptObject7 = scriptObject6.GetParent();
-			return string0;
+			return result;
 		}
 		/// <summary>
 		/// Resolves the setting named by pvarlink, treats its value as a setting name, evaluates
@@ -104,21 +104,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static void krh(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			object object1;
+			object varName;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptFunction scriptFunction0 = (ScriptFunction)(Microsoft.JScript.Convert.ToObject2(object0[4], v));
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
-			LateBinding lateBinding0 = new LateBinding("ToString");
-			LateBinding lateBinding1 = new LateBinding("EndsWith");
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client0, eDVJSData0).Value, v);
-			object1 = lateBinding0.Call(new object[] {}, false, false, v);
+			LateBinding linkToString = new LateBinding("ToString");
+			LateBinding endsWith = new LateBinding("EndsWith");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client0, eDVJSData0).Value, v);
+			varName = linkToString.Call(new object[] {}, false, false, v);
 			// A null or empty psubvar coerces to false, so the name is used unchanged.
 			if( Microsoft.JScript.Convert.ToBoolean(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)) ) {
-				lateBinding1.obj = Microsoft.JScript.Convert.ToObject(object1, v);
+				endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
 				// Appends the suffix only when the name does not already end with it, e.g. "A.B"
 				// with ".B" stays "A.B", while "A" with ".B" becomes "A.B".
-				if( !Microsoft.JScript.Convert.ToBoolean(lateBinding1.Call(new object[] { psubvar }, false, false, v)) ) object1 = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(object1, true), psubvar);
+				if( !Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[] { psubvar }, false, false, v)) ) varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 			}
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object2 = ((StackFrame)scriptObject2).localVars;
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			object2[2] = eDVJSData0;
 			object2[4] = scriptFunction0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction0, new object[] { edvServer.edvcode(object1, client0, eDVJSData0) }, false, false, v);
+			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction0, new object[] { edvServer.edvcode(varName, client0, eDVJSData0) }, false, false, v);
 			ScriptObject scriptObject4 = v.ScriptObjectStackTop().GetParent();
 			object[] object3 = ((StackFrame)scriptObject4).localVars;
 			client0 = (Client)(object3[0]);
@@ -148,19 +148,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static object kri(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			object object1;
+			object result;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
-			LateBinding lateBinding0 = new LateBinding("ToString");
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client0, eDVJSData0).Value, v);
-			object1 = edvServer.edvcode(Microsoft.JScript.Convert.ToString(lateBinding0.Call(new object[] {}, false, false, v), true) + psubvar, client0, eDVJSData0);
+			LateBinding linkToString = new LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, client0, eDVJSData0).Value, v);
+			result = edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {}, false, false, v), true) + psubvar, client0, eDVJSData0);
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object2 = ((StackFrame)scriptObject2).localVars;
 			object2[0] = client0;
 			object2[2] = eDVJSData0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return object1;
+			return result;
 		}
 		/// <summary>
 		/// A non-null edvSender is used to resolve the name in its own scope; otherwise the server
@@ -170,22 +170,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static IVariable krj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, Variable edvSender) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			IVariable variable0;
+			IVariable result;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
 			if( !Microsoft.JScript.Equality.JScriptEquals(edvSender, null) ) {
-				variable0 = edvSender[varName];
+				result = edvSender[varName];
 			}
 			else {
-				variable0 = edvServer.edvar(varName, client0, eDVJSData0);
+				result = edvServer.edvar(varName, client0, eDVJSData0);
 			}
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object1 = ((StackFrame)scriptObject2).localVars;
 			object1[0] = client0;
 			object1[2] = eDVJSData0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return variable0;
+			return result;
 		}
 		/// <summary>
 		/// Double lookup: the value of the first setting, as a string, is the name of the setting
@@ -195,35 +195,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static IVariable krk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			IVariable variable0;
+			IVariable result;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
-			LateBinding lateBinding0 = new LateBinding("ToString");
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, client0, eDVJSData0).Value, v);
-			variable0 = edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding0.Call(new object[] {}, false, false, v), true), client0, eDVJSData0);
+			LateBinding linkToString = new LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, client0, eDVJSData0).Value, v);
+			result = edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {}, false, false, v), true), client0, eDVJSData0);
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object1 = ((StackFrame)scriptObject2).localVars;
 			object1[0] = client0;
 			object1[2] = eDVJSData0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return variable0;
+			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static object krl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			object object1;
+			object result;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
-			object1 = edvServer.edvar(varName, client0, eDVJSData0).Value;
+			result = edvServer.edvar(varName, client0, eDVJSData0).Value;
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object2 = ((StackFrame)scriptObject2).localVars;
 			object2[0] = client0;
 			object2[2] = eDVJSData0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return object1;
+			return result;
 		}
 		/// <summary>
 		/// Returns the serialized value, except that an array-typed value is replaced by DBNull.
@@ -232,27 +232,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static object krm(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			object object1;
-			object object2;
+			object value;
+			object result;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
-			LateBinding lateBinding0 = new LateBinding("GetType");
-			LateBinding lateBinding1 = new LateBinding("IsArray");
-			object1 = edvServer.edvar(varName, client0, eDVJSData0).ValueSerialized;
-			// Both aliases point to the same IsArray binding; its target is set to the value's
+			LateBinding getType = new LateBinding("GetType");
+			LateBinding isArray = new LateBinding("IsArray");
+			value = edvServer.edvar(varName, client0, eDVJSData0).ValueSerialized;
+			// The IsArray binding's target is set to the value's
 			// Type, so the read gives Type.IsArray.
-			LateBinding lateBinding2 = lateBinding1;
-			LateBinding lateBinding3 = lateBinding1;
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(object1, v);
-			lateBinding3.obj = Microsoft.JScript.Convert.ToObject(lateBinding0.Call(new object[] {}, false, false, v), v);
-			if( Microsoft.JScript.Convert.ToBoolean(lateBinding2.GetNonMissingValue()) ) object2 = System.DBNull.Value; else object2 = object1;
+			getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[] {}, false, false, v), v);
+			if( Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue()) ) result = System.DBNull.Value; else result = value;
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object3 = ((StackFrame)scriptObject2).localVars;
 			object3[0] = client0;
 			object3[2] = eDVJSData0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return object2;
+			return result;
 		}
 		/// <summary>
 		/// Same resolution rule as krj, returning only the setting name.
@@ -261,22 +259,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static string krn(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, Variable edvSender) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			string string0;
+			string result;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
 			if( !Microsoft.JScript.Equality.JScriptEquals(edvSender, null) ) {
-				string0 = edvSender[varName].Name;
+				result = edvSender[varName].Name;
 			}
 			else {
-				string0 = edvServer.edvar(varName, client0, eDVJSData0).Name;
+				result = edvServer.edvar(varName, client0, eDVJSData0).Name;
 			}
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object1 = ((StackFrame)scriptObject2).localVars;
 			object1[0] = client0;
 			object1[2] = eDVJSData0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return string0;
+			return result;
 		}
 		/// <summary>
 		/// With a null newName the model is only converted to a setting; otherwise the client
@@ -285,19 +283,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static IVariable kro(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
-			IVariable variable0;
+			IVariable result;
 			Client client0 = (Client)(((StackFrame)scriptObject0).localVars[0]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
 			if( newName == null ) {
-				variable0 = Variable.FromModel(source);
+				result = Variable.FromModel(source);
 			}
 			else {
-				variable0 = client0.Clone((IVariable)(Variable.FromModel(source)), newName);
+				result = client0.Clone((IVariable)(Variable.FromModel(source)), newName);
 			}
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			((StackFrame)scriptObject2).localVars[0] = client0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return variable0;
+			return result;
 		}
 		/// <summary>
 		/// Evaluates pvar without an output callback. A non-null args replaces the caller's data
@@ -307,31 +305,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static object krp(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
 			Microsoft.JScript.ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
 			object[] object0 = ((StackFrame)scriptObject0).localVars;
-			object object1;
+			object result;
 			Client client0 = (Client)(object0[0]);
 			EDVJSData eDVJSData0 = (EDVJSData)(object0[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
-			object1 = edvServer.edvcode(pvar, client0, ((args != null) ? ((new EDVJSData(args))) : (eDVJSData0)));
+			result = edvServer.edvcode(pvar, client0, ((args != null) ? ((new EDVJSData(args))) : (eDVJSData0)));
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] object2 = ((StackFrame)scriptObject2).localVars;
 			object2[0] = client0;
 			object2[2] = eDVJSData0;
 			ScriptObject scriptObject3 = scriptObject2.GetParent();
-			return object1;
+			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]
 		public static void krq(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
-			object object0 = default(object);
-			object object1 = default(object);
+			object msg = default(object);
+			object returnValue = default(object);
 			ScriptObject scriptObject0 = v.ScriptObjectStackTop().GetParent();
-			string string0;
+			string toEval;
 			EDVJSData eDVJSData0 = (EDVJSData)(((StackFrame)scriptObject0).localVars[2]);
 			ScriptObject scriptObject1 = scriptObject0.GetParent();
 			// Loops while the debugger returns an expression to evaluate and leaves once Pause
 			// returns null. Each result or error text is passed back as localValues on the next
 			// Pause, so the user sees the outcome of the last expression. A DBNull data object
 			// reports debug id 0, and a null or DBNull thisObject falls back to @this.
-			while( (string0 = ((string)(EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals((object)eDVJSData0, System.DBNull.Value) ? eDVJSData0.edvDebugId : 0, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)))) != null ) {
+			while( (toEval = EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals((object)eDVJSData0, System.DBNull.Value) ? eDVJSData0.edvDebugId : 0, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null ) {
 				try {
 					ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 					((StackFrame)scriptObject2).localVars[2] = (object)eDVJSData0;
@@ -344,31 +342,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					object2[0] = (object)line;
 					object2[1] = localValues;
 					object2[2] = thisObject;
-					object2[3] = (object)string0;
-					object2[4] = object0;
-					object2[5] = object1;
+					object2[3] = (object)toEval;
+					object2[4] = msg;
+					object2[5] = returnValue;
 					object2[6] = (object)eDVJSData0;
-					object object3 = Eval.JScriptEvaluate(string0, v);
+					object evalResult = Eval.JScriptEvaluate(toEval, v);
 					ScriptObject scriptObject4 = v.ScriptObjectStackTop().GetParent();
 					eDVJSData0 = (EDVJSData)(((StackFrame)scriptObject4).localVars[2]);
 					ScriptObject scriptObject5 = scriptObject4.GetParent();
 					object[] object4 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
 					line = (int)(Microsoft.JScript.Convert.Coerce2(object4[0], System.TypeCode.Int32, false));
-					localValues = (object)object4[1];
-					thisObject = (object)object4[2];
-					string0 = Microsoft.JScript.Convert.ToString(object4[3], true);
-					object0 = (object)object4[4];
-					object1 = (object)object4[5];
+					localValues = object4[1];
+					thisObject = object4[2];
+					toEval = Microsoft.JScript.Convert.ToString(object4[3], true);
+					msg = object4[4];
+					returnValue = object4[5];
 					eDVJSData0 = (EDVJSData)(object4[6]);
 					// Overrides the value just reloaded from slot 1: the evaluation result, not
 					// the frame's localValues, goes to the next Pause.
-					localValues = (object)object3;
+					localValues = evalResult;
 				}
 				catch( Exception exception0 ) {
 					// Any failure, script or CLR, turns into the text "Error : " plus the
 					// exception value, and the loop goes on instead of ending the pause.
-					object0 = Microsoft.JScript.Try.JScriptExceptionValue(exception0, v);
-					localValues = (object)("Error : " + Microsoft.JScript.Convert.ToString(object0, true));
+					msg = Microsoft.JScript.Try.JScriptExceptionValue(exception0, v);
+					localValues = (object)("Error : " + Microsoft.JScript.Convert.ToString(msg, true));
 				}
 			}
 			// Final write-back so the enclosing frame keeps any data object or locals the
@@ -380,9 +378,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			object5[0] = (object)line;
 			object5[1] = localValues;
 			object5[2] = thisObject;
-			object5[3] = (object)string0;
-			object5[4] = object0;
-			object5[5] = object1;
+			object5[3] = (object)toEval;
+			object5[4] = msg;
+			object5[5] = returnValue;
 			object5[6] = (object)eDVJSData0;
 		}
 	}
