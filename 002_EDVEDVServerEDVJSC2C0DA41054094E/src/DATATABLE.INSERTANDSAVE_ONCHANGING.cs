@@ -282,12 +282,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)_fieldValues[0]);
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)_fieldValues[2]);
             Microsoft.JScript.ScriptObject _funcScriptObject = ((Microsoft.JScript.ScriptObject)(_targetScriptObject.GetParent()));
-            Microsoft.JScript.LateBinding binding_4 = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 			// The value of the variable named by pvarlink is turned into text, and psubvar is
 			// appended to it. For example, a stored value of "A.B" with psubvar ".C" runs the code
 			// of "A.B.C".
-			binding_4.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value), engine);
-			return_statement = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(binding_4.Call(new object[] {}, false, false, engine), true) + psubvar, edvClient, edvJSData);
+			linkToString.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value), engine);
+			return_statement = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {}, false, false, engine), true) + psubvar, edvClient, edvJSData);
             Microsoft.JScript.ScriptObject _localScriptObject = engine.ScriptObjectStackTop().GetParent();
             object[] _localFieldValues = ((Microsoft.JScript.StackFrame)_localScriptObject).localVars;
             // edvClient and edvJSData are written back so the parent frame stays the same as the
@@ -331,12 +331,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)_fieldValues[0]);
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)_fieldValues[2]);
             Microsoft.JScript.ScriptObject _funcScriptObject = ((Microsoft.JScript.ScriptObject)(_targetScriptObject.GetParent()));
-            Microsoft.JScript.LateBinding binding_7 = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 			// There are two lookups. The first variable's value, as text, is the name of the
 			// variable that is returned. For example, if X holds "Y.Z", then edvarlinked("X")
 			// returns variable Y.Z.
-			binding_7.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value), engine);
-			return_statement = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(binding_7.Call(new object[] {}, false, false, engine), true), edvClient, edvJSData);
+			linkToString.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value), engine);
+			return_statement = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {}, false, false, engine), true), edvClient, edvJSData);
             Microsoft.JScript.ScriptObject _localScriptObject = engine.ScriptObjectStackTop().GetParent();
             object[] _localFieldValues = ((Microsoft.JScript.StackFrame)_localScriptObject).localVars;
             _localFieldValues[0] = edvClient;
@@ -373,16 +373,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)_fieldValues[0]);
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)_fieldValues[2]);
             Microsoft.JScript.ScriptObject _funcScriptObject = ((Microsoft.JScript.ScriptObject)(_targetScriptObject.GetParent()));
-            Microsoft.JScript.LateBinding binding_9 = new Microsoft.JScript.LateBinding("GetType");
-			Microsoft.JScript.LateBinding binding_10 = new Microsoft.JScript.LateBinding("IsArray");
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			// The serialized value is taken as it is. Only whether its type is an array decides
 			// what gets returned.
 			value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-			binding_9.obj = Microsoft.JScript.Convert.ToObject(value, engine);
-			binding_10.obj = Microsoft.JScript.Convert.ToObject(binding_9.Call(new object[] {}, false, false, engine), engine);
+			getType.obj = Microsoft.JScript.Convert.ToObject(value, engine);
+			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[] {}, false, false, engine), engine);
 			// Array serializations are not passed to the script; DBNull.Value is returned in their
 			// place. Any other value is returned unchanged.
-			if (Microsoft.JScript.Convert.ToBoolean(binding_10.GetNonMissingValue(), true))
+			if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 			    return_statement = System.DBNull.Value;
 			else
 			    return_statement = value;
@@ -432,9 +432,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 } else {
                     return_statement = edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName);
                 }
-            Microsoft.JScript.ScriptObject _localScriptObject0 = engine.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)_localScriptObject0).localVars[0] = edvClient;
-            _localScriptObject0.GetParent();
+            Microsoft.JScript.ScriptObject _finalScriptObject = engine.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)_finalScriptObject).localVars[0] = edvClient;
+            _finalScriptObject.GetParent();
             return return_statement;
         }
         
@@ -495,23 +495,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     _localFieldValues[6] = edvJSData;
                     // The text is evaluated against the engine's current scope, so it can read and
                     // assign the locals just stored.
-                    object tmp_Item00 = Microsoft.JScript.Eval.JScriptEvaluate(toEval, engine);
+                    object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, engine);
                     // The values are read back after eval, so an assignment made by the evaluated
                     // text takes effect in this method, including a replaced edvJSData.
-                    Microsoft.JScript.ScriptObject _localScriptObject1 = engine.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)_localScriptObject1).localVars[2]));
-                    _localScriptObject1.GetParent();
-                    object[] _localFieldValues0 = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(_localFieldValues0[0], System.TypeCode.Int32, false)));
-                    localValues = _localFieldValues0[1];
-                    thisObject = _localFieldValues0[2];
-                    toEval = Microsoft.JScript.Convert.ToString(_localFieldValues0[3], true);
-                    msg = _localFieldValues0[4];
-                    return_value = _localFieldValues0[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(_localFieldValues0[6]));
+                    Microsoft.JScript.ScriptObject _reloadScriptObject = engine.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)_reloadScriptObject).localVars[2]));
+                    _reloadScriptObject.GetParent();
+                    object[] _reloadFieldValues = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(_reloadFieldValues[0], System.TypeCode.Int32, false)));
+                    localValues = _reloadFieldValues[1];
+                    thisObject = _reloadFieldValues[2];
+                    toEval = Microsoft.JScript.Convert.ToString(_reloadFieldValues[3], true);
+                    msg = _reloadFieldValues[4];
+                    return_value = _reloadFieldValues[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(_reloadFieldValues[6]));
                     // The eval result replaces localValues after the reload, so an assignment to
                     // localValues made inside the evaluated text is lost.
-                    localValues = tmp_Item00;
+                    localValues = evalResult;
                 } catch (System.Exception exception) {
                     msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, engine);
                     localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
