@@ -45,11 +45,11 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		// handler still leaves the engine stack balanced.
 		try
 		{
-			System.Text.StringBuilder v;
+			System.Text.StringBuilder _echocode;
 			// Declares the script-level echo. Each call appends text to the buffer in slot 3 and
 			// creates the buffer on first use. A nested function writes that slot, never this
 			// method's local, so the local has to be reloaded from the frame after each call.
-			ScriptFunction lookup_this1 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "imi", new System.String [] { "expr", "newLine" }, new JSLocalField [] { new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3) }, false, false, @"function echo(expr, newLine : Boolean) : void {
+			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "imi", new System.String [] { "expr", "newLine" }, new JSLocalField [] { new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3) }, false, false, @"function echo(expr, newLine : Boolean) : void {
 				switch(typeof(expr)){
 					case ""string"" : break;
 					case ""boolean"" : expr = expr ? ""true"" : ""false""; break;
@@ -64,221 +64,216 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 			}", null,((INeedEngine) this).GetEngine());
 			// Runs a variable's code and echoes the result. If no args are passed, the caller's
 			// own data object is reused; otherwise a new data object is built from args.
-			ScriptFunction lookup_this2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "imj", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5) }, false, false, @"function edvechocode(pvar : Object, args) : String {
+			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "imj", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5) }, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null,((INeedEngine) this).GetEngine());
 			// Echoes the code of a variable whose name is stored in another variable. psubvar is
 			// appended only when it is given and the name does not already end with it.
-			ScriptFunction lookup_this3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "imk", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5) }, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
+			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "imk", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5) }, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
 				var varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null,((INeedEngine) this).GetEngine());
 			// Unlike the echoing variant, this always appends psubvar to the linked name and
 			// returns the code result instead of echoing it.
-			ScriptFunction lookup_this4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "iml", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
+			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "iml", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null,((INeedEngine) this).GetEngine());
 			// When a sender is given, the name is resolved relative to that sender. Otherwise it
 			// goes through the server lookup with the current client and data.
-			ScriptFunction lookup_this5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "imm", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
+			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "imm", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null,((INeedEngine) this).GetEngine());
 			// Resolves the variable in two hops. The first lookup's value, as a string, is the
 			// name used for the second lookup.
-			ScriptFunction lookup_this6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "imn", new System.String [] { "varLinkName" }, new JSLocalField [] { new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
+			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "imn", new System.String [] { "varLinkName" }, new JSLocalField [] { new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null,((INeedEngine) this).GetEngine());
-			ScriptFunction lookup_this7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "imo", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarvalue(varName : String) {
+			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "imo", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null,((INeedEngine) this).GetEngine());
 			// Array-valued serialized values come back as null, so callers only ever get scalar
 			// serialized values.
-			ScriptFunction lookup_this8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "imp", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarvalueserialized(varName : String)	{
+			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "imp", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarvalueserialized(varName : String)	{
 				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				if (value.GetType().IsArray)
 					return null;
 				return value;
 			}", null,((INeedEngine) this).GetEngine());
-			ScriptFunction lookup_this9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "imq", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
+			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "imq", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null,((INeedEngine) this).GetEngine());
 			// Without newName the model is returned as is. With a name, it is cloned under that
 			// name through the client.
-			ScriptFunction lookup_this10 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "imr", new System.String [] { "source", "newName" }, new JSLocalField [] { new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, false, @"function edvnew(source, newName : String) : IVariable {
+			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "imr", new System.String [] { "source", "newName" }, new JSLocalField [] { new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, false, @"function edvnew(source, newName : String) : IVariable {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null,((INeedEngine) this).GetEngine());
-			ScriptFunction lookup_this11 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "ims", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcode(pvar : Object, args) : Object {
+			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "ims", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null,((INeedEngine) this).GetEngine());
 			// The debug pause loops for as long as the debugger keeps sending expressions. Each
 			// result, or an error text, becomes the localValues shown at the next pause.
-			ScriptFunction lookup_this12 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "imt", new System.String [] { "line", "localValues", "thisObject" }, new JSLocalField [] { new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:569", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6) }, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
+			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "imt", new System.String [] { "line", "localValues", "thisObject" }, new JSLocalField [] { new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:569", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6) }, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
 				var toEval : String;
 				while(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)
 					try {	localValues = eval(toEval, ""unsafe""); } 
 					catch (msg) { localValues = ""Error : "" + msg; }
 			}", null,((INeedEngine) this).GetEngine());
-			Object lookup_value1, lookup_value12;
-			LateBinding lateBinding1 = new LateBinding("HEAD");
-			LateBinding lateBinding2 = new LateBinding("Where");
-			v = null;
+			Object session, arguments;
+			LateBinding head = new LateBinding("HEAD");
+			LateBinding headWhere = new LateBinding("Where");
+			_echocode = null;
 			// A null client gives a null session rather than an exception. The same holds for null
 			// data and arguments on the next line.
-			lookup_value1 = !Equality.JScriptEquals(edvClient, System.DBNull.Value) ? edvClient.jsObject : null;
-			lookup_value12 = !Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.Arguments : null;
+			session = !Equality.JScriptEquals(edvClient, System.DBNull.Value) ? edvClient.jsObject : null;
+			arguments = !Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.Arguments : null;
 			// All nineteen slots are stored before any script call, so nested functions see
 			// current values. Slot 3 starts as null, which means nothing has been echoed yet.
 			Object[] localvars4 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 			localvars4[0] = edvClient;
 			localvars4[1] = edvSender;
 			localvars4[2] = edvJSData;
-			localvars4[3] = v;
-			localvars4[4] = lookup_this1;
-			localvars4[5] = lookup_this2;
-			localvars4[6] = lookup_this3;
-			localvars4[7] = lookup_this4;
-			localvars4[8] = lookup_this5;
-			localvars4[9] = lookup_this6;
-			localvars4[10] = lookup_this7;
-			localvars4[11] = lookup_this8;
-			localvars4[12] = lookup_this9;
-			localvars4[13] = lookup_this10;
-			localvars4[14] = lookup_this11;
-			localvars4[15] = lookup_this12;
-			localvars4[16] = lookup_value1;
-			localvars4[17] = lookup_value12;
+			localvars4[3] = _echocode;
+			localvars4[4] = echo;
+			localvars4[5] = edvechocode;
+			localvars4[6] = edvechocodelinked;
+			localvars4[7] = edvcodelinked;
+			localvars4[8] = edvar;
+			localvars4[9] = edvarlinked;
+			localvars4[10] = edvarvalue;
+			localvars4[11] = edvarvalueserialized;
+			localvars4[12] = edvarname;
+			localvars4[13] = edvnew;
+			localvars4[14] = edvcode;
+			localvars4[15] = edvDebugPause;
+			localvars4[16] = session;
+			localvars4[17] = arguments;
 			localvars4[18] = return_value;
 			// The this object and the echo function are captured now. The single argument array is
 			// filled only after the head handler returns.
-			Object lookup_value8 = ((IActivationObject) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
-			ScriptFunction lookup_value9 = lookup_this1;
-			Object[] lookup_value10 = new Object[1];
-			object[] lookup_value11 = lookup_value10;
-			int index17 = 0;
+			Object echoThis = ((IActivationObject) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
+			ScriptFunction echoFunction = echo;
+			Object[] echoArgs = new Object[1];
+			int echoIndex = 0;
 			Object[] localvars6 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 			localvars6[0] = edvClient;
 			localvars6[1] = edvSender;
 			localvars6[2] = edvJSData;
-			localvars6[3] = v;
-			localvars6[4] = lookup_this1;
-			localvars6[5] = lookup_this2;
-			localvars6[6] = lookup_this3;
-			localvars6[7] = lookup_this4;
-			localvars6[8] = lookup_this5;
-			localvars6[9] = lookup_this6;
-			localvars6[10] = lookup_this7;
-			localvars6[11] = lookup_this8;
-			localvars6[12] = lookup_this9;
-			localvars6[13] = lookup_this10;
-			localvars6[14] = lookup_this11;
-			localvars6[15] = lookup_this12;
-			localvars6[16] = lookup_value1;
-			localvars6[17] = lookup_value12;
+			localvars6[3] = _echocode;
+			localvars6[4] = echo;
+			localvars6[5] = edvechocode;
+			localvars6[6] = edvechocodelinked;
+			localvars6[7] = edvcodelinked;
+			localvars6[8] = edvar;
+			localvars6[9] = edvarlinked;
+			localvars6[10] = edvarvalue;
+			localvars6[11] = edvarvalueserialized;
+			localvars6[12] = edvarname;
+			localvars6[13] = edvnew;
+			localvars6[14] = edvcode;
+			localvars6[15] = edvDebugPause;
+			localvars6[16] = session;
+			localvars6[17] = arguments;
 			localvars6[18] = return_value;
-			LateBinding lookup_value2 = lateBinding2;
-			LateBinding lookup_value3 = lateBinding2;
-			LateBinding lookup_value4 = lateBinding1;
-			LateBinding lookup_value5 = lateBinding1;
 			Object[] localvars8 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 			localvars8[0] = edvClient;
 			localvars8[1] = edvSender;
 			localvars8[2] = edvJSData;
-			localvars8[3] = v;
-			localvars8[4] = lookup_this1;
-			localvars8[5] = lookup_this2;
-			localvars8[6] = lookup_this3;
-			localvars8[7] = lookup_this4;
-			localvars8[8] = lookup_this5;
-			localvars8[9] = lookup_this6;
-			localvars8[10] = lookup_this7;
-			localvars8[11] = lookup_this8;
-			localvars8[12] = lookup_this9;
-			localvars8[13] = lookup_this10;
-			localvars8[14] = lookup_this11;
-			localvars8[15] = lookup_this12;
-			localvars8[16] = lookup_value1;
-			localvars8[17] = lookup_value12;
+			localvars8[3] = _echocode;
+			localvars8[4] = echo;
+			localvars8[5] = edvechocode;
+			localvars8[6] = edvechocodelinked;
+			localvars8[7] = edvcodelinked;
+			localvars8[8] = edvar;
+			localvars8[9] = edvarlinked;
+			localvars8[10] = edvarvalue;
+			localvars8[11] = edvarvalueserialized;
+			localvars8[12] = edvarname;
+			localvars8[13] = edvnew;
+			localvars8[14] = edvcode;
+			localvars8[15] = edvDebugPause;
+			localvars8[16] = session;
+			localvars8[17] = arguments;
 			localvars8[18] = return_value;
 			// Looks up the shared web object under the key {WEB}. The slots are reloaded right
 			// after, because the lookup can run script code that changes them.
-			Object lookup_value6 = LateBinding.CallValue(((IActivationObject) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), EDV.EDVServer.EDVJSC.JSCVariable.edv, new Object [] { "{WEB}" }, false, true, ((INeedEngine)this).GetEngine());
+			Object webVariable = LateBinding.CallValue(((IActivationObject) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), EDV.EDVServer.EDVJSC.JSCVariable.edv, new Object [] { "{WEB}" }, false, true, ((INeedEngine)this).GetEngine());
 			Object[] localvars10 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 			edvClient = (EDV.EDVServer.Client)localvars10[0];
 			edvSender = (EDV.EDVServer.Variable)localvars10[1];
 			edvJSData = (EDV.EDVServer.EDVJSData)localvars10[2];
-			v = (System.Text.StringBuilder)localvars10[3];
-			lookup_value1 = localvars10[16];
-			lookup_value12 = localvars10[17];
+			_echocode = (System.Text.StringBuilder)localvars10[3];
+			session = localvars10[16];
+			arguments = localvars10[17];
 			return_value = localvars10[18];
 			// Binds the chain edv["{WEB}"].HEAD.Where. HEAD is resolved on the web object, and the
 			// result becomes the object on which Where is called.
-			lookup_value4.obj = Convert.ToObject(lookup_value6, ((INeedEngine)this).GetEngine());
-			lookup_value3.obj = Convert.ToObject(lookup_value5.GetNonMissingValue(), ((INeedEngine)this).GetEngine());
+			head.obj = Convert.ToObject(webVariable, ((INeedEngine)this).GetEngine());
+			headWhere.obj = Convert.ToObject(head.GetNonMissingValue(), ((INeedEngine)this).GetEngine());
 			// Argument order is sender, arguments, then client. This mirrors the source
 			// expression, and the handler relies on the positions.
-			Object lookup_value7 = lookup_value2.Call(new Object [] { edvSender, lookup_value12, edvClient }, false, false, ((INeedEngine)this).GetEngine());
+			Object headHtml = headWhere.Call(new Object [] { edvSender, arguments, edvClient }, false, false, ((INeedEngine)this).GetEngine());
 			Object[] localvars12 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 			edvClient = (EDV.EDVServer.Client)localvars12[0];
 			edvSender = (EDV.EDVServer.Variable)localvars12[1];
 			edvJSData = (EDV.EDVServer.EDVJSData)localvars12[2];
-			v = (System.Text.StringBuilder)localvars12[3];
-			lookup_value1 = localvars12[16];
-			lookup_value12 = localvars12[17];
+			_echocode = (System.Text.StringBuilder)localvars12[3];
+			session = localvars12[16];
+			arguments = localvars12[17];
 			return_value = localvars12[18];
 			// Only one argument is passed to echo. The missing newLine is taken as false, so the
 			// handler's result is appended without a line break.
-			lookup_value11[index17] = lookup_value7;
+			echoArgs[echoIndex] = headHtml;
 			// After echo runs, the buffer exists only in frame slot 3, so the reload below is what
-			// makes the echoed text reach the local v.
-			LateBinding.CallValue(lookup_value8, lookup_value9, lookup_value10, false, false, ((INeedEngine)this).GetEngine());
+			// makes the echoed text reach the local _echocode.
+			LateBinding.CallValue(echoThis, echoFunction, echoArgs, false, false, ((INeedEngine)this).GetEngine());
 			Object[] localvars14 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 			edvClient = (EDV.EDVServer.Client)localvars14[0];
 			edvSender = (EDV.EDVServer.Variable)localvars14[1];
 			edvJSData = (EDV.EDVServer.EDVJSData)localvars14[2];
-			v = (System.Text.StringBuilder)localvars14[3];
-			lookup_value1 = localvars14[16];
-			lookup_value12 = localvars14[17];
+			_echocode = (System.Text.StringBuilder)localvars14[3];
+			session = localvars14[16];
+			arguments = localvars14[17];
 			return_value = localvars14[18];
 			// A builder that is still null compares equal to DBNull here. If nothing was echoed,
 			// the method returns DBNull instead of an empty string.
-			if (!Equality.JScriptEquals(v, System.DBNull.Value))
+			if (!Equality.JScriptEquals(_echocode, System.DBNull.Value))
 			{
 				object[] localvars16 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 				localvars16[0] = edvClient;
 				localvars16[1] = edvSender;
 				localvars16[2] = edvJSData;
-				localvars16[3] = v;
-				localvars16[4] = lookup_this1;
-				localvars16[5] = lookup_this2;
-				localvars16[6] = lookup_this3;
-				localvars16[7] = lookup_this4;
-				localvars16[8] = lookup_this5;
-				localvars16[9] = lookup_this6;
-				localvars16[10] = lookup_this7;
-				localvars16[11] = lookup_this8;
-				localvars16[12] = lookup_this9;
-				localvars16[13] = lookup_this10;
-				localvars16[14] = lookup_this11;
-				localvars16[15] = lookup_this12;
-				localvars16[16] = lookup_value1;
-				localvars16[17] = lookup_value12;
+				localvars16[3] = _echocode;
+				localvars16[4] = echo;
+				localvars16[5] = edvechocode;
+				localvars16[6] = edvechocodelinked;
+				localvars16[7] = edvcodelinked;
+				localvars16[8] = edvar;
+				localvars16[9] = edvarlinked;
+				localvars16[10] = edvarvalue;
+				localvars16[11] = edvarvalueserialized;
+				localvars16[12] = edvarname;
+				localvars16[13] = edvnew;
+				localvars16[14] = edvcode;
+				localvars16[15] = edvDebugPause;
+				localvars16[16] = session;
+				localvars16[17] = arguments;
 				localvars16[18] = return_value;
 				// The buffer is turned into the result only once, after all echo calls, so text
 				// from the handler and from any nested echo is returned together.
-				System.String v1 = v.ToString();
+				System.String output = _echocode.ToString();
 				object[] localvars18 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 				edvClient = (EDV.EDVServer.Client)localvars18[0];
 				edvSender = (EDV.EDVServer.Variable)localvars18[1];
 				edvJSData = (EDV.EDVServer.EDVJSData)localvars18[2];
-				v = (System.Text.StringBuilder)localvars18[3];
-				lookup_value1 = localvars18[16];
-				lookup_value12 = localvars18[17];
+				_echocode = (System.Text.StringBuilder)localvars18[3];
+				session = localvars18[16];
+				arguments = localvars18[17];
 				return_value = localvars18[18];
-				return_value = v1;
+				return_value = output;
 			}
 			else
 			{
@@ -290,21 +285,21 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 			localvars20[0] = edvClient;
 			localvars20[1] = edvSender;
 			localvars20[2] = edvJSData;
-			localvars20[3] = v;
-			localvars20[4] = lookup_this1;
-			localvars20[5] = lookup_this2;
-			localvars20[6] = lookup_this3;
-			localvars20[7] = lookup_this4;
-			localvars20[8] = lookup_this5;
-			localvars20[9] = lookup_this6;
-			localvars20[10] = lookup_this7;
-			localvars20[11] = lookup_this8;
-			localvars20[12] = lookup_this9;
-			localvars20[13] = lookup_this10;
-			localvars20[14] = lookup_this11;
-			localvars20[15] = lookup_this12;
-			localvars20[16] = lookup_value1;
-			localvars20[17] = lookup_value12;
+			localvars20[3] = _echocode;
+			localvars20[4] = echo;
+			localvars20[5] = edvechocode;
+			localvars20[6] = edvechocodelinked;
+			localvars20[7] = edvcodelinked;
+			localvars20[8] = edvar;
+			localvars20[9] = edvarlinked;
+			localvars20[10] = edvarvalue;
+			localvars20[11] = edvarvalueserialized;
+			localvars20[12] = edvarname;
+			localvars20[13] = edvnew;
+			localvars20[14] = edvcode;
+			localvars20[15] = edvDebugPause;
+			localvars20[16] = session;
+			localvars20[17] = arguments;
 			localvars20[18] = return_value;
 		}
 		finally
@@ -320,66 +315,66 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		// The buffer lives in the caller's frame, one level up, in slot 3. It is read here and
 		// written back at the end of this method.
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
-		System.Text.StringBuilder lookup_this3 = ((System.Text.StringBuilder) ((StackFrame)((ScriptObject) localvarso2)).localVars[3]);
+		System.Text.StringBuilder _echocode = ((System.Text.StringBuilder) ((StackFrame)((ScriptObject) localvarso2)).localVars[3]);
 		localvarso2.GetParent();
-		LateBinding lateBinding1 = new LateBinding("ToString");
-		LateBinding lateBinding2 = new LateBinding("ToString");
+		LateBinding dateToString = new LateBinding("ToString");
+		LateBinding valueToString = new LateBinding("ToString");
 		// The type name from typeof drives the conversion. Strings are appended unchanged.
-		System.String lookup_value1 = Typeof.JScriptTypeof(expr);
-		if (!System.String.Equals(lookup_value1, "string"))
+		System.String type = Typeof.JScriptTypeof(expr);
+		if (!System.String.Equals(type, "string"))
 		{
-			if (System.String.Equals(lookup_value1, "boolean"))
+			if (System.String.Equals(type, "boolean"))
 			{
 				// Booleans become the literal text true or false.
 				expr = !Convert.ToBoolean(expr, true) ? "false" : "true";
 			}
-			else if (System.String.Equals(lookup_value1, "datetime"))
+			else if (System.String.Equals(type, "datetime"))
 			{
-				lateBinding1.obj = Convert.ToObject(expr, v);
-				expr = lateBinding1.Call(new Object [] { }, false, false, v);
+				dateToString.obj = Convert.ToObject(expr, v);
+				expr = dateToString.Call(new Object [] { }, false, false, v);
 			}
-			else if (System.String.Equals(lookup_value1, "undefined"))
+			else if (System.String.Equals(type, "undefined"))
 			{
 				// Undefined becomes an empty string, so echoing a missing value adds nothing.
 				expr = "";
 			}
 			else
 			{
-				Object lookup_value3;
+				Object text;
 				// A null value also becomes an empty string. Every other value is converted with
 				// its own ToString method.
 				if (Equality.JScriptEquals(expr, System.DBNull.Value))
 				{
-					lookup_value3 = "";
+					text = "";
 				}
 				else
 				{
-					lateBinding2.obj = Convert.ToObject(expr, v);
-					lookup_value3 = lateBinding2.Call(new Object [] { }, false, false, v);
+					valueToString.obj = Convert.ToObject(expr, v);
+					text = valueToString.Call(new Object [] { }, false, false, v);
 				}
-				expr = lookup_value3;
+				expr = text;
 			}
 		}
 		// The buffer is created lazily. The first echo in a request makes it, and later calls keep
 		// appending to it.
-		if (Equality.JScriptEquals(lookup_this3, System.DBNull.Value))
+		if (Equality.JScriptEquals(_echocode, System.DBNull.Value))
 		{
-			lookup_this3 = new System.Text.StringBuilder();
+			_echocode = new System.Text.StringBuilder();
 		}
 		// With newLine set, a line terminator follows the text. Otherwise the text is joined
 		// directly to what came before.
 		if (newLine)
 		{
-			lookup_this3.AppendLine(Convert.ToString(expr, true));
+			_echocode.AppendLine(Convert.ToString(expr, true));
 		}
 		else
 		{
-			lookup_this3.Append(expr);
+			_echocode.Append(expr);
 		}
 		// Without this write-back the new or extended buffer would be lost, and the caller would
 		// see slot 3 still null.
 		ScriptObject localvarso5 = v.ScriptObjectStackTop().GetParent();
-		((StackFrame)((ScriptObject) localvarso5)).localVars[3] = lookup_this3;
+		((StackFrame)((ScriptObject) localvarso5)).localVars[3] = _echocode;
 		localvarso5.GetParent();
 	}
 
@@ -390,32 +385,32 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars4 = ((StackFrame)((ScriptObject) localvarso2)).localVars;
 		System.String return_value;
-		EDV.EDVServer.Client lookup_value3 = ((EDV.EDVServer.Client) localvars4[0]);
-		EDV.EDVServer.EDVJSData lookup_value4 = ((EDV.EDVServer.EDVJSData) localvars4[2]);
-		Microsoft.JScript.ScriptFunction lookup_this3;
-		lookup_this3 = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars4[4], v);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) localvars4[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) localvars4[2]);
+		Microsoft.JScript.ScriptFunction echo;
+		echo = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars4[4], v);
 		localvarso2.GetParent();
 		ScriptObject localvarso7 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars8 = ((StackFrame)((ScriptObject) localvarso7)).localVars;
 		// The slots are stored before echo is called, because echo reads the same frame.
-		localvars8[0] = lookup_value3;
-		localvars8[2] = lookup_value4;
-		localvars8[4] = lookup_this3;
+		localvars8[0] = edvClient;
+		localvars8[2] = edvJSData;
+		localvars8[4] = echo;
 		localvarso7.GetParent();
 		// When args is null, the caller's data object is passed on. Otherwise args is wrapped in a
 		// new data object.
-		LateBinding.CallValue(((IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), lookup_this3, new Object [] { EDV.EDVServer.edvServer.edvcode(pvar, lookup_value3, (args != null ? new EDV.EDVServer.EDVJSData(args) : lookup_value4)) }, false, false, v);
+		LateBinding.CallValue(((IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new Object [] { EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)) }, false, false, v);
 		ScriptObject localvarso15 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars16 = ((StackFrame)((ScriptObject) localvarso15)).localVars;
-		lookup_value3 = ((EDV.EDVServer.Client) localvars16[0]);
-		lookup_value4 = ((EDV.EDVServer.EDVJSData) localvars16[2]);
-		lookup_this3 = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars16[4], v);
+		edvClient = ((EDV.EDVServer.Client) localvars16[0]);
+		edvJSData = ((EDV.EDVServer.EDVJSData) localvars16[2]);
+		echo = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars16[4], v);
 		localvarso15.GetParent();
 		ScriptObject localvarso18 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars19 = ((StackFrame)((ScriptObject) localvarso18)).localVars;
-		localvars19[0] = lookup_value3;
-		localvars19[2] = lookup_value4;
-		localvars19[4] = lookup_this3;
+		localvars19[0] = edvClient;
+		localvars19[2] = edvJSData;
+		localvars19[4] = echo;
 		localvarso18.GetParent();
 		// The declared String result is always null. The output goes only into the echo buffer.
 		return_value = null;
@@ -428,48 +423,47 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars3 = ((StackFrame)((ScriptObject) localvarso2)).localVars;
 		System.Object varName;
-		EDV.EDVServer.Client lookup_value5 = ((EDV.EDVServer.Client) localvars3[0]);
-		EDV.EDVServer.EDVJSData lookup_value6 = ((EDV.EDVServer.EDVJSData) localvars3[2]);
-		Microsoft.JScript.ScriptFunction lookup_this5;
-		lookup_this5 = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars3[4], v);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) localvars3[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) localvars3[2]);
+		Microsoft.JScript.ScriptFunction echo;
+		echo = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars3[4], v);
 		localvarso2.GetParent();
-		LateBinding lateBinding1 = new LateBinding("ToString");
-		LateBinding lateBinding2 = new LateBinding("EndsWith");
+		LateBinding linkToString = new LateBinding("ToString");
+		LateBinding endsWith = new LateBinding("EndsWith");
 		// The linked variable's value, turned into a string, is the name of the variable whose
 		// code is run.
-		lateBinding1.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, lookup_value5, lookup_value6).Value, v);
-		varName = lateBinding1.Call(new Object [] { }, false, false, v);
-		var coerceTmp0=(System.Object)(psubvar);
+		linkToString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+		varName = linkToString.Call(new Object [] { }, false, false, v);
 		// An empty or null psubvar is falsy and leaves the name as is. For example, "ORDERS_" plus
 		// "LIST" gives "ORDERS_LIST", and "ORDERS_LIST" plus "LIST" stays unchanged.
-		if((bool)Convert.Coerce2(coerceTmp0, System.TypeCode.Boolean, true))
+		if((bool)Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))
 		{
-			lateBinding2.obj = Convert.ToObject(varName, v);
-			if (!Convert.ToBoolean(lateBinding2.Call(new Object [] { psubvar }, false, false, v), true))
+			endsWith.obj = Convert.ToObject(varName, v);
+			if (!Convert.ToBoolean(endsWith.Call(new Object [] { psubvar }, false, false, v), true))
 			{
 				varName = Plus.DoOp(Convert.ToString(varName, true), psubvar);
 			}
 		}
 		ScriptObject localvarso11 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars12 = ((StackFrame)((ScriptObject) localvarso11)).localVars;
-		localvars12[0] = lookup_value5;
-		localvars12[2] = lookup_value6;
-		localvars12[4] = lookup_this5;
+		localvars12[0] = edvClient;
+		localvars12[2] = edvJSData;
+		localvars12[4] = echo;
 		localvarso11.GetParent();
 		// The code result is echoed into the caller's buffer, and the slots are re-synchronized
 		// around the call.
-		LateBinding.CallValue(((IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), lookup_this5, new Object [] { EDV.EDVServer.edvServer.edvcode(varName, lookup_value5, lookup_value6) }, false, false, v);
+		LateBinding.CallValue(((IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new Object [] { EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData) }, false, false, v);
 		ScriptObject localvarso24 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars25 = ((StackFrame)((ScriptObject) localvarso24)).localVars;
-		lookup_value5 = ((EDV.EDVServer.Client) localvars25[0]);
-		lookup_value6 = ((EDV.EDVServer.EDVJSData) localvars25[2]);
-		lookup_this5 = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars25[4], v);
+		edvClient = ((EDV.EDVServer.Client) localvars25[0]);
+		edvJSData = ((EDV.EDVServer.EDVJSData) localvars25[2]);
+		echo = (Microsoft.JScript.ScriptFunction) Convert.ToObject2(localvars25[4], v);
 		localvarso24.GetParent();
 		ScriptObject localvarso27 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars28 = ((StackFrame)((ScriptObject) localvarso27)).localVars;
-		localvars28[0] = lookup_value5;
-		localvars28[2] = lookup_value6;
-		localvars28[4] = lookup_this5;
+		localvars28[0] = edvClient;
+		localvars28[2] = edvJSData;
+		localvars28[4] = echo;
 		localvarso27.GetParent();
 	}
 
@@ -479,18 +473,18 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars3 = ((StackFrame)((ScriptObject) localvarso2)).localVars;
 		System.Object return_value;
-		EDV.EDVServer.Client lookup_value4 = ((EDV.EDVServer.Client) localvars3[0]);
-		EDV.EDVServer.EDVJSData lookup_value5 = ((EDV.EDVServer.EDVJSData) localvars3[2]);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) localvars3[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) localvars3[2]);
 		localvarso2.GetParent();
-		LateBinding lateBinding1 = new LateBinding("ToString");
-		lateBinding1.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, lookup_value4, lookup_value5).Value, v);
+		LateBinding linkToString = new LateBinding("ToString");
+		linkToString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 		// psubvar is appended with no suffix check. A null psubvar adds nothing, so "ORDERS_" plus
 		// null runs the code of "ORDERS_".
-		return_value = EDV.EDVServer.edvServer.edvcode(System.String.Concat(Convert.ToString(lateBinding1.Call(new Object [] { }, false, false, v), true), psubvar), lookup_value4, lookup_value5);
+		return_value = EDV.EDVServer.edvServer.edvcode(System.String.Concat(Convert.ToString(linkToString.Call(new Object [] { }, false, false, v), true), psubvar), edvClient, edvJSData);
 		ScriptObject localvarso8 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars9 = ((StackFrame)((ScriptObject) localvarso8)).localVars;
-		localvars9[0] = lookup_value4;
-		localvars9[2] = lookup_value5;
+		localvars9[0] = edvClient;
+		localvars9[2] = edvJSData;
 		localvarso8.GetParent();
 		return return_value;
 	}
@@ -501,8 +495,8 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		EDV.EDVInterfaces.IVariable return_value;
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
-		EDV.EDVServer.Client lookup_value3 = ((EDV.EDVServer.Client)localvars2[0]);
-		EDV.EDVServer.EDVJSData lookup_value4 = ((EDV.EDVServer.EDVJSData)localvars2[2]);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)localvars2[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)localvars2[2]);
 		localvarso1.GetParent();
 		// A non-null sender takes priority. Its indexer resolves the name, and the client and data
 		// are then not used for the lookup.
@@ -512,12 +506,12 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		}
 		else
 		{
-			return_value = EDV.EDVServer.edvServer.edvar(varName, lookup_value3, lookup_value4);
+			return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 		}
 		ScriptObject localvarso7 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars8 = ((StackFrame) ((ScriptObject)localvarso7)).localVars;
-		localvars8[0] = lookup_value3;
-		localvars8[2] = lookup_value4;
+		localvars8[0] = edvClient;
+		localvars8[2] = edvJSData;
 		localvarso7.GetParent();
 		return return_value;
 	}
@@ -528,18 +522,18 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
 		EDV.EDVInterfaces.IVariable return_value;
-		EDV.EDVServer.Client lookup_value3 = ((EDV.EDVServer.Client)localvars2[0]);
-		EDV.EDVServer.EDVJSData lookup_value4 = ((EDV.EDVServer.EDVJSData)localvars2[2]);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)localvars2[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)localvars2[2]);
 		localvarso1.GetParent();
-		LateBinding lateBinding1 = new LateBinding("ToString");
+		LateBinding linkToString = new LateBinding("ToString");
 		// The first lookup gives a name, and the second lookup resolves that name with the same
 		// client and data.
-		lateBinding1.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, lookup_value3, lookup_value4).Value, v);
-		return_value = EDV.EDVServer.edvServer.edvar(Convert.ToString(lateBinding1.Call(new Object [] { }, false, false, v), true), lookup_value3, lookup_value4);
+		linkToString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+		return_value = EDV.EDVServer.edvServer.edvar(Convert.ToString(linkToString.Call(new Object [] { }, false, false, v), true), edvClient, edvJSData);
 		ScriptObject localvarso8 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars9 = ((StackFrame) ((ScriptObject)localvarso8)).localVars;
-		localvars9[0] = lookup_value3;
-		localvars9[2] = lookup_value4;
+		localvars9[0] = edvClient;
+		localvars9[2] = edvJSData;
 		localvarso8.GetParent();
 		return return_value;
 	}
@@ -550,16 +544,16 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
 		object return_value;
-		EDV.EDVServer.Client lookup_value3 = ((EDV.EDVServer.Client)localvars2[0]);
-		EDV.EDVServer.EDVJSData lookup_value4 = ((EDV.EDVServer.EDVJSData)localvars2[2]);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)localvars2[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)localvars2[2]);
 		localvarso1.GetParent();
 		// Returns the raw value, not the variable. A name that does not resolve fails here at the
 		// Value access.
-		return_value = EDV.EDVServer.edvServer.edvar(varName, lookup_value3, lookup_value4).Value;
+		return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 		ScriptObject localvarso6 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars7 = ((StackFrame) ((ScriptObject)localvarso6)).localVars;
-		localvars7[0] = lookup_value3;
-		localvars7[2] = lookup_value4;
+		localvars7[0] = edvClient;
+		localvars7[2] = edvJSData;
 		localvarso6.GetParent();
 		return return_value;
 	}
@@ -569,31 +563,26 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	{
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
-		Object lookup_value3;
-		EDV.EDVServer.Client lookup_value4 = ((EDV.EDVServer.Client)localvars2[0]);
-		EDV.EDVServer.EDVJSData lookup_value5 = ((EDV.EDVServer.EDVJSData)localvars2[2]);
+		Object value;
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)localvars2[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)localvars2[2]);
 		object return_value;
 		localvarso1.GetParent();
-		LateBinding lateBinding1 = new LateBinding("GetType");
-		Microsoft.JScript.LateBinding lookup_value7 = new LateBinding("IsArray");
-		Object lookup_value15;
-		LateBinding lookup_value9 = lookup_value7;
-		LateBinding lookup_value10 = lookup_value7;
-		LateBinding lateBinding2 = lateBinding1;
+		LateBinding getType = new LateBinding("GetType");
+		Microsoft.JScript.LateBinding isArray = new LateBinding("IsArray");
 		// ValueSerialized is read once, and both the type test and the return use that same value.
-		lookup_value15 = EDV.EDVServer.edvServer.edvar(varName, lookup_value4, lookup_value5).ValueSerialized;
-		lookup_value3 = lookup_value15;
-		lateBinding2.obj = Convert.ToObject(lookup_value3, v);
-		lookup_value10.obj = Convert.ToObject(lateBinding2.Call(new Object [] { }, false, false, v), v);
+		value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+		getType.obj = Convert.ToObject(value, v);
+		isArray.obj = Convert.ToObject(getType.Call(new Object [] { }, false, false, v), v);
 		// Any array type gives DBNull, and every other value is returned unchanged.
-		if (Convert.ToBoolean(lookup_value9.GetNonMissingValue(), true))
+		if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 			return_value = System.DBNull.Value;
 		else
-			return_value = lookup_value3;
+			return_value = value;
 		ScriptObject localvarso8 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars9 = ((StackFrame) ((ScriptObject)localvarso8)).localVars;
-		localvars9[0] = lookup_value4;
-		localvars9[2] = lookup_value5;
+		localvars9[0] = edvClient;
+		localvars9[2] = edvJSData;
 		localvarso8.GetParent();
 		return return_value;
 	}
@@ -604,8 +593,8 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
 		string return_value;
-		EDV.EDVServer.Client lookup_value3 = ((EDV.EDVServer.Client)localvars2[0]);
-		EDV.EDVServer.EDVJSData lookup_value4 = ((EDV.EDVServer.EDVJSData)localvars2[2]);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)localvars2[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)localvars2[2]);
 		localvarso1.GetParent();
 		if(!Equality.JScriptEquals(edvSender, null))
 		{
@@ -614,12 +603,12 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		}
 		else
 		{
-			return_value = EDV.EDVServer.edvServer.edvar(varName, lookup_value3, lookup_value4).Name;
+			return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 		}
 		ScriptObject localvarso7 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars8 = ((StackFrame) ((ScriptObject)localvarso7)).localVars;
-		localvars8[0] = lookup_value3;
-		localvars8[2] = lookup_value4;
+		localvars8[0] = edvClient;
+		localvars8[2] = edvJSData;
 		localvarso7.GetParent();
 		return return_value;
 	}
@@ -629,7 +618,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	{
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		EDV.EDVInterfaces.IVariable return_value;
-		EDV.EDVServer.Client lookup_value3 = ((EDV.EDVServer.Client)((StackFrame)((ScriptObject) localvarso2)).localVars[0]);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)((StackFrame)((ScriptObject) localvarso2)).localVars[0]);
 		localvarso2.GetParent();
 		// A null newName means no clone. The variable built from the model is returned directly.
 		if ((object) newName == null)
@@ -639,10 +628,10 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		else
 		{
 			// The clone is made through the client taken from the caller's frame slot 0.
-			return_value = lookup_value3.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
+			return_value = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
 		}
 		ScriptObject localvarso6 = v.ScriptObjectStackTop().GetParent();
-		((StackFrame)((ScriptObject) localvarso6)).localVars[0] = lookup_value3;
+		((StackFrame)((ScriptObject) localvarso6)).localVars[0] = edvClient;
 		localvarso6.GetParent();
 		return return_value;
 	}
@@ -653,14 +642,14 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars3 = ((StackFrame) ((ScriptObject)localvarso2)).localVars;
 		object return_value;
-		EDV.EDVServer.Client lookup_value4 = ((EDV.EDVServer.Client)localvars3[0]);
-		EDV.EDVServer.EDVJSData lookup_value5 = ((EDV.EDVServer.EDVJSData)localvars3[2]);
+		EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)localvars3[0]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)localvars3[2]);
 		localvarso2.GetParent();
-		return_value = EDV.EDVServer.edvServer.edvcode(pvar, lookup_value4, (args != null ? new EDV.EDVServer.EDVJSData(args) : lookup_value5));
+		return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
 		ScriptObject localvarso7 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars8 = ((StackFrame) ((ScriptObject)localvarso7)).localVars;
-		localvars8[0] = lookup_value4;
-		localvars8[2] = lookup_value5;
+		localvars8[0] = edvClient;
+		localvars8[2] = edvJSData;
 		localvarso7.GetParent();
 		return return_value;
 	}
@@ -668,20 +657,20 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
 	public static void imt(Object this1, VsaEngine v, int line, Object localValues, Object thisObject)
 	{
-		Object lookup_value1 = null, lookup_value2 = null;
+		Object msg = null, returnValue = null;
 		ScriptObject localvarso7 = v.ScriptObjectStackTop().GetParent();
-		string lookup_value4;
+		string toEval;
 		// The data object comes from the caller's slot 2. Null data yields debug id 0 in the pause
 		// call below.
-		EDV.EDVServer.EDVJSData lookup_value6 = ((EDV.EDVServer.EDVJSData) ((StackFrame)((ScriptObject) localvarso7)).localVars[2]);
+		EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) ((StackFrame)((ScriptObject) localvarso7)).localVars[2]);
 		localvarso7.GetParent();
 		// Pause blocks until the debugger answers. A null answer ends the loop; a string is an
 		// expression to evaluate. A missing thisObject falls back to this function's own this.
-		while ((lookup_value4 = EDV.EDVServer.EDVDebug.Pause(!Equality.JScriptEquals(lookup_value6, System.DBNull.Value) ? lookup_value6.edvDebugId : 0L, line, localValues, (Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? this1 : thisObject)) != null)
+		while ((toEval = EDV.EDVServer.EDVDebug.Pause(!Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, (Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? this1 : thisObject)) != null)
 			try
 			{
 				ScriptObject localvarso12 = v.ScriptObjectStackTop().GetParent();
-				((StackFrame)((ScriptObject) localvarso12)).localVars[2] = lookup_value6;
+				((StackFrame)((ScriptObject) localvarso12)).localVars[2] = edvJSData;
 				localvarso12.GetParent();
 				// The locals are stored before eval, so the evaluated expression can read and
 				// change them by name.
@@ -689,15 +678,15 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 				localvars14[0] = line;
 				localvars14[1] = localValues;
 				localvars14[2] = thisObject;
-				localvars14[3] = lookup_value4;
-				localvars14[4] = lookup_value1;
-				localvars14[5] = lookup_value2;
-				localvars14[6] = lookup_value6;
+				localvars14[3] = toEval;
+				localvars14[4] = msg;
+				localvars14[5] = returnValue;
+				localvars14[6] = edvJSData;
 				// The expression runs in this frame's scope. Its result replaces localValues, and
 				// the next pause shows that result.
-				Object lookup_value17 = Eval.JScriptEvaluate(lookup_value4, v);
+				Object evalResult = Eval.JScriptEvaluate(toEval, v);
 				ScriptObject localvarso19 = v.ScriptObjectStackTop().GetParent();
-				lookup_value6 = ((EDV.EDVServer.EDVJSData) ((StackFrame)((ScriptObject) localvarso19)).localVars[2]);
+				edvJSData = ((EDV.EDVServer.EDVJSData) ((StackFrame)((ScriptObject) localvarso19)).localVars[2]);
 				localvarso19.GetParent();
 				// The locals are reloaded because the evaluated expression may have assigned any
 				// of them.
@@ -705,32 +694,32 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 				line = (int)Convert.Coerce2(localvars21[0], System.TypeCode.Int32, false);
 				localValues = localvars21[1];
 				thisObject = localvars21[2];
-				lookup_value4 = Convert.ToString(localvars21[3], true);
-				lookup_value1 = localvars21[4];
-				lookup_value2 = localvars21[5];
-				lookup_value6 = ((EDV.EDVServer.EDVJSData)localvars21[6]);
-				localValues = lookup_value17;
+				toEval = Convert.ToString(localvars21[3], true);
+				msg = localvars21[4];
+				returnValue = localvars21[5];
+				edvJSData = ((EDV.EDVServer.EDVJSData)localvars21[6]);
+				localValues = evalResult;
 			}
-			catch (System.Exception lookup_value11)
+			catch (System.Exception ex)
 			{
 				// A failed expression does not end the pause. Its error text is shown as
 				// localValues at the next pause instead.
-				lookup_value1 = Try.JScriptExceptionValue((object) lookup_value11, v);
-				localValues = "Error : " + Convert.ToString(lookup_value1, true);
+				msg = Try.JScriptExceptionValue((object) ex, v);
+				localValues = "Error : " + Convert.ToString(msg, true);
 			}
 		// Writes back the data slot and this frame's locals, so both frames agree once the
 		// debugger releases.
 		ScriptObject localvarso27 = v.ScriptObjectStackTop().GetParent();
-		((StackFrame)((ScriptObject) localvarso27)).localVars[2] = lookup_value6;
+		((StackFrame)((ScriptObject) localvarso27)).localVars[2] = edvJSData;
 		localvarso27.GetParent();
 		object[] localvars29 = ((StackFrame) ((ScriptObject)v.ScriptObjectStackTop())).localVars;
 		localvars29[0] = line;
 		localvars29[1] = localValues;
 		localvars29[2] = thisObject;
-		localvars29[3] = lookup_value4;
-		localvars29[4] = lookup_value1;
-		localvars29[5] = lookup_value2;
-		localvars29[6] = lookup_value6;
+		localvars29[3] = toEval;
+		localvars29[4] = msg;
+		localvars29[5] = returnValue;
+		localvars29[6] = edvJSData;
 	}
 
 }
