@@ -319,11 +319,11 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static void Echo(object thisob, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		System.Text.StringBuilder _echocode_1 = ((System.Text.StringBuilder) ((Microsoft.JScript.StackFrame) t).localVars[3]);
-		t.GetParent();
-		LateBinding LateBinding1 = new LateBinding("ToString");
-		LateBinding LateBinding2 = new LateBinding("ToString");
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		System.Text.StringBuilder _echocode = ((System.Text.StringBuilder) ((Microsoft.JScript.StackFrame) frame).localVars[3]);
+		frame.GetParent();
+		LateBinding dateToString = new LateBinding("ToString");
+		LateBinding valueToString = new LateBinding("ToString");
 		// Conversion rules: booleans become "true" or "false", undefined and null-like values
 		// become an empty string, and everything else goes through its ToString.
 		switch(Microsoft.JScript.Typeof.JScriptTypeof(expr)){
@@ -333,8 +333,8 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 				expr = ((Microsoft.JScript.Convert.ToBoolean(expr, true)) ? "true" : "false");
 				break;
 			case "datetime":
-				LateBinding1.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-				expr = LateBinding1.Call(new object[0], false, false, v);
+				dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+				expr = dateToString.Call(new object[0], false, false, v);
 				break;
 			case "undefined":
 				expr = "";
@@ -343,25 +343,25 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 				if(Microsoft.JScript.Equality.JScriptEquals(expr, System.DBNull.Value)){
 					expr = "";
 				}else{
-					LateBinding2.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-					expr = LateBinding2.Call(new object[0], false, false, v);
+					valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+					expr = valueToString.Call(new object[0], false, false, v);
 				}
 				break;
 		}
 		// Creates the builder on first use. The builder is written back to the frame at the end,
 		// so later calls share the same text.
-		if(Microsoft.JScript.Equality.JScriptEquals(_echocode_1, System.DBNull.Value)){
-			_echocode_1 = new System.Text.StringBuilder();
+		if(Microsoft.JScript.Equality.JScriptEquals(_echocode, System.DBNull.Value)){
+			_echocode = new System.Text.StringBuilder();
 		}
 		// A new line converts the value to a string first, while Append takes the object as it is.
 		if(newLine){
-			_echocode_1.AppendLine(Microsoft.JScript.Convert.ToString(expr, true));
+			_echocode.AppendLine(Microsoft.JScript.Convert.ToString(expr, true));
 		}else{
-			_echocode_1.Append(expr);
+			_echocode.Append(expr);
 		}
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		((Microsoft.JScript.StackFrame) t_1).localVars[3] = _echocode_1;
-		t_1.GetParent();
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		((Microsoft.JScript.StackFrame) endFrame).localVars[3] = _echocode;
+		endFrame.GetParent();
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -371,35 +371,35 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static string EdvEchoCode(object thisob, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		string edvechocode_12 = null;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(__xobject_locals[4], v);
-		t.GetParent();
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		string result = null;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(frameLocals[4], v);
+		frame.GetParent();
+		Microsoft.JScript.ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+		object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame) frameBeforeEcho).localVars;
 		// The client, data and echo values are written back to the frame around the echo call, so
 		// echo and this method see the same frame slots.
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		__xobject_locals_1[4] = echo;
-		t_1.GetParent();
-		Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{EDV.EDVServer.edvServer.edvcode(pvar, edvClient_2, (args == null) ? edvJSData_1 : new EDV.EDVServer.EDVJSData(args))}, false, false, v);
-		Microsoft.JScript.ScriptObject t_2 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_2 = ((Microsoft.JScript.StackFrame) t_2).localVars;
-		edvClient_2 = (EDV.EDVServer.Client) __xobject_locals_2[0];
-		edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals_2[2];
-		echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(__xobject_locals_2[4], v);
-		t_2.GetParent();
-		Microsoft.JScript.ScriptObject t_3 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_3 = ((Microsoft.JScript.StackFrame) t_3).localVars;
-		__xobject_locals_3[0] = edvClient_2;
-		__xobject_locals_3[2] = edvJSData_1;
-		__xobject_locals_3[4] = echo;
-		t_3.GetParent();
-		return edvechocode_12;
+		localsBeforeEcho[0] = edvClient;
+		localsBeforeEcho[2] = edvJSData;
+		localsBeforeEcho[4] = echo;
+		frameBeforeEcho.GetParent();
+		Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args))}, false, false, v);
+		Microsoft.JScript.ScriptObject frameAfterEcho = v.ScriptObjectStackTop().GetParent();
+		object[] localsAfterEcho = ((Microsoft.JScript.StackFrame) frameAfterEcho).localVars;
+		edvClient = (EDV.EDVServer.Client) localsAfterEcho[0];
+		edvJSData = (EDV.EDVServer.EDVJSData) localsAfterEcho[2];
+		echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v);
+		frameAfterEcho.GetParent();
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endLocals[4] = echo;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -409,42 +409,42 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static void EdvEchoCodeLinked(object thisob, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		object varName_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(__xobject_locals[4], v);
-		t.GetParent();
-		LateBinding LateBinding1 = new LateBinding("ToString");
-		LateBinding LateBinding2 = new LateBinding("EndsWith");
-		LateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient_2, edvJSData_1).Value, v);
-		varName_12 = LateBinding1.Call(new object[0], false, false, v);
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		object varName;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(frameLocals[4], v);
+		frame.GetParent();
+		LateBinding linkToString = new LateBinding("ToString");
+		LateBinding endsWith = new LateBinding("EndsWith");
+		linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+		varName = linkToString.Call(new object[0], false, false, v);
 		// psubvar is appended only when it is truthy and the name does not already end with it.
 		// For example, ".A.B" with ".C" becomes ".A.B.C", while ".A.B.C" stays unchanged.
 		if(Microsoft.JScript.Convert.ToBoolean(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true), true)){
-			LateBinding2.obj = Microsoft.JScript.Convert.ToObject(varName_12, v);
-			if(!Microsoft.JScript.Convert.ToBoolean(LateBinding2.Call(new object[]{psubvar}, false, false, v), true)) varName_12 = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName_12, true), psubvar);
+			endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+			if(!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[]{psubvar}, false, false, v), true)) varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 		}
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		__xobject_locals_1[4] = echo;
-		t_1.GetParent();
-		Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{EDV.EDVServer.edvServer.edvcode(varName_12, edvClient_2, edvJSData_1)}, false, false, v);
-		Microsoft.JScript.ScriptObject t_2 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_2 = ((Microsoft.JScript.StackFrame) t_2).localVars;
-		edvClient_2 = (EDV.EDVServer.Client) __xobject_locals_2[0];
-		edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals_2[2];
-		echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(__xobject_locals_2[4], v);
-		t_2.GetParent();
-		Microsoft.JScript.ScriptObject t_3 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_3 = ((Microsoft.JScript.StackFrame) t_3).localVars;
-		__xobject_locals_3[0] = edvClient_2;
-		__xobject_locals_3[2] = edvJSData_1;
-		__xobject_locals_3[4] = echo;
-		t_3.GetParent();
+		Microsoft.JScript.ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+		object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame) frameBeforeEcho).localVars;
+		localsBeforeEcho[0] = edvClient;
+		localsBeforeEcho[2] = edvJSData;
+		localsBeforeEcho[4] = echo;
+		frameBeforeEcho.GetParent();
+		Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
+		Microsoft.JScript.ScriptObject frameAfterEcho = v.ScriptObjectStackTop().GetParent();
+		object[] localsAfterEcho = ((Microsoft.JScript.StackFrame) frameAfterEcho).localVars;
+		edvClient = (EDV.EDVServer.Client) localsAfterEcho[0];
+		edvJSData = (EDV.EDVServer.EDVJSData) localsAfterEcho[2];
+		echo = (Microsoft.JScript.ScriptFunction) Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v);
+		frameAfterEcho.GetParent();
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endLocals[4] = echo;
+		endFrame.GetParent();
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -454,21 +454,21 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static object EdvCodeLinked(object thisob, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		object edvcodelinked_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		t.GetParent();
-		LateBinding LateBinding1 = new LateBinding("ToString");
-		LateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient_2, edvJSData_1).Value, v);
-		edvcodelinked_12 = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(LateBinding1.Call(new object[0], false, false, v), true) + psubvar, edvClient_2, edvJSData_1);
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		t_1.GetParent();
-		return edvcodelinked_12;
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		object result;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		frame.GetParent();
+		LateBinding linkToString = new LateBinding("ToString");
+		linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+		result = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -478,23 +478,23 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static EDV.EDVInterfaces.IVariable EdvVar(object thisob, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		EDV.EDVInterfaces.IVariable edvar_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		t.GetParent();
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		EDV.EDVInterfaces.IVariable result;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		frame.GetParent();
 		if(!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)){
-			edvar_12 = edvSender[varName];
+			result = edvSender[varName];
 		}else{
-			edvar_12 = EDV.EDVServer.edvServer.edvar(varName, edvClient_2, edvJSData_1);
+			result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 		}
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		t_1.GetParent();
-		return edvar_12;
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -504,21 +504,21 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static EDV.EDVInterfaces.IVariable EdvVarLinked(object thisob, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		EDV.EDVInterfaces.IVariable edvarlinked_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		t.GetParent();
-		LateBinding LateBinding1 = new LateBinding("ToString");
-		LateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient_2, edvJSData_1).Value, v);
-		edvarlinked_12 = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(LateBinding1.Call(new object[0], false, false, v), true), edvClient_2, edvJSData_1);
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		t_1.GetParent();
-		return edvarlinked_12;
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		EDV.EDVInterfaces.IVariable result;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		frame.GetParent();
+		LateBinding linkToString = new LateBinding("ToString");
+		linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+		result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -528,19 +528,19 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static object EdvVarValue(object thisob, Microsoft.JScript.Vsa.VsaEngine v, string varName){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		object edvarvalue_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		t.GetParent();
-		edvarvalue_12 = EDV.EDVServer.edvServer.edvar(varName, edvClient_2, edvJSData_1).Value;
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		t_1.GetParent();
-		return edvarvalue_12;
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		object result;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		frame.GetParent();
+		result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -550,27 +550,25 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static object EdvVarValueSerialized(object thisob, Microsoft.JScript.Vsa.VsaEngine v, string varName){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		object edvarvalueserialized_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		t.GetParent();
-		LateBinding LateBinding1 = new LateBinding("GetType");
-		LateBinding LateBinding2 = new LateBinding("IsArray");
-		edvarvalueserialized_12 = EDV.EDVServer.edvServer.edvar(varName, edvClient_2, edvJSData_1).ValueSerialized;
-		LateBinding LateBinding3 = LateBinding2;
-		LateBinding LateBinding4 = LateBinding2;
-		LateBinding1.obj = Microsoft.JScript.Convert.ToObject(edvarvalueserialized_12, v);
-		LateBinding4.obj = Microsoft.JScript.Convert.ToObject(LateBinding1.Call(new object[0], false, false, v), v);
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
 		object value;
-		if(Microsoft.JScript.Convert.ToBoolean(LateBinding3.GetNonMissingValue(), true)) value = System.DBNull.Value; else value = edvarvalueserialized_12;
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		t_1.GetParent();
-		return value;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		frame.GetParent();
+		LateBinding getType = new LateBinding("GetType");
+		LateBinding isArray = new LateBinding("IsArray");
+		value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+		getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+		isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+		object result;
+		if(Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) result = System.DBNull.Value; else result = value;
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -580,23 +578,23 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static string EdvVarName(object thisob, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		string edvarname_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		t.GetParent();
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		string result;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		frame.GetParent();
 		if(!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)){
-			edvarname_12 = edvSender[varName].Name;
+			result = edvSender[varName].Name;
 		}else{
-			edvarname_12 = EDV.EDVServer.edvServer.edvar(varName, edvClient_2, edvJSData_1).Name;
+			result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 		}
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		t_1.GetParent();
-		return edvarname_12;
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -606,19 +604,19 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static EDV.EDVInterfaces.IVariable EdvNew(object thisob, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		EDV.EDVInterfaces.IVariable edvnew_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame) t).localVars[0];
-		t.GetParent();
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		EDV.EDVInterfaces.IVariable result;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame) frame).localVars[0];
+		frame.GetParent();
 		if(newName == null){
-			edvnew_12 = EDV.EDVServer.Variable.FromModel(source);
+			result = EDV.EDVServer.Variable.FromModel(source);
 		}else{
-			edvnew_12 = edvClient_2.Clone((EDV.EDVInterfaces.IVariable) EDV.EDVServer.Variable.FromModel(source), newName);
+			result = edvClient.Clone((EDV.EDVInterfaces.IVariable) EDV.EDVServer.Variable.FromModel(source), newName);
 		}
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		((Microsoft.JScript.StackFrame) t_1).localVars[0] = edvClient_2;
-		t_1.GetParent();
-		return edvnew_12;
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		((Microsoft.JScript.StackFrame) endFrame).localVars[0] = edvClient;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -628,19 +626,19 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		Microsoft.JScript.JSFunctionAttributeEnum.HasEngine
 	)]
 	public static object EdvCode(object thisob, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals = ((Microsoft.JScript.StackFrame) t).localVars;
-		object edvcode_12;
-		EDV.EDVServer.Client edvClient_2 = (EDV.EDVServer.Client) __xobject_locals[0];
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) __xobject_locals[2];
-		t.GetParent();
-		edvcode_12 = EDV.EDVServer.edvServer.edvcode(pvar, edvClient_2, (args == null) ? edvJSData_1 : new EDV.EDVServer.EDVJSData(args));
-		Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-		object[] __xobject_locals_1 = ((Microsoft.JScript.StackFrame) t_1).localVars;
-		__xobject_locals_1[0] = edvClient_2;
-		__xobject_locals_1[2] = edvJSData_1;
-		t_1.GetParent();
-		return edvcode_12;
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+		object[] frameLocals = ((Microsoft.JScript.StackFrame) frame).localVars;
+		object result;
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) frameLocals[0];
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[2];
+		frame.GetParent();
+		result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args));
+		Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+		object[] endLocals = ((Microsoft.JScript.StackFrame) endFrame).localVars;
+		endLocals[0] = edvClient;
+		endLocals[2] = edvJSData;
+		endFrame.GetParent();
+		return result;
 	}
 	
 	[Microsoft.JScript.JSFunction
@@ -652,17 +650,17 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 	)]
 	public static void EdvDebugPause(object thisob, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject){
 		object msg = null, returnValue = null;
-		Microsoft.JScript.ScriptObject t = v.ScriptObjectStackTop().GetParent();
+		Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
 		string toEval;
-		EDV.EDVServer.EDVJSData edvJSData_1 = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) t).localVars[2];
-		t.GetParent();
+		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) frame).localVars[2];
+		frame.GetParent();
 		// Debug id 0 is used when there is no edvJSData. thisob stands in when thisObject is null
 		// or DBNull.
-		while((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData_1, System.DBNull.Value) ? edvJSData_1.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : thisob)) != null){
+		while((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : thisob)) != null){
 			try{
-				Microsoft.JScript.ScriptObject t_1 = v.ScriptObjectStackTop().GetParent();
-				((Microsoft.JScript.StackFrame) t_1).localVars[2] = edvJSData_1;
-				t_1.GetParent();
+				Microsoft.JScript.ScriptObject outerFrame = v.ScriptObjectStackTop().GetParent();
+				((Microsoft.JScript.StackFrame) outerFrame).localVars[2] = edvJSData;
+				outerFrame.GetParent();
 				// Locals are written to the frame before eval, so the evaluated text can read
 				// them. They are read back afterwards, so assignments made by that text persist.
 				object[] frameLocals = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
@@ -672,11 +670,11 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 				frameLocals[3] = toEval;
 				frameLocals[4] = msg;
 				frameLocals[5] = returnValue;
-				frameLocals[6] = edvJSData_1;
-				object value_12 = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-				Microsoft.JScript.ScriptObject t_2 = v.ScriptObjectStackTop().GetParent();
-				edvJSData_1 = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) t_2).localVars[2];
-				t_2.GetParent();
+				frameLocals[6] = edvJSData;
+				object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
+				Microsoft.JScript.ScriptObject outerFrameAfterEval = v.ScriptObjectStackTop().GetParent();
+				edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) outerFrameAfterEval).localVars[2];
+				outerFrameAfterEval.GetParent();
 				frameLocals = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
 				line = (int) Microsoft.JScript.Convert.Coerce2(frameLocals[0], System.TypeCode.Int32, false);
 				localValues = frameLocals[1];
@@ -684,19 +682,19 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 				toEval = Microsoft.JScript.Convert.ToString(frameLocals[3], true);
 				msg = frameLocals[4];
 				returnValue = frameLocals[5];
-				edvJSData_1 = (EDV.EDVServer.EDVJSData) frameLocals[6];
+				edvJSData = (EDV.EDVServer.EDVJSData) frameLocals[6];
 				// The eval result replaces the localValues just read from the frame, so this
 				// result, and not the frame value, is what the next Pause receives.
-				localValues = value_12;
+				localValues = evalResult;
 			}
 			catch(System.Exception exception){
 				msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
 				localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
 			}
 		}
-		Microsoft.JScript.ScriptObject t_3 = v.ScriptObjectStackTop().GetParent();
-		((Microsoft.JScript.StackFrame) t_3).localVars[2] = edvJSData_1;
-		t_3.GetParent();
+		Microsoft.JScript.ScriptObject outerFrameAtEnd = v.ScriptObjectStackTop().GetParent();
+		((Microsoft.JScript.StackFrame) outerFrameAtEnd).localVars[2] = edvJSData;
+		outerFrameAtEnd.GetParent();
 		// Leaves the final values in the frame so they can be seen after the pause ends.
 		object[] finalLocals = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
 		finalLocals[0] = line;
@@ -705,7 +703,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 		finalLocals[3] = toEval;
 		finalLocals[4] = msg;
 		finalLocals[5] = returnValue;
-		finalLocals[6] = edvJSData_1;
+		finalLocals[6] = edvJSData;
 	}
 }
 
