@@ -26,8 +26,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // function.
             StringBuilder stringBuilder = ((StringBuilder)((StackFrame)scriptObjectParent).localVars[0x3]);
             scriptObjectParent.GetParent();
-            LateBinding lateBinding = new LateBinding("ToString");
-            LateBinding lateBinding2 = new LateBinding("ToString");
+            LateBinding dateToString = new LateBinding("ToString");
+            LateBinding valueToString = new LateBinding("ToString");
             string exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
             // Strings pass through unchanged. Booleans become "true"/"false", dates use their own
             // ToString, undefined and DBNull become empty, and every other value is converted
@@ -40,15 +40,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }
                 else
                 {
-                    lateBinding2.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = lateBinding2.Call(new object[0x0], false, false, v);
+                    valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = valueToString.Call(new object[0x0], false, false, v);
                 }
             }
             else if (string.Equals(exprType, "boolean")) { expr = ((Microsoft.JScript.Convert.ToBoolean(expr, true) ? "true" : "false")); }
             else if (string.Equals(exprType, "datetime"))
             {
-                lateBinding.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                expr = lateBinding.Call(new object[0x0], false, false, v);
+                dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                expr = dateToString.Call(new object[0x0], false, false, v);
             }
             else if (string.Equals(exprType, "undefined")) { expr = ""; }
             // The output slot may still hold DBNull before the first write, so a new builder is
@@ -93,16 +93,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // The callback can reassign client, data and callback in the shared frame. They are
             // reloaded here and written back so the outer scope and these locals agree.
             ScriptObject _scriptObjectParent = v.ScriptObjectStackTop().GetParent();
-            object[] _localVariables2 = ((StackFrame)_scriptObjectParent).localVars;
-            client = ((Client)_localVariables2[0x0]);
-            edvdata = ((EDVJSData)_localVariables2[0x2]);
-            scriptFunction = ((ScriptFunction)Microsoft.JScript.Convert.ToObject2(_localVariables2[0x4], v));
+            object[] reloadedLocals = ((StackFrame)_scriptObjectParent).localVars;
+            client = ((Client)reloadedLocals[0x0]);
+            edvdata = ((EDVJSData)reloadedLocals[0x2]);
+            scriptFunction = ((ScriptFunction)Microsoft.JScript.Convert.ToObject2(reloadedLocals[0x4], v));
             _scriptObjectParent.GetParent();
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] localVariables_2 = ((StackFrame)finalScope).localVars;
-            localVariables_2[0x0] = client;
-            localVariables_2[0x2] = edvdata;
-            localVariables_2[0x4] = scriptFunction;
+            object[] finalLocals = ((StackFrame)finalScope).localVars;
+            finalLocals[0x0] = client;
+            finalLocals[0x2] = edvdata;
+            finalLocals[0x4] = scriptFunction;
             finalScope.GetParent();
             return result;
         }
@@ -116,18 +116,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDVJSData edvdata = ((EDVJSData)localVariables[0x2]);
             ScriptFunction scriptFunction = ((ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVariables[0x4], v));
             sfthis.GetParent();
-            LateBinding lateBinding = new LateBinding("ToString");
-            LateBinding lateBinding2 = new LateBinding("EndsWith");
+            LateBinding linkToString = new LateBinding("ToString");
+            LateBinding endsWith = new LateBinding("EndsWith");
             // The value of the link variable is itself the name of the variable whose code is run.
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, client, edvdata).Value, v);
-            object linkValue = lateBinding.Call(new object[0x0], false, false, v);
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, client, edvdata).Value, v);
+            object linkValue = linkToString.Call(new object[0x0], false, false, v);
             // A non-empty psubvar is appended to that name only when the name does not already end
             // with it. For example, a link value "order" with psubvar ".total" gives
             // "order.total", while "order.total" stays as it is.
             if ((bool)Microsoft.JScript.Convert.Coerce2(psubvar, TypeCode.Boolean, true))
             {
-                lateBinding2.obj = Microsoft.JScript.Convert.ToObject(linkValue, v);
-                if (!Microsoft.JScript.Convert.ToBoolean(lateBinding2.Call(new object[0x1] { psubvar }, false, false, v), true)) { linkValue = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(linkValue, true), psubvar); }
+                endsWith.obj = Microsoft.JScript.Convert.ToObject(linkValue, v);
+                if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[0x1] { psubvar }, false, false, v), true)) { linkValue = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(linkValue, true), psubvar); }
             }
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();
             object[] _localVariables = ((StackFrame)scriptObjectParent).localVars;
@@ -137,16 +137,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             scriptObjectParent.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction, new object[0x1] { EDVServer.edvServer.edvcode(linkValue, client, edvdata) }, false, false, v);
             ScriptObject _scriptObjectParent = v.ScriptObjectStackTop().GetParent();
-            object[] _localVariables2 = ((StackFrame)_scriptObjectParent).localVars;
-            client = ((Client)_localVariables2[0x0]);
-            edvdata = ((EDVJSData)_localVariables2[0x2]);
-            scriptFunction = ((ScriptFunction)Microsoft.JScript.Convert.ToObject2(_localVariables2[0x4], v));
+            object[] reloadedLocals = ((StackFrame)_scriptObjectParent).localVars;
+            client = ((Client)reloadedLocals[0x0]);
+            edvdata = ((EDVJSData)reloadedLocals[0x2]);
+            scriptFunction = ((ScriptFunction)Microsoft.JScript.Convert.ToObject2(reloadedLocals[0x4], v));
             _scriptObjectParent.GetParent();
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] localVariables_2 = ((StackFrame)finalScope).localVars;
-            localVariables_2[0x0] = client;
-            localVariables_2[0x2] = edvdata;
-            localVariables_2[0x4] = scriptFunction;
+            object[] finalLocals = ((StackFrame)finalScope).localVars;
+            finalLocals[0x0] = client;
+            finalLocals[0x2] = edvdata;
+            finalLocals[0x4] = scriptFunction;
             finalScope.GetParent();
         }
 
@@ -159,11 +159,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client client = ((Client)localVariables[0x0]);
             EDVJSData edvdata = ((EDVJSData)localVariables[0x2]);
             sfthis.GetParent();
-            LateBinding lateBinding = new LateBinding("ToString");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, client, edvdata).Value, v);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, client, edvdata).Value, v);
             // Unlike kio, psubvar is always concatenated, even when the name already ends with it,
             // and the evaluated value is returned instead of passed to a callback.
-            result = EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0x0], false, false, v), true) + psubvar, client, edvdata);
+            result = EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0x0], false, false, v), true) + psubvar, client, edvdata);
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();
             object[] _localVariables = ((StackFrame)scriptObjectParent).localVars;
             _localVariables[0x0] = client;
@@ -194,9 +194,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // Writing client and data back keeps the enclosing frame in step with these locals,
             // matching the other helpers.
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] localVariables_2 = ((StackFrame)finalScope).localVars;
-            localVariables_2[0x0] = client;
-            localVariables_2[0x2] = edvdata;
+            object[] finalLocals = ((StackFrame)finalScope).localVars;
+            finalLocals[0x0] = client;
+            finalLocals[0x2] = edvdata;
             finalScope.GetParent();
             return result;
         }
@@ -210,15 +210,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client client = ((Client)localVariables[0x0]);
             EDVJSData edvdata = ((EDVJSData)localVariables[0x2]);
             sfthis.GetParent();
-            LateBinding lateBinding = new LateBinding("ToString");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, client, edvdata).Value, v);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, client, edvdata).Value, v);
             // Two-step lookup: the first variable's value, as a string, is the name of the
             // variable returned.
-            result = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0x0], false, false, v), true), client, edvdata);
+            result = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0x0], false, false, v), true), client, edvdata);
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] localVariables_2 = ((StackFrame)finalScope).localVars;
-            localVariables_2[0x0] = client;
-            localVariables_2[0x2] = edvdata;
+            object[] finalLocals = ((StackFrame)finalScope).localVars;
+            finalLocals[0x0] = client;
+            finalLocals[0x2] = edvdata;
             finalScope.GetParent();
             return result;
         }
@@ -235,9 +235,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // Returns the raw value, not the variable object; kiq returns the variable itself.
             result = EDVServer.edvServer.edvar(varName, client, edvdata).Value;
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] localVariables_2 = ((StackFrame)finalScope).localVars;
-            localVariables_2[0x0] = client;
-            localVariables_2[0x2] = edvdata;
+            object[] finalLocals = ((StackFrame)finalScope).localVars;
+            finalLocals[0x0] = client;
+            finalLocals[0x2] = edvdata;
             finalScope.GetParent();
             return result;
         }
@@ -252,16 +252,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client client = ((Client)localVariables[0x0]);
             EDVJSData edvdata = ((EDVJSData)localVariables[0x2]);
             scriptObjectParent.GetParent();
-            LateBinding lateBinding = new LateBinding("GetType");
-            LateBinding lateBinding2 = new LateBinding("IsArray");
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
             // Array-typed serialized values are returned as DBNull; any other serialized value is
             // returned as is.
             serializedValue = EDVServer.edvServer.edvar(varName, client, edvdata).ValueSerialized;
-            LateBinding lateBinding3 = lateBinding2;
-            LateBinding lateBinding4 = lateBinding2;
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(RuntimeHelpers.GetObjectValue(serializedValue), v);
-            lateBinding4.obj = Microsoft.JScript.Convert.ToObject(lateBinding.Call(new object[0x0], false, false, v), v);
-            if (Microsoft.JScript.Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true)) { result = RuntimeHelpers.GetObjectValue(System.DBNull.Value); }
+            getType.obj = Microsoft.JScript.Convert.ToObject(RuntimeHelpers.GetObjectValue(serializedValue), v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0x0], false, false, v), v);
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) { result = RuntimeHelpers.GetObjectValue(System.DBNull.Value); }
             else { result = RuntimeHelpers.GetObjectValue(serializedValue); }
             ScriptObject _scriptObjectParent = v.ScriptObjectStackTop().GetParent();
             object[] _localVariables = ((StackFrame)_scriptObjectParent).localVars;
@@ -291,9 +289,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 result = EDVServer.edvServer.edvar(varName, client, edvdata).Name;
             }
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] localVariables_2 = ((StackFrame)finalScope).localVars;
-            localVariables_2[0x0] = client;
-            localVariables_2[0x2] = edvdata;
+            object[] finalLocals = ((StackFrame)finalScope).localVars;
+            finalLocals[0x0] = client;
+            finalLocals[0x2] = edvdata;
             finalScope.GetParent();
             return result;
         }
@@ -334,9 +332,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // callback is invoked.
             result = EDVServer.edvServer.edvcode(pvar, client, (args is null) ? edvdata : new EDVJSData(args));
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] localVariables_2 = ((StackFrame)finalScope).localVars;
-            localVariables_2[0x0] = client;
-            localVariables_2[0x2] = edvdata;
+            object[] finalLocals = ((StackFrame)finalScope).localVars;
+            finalLocals[0x0] = client;
+            finalLocals[0x2] = edvdata;
             finalScope.GetParent();
             return result;
         }
@@ -378,14 +376,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // The slots are read back after evaluation because the expression may have
                     // assigned to them. Slot 0 is coerced to Int32, so a non-numeric assignment to
                     // line is converted here.
-                    object[] localVariables_2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-                    line = (int)Microsoft.JScript.Convert.Coerce2(localVariables_2[0x0], TypeCode.Int32, false);
-                    localValues = localVariables_2[0x1];
-                    thisObject = localVariables_2[0x2];
-                    expression = Microsoft.JScript.Convert.ToString(localVariables_2[0x3], true);
-                    errorValue = localVariables_2[0x4];
-                    otherLocal = localVariables_2[0x5];
-                    edvdata = ((EDVJSData)localVariables_2[0x6]);
+                    object[] evalLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    line = (int)Microsoft.JScript.Convert.Coerce2(evalLocals[0x0], TypeCode.Int32, false);
+                    localValues = evalLocals[0x1];
+                    thisObject = evalLocals[0x2];
+                    expression = Microsoft.JScript.Convert.ToString(evalLocals[0x3], true);
+                    errorValue = evalLocals[0x4];
+                    otherLocal = evalLocals[0x5];
+                    edvdata = ((EDVJSData)evalLocals[0x6]);
                     // The evaluated value replaces localValues so the next Pause call shows the
                     // result of the expression just run. The values read back from the frame are
                     // otherwise kept.
@@ -404,14 +402,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
             ((StackFrame)finalScope).localVars[0x2] = edvdata;
             finalScope.GetParent();
-            object[] localVariables_3 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-            localVariables_3[0x0] = line;
-            localVariables_3[0x1] = localValues;
-            localVariables_3[0x2] = thisObject;
-            localVariables_3[0x3] = expression;
-            localVariables_3[0x4] = errorValue;
-            localVariables_3[0x5] = otherLocal;
-            localVariables_3[0x6] = edvdata;
+            object[] finalLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+            finalLocals[0x0] = line;
+            finalLocals[0x1] = localValues;
+            finalLocals[0x2] = thisObject;
+            finalLocals[0x3] = expression;
+            finalLocals[0x4] = errorValue;
+            finalLocals[0x5] = otherLocal;
+            finalLocals[0x6] = edvdata;
         }
     }
 }
