@@ -326,11 +326,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             edvClient = ((EDV.EDVServer.Client)(((StackFrame)(varStackFrame)).localVars[0]));
             edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)(varStackFrame)).localVars[2]));
             varStackFrame.GetParent();
-            Microsoft.JScript.LateBinding lb_0 = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
             // The linked variable's value is turned to text and psubvar appended to it; for
             // example a value "A.B" and psubvar ".C" runs the code of "A.B.C".
-            lb_0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            returnValue = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(lb_0.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            returnValue = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
             Microsoft.JScript.ScriptObject varParentStackFrame;
             varParentStackFrame = v.ScriptObjectStackTop().GetParent();
             ((StackFrame)(varParentStackFrame)).localVars[0] = edvClient;
@@ -380,11 +380,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             edvClient = ((EDV.EDVServer.Client)(((StackFrame)(varStackFrame)).localVars[0]));
             edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)(varStackFrame)).localVars[2]));
             varStackFrame.GetParent();
-            Microsoft.JScript.LateBinding lb_0 = new Microsoft.JScript.LateBinding("ToString");
-            lb_0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
             // A two-step lookup: the first variable's value, as text, names the variable that is
             // returned.
-            returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lb_0.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
             Microsoft.JScript.ScriptObject varParentStackFrame;
             varParentStackFrame = v.ScriptObjectStackTop().GetParent();
             ((StackFrame)(varParentStackFrame)).localVars[0] = edvClient;
@@ -425,14 +425,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             edvClient = ((EDV.EDVServer.Client)(((StackFrame)(varStackFrame)).localVars[0]));
             edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)(varStackFrame)).localVars[2]));
             varStackFrame.GetParent();
-            Microsoft.JScript.LateBinding lb_0 = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding lb_1 = new Microsoft.JScript.LateBinding("IsArray");
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            lb_0.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            lb_1.obj = Microsoft.JScript.Convert.ToObject(lb_0.Call(new object[0], false, false, v), v);
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
             // Array-valued serialized values come back as DBNull rather than the array; any other
             // value is returned unchanged.
-            if (Microsoft.JScript.Convert.ToBoolean(lb_1.GetNonMissingValue(), true))
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
             {
                 returnValue = System.DBNull.Value;
             }
