@@ -243,8 +243,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Object arguments;
                 // One late binding per Name read: each resolves Name at run time on whatever edvar
                 // returns.
-                Microsoft.JScript.LateBinding lateBinding101 = new Microsoft.JScript.LateBinding("Name");
-                Microsoft.JScript.LateBinding lateBinding102 = new Microsoft.JScript.LateBinding("Name");
+                Microsoft.JScript.LateBinding rootName = new Microsoft.JScript.LateBinding("Name");
+                Microsoft.JScript.LateBinding legendName = new Microsoft.JScript.LateBinding("Name");
                 _echocode = null;
                 // Session and arguments are null when no client or data is given. Helpers that
                 // dereference the client would then fail.
@@ -266,15 +266,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 SaveLocals(edvClient, edvSender, edvJSData, _echocode, functions, session, arguments, ret);
                 // The this object is captured before the nested edvar call, which itself pushes
                 // and pops the script stack.
-                object thisValue0 = GetDefaultThis();
-                object[] args0 = new object[1];
+                object rootEchoThis = GetDefaultThis();
+                object[] rootEchoArgs = new object[1];
                 // The path string is passed to edvar verbatim. With no sender argument, it
                 // resolves through the server for this client.
-                object _call0 = Microsoft.JScript.LateBinding.CallValue(GetDefaultThis(), edvar, new object[] { ".{VELDETEC}.SYNCHRO.RELATIONS.VISUAL" }, false, false, GetScriptEngine());
+                object rootVariable = Microsoft.JScript.LateBinding.CallValue(GetDefaultThis(), edvar, new object[] { ".{VELDETEC}.SYNCHRO.RELATIONS.VISUAL" }, false, false, GetScriptEngine());
                 LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref ret);
-                lateBinding101.obj = Microsoft.JScript.Convert.ToObject(_call0, GetScriptEngine());
-                args0[0] = lateBinding101.GetNonMissingValue();
-                Microsoft.JScript.LateBinding.CallValue(thisValue0, echo, args0, false, false, GetScriptEngine());
+                rootName.obj = Microsoft.JScript.Convert.ToObject(rootVariable, GetScriptEngine());
+                rootEchoArgs[0] = rootName.GetNonMissingValue();
+                Microsoft.JScript.LateBinding.CallValue(rootEchoThis, echo, rootEchoArgs, false, false, GetScriptEngine());
                 LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref ret);
 
                 SaveLocals(edvClient, edvSender, edvJSData, _echocode, functions, session, arguments, ret);
@@ -282,13 +282,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref ret);
 
                 SaveLocals(edvClient, edvSender, edvJSData, _echocode, functions, session, arguments, ret);
-                object thisValue1 = GetDefaultThis();
-                object[] args1 = new object[1];
-                object _call1 = Microsoft.JScript.LateBinding.CallValue(GetDefaultThis(), edvar, new object[] { ".{VELDETEC}.SYNCHRO.RELATIONS.VISUAL" }, false, false, GetScriptEngine());
+                object legendEchoThis = GetDefaultThis();
+                object[] legendEchoArgs = new object[1];
+                object legendVariable = Microsoft.JScript.LateBinding.CallValue(GetDefaultThis(), edvar, new object[] { ".{VELDETEC}.SYNCHRO.RELATIONS.VISUAL" }, false, false, GetScriptEngine());
                 LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref ret);
-                lateBinding102.obj = Microsoft.JScript.Convert.ToObject(_call1, GetScriptEngine());
-                args1[0] = lateBinding102.GetNonMissingValue();
-                Microsoft.JScript.LateBinding.CallValue(thisValue1, echo, args1, false, false, GetScriptEngine());
+                legendName.obj = Microsoft.JScript.Convert.ToObject(legendVariable, GetScriptEngine());
+                legendEchoArgs[0] = legendName.GetNonMissingValue();
+                Microsoft.JScript.LateBinding.CallValue(legendEchoThis, echo, legendEchoArgs, false, false, GetScriptEngine());
                 LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref ret);
 
                 SaveLocals(edvClient, edvSender, edvJSData, _echocode, functions, session, arguments, ret);
@@ -330,29 +330,29 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
             StringBuilder _echocode = ((StringBuilder)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[3]));
             __enclosing.GetParent();
-            LateBinding __o1 = new LateBinding("ToString");
-            LateBinding __o2 = new LateBinding("ToString");
-            String _1 = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+            LateBinding dateToString = new LateBinding("ToString");
+            LateBinding valueToString = new LateBinding("ToString");
+            String type = Microsoft.JScript.Typeof.JScriptTypeof(expr);
             // Strings pass through unchanged. Booleans become "true" or "false", and undefined,
             // null or DBNull become an empty string. Any other value goes through its own
             // ToString, so echo(5) appends "5".
-            if (!String.Equals(_1, "string")) {
-                if (String.Equals(_1, "boolean")) {
+            if (!String.Equals(type, "string")) {
+                if (String.Equals(type, "boolean")) {
                     expr = !Microsoft.JScript.Convert.ToBoolean(expr, true) ? "false" : "true";
                 }
-                else if (String.Equals(_1, "datetime")) {
-                    __o1.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = __o1.Call(new Object[0], false, false, v);
+                else if (String.Equals(type, "datetime")) {
+                    dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = dateToString.Call(new Object[0], false, false, v);
                 }
-                else if (String.Equals(_1, "undefined")) {
+                else if (String.Equals(type, "undefined")) {
                     expr = "";
                 }
                 else if (Equality.JScriptEquals(expr, System.DBNull.Value)) {
                     expr = "";
                 }
                 else {
-                    __o2.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = __o2.Call(new Object[0], false, false, v);
+                    valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = valueToString.Call(new Object[0], false, false, v);
                 }
             }
             // The builder is created lazily on the first echo. It is written back to slot 3 at the
@@ -369,9 +369,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             // Writes the possibly new builder back into the enclosing frame. Without this, a
             // builder created on the first call would be dropped.
-            ScriptObject _3 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(_3)).localVars[3] = _echocode;
-            _3.GetParent();
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(endFrame)).localVars[3] = _echocode;
+            endFrame.GetParent();
         }
         
 		/// <summary>
@@ -382,36 +382,36 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static string edvechocode(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
             Object[] locVars = ((Microsoft.JScript.StackFrame)(__enclosing)).localVars;
-            String _a = null;
+            String result = null;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locVars[2]));
             ScriptFunction echo = ((ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locVars[4], v)));
             __enclosing.GetParent();
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            locVars1[4] = echo;
-            _1.GetParent();
+            ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+            Object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame)(frameBeforeEcho)).localVars;
+            localsBeforeEcho[0] = edvClient;
+            localsBeforeEcho[2] = edvJSData;
+            localsBeforeEcho[4] = echo;
+            frameBeforeEcho.GetParent();
             // The code of pvar is evaluated and appended to the output through echo, rather than
             // being returned.
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                         edvServer.edvcode(pvar, edvClient, ((args != null)
                                 ? new EDVJSData(args)
                                 : edvJSData))}, false, false, v);
-            ScriptObject _2 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars2 = ((Microsoft.JScript.StackFrame)(_2)).localVars;
-            edvClient = ((EDV.EDVServer.Client)(locVars2[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(locVars2[2]));
-            echo = ((ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locVars2[4], v)));
-            _2.GetParent();
-            ScriptObject _3 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars3 = ((Microsoft.JScript.StackFrame)(_3)).localVars;
-            locVars3[0] = edvClient;
-            locVars3[2] = edvJSData;
-            locVars3[4] = echo;
-            _3.GetParent();
-            return _a;
+            ScriptObject frameAfterEcho = v.ScriptObjectStackTop().GetParent();
+            Object[] localsAfterEcho = ((Microsoft.JScript.StackFrame)(frameAfterEcho)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(localsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfterEcho[2]));
+            echo = ((ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v)));
+            frameAfterEcho.GetParent();
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endLocals[4] = echo;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -427,42 +427,42 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locVars[2]));
             ScriptFunction echo = ((ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locVars[4], v)));
             __enclosing.GetParent();
-            LateBinding __o1 = new LateBinding("ToString");
-            LateBinding __o2 = new LateBinding("EndsWith");
+            LateBinding linkToString = new LateBinding("ToString");
+            LateBinding endsWith = new LateBinding("EndsWith");
             // The value of pvarlink is itself a variable name. The lookup is two-step: first the
             // link, then the code of the variable it names.
-            __o1.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            varName = __o1.Call(new Object[0], false, false, v);
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            varName = linkToString.Call(new Object[0], false, false, v);
             // An empty or null psubvar coerces to false and leaves the name as looked up. For
             // example, a link value "A.B" with psubvar ".X" gives "A.B.X", and "A.B.X" with ".X"
             // stays "A.B.X", so the suffix is never doubled.
             if ((bool)(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))) {
-                __o2.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-                if (!Microsoft.JScript.Convert.ToBoolean(__o2.Call(new Object[] {
+                endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+                if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new Object[] {
                                 psubvar}, false, false, v), true)) {
                     varName = Microsoft.JScript.Convert.ToString(varName, true) + psubvar;
                 }
             }
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            locVars1[4] = echo;
-            _1.GetParent();
+            ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+            Object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame)(frameBeforeEcho)).localVars;
+            localsBeforeEcho[0] = edvClient;
+            localsBeforeEcho[2] = edvJSData;
+            localsBeforeEcho[4] = echo;
+            frameBeforeEcho.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                         edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
-            ScriptObject _2 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars2 = ((Microsoft.JScript.StackFrame)(_2)).localVars;
-            edvClient = ((EDV.EDVServer.Client)(locVars2[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(locVars2[2]));
-            echo = ((ScriptFunction)(Microsoft.JScript.Convert.ToObject2(locVars2[4], v)));
-            _2.GetParent();
-            ScriptObject _3 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars3 = ((Microsoft.JScript.StackFrame)(_3)).localVars;
-            locVars3[0] = edvClient;
-            locVars3[2] = edvJSData;
-            locVars3[4] = echo;
-            _3.GetParent();
+            ScriptObject frameAfterEcho = v.ScriptObjectStackTop().GetParent();
+            Object[] localsAfterEcho = ((Microsoft.JScript.StackFrame)(frameAfterEcho)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(localsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfterEcho[2]));
+            echo = ((ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v)));
+            frameAfterEcho.GetParent();
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endLocals[4] = echo;
+            endFrame.GetParent();
         }
         
 		/// <summary>
@@ -472,21 +472,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static Object edvcodelinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
-            Object _a;
+            Object result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[2]));
             __enclosing.GetParent();
-            LateBinding __o1 = new LateBinding("ToString");
-            __o1.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
             // Unlike edvechocodelinked, the suffix is always appended without an EndsWith check,
             // so "A.X" plus ".X" gives "A.X.X". A null psubvar concatenates as empty.
-            _a = edvServer.edvcode(String.Concat(Microsoft.JScript.Convert.ToString(__o1.Call(new Object[0], false, false, v), true), psubvar), edvClient, edvJSData);
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            _1.GetParent();
-            return _a;
+            result = edvServer.edvcode(String.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new Object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -497,24 +497,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static EDV.EDVInterfaces.IVariable edvar(Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
             Object[] locVars = ((Microsoft.JScript.StackFrame)(__enclosing)).localVars;
-            EDV.EDVInterfaces.IVariable _a;
+            EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locVars[2]));
             __enclosing.GetParent();
             // With a sender given, the name is resolved through the sender's indexer. Otherwise it
             // is resolved globally for this client and data.
             if (!Equality.JScriptEquals(edvSender, null)) {
-                _a = edvSender[varName];
+                result = edvSender[varName];
             }
             else {
-                _a = edvServer.edvar(varName, edvClient, edvJSData);
+                result = edvServer.edvar(varName, edvClient, edvJSData);
             }
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            _1.GetParent();
-            return _a;
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -525,21 +525,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static EDV.EDVInterfaces.IVariable edvarlinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
             Object[] locVars = ((Microsoft.JScript.StackFrame)(__enclosing)).localVars;
-            EDV.EDVInterfaces.IVariable _a;
+            EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locVars[2]));
             __enclosing.GetParent();
-            LateBinding __o1 = new LateBinding("ToString");
-            __o1.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
             // Two lookups: the value of varLinkName, as a string, is used as the name of the
             // variable that is returned.
-            _a = edvServer.edvar(Microsoft.JScript.Convert.ToString(__o1.Call(new Object[0], false, false, v), true), edvClient, edvJSData);
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            _1.GetParent();
-            return _a;
+            result = edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new Object[0], false, false, v), true), edvClient, edvJSData);
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -549,17 +549,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static Object edvarvalue(Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
-            Object _a;
+            Object result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[2]));
             __enclosing.GetParent();
-            _a = edvServer.edvar(varName, edvClient, edvJSData).Value;
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            _1.GetParent();
-            return _a;
+            result = edvServer.edvar(varName, edvClient, edvJSData).Value;
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -569,32 +569,30 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static Object edvarvalueserialized(Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
-            Object _a;
-            Object _b;
+            Object value;
+            Object result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[2]));
             __enclosing.GetParent();
-            LateBinding __o1 = new LateBinding("GetType");
-            LateBinding __o2 = new LateBinding("IsArray");
-            _a = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            LateBinding __o3 = __o2;
-            LateBinding __o4 = __o2;
-            __o1.obj = Microsoft.JScript.Convert.ToObject(_a, v);
-            __o4.obj = Microsoft.JScript.Convert.ToObject(__o1.Call(new Object[0], false, false, v), v);
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
+            value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new Object[0], false, false, v), v);
             // An array-typed serialized value is replaced by DBNull, which the script sees as
             // null. Any other value is returned as is.
-            if (Microsoft.JScript.Convert.ToBoolean(__o3.GetNonMissingValue(), true)) {
-                _b = System.DBNull.Value;
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) {
+                result = System.DBNull.Value;
             }
             else {
-                _b = _a;
+                result = value;
             }
-            ScriptObject _2 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars2 = ((Microsoft.JScript.StackFrame)(_2)).localVars;
-            locVars2[0] = edvClient;
-            locVars2[2] = edvJSData;
-            _2.GetParent();
-            return _b;
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -605,23 +603,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static string edvarname(Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
             Object[] locVars = ((Microsoft.JScript.StackFrame)(__enclosing)).localVars;
-            String _a;
+            String result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locVars[2]));
             __enclosing.GetParent();
             // Same sender rule as edvar, returning only the Name.
             if (!Equality.JScriptEquals(edvSender, null)) {
-                _a = edvSender[varName].Name;
+                result = edvSender[varName].Name;
             }
             else {
-                _a = edvServer.edvar(varName, edvClient, edvJSData).Name;
+                result = edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            _1.GetParent();
-            return _a;
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -631,22 +629,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable edvnew(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, string newName) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVInterfaces.IVariable _a;
+            EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(__enclosing)).localVars[0]));
             __enclosing.GetParent();
             // Without newName, the variable is built from the model only. With one, the client
             // clones that model under newName.
             if ((newName == null)) {
-                _a = ((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source)));
+                result = ((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source)));
             }
             else {
-                _a = ((EDV.EDVInterfaces.IVariable)(edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName)));
+                result = ((EDV.EDVInterfaces.IVariable)(edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName)));
             }
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            _1.GetParent();
-            return _a;
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -657,21 +655,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static object edvcode(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
             Microsoft.JScript.ScriptObject __enclosing = v.ScriptObjectStackTop().GetParent();
             Object[] locVars = ((Microsoft.JScript.StackFrame)(__enclosing)).localVars;
-            Object _a;
+            Object result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locVars[2]));
             __enclosing.GetParent();
             // When args is given, a fresh EDVJSData wraps it for this call only. Otherwise the
             // caller's data is passed through unchanged.
-            _a = edvServer.edvcode(pvar, edvClient, ((args != null)
+            result = edvServer.edvcode(pvar, edvClient, ((args != null)
                             ? new EDVJSData(args)
                             : edvJSData));
-            ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-            Object[] locVars1 = ((Microsoft.JScript.StackFrame)(_1)).localVars;
-            locVars1[0] = edvClient;
-            locVars1[2] = edvJSData;
-            _1.GetParent();
-            return _a;
+            ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            Object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
+            return result;
         }
         
 		/// <summary>
@@ -698,29 +696,29 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // Frame slots are synchronised before the eval so the evaluated text sees the
                     // current locals. They are read back afterwards because the text may have
                     // assigned to them.
-                    ScriptObject _1 = v.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)(_1)).localVars[2] = edvJSData;
-                    _1.GetParent();
-                    Object[] locVars = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    locVars[0] = line;
-                    locVars[1] = localValues;
-                    locVars[2] = thisObject;
-                    locVars[3] = toEval;
-                    locVars[4] = msg;
-                    locVars[5] = returnValue;
-                    locVars[6] = edvJSData;
+                    ScriptObject outerFrame = v.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)(outerFrame)).localVars[2] = edvJSData;
+                    outerFrame.GetParent();
+                    Object[] pauseLocals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    pauseLocals[0] = line;
+                    pauseLocals[1] = localValues;
+                    pauseLocals[2] = thisObject;
+                    pauseLocals[3] = toEval;
+                    pauseLocals[4] = msg;
+                    pauseLocals[5] = returnValue;
+                    pauseLocals[6] = edvJSData;
                     Object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-                    ScriptObject _2 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(_2)).localVars[2]));
-                    _2.GetParent();
-                    Object[] locVars1 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    line = (int)Microsoft.JScript.Convert.Coerce2(locVars1[0], System.TypeCode.Int32, false);
-                    localValues = locVars1[1];
-                    thisObject = locVars1[2];
-                    toEval = Microsoft.JScript.Convert.ToString(locVars1[3], true);
-                    msg = locVars1[4];
-                    returnValue = locVars1[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(locVars1[6]));
+                    ScriptObject outerFrameAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(outerFrameAfterEval)).localVars[2]));
+                    outerFrameAfterEval.GetParent();
+                    Object[] pauseLocalsAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    line = (int)Microsoft.JScript.Convert.Coerce2(pauseLocalsAfterEval[0], System.TypeCode.Int32, false);
+                    localValues = pauseLocalsAfterEval[1];
+                    thisObject = pauseLocalsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(pauseLocalsAfterEval[3], true);
+                    msg = pauseLocalsAfterEval[4];
+                    returnValue = pauseLocalsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(pauseLocalsAfterEval[6]));
                     // Overrides the localValues reloaded just above; the debugger receives the
                     // evaluated result, not the slot value.
                     localValues = evaluated;
@@ -732,17 +730,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             // Final write-back so that changes made during the pause persist in both the enclosing
             // and the own frame.
-            ScriptObject _3 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(_3)).localVars[2] = edvJSData;
-            _3.GetParent();
-            Object[] locVars2 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-            locVars2[0] = line;
-            locVars2[1] = localValues;
-            locVars2[2] = thisObject;
-            locVars2[3] = toEval;
-            locVars2[4] = msg;
-            locVars2[5] = returnValue;
-            locVars2[6] = edvJSData;
+            ScriptObject outerFrameAtEnd = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(outerFrameAtEnd)).localVars[2] = edvJSData;
+            outerFrameAtEnd.GetParent();
+            Object[] pauseLocalsAtEnd = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+            pauseLocalsAtEnd[0] = line;
+            pauseLocalsAtEnd[1] = localValues;
+            pauseLocalsAtEnd[2] = thisObject;
+            pauseLocalsAtEnd[3] = toEval;
+            pauseLocalsAtEnd[4] = msg;
+            pauseLocalsAtEnd[5] = returnValue;
+            pauseLocalsAtEnd[6] = edvJSData;
         }
         #endregion
     }
