@@ -201,8 +201,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
 			System.Text.StringBuilder _echocode = ((System.Text.StringBuilder) (((Microsoft.JScript.StackFrame) (parent)).localVars[3]));
 			parent.GetParent();
-			Microsoft.JScript.LateBinding obj1 = new Microsoft.JScript.LateBinding("ToString");
-			Microsoft.JScript.LateBinding obj2 = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
 			// Booleans become the words true and false, undefined and null become empty,
 			// everything else goes through ToString.
 			string typeofTemp = Microsoft.JScript.Typeof.JScriptTypeof(expr);
@@ -214,8 +214,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					expr = (Microsoft.JScript.Convert.ToBoolean(expr, true)) ? "true" : "false";
 					break;
 				case "datetime":
-					obj1.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
-					expr = obj1.Call(new object[0], false, false, engine);
+					dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
+					expr = dateToString.Call(new object[0], false, false, engine);
 					break;
 				case "undefined":
 					expr = "";
@@ -227,8 +227,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					}
 					else
 					{
-						obj2.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
-						expr = obj2.Call(new object[0], false, false, engine);
+						valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
+						expr = valueToString.Call(new object[0], false, false, engine);
 					}
 					break;
 			}
@@ -302,15 +302,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (__localValues[2]));
 			Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction) (Microsoft.JScript.Convert.ToObject2(__localValues[4], engine)));
 			parent.GetParent();
-			Microsoft.JScript.LateBinding obj1 = new Microsoft.JScript.LateBinding("ToString");
-			Microsoft.JScript.LateBinding obj2 = new Microsoft.JScript.LateBinding("EndsWith");
-			obj1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
-			varName = obj1.Call(new object[0], false, false, engine);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
+			varName = linkToString.Call(new object[0], false, false, engine);
 			// An empty or null psubvar counts as false, so the name is used as read.
 			if (((bool) (Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))))
 			{
-				obj2.obj = Microsoft.JScript.Convert.ToObject(varName, engine);
-				if (!Microsoft.JScript.Convert.ToBoolean(obj2.Call(new object[]{psubvar}, false, false, engine), true))
+				endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, engine);
+				if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[]{psubvar}, false, false, engine), true))
 					varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 			}
 			Microsoft.JScript.ScriptObject parent1 = engine.ScriptObjectStackTop().GetParent();
@@ -346,9 +346,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (__localValues[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (__localValues[2]));
 			parent.GetParent();
-			Microsoft.JScript.LateBinding obj1 = new Microsoft.JScript.LateBinding("ToString");
-			obj1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
-			__result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(obj1.Call(new object[0], false, false, engine), true), psubvar), edvClient, edvJSData);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
+			__result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, engine), true), psubvar), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject parent1 = engine.ScriptObjectStackTop().GetParent();
 			__localValues = ((Microsoft.JScript.StackFrame) (parent1)).localVars;
 			__localValues[0] = edvClient;
@@ -396,9 +396,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (__localValues[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (__localValues[2]));
 			parent.GetParent();
-			Microsoft.JScript.LateBinding obj1 = new Microsoft.JScript.LateBinding("ToString");
-			obj1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
-			__result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(obj1.Call(new object[0], false, false, engine), true), edvClient, edvJSData);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
+			__result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, engine), true), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject parent1 = engine.ScriptObjectStackTop().GetParent();
 			__localValues = ((Microsoft.JScript.StackFrame) (parent1)).localVars;
 			__localValues[0] = edvClient;
@@ -435,12 +435,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (__localValues[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (__localValues[2]));
 			parent.GetParent();
-			Microsoft.JScript.LateBinding obj1 = new Microsoft.JScript.LateBinding("GetType");
-			Microsoft.JScript.LateBinding obj2 = new Microsoft.JScript.LateBinding("IsArray");
+			Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-			obj1.obj = Microsoft.JScript.Convert.ToObject(value, engine);
-			obj2.obj = Microsoft.JScript.Convert.ToObject(obj1.Call(new object[0], false, false, engine), engine);
-			__result = ((Microsoft.JScript.Convert.ToBoolean(obj2.GetNonMissingValue(), true)) ? System.DBNull.Value : value);
+			getType.obj = Microsoft.JScript.Convert.ToObject(value, engine);
+			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, engine), engine);
+			__result = ((Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) ? System.DBNull.Value : value);
 			Microsoft.JScript.ScriptObject parent1 = engine.ScriptObjectStackTop().GetParent();
 			__localValues = ((Microsoft.JScript.StackFrame) (parent1)).localVars;
 			__localValues[0] = edvClient;
