@@ -86,17 +86,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_VALIDATE_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:641", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, GetEngine());
 				// The script reads "Changing" once and writes "Value" once, so one late binding is
 				// created per member access.
-				Microsoft.JScript.LateBinding binding2 = new Microsoft.JScript.LateBinding("Changing");
-				Microsoft.JScript.LateBinding binding3 = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.LateBinding binding4 = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding validateChanging = new Microsoft.JScript.LateBinding("Changing");
+				Microsoft.JScript.LateBinding sqlSelectValue = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding formatValue = new Microsoft.JScript.LateBinding("Value");
 				// When the client or data compares equal to DBNull under JScript equality, session
 				// or arguments become null instead of being read.
 				session = ((!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value)) ? edvClient.jsObject : null);
 				arguments = ((!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)) ? edvJSData.Arguments : null);
-				// Both names refer to the same binding object: binding1 sets its target and
-				// binding6 reads the member from it.
-				Microsoft.JScript.LateBinding binding6 = binding2;
-				Microsoft.JScript.LateBinding binding1 = binding2;
 				// The locals are copied into the frame before every script call, because a nested
 				// helper sees only the frame slots and not these C# variables.
 				object[] localVars4 = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
@@ -117,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				localVars4[14] = return_value;
 				// This looks up the validation setting; its "Changing" flag decides whether the
 				// format table is copied.
-				object obj2 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.CODEBARRES.FORMAT.VALIDATE"}, false, false, GetEngine());
+				object validateVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.CODEBARRES.FORMAT.VALIDATE"}, false, false, GetEngine());
 				// The values are read back after the call because a helper may have replaced the
 				// client, sender, data, session, arguments or return value in the frame.
 				object[] localVars3 = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
@@ -127,15 +123,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				session = localVars3[12];
 				arguments = localVars3[13];
 				return_value = localVars3[14];
-				binding1.obj = Microsoft.JScript.Convert.ToObject(obj2, GetEngine());
+				validateChanging.obj = Microsoft.JScript.Convert.ToObject(validateVariable, GetEngine());
 				// Any truthy value counts here under JScript conversion, so a non-boolean Changing
 				// value is still accepted.
-				if (Microsoft.JScript.Convert.ToBoolean(binding6.GetNonMissingValue(), true)) {
-					// binding5 and binding share one binding. The target setting is resolved first
+				if (Microsoft.JScript.Convert.ToBoolean(validateChanging.GetNonMissingValue(), true)) {
+					// The target setting is resolved first
 					// and only written at the end, which matches the script's left-to-right
 					// evaluation of the assignment.
-					Microsoft.JScript.LateBinding binding5 = binding3;
-					Microsoft.JScript.LateBinding binding = binding3;
 					object[] localVars2 = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
 					localVars2[0] = edvClient;
 					localVars2[1] = edvSender;
@@ -154,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					localVars2[14] = return_value;
 					// The destination setting is looked up before the source table is read, so a
 					// lookup failure here leaves the destination unchanged.
-					object obj = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.CODEBARRES.FORMAT.SQLSELECT"}, false, false, GetEngine());
+					object sqlSelectVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.CODEBARRES.FORMAT.SQLSELECT"}, false, false, GetEngine());
 					object[] localVars1 = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
 					edvClient = (EDV.EDVServer.Client)localVars1[0];
 					edvSender = (EDV.EDVServer.Variable)localVars1[1];
@@ -162,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					session = localVars1[12];
 					arguments = localVars1[13];
 					return_value = localVars1[14];
-					binding.obj = Microsoft.JScript.Convert.ToObject(obj, GetEngine());
+					sqlSelectValue.obj = Microsoft.JScript.Convert.ToObject(sqlSelectVariable, GetEngine());
 					// This frame sync and the next one write the same values twice; each one comes
 					// before a script call.
 					object[] localVars = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
@@ -181,10 +175,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					localVars[12] = session;
 					localVars[13] = arguments;
 					localVars[14] = return_value;
-					// binding7 and binding8 are the same binding: one sets the format setting as
-					// target and the other reads its Value.
-					Microsoft.JScript.LateBinding binding8 = binding4;
-					Microsoft.JScript.LateBinding binding7 = binding4;
 					object[] localVars5 = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
 					localVars5[0] = edvClient;
 					localVars5[1] = edvSender;
@@ -201,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					localVars5[12] = session;
 					localVars5[13] = arguments;
 					localVars5[14] = return_value;
-					object obj3 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.CODEBARRES.FORMAT"}, false, false, GetEngine());
+					object formatVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.CODEBARRES.FORMAT"}, false, false, GetEngine());
 					object[] localVars6 = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
 					edvClient = (EDV.EDVServer.Client)localVars6[0];
 					edvSender = (EDV.EDVServer.Variable)localVars6[1];
@@ -209,11 +199,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					session = localVars6[12];
 					arguments = localVars6[13];
 					return_value = localVars6[14];
-					binding7.obj = Microsoft.JScript.Convert.ToObject(obj3, GetEngine());
+					formatValue.obj = Microsoft.JScript.Convert.ToObject(formatVariable, GetEngine());
 					// The cast throws if the format setting's value is not a DataTable, for
 					// example when it is null or holds another type. In that case nothing is
 					// written to the destination.
-					string formatText = edvTools.DataTableToString((DataTable)binding8.GetNonMissingValue());
+					string formatText = edvTools.DataTableToString((DataTable)formatValue.GetNonMissingValue());
 					object[] localVars7 = ((Microsoft.JScript.StackFrame)GetEngine().ScriptObjectStackTop()).localVars;
 					edvClient = (EDV.EDVServer.Client)localVars7[0];
 					edvSender = (EDV.EDVServer.Variable)localVars7[1];
@@ -223,7 +213,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					return_value = localVars7[14];
 					// Writing Value on the destination setting may start that setting's own change
 					// handling during this call.
-					binding5.SetValue(formatText);
+					sqlSelectValue.SetValue(formatText);
 				}
 				// The final sync leaves the frame holding the latest locals for anything that
 				// inspects it before the pop.
