@@ -230,21 +230,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localVars = ParentLocals(v);
             string result = null;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
             ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
             localVars[0] = client;
-            localVars[2] = arguments;
+            localVars[2] = edvJSData;
             localVars[4] = echo;
             // When args is supplied it is wrapped in a new EDVJSData; otherwise the caller's own
             // data, and so its arguments, is passed on.
-            CallScript(v, echo, EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : arguments));
+            CallScript(v, echo, EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
             localVars = ParentLocals(v);
             client = (EDV.EDVServer.Client)localVars[0];
-            arguments = (EDV.EDVServer.EDVJSData)localVars[2];
+            edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
             echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
             localVars = ParentLocals(v);
             localVars[0] = client;
-            localVars[2] = arguments;
+            localVars[2] = edvJSData;
             localVars[4] = echo;
             // result is never assigned, so this helper always returns null; its effect is the
             // echoed text.
@@ -257,18 +257,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localVars = ParentLocals(v);
             object varName;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
             ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
-            LateBinding lateBinding = new LateBinding("ToString");
-            LateBinding lateBinding2 = new LateBinding("EndsWith");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, arguments).Value, v);
-            varName = lateBinding.Call(new object[0], false, false, v);
+            LateBinding linkToString = new LateBinding("ToString");
+            LateBinding endsWith = new LateBinding("EndsWith");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, edvJSData).Value, v);
+            varName = linkToString.Call(new object[0], false, false, v);
             // The suffix is added only when it is truthy and not already at the end, so a name
             // "X.A" with suffix ".A" stays "X.A" while "X" becomes "X.A".
             if (Microsoft.JScript.Convert.ToBoolean(psubvar, true))
             {
-                lateBinding2.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-                if (!Microsoft.JScript.Convert.ToBoolean(lateBinding2.Call(new object[]
+                endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+                if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[]
                 {
                     psubvar
                 }, false, false, v), true))
@@ -278,16 +278,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // echo reads and writes the same frame.
             localVars = ParentLocals(v);
             localVars[0] = client;
-            localVars[2] = arguments;
+            localVars[2] = edvJSData;
             localVars[4] = echo;
-            CallScript(v, echo, EDV.EDVServer.edvServer.edvcode(varName, client, arguments));
+            CallScript(v, echo, EDV.EDVServer.edvServer.edvcode(varName, client, edvJSData));
             localVars = ParentLocals(v);
             client = (EDV.EDVServer.Client)localVars[0];
-            arguments = (EDV.EDVServer.EDVJSData)localVars[2];
+            edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
             echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
             localVars = ParentLocals(v);
             localVars[0] = client;
-            localVars[2] = arguments;
+            localVars[2] = edvJSData;
             localVars[4] = echo;
         }
 
@@ -296,15 +296,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             object[] localVars = ParentLocals(v);
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
-            LateBinding lateBinding = new LateBinding("ToString");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, arguments).Value, v);
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, edvJSData).Value, v);
             // Unlike di, the suffix is always appended, even when the name already ends with it; a
             // null suffix is appended as the empty string by Concat.
-            object result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0], false, false, v), true), psubvar), client, arguments);
+            object result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), psubvar), client, edvJSData);
             object[] array = ParentLocals(v);
             array[0] = client;
-            array[2] = arguments;
+            array[2] = edvJSData;
             return result;
         }
 
@@ -314,7 +314,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localVars = ParentLocals(v);
             EDV.EDVInterfaces.IVariable variable;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
             // A supplied sender is indexed directly by name, bypassing the server lookup and the
             // client and data context.
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
@@ -322,10 +322,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 variable = edvSender[varName];
             }
             else
-                variable = EDV.EDVServer.edvServer.edvar(varName, client, arguments);
+                variable = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData);
             object[] array = ParentLocals(v);
             array[0] = client;
-            array[2] = arguments;
+            array[2] = edvJSData;
             return variable;
         }
 
@@ -335,15 +335,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localVars = ParentLocals(v);
             EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
-            LateBinding lateBinding = new LateBinding("ToString");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, arguments).Value, v);
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, edvJSData).Value, v);
             // Two lookups: the first variable's value, as text, is taken as the name of the second
             // variable to return.
-            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0], false, false, v), true), client, arguments);
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), client, edvJSData);
             object[] array = ParentLocals(v);
             array[0] = client;
-            array[2] = arguments;
+            array[2] = edvJSData;
             return result;
         }
 
@@ -353,11 +353,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localVars = ParentLocals(v);
             object result;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
-            result = EDV.EDVServer.edvServer.edvar(varName, client, arguments).Value;
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+            result = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData).Value;
             object[] array = ParentLocals(v);
             array[0] = client;
-            array[2] = arguments;
+            array[2] = edvJSData;
             return result;
         }
 
@@ -368,21 +368,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object value;
             object result;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
-            LateBinding lateBinding = new LateBinding("GetType");
-            LateBinding lateBinding2 = new LateBinding("IsArray");
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
             // Serialized values that are arrays are not handed to the script; it receives DBNull
             // instead, which JScript sees as null.
-            value = EDV.EDVServer.edvServer.edvar(varName, client, arguments).ValueSerialized;
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            lateBinding2.obj = Microsoft.JScript.Convert.ToObject(lateBinding.Call(new object[0], false, false, v), v);
-            if (Microsoft.JScript.Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true))
+            value = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData).ValueSerialized;
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
                 result = DBNull.Value;
             else
                 result = value;
             object[] array = ParentLocals(v);
             array[0] = client;
-            array[2] = arguments;
+            array[2] = edvJSData;
             return result;
         }
 
@@ -392,16 +392,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localVars = ParentLocals(v);
             string name;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
                 name = edvSender[varName].Name;
             }
             else
-                name = EDV.EDVServer.edvServer.edvar(varName, client, arguments).Name;
+                name = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData).Name;
             object[] array = ParentLocals(v);
             array[0] = client;
-            array[2] = arguments;
+            array[2] = edvJSData;
             return name;
         }
 
@@ -428,13 +428,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localVars = ParentLocals(v);
             object result;
             EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-            EDV.EDVServer.EDVJSData arguments = (EDV.EDVServer.EDVJSData)localVars[2];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
             // Same choice as in dh: explicit args get their own EDVJSData, otherwise the current
             // data is reused; the result is returned instead of echoed.
-            result = EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : arguments);
+            result = EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
             object[] array = ParentLocals(v);
             array[0] = client;
-            array[2] = arguments;
+            array[2] = edvJSData;
             return result;
         }
 
