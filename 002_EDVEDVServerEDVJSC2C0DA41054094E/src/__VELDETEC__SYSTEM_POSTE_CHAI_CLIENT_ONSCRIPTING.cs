@@ -287,7 +287,7 @@ public class __VELDETEC__SYSTEM_POSTE_CHAI_CLIENT_ONSCRIPTING:  JSCVariable {
 		public static  void EdvDebugPause(Object  __this, VsaEngine v, int line, Object localValues, Object thisObject) {
 			ScriptObject globalObject = v.ScriptObjectStackTop().GetParent();
 			System.String toEval;
-			System.Object msg_141 = null;
+			System.Object msg = null;
 			System.Object returnValue = null;
 			// Only edvJSData (slot 2) is needed here. It supplies the debug id passed to Pause.
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((((StackFrame)globalObject).localVars[2])) ;
@@ -314,7 +314,7 @@ public class __VELDETEC__SYSTEM_POSTE_CHAI_CLIENT_ONSCRIPTING:  JSCVariable {
 					__localVars[1] = localValues;
 					__localVars[2] = thisObject;
 					__localVars[3] = toEval;
-					__localVars[4] = msg_141;
+					__localVars[4] = msg;
 					__localVars[5] = returnValue;
 					__localVars[6] = edvJSData;
 				// eval can change the frame and the enclosing closure. Both are read back below
@@ -333,18 +333,18 @@ public class __VELDETEC__SYSTEM_POSTE_CHAI_CLIENT_ONSCRIPTING:  JSCVariable {
 					localValues = __localVars[1];
 					thisObject = __localVars[2];
 					toEval = Microsoft.JScript.Convert.ToString(__localVars[3], true);
-					msg_141 = __localVars[4];
+					msg = __localVars[4];
 					returnValue = __localVars[5];
 					edvJSData = (EDV.EDVServer.EDVJSData)(__localVars[6]) ;
 				// The eval result replaces localValues even if the evaluated text assigned
 				// localValues itself. Pause then shows that result on the next turn.
 				localValues = evalResult;
-			} catch (System.Exception msg) {
+			} catch (System.Exception ex) {
 				// A failed evaluation does not end the loop. The error text becomes localValues,
 				// for example "Error : x is undefined", and the debugger sees it at the next
 				// pause.
-				msg_141 = Microsoft.JScript.Try.JScriptExceptionValue(msg, v);
-				localValues = "Error : " + Microsoft.JScript.Convert.ToString((msg_141), true);
+				msg = Microsoft.JScript.Try.JScriptExceptionValue(ex, v);
+				localValues = "Error : " + Microsoft.JScript.Convert.ToString((msg), true);
 			}}
 			{
 				ScriptObject closure_globalObject = v.ScriptObjectStackTop().GetParent();
@@ -359,7 +359,7 @@ public class __VELDETEC__SYSTEM_POSTE_CHAI_CLIENT_ONSCRIPTING:  JSCVariable {
 				__localVars[1] = localValues;
 				__localVars[2] = thisObject;
 				__localVars[3] = toEval;
-				__localVars[4] = msg_141;
+				__localVars[4] = msg;
 				__localVars[5] = returnValue;
 				__localVars[6] = edvJSData;
 		}
