@@ -344,7 +344,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					// The locals are written into the frame before eval and read back after it, so
 					// the evaluated text can see and change line, localValues and the other
 					// locals.
-					var localValues_loc = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
+					var evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
 					var parent_3 = v.ScriptObjectStackTop().GetParent();
 					edvJSData = (EDVJSData)((StackFrame)parent_3).localVars[2];
 					var parent_parent_3 = parent_3.GetParent();
@@ -356,10 +356,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					msg = localVars1[4];
 					return_value = localVars1[5];
 					edvJSData = (EDVJSData)localVars1[6];
-					localValues = localValues_loc;
+					localValues = evalResult;
 				}
-				catch (Exception localException0) {
-					msg = Microsoft.JScript.Try.JScriptExceptionValue(localException0, v);
+				catch (Exception ex) {
+					msg = Microsoft.JScript.Try.JScriptExceptionValue(ex, v);
 					// A failed evaluation does not leave the loop; the error text is shown as the
 					// local values instead.
 					localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
