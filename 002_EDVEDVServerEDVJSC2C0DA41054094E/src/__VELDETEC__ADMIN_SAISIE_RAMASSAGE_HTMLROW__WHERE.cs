@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] locals = new object[20];
 			try
 			{
-				ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "echo", "EchoExpression", new string[]
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "echo", "EchoExpression", new string[]
 				{
 					"expr",
 					"newLine"
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
 					new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3)
 				}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocode", "EchoCode", new string[]
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocode", "EchoCode", new string[]
 				{
 					"pvar",
 					"args"
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 4),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 5)
 				}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "EchoCodeLinked", new string[]
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "EchoCodeLinked", new string[]
 				{
 					"pvarlink",
 					"psubvar"
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 					new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)
 				}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "CodeLinked", new string[]
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "CodeLinked", new string[]
 				{
 					"pvarlink",
 					"psubvar"
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvar", "GetVariable", new string[]
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvar", "GetVariable", new string[]
 				{
 					"varName",
 					"edvSender"
@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "GetLinkedVariable", new string[]
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "GetLinkedVariable", new string[]
 				{
 					"varLinkName"
 				}, new JSLocalField[]
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "GetVariableValue", new string[]
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "GetVariableValue", new string[]
 				{
 					"varName"
 				}, new JSLocalField[]
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "GetVariableValueSerialized", new string[]
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "GetVariableValueSerialized", new string[]
 				{
 					"varName"
 				}, new JSLocalField[]
@@ -181,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarname", "GetVariableName", new string[]
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvarname", "GetVariableName", new string[]
 				{
 					"varName",
 					"edvSender"
@@ -193,7 +193,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction10 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvnew", "NewVariable", new string[]
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvnew", "NewVariable", new string[]
 				{
 					"source",
 					"newName"
@@ -204,7 +204,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction11 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcode", "RunCode", new string[]
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvcode", "RunCode", new string[]
 				{
 					"pvar",
 					"args"
@@ -216,7 +216,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				ScriptFunction scriptFunction12 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "DebugPause", new string[]
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "DebugPause", new string[]
 				{
 					"line",
 					"localValues",
@@ -237,18 +237,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// The echo buffer starts as null. echo creates the StringBuilder lazily on its
 				// first write.
 				locals[3] = null;
-				locals[4] = scriptFunction;
-				locals[5] = scriptFunction2;
-				locals[6] = scriptFunction3;
-				locals[7] = scriptFunction4;
-				locals[8] = scriptFunction5;
-				locals[9] = scriptFunction6;
-				locals[10] = scriptFunction7;
-				locals[11] = scriptFunction8;
-				locals[12] = scriptFunction9;
-				locals[13] = scriptFunction10;
-				locals[14] = scriptFunction11;
-				locals[15] = scriptFunction12;
+				locals[4] = echo;
+				locals[5] = edvechocode;
+				locals[6] = edvechocodelinked;
+				locals[7] = edvcodelinked;
+				locals[8] = edvar;
+				locals[9] = edvarlinked;
+				locals[10] = edvarvalue;
+				locals[11] = edvarvalueserialized;
+				locals[12] = edvarname;
+				locals[13] = edvnew;
+				locals[14] = edvcode;
+				locals[15] = edvDebugPause;
 				// The session slot holds the client's script object, or null when there is no
 				// client. Script code reads it as "session".
 				locals[16] = (!Equality.JScriptEquals(edvClient, DBNull.Value)) ? (object)edvClient.jsObject : null;
@@ -458,8 +458,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// calls.
 			StringBuilder stringBuilder = (StringBuilder)((StackFrame)parent).localVars[3];
 			parent.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
-			LateBinding lateBinding2 = new LateBinding("ToString");
+			LateBinding dateToString = new LateBinding("ToString");
+			LateBinding valueToString = new LateBinding("ToString");
 			string code = Typeof.JScriptTypeof(expr);
 			if (!string.Equals(code, "string"))
 			{
@@ -469,8 +469,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}
 				else if (string.Equals(code, "datetime"))
 				{
-					lateBinding.obj = Convert.ToObject(expr, v);
-					expr = lateBinding.Call(new object[0], false, false, v);
+					dateToString.obj = Convert.ToObject(expr, v);
+					expr = dateToString.Call(new object[0], false, false, v);
 				}
 				else if (string.Equals(code, "undefined"))
 				{
@@ -482,8 +482,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}
 				else
 				{
-					lateBinding2.obj = Convert.ToObject(expr, v);
-					expr = lateBinding2.Call(new object[0], false, false, v);
+					valueToString.obj = Convert.ToObject(expr, v);
+					expr = valueToString.Call(new object[0], false, false, v);
 				}
 			}
 			if (Equality.JScriptEquals(stringBuilder, DBNull.Value))
@@ -517,15 +517,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			string result = null;
 			Client client = (Client)localVars[0];
 			EDVJSData edvjsdata = (EDVJSData)localVars[2];
-			ScriptFunction scriptFunction = (ScriptFunction)Convert.ToObject2(localVars[4], v);
+			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(localVars[4], v);
 			parent.GetParent();
 			ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
 			localVars = ((StackFrame)parent2).localVars;
 			localVars[0] = client;
 			localVars[2] = edvjsdata;
-			localVars[4] = scriptFunction;
+			localVars[4] = echo;
 			parent2.GetParent();
-			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction, new object[]
+			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]
 			{
 				edvServer.edvcode(pvar, client, (args != null) ? new EDVJSData(args) : edvjsdata)
 			}, false, false, v);
@@ -533,13 +533,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			localVars = ((StackFrame)parent3).localVars;
 			client = (Client)localVars[0];
 			edvjsdata = (EDVJSData)localVars[2];
-			scriptFunction = (ScriptFunction)Convert.ToObject2(localVars[4], v);
+			echo = (ScriptFunction)Convert.ToObject2(localVars[4], v);
 			parent3.GetParent();
 			ScriptObject parent4 = v.ScriptObjectStackTop().GetParent();
 			localVars = ((StackFrame)parent4).localVars;
 			localVars[0] = client;
 			localVars[2] = edvjsdata;
-			localVars[4] = scriptFunction;
+			localVars[4] = echo;
 			parent4.GetParent();
 			return result;
 		}
@@ -556,44 +556,44 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] localVars = ((StackFrame)parent).localVars;
 			Client client = (Client)localVars[0];
 			EDVJSData edvjsdata = (EDVJSData)localVars[2];
-			ScriptFunction scriptFunction = (ScriptFunction)Convert.ToObject2(localVars[4], v);
+			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(localVars[4], v);
 			parent.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
-			LateBinding lateBinding2 = new LateBinding("EndsWith");
-			lateBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, edvjsdata).Value, v);
-			object obj = lateBinding.Call(new object[0], false, false, v);
+			LateBinding linkToString = new LateBinding("ToString");
+			LateBinding endsWith = new LateBinding("EndsWith");
+			linkToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, edvjsdata).Value, v);
+			object varName = linkToString.Call(new object[0], false, false, v);
 			if ((bool)Convert.Coerce2(psubvar, TypeCode.Boolean, true))
 			{
-				lateBinding2.obj = Convert.ToObject(obj, v);
-				if (!Convert.ToBoolean(lateBinding2.Call(new object[]
+				endsWith.obj = Convert.ToObject(varName, v);
+				if (!Convert.ToBoolean(endsWith.Call(new object[]
 				{
 					psubvar
 				}, false, false, v), true))
 				{
-					obj = Plus.DoOp(Convert.ToString(obj, true), psubvar);
+					varName = Plus.DoOp(Convert.ToString(varName, true), psubvar);
 				}
 			}
 			ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
 			localVars = ((StackFrame)parent2).localVars;
 			localVars[0] = client;
 			localVars[2] = edvjsdata;
-			localVars[4] = scriptFunction;
+			localVars[4] = echo;
 			parent2.GetParent();
-			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction, new object[]
+			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]
 			{
-				edvServer.edvcode(obj, client, edvjsdata)
+				edvServer.edvcode(varName, client, edvjsdata)
 			}, false, false, v);
 			ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
 			localVars = ((StackFrame)parent3).localVars;
 			client = (Client)localVars[0];
 			edvjsdata = (EDVJSData)localVars[2];
-			scriptFunction = (ScriptFunction)Convert.ToObject2(localVars[4], v);
+			echo = (ScriptFunction)Convert.ToObject2(localVars[4], v);
 			parent3.GetParent();
 			ScriptObject parent4 = v.ScriptObjectStackTop().GetParent();
 			localVars = ((StackFrame)parent4).localVars;
 			localVars[0] = client;
 			localVars[2] = edvjsdata;
-			localVars[4] = scriptFunction;
+			localVars[4] = echo;
 			parent4.GetParent();
 		}
 
@@ -700,19 +700,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		{
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			object[] localVars = ((StackFrame)parent).localVars;
-			object obj;
+			object value;
 			object result;
 			Client client = (Client)localVars[0];
 			EDVJSData edvjsdata = (EDVJSData)localVars[2];
 			parent.GetParent();
-			LateBinding lateBinding = new LateBinding("GetType");
-			LateBinding lateBinding2 = new LateBinding("IsArray");
-			obj = edvServer.edvar(varName, client, edvjsdata).ValueSerialized;
-			lateBinding.obj = Convert.ToObject(obj, v);
-			lateBinding2.obj = Convert.ToObject(lateBinding.Call(new object[0], false, false, v), v);
-			if (!Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true))
+			LateBinding getType = new LateBinding("GetType");
+			LateBinding isArray = new LateBinding("IsArray");
+			value = edvServer.edvar(varName, client, edvjsdata).ValueSerialized;
+			getType.obj = Convert.ToObject(value, v);
+			isArray.obj = Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+			if (!Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 			{
-				result = obj;
+				result = value;
 			}
 			else
 			{
