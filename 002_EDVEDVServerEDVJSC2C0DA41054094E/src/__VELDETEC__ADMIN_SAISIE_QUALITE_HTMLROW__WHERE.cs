@@ -433,9 +433,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		{
 			// Echo works on the caller's frame, one level up the stack, and keeps the output
 			// builder in slot 3. The builder is created lazily on the first call.
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Text.StringBuilder _echocode = (System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(th)).localVars[3]);
-			th.GetParent();
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Text.StringBuilder _echocode = (System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(frame)).localVars[3]);
+			frame.GetParent();
 			Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
 			switch (Microsoft.JScript.Typeof.JScriptTypeof(expr))
@@ -490,49 +490,49 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.String EdvEchoCodeFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			System.String _result = null;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
 			Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2((parentVars[4]), v));
-			th.GetParent();
-			Microsoft.JScript.ScriptObject tempObject_0000 = v.ScriptObjectStackTop().GetParent();
-			Microsoft.JScript.StackFrame tempObject_0001 = ((Microsoft.JScript.StackFrame)(tempObject_0000));
-			tempObject_0001.localVars[0] = (edvClient);
-			tempObject_0001.localVars[2] = (edvJSData);
-			tempObject_0001.localVars[4] = (echo);
-			tempObject_0000.GetParent();
+			frame.GetParent();
+			Microsoft.JScript.ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.StackFrame stackFrameBeforeEcho = ((Microsoft.JScript.StackFrame)(frameBeforeEcho));
+			stackFrameBeforeEcho.localVars[0] = (edvClient);
+			stackFrameBeforeEcho.localVars[2] = (edvJSData);
+			stackFrameBeforeEcho.localVars[4] = (echo);
+			frameBeforeEcho.GetParent();
 			// The edvcode result is passed through echo, so it is appended to the page buffer. The
 			// method itself returns null.
 			Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new System.Object[]{
 					EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)
 				}, false, false, v);
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			edvClient = (EDV.EDVServer.Client)updatedVars[0];
 			edvJSData = (EDV.EDVServer.EDVJSData)updatedVars[2];
 			echo = (Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2((updatedVars[4]), v));
-			th0.GetParent();
-			Microsoft.JScript.ScriptObject tempObject_0002 = v.ScriptObjectStackTop().GetParent();
-			Microsoft.JScript.StackFrame tempObject_0003 = ((Microsoft.JScript.StackFrame)(tempObject_0002));
-			tempObject_0003.localVars[0] = (edvClient);
-			tempObject_0003.localVars[2] = (edvJSData);
-			tempObject_0003.localVars[4] = (echo);
-			tempObject_0002.GetParent();
+			updatedFrame.GetParent();
+			Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.StackFrame endStackFrame = ((Microsoft.JScript.StackFrame)(endFrame));
+			endStackFrame.localVars[0] = (edvClient);
+			endStackFrame.localVars[2] = (edvJSData);
+			endStackFrame.localVars[4] = (echo);
+			endFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static void EdvEchoCodeLinkedFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			System.Object varName;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
 			Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2((parentVars[4]), v));
-			th.GetParent();
+			frame.GetParent();
 			Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
 			toStringBinding.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value), v);
@@ -547,60 +547,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						psubvar
 					}, false, false, v), true)) varName = (System.Object)Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 			}
-			Microsoft.JScript.ScriptObject tempObject_0000 = v.ScriptObjectStackTop().GetParent();
-			Microsoft.JScript.StackFrame tempObject_0001 = ((Microsoft.JScript.StackFrame)(tempObject_0000));
-			tempObject_0001.localVars[0] = (edvClient);
-			tempObject_0001.localVars[2] = (edvJSData);
-			tempObject_0001.localVars[4] = (echo);
-			tempObject_0000.GetParent();
+			Microsoft.JScript.ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.StackFrame stackFrameBeforeEcho = ((Microsoft.JScript.StackFrame)(frameBeforeEcho));
+			stackFrameBeforeEcho.localVars[0] = (edvClient);
+			stackFrameBeforeEcho.localVars[2] = (edvJSData);
+			stackFrameBeforeEcho.localVars[4] = (echo);
+			frameBeforeEcho.GetParent();
 			Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new System.Object[]{
 					EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)
 				}, false, false, v);
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			edvClient = (EDV.EDVServer.Client)updatedVars[0];
 			edvJSData = (EDV.EDVServer.EDVJSData)updatedVars[2];
 			echo = (Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2((updatedVars[4]), v));
-			th0.GetParent();
-			Microsoft.JScript.ScriptObject tempObject_0002 = v.ScriptObjectStackTop().GetParent();
-			Microsoft.JScript.StackFrame tempObject_0003 = ((Microsoft.JScript.StackFrame)(tempObject_0002));
-			tempObject_0003.localVars[0] = (edvClient);
-			tempObject_0003.localVars[2] = (edvJSData);
-			tempObject_0003.localVars[4] = (echo);
-			tempObject_0002.GetParent();
+			updatedFrame.GetParent();
+			Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.StackFrame endStackFrame = ((Microsoft.JScript.StackFrame)(endFrame));
+			endStackFrame.localVars[0] = (edvClient);
+			endStackFrame.localVars[2] = (edvJSData);
+			endStackFrame.localVars[4] = (echo);
+			endFrame.GetParent();
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvCodeLinkedFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			System.Object _result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
-			th.GetParent();
+			frame.GetParent();
 			Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
 			toStringBinding.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value), v);
 			// Unlike the echo variant, this always concatenates psubvar, even when the name
 			// already ends with it. A null suffix adds nothing.
 			_result = EDV.EDVServer.edvServer.edvcode(System.String.Concat(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new System.Object[0], false, false, v), true), psubvar), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			updatedVars[0] = edvClient;
 			updatedVars[2] = edvJSData;
-			th0.GetParent();
+			updatedFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvarFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			EDV.EDVInterfaces.IVariable _result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
-			th.GetParent();
+			frame.GetParent();
 			// When a sender is given, the name is resolved relative to that sender; otherwise it
 			// is resolved globally through edvServer with the current client and data.
 			if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
@@ -611,64 +611,64 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				_result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			updatedVars[0] = edvClient;
 			updatedVars[2] = edvJSData;
-			th0.GetParent();
+			updatedFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvarLinkedFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			EDV.EDVInterfaces.IVariable _result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
-			th.GetParent();
+			frame.GetParent();
 			Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
 			toStringBinding.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value), v);
 			// This is double indirection: the first variable's Value, turned into a string, is the
 			// name of the variable that is returned.
 			_result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new System.Object[0], false, false, v), true), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			updatedVars[0] = edvClient;
 			updatedVars[2] = edvJSData;
-			th0.GetParent();
+			updatedFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvarValueFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			System.Object _result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
-			th.GetParent();
+			frame.GetParent();
 			_result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			updatedVars[0] = edvClient;
 			updatedVars[2] = edvJSData;
-			th0.GetParent();
+			updatedFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvarValueSerializedFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			System.Object value;
 			System.Object _result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
-			th.GetParent();
+			frame.GetParent();
 			Microsoft.JScript.LateBinding getTypeBinding = new Microsoft.JScript.LateBinding("GetType");
 			Microsoft.JScript.LateBinding isArrayBinding = new Microsoft.JScript.LateBinding("IsArray");
 			value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
@@ -680,23 +680,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				_result = System.DBNull.Value;
 			else
 				_result = value;
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			updatedVars[0] = edvClient;
 			updatedVars[2] = edvJSData;
-			th0.GetParent();
+			updatedFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.String EdvarNameFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			System.String _result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
-			th.GetParent();
+			frame.GetParent();
 			if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
 			{
 				_result = edvSender[varName].Name;
@@ -705,21 +705,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				_result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			updatedVars[0] = edvClient;
 			updatedVars[2] = edvJSData;
-			th0.GetParent();
+			updatedFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvNewFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable _result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(th)).localVars[0]);
-			th.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(frame)).localVars[0]);
+			frame.GetParent();
 			// Without a name, the model variable is returned as is. With a name, the client clones
 			// it under that name.
 			if (null == newName)
@@ -730,28 +730,28 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				_result = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
 			}
-			Microsoft.JScript.ScriptObject tempObject_0002 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(tempObject_0002)).localVars[0] = edvClient;
-			tempObject_0002.GetParent();
+			Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(endFrame)).localVars[0] = edvClient;
+			endFrame.GetParent();
 			return _result;
 		}
 
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvCodeFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
 		{
-			Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(th)).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] parentVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
 			System.Object _result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentVars[2];
-			th.GetParent();
+			frame.GetParent();
 			// A null args value keeps the current JSData for the call.
 			_result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(th0)).localVars;
+			Microsoft.JScript.ScriptObject updatedFrame = v.ScriptObjectStackTop().GetParent();
+			System.Object[] updatedVars = ((Microsoft.JScript.StackFrame)(updatedFrame)).localVars;
 			updatedVars[0] = edvClient;
 			updatedVars[2] = edvJSData;
-			th0.GetParent();
+			updatedFrame.GetParent();
 			return _result;
 		}
 
@@ -759,19 +759,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		public static void EdvDebugPauseFunction(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, System.Object localValues, System.Object thisObject)
 		{
 			System.Object message = null, returnValue = null;
-			Microsoft.JScript.ScriptObject th0 = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
 			System.String toEval;
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(th0)).localVars[2]);
-			th0.GetParent();
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(frame)).localVars[2]);
+			frame.GetParent();
 			// The loop repeats as long as the debugger returns an expression. Each result, or an
 			// error text, is passed back as localValues on the next Pause. The sender's debug id
 			// is 0 when there is no JSData.
 			while (null != (toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)))
 				try
 				{
-					Microsoft.JScript.ScriptObject th = v.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame)(th)).localVars[2] = edvJSData;
-					th.GetParent();
+					Microsoft.JScript.ScriptObject outerFrame = v.ScriptObjectStackTop().GetParent();
+					((Microsoft.JScript.StackFrame)(outerFrame)).localVars[2] = edvJSData;
+					outerFrame.GetParent();
 					System.Object[] ownVars = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
 					ownVars[0] = (System.Object)(line);
 					ownVars[1] = (localValues);
@@ -784,17 +784,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					// into the frame before it and read back after it. This way any assignments
 					// made by the evaluated code take effect.
 					System.Object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-					Microsoft.JScript.ScriptObject v0 = v.ScriptObjectStackTop().GetParent();
-					edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(v0)).localVars[2]);
-					v0.GetParent();
-					Microsoft.JScript.StackFrame th3 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
-					line = (System.Int32)(Microsoft.JScript.Convert.Coerce2((th3.localVars[0]), System.TypeCode.Int32, false));
-					localValues = (th3.localVars[1]);
-					thisObject = (th3.localVars[2]);
-					toEval = (Microsoft.JScript.Convert.ToString((th3.localVars[3]), true));
-					message = (th3.localVars[4]);
-					returnValue = (th3.localVars[5]);
-					edvJSData = (EDV.EDVServer.EDVJSData)(th3.localVars[6]);
+					Microsoft.JScript.ScriptObject outerFrameAfterEval = v.ScriptObjectStackTop().GetParent();
+					edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(outerFrameAfterEval)).localVars[2]);
+					outerFrameAfterEval.GetParent();
+					Microsoft.JScript.StackFrame ownFrameAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
+					line = (System.Int32)(Microsoft.JScript.Convert.Coerce2((ownFrameAfterEval.localVars[0]), System.TypeCode.Int32, false));
+					localValues = (ownFrameAfterEval.localVars[1]);
+					thisObject = (ownFrameAfterEval.localVars[2]);
+					toEval = (Microsoft.JScript.Convert.ToString((ownFrameAfterEval.localVars[3]), true));
+					message = (ownFrameAfterEval.localVars[4]);
+					returnValue = (ownFrameAfterEval.localVars[5]);
+					edvJSData = (EDV.EDVServer.EDVJSData)(ownFrameAfterEval.localVars[6]);
 					localValues = evaluated;
 				}
 				catch (System.Exception msg)
@@ -804,17 +804,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}
 			// The possibly changed JSData and the locals are written back to the parent frame and
 			// to this function's own frame, so both frames see the final values.
-			Microsoft.JScript.ScriptObject th4 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(th4)).localVars[2] = edvJSData;
-			th4.GetParent();
-			Microsoft.JScript.StackFrame th7 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
-			th7.localVars[0] = (System.Object)(line);
-			th7.localVars[1] = (localValues);
-			th7.localVars[2] = (thisObject);
-			th7.localVars[3] = (toEval);
-			th7.localVars[4] = (message);
-			th7.localVars[5] = (returnValue);
-			th7.localVars[6] = (System.Object)(edvJSData);
+			Microsoft.JScript.ScriptObject outerFrameAtEnd = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(outerFrameAtEnd)).localVars[2] = edvJSData;
+			outerFrameAtEnd.GetParent();
+			Microsoft.JScript.StackFrame ownFrameAtEnd = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
+			ownFrameAtEnd.localVars[0] = (System.Object)(line);
+			ownFrameAtEnd.localVars[1] = (localValues);
+			ownFrameAtEnd.localVars[2] = (thisObject);
+			ownFrameAtEnd.localVars[3] = (toEval);
+			ownFrameAtEnd.localVars[4] = (message);
+			ownFrameAtEnd.localVars[5] = (returnValue);
+			ownFrameAtEnd.localVars[6] = (System.Object)(edvJSData);
 		}
 	}
 }
