@@ -223,7 +223,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 System.Object arguments = default(System.Object);
                 // A single binding on the member "Value" is reused to read the value of the
                 // table-name variable once edvar has returned it.
-                Microsoft.JScript.LateBinding l_late_binding_key = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding tableNameValue = new Microsoft.JScript.LateBinding("Value");
                 // The buffer starts empty on each run. Echo creates it on first use and hands it
                 // back through slot 3.
                 _echocode = null;
@@ -293,10 +293,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // A one-element argument list that is filled with the table name once the lookup
                 // returns.
                 object[] argList = new object[1];
-                object[] argListTarget = argList;
                 int argIndex = 0;
-                Microsoft.JScript.LateBinding valueBinding = l_late_binding_key;
-                Microsoft.JScript.LateBinding valueTargetBinding = l_late_binding_key;
                 object[] l_local_vars4 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars;
                 l_local_vars4[0] = edvClient;
                 l_local_vars4[1] = edvSender;
@@ -332,8 +329,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Reads `Value` from whatever edvar returned. The echo helper then turns that
                 // value into text, so null or undefined gives an empty table name rather than an
                 // error.
-                valueTargetBinding.obj = Microsoft.JScript.Convert.ToObject(tableNameVariable, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                argListTarget[argIndex] = valueBinding.GetNonMissingValue();
+                tableNameValue.obj = Microsoft.JScript.Convert.ToObject(tableNameVariable, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                argList[argIndex] = tableNameValue.GetNonMissingValue();
                 // Second part of the statement: the table name, echoed with no line break.
                 Microsoft.JScript.LateBinding.CallValue(callParentObject, calledFunction, argList, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 object[] l_local_vars6 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars;
@@ -452,18 +449,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
             System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(outerScope)).localVars[3]));
             outerScope.GetParent();
-            Microsoft.JScript.LateBinding l_late_binding_temp0 = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding l_late_binding_temp1 = new Microsoft.JScript.LateBinding("ToString");
-            string l_switch_tag0 = Microsoft.JScript.Typeof.JScriptTypeof(expr);
-            if (!string.Equals(l_switch_tag0, "string")) {
-                if (string.Equals(l_switch_tag0, "boolean")) {
+            Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+            string type = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+            if (!string.Equals(type, "string")) {
+                if (string.Equals(type, "boolean")) {
                     expr = (!Microsoft.JScript.Convert.ToBoolean(expr, true) ? "false" : "true");
                 }
-                else if (string.Equals(l_switch_tag0, "datetime")) {
-                    l_late_binding_temp0.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = l_late_binding_temp0.Call(new object[0], false, false, v);
+                else if (string.Equals(type, "datetime")) {
+                    dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = dateToString.Call(new object[0], false, false, v);
                 }
-                else if (string.Equals(l_switch_tag0, "undefined")) {
+                else if (string.Equals(type, "undefined")) {
                     expr = "";
                 }
                 else {
@@ -471,8 +468,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         expr = "";
                     }
                     else {
-                        l_late_binding_temp1.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                        expr = l_late_binding_temp1.Call(new object[0], false, false, v);
+                        valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                        expr = valueToString.Call(new object[0], false, false, v);
                     }
                 }
             }
@@ -491,119 +488,116 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             // Stores the buffer back in slot 3. If it was created just above, the caller would
             // otherwise never see it.
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(l_temp_binding0)).localVars[3] = _echocode;
-            l_temp_binding0.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(endFrame)).localVars[3] = _echocode;
+            endFrame.GetParent();
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(v.ScriptObjectStackTop().GetParent())))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             string return_value = default(string);
             // Client, data and echo come from slots 0, 2 and 4 of the enclosing frame and are
             // written back around the nested echo call, because that call reads the same slots.
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
-            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(l_local_vars0[4], v)));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
+            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(outerLocals[4], v)));
             ((Microsoft.JScript.ScriptObject)(v.ScriptObjectStackTop().GetParent())).GetParent();
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars1 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars1[0] = edvClient;
-            l_local_vars1[2] = edvJSData;
-            l_local_vars1[4] = echo;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+            object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame)(frameBeforeEcho)).localVars;
+            localsBeforeEcho[0] = edvClient;
+            localsBeforeEcho[2] = edvJSData;
+            localsBeforeEcho[4] = echo;
+            frameBeforeEcho.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.ScriptObject)(v.ScriptObjectStackTop())))).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args)))}, false, false, v);
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
-            edvClient = ((EDV.EDVServer.Client)(l_local_vars2[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars2[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(l_local_vars2[4], v)));
+            object[] localsAfterEcho = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(localsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfterEcho[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v)));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
-            Microsoft.JScript.ScriptObject l_temp_binding2 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars3 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding2)))).localVars;
-            l_local_vars3[0] = edvClient;
-            l_local_vars3[2] = edvJSData;
-            l_local_vars3[4] = echo;
-            l_temp_binding2.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endLocals[4] = echo;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             object varName = default(object);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
-            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(l_local_vars0[4], v)));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
+            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(outerLocals[4], v)));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
-            Microsoft.JScript.LateBinding l_late_binding_temp0 = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding l_late_binding_temp1 = new Microsoft.JScript.LateBinding("EndsWith");
-            l_late_binding_temp0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            varName = l_late_binding_temp0.Call(new object[0], false, false, v);
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            varName = linkToString.Call(new object[0], false, false, v);
             // An empty or null suffix counts as false here, so no suffix is added.
             if (((bool)(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)))) {
-                l_late_binding_temp1.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-                if (!Microsoft.JScript.Convert.ToBoolean(l_late_binding_temp1.Call(new object[] {
+                endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+                if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[] {
                                     psubvar}, false, false, v), true)) {
                     varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
                 }
             }
             // The frame is refreshed before echo runs, because echo reads and replaces slot 3 in
             // that same frame.
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars1 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars1[0] = edvClient;
-            l_local_vars1[2] = edvJSData;
-            l_local_vars1[4] = echo;
-            l_temp_binding0.GetParent();
+            Microsoft.JScript.ScriptObject frameBeforeEcho = v.ScriptObjectStackTop().GetParent();
+            object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame)(frameBeforeEcho)).localVars;
+            localsBeforeEcho[0] = edvClient;
+            localsBeforeEcho[2] = edvJSData;
+            localsBeforeEcho[4] = echo;
+            frameBeforeEcho.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.ScriptObject)(v.ScriptObjectStackTop())))).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
             Microsoft.JScript.ScriptObject outerScopeAfterCall = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScopeAfterCall)))).localVars;
-            edvClient = ((EDV.EDVServer.Client)(l_local_vars2[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars2[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(l_local_vars2[4], v)));
+            object[] localsAfterEcho = ((Microsoft.JScript.StackFrame)(outerScopeAfterCall)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(localsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfterEcho[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v)));
             ((Microsoft.JScript.ScriptObject)(outerScopeAfterCall)).GetParent();
-            Microsoft.JScript.ScriptObject l_temp_binding1 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars3 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding1)))).localVars;
-            l_local_vars3[0] = edvClient;
-            l_local_vars3[2] = edvJSData;
-            l_local_vars3[4] = echo;
-            Microsoft.JScript.ScriptObject l_temp_binding2 = ((Microsoft.JScript.ScriptObject)(l_temp_binding1));
-            l_temp_binding2.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endLocals[4] = echo;
+            endFrame.GetParent();
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             object return_value = default(object);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
-            Microsoft.JScript.LateBinding l_late_binding_temp0 = new Microsoft.JScript.LateBinding("ToString");
-            l_late_binding_temp0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            return_value = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(l_late_binding_temp0.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars2[0] = edvClient;
-            l_local_vars2[2] = edvJSData;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            return_value = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             EDV.EDVInterfaces.IVariable return_value = default(EDV.EDVInterfaces.IVariable);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
                 return_value = edvSender[varName];
@@ -611,89 +605,85 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars2[0] = edvClient;
-            l_local_vars2[2] = edvJSData;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             EDV.EDVInterfaces.IVariable return_value = default(EDV.EDVInterfaces.IVariable);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
-            Microsoft.JScript.LateBinding l_late_binding_temp0 = new Microsoft.JScript.LateBinding("ToString");
-            l_late_binding_temp0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(l_late_binding_temp0.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars2[0] = edvClient;
-            l_local_vars2[2] = edvJSData;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             object return_value = default(object);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
             return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars2[0] = edvClient;
-            l_local_vars2[2] = edvJSData;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             object value = default(object);
             object return_value = default(object);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
-            Microsoft.JScript.LateBinding l_late_binding_temp0 = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding l_late_binding_temp1 = new Microsoft.JScript.LateBinding("IsArray");
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            l_late_binding_temp0.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            l_late_binding_temp1.obj = Microsoft.JScript.Convert.ToObject(l_late_binding_temp0.Call(new object[0], false, false, v), v);
-            if (Microsoft.JScript.Convert.ToBoolean(l_late_binding_temp1.GetNonMissingValue(), true)) {
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) {
                 return_value = System.DBNull.Value;
             }
             else {
                 return_value = value;
             }
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars2[0] = edvClient;
-            l_local_vars2[2] = edvJSData;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             string return_value = default(string);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
                 return_value = edvSender[varName].Name;
@@ -701,21 +691,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars2[0] = edvClient;
-            l_local_vars2[2] = edvJSData;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             EDV.EDVInterfaces.IVariable return_value = default(EDV.EDVInterfaces.IVariable);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
             if (newName == null) {
                 return_value = EDV.EDVServer.Variable.FromModel(source);
@@ -732,24 +721,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(outerScope)))).localVars;
+            object[] outerLocals = ((Microsoft.JScript.StackFrame)(outerScope)).localVars;
             object return_value = default(object);
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(l_local_vars0[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars0[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(outerLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(outerLocals[2]));
             ((Microsoft.JScript.ScriptObject)(outerScope)).GetParent();
             return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args)));
-            Microsoft.JScript.ScriptObject l_temp_binding0 = v.ScriptObjectStackTop().GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.ScriptObject)(l_temp_binding0)))).localVars;
-            l_local_vars2[0] = edvClient;
-            l_local_vars2[2] = edvJSData;
-            Microsoft.JScript.ScriptObject l_temp_binding1 = ((Microsoft.JScript.ScriptObject)(l_temp_binding0));
-            l_temp_binding1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = v.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(endFrame)).localVars;
+            endLocals[0] = edvClient;
+            endLocals[2] = edvJSData;
+            endFrame.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | (Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
         public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
-            object msg_411 = default(object);
+            object msg = default(object);
             object return_value = default(object);
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
             string toEval;
@@ -765,26 +753,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // Locals are copied into this frame before evaluation, so the evaluated text
                     // can read them, and read back afterwards, so any assignment it makes takes
                     // effect.
-                    object[] l_local_vars0 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    l_local_vars0[0] = line;
-                    l_local_vars0[1] = localValues;
-                    l_local_vars0[2] = thisObject;
-                    l_local_vars0[3] = toEval;
-                    l_local_vars0[4] = msg_411;
-                    l_local_vars0[5] = return_value;
-                    l_local_vars0[6] = edvJSData;
+                    object[] pauseLocals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    pauseLocals[0] = line;
+                    pauseLocals[1] = localValues;
+                    pauseLocals[2] = thisObject;
+                    pauseLocals[3] = toEval;
+                    pauseLocals[4] = msg;
+                    pauseLocals[5] = return_value;
+                    pauseLocals[6] = edvJSData;
                     object evaluatedValues = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
                     Microsoft.JScript.ScriptObject outerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
                     edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(outerScopeAfterEval)).localVars[2]));
                     outerScopeAfterEval.GetParent();
-                    object[] l_local_vars1 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(l_local_vars1[0], System.TypeCode.Int32, false)));
-                    localValues = l_local_vars1[1];
-                    thisObject = l_local_vars1[2];
-                    toEval = Microsoft.JScript.Convert.ToString(l_local_vars1[3], true);
-                    msg_411 = l_local_vars1[4];
-                    return_value = l_local_vars1[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(l_local_vars1[6]));
+                    object[] pauseLocalsAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(pauseLocalsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = pauseLocalsAfterEval[1];
+                    thisObject = pauseLocalsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(pauseLocalsAfterEval[3], true);
+                    msg = pauseLocalsAfterEval[4];
+                    return_value = pauseLocalsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(pauseLocalsAfterEval[6]));
                     // The evaluation result replaces the read-back local values, so the next pause
                     // shows what was just evaluated.
                     localValues = evaluatedValues;
@@ -792,8 +780,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 catch (System.Exception exception) {
                     // A failing expression does not end the loop. Its message goes back to the
                     // debugger as text beginning with "Error : ".
-                    msg_411 = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
-                    localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg_411, true);
+                    msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
+                    localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
                 }
             }
             // Script data is written back to the enclosing frame on exit, keeping slot 2 in step
@@ -801,14 +789,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject outerScopeAtEnd = v.ScriptObjectStackTop().GetParent();
             ((Microsoft.JScript.StackFrame)(outerScopeAtEnd)).localVars[2] = edvJSData;
             outerScopeAtEnd.GetParent();
-            object[] l_local_vars2 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-            l_local_vars2[0] = line;
-            l_local_vars2[1] = localValues;
-            l_local_vars2[2] = thisObject;
-            l_local_vars2[3] = toEval;
-            l_local_vars2[4] = msg_411;
-            l_local_vars2[5] = return_value;
-            l_local_vars2[6] = edvJSData;
+            object[] pauseLocalsAtEnd = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+            pauseLocalsAtEnd[0] = line;
+            pauseLocalsAtEnd[1] = localValues;
+            pauseLocalsAtEnd[2] = thisObject;
+            pauseLocalsAtEnd[3] = toEval;
+            pauseLocalsAtEnd[4] = msg;
+            pauseLocalsAtEnd[5] = return_value;
+            pauseLocalsAtEnd[6] = edvJSData;
         }
         #pragma warning restore
     }
