@@ -37,11 +37,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         public __VELDETEC__ADMIN_ACCUEIL_HTML_CSS__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient) {
             this.___VeldetecConstruct();
-            EDV.EDVInterfaces.IVariable _edvjsc_tmp1;
-            this.me = ((EDV.EDVServer.Variable)(_edvjsc_tmp1 = v.Parent));
+            EDV.EDVInterfaces.IVariable parent;
+            this.me = ((EDV.EDVServer.Variable)(parent = v.Parent));
             // JScript equality with DBNull matches null, so this returns early for a missing
             // parent.
-            if (Microsoft.JScript.Equality.JScriptEquals(_edvjsc_tmp1, ((object)(System.DBNull.Value)))) {
+            if (Microsoft.JScript.Equality.JScriptEquals(parent, ((object)(System.DBNull.Value)))) {
                 return;
             }
             this.me.jscObject = this;
@@ -217,221 +217,218 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // This binds the member name "Where". The instance is reused as the call target
                 // after the stylesheet variable is resolved.
-                Microsoft.JScript.LateBinding session = new Microsoft.JScript.LateBinding("Where");
+                Microsoft.JScript.LateBinding cssWhere = new Microsoft.JScript.LateBinding("Where");
                 _echocode = null;
-                object _edvjsc_tmp2;
+                object session;
                 // Slot 16 holds the client's jsObject, or null when there is no client.
-                _edvjsc_tmp2 = (!Microsoft.JScript.Equality.JScriptEquals(edvClient, ((object)(System.DBNull.Value)))) ? ((object)(edvClient.jsObject)) : null;
+                session = (!Microsoft.JScript.Equality.JScriptEquals(edvClient, ((object)(System.DBNull.Value)))) ? ((object)(edvClient.jsObject)) : null;
                 object arguments;
                 // arguments is null when no EDVJSData was supplied. A null value then reaches the
                 // Where call unchanged.
                 arguments = (!Microsoft.JScript.Equality.JScriptEquals(edvJSData, ((object)(System.DBNull.Value)))) ? ((object)(edvJSData.Arguments)) : null;
                 // The locals are written into the frame before each call so that the nested
                 // helpers, which read the frame rather than C# locals, see current values.
-                object[] _edvjsc_tmp3 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                _edvjsc_tmp3[0] = (edvClient);
-                _edvjsc_tmp3[1] = (edvSender);
-                _edvjsc_tmp3[2] = (edvJSData);
-                _edvjsc_tmp3[3] = (_echocode);
-                _edvjsc_tmp3[4] = (echo);
-                _edvjsc_tmp3[5] = (edvechocode);
-                _edvjsc_tmp3[6] = (edvechocodelinked);
-                _edvjsc_tmp3[7] = (edvcodelinked);
-                _edvjsc_tmp3[8] = (edvar);
-                _edvjsc_tmp3[9] = (edvarlinked);
-                _edvjsc_tmp3[10] = (edvarvalue);
-                _edvjsc_tmp3[11] = (edvarvalueserialized);
-                _edvjsc_tmp3[12] = (edvarname);
-                _edvjsc_tmp3[13] = (edvnew);
-                _edvjsc_tmp3[14] = (edvcode);
-                _edvjsc_tmp3[15] = (edvDebugPause);
-                _edvjsc_tmp3[16] = (_edvjsc_tmp2);
-                _edvjsc_tmp3[17] = (arguments);
-                _edvjsc_tmp3[18] = (__retVal);
+                object[] localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                localVars[0] = (edvClient);
+                localVars[1] = (edvSender);
+                localVars[2] = (edvJSData);
+                localVars[3] = (_echocode);
+                localVars[4] = (echo);
+                localVars[5] = (edvechocode);
+                localVars[6] = (edvechocodelinked);
+                localVars[7] = (edvcodelinked);
+                localVars[8] = (edvar);
+                localVars[9] = (edvarlinked);
+                localVars[10] = (edvarvalue);
+                localVars[11] = (edvarvalueserialized);
+                localVars[12] = (edvarname);
+                localVars[13] = (edvnew);
+                localVars[14] = (edvcode);
+                localVars[15] = (edvDebugPause);
+                localVars[16] = (session);
+                localVars[17] = (arguments);
+                localVars[18] = (__retVal);
                 // The this-object and the echo function are captured before the argument is
                 // evaluated. The one-element argument array is filled only after the Where call
                 // below completes.
-                System.Object _edvjsc_tmp4 = ((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject();
-                Microsoft.JScript.ScriptFunction _edvjsc_tmp5 = echo;
-                object[] _edvjsc_tmp6 = new object[1];
-                object[] _edvjsc_tmp7 = _edvjsc_tmp6;
-                int _edvjsc_tmp8 = 0;
-                object[] _edvjsc_tmp9 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                _edvjsc_tmp9[0] = (edvClient);
-                _edvjsc_tmp9[1] = (edvSender);
-                _edvjsc_tmp9[2] = (edvJSData);
-                _edvjsc_tmp9[3] = (_echocode);
-                _edvjsc_tmp9[4] = (echo);
-                _edvjsc_tmp9[5] = (edvechocode);
-                _edvjsc_tmp9[6] = (edvechocodelinked);
-                _edvjsc_tmp9[7] = (edvcodelinked);
-                _edvjsc_tmp9[8] = (edvar);
-                _edvjsc_tmp9[9] = (edvarlinked);
-                _edvjsc_tmp9[10] = (edvarvalue);
-                _edvjsc_tmp9[11] = (edvarvalueserialized);
-                _edvjsc_tmp9[12] = (edvarname);
-                _edvjsc_tmp9[13] = (edvnew);
-                _edvjsc_tmp9[14] = (edvcode);
-                _edvjsc_tmp9[15] = (edvDebugPause);
-                _edvjsc_tmp9[16] = (_edvjsc_tmp2);
-                _edvjsc_tmp9[17] = (arguments);
-                _edvjsc_tmp9[18] = (__retVal);
-                Microsoft.JScript.LateBinding _edvjsc_tmp10 = session;
-                Microsoft.JScript.LateBinding _edvjsc_tmp11 = session;
-                object[] _edvjsc_tmp12 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                _edvjsc_tmp12[0] = (edvClient);
-                _edvjsc_tmp12[1] = (edvSender);
-                _edvjsc_tmp12[2] = (edvJSData);
-                _edvjsc_tmp12[3] = (_echocode);
-                _edvjsc_tmp12[4] = (echo);
-                _edvjsc_tmp12[5] = (edvechocode);
-                _edvjsc_tmp12[6] = (edvechocodelinked);
-                _edvjsc_tmp12[7] = (edvcodelinked);
-                _edvjsc_tmp12[8] = (edvar);
-                _edvjsc_tmp12[9] = (edvarlinked);
-                _edvjsc_tmp12[10] = (edvarvalue);
-                _edvjsc_tmp12[11] = (edvarvalueserialized);
-                _edvjsc_tmp12[12] = (edvarname);
-                _edvjsc_tmp12[13] = (edvnew);
-                _edvjsc_tmp12[14] = (edvcode);
-                _edvjsc_tmp12[15] = (edvDebugPause);
-                _edvjsc_tmp12[16] = (_edvjsc_tmp2);
-                _edvjsc_tmp12[17] = (arguments);
-                _edvjsc_tmp12[18] = (__retVal);
+                System.Object echoThis = ((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject();
+                Microsoft.JScript.ScriptFunction echoFunction = echo;
+                object[] echoArgs = new object[1];
+                int echoIndex = 0;
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                localVars[0] = (edvClient);
+                localVars[1] = (edvSender);
+                localVars[2] = (edvJSData);
+                localVars[3] = (_echocode);
+                localVars[4] = (echo);
+                localVars[5] = (edvechocode);
+                localVars[6] = (edvechocodelinked);
+                localVars[7] = (edvcodelinked);
+                localVars[8] = (edvar);
+                localVars[9] = (edvarlinked);
+                localVars[10] = (edvarvalue);
+                localVars[11] = (edvarvalueserialized);
+                localVars[12] = (edvarname);
+                localVars[13] = (edvnew);
+                localVars[14] = (edvcode);
+                localVars[15] = (edvDebugPause);
+                localVars[16] = (session);
+                localVars[17] = (arguments);
+                localVars[18] = (__retVal);
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                localVars[0] = (edvClient);
+                localVars[1] = (edvSender);
+                localVars[2] = (edvJSData);
+                localVars[3] = (_echocode);
+                localVars[4] = (echo);
+                localVars[5] = (edvechocode);
+                localVars[6] = (edvechocodelinked);
+                localVars[7] = (edvcodelinked);
+                localVars[8] = (edvar);
+                localVars[9] = (edvarlinked);
+                localVars[10] = (edvarvalue);
+                localVars[11] = (edvarvalueserialized);
+                localVars[12] = (edvarname);
+                localVars[13] = (edvnew);
+                localVars[14] = (edvcode);
+                localVars[15] = (edvDebugPause);
+                localVars[16] = (session);
+                localVars[17] = (arguments);
+                localVars[18] = (__retVal);
                 // This looks up the stylesheet variable by path. edvSender is not passed, so edvar
                 // goes through edvServer.edvar with the current client and data.
-                System.Object _edvjsc_tmp13 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                System.Object cssVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                             ".{VELDETEC}.ADMIN.VISUAL.HTML.CSS"}, false, false, this.GetEngine());
                 // The locals are read back after the call because a helper may have replaced a
                 // slot. echo in particular creates the buffer in slot 3 on first use, and skipping
                 // this re-read would leave _echocode null.
-                object[] _edvjsc_tmp14 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                edvClient = ((EDV.EDVServer.Client)(_edvjsc_tmp14[0]));
-                edvSender = ((EDV.EDVServer.Variable)(_edvjsc_tmp14[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(_edvjsc_tmp14[2]));
-                _echocode = ((System.Text.StringBuilder)(_edvjsc_tmp14[3]));
-                _edvjsc_tmp2 = (_edvjsc_tmp14[16]);
-                arguments = (_edvjsc_tmp14[17]);
-                __retVal = (_edvjsc_tmp14[18]);
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+                edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+                _echocode = ((System.Text.StringBuilder)(localVars[3]));
+                session = (localVars[16]);
+                arguments = (localVars[17]);
+                __retVal = (localVars[18]);
                 // The result is converted to an object and bound as the target of the late-bound
                 // member named "Where".
-                _edvjsc_tmp11.obj = Microsoft.JScript.Convert.ToObject(_edvjsc_tmp13, this.GetEngine());
+                cssWhere.obj = Microsoft.JScript.Convert.ToObject(cssVariable, this.GetEngine());
                 // This invokes Where on the stylesheet variable with the request arguments and the
                 // client. A failure here propagates out through the finally block.
-                object _edvjsc_tmp15 = _edvjsc_tmp10.Call(new object[] {
+                object css = cssWhere.Call(new object[] {
                             arguments,
                             edvClient}, false, false, this.GetEngine());
-                object[] _edvjsc_tmp16 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                edvClient = ((EDV.EDVServer.Client)(_edvjsc_tmp16[0]));
-                edvSender = ((EDV.EDVServer.Variable)(_edvjsc_tmp16[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(_edvjsc_tmp16[2]));
-                _echocode = ((System.Text.StringBuilder)(_edvjsc_tmp16[3]));
-                _edvjsc_tmp2 = (_edvjsc_tmp16[16]);
-                arguments = (_edvjsc_tmp16[17]);
-                __retVal = (_edvjsc_tmp16[18]);
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+                edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+                _echocode = ((System.Text.StringBuilder)(localVars[3]));
+                session = (localVars[16]);
+                arguments = (localVars[17]);
+                __retVal = (localVars[18]);
                 // The result of the Where call becomes echo's only argument. newLine is left
                 // unset, so the text is appended without a line break.
-                _edvjsc_tmp7[_edvjsc_tmp8] = (_edvjsc_tmp15);
-                Microsoft.JScript.LateBinding.CallValue(_edvjsc_tmp4, _edvjsc_tmp5, _edvjsc_tmp6, false, false, this.GetEngine());
+                echoArgs[echoIndex] = (css);
+                Microsoft.JScript.LateBinding.CallValue(echoThis, echoFunction, echoArgs, false, false, this.GetEngine());
                 // This re-read picks up the buffer echo stored in slot 3. Without it the null
                 // check below would see no output and return DBNull.
-                object[] _edvjsc_tmp17 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                edvClient = ((EDV.EDVServer.Client)(_edvjsc_tmp17[0]));
-                edvSender = ((EDV.EDVServer.Variable)(_edvjsc_tmp17[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(_edvjsc_tmp17[2]));
-                _echocode = ((System.Text.StringBuilder)(_edvjsc_tmp17[3]));
-                _edvjsc_tmp2 = (_edvjsc_tmp17[16]);
-                arguments = (_edvjsc_tmp17[17]);
-                __retVal = (_edvjsc_tmp17[18]);
-                object[] _edvjsc_tmp18 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                _edvjsc_tmp18[0] = (edvClient);
-                _edvjsc_tmp18[1] = (edvSender);
-                _edvjsc_tmp18[2] = (edvJSData);
-                _edvjsc_tmp18[3] = (_echocode);
-                _edvjsc_tmp18[4] = (echo);
-                _edvjsc_tmp18[5] = (edvechocode);
-                _edvjsc_tmp18[6] = (edvechocodelinked);
-                _edvjsc_tmp18[7] = (edvcodelinked);
-                _edvjsc_tmp18[8] = (edvar);
-                _edvjsc_tmp18[9] = (edvarlinked);
-                _edvjsc_tmp18[10] = (edvarvalue);
-                _edvjsc_tmp18[11] = (edvarvalueserialized);
-                _edvjsc_tmp18[12] = (edvarname);
-                _edvjsc_tmp18[13] = (edvnew);
-                _edvjsc_tmp18[14] = (edvcode);
-                _edvjsc_tmp18[15] = (edvDebugPause);
-                _edvjsc_tmp18[16] = (_edvjsc_tmp2);
-                _edvjsc_tmp18[17] = (arguments);
-                _edvjsc_tmp18[18] = (__retVal);
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+                edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+                _echocode = ((System.Text.StringBuilder)(localVars[3]));
+                session = (localVars[16]);
+                arguments = (localVars[17]);
+                __retVal = (localVars[18]);
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                localVars[0] = (edvClient);
+                localVars[1] = (edvSender);
+                localVars[2] = (edvJSData);
+                localVars[3] = (_echocode);
+                localVars[4] = (echo);
+                localVars[5] = (edvechocode);
+                localVars[6] = (edvechocodelinked);
+                localVars[7] = (edvcodelinked);
+                localVars[8] = (edvar);
+                localVars[9] = (edvarlinked);
+                localVars[10] = (edvarvalue);
+                localVars[11] = (edvarvalueserialized);
+                localVars[12] = (edvarname);
+                localVars[13] = (edvnew);
+                localVars[14] = (edvcode);
+                localVars[15] = (edvDebugPause);
+                localVars[16] = (session);
+                localVars[17] = (arguments);
+                localVars[18] = (__retVal);
                 Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                             "\r\n\r\n"}, false, false, this.GetEngine());
-                object[] _edvjsc_tmp19 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                edvClient = ((EDV.EDVServer.Client)(_edvjsc_tmp19[0]));
-                edvSender = ((EDV.EDVServer.Variable)(_edvjsc_tmp19[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(_edvjsc_tmp19[2]));
-                _echocode = ((System.Text.StringBuilder)(_edvjsc_tmp19[3]));
-                _edvjsc_tmp2 = (_edvjsc_tmp19[16]);
-                arguments = (_edvjsc_tmp19[17]);
-                __retVal = (_edvjsc_tmp19[18]);
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+                edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+                _echocode = ((System.Text.StringBuilder)(localVars[3]));
+                session = (localVars[16]);
+                arguments = (localVars[17]);
+                __retVal = (localVars[18]);
                 // JScript equality against DBNull also matches null. So when nothing was echoed
                 // the method returns DBNull rather than an empty string.
                 if ((!Microsoft.JScript.Equality.JScriptEquals(_echocode, ((object)(System.DBNull.Value))))) {
-                    object[] _edvjsc_tmp20 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                    _edvjsc_tmp20[0] = (edvClient);
-                    _edvjsc_tmp20[1] = (edvSender);
-                    _edvjsc_tmp20[2] = (edvJSData);
-                    _edvjsc_tmp20[3] = (_echocode);
-                    _edvjsc_tmp20[4] = (echo);
-                    _edvjsc_tmp20[5] = (edvechocode);
-                    _edvjsc_tmp20[6] = (edvechocodelinked);
-                    _edvjsc_tmp20[7] = (edvcodelinked);
-                    _edvjsc_tmp20[8] = (edvar);
-                    _edvjsc_tmp20[9] = (edvarlinked);
-                    _edvjsc_tmp20[10] = (edvarvalue);
-                    _edvjsc_tmp20[11] = (edvarvalueserialized);
-                    _edvjsc_tmp20[12] = (edvarname);
-                    _edvjsc_tmp20[13] = (edvnew);
-                    _edvjsc_tmp20[14] = (edvcode);
-                    _edvjsc_tmp20[15] = (edvDebugPause);
-                    _edvjsc_tmp20[16] = (_edvjsc_tmp2);
-                    _edvjsc_tmp20[17] = (arguments);
-                    _edvjsc_tmp20[18] = (__retVal);
-                    string _edvjsc_tmp21 = _echocode.ToString();
-                    object[] _edvjsc_tmp22 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                    edvClient = ((EDV.EDVServer.Client)(_edvjsc_tmp22[0]));
-                    edvSender = ((EDV.EDVServer.Variable)(_edvjsc_tmp22[1]));
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(_edvjsc_tmp22[2]));
-                    _echocode = ((System.Text.StringBuilder)(_edvjsc_tmp22[3]));
-                    _edvjsc_tmp2 = (_edvjsc_tmp22[16]);
-                    arguments = (_edvjsc_tmp22[17]);
-                    __retVal = (_edvjsc_tmp22[18]);
+                    localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                    localVars[0] = (edvClient);
+                    localVars[1] = (edvSender);
+                    localVars[2] = (edvJSData);
+                    localVars[3] = (_echocode);
+                    localVars[4] = (echo);
+                    localVars[5] = (edvechocode);
+                    localVars[6] = (edvechocodelinked);
+                    localVars[7] = (edvcodelinked);
+                    localVars[8] = (edvar);
+                    localVars[9] = (edvarlinked);
+                    localVars[10] = (edvarvalue);
+                    localVars[11] = (edvarvalueserialized);
+                    localVars[12] = (edvarname);
+                    localVars[13] = (edvnew);
+                    localVars[14] = (edvcode);
+                    localVars[15] = (edvDebugPause);
+                    localVars[16] = (session);
+                    localVars[17] = (arguments);
+                    localVars[18] = (__retVal);
+                    string output = _echocode.ToString();
+                    localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                    edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+                    edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+                    _echocode = ((System.Text.StringBuilder)(localVars[3]));
+                    session = (localVars[16]);
+                    arguments = (localVars[17]);
+                    __retVal = (localVars[18]);
                     // The whole accumulated output is the return value: the filtered stylesheet
                     // followed by two CR LF pairs.
-                    __retVal = _edvjsc_tmp21;
+                    __retVal = output;
                 }
                 else {
                     __retVal = System.DBNull.Value;
                 }
-                object[] _edvjsc_tmp23 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                _edvjsc_tmp23[0] = (edvClient);
-                _edvjsc_tmp23[1] = (edvSender);
-                _edvjsc_tmp23[2] = (edvJSData);
-                _edvjsc_tmp23[3] = (_echocode);
-                _edvjsc_tmp23[4] = (echo);
-                _edvjsc_tmp23[5] = (edvechocode);
-                _edvjsc_tmp23[6] = (edvechocodelinked);
-                _edvjsc_tmp23[7] = (edvcodelinked);
-                _edvjsc_tmp23[8] = (edvar);
-                _edvjsc_tmp23[9] = (edvarlinked);
-                _edvjsc_tmp23[10] = (edvarvalue);
-                _edvjsc_tmp23[11] = (edvarvalueserialized);
-                _edvjsc_tmp23[12] = (edvarname);
-                _edvjsc_tmp23[13] = (edvnew);
-                _edvjsc_tmp23[14] = (edvcode);
-                _edvjsc_tmp23[15] = (edvDebugPause);
-                _edvjsc_tmp23[16] = (_edvjsc_tmp2);
-                _edvjsc_tmp23[17] = (arguments);
-                _edvjsc_tmp23[18] = (__retVal);
+                localVars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                localVars[0] = (edvClient);
+                localVars[1] = (edvSender);
+                localVars[2] = (edvJSData);
+                localVars[3] = (_echocode);
+                localVars[4] = (echo);
+                localVars[5] = (edvechocode);
+                localVars[6] = (edvechocodelinked);
+                localVars[7] = (edvcodelinked);
+                localVars[8] = (edvar);
+                localVars[9] = (edvarlinked);
+                localVars[10] = (edvarvalue);
+                localVars[11] = (edvarvalueserialized);
+                localVars[12] = (edvarname);
+                localVars[13] = (edvnew);
+                localVars[14] = (edvcode);
+                localVars[15] = (edvDebugPause);
+                localVars[16] = (session);
+                localVars[17] = (arguments);
+                localVars[18] = (__retVal);
             }
             finally {
                 // This pops the frame pushed at the top of Where, even when the script throws.
@@ -450,8 +447,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static void echo(object @this, Microsoft.JScript.Vsa.VsaEngine _engine_, object expr, bool newLine) {
             Microsoft.JScript.ScriptObject _ActivationObject_ = _engine_.ScriptObjectStackTop().GetParent();
-            object _uaVar = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_).localVars[3];
-            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(_uaVar));
+            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(object)_ActivationObject_).localVars[3]));
             _ActivationObject_.GetParent();
             Microsoft.JScript.LateBinding expr_toString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding expr_defaultToString = new Microsoft.JScript.LateBinding("ToString");
@@ -471,17 +467,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     expr = "";
                 }
                 else {
-                    object _t0;
+                    object text;
                     // This check catches null as well, so null prints as nothing instead of
                     // failing on ToString.
                     if (Microsoft.JScript.Equality.JScriptEquals(expr, ((object)(System.DBNull.Value)))) {
-                        _t0 = "";
+                        text = "";
                     }
                     else {
                         expr_defaultToString.obj = Microsoft.JScript.Convert.ToObject(expr, _engine_);
-                        _t0 = expr_defaultToString.Call(new object[0], false, false, _engine_);
+                        text = expr_defaultToString.Call(new object[0], false, false, _engine_);
                     }
-                    expr = _t0;
+                    expr = text;
                 }
             }
             // A buffer is created lazily on first use. When nothing is ever echoed, slot 3 stays
@@ -499,9 +495,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             // The buffer goes back into slot 3 so that a newly created one is visible to the
             // caller's next read.
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars[3] = _echocode;
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(object)endFrame).localVars[3] = _echocode;
+            endFrame.GetParent();
         }
         
         /// <summary>
@@ -520,26 +516,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             _ActivationObject_.GetParent();
             // Client, data and echo are pushed back into the parent frame before echo runs, since
             // echo reads the same frame.
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _stackFrame_1[4] = (echo);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject frameBeforeEcho = _engine_.ScriptObjectStackTop().GetParent();
+            object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame)(object)frameBeforeEcho).localVars;
+            localsBeforeEcho[0] = (edvClient);
+            localsBeforeEcho[2] = (edvJSData);
+            localsBeforeEcho[4] = (echo);
+            frameBeforeEcho.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(_engine_.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                             EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData))}, false, false, _engine_);
-            Microsoft.JScript.ScriptObject _ActivationObject_2 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_2 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_2).localVars;
-            edvClient = ((EDV.EDVServer.Client)(_stackFrame_2[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(_stackFrame_2[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(_stackFrame_2[4], _engine_)));
-            _ActivationObject_2.GetParent();
-            Microsoft.JScript.ScriptObject _ActivationObject_3 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_3 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_3).localVars;
-            _stackFrame_3[0] = (edvClient);
-            _stackFrame_3[2] = (edvJSData);
-            _stackFrame_3[4] = (echo);
-            _ActivationObject_3.GetParent();
+            Microsoft.JScript.ScriptObject frameAfterEcho = _engine_.ScriptObjectStackTop().GetParent();
+            object[] localsAfterEcho = ((Microsoft.JScript.StackFrame)(object)frameAfterEcho).localVars;
+            edvClient = ((EDV.EDVServer.Client)(localsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfterEcho[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], _engine_)));
+            frameAfterEcho.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endLocals[4] = (echo);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -571,26 +567,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
                 }
             }
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _stackFrame_1[4] = (echo);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject frameBeforeEcho = _engine_.ScriptObjectStackTop().GetParent();
+            object[] localsBeforeEcho = ((Microsoft.JScript.StackFrame)(object)frameBeforeEcho).localVars;
+            localsBeforeEcho[0] = (edvClient);
+            localsBeforeEcho[2] = (edvJSData);
+            localsBeforeEcho[4] = (echo);
+            frameBeforeEcho.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(_engine_.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                             EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, _engine_);
-            Microsoft.JScript.ScriptObject _ActivationObject_2 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_2 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_2).localVars;
-            edvClient = ((EDV.EDVServer.Client)(_stackFrame_2[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(_stackFrame_2[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(_stackFrame_2[4], _engine_)));
-            _ActivationObject_2.GetParent();
-            Microsoft.JScript.ScriptObject _ActivationObject_3 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_3 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_3).localVars;
-            _stackFrame_3[0] = (edvClient);
-            _stackFrame_3[2] = (edvJSData);
-            _stackFrame_3[4] = (echo);
-            _ActivationObject_3.GetParent();
+            Microsoft.JScript.ScriptObject frameAfterEcho = _engine_.ScriptObjectStackTop().GetParent();
+            object[] localsAfterEcho = ((Microsoft.JScript.StackFrame)(object)frameAfterEcho).localVars;
+            edvClient = ((EDV.EDVServer.Client)(localsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfterEcho[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], _engine_)));
+            frameAfterEcho.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endLocals[4] = (echo);
+            endFrame.GetParent();
         }
         
         /// <summary>
@@ -610,11 +606,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.LateBinding edvar_Value_ToString = new Microsoft.JScript.LateBinding("ToString");
             edvar_Value_ToString.obj = Microsoft.JScript.Convert.ToObject(((object)(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value)), _engine_);
             __retVal = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(edvar_Value_ToString.Call(new object[0], false, false, _engine_), true) + psubvar), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -637,11 +633,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 __retVal = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -661,11 +657,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.LateBinding edvar_Value_ToString = new Microsoft.JScript.LateBinding("ToString");
             edvar_Value_ToString.obj = Microsoft.JScript.Convert.ToObject(((object)(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value)), _engine_);
             __retVal = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(edvar_Value_ToString.Call(new object[0], false, false, _engine_), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -679,11 +675,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_stackFrame_[2]));
             _ActivationObject_.GetParent();
             __retVal = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -697,7 +693,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject _ActivationObject_ = _engine_.ScriptObjectStackTop().GetParent();
             object[] _stackFrame_ = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_).localVars;
             object __retVal = default(object);
-            object _t0;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_stackFrame_[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_stackFrame_[2]));
             _ActivationObject_.GetParent();
@@ -708,17 +703,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             value_GetType.obj = Microsoft.JScript.Convert.ToObject(value, _engine_);
             value_GetType_IsArray.obj = Microsoft.JScript.Convert.ToObject(value_GetType.Call(new object[0], false, false, _engine_), _engine_);
             if (Microsoft.JScript.Convert.ToBoolean(value_GetType_IsArray.GetNonMissingValue(), true)) {
-                _t0 = ((object)(System.DBNull.Value));
+                __retVal = ((object)(System.DBNull.Value));
             }
             else {
-                _t0 = value;
+                __retVal = value;
             }
-            __retVal = _t0;
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -737,11 +731,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 __retVal = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -762,9 +756,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 __retVal = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
             }
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars[0] = (edvClient);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(object)endFrame).localVars[0] = (edvClient);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -782,11 +776,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_stackFrame_[2]));
             _ActivationObject_.GetParent();
             __retVal = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
-            Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-            object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars;
-            _stackFrame_1[0] = (edvClient);
-            _stackFrame_1[2] = (edvJSData);
-            _ActivationObject_1.GetParent();
+            Microsoft.JScript.ScriptObject endFrame = _engine_.ScriptObjectStackTop().GetParent();
+            object[] endLocals = ((Microsoft.JScript.StackFrame)(object)endFrame).localVars;
+            endLocals[0] = (edvClient);
+            endLocals[2] = (edvJSData);
+            endFrame.GetParent();
             return __retVal;
         }
         
@@ -797,64 +791,64 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunction((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame) | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static void edvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine _engine_, int line, object localValues, object thisObject) {
-            object msg = default(object), toEval = default(object);
+            object msg = default(object), returnValue = default(object);
             Microsoft.JScript.ScriptObject _ActivationObject_ = _engine_.ScriptObjectStackTop().GetParent();
-            string _tempStatements_0;
+            string toEval;
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(object)_ActivationObject_).localVars[2]));
             _ActivationObject_.GetParent();
             // The debug id is 0 when there is no request data. A null or undefined thisObject
             // falls back to the function's own this.
-            while ((_tempStatements_0 = EDVDebug.Pause(((edvJSData != null) ? edvJSData.edvDebugId : 0), line, localValues, ((!(Microsoft.JScript.Equality.JScriptEquals(thisObject, ((object)(null))) 
+            while ((toEval = EDVDebug.Pause(((edvJSData != null) ? edvJSData.edvDebugId : 0), line, localValues, ((!(Microsoft.JScript.Equality.JScriptEquals(thisObject, ((object)(null))) 
                             || Microsoft.JScript.Equality.JScriptEquals(thisObject, ((object)(System.DBNull.Value))))) ? thisObject : @this))) != null) {
                 try {
-                    Microsoft.JScript.ScriptObject _ActivationObject_1 = _engine_.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)(object)_ActivationObject_1).localVars[2] = (edvJSData);
-                    _ActivationObject_1.GetParent();
+                    Microsoft.JScript.ScriptObject outerFrame = _engine_.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)(object)outerFrame).localVars[2] = (edvJSData);
+                    outerFrame.GetParent();
                     // The frame is written before eval and read back after it so that evaluated
                     // text can read and change these locals.
-                    object[] _stackFrame_ = ((Microsoft.JScript.StackFrame)(object)_engine_.ScriptObjectStackTop()).localVars;
-                    _stackFrame_[0] = (line);
-                    _stackFrame_[1] = (localValues);
-                    _stackFrame_[2] = (thisObject);
-                    _stackFrame_[3] = (_tempStatements_0);
-                    _stackFrame_[4] = (msg);
-                    _stackFrame_[5] = (toEval);
-                    _stackFrame_[6] = (edvJSData);
-                    object localValues_eval1;
-                    localValues_eval1 = Microsoft.JScript.Eval.JScriptEvaluate(_tempStatements_0, _engine_);
-                    Microsoft.JScript.ScriptObject _ActivationObject_2 = _engine_.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(object)_ActivationObject_2).localVars[2]));
-                    _ActivationObject_2.GetParent();
-                    object[] _stackFrame_1 = ((Microsoft.JScript.StackFrame)(object)_engine_.ScriptObjectStackTop()).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(_stackFrame_1[0], System.TypeCode.Int32, false)));
-                    localValues = _stackFrame_1[1];
-                    thisObject = _stackFrame_1[2];
-                    _tempStatements_0 = Microsoft.JScript.Convert.ToString(_stackFrame_1[3], true);
-                    msg = _stackFrame_1[4];
-                    toEval = _stackFrame_1[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(_stackFrame_1[6]));
+                    object[] pauseLocals = ((Microsoft.JScript.StackFrame)(object)_engine_.ScriptObjectStackTop()).localVars;
+                    pauseLocals[0] = (line);
+                    pauseLocals[1] = (localValues);
+                    pauseLocals[2] = (thisObject);
+                    pauseLocals[3] = (toEval);
+                    pauseLocals[4] = (msg);
+                    pauseLocals[5] = (returnValue);
+                    pauseLocals[6] = (edvJSData);
+                    object evalResult;
+                    evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, _engine_);
+                    Microsoft.JScript.ScriptObject outerFrameAfterEval = _engine_.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(object)outerFrameAfterEval).localVars[2]));
+                    outerFrameAfterEval.GetParent();
+                    object[] pauseLocalsAfterEval = ((Microsoft.JScript.StackFrame)(object)_engine_.ScriptObjectStackTop()).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(pauseLocalsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = pauseLocalsAfterEval[1];
+                    thisObject = pauseLocalsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(pauseLocalsAfterEval[3], true);
+                    msg = pauseLocalsAfterEval[4];
+                    returnValue = pauseLocalsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(pauseLocalsAfterEval[6]));
                     // The evaluation result becomes localValues, which is sent to Pause on the
                     // next pass.
-                    localValues = localValues_eval1;
+                    localValues = evalResult;
                 }
-                catch(System.Exception msg_1) {
+                catch(System.Exception ex) {
                     // A failing evaluation does not end the loop. Its message is sent back as
                     // "Error : " followed by the text.
-                    msg = Microsoft.JScript.Try.JScriptExceptionValue(msg_1, _engine_);
+                    msg = Microsoft.JScript.Try.JScriptExceptionValue(ex, _engine_);
                     localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
                 }
             }
-            Microsoft.JScript.ScriptObject _ActivationObject_3 = _engine_.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(object)_ActivationObject_3).localVars[2] = (edvJSData);
-            _ActivationObject_3.GetParent();
-            object[] _stackFrame_2 = ((Microsoft.JScript.StackFrame)(object)_engine_.ScriptObjectStackTop()).localVars;
-            _stackFrame_2[0] = (line);
-            _stackFrame_2[1] = (localValues);
-            _stackFrame_2[2] = (thisObject);
-            _stackFrame_2[3] = (_tempStatements_0);
-            _stackFrame_2[4] = (msg);
-            _stackFrame_2[5] = (toEval);
-            _stackFrame_2[6] = (edvJSData);
+            Microsoft.JScript.ScriptObject outerFrameAtEnd = _engine_.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(object)outerFrameAtEnd).localVars[2] = (edvJSData);
+            outerFrameAtEnd.GetParent();
+            object[] pauseLocalsAtEnd = ((Microsoft.JScript.StackFrame)(object)_engine_.ScriptObjectStackTop()).localVars;
+            pauseLocalsAtEnd[0] = (line);
+            pauseLocalsAtEnd[1] = (localValues);
+            pauseLocalsAtEnd[2] = (thisObject);
+            pauseLocalsAtEnd[3] = (toEval);
+            pauseLocalsAtEnd[4] = (msg);
+            pauseLocalsAtEnd[5] = (returnValue);
+            pauseLocalsAtEnd[6] = (edvJSData);
         }
     }
 }
