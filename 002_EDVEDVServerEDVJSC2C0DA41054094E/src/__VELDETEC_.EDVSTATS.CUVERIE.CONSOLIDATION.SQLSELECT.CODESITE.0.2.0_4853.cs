@@ -101,9 +101,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"defined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\t" +
 						"localValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues " +
 						"= \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.LateBinding tmp00 = new Microsoft.JScript.LateBinding("Changing");
-				Microsoft.JScript.LateBinding tmp01 = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.LateBinding tmp02 = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding codeSiteChanging = new Microsoft.JScript.LateBinding("Changing");
+				Microsoft.JScript.LateBinding consolidationValue = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding codeSiteValue = new Microsoft.JScript.LateBinding("Value");
 				// session and arguments stay null when the client or data is DBNull under JScript
 				// equality, so scripts see null instead of a member access failure.
 				session = (!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? ((object)edvClient.jsObject) : null);
@@ -111,122 +111,116 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// The same LateBinding is used twice: one reference has its object set, and the
 				// other reads the member. Both refer to the same instance, so the object binding
 				// must be in place before the read.
-				Microsoft.JScript.LateBinding tmp03 = tmp00;
-				Microsoft.JScript.LateBinding tmp04 = tmp00;
 				// Every script-function call below follows the same sequence. The locals are
 				// copied into the engine's stack-frame slots, the call is made, and the slots are
 				// read back. Nested functions reach their enclosing variables only through these
 				// slots, so skipping the write would leave them with stale or null entries.
-				object[] tmp05 = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-				tmp05[0] = edvClient;
-				tmp05[1] = edvSender;
-				tmp05[2] = edvJSData;
-				tmp05[3] = edvcodelinked;
-				tmp05[4] = edvar;
-				tmp05[5] = edvarlinked;
-				tmp05[6] = edvarvalue;
-				tmp05[7] = edvarvalueserialized;
-				tmp05[8] = edvarname;
-				tmp05[9] = edvnew;
-				tmp05[10] = edvcode;
-				tmp05[11] = edvDebugPause;
-				tmp05[12] = session;
-				tmp05[13] = arguments;
-				tmp05[14] = @return;
-				object tmp06 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+				object[] localVars = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+				localVars[0] = edvClient;
+				localVars[1] = edvSender;
+				localVars[2] = edvJSData;
+				localVars[3] = edvcodelinked;
+				localVars[4] = edvar;
+				localVars[5] = edvarlinked;
+				localVars[6] = edvarvalue;
+				localVars[7] = edvarvalueserialized;
+				localVars[8] = edvarname;
+				localVars[9] = edvnew;
+				localVars[10] = edvcode;
+				localVars[11] = edvDebugPause;
+				localVars[12] = session;
+				localVars[13] = arguments;
+				localVars[14] = @return;
+				object codeSiteVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 							".{VELDETEC}.SYSTEM.POSTE.CODESITE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 				// Read the frame slots back after the call, because a nested function may have
 				// written into slots 0, 2 and the others while it ran.
-				object[] tmp07 = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-				edvClient = ((EDV.EDVServer.Client)(tmp07[0]));
-				edvSender = ((EDV.EDVServer.Variable)(tmp07[1]));
-				edvJSData = ((EDV.EDVServer.EDVJSData)(tmp07[2]));
-				session = tmp07[12];
-				arguments = tmp07[13];
-				@return = tmp07[14];
-				tmp04.obj = Microsoft.JScript.Convert.ToObject(tmp06, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+				localVars = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+				edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+				edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+				edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+				session = localVars[12];
+				arguments = localVars[13];
+				@return = localVars[14];
+				codeSiteChanging.obj = Microsoft.JScript.Convert.ToObject(codeSiteVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 				// The copy runs only when the site-code variable reports Changing as true. Any
 				// other value, including a missing property, converts to false and nothing is
 				// written.
-				if (Microsoft.JScript.Convert.ToBoolean(tmp03.GetNonMissingValue(), true)) {
-					Microsoft.JScript.LateBinding tmp08 = tmp01;
-					Microsoft.JScript.LateBinding tmp09 = tmp01;
-					object[] tmp10 = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-					tmp10[0] = edvClient;
-					tmp10[1] = edvSender;
-					tmp10[2] = edvJSData;
-					tmp10[3] = edvcodelinked;
-					tmp10[4] = edvar;
-					tmp10[5] = edvarlinked;
-					tmp10[6] = edvarvalue;
-					tmp10[7] = edvarvalueserialized;
-					tmp10[8] = edvarname;
-					tmp10[9] = edvnew;
-					tmp10[10] = edvcode;
-					tmp10[11] = edvDebugPause;
-					tmp10[12] = session;
-					tmp10[13] = arguments;
-					tmp10[14] = @return;
-					object tmp11 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+				if (Microsoft.JScript.Convert.ToBoolean(codeSiteChanging.GetNonMissingValue(), true)) {
+					localVars = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+					localVars[0] = edvClient;
+					localVars[1] = edvSender;
+					localVars[2] = edvJSData;
+					localVars[3] = edvcodelinked;
+					localVars[4] = edvar;
+					localVars[5] = edvarlinked;
+					localVars[6] = edvarvalue;
+					localVars[7] = edvarvalueserialized;
+					localVars[8] = edvarname;
+					localVars[9] = edvnew;
+					localVars[10] = edvcode;
+					localVars[11] = edvDebugPause;
+					localVars[12] = session;
+					localVars[13] = arguments;
+					localVars[14] = @return;
+					object consolidationVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 								".{VELDETEC}.EDVSTATS.CUVERIE.CONSOLIDATION.SQLSELECT.CODESITE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-					object[] tmp12 = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-					edvClient = ((EDV.EDVServer.Client)(tmp12[0]));
-					edvSender = ((EDV.EDVServer.Variable)(tmp12[1]));
-					edvJSData = ((EDV.EDVServer.EDVJSData)(tmp12[2]));
-					session = tmp12[12];
-					arguments = tmp12[13];
-					@return = tmp12[14];
-					tmp09.obj = Microsoft.JScript.Convert.ToObject(tmp11, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-					Microsoft.JScript.LateBinding tmp13 = tmp02;
-					Microsoft.JScript.LateBinding tmp14 = tmp02;
-					object[] tmp15 = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-					tmp15[0] = edvClient;
-					tmp15[1] = edvSender;
-					tmp15[2] = edvJSData;
-					tmp15[3] = edvcodelinked;
-					tmp15[4] = edvar;
-					tmp15[5] = edvarlinked;
-					tmp15[6] = edvarvalue;
-					tmp15[7] = edvarvalueserialized;
-					tmp15[8] = edvarname;
-					tmp15[9] = edvnew;
-					tmp15[10] = edvcode;
-					tmp15[11] = edvDebugPause;
-					tmp15[12] = session;
-					tmp15[13] = arguments;
-					tmp15[14] = @return;
-					object tmp16 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
+					localVars = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+					edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+					edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+					edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+					session = localVars[12];
+					arguments = localVars[13];
+					@return = localVars[14];
+					consolidationValue.obj = Microsoft.JScript.Convert.ToObject(consolidationVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+					localVars = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+					localVars[0] = edvClient;
+					localVars[1] = edvSender;
+					localVars[2] = edvJSData;
+					localVars[3] = edvcodelinked;
+					localVars[4] = edvar;
+					localVars[5] = edvarlinked;
+					localVars[6] = edvarvalue;
+					localVars[7] = edvarvalueserialized;
+					localVars[8] = edvarname;
+					localVars[9] = edvnew;
+					localVars[10] = edvcode;
+					localVars[11] = edvDebugPause;
+					localVars[12] = session;
+					localVars[13] = arguments;
+					localVars[14] = @return;
+					object codeSiteValueVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 								".{VELDETEC}.SYSTEM.POSTE.CODESITE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-					object[] tmp17 = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-					edvClient = ((EDV.EDVServer.Client)(tmp17[0]));
-					edvSender = ((EDV.EDVServer.Variable)(tmp17[1]));
-					edvJSData = ((EDV.EDVServer.EDVJSData)(tmp17[2]));
-					session = tmp17[12];
-					arguments = tmp17[13];
-					@return = tmp17[14];
-					tmp14.obj = Microsoft.JScript.Convert.ToObject(tmp16, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+					localVars = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+					edvClient = ((EDV.EDVServer.Client)(localVars[0]));
+					edvSender = ((EDV.EDVServer.Variable)(localVars[1]));
+					edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+					session = localVars[12];
+					arguments = localVars[13];
+					@return = localVars[14];
+					codeSiteValue.obj = Microsoft.JScript.Convert.ToObject(codeSiteValueVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 					// The value is read from the source variable before it is assigned to the
 					// target, so the target takes the site code as it stands at this call.
-					tmp08.SetValue(tmp13.GetNonMissingValue());
+					consolidationValue.SetValue(codeSiteValue.GetNonMissingValue());
 				}
 				// A final write-back leaves the frame consistent for anything that inspects it
 				// before it is popped in the finally block.
-				object[] tmp18 = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-				tmp18[0] = edvClient;
-				tmp18[1] = edvSender;
-				tmp18[2] = edvJSData;
-				tmp18[3] = edvcodelinked;
-				tmp18[4] = edvar;
-				tmp18[5] = edvarlinked;
-				tmp18[6] = edvarvalue;
-				tmp18[7] = edvarvalueserialized;
-				tmp18[8] = edvarname;
-				tmp18[9] = edvnew;
-				tmp18[10] = edvcode;
-				tmp18[11] = edvDebugPause;
-				tmp18[12] = session;
-				tmp18[13] = arguments;
-				tmp18[14] = @return;
+				localVars = ((Microsoft.JScript.StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+				localVars[0] = edvClient;
+				localVars[1] = edvSender;
+				localVars[2] = edvJSData;
+				localVars[3] = edvcodelinked;
+				localVars[4] = edvar;
+				localVars[5] = edvarlinked;
+				localVars[6] = edvarvalue;
+				localVars[7] = edvarvalueserialized;
+				localVars[8] = edvarname;
+				localVars[9] = edvnew;
+				localVars[10] = edvcode;
+				localVars[11] = edvDebugPause;
+				localVars[12] = session;
+				localVars[13] = arguments;
+				localVars[14] = @return;
 			}
 			finally {
 				((Microsoft.JScript.INeedEngine)this).GetEngine().PopScriptObject();
@@ -241,38 +235,38 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			// Nested functions find the enclosing ValueFromScript frame as the parent of the
 			// current scope. They read edvClient from slot 0 and edvJSData from slot 2, matching
 			// the slot order that ValueFromScript declares.
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			object @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals_b[2]));
-			me_b.GetParent();
-			Microsoft.JScript.LateBinding tmp20 = new Microsoft.JScript.LateBinding("ToString");
-			tmp20.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(frameLocals[2]));
+			frame.GetParent();
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 			// The target name is the link variable's value as a string followed by psubvar. A
 			// value of "X" with psubvar ".Y" runs the code at "X.Y".
-			@return = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(tmp20.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
+			@return = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
 			// Write edvClient and edvJSData back into the enclosing frame, so the caller's
 			// read-back after the call sees the same objects.
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			locals_p0[2] = edvJSData;
-			pop.GetParent();
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endLocals[2] = edvJSData;
+			endFrame.GetParent();
 			return @return;
 		}
 		
 		// *** Nested Function: edvar ***
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable gwh(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			EDV.EDVInterfaces.IVariable @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals_b[2]));
-			me_b.GetParent();
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(frameLocals[2]));
+			frame.GetParent();
 			// When a sender variable is given, the name is looked up through that variable's
 			// indexer rather than through the server-wide lookup.
 			if (!(null == edvSender)) {
@@ -281,116 +275,116 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			else {
 				@return = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			locals_p0[2] = edvJSData;
-			pop.GetParent();
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endLocals[2] = edvJSData;
+			endFrame.GetParent();
 			return @return;
 		}
 		
 		// *** Nested Function: edvarlinked ***
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable gwi(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			EDV.EDVInterfaces.IVariable @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals_b[2]));
-			me_b.GetParent();
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(frameLocals[2]));
+			frame.GetParent();
 			// edvarlinked is a two-step lookup. The first variable's value, turned into a string,
 			// is the name of the variable that is returned. For example, if a link variable holds
 			// "A.B", the variable "A.B" is returned.
-			Microsoft.JScript.LateBinding tmp21 = new Microsoft.JScript.LateBinding("ToString");
-			tmp21.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-			@return = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(tmp21.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			locals_p0[2] = edvJSData;
-			pop.GetParent();
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+			@return = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endLocals[2] = edvJSData;
+			endFrame.GetParent();
 			return @return;
 		}
 		
 		// *** Nested Function: edvarvalue ***
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object gwj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			object @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals_b[2]));
-			me_b.GetParent();
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(frameLocals[2]));
+			frame.GetParent();
 			@return = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			locals_p0[2] = edvJSData;
-			pop.GetParent();
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endLocals[2] = edvJSData;
+			endFrame.GetParent();
 			return @return;
 		}
 		
 		// *** Nested Function: edvarvalueserialized ***
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object gwk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			object @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals_b[2]));
-			me_b.GetParent();
-			Microsoft.JScript.LateBinding tmp22 = new Microsoft.JScript.LateBinding("GetType");
-			Microsoft.JScript.LateBinding tmp23 = new Microsoft.JScript.LateBinding("IsArray");
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(frameLocals[2]));
+			frame.GetParent();
+			Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			// Keep the serialized value as the result, then test its runtime type.
-			tmp22.obj = Microsoft.JScript.Convert.ToObject((@return = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized), v);
-			tmp23.obj = Microsoft.JScript.Convert.ToObject(tmp22.Call(new object[0], false, false, v), v);
+			getType.obj = Microsoft.JScript.Convert.ToObject((@return = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized), v);
+			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
 			// Array values are replaced with DBNull, so callers get either a non-array value or
 			// DBNull. A null serialized value makes the GetType call fail instead.
-			@return = (Microsoft.JScript.Convert.ToBoolean(tmp23.GetNonMissingValue(), true) ? ((object)System.DBNull.Value) : @return);
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			locals_p0[2] = edvJSData;
-			pop.GetParent();
+			@return = (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? ((object)System.DBNull.Value) : @return);
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endLocals[2] = edvJSData;
+			endFrame.GetParent();
 			return @return;
 		}
 		
 		// *** Nested Function: edvarname ***
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static string gwl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			string @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals_b[2]));
-			me_b.GetParent();
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(frameLocals[2]));
+			frame.GetParent();
 			if (!(null == edvSender)) {
 				@return = edvSender[varName].Name;
 			}
 			else {
 				@return = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			locals_p0[2] = edvJSData;
-			pop.GetParent();
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endLocals[2] = edvJSData;
+			endFrame.GetParent();
 			return @return;
 		}
 		
 		// *** Nested Function: edvnew ***
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable gwm(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			EDV.EDVInterfaces.IVariable @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			me_b.GetParent();
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			frame.GetParent();
 			// Without a new name the model is only turned into a variable. With a name, the client
 			// clones it under that name.
 			if ((null == newName)) {
@@ -399,31 +393,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			else {
 				@return = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 			}
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			pop.GetParent();
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endFrame.GetParent();
 			return @return;
 		}
 		
 		// *** Nested Function: edvcode ***
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object gwn(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			object[] locals_b = ((Microsoft.JScript.StackFrame)me_b).localVars;
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			object[] frameLocals = ((Microsoft.JScript.StackFrame)frame).localVars;
 			object @return = null;
-			Microsoft.JScript.ScriptObject pop;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals_b[0]));
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals_b[2]));
-			me_b.GetParent();
+			Microsoft.JScript.ScriptObject endFrame;
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(frameLocals[0]));
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(frameLocals[2]));
+			frame.GetParent();
 			// Arguments that are not null get a fresh EDVJSData wrapping them. Otherwise the
 			// caller's data is passed on unchanged.
 			@return = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (null != args ? ((EDV.EDVServer.EDVJSData)new EDV.EDVServer.EDVJSData(args)) : edvJSData));
-			pop = v.ScriptObjectStackTop().GetParent();
-			object[] locals_p0 = ((Microsoft.JScript.StackFrame)pop).localVars;
-			locals_p0[0] = edvClient;
-			locals_p0[2] = edvJSData;
-			pop.GetParent();
+			endFrame = v.ScriptObjectStackTop().GetParent();
+			object[] endLocals = ((Microsoft.JScript.StackFrame)endFrame).localVars;
+			endLocals[0] = edvClient;
+			endLocals[2] = edvJSData;
+			endFrame.GetParent();
 			return @return;
 		}
 		
@@ -433,18 +427,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			string toEval = null;
 			object msg = null;
 			object @return = null;
-			Microsoft.JScript.ScriptObject me_b = v.ScriptObjectStackTop().GetParent();
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)me_b).localVars[2]));
-			me_b.GetParent();
+			Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)frame).localVars[2]));
+			frame.GetParent();
 			// Keep pausing while the debugger returns an expression to evaluate, and stop when it
 			// returns null. The debug id is 0 when there is no data. A null or DBNull thisObject
 			// falls back to the function's own this.
 			while ((toEval = EDV.EDVServer.EDVDebug.Pause((!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0L), line, localValues, (!(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this))) != null) {
 				try {
-					Microsoft.JScript.ScriptObject pop_p = v.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame)pop_p).localVars[2] = edvJSData;
+					Microsoft.JScript.ScriptObject outerFrame = v.ScriptObjectStackTop().GetParent();
+					((Microsoft.JScript.StackFrame)outerFrame).localVars[2] = edvJSData;
 					object[] locals;
-					pop_p.GetParent();
+					outerFrame.GetParent();
 					// Expose the current locals to eval through the frame, so expressions can read
 					// and change line, localValues and the others.
 					locals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
@@ -455,10 +449,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					locals[4] = msg;
 					locals[5] = @return;
 					locals[6] = edvJSData;
-					object tmp24 = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-					Microsoft.JScript.ScriptObject pop_d = v.ScriptObjectStackTop().GetParent();
-					edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)pop_d).localVars[2]));
-					pop_d.GetParent();
+					object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
+					Microsoft.JScript.ScriptObject outerFrameAfterEval = v.ScriptObjectStackTop().GetParent();
+					edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)outerFrameAfterEval).localVars[2]));
+					outerFrameAfterEval.GetParent();
 					// Read the locals back after eval, because the evaluated text may have
 					// reassigned them. The eval result then overrides localValues so the next
 					// pause shows it.
@@ -470,7 +464,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					msg = locals[4];
 					@return = locals[5];
 					edvJSData = ((EDV.EDVServer.EDVJSData)(locals[6]));
-					localValues = tmp24;
+					localValues = evalResult;
 				}
 				catch (System.Exception UA_e) {
 					msg = Microsoft.JScript.Try.JScriptExceptionValue(UA_e, v);
@@ -479,18 +473,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 			// On leaving, store edvJSData and the locals back into the frames, so the enclosing
 			// script sees changes made during the debug session.
-			Microsoft.JScript.ScriptObject pop_f = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)pop_f).localVars[2] = edvJSData;
-			object[] locals_1;
-			pop_f.GetParent();
-			locals_1 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-			locals_1[0] = line;
-			locals_1[1] = localValues;
-			locals_1[2] = thisObject;
-			locals_1[3] = toEval;
-			locals_1[4] = msg;
-			locals_1[5] = @return;
-			locals_1[6] = edvJSData;
+			Microsoft.JScript.ScriptObject outerFrameAtEnd = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)outerFrameAtEnd).localVars[2] = edvJSData;
+			object[] endLocals;
+			outerFrameAtEnd.GetParent();
+			endLocals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+			endLocals[0] = line;
+			endLocals[1] = localValues;
+			endLocals[2] = thisObject;
+			endLocals[3] = toEval;
+			endLocals[4] = msg;
+			endLocals[5] = @return;
+			endLocals[6] = edvJSData;
 		}
 	}
 }
