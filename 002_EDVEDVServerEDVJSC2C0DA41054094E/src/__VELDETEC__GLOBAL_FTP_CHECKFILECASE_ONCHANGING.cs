@@ -31,7 +31,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// assignment on the next line is skipped in that case.
 			if((me = v) == null) return;
 			// This registers this object as the script handler of the variable it was built for.
-			me.jscObject = (EDVJSC.JSCVariable)this;
+			me.jscObject = this;
 		}
 
 
@@ -62,35 +62,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_CHECKFILECASE_ONCHANGING).TypeHandle, "edvnew", "edvnew", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 			edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_CHECKFILECASE_ONCHANGING).TypeHandle, "edvcode", "edvcode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 			edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_FTP_CHECKFILECASE_ONCHANGING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:87", typeof(System.Object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-			Microsoft.JScript.LateBinding edvOnChange1 = new Microsoft.JScript.LateBinding("Changing");
-			Microsoft.JScript.LateBinding edvOnChange2 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange3 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange4 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange5 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange6 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.Equality edvOnChange7 = new Microsoft.JScript.Equality(54);
-			Microsoft.JScript.LateBinding edvOnChange8 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange9 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange10 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange11 = new Microsoft.JScript.LateBinding("ToUpperInvariant");
-			Microsoft.JScript.Equality edvOnChange12 = new Microsoft.JScript.Equality(53);
-			Microsoft.JScript.LateBinding edvOnChange13 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange14 = new Microsoft.JScript.LateBinding("split");
-			Microsoft.JScript.LateBinding edvOnChange15 = new Microsoft.JScript.LateBinding("length");
-			Microsoft.JScript.Relational edvOnChange16 = new Microsoft.JScript.Relational(58);
-			Microsoft.JScript.LateBinding edvOnChange17 = new Microsoft.JScript.LateBinding("ToUpperInvariant");
-			Microsoft.JScript.Equality edvOnChange18 = new Microsoft.JScript.Equality(53);
-			Microsoft.JScript.LateBinding edvOnChange19 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange20 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange21 = new Microsoft.JScript.LateBinding("Value");
-			Microsoft.JScript.LateBinding edvOnChange22 = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding checkFileCaseChanging = new Microsoft.JScript.LateBinding("Changing");
+			Microsoft.JScript.LateBinding ftpMethod = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding ftpDistantPath = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding checkFileCasePath = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding ftpRun = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding ftpStatus = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.Equality statusNotEqual = new Microsoft.JScript.Equality(54);
+			Microsoft.JScript.LateBinding unknownFileName = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding failedFileName = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding fileNameToCompare = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding fileNameToUpper = new Microsoft.JScript.LateBinding("ToUpperInvariant");
+			Microsoft.JScript.Equality emptyNameEquality = new Microsoft.JScript.Equality(53);
+			Microsoft.JScript.LateBinding ftpData = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding listingSplit = new Microsoft.JScript.LateBinding("split");
+			Microsoft.JScript.LateBinding fileNamesLength = new Microsoft.JScript.LateBinding("length");
+			Microsoft.JScript.Relational indexLessThan = new Microsoft.JScript.Relational(58);
+			Microsoft.JScript.LateBinding listedNameToUpper = new Microsoft.JScript.LateBinding("ToUpperInvariant");
+			Microsoft.JScript.Equality listedNameEquality = new Microsoft.JScript.Equality(53);
+			Microsoft.JScript.LateBinding clearedFileName = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding foundFileName = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding foundFileNameInfo = new Microsoft.JScript.LateBinding("Value");
+			Microsoft.JScript.LateBinding notFoundFileName = new Microsoft.JScript.LateBinding("Value");
 			// session and arguments are null when there is no client or no script data. Script
 			// code reading them must tolerate that.
 			session = (edvClient != null) ? edvClient.jsObject : null;
 			arguments = (edvJSData != null) ? edvJSData.Arguments : null;
 
 			Action storeLocals = delegate {
-				object[] frame = ((Microsoft.JScript.StackFrame)(object)engine.ScriptObjectStackTop()).localVars;
+				object[] frame = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;
 				frame[0] = edvClient;
 				frame[1] = edvSender;
 				frame[2] = edvJSData;
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				frame[18] = return_value;
 			};
 			Action loadLocals = delegate {
-				object[] frame = ((Microsoft.JScript.StackFrame)(object)engine.ScriptObjectStackTop()).localVars;
+				object[] frame = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;
 				edvClient = (Client)frame[0];
 				edvSender = (Variable)frame[1];
 				edvJSData = (EDVJSData)frame[2];
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// pushed into it before the call and pulled back after it, so both sides agree on
 				// their values.
 				storeLocals();
-				object result = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), function, callArgs, false, brackets, engine);
+				object result = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), function, callArgs, false, brackets, engine);
 				loadLocals();
 				return result;
 			};
@@ -146,21 +146,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return Microsoft.JScript.Convert.ToObject(callValue(edvar, new object[]{ varName }, false), engine);
 			};
 
-			edvOnChange1.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE");
+			checkFileCaseChanging.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE");
 			// All of the work happens only while the flag is changing. Otherwise the method just
 			// stores the frame and returns null.
-			if(Microsoft.JScript.Convert.ToBoolean(edvOnChange1.GetNonMissingValue(), true)){
-				edvOnChange2.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.METHOD");
+			if(Microsoft.JScript.Convert.ToBoolean(checkFileCaseChanging.GetNonMissingValue(), true)){
+				ftpMethod.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.METHOD");
 				// METHOD and DISTANTPATH must be set before RUN is switched on. Setting RUN first
 				// could start a listing with the previous method or path.
-				edvOnChange2.SetValue("NLST");
-				edvOnChange3.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.DISTANTPATH");
-				edvOnChange4.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.PATH");
+				ftpMethod.SetValue("NLST");
+				ftpDistantPath.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.DISTANTPATH");
+				checkFileCasePath.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.PATH");
 				// The listing path is always sent with a trailing slash appended. For example,
 				// "pub" is sent as "pub/", and an empty path is sent as "/".
-				edvOnChange3.SetValue(string.Concat(Microsoft.JScript.Convert.ToString(edvOnChange4.GetNonMissingValue(), true), "/"));
-				edvOnChange5.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.RUN");
-				edvOnChange5.SetValue(true);
+				ftpDistantPath.SetValue(string.Concat(Microsoft.JScript.Convert.ToString(checkFileCasePath.GetNonMissingValue(), true), "/"));
+				ftpRun.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.RUN");
+				ftpRun.SetValue(true);
 				// The locals are written into the frame before the blocking wait and read back
 				// after it. Anything that inspects or changes this frame while the FTP run is
 				// pending therefore sees current values, and its changes are not lost.
@@ -170,59 +170,59 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// above this call would pick up results from the previous run.
 				edvServer.WaitUntil("!..Ftp", edvClient, me);
 				loadLocals();
-				edvOnChange6.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.STATUS");
+				ftpStatus.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.STATUS");
 				// The status comparison uses script equality against the exact text "Ok". A
 				// different spelling or letter case counts as a failure.
-				if(!edvOnChange7.EvaluateEquality(edvOnChange6.GetNonMissingValue(), "Ok")){
-					edvOnChange8.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
-					edvOnChange9.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
+				if(!statusNotEqual.EvaluateEquality(ftpStatus.GetNonMissingValue(), "Ok")){
+					unknownFileName.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
+					failedFileName.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
 					// On any status other than "Ok", the current value is kept with "unknown "
 					// prepended. Repeated failures stack the prefix: "a.zip" becomes "unknown
 					// a.zip", then "unknown unknown a.zip".
-					edvOnChange8.SetValue(string.Concat("unknown ", Microsoft.JScript.Convert.ToString(edvOnChange9.GetNonMissingValue(), true)));
+					unknownFileName.SetValue(string.Concat("unknown ", Microsoft.JScript.Convert.ToString(failedFileName.GetNonMissingValue(), true)));
 				}
 				else{
-					edvOnChange10.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
+					fileNameToCompare.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
 					// The current name is wrapped as a script object so that ToUpperInvariant can
 					// be bound late. The comparison therefore ignores case without depending on
 					// culture.
-					edvOnChange11.obj = Microsoft.JScript.Convert.ToObject(edvOnChange10.GetNonMissingValue(), engine);
-					lCompareTo = callMember(edvOnChange11, new object[0]);
+					fileNameToUpper.obj = Microsoft.JScript.Convert.ToObject(fileNameToCompare.GetNonMissingValue(), engine);
+					lCompareTo = callMember(fileNameToUpper, new object[0]);
 					// An empty file name, after uppercasing, falls back to the default archive
 					// name. The default applies only when the name is empty, not when it is null.
-					if(edvOnChange12.EvaluateEquality(lCompareTo, "")) lCompareTo = "VELDETEC.ZIP";
+					if(emptyNameEquality.EvaluateEquality(lCompareTo, "")) lCompareTo = "VELDETEC.ZIP";
 					lbFound = false;
-					edvOnChange13.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.DATA");
-					edvOnChange14.obj = Microsoft.JScript.Convert.ToObject(edvOnChange13.GetNonMissingValue(), engine);
+					ftpData.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.DATA");
+					listingSplit.obj = Microsoft.JScript.Convert.ToObject(ftpData.GetNonMissingValue(), engine);
 					// The listing is split on the script's newline value. Lines ending in a
 					// carriage return keep that character and will not match.
-					lFileNames = callMember(edvOnChange14, new object[]{ newline });
+					lFileNames = callMember(listingSplit, new object[]{ newline });
 					// The loop has no built-in condition. The exit test below re-reads the length
 					// on every pass and breaks once the index is no longer less than it. Splitting
 					// a listing always yields at least one element, so even an empty listing is
 					// visited once.
 					for(lnFileName = 0; ; lnFileName++){
-						edvOnChange15.obj = Microsoft.JScript.Convert.ToObject(lFileNames, engine);
+						fileNamesLength.obj = Microsoft.JScript.Convert.ToObject(lFileNames, engine);
 						// The index is a double, following script number semantics. The relational
 						// object compares it with the length however that length is typed.
-						if(!(edvOnChange16.EvaluateRelational(lnFileName, edvOnChange15.GetNonMissingValue()) < 0)) break;
+						if(!(indexLessThan.EvaluateRelational(lnFileName, fileNamesLength.GetNonMissingValue()) < 0)) break;
 						// Passing true for brackets makes this an indexed read,
 						// lFileNames[lnFileName], rather than a function call on the array.
-						edvOnChange17.obj = Microsoft.JScript.Convert.ToObject(callValue(lFileNames, new object[]{ lnFileName }, true), engine);
-						if(edvOnChange18.EvaluateEquality(callMember(edvOnChange17, new object[0]), lCompareTo)){
-							edvOnChange19.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
+						listedNameToUpper.obj = Microsoft.JScript.Convert.ToObject(callValue(lFileNames, new object[]{ lnFileName }, true), engine);
+						if(listedNameEquality.EvaluateEquality(callMember(listedNameToUpper, new object[0]), lCompareTo)){
+							clearedFileName.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
 							// The name is cleared before the server spelling is written. The
 							// following write therefore always starts from an empty value, even
 							// when the listed name equals the old value apart from case.
-							edvOnChange19.SetValue(System.DBNull.Value);
-							edvOnChange20.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
+							clearedFileName.SetValue(System.DBNull.Value);
+							foundFileName.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
 							// This writes the entry exactly as the server listed it. The
 							// uppercased copy is used only for the comparison, so the case shown
 							// to the user is the remote case.
-							edvOnChange20.SetValue(callValue(lFileNames, new object[]{ lnFileName }, true));
+							foundFileName.SetValue(callValue(lFileNames, new object[]{ lnFileName }, true));
 							lbFound = true;
-							edvOnChange21.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
-							edvServer.Info = string.Concat("founded : ", Microsoft.JScript.Convert.ToString(edvOnChange21.GetNonMissingValue(), true));
+							foundFileNameInfo.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
+							edvServer.Info = string.Concat("founded : ", Microsoft.JScript.Convert.ToString(foundFileNameInfo.GetNonMissingValue(), true));
 							// The loop stops at the first match. If the listing holds several
 							// names that differ only in case, the earliest one in the list wins.
 							break;
@@ -231,8 +231,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					// If no entry matched, the name is set to an empty string. This lets callers
 					// tell "missing" (empty) apart from "FTP failed" (the "unknown " prefix).
 					if(!lbFound){
-						edvOnChange22.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
-						edvOnChange22.SetValue("");
+						notFoundFileName.obj = edvarOf(".{VELDETEC}.GLOBAL.FTP.CHECKFILECASE.FILENAME");
+						notFoundFileName.SetValue("");
 					}
 				}
 			}
@@ -264,13 +264,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
 			Microsoft.JScript.ScriptObject parent = s.GetParent();
-			Microsoft.JScript.LateBinding edvOnChange1 = new Microsoft.JScript.LateBinding("ToString"); edvOnChange1.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-			return_value = EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(edvOnChange1.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject s7 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals8 = ((Microsoft.JScript.StackFrame)s7).localVars;
-			locals8[0] = edvClient;
-			locals8[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent9 = s7.GetParent();
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString"); linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+			return_value = EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
+			localsAfter[0] = edvClient;
+			localsAfter[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 		}
 
@@ -292,11 +292,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			} else {
 				return_value = EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			Microsoft.JScript.ScriptObject s9 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals10 = ((Microsoft.JScript.StackFrame)s9).localVars;
-			locals10[0] = edvClient;
-			locals10[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent11 = s9.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
+			localsAfter[0] = edvClient;
+			localsAfter[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 		}
 
@@ -313,13 +313,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
 			Microsoft.JScript.ScriptObject parent = s.GetParent();
-			Microsoft.JScript.LateBinding edvOnChange1 = new Microsoft.JScript.LateBinding("ToString"); edvOnChange1.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-			return_value = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(edvOnChange1.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject s8 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals9 = ((Microsoft.JScript.StackFrame)s8).localVars;
-			locals9[0] = edvClient;
-			locals9[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent10 = s8.GetParent();
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString"); linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+			return_value = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
+			localsAfter[0] = edvClient;
+			localsAfter[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 
 		}
@@ -334,11 +334,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
 			Microsoft.JScript.ScriptObject parent = s.GetParent();
 			return_value = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			Microsoft.JScript.ScriptObject s7 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals8 = ((Microsoft.JScript.StackFrame)s7).localVars;
-			locals8[0] = edvClient;
-			locals8[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent9 = s7.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
+			localsAfter[0] = edvClient;
+			localsAfter[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 		}
 
@@ -362,11 +362,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
 			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
 			if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) return_value = System.DBNull.Value; else return_value = value;
-			Microsoft.JScript.ScriptObject s5 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals6 = ((Microsoft.JScript.StackFrame)s5).localVars;
-			locals6[0] = edvClient;
-			locals6[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent7 = s5.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
+			localsAfter[0] = edvClient;
+			localsAfter[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 		}
 
@@ -388,11 +388,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			} else {
 				return_value = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			Microsoft.JScript.ScriptObject s9 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals10 = ((Microsoft.JScript.StackFrame)s9).localVars;
-			locals10[0] = edvClient;
-			locals10[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent11 = s9.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
+			localsAfter[0] = edvClient;
+			localsAfter[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 		}
 
@@ -414,9 +414,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			} else {
 				return_value = edvClient.Clone(EDVServer.Variable.FromModel(source), newName);
 			}
-			Microsoft.JScript.ScriptObject s5 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)s5).localVars[0] = edvClient;
-			Microsoft.JScript.ScriptObject parent6 = s5.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)scopeAfter).localVars[0] = edvClient;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 		}
 
@@ -434,11 +434,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
 			Microsoft.JScript.ScriptObject parent = s.GetParent();
 			return_value = EDVServer.edvServer.edvcode(pvar, edvClient, args == null ? edvJSData : new EDVServer.EDVJSData(args));
-			Microsoft.JScript.ScriptObject s7 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals8 = ((Microsoft.JScript.StackFrame)s7).localVars;
-			locals8[0] = edvClient;
-			locals8[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent9 = s7.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
+			localsAfter[0] = edvClient;
+			localsAfter[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
 			return return_value;
 		}
 
@@ -461,9 +461,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			while((toEval = EDVServer.EDVDebug.Pause((edvJSData == null) ? 0 : edvJSData.edvDebugId, line, localValues, (Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? @this : thisObject)) != null)
 			{
 				try {
-					Microsoft.JScript.ScriptObject s8 = v.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame)s8).localVars[2] = edvJSData;
-					Microsoft.JScript.ScriptObject parent9 = s8.GetParent();
+					Microsoft.JScript.ScriptObject scopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+					((Microsoft.JScript.StackFrame)scopeBeforeEval).localVars[2] = edvJSData;
+					Microsoft.JScript.ScriptObject parentBeforeEval = scopeBeforeEval.GetParent();
 					// The locals are written into the frame before evaluation so that evaluated
 					// code can read and assign them. They are read back afterwards.
 					System.Object[] locals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
@@ -475,9 +475,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					locals[5] = return_value;
 					locals[6] = edvJSData;
 					System.Object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-					Microsoft.JScript.ScriptObject s10 = v.ScriptObjectStackTop().GetParent();
-					edvJSData = (EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)s10).localVars[2];
-					Microsoft.JScript.ScriptObject parent11 = s10.GetParent();
+					Microsoft.JScript.ScriptObject scopeAfterEval = v.ScriptObjectStackTop().GetParent();
+					edvJSData = (EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)scopeAfterEval).localVars[2];
+					Microsoft.JScript.ScriptObject parentAfterEval = scopeAfterEval.GetParent();
 					locals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 					line = (System.Int32)Microsoft.JScript.Convert.Coerce2(locals[0], System.TypeCode.Int32, false);
 					localValues = locals[1];
@@ -496,17 +496,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 			// When the loop ends, the script data and all locals are stored back so that the
 			// caller's frame reflects any change made by evaluated code.
-			Microsoft.JScript.ScriptObject s13 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)s13).localVars[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent15 = s13.GetParent();
-			Microsoft.JScript.StackFrame locals14 = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
-			locals14.localVars[0] = line;
-			locals14.localVars[1] = localValues;
-			locals14.localVars[2] = thisObject;
-			locals14.localVars[3] = toEval;
-			locals14.localVars[4] = msg;
-			locals14.localVars[5] = return_value;
-			locals14.localVars[6] = edvJSData;
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)scopeAfter).localVars[2] = edvJSData;
+			Microsoft.JScript.ScriptObject parentAfter = scopeAfter.GetParent();
+			Microsoft.JScript.StackFrame ownFrame = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
+			ownFrame.localVars[0] = line;
+			ownFrame.localVars[1] = localValues;
+			ownFrame.localVars[2] = thisObject;
+			ownFrame.localVars[3] = toEval;
+			ownFrame.localVars[4] = msg;
+			ownFrame.localVars[5] = return_value;
+			ownFrame.localVars[6] = edvJSData;
 		}
 	}
 }
