@@ -91,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}, engine);
 			try
 			{
-				System.Text.StringBuilder _echocode = (System.Text.StringBuilder)null;
+				System.Text.StringBuilder _echocode = null;
 				// Each helper is declared against this class's type handle, and at run time it
 				// resolves to the static method of the matching name. Its own local list must line
 				// up with that method's slot reads.
@@ -240,23 +240,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				System.Object session;
 				System.Object arguments;
 				System.Object return_value = null;
-				Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.LateBinding lateBinding2 = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.LateBinding lateBinding3 = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.LateBinding lateBinding4 = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding ctrlLogBounds = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding winHeight = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding showLogForHeight = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding winWidth = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding showLogForWidth = new Microsoft.JScript.LateBinding("Value");
 				// Echo output is created lazily. It stays null until the first echo call, and echo
 				// replaces it through frame slot 3.
-				_echocode = (System.Text.StringBuilder)null;
+				_echocode = null;
 				// When there is no client or no data object, session and arguments are null rather
 				// than an error.
 				session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (System.Object)edvClient.jsObject : null;
 				arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (System.Object)edvJSData.Arguments : null;
-				// lateBinding5 and lateBinding6 are the same object. Setting obj on one and
-				// calling SetValue on the other writes to the Value of the variable that edvar
-				// returned.
-				Microsoft.JScript.LateBinding lateBinding5 = lateBinding0;
-				Microsoft.JScript.LateBinding lateBinding6 = lateBinding0;
 				// The helper functions go into slots 4 to 15 before the first call, because nested
 				// code finds echo through slot 4 of this frame.
 				object[] localVars = ((Microsoft.JScript.StackFrame)(object)engine.ScriptObjectStackTop()).localVars;
@@ -276,62 +271,51 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// this, a helper would see stale values, or the host would lose a _echocode that
 				// echo created.
 				StoreLocals(engine, edvClient, edvSender, edvJSData, _echocode, session, arguments, return_value);
-				System.Object LT_Operand = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
+				System.Object ctrlLogBoundsVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
 				{
 					".{VELDETEC}.CONSOLE.VISUAL.WIN.CTRLLOG.BOUNDS"
 				}, false, false, engine);
 				LoadLocals(engine, ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref return_value);
-				lateBinding6.obj = Microsoft.JScript.Convert.ToObject(LT_Operand, engine);
+				ctrlLogBounds.obj = Microsoft.JScript.Convert.ToObject(ctrlLogBoundsVar, engine);
 				// The log control gets a fixed area at the origin, 600 wide and 140 high, whatever
 				// the value of SHOWLOG.
-				System.Object LT_Operand_ = new System.Drawing.Rectangle(0, 0, 600, 140);
-				lateBinding5.SetValue(LT_Operand_);
-				Microsoft.JScript.LateBinding lateBinding7 = lateBinding1;
-				Microsoft.JScript.LateBinding lateBinding8 = lateBinding1;
+				ctrlLogBounds.SetValue(new System.Drawing.Rectangle(0, 0, 600, 140));
 				StoreLocals(engine, edvClient, edvSender, edvJSData, _echocode, session, arguments, return_value);
 				// HEIGHT is looked up before SHOWLOG is read. SHOWLOG is then read again for the
 				// width, so a change between the two reads affects only the later one.
-				System.Object LT_Operand0 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
+				System.Object winHeightVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
 				{
 					".{VELDETEC}.CONSOLE.VISUAL.WIN.HEIGHT"
 				}, false, false, engine);
 				LoadLocals(engine, ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref return_value);
-				lateBinding8.obj = Microsoft.JScript.Convert.ToObject(LT_Operand0, engine);
-				Microsoft.JScript.LateBinding lateBinding9 = lateBinding2;
-				Microsoft.JScript.LateBinding lateBinding10 = lateBinding2;
+				winHeight.obj = Microsoft.JScript.Convert.ToObject(winHeightVar, engine);
 				StoreLocals(engine, edvClient, edvSender, edvJSData, _echocode, session, arguments, return_value);
-				System.Object LT_Operand1 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
+				System.Object showLogForHeightVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
 				{
 					".{VELDETEC}.CONSOLE.SHOWLOG"
 				}, false, false, engine);
 				LoadLocals(engine, ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref return_value);
-				lateBinding10.obj = Microsoft.JScript.Convert.ToObject(LT_Operand1, engine);
+				showLogForHeight.obj = Microsoft.JScript.Convert.ToObject(showLogForHeightVar, engine);
 				// SHOWLOG is converted with JScript truthiness. True gives a height of 250, and
 				// false, null, 0 or an empty value gives 150.
-				System.Object LT_Operand_0 = !Microsoft.JScript.Convert.ToBoolean(lateBinding9.GetNonMissingValue(), true) ? (System.Object)150 : (System.Object)250;
-				lateBinding7.SetValue(LT_Operand_0);
-				Microsoft.JScript.LateBinding lateBinding11 = lateBinding3;
-				Microsoft.JScript.LateBinding lateBinding12 = lateBinding3;
+				winHeight.SetValue(!Microsoft.JScript.Convert.ToBoolean(showLogForHeight.GetNonMissingValue(), true) ? (System.Object)150 : (System.Object)250);
 				StoreLocals(engine, edvClient, edvSender, edvJSData, _echocode, session, arguments, return_value);
-				System.Object LT_Operand2 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
+				System.Object winWidthVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
 				{
 					".{VELDETEC}.CONSOLE.VISUAL.WIN.WIDTH"
 				}, false, false, engine);
 				LoadLocals(engine, ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref return_value);
-				lateBinding12.obj = Microsoft.JScript.Convert.ToObject(LT_Operand2, engine);
-				Microsoft.JScript.LateBinding lateBinding13 = lateBinding4;
-				Microsoft.JScript.LateBinding lateBinding14 = lateBinding4;
+				winWidth.obj = Microsoft.JScript.Convert.ToObject(winWidthVar, engine);
 				StoreLocals(engine, edvClient, edvSender, edvJSData, _echocode, session, arguments, return_value);
-				System.Object LT_Operand3 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
+				System.Object showLogForWidthVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]
 				{
 					".{VELDETEC}.CONSOLE.SHOWLOG"
 				}, false, false, engine);
 				LoadLocals(engine, ref edvClient, ref edvSender, ref edvJSData, ref _echocode, ref session, ref arguments, ref return_value);
-				lateBinding14.obj = Microsoft.JScript.Convert.ToObject(LT_Operand3, engine);
+				showLogForWidth.obj = Microsoft.JScript.Convert.ToObject(showLogForWidthVar, engine);
 				// Same rule as the height: a truthy SHOWLOG gives a width of 600, otherwise 350.
 				// The 600 matches the log area's width.
-				System.Object LT_Operand_1 = !Microsoft.JScript.Convert.ToBoolean(lateBinding13.GetNonMissingValue(), true) ? (System.Object)350 : (System.Object)600;
-				lateBinding11.SetValue(LT_Operand_1);
+				winWidth.SetValue(!Microsoft.JScript.Convert.ToBoolean(showLogForWidth.GetNonMissingValue(), true) ? (System.Object)350 : (System.Object)600);
 				StoreLocals(engine, edvClient, edvSender, edvJSData, _echocode, session, arguments, return_value);
 				// This line break is what makes _echocode non-null on a normal run, so the return
 				// value is a string holding "\r\n".
@@ -365,8 +349,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// it back at the end is what lets the host see output created here.
 			System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)(object)_parent0).localVars[3];
 			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
-			Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-			Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding exprToString = new Microsoft.JScript.LateBinding("ToString");
 			switch(Microsoft.JScript.Typeof.JScriptTypeof(expr))
 			{
 				case "string":				{
@@ -377,8 +361,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					break;
 				}
 				case "datetime":				{
-					lateBinding0.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
-					expr = lateBinding0.Call(new System.Object[0], false, false, engine);
+					dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
+					expr = dateToString.Call(new System.Object[0], false, false, engine);
 					break;
 				}
 				case "undefined":				{
@@ -391,8 +375,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						expression = "";
 					else
 					{
-						lateBinding1.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
-						expression = lateBinding1.Call(new System.Object[0], false, false, engine);
+						exprToString.obj = Microsoft.JScript.Convert.ToObject(expr, engine);
+						expression = exprToString.Call(new System.Object[0], false, false, engine);
 					}
 					expr = expression;
 					break;
@@ -476,17 +460,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], engine);
 			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
-			Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-			Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("EndsWith");
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
-			varName = lateBinding0.Call(new System.Object[0], false, false, engine);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding nameEndsWith = new Microsoft.JScript.LateBinding("EndsWith");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
+			varName = linkToString.Call(new System.Object[0], false, false, engine);
 			// The suffix is added only when psubvar is truthy and the name does not already end
 			// with it. For example, "A.B" with ".C" becomes "A.B.C", while "A.B.C" stays
 			// unchanged.
 			if(Microsoft.JScript.Convert.ToBoolean(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true), true))
 			{
-				lateBinding1.obj = Microsoft.JScript.Convert.ToObject(varName, engine);
-				if(!Microsoft.JScript.Convert.ToBoolean(lateBinding1.Call(new System.Object[]
+				nameEndsWith.obj = Microsoft.JScript.Convert.ToObject(varName, engine);
+				if(!Microsoft.JScript.Convert.ToBoolean(nameEndsWith.Call(new System.Object[]
 				{
 					psubvar
 				}, false, false, engine), true))
@@ -527,9 +511,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
 			System.Object LT_ReturnStatement_Expression;
 			Microsoft.JScript.ScriptObject parent0 = _parent0;
-			Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, (EDV.EDVServer.Client)localVars[0], (EDV.EDVServer.EDVJSData)localVars[2]).Value, engine);
-			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(lateBinding0.Call(new System.Object[0], false, false, engine), true), psubvar), (EDV.EDVServer.Client)localVars[0], (EDV.EDVServer.EDVJSData)localVars[2]);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, (EDV.EDVServer.Client)localVars[0], (EDV.EDVServer.EDVJSData)localVars[2]).Value, engine);
+			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new System.Object[0], false, false, engine), true), psubvar), (EDV.EDVServer.Client)localVars[0], (EDV.EDVServer.EDVJSData)localVars[2]);
 			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
 			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
 			localVars0[0] = (EDV.EDVServer.Client)localVars[0];
@@ -579,9 +563,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
-			Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
-			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding0.Call(new System.Object[0], false, false, engine), true), edvClient, edvJSData);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
+			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new System.Object[0], false, false, engine), true), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject scriptObject0 = engine.ScriptObjectStackTop().GetParent();
 			object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)scriptObject0).localVars;
 			localVars1[0] = edvClient;
@@ -624,16 +608,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
-			Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("GetType");
-			Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("IsArray");
+			Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			LT_ValueExpression = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-			Microsoft.JScript.LateBinding lateBinding2 = lateBinding1;
-			Microsoft.JScript.LateBinding lateBinding3 = lateBinding1;
-			lateBinding0.obj = Microsoft.JScript.Convert.ToObject(LT_ValueExpression, engine);
+			getType.obj = Microsoft.JScript.Convert.ToObject(LT_ValueExpression, engine);
 			// Calling GetType on a null serialized value fails here. Nothing in this method checks
 			// for null before it.
-			lateBinding3.obj = Microsoft.JScript.Convert.ToObject(lateBinding0.Call(new System.Object[0], false, false, engine), engine);
-			LT_ReturnStatement_Expression = !Microsoft.JScript.Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true) ? LT_ValueExpression : System.DBNull.Value;
+			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new System.Object[0], false, false, engine), engine);
+			LT_ReturnStatement_Expression = !Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? LT_ValueExpression : System.DBNull.Value;
 			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
 			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
 			localVars0[0] = edvClient;
