@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // Each helper below is declared with its JScript source and local layout; the last
                 // JSLocalField entries for edvClient and edvJSData are how the nested static
                 // methods further down reach the enclosing frame.
-                ScriptFunction scriptFunction = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 					"pvarlink",
 					"psubvar"
 				}, new JSLocalField[] {
@@ -88,7 +88,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
                 // edvar is the only helper this check calls; it is used three times, for RUN,
                 // PASSWORD and ONCHECKING.
-                ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {
 					"varName",
 					"edvSender"
 				}, new JSLocalField[] {
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 					"varLinkName"
 				}, new JSLocalField[] {
 					new JSLocalField ("varLinkName", typeof(string).TypeHandle, 0),
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 3),
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 					"varName"
 				}, new JSLocalField[] {
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 2),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 3),
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 					"varName"
 				}, new JSLocalField[] {
 					new JSLocalField ("varName", typeof(string).TypeHandle, 0),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {
 					"varName",
 					"edvSender"
 				}, new JSLocalField[] {
@@ -133,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
 					"source",
 					"newName"
 				}, new JSLocalField[] {
@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
 					"pvar",
 					"args"
 				}, new JSLocalField[] {
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField ("edvClient", typeof(Client).TypeHandle, 3),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 4),
 				}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, base.GetEngine());
-                ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_IMPORT_FTP_RUN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 					"line",
 					"localValues",
 					"thisObject"
@@ -165,16 +165,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new JSLocalField("return value", typeof(object).TypeHandle, 5),
 					new JSLocalField ("edvJSData", typeof(EDVJSData).TypeHandle, 6),
 				}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, base.GetEngine());
-                LateBinding lateBinding = new LateBinding("Changing");
-                LateBinding lateBinding2 = new LateBinding("Value");
-                LateBinding lateBinding3 = new LateBinding("Name");
+                LateBinding runChanging = new LateBinding("Changing");
+                LateBinding passwordValue = new LateBinding("Value");
+                LateBinding onCheckingName = new LateBinding("Name");
                 // JScript equality treats null and DBNull.Value as equal, so a missing client
                 // gives a null session and missing data gives null arguments instead of a
                 // dereference.
-                object obj = (!Equality.JScriptEquals(edvClient, DBNull.Value)) ? edvClient.jsObject : null;
-                object obj2 = (!Equality.JScriptEquals(edvJSData, DBNull.Value)) ? edvJSData.Arguments : null;
-                LateBinding lateBinding4 = lateBinding;
-                LateBinding obj3 = lateBinding;
+                object session = (!Equality.JScriptEquals(edvClient, DBNull.Value)) ? edvClient.jsObject : null;
+                object arguments = (!Equality.JScriptEquals(edvJSData, DBNull.Value)) ? edvJSData.Arguments : null;
                 object[] localVars = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
                 // Slot order must match the JSLocalField list pushed above (0 edvClient through 14
                 // "return value"); the nested helpers read edvClient from slot 0 and edvJSData
@@ -182,19 +180,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 localVars[0] = edvClient;
                 localVars[1] = edvSender;
                 localVars[2] = edvJSData;
-                localVars[3] = scriptFunction;
-                localVars[4] = scriptFunction2;
-                localVars[5] = scriptFunction3;
-                localVars[6] = scriptFunction4;
-                localVars[7] = scriptFunction5;
-                localVars[8] = scriptFunction6;
-                localVars[9] = scriptFunction7;
-                localVars[10] = scriptFunction8;
-                localVars[11] = scriptFunction9;
-                localVars[12] = obj;
-                localVars[13] = obj2;
+                localVars[3] = edvcodelinked;
+                localVars[4] = edvar;
+                localVars[5] = edvarlinked;
+                localVars[6] = edvarvalue;
+                localVars[7] = edvarvalueserialized;
+                localVars[8] = edvarname;
+                localVars[9] = edvnew;
+                localVars[10] = edvcode;
+                localVars[11] = edvDebugPause;
+                localVars[12] = session;
+                localVars[13] = arguments;
                 localVars[14] = result;
-                object obj4 = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new object[] {
+                object runVar = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 					".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN"
 				}, false, false, base.GetEngine());
                 // Each call into a script function can rewrite the shared stack frame, so the C#
@@ -205,67 +203,63 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvClient = (Client)localVars2[0];
                 edvSender = (Variable)localVars2[1];
                 edvJSData = (EDVJSData)localVars2[2];
-                obj = localVars2[12];
-                obj2 = localVars2[13];
+                session = localVars2[12];
+                arguments = localVars2[13];
                 result = localVars2[14];
                 // The variable returned by edvar becomes the target of the "Changing" late
-                // binding; lateBinding4 and obj3 are the same object, so reading lateBinding4
-                // below reads this target's Changing property.
-                obj3.obj = Convert.ToObject(obj4, base.GetEngine());
+                // binding, so reading runChanging below reads this target's Changing property.
+                runChanging.obj = Convert.ToObject(runVar, base.GetEngine());
                 // Only a pending change of the RUN variable triggers the password test; when RUN
                 // is not changing, the method sets no error and returns null.
-                if (Convert.ToBoolean(lateBinding4.GetNonMissingValue(), true))
+                if (Convert.ToBoolean(runChanging.GetNonMissingValue(), true))
                 {
                     object[] localVars3 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
                     localVars3[0] = edvClient;
                     localVars3[1] = edvSender;
                     localVars3[2] = edvJSData;
-                    localVars3[3] = scriptFunction;
-                    localVars3[4] = scriptFunction2;
-                    localVars3[5] = scriptFunction3;
-                    localVars3[6] = scriptFunction4;
-                    localVars3[7] = scriptFunction5;
-                    localVars3[8] = scriptFunction6;
-                    localVars3[9] = scriptFunction7;
-                    localVars3[10] = scriptFunction8;
-                    localVars3[11] = scriptFunction9;
-                    localVars3[12] = obj;
-                    localVars3[13] = obj2;
+                    localVars3[3] = edvcodelinked;
+                    localVars3[4] = edvar;
+                    localVars3[5] = edvarlinked;
+                    localVars3[6] = edvarvalue;
+                    localVars3[7] = edvarvalueserialized;
+                    localVars3[8] = edvarname;
+                    localVars3[9] = edvnew;
+                    localVars3[10] = edvcode;
+                    localVars3[11] = edvDebugPause;
+                    localVars3[12] = session;
+                    localVars3[13] = arguments;
                     localVars3[14] = result;
-                    LateBinding lateBinding5 = lateBinding2;
-                    LateBinding obj5 = lateBinding2;
                     object[] localVars4 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
                     localVars4[0] = edvClient;
                     localVars4[1] = edvSender;
                     localVars4[2] = edvJSData;
-                    localVars4[3] = scriptFunction;
-                    localVars4[4] = scriptFunction2;
-                    localVars4[5] = scriptFunction3;
-                    localVars4[6] = scriptFunction4;
-                    localVars4[7] = scriptFunction5;
-                    localVars4[8] = scriptFunction6;
-                    localVars4[9] = scriptFunction7;
-                    localVars4[10] = scriptFunction8;
-                    localVars4[11] = scriptFunction9;
-                    localVars4[12] = obj;
-                    localVars4[13] = obj2;
+                    localVars4[3] = edvcodelinked;
+                    localVars4[4] = edvar;
+                    localVars4[5] = edvarlinked;
+                    localVars4[6] = edvarvalue;
+                    localVars4[7] = edvarvalueserialized;
+                    localVars4[8] = edvarname;
+                    localVars4[9] = edvnew;
+                    localVars4[10] = edvcode;
+                    localVars4[11] = edvDebugPause;
+                    localVars4[12] = session;
+                    localVars4[13] = arguments;
                     localVars4[14] = result;
-                    object obj6 = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new object[] {
+                    object passwordVar = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 						".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.PASSWORD"
 					}, false, false, base.GetEngine());
                     object[] localVars5 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
                     edvClient = (Client)localVars5[0];
                     edvSender = (Variable)localVars5[1];
                     edvJSData = (EDVJSData)localVars5[2];
-                    obj = localVars5[12];
-                    obj2 = localVars5[13];
+                    session = localVars5[12];
+                    arguments = localVars5[13];
                     result = localVars5[14];
-                    // Same aliasing as above: obj5 and lateBinding5 are one binding, so the Value
-                    // read next belongs to the PASSWORD variable.
-                    obj5.obj = Convert.ToObject(obj6, base.GetEngine());
+                    // The Value read next belongs to the PASSWORD variable.
+                    passwordValue.obj = Convert.ToObject(passwordVar, base.GetEngine());
                     // Null (undefined or JScript null) and the empty string are treated alike and
                     // count as an empty password. A password of only spaces is not empty and passes.
-                    object password = lateBinding5.GetNonMissingValue();
+                    object password = passwordValue.GetNonMissingValue();
                     bool passwordEmpty = password == null || password is DBNull || string.IsNullOrEmpty(Convert.ToString(password, true));
                     // The frame is reread after the test so the branch below starts from the same
                     // slot values the script engine holds.
@@ -273,47 +267,45 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     edvClient = (Client)localVarsChecked[0];
                     edvSender = (Variable)localVarsChecked[1];
                     edvJSData = (EDVJSData)localVarsChecked[2];
-                    obj = localVarsChecked[12];
-                    obj2 = localVarsChecked[13];
+                    session = localVarsChecked[12];
+                    arguments = localVarsChecked[13];
                     result = localVarsChecked[14];
                     if (passwordEmpty)
                     {
-                        LateBinding lateBinding6 = lateBinding3;
-                        LateBinding obj7 = lateBinding3;
                         object[] localVars6 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
                         localVars6[0] = edvClient;
                         localVars6[1] = edvSender;
                         localVars6[2] = edvJSData;
-                        localVars6[3] = scriptFunction;
-                        localVars6[4] = scriptFunction2;
-                        localVars6[5] = scriptFunction3;
-                        localVars6[6] = scriptFunction4;
-                        localVars6[7] = scriptFunction5;
-                        localVars6[8] = scriptFunction6;
-                        localVars6[9] = scriptFunction7;
-                        localVars6[10] = scriptFunction8;
-                        localVars6[11] = scriptFunction9;
-                        localVars6[12] = obj;
-                        localVars6[13] = obj2;
+                        localVars6[3] = edvcodelinked;
+                        localVars6[4] = edvar;
+                        localVars6[5] = edvarlinked;
+                        localVars6[6] = edvarvalue;
+                        localVars6[7] = edvarvalueserialized;
+                        localVars6[8] = edvarname;
+                        localVars6[9] = edvnew;
+                        localVars6[10] = edvcode;
+                        localVars6[11] = edvDebugPause;
+                        localVars6[12] = session;
+                        localVars6[13] = arguments;
                         localVars6[14] = result;
-                        object obj8 = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), scriptFunction2, new object[] {
+                        object onCheckingVar = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 							".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN.ONCHECKING"
 						}, false, false, base.GetEngine());
                         object[] localVars7 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
                         edvClient = (Client)localVars7[0];
                         edvSender = (Variable)localVars7[1];
                         edvJSData = (EDVJSData)localVars7[2];
-                        obj = localVars7[12];
-                        obj2 = localVars7[13];
+                        session = localVars7[12];
+                        arguments = localVars7[13];
                         result = localVars7[14];
-                        // obj7 and lateBinding6 are one binding; its Name is read from the
-                        // ONCHECKING variable fetched just above.
-                        obj7.obj = Convert.ToObject(obj8, base.GetEngine());
+                        // onCheckingName's Name is read from the ONCHECKING variable fetched just
+                        // above.
+                        onCheckingName.obj = Convert.ToObject(onCheckingVar, base.GetEngine());
                         // The error text is the ONCHECKING variable's Name followed by " : Le mot
                         // de passe est vide"; setting edvError is the only way this check reports
                         // failure, and it is a static field on JSCVariable rather than a return
                         // value.
-                        JSCVariable.edvError = Convert.ToString(lateBinding6.GetNonMissingValue(), true) + " : Le mot de passe est vide";
+                        JSCVariable.edvError = Convert.ToString(onCheckingName.GetNonMissingValue(), true) + " : Le mot de passe est vide";
                     }
                 }
                 // Final write-back of all fifteen slots leaves the frame consistent with the C#
@@ -322,17 +314,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 localVars8[0] = edvClient;
                 localVars8[1] = edvSender;
                 localVars8[2] = edvJSData;
-                localVars8[3] = scriptFunction;
-                localVars8[4] = scriptFunction2;
-                localVars8[5] = scriptFunction3;
-                localVars8[6] = scriptFunction4;
-                localVars8[7] = scriptFunction5;
-                localVars8[8] = scriptFunction6;
-                localVars8[9] = scriptFunction7;
-                localVars8[10] = scriptFunction8;
-                localVars8[11] = scriptFunction9;
-                localVars8[12] = obj;
-                localVars8[13] = obj2;
+                localVars8[3] = edvcodelinked;
+                localVars8[4] = edvar;
+                localVars8[5] = edvarlinked;
+                localVars8[6] = edvarvalue;
+                localVars8[7] = edvarvalueserialized;
+                localVars8[8] = edvarname;
+                localVars8[9] = edvnew;
+                localVars8[10] = edvcode;
+                localVars8[11] = edvDebugPause;
+                localVars8[12] = session;
+                localVars8[13] = arguments;
                 localVars8[14] = result;
             }
             finally
@@ -359,9 +351,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client edvClient = (Client)localVars[0];
             EDVJSData edvJSData = (EDVJSData)localVars[2];
             parent.GetParent();
-            LateBinding lateBinding = new LateBinding("ToString");
-            lateBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            object result = edvServer.edvcode(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            object result = edvServer.edvcode(Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
             // Writes the possibly reassigned client and data back to the parent frame so the
             // caller sees the same values after the call.
             ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
@@ -416,9 +408,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client edvClient = (Client)localVars[0];
             EDVJSData edvJSData = (EDVJSData)localVars[2];
             parent.GetParent();
-            LateBinding lateBinding = new LateBinding("ToString");
-            lateBinding.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            result = edvServer.edvar(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            LateBinding linkToString = new LateBinding("ToString");
+            linkToString.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            result = edvServer.edvar(Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
             ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
             object[] localVars2 = ((StackFrame)parent2).localVars;
             localVars2[0] = edvClient;
@@ -456,15 +448,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client edvClient = (Client)localVars[0];
             EDVJSData edvJSData = (EDVJSData)localVars[2];
             parent.GetParent();
-            LateBinding lateBinding = new LateBinding("GetType");
-            LateBinding lateBinding2 = new LateBinding("IsArray");
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
             object value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            LateBinding lateBinding3 = lateBinding2;
-            LateBinding obj = lateBinding2;
-            lateBinding.obj = Convert.ToObject(value, v);
-            obj.obj = Convert.ToObject(lateBinding.Call(new object[0], false, false, v), v);
+            getType.obj = Convert.ToObject(value, v);
+            isArray.obj = Convert.ToObject(getType.Call(new object[0], false, false, v), v);
             object result;
-            if (Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true))
+            if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
             {
                 result = DBNull.Value;
             }
@@ -590,7 +580,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     localVars[4] = msg;
                     localVars[5] = returnValue;
                     localVars[6] = edvJSData;
-                    object obj = Eval.JScriptEvaluate(expression, v);
+                    object evaluated = Eval.JScriptEvaluate(expression, v);
                     ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
                     edvJSData = (EDVJSData)((StackFrame)parent3).localVars[2];
                     parent3.GetParent();
@@ -603,7 +593,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     returnValue = localVars2[5];
                     edvJSData = (EDVJSData)localVars2[6];
                     // The evaluated result replaces whatever the expression wrote to localValues.
-                    localValues = obj;
+                    localValues = evaluated;
                 }
                 catch (Exception ex)
                 {
