@@ -34,7 +34,7 @@ base.me=(EDV.EDVServer.Variable)(object)(sender=v.Parent);
 // JScript equality, so a null parent also matches here. In that case the instance stays unattached
 // and jscObject is not set.
 if(Microsoft.JScript.Equality.JScriptEquals((object)sender, (object)System.DBNull.Value))return;
-base.me.jscObject= (EDV.EDVServer.EDVJSC.JSCVariable)this;
+base.me.jscObject= this;
 }
 /// <summary>
 /// Renders the import form as an HTML string. It returns "" when the date-and-group quota option is
@@ -343,8 +343,8 @@ EchoFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, object expr, boo
 Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
 System.Text.StringBuilder _echocode= (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)parent_1).localVars[3];
 parent_1.GetParent();
-Microsoft.JScript.LateBinding obj_3 = new Microsoft.JScript.LateBinding("ToString");
-Microsoft.JScript.LateBinding obj_11 = new Microsoft.JScript.LateBinding("ToString");
+Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+Microsoft.JScript.LateBinding exprToString = new Microsoft.JScript.LateBinding("ToString");
 // Uses JScript typeof. Booleans become "true" or "false", undefined and null become "", and dates
 // and other objects use ToString().
 switch(Microsoft.JScript.Typeof.JScriptTypeof(expr)){
@@ -356,8 +356,8 @@ expr=!Microsoft.JScript.Convert.ToBoolean(expr,true)?"false":"true";
 break;
 
 case "datetime" :
-obj_3.obj=Microsoft.JScript.Convert.ToObject(expr,v);
-expr=obj_3.Call(new object[0],false,false,v);
+dateToString.obj=Microsoft.JScript.Convert.ToObject(expr,v);
+expr=dateToString.Call(new object[0],false,false,v);
 break;
 
 case "undefined" :
@@ -365,16 +365,16 @@ expr="";
 break;
 
 default :
-object result_1;
+object exprText;
 if(Microsoft.JScript.Equality.JScriptEquals(expr,(object)System.DBNull.Value))
-result_1="";
+exprText="";
 else
 {
-obj_11.obj=Microsoft.JScript.Convert.ToObject(expr,v);
-result_1=obj_11.Call(new object[0],false,false,v);
+exprToString.obj=Microsoft.JScript.Convert.ToObject(expr,v);
+exprText=exprToString.Call(new object[0],false,false,v);
 }
 
-expr=result_1;
+expr=exprText;
 break;
 }
 
@@ -447,16 +447,16 @@ EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4],v);
 parent_1.GetParent();
-Microsoft.JScript.LateBinding obj_3 = new Microsoft.JScript.LateBinding("ToString");
-Microsoft.JScript.LateBinding obj_3_1 = new Microsoft.JScript.LateBinding("EndsWith");
-obj_3.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(pvarlink,edvClient,edvJSData).Value),v);
-varName=obj_3.Call(new object[0],false,false,v);
+Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+Microsoft.JScript.LateBinding nameEndsWith = new Microsoft.JScript.LateBinding("EndsWith");
+linkToString.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(pvarlink,edvClient,edvJSData).Value),v);
+varName=linkToString.Call(new object[0],false,false,v);
 // psubvar is appended only when it is non-empty and the name does not already end with it. For
 // example, link value "A.B" with psubvar ".B" stays "A.B", while "A" becomes "A.B".
 if((bool)Microsoft.JScript.Convert.Coerce2(psubvar,System.TypeCode.Boolean,true))
 {
-obj_3_1.obj=Microsoft.JScript.Convert.ToObject(varName,v);
-if(!Microsoft.JScript.Convert.ToBoolean(obj_3_1.Call(new object[]{psubvar},false,false,v),true))
+nameEndsWith.obj=Microsoft.JScript.Convert.ToObject(varName,v);
+if(!Microsoft.JScript.Convert.ToBoolean(nameEndsWith.Call(new object[]{psubvar},false,false,v),true))
 varName=Microsoft.JScript.Plus.DoOp((object) Microsoft.JScript.Convert.ToString(varName,true),psubvar);
 }
 
@@ -492,15 +492,15 @@ object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVar
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 parent_1.GetParent();
-Microsoft.JScript.LateBinding obj_3 = new Microsoft.JScript.LateBinding("ToString");
-obj_3.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(pvarlink,edvClient,edvJSData).Value),v);
-object result_1= (EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(obj_3.Call(new object[0],false,false,v),true)+psubvar),edvClient,edvJSData));
+Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+linkToString.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(pvarlink,edvClient,edvJSData).Value),v);
+object result= (EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0],false,false,v),true)+psubvar),edvClient,edvJSData));
 Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
 object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
 localVars_1[0] = (object) edvClient;
 localVars_1[2] = (object) edvJSData;
 parent_2.GetParent();
-return result_1;
+return result;
 }
 /// <summary>
 /// Script edvar: resolves varName relative to the given sender when one is passed. Otherwise it
@@ -514,14 +514,14 @@ object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVar
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 parent_1.GetParent();
-EDV.EDVInterfaces.IVariable result_1;
+EDV.EDVInterfaces.IVariable result;
 if(!object.Equals(edvSender,null))
 {
-result_1=edvSender[varName];
+result=edvSender[varName];
 }
 else
 {
-result_1=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData);
+result=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData);
 }
 
 Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
@@ -529,7 +529,7 @@ object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localV
 localVars_1[0] = (object) edvClient;
 localVars_1[2] = (object) edvJSData;
 parent_2.GetParent();
-return result_1;
+return result;
 }
 /// <summary>
 /// Script edvarlinked: one level of indirection. The first variable's value, as a string, is the
@@ -540,19 +540,19 @@ VarLinkedFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varL
 {
 Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
 object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
-EDV.EDVInterfaces.IVariable result_1;
+EDV.EDVInterfaces.IVariable result;
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 parent_1.GetParent();
-Microsoft.JScript.LateBinding obj_3 = new Microsoft.JScript.LateBinding("ToString");
-obj_3.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(varLinkName,edvClient,edvJSData).Value),v);
-result_1=EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(obj_3.Call(new object[0],false,false,v),true),edvClient,edvJSData);
+Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+linkToString.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(varLinkName,edvClient,edvJSData).Value),v);
+result=EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0],false,false,v),true),edvClient,edvJSData);
 Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
 object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
 localVars_1[0] = (object) edvClient;
 localVars_1[2] = (object) edvJSData;
 parent_2.GetParent();
-return result_1;
+return result;
 }
 /// <summary>
 /// Script edvarvalue: Value of the named variable, always resolved through the server and never
@@ -563,17 +563,17 @@ VarValueFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varNa
 {
 Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
 object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
-object result_1;
+object result;
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 parent_1.GetParent();
-result_1=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).Value;
+result=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).Value;
 Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
 object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
 localVars_1[0] = (object) edvClient;
 localVars_1[2] = (object) edvJSData;
 parent_2.GetParent();
-return result_1;
+return result;
 }
 /// <summary>
 /// Script edvarvalueserialized: returns the serialized value, except that any array form is
@@ -588,13 +588,13 @@ object value;
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 parent_1.GetParent();
-Microsoft.JScript.LateBinding obj_3 = new Microsoft.JScript.LateBinding("GetType");
-Microsoft.JScript.LateBinding obj_6 = new Microsoft.JScript.LateBinding("IsArray");
+Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 value=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).ValueSerialized;
-obj_3.obj=Microsoft.JScript.Convert.ToObject(value,v);
-obj_6.obj=Microsoft.JScript.Convert.ToObject(obj_3.Call(new object[0],false,false,v),v);
+getType.obj=Microsoft.JScript.Convert.ToObject(value,v);
+isArray.obj=Microsoft.JScript.Convert.ToObject(getType.Call(new object[0],false,false,v),v);
 // Both branches write the client and data back to the caller's frame before returning.
-if(Microsoft.JScript.Convert.ToBoolean(obj_6.GetNonMissingValue(),true))
+if(Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(),true))
 {
 Microsoft.JScript.ScriptObject parent_4 = v.ScriptObjectStackTop().GetParent();
 object[] localVars_12 = (object[])((Microsoft.JScript.StackFrame)parent_4).localVars;
@@ -622,17 +622,17 @@ VarNameFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varNam
 {
 Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
 object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
-string result_1;
+string result;
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 parent_1.GetParent();
 if(!object.Equals(edvSender,null))
 {
-result_1=edvSender[varName].Name;
+result=edvSender[varName].Name;
 }
 else
 {
-result_1=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).Name;
+result=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).Name;
 }
 
 Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
@@ -640,7 +640,7 @@ object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localV
 localVars_1[0] = (object) edvClient;
 localVars_1[2] = (object) edvJSData;
 parent_2.GetParent();
-return result_1;
+return result;
 }
 /// <summary>
 /// Script edvnew: without newName it returns the variable built from the model. With newName it
@@ -652,20 +652,20 @@ NewFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, object source, st
 Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)parent_1).localVars[0];
 parent_1.GetParent();
-EDV.EDVInterfaces.IVariable result_1;
+EDV.EDVInterfaces.IVariable result;
 if(object.Equals(newName,null))
 {
-result_1=EDV.EDVServer.Variable.FromModel(source);
+result=EDV.EDVServer.Variable.FromModel(source);
 }
 else
 {
-result_1=edvClient.Clone((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source)),newName);
+result=edvClient.Clone((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source)),newName);
 }
 
 Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
 ((Microsoft.JScript.StackFrame)parent_2).localVars[0] = (object) edvClient;
 parent_2.GetParent();
-return result_1;
+return result;
 }
 /// <summary>
 /// Script edvcode: renders pvar. With args it builds a fresh EDVJSData; without args it reuses the
@@ -676,17 +676,17 @@ CodeFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, object pvar, obj
 {
 Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
 object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
-object result_1;
+object result;
 EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
 EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
 parent_1.GetParent();
-result_1= (EDV.EDVServer.edvServer.edvcode(pvar,edvClient,(args!=null)?new EDV.EDVServer.EDVJSData(args):edvJSData));
+result= (EDV.EDVServer.edvServer.edvcode(pvar,edvClient,(args!=null)?new EDV.EDVServer.EDVJSData(args):edvJSData));
 Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
 object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
 localVars_1[0] = (object) edvClient;
 localVars_1[2] = (object) edvJSData;
 parent_2.GetParent();
-return result_1;
+return result;
 }
 /// <summary>
 /// Script edvDebugPause: each non-null string from EDVDebug.Pause is evaluated in this frame. The
@@ -734,8 +734,8 @@ edvJSData= (EDV.EDVServer.EDVJSData)localVars_4[6];
 // Result of the evaluation replaces localValues, so the next Pause reports it.
 localValues=evaluated;
 }
-catch(System.Exception expr_1){
-msg=Microsoft.JScript.Try.JScriptExceptionValue((object)expr_1,v);
+catch(System.Exception exception){
+msg=Microsoft.JScript.Try.JScriptExceptionValue((object)exception,v);
 localValues="Error : "+Microsoft.JScript.Convert.ToString(msg,true);
 }
 }
