@@ -26,7 +26,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         /// <summary>
         /// Binds the compiled function to the variable. After this, reading me.Value gives a
-        /// callable closure, and me.jscObject keeps this instance so the engine used by FO1 stays
+        /// callable closure, and me.jscObject keeps this instance so the engine used by postesFunction stays
         /// reachable.
         /// </summary>
         public __VELDETEC__SYSTEM_POSTES_JSO(EDV.EDVServer.Variable me, EDV.EDVServer.Client edvClient)
@@ -34,7 +34,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // The local field indices 0 to 8 name the script's locals in order, and "key" is the
             // only parameter. These must match the parameters and locals of anonymous_0 for
             // JScript binding to work.
-            Microsoft.JScript.FunctionObject FO1 = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(
+            Microsoft.JScript.FunctionObject postesFunction = Microsoft.JScript.FunctionExpression.JScriptFunctionExpression(
                                                        typeof(__VELDETEC__SYSTEM_POSTES_JSO).TypeHandle,
                                                        "anonymous 0",
                                                        "anonymous_0",
@@ -86,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // jscObject is set before Value, so the owner is already recorded when the closure
             // becomes visible.
             me.jscObject = this;
-            me.Value = new Microsoft.JScript.Closure(FO1);
+            me.Value = new Microsoft.JScript.Closure(postesFunction);
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject
@@ -94,12 +94,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                                       | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object anonymous_0(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object key)
         {
-            EDV.EDVServer.Variable obj1;
-            object obj2;
-            object obj3;
-            object obj4;
-            object obj5;
-            object obj6;
+            EDV.EDVServer.Variable varRef;
+            object table;
+            object chais;
+            object postes;
+            object row;
+            object item;
             // Each LateBinding caches one property name, and the target object is reassigned
             // before every read or write. IdClient, IdChai, NomLong and Key each get two instances
             // because the script reads them in two places.
@@ -118,76 +118,75 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Microsoft.JScript.LateBinding get_Key0 = new Microsoft.JScript.LateBinding("Key");
             // The variable is looked up by its absolute name instead of through the instance, so
             // the function always reads the same variable, whatever the @this it is called with.
-            obj1 = (EDV.EDVServer.Variable)EDV.EDVServer.edvServer.edvar(
+            varRef = (EDV.EDVServer.Variable)EDV.EDVServer.edvServer.edvar(
                        ".{Veldetec}.System.Postes.jso",
                        (EDV.EDVServer.Client)null,
                        (EDV.EDVServer.EDVJSData)null);
             // The workstation table is the Value of this variable's Parent. Rows and Columns are
             // read from it late-bound, so any object exposing both properties works.
-            obj2 = obj1.Parent.Value;
+            table = varRef.Parent.Value;
             // The cellar collection is resolved relative to this variable. It is evaluated once
             // per call, before the row loop, so every row uses the same snapshot.
-            EDV.EDVInterfaces.IVariable obj21 = obj1["..Chais.jso"];
-            EDV.EDVInterfaces.IVariable iv = obj21;
-            obj3 = Microsoft.JScript.LateBinding.CallValue(
-                       obj21,
-                       iv.Value,
+            EDV.EDVInterfaces.IVariable chaisVar = varRef["..Chais.jso"];
+            chais = Microsoft.JScript.LateBinding.CallValue(
+                       chaisVar,
+                       chaisVar.Value,
                        new object[0],
                        false,
                        false,
                        engine);
             // The result is a plain JScript object. Using the engine's original Object constructor
             // makes it a basic expando object.
-            obj4 = engine
+            postes = engine
                 .GetOriginalObjectConstructor()
                 .ConstructObject();
-            obj5 = null;
+            row = null;
             // The rows are enumerated with JScript for-in semantics, so what gets visited depends
             // on how for-in treats the table's Rows object.
             get_Rows.obj = Microsoft.JScript.Convert.ToObject(
-                               obj2,
+                               table,
                                engine);
-            System.Collections.IEnumerator en = Microsoft.JScript.ForIn.JScriptGetEnumerator(
+            System.Collections.IEnumerator rowEnumerator = Microsoft.JScript.ForIn.JScriptGetEnumerator(
                                                     Microsoft.JScript.Convert.ToForInObject(
                                                         get_Rows.GetNonMissingValue(),
                                                         engine));
-            while (en.MoveNext())
+            while (rowEnumerator.MoveNext())
             {
-                obj5 = en.Current;
-                obj6 = engine
+                row = rowEnumerator.Current;
+                item = engine
                        .GetOriginalObjectConstructor()
                        .ConstructObject();
                 // Reset to null for each row, so the inner loop never carries a column from the
                 // previous row.
-                object obj7 = null;
+                object column = null;
                 get_Columns.obj = Microsoft.JScript.Convert.ToObject(
-                                      obj2,
+                                      table,
                                       engine);
                 // The Columns collection is re-enumerated for every row. This makes each item
                 // carry every column as a property named after ColumnName.
-                System.Collections.IEnumerator en0 = Microsoft.JScript.ForIn.JScriptGetEnumerator(
+                System.Collections.IEnumerator columnEnumerator = Microsoft.JScript.ForIn.JScriptGetEnumerator(
                                                          Microsoft.JScript.Convert.ToForInObject(
                                                              get_Columns.GetNonMissingValue(),
                                                              engine));
-                while (en0.MoveNext())
+                while (columnEnumerator.MoveNext())
                 {
-                    obj7 = en0.Current;
-                    object[] args = new object[1];
+                    column = columnEnumerator.Current;
+                    object[] cellIndex = new object[1];
                     get_ColumnName.obj = Microsoft.JScript.Convert.ToObject(
-                                             obj7,
+                                             column,
                                              engine);
-                    args[0] = get_ColumnName.GetNonMissingValue();
+                    cellIndex[0] = get_ColumnName.GetNonMissingValue();
                     // The cell value is read by calling the row with the column object, which is
                     // JScript's r[c]. It is then stored under the column's name, so later reads of
                     // IdClient, IdChai, IdPoste and Nom depend on those column names existing.
                     Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(
-                        obj6,
-                        args,
+                        item,
+                        cellIndex,
                         Microsoft.JScript.LateBinding.CallValue(
                             ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(),
-                            obj5,
+                            row,
                             new object[] {
-                                obj7
+                                column
                             },
                             false,
                             true,
@@ -196,52 +195,52 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // The binding for Key is pointed at the new item before its parts are read, so
                 // that SetValue below writes Key onto that item.
                 get_Key.obj = Microsoft.JScript.Convert.ToObject(
-                                  obj6,
+                                  item,
                                   engine);
-                string[] args0 = new string[5];
+                string[] keyParts = new string[5];
                 get_IdClient.obj = Microsoft.JScript.Convert.ToObject(
-                                       obj6,
+                                       item,
                                        engine);
-                args0[0] = Microsoft.JScript.Convert.ToString(
+                keyParts[0] = Microsoft.JScript.Convert.ToString(
                                get_IdClient.GetNonMissingValue(),
                                true);
-                args0[1] = ".";
+                keyParts[1] = ".";
                 get_IdChai.obj = Microsoft.JScript.Convert.ToObject(
-                                     obj6,
+                                     item,
                                      engine);
-                args0[2] = Microsoft.JScript.Convert.ToString(
+                keyParts[2] = Microsoft.JScript.Convert.ToString(
                                get_IdChai.GetNonMissingValue(),
                                true);
-                args0[3] = ".";
+                keyParts[3] = ".";
                 get_IdPoste.obj = Microsoft.JScript.Convert.ToObject(
-                                      obj6,
+                                      item,
                                       engine);
-                args0[4] = Microsoft.JScript.Convert.ToString(
+                keyParts[4] = Microsoft.JScript.Convert.ToString(
                                get_IdPoste.GetNonMissingValue(),
                                true);
                 // Key is built as IdClient + "." + IdChai + "." + IdPoste. Client 3, cellar 7,
                 // workstation 12 gives "3.7.12". Each part goes through JScript ToString, so a
                 // null or missing id turns into text and does not throw.
-                get_Key.SetValue(string.Concat(args0));
+                get_Key.SetValue(string.Concat(keyParts));
                 get_NomLong.obj = Microsoft.JScript.Convert.ToObject(
-                                      obj6,
+                                      item,
                                       engine);
                 object thisObj = ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop())
                                  .GetDefaultThisObject();
-                object[] args1 = new object[1];
+                object[] chaiKey = new object[1];
                 get_IdClient0.obj = Microsoft.JScript.Convert.ToObject(
-                                        obj6,
+                                        item,
                                         engine);
-                string str = Microsoft.JScript.Convert.ToString(
+                string idClient = Microsoft.JScript.Convert.ToString(
                                  get_IdClient0.GetNonMissingValue(),
                                  true);
                 get_IdChai0.obj = Microsoft.JScript.Convert.ToObject(
-                                      obj6,
+                                      item,
                                       engine);
                 // The lookup key into the cellar collection has only two parts, IdClient + "." +
                 // IdChai, e.g. "3.7". It has to match the key format that Chais.jso uses for its
                 // own entries.
-                args1[0] = str + "." + Microsoft.JScript.Convert.ToString(
+                chaiKey[0] = idClient + "." + Microsoft.JScript.Convert.ToString(
                                get_IdChai0.GetNonMissingValue(),
                                true);
                 // The cellar collection is called with the two-part key, as a function, to fetch
@@ -250,35 +249,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 get_NomLong0.obj = Microsoft.JScript.Convert.ToObject(
                                        Microsoft.JScript.LateBinding.CallValue(
                                            thisObj,
-                                           obj3,
-                                           args1,
+                                           chais,
+                                           chaiKey,
                                            false,
                                            true,
                                            engine),
                                        engine);
-                string str1 = Microsoft.JScript.Convert.ToString(
+                string chaiNomLong = Microsoft.JScript.Convert.ToString(
                                   get_NomLong0.GetNonMissingValue(),
                                   true);
                 get_Nom.obj = Microsoft.JScript.Convert.ToObject(
-                                  obj6,
+                                  item,
                                   engine);
                 // NomLong becomes the cellar's long name, then " - ", then the workstation Nom.
                 // For example, a cellar long name "North" with workstation "Press" gives "North -
                 // Press". This overwrites any NomLong column copied from the row just above.
-                get_NomLong.SetValue(str1 + " - " + Microsoft.JScript.Convert.ToString(
+                get_NomLong.SetValue(chaiNomLong + " - " + Microsoft.JScript.Convert.ToString(
                                          get_Nom.GetNonMissingValue(),
                                          true));
-                object[] args2 = new object[1];
+                object[] postesIndex = new object[1];
                 get_Key0.obj = Microsoft.JScript.Convert.ToObject(
-                                   obj6,
+                                   item,
                                    engine);
-                args2[0] = get_Key0.GetNonMissingValue();
+                postesIndex[0] = get_Key0.GetNonMissingValue();
                 // Items are stored under their Key. If two rows share the same three ids, the
                 // later row replaces the earlier one, so each key returns one entry.
                 Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(
-                    obj4,
-                    args2,
-                    obj6);
+                    postes,
+                    postesIndex,
+                    item);
             }
             // Any truthy key returns a single entry, found by calling the collection as a
             // function. A falsy key, such as null, undefined, an empty string or 0, returns the
@@ -286,14 +285,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             if (Microsoft.JScript.Convert.ToBoolean(key, true))
                 return Microsoft.JScript.LateBinding.CallValue(
                            ((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(),
-                           obj4,
+                           postes,
                            new object[] {
                                key
                            },
                            false,
                            true,
                            engine);
-            return obj4;
+            return postes;
         }
     }
 }
