@@ -226,13 +226,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// The property and method names are bound at run time, so a misspelled name fails only
 			// when that line executes.
-			Microsoft.JScript.LateBinding _JSAFE0=new Microsoft.JScript.LateBinding("Changing");;
-			Microsoft.JScript.LateBinding _JSAFE1=new Microsoft.JScript.LateBinding("Hour");;
-			Microsoft.JScript.Equality _JSAFE2=new Microsoft.JScript.Equality(54);;
-			Microsoft.JScript.LateBinding _JSAFE3=new Microsoft.JScript.LateBinding("Value");;
-			Microsoft.JScript.LateBinding _JSAFE4=new Microsoft.JScript.LateBinding("ToString");;
-			Microsoft.JScript.LateBinding _JSAFE5=new Microsoft.JScript.LateBinding("Value");;
-			Microsoft.JScript.LateBinding _JSAFE6=new Microsoft.JScript.LateBinding("Date");;
+			Microsoft.JScript.LateBinding dateDebutChanging=new Microsoft.JScript.LateBinding("Changing");;
+			Microsoft.JScript.LateBinding dateTimeHour=new Microsoft.JScript.LateBinding("Hour");;
+			Microsoft.JScript.Equality hourNotEqual=new Microsoft.JScript.Equality(54);;
+			Microsoft.JScript.LateBinding dateDebutHeureValue=new Microsoft.JScript.LateBinding("Value");;
+			Microsoft.JScript.LateBinding dateTimeToString=new Microsoft.JScript.LateBinding("ToString");;
+			Microsoft.JScript.LateBinding dateDebutCibleValue=new Microsoft.JScript.LateBinding("Value");;
+			Microsoft.JScript.LateBinding dateTimeDate=new Microsoft.JScript.LateBinding("Date");;
 // session and arguments fall back to null when the client or the script data is DBNull. This lets
 // scripts run without a client context.
 Object session=(!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value)?edvClient.jsObject:null);Object arguments=(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)?edvJSData.Arguments:null);Object dateTime=null;
@@ -244,24 +244,24 @@ Object session=(!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNu
 			// The locals are reloaded after the call because nested functions write edvClient and
 			// edvJSData back into the frame. Any change they make has to be picked up here.
 			_LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref session, ref arguments, ref dateTime, ref returnValue);
-			_JSAFE0.obj = Microsoft.JScript.Convert.ToObject(dateDebut, engine);
+			dateDebutChanging.obj = Microsoft.JScript.Convert.ToObject(dateDebut, engine);
 			// Nothing is done unless the start-date variable reports Changing. The value is
 			// converted with JScript truthiness, so a missing or null result counts as false.
-			if (Microsoft.JScript.Convert.ToBoolean(_JSAFE0.GetNonMissingValue(), true))
+			if (Microsoft.JScript.Convert.ToBoolean(dateDebutChanging.GetNonMissingValue(), true))
 			{
 				// The new value comes from the sender, not from the start-date variable. The
 				// variable still holds the previous value while the change is being checked.
 				dateTime = edvSender.Value;
-				_JSAFE1.obj = Microsoft.JScript.Convert.ToObject(dateTime, engine);
+				dateTimeHour.obj = Microsoft.JScript.Convert.ToObject(dateTime, engine);
 				// Only the hour is tested, so a value whose time has hour 0 but non-zero minutes
 				// or seconds is left untouched. For example, 00:45:00 keeps its time in the
 				// start-date field and no start-time text is written.
-				if (!_JSAFE2.EvaluateEquality(_JSAFE1.GetNonMissingValue(), 0))
+				if (!hourNotEqual.EvaluateEquality(dateTimeHour.GetNonMissingValue(), 0))
 				{
 					_StoreLocals(edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, dateTime, returnValue);
 					object dateDebutHeure = _CallEdvar(edvar, ".{VELDETEC}.EDVSTATS.APPORTS.APPELLATIONS.LISTE.SQLSELECT.DATE_DEBUT_HEURE");
 					_LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref session, ref arguments, ref dateTime, ref returnValue);
-					_JSAFE3.obj = Microsoft.JScript.Convert.ToObject(dateDebutHeure, engine);
+					dateDebutHeureValue.obj = Microsoft.JScript.Convert.ToObject(dateDebutHeure, engine);
 					_StoreLocals(edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, dateTime, returnValue);
 					object timeText;
 					// With a null format provider the current culture is used. In a .NET custom
@@ -275,24 +275,24 @@ Object session=(!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNu
 						// This late-bound ToString is the fallback when the value is not
 						// IFormattable. The call then depends on whatever ToString the object
 						// exposes at run time.
-						_JSAFE4.obj = Microsoft.JScript.Convert.ToObject(dateTime, engine);
-						timeText = _JSAFE4.Call(new object[]{"HH:mm:ss"}, false, false, engine);
+						dateTimeToString.obj = Microsoft.JScript.Convert.ToObject(dateTime, engine);
+						timeText = dateTimeToString.Call(new object[]{"HH:mm:ss"}, false, false, engine);
 					}
 					_LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref session, ref arguments, ref dateTime, ref returnValue);
 					// The start-time text is written before the start date is cut back, because
 					// both are derived from the local copy read at the sender step. For example, a
 					// value with time 14:05:09 gives "14:05:09" here, and then the same date at
 					// midnight.
-					_JSAFE3.SetValue(timeText);
+					dateDebutHeureValue.SetValue(timeText);
 					_StoreLocals(edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, dateTime, returnValue);
 					object dateDebutCible = _CallEdvar(edvar, ".{VELDETEC}.EDVSTATS.APPORTS.APPELLATIONS.LISTE.SQLSELECT.DATE_DEBUT");
 					_LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref session, ref arguments, ref dateTime, ref returnValue);
-					_JSAFE5.obj = Microsoft.JScript.Convert.ToObject(dateDebutCible, engine);
-					_JSAFE6.obj = Microsoft.JScript.Convert.ToObject(dateTime, engine);
+					dateDebutCibleValue.obj = Microsoft.JScript.Convert.ToObject(dateDebutCible, engine);
+					dateTimeDate.obj = Microsoft.JScript.Convert.ToObject(dateTime, engine);
 					// The stored value is the date at midnight, so its Hour is 0. If this
 					// assignment runs the same change check again, the inner branch is not taken,
 					// and it does not write to either field a second time.
-					_JSAFE5.SetValue(_JSAFE6.GetNonMissingValue());
+					dateDebutCibleValue.SetValue(dateTimeDate.GetNonMissingValue());
 				}
 			}
 			_StoreLocals(edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, dateTime, returnValue);
@@ -305,29 +305,29 @@ Object session=(!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNu
 			{
 			// Nested functions have no locals of their own for client data. They read edvClient
 			// from slot 0 and edvJSData from slot 2 of the enclosing frame.
-			Microsoft.JScript.ScriptObject _PARENT1 = _.ScriptObjectStackTop().GetParent();
-			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)_PARENT1).localVars;
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			Client edvClient=(Client)_parentStackFrame[0];
 			;
 			EDVJSData edvJSData=(EDVJSData)_parentStackFrame[2];
 			;
-			object _pstack = _PARENT1.GetParent();
+			object _pstack = callerScope.GetParent();
 			;
-			Microsoft.JScript.LateBinding _JSAFE2=new Microsoft.JScript.LateBinding("ToString");;
+			Microsoft.JScript.LateBinding linkToString=new Microsoft.JScript.LateBinding("ToString");;
 // The linked variable's value is turned into a string and joined with psubvar to form the code
 // name. For example, a value "A" and a subvar ".B" give "A.B".
-_JSAFE2.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((pvarlink),edvClient,edvJSData).Value,_);
-object return_value=EDV.EDVServer.edvServer.edvcode(String.Concat(Microsoft.JScript.Convert.ToString(_JSAFE2.Call((new Object[]{}),false,false,_), true),(psubvar)),edvClient,edvJSData)
+linkToString.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((pvarlink),edvClient,edvJSData).Value,_);
+object return_value=EDV.EDVServer.edvServer.edvcode(String.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call((new Object[]{}),false,false,_), true),(psubvar)),edvClient,edvJSData)
 			;
 			// Both values are written back to the enclosing frame after the work. This keeps that
 			// frame consistent with what this function saw.
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars;
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
 			_postParentStackFrame[0]=edvClient;
 			;
 			_postParentStackFrame[2]=edvJSData;
 			;
-			object _poststack = _POSTFIX0.GetParent();
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -335,13 +335,13 @@ object return_value=EDV.EDVServer.edvServer.edvcode(String.Concat(Microsoft.JScr
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable _JS_edvar(object @this, Microsoft.JScript.Vsa.VsaEngine _, string varName, EDV.EDVServer.Variable edvSender)
 			{
-			Microsoft.JScript.ScriptObject _PARENT2 = _.ScriptObjectStackTop().GetParent();
-			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)_PARENT2).localVars;
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			Client edvClient=(Client)_parentStackFrame[0];
 			;
 			EDVJSData edvJSData=(EDVJSData)_parentStackFrame[2];
 			;
-			object _pstack = _PARENT2.GetParent();
+			object _pstack = callerScope.GetParent();
 			;
 			EDV.EDVInterfaces.IVariable return_value;
 			// A supplied sender resolves the name relative to itself. Without one, the name is
@@ -355,13 +355,13 @@ object return_value=EDV.EDVServer.edvServer.edvcode(String.Concat(Microsoft.JScr
 			;
 			}
 
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars;
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
 			_postParentStackFrame[0]=edvClient;
 			;
 			_postParentStackFrame[2]=edvJSData;
 			;
-			object _poststack = _POSTFIX0.GetParent();
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -369,27 +369,27 @@ object return_value=EDV.EDVServer.edvServer.edvcode(String.Concat(Microsoft.JScr
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable _JS_edvarlinked(object @this, Microsoft.JScript.Vsa.VsaEngine _, string varLinkName)
 			{
-			Microsoft.JScript.ScriptObject _PARENT3 = _.ScriptObjectStackTop().GetParent();
-			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)_PARENT3).localVars;
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			Client edvClient=(Client)_parentStackFrame[0];
 			;
 			EDVJSData edvJSData=(EDVJSData)_parentStackFrame[2];
 			;
-			object _pstack = _PARENT3.GetParent();
+			object _pstack = callerScope.GetParent();
 			;
-			Microsoft.JScript.LateBinding _JSAFE2=new Microsoft.JScript.LateBinding("ToString");;
+			Microsoft.JScript.LateBinding linkToString=new Microsoft.JScript.LateBinding("ToString");;
 // This is a two-step lookup: the first variable's value, as a string, is the name of the variable
 // that is returned.
-_JSAFE2.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((varLinkName),edvClient,edvJSData).Value,_);
-EDV.EDVInterfaces.IVariable return_value=EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(_JSAFE2.Call((new Object[]{}),false,false,_), true),edvClient,edvJSData)
+linkToString.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((varLinkName),edvClient,edvJSData).Value,_);
+EDV.EDVInterfaces.IVariable return_value=EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call((new Object[]{}),false,false,_), true),edvClient,edvJSData)
 			;
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars;
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
 			_postParentStackFrame[0]=edvClient;
 			;
 			_postParentStackFrame[2]=edvJSData;
 			;
-			object _poststack = _POSTFIX0.GetParent();
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -397,22 +397,22 @@ EDV.EDVInterfaces.IVariable return_value=EDV.EDVServer.edvServer.edvar(Microsoft
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object _JS_edvarvalue(object @this, Microsoft.JScript.Vsa.VsaEngine _, string varName)
 			{
-			Microsoft.JScript.ScriptObject _PARENT4 = _.ScriptObjectStackTop().GetParent();
-			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)_PARENT4).localVars;
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			Client edvClient=(Client)_parentStackFrame[0];
 			;
 			EDVJSData edvJSData=(EDVJSData)_parentStackFrame[2];
 			;
-			object _pstack = _PARENT4.GetParent();
+			object _pstack = callerScope.GetParent();
 			;
 			object return_value=EDV.EDVServer.edvServer.edvar((varName),edvClient,edvJSData).Value;
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars;
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
 			_postParentStackFrame[0]=edvClient;
 			;
 			_postParentStackFrame[2]=edvJSData;
 			;
-			object _poststack = _POSTFIX0.GetParent();
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -420,24 +420,24 @@ EDV.EDVInterfaces.IVariable return_value=EDV.EDVServer.edvServer.edvar(Microsoft
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object _JS_edvarvalueserialized(object @this, Microsoft.JScript.Vsa.VsaEngine _, string varName)
 			{
-			Microsoft.JScript.ScriptObject _PARENT5 = _.ScriptObjectStackTop().GetParent();
-			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)_PARENT5).localVars;
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			Client edvClient=(Client)_parentStackFrame[0];
 			;
 			EDVJSData edvJSData=(EDVJSData)_parentStackFrame[2];
 			;
-			object _pstack = _PARENT5.GetParent();
+			object _pstack = callerScope.GetParent();
 			;
-			Microsoft.JScript.LateBinding _JSAFE2=new Microsoft.JScript.LateBinding("GetType");;
-			Microsoft.JScript.LateBinding _JSAFE3=new Microsoft.JScript.LateBinding("IsArray");;
+			Microsoft.JScript.LateBinding getType=new Microsoft.JScript.LateBinding("GetType");;
+			Microsoft.JScript.LateBinding isArray=new Microsoft.JScript.LateBinding("IsArray");;
 object value=EDV.EDVServer.edvServer.edvar((varName),edvClient,edvJSData).ValueSerialized
 		;
-_JSAFE2.obj=Microsoft.JScript.Convert.ToObject((value),_);
-_JSAFE3.obj=Microsoft.JScript.Convert.ToObject(_JSAFE2.Call((new Object[]{}),false,false,_),_);
+getType.obj=Microsoft.JScript.Convert.ToObject((value),_);
+isArray.obj=Microsoft.JScript.Convert.ToObject(getType.Call((new Object[]{}),false,false,_),_);
 Object return_value;
 // Array values are returned as DBNull, which is JScript null, instead of the array itself. Callers
 // see null for any serialized array.
-if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
+if(Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(),true)){
 			return_value = System.DBNull.Value;
 			;
 			}
@@ -446,13 +446,13 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 			;
 			}
 
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars;
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
 			_postParentStackFrame[0]=edvClient;
 			;
 			_postParentStackFrame[2]=edvJSData;
 			;
-			object _poststack = _POSTFIX0.GetParent();
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -460,13 +460,13 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static string _JS_edvarname(object @this, Microsoft.JScript.Vsa.VsaEngine _, string varName, EDV.EDVServer.Variable edvSender)
 			{
-			Microsoft.JScript.ScriptObject _PARENT6 = _.ScriptObjectStackTop().GetParent();
-			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)_PARENT6).localVars;
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			Client edvClient=(Client)_parentStackFrame[0];
 			;
 			EDVJSData edvJSData=(EDVJSData)_parentStackFrame[2];
 			;
-			object _pstack = _PARENT6.GetParent();
+			object _pstack = callerScope.GetParent();
 			;
 			string return_value;
 			if(!Microsoft.JScript.Equality.JScriptEquals((edvSender),null)){
@@ -478,13 +478,13 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 			;
 			}
 
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars;
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
 			_postParentStackFrame[0]=edvClient;
 			;
 			_postParentStackFrame[2]=edvJSData;
 			;
-			object _poststack = _POSTFIX0.GetParent();
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -492,11 +492,11 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable _JS_edvnew(object @this, Microsoft.JScript.Vsa.VsaEngine _, object source, string newName)
 			{
-			Microsoft.JScript.ScriptObject _PARENT7 = _.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
 			// This function uses only edvClient, so only slot 0 of the enclosing frame is read and
 			// restored.
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(object)_PARENT7).localVars[0]);
-			object _pstack = _PARENT7.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(object)callerScope).localVars[0]);
+			object _pstack = callerScope.GetParent();
 			;
 			EDV.EDVInterfaces.IVariable return_value;
 			// Without a new name, the variable built from the model is returned as is. With a
@@ -510,9 +510,9 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 			;
 			}
 
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars[0]=edvClient;;
-			object _poststack = _POSTFIX0.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars[0]=edvClient;;
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -520,25 +520,25 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object _JS_edvcode(object @this, Microsoft.JScript.Vsa.VsaEngine _, object pvar, object args)
 			{
-			Microsoft.JScript.ScriptObject _PARENT8 = _.ScriptObjectStackTop().GetParent();
-			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)_PARENT8).localVars;
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			object[] _parentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			Client edvClient=(Client)_parentStackFrame[0];
 			;
 			EDVJSData edvJSData=(EDVJSData)_parentStackFrame[2];
 			;
-			object _pstack = _PARENT8.GetParent();
+			object _pstack = callerScope.GetParent();
 			;
 			// When args are given, a new EDVJSData is built from them. Otherwise the caller's
 			// script data is passed through unchanged.
 			object return_value=EDV.EDVServer.edvServer.edvcode((pvar),edvClient,((args)!=null)?new EDVJSData((args)):edvJSData)
 			;
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars;
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			object[] _postParentStackFrame=((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
 			_postParentStackFrame[0]=edvClient;
 			;
 			_postParentStackFrame[2]=edvJSData;
 			;
-			object _poststack = _POSTFIX0.GetParent();
+			object _poststack = callerScopeAfter.GetParent();
 			;
 			return return_value;
 			}
@@ -548,9 +548,9 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 			{
 			object msg = null;
 			object return_value = null;
-			Microsoft.JScript.ScriptObject _PARENT9 = _.ScriptObjectStackTop().GetParent();
-			EDVJSData edvJSData=(EDVJSData)(((Microsoft.JScript.StackFrame)(object)_PARENT9).localVars[2]);
-			object _pstack = _PARENT9.GetParent();
+			Microsoft.JScript.ScriptObject callerScope = _.ScriptObjectStackTop().GetParent();
+			EDVJSData edvJSData=(EDVJSData)(((Microsoft.JScript.StackFrame)(object)callerScope).localVars[2]);
+			object _pstack = callerScope.GetParent();
 			;
 			string toEval;
 			// The loop repeats while the debugger hands back text to evaluate, and it ends when
@@ -559,9 +559,9 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 			while ( 
 				(toEval = EDVDebug.Pause(((Microsoft.JScript.Equality.JScriptEquals((edvJSData),System.DBNull.Value))?0:edvJSData.edvDebugId),(line),(localValues),(((Microsoft.JScript.Equality.JScriptEquals((thisObject),null)) || ((Microsoft.JScript.Equality.JScriptEquals((thisObject),System.DBNull.Value)))?@this:thisObject)))) != null){
 			try{
-			Microsoft.JScript.ScriptObject _PREFIX0 = _.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(object)_PREFIX0).localVars[2]=edvJSData;
-			_PREFIX0.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeBeforeEval = _.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(object)callerScopeBeforeEval).localVars[2]=edvJSData;
+			callerScopeBeforeEval.GetParent();
 			// The locals are copied into the current frame so that evaluated text can read and
 			// change them by name. They are read back after the evaluation.
 			object[] _localVars=((Microsoft.JScript.StackFrame)(object)_.ScriptObjectStackTop()).localVars;
@@ -573,9 +573,9 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 			_localVars[5]=return_value;
 			_localVars[6]=edvJSData;
 			object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval,_);
-			Microsoft.JScript.ScriptObject _POSTFIX0 = _.ScriptObjectStackTop().GetParent();
-			edvJSData=(EDVJSData)((Microsoft.JScript.StackFrame)(object)_POSTFIX0).localVars[2];
-			_POSTFIX0.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfterEval = _.ScriptObjectStackTop().GetParent();
+			edvJSData=(EDVJSData)((Microsoft.JScript.StackFrame)(object)callerScopeAfterEval).localVars[2];
+			callerScopeAfterEval.GetParent();
 			_localVars=((Microsoft.JScript.StackFrame)(object)_.ScriptObjectStackTop()).localVars;
 			line=(int)Microsoft.JScript.Convert.Coerce2(_localVars[0], System.TypeCode.Int32, false);
 			localValues=_localVars[1];
@@ -596,9 +596,9 @@ if(Microsoft.JScript.Convert.ToBoolean(_JSAFE3.GetNonMissingValue(),true)){
 			}}
 			// The final values are stored into the frames on exit so that the enclosing script
 			// sees any changes made while paused.
-			Microsoft.JScript.ScriptObject _POSTFIX1 = _.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(object)_POSTFIX1).localVars[2]=edvJSData;
-			_POSTFIX1.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = _.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars[2]=edvJSData;
+			callerScopeAfter.GetParent();
 			object[] _finalVars=((Microsoft.JScript.StackFrame)(object)_.ScriptObjectStackTop()).localVars;
 			_finalVars[0]=line;
 			_finalVars[1]=localValues;
