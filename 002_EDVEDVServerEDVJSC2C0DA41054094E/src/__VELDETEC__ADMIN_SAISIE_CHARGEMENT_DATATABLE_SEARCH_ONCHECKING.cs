@@ -60,142 +60,133 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvnew", "edvnew", new string[] {"source", "newName"}, new JSLocalField[] {new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3) }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvcode", "edvcode", new string[] {"pvar", "args"}, new JSLocalField[] {new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SEARCH_ONCHECKING).TypeHandle, "edvDebugPause", "edvDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:403", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDVServer.EDVJSData).TypeHandle, 6) }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.LateBinding jscLateBinding1 = new Microsoft.JScript.LateBinding("Changing");
-                Microsoft.JScript.LateBinding jscLateBinding3 = new Microsoft.JScript.LateBinding("Rows");
-                Microsoft.JScript.LateBinding jscLateBinding4 = new Microsoft.JScript.LateBinding("Count");
-                Microsoft.JScript.Relational jscRelational1 = new Microsoft.JScript.Relational(59);
-                Microsoft.JScript.LateBinding jscLateBinding9 = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding searchChanging = new Microsoft.JScript.LateBinding("Changing");
+                Microsoft.JScript.LateBinding tableRows = new Microsoft.JScript.LateBinding("Rows");
+                Microsoft.JScript.LateBinding rowsCount = new Microsoft.JScript.LateBinding("Count");
+                Microsoft.JScript.Relational countLessOrEqual = new Microsoft.JScript.Relational(59);
+                Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
                 // Without a client, session is null. Likewise, without script data, arguments is
                 // null.
                 object session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
                 object arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;
-                object obj22 = null;
-                Microsoft.JScript.LateBinding jscLateBinding2 = jscLateBinding1;
-                Microsoft.JScript.LateBinding jscLateBinding14 = jscLateBinding1;
+                object returnValue = null;
                 // Nested helper functions read their captured variables from this shared frame, so
                 // every local they can see is written into its slots before each call to edvar.
-                Object[] vsaVariables42 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-                vsaVariables42[0] = edvClient;
-                vsaVariables42[1] = edvSender;
-                vsaVariables42[2] = edvJSData;
-                vsaVariables42[3] = edvcodelinked;
-                vsaVariables42[4] = edvar;
-                vsaVariables42[5] = edvarlinked;
-                vsaVariables42[6] = edvarvalue;
-                vsaVariables42[7] = edvarvalueserialized;
-                vsaVariables42[8] = edvarname;
-                vsaVariables42[9] = edvnew;
-                vsaVariables42[10] = edvcode;
-                vsaVariables42[11] = edvDebugPause;
-                vsaVariables42[12] = session;
-                vsaVariables42[13] = arguments;
-                vsaVariables42[14] = obj22;
+                Object[] slotsBeforeSearch = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                slotsBeforeSearch[0] = edvClient;
+                slotsBeforeSearch[1] = edvSender;
+                slotsBeforeSearch[2] = edvJSData;
+                slotsBeforeSearch[3] = edvcodelinked;
+                slotsBeforeSearch[4] = edvar;
+                slotsBeforeSearch[5] = edvarlinked;
+                slotsBeforeSearch[6] = edvarvalue;
+                slotsBeforeSearch[7] = edvarvalueserialized;
+                slotsBeforeSearch[8] = edvarname;
+                slotsBeforeSearch[9] = edvnew;
+                slotsBeforeSearch[10] = edvcode;
+                slotsBeforeSearch[11] = edvDebugPause;
+                slotsBeforeSearch[12] = session;
+                slotsBeforeSearch[13] = arguments;
+                slotsBeforeSearch[14] = returnValue;
                 // The edvar call may run script that writes back into the frame, so right after it
                 // returns the locals are read back from the slots.
-                object obj23 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.SEARCH"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                object searchVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.SEARCH"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Only slots 0 to 2 and 12 to 14 are read back. Slots 3 to 11 hold the helper
                 // functions, and this body never reassigns them.
-                Object[] vsaVariables43 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-                edvClient = (EDVServer.Client)vsaVariables43[0];
-                edvSender = (EDVServer.Variable)vsaVariables43[1];
-                edvJSData = (EDVServer.EDVJSData)vsaVariables43[2];
-                session = vsaVariables43[12];
-                arguments = vsaVariables43[13];
-                obj22 = vsaVariables43[14];
-                jscLateBinding14.obj = Microsoft.JScript.Convert.ToObject(obj23, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                Object[] slotsAfterSearch = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                edvClient = (EDVServer.Client)slotsAfterSearch[0];
+                edvSender = (EDVServer.Variable)slotsAfterSearch[1];
+                edvJSData = (EDVServer.EDVJSData)slotsAfterSearch[2];
+                session = slotsAfterSearch[12];
+                arguments = slotsAfterSearch[13];
+                returnValue = slotsAfterSearch[14];
+                searchChanging.obj = Microsoft.JScript.Convert.ToObject(searchVar, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Convert.ToBoolean applies JScript truthiness, so a missing or null Changing
                 // counts as false and the rule does nothing.
-                if (Microsoft.JScript.Convert.ToBoolean(jscLateBinding2.GetNonMissingValue(), true))
+                if (Microsoft.JScript.Convert.ToBoolean(searchChanging.GetNonMissingValue(), true))
                 {
-                    Microsoft.JScript.Relational jscRelational2 = jscRelational1;
-                    Microsoft.JScript.LateBinding jscLateBinding5 = jscLateBinding4;
-                    Microsoft.JScript.LateBinding jscLateBinding7 = jscLateBinding4;
-                    Microsoft.JScript.LateBinding jscLateBinding8 = jscLateBinding3;
-                    Microsoft.JScript.LateBinding jscLateBinding12 = jscLateBinding3;
-                    Object[] vsaVariables44 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-                    vsaVariables44[0] = edvClient;
-                    vsaVariables44[1] = edvSender;
-                    vsaVariables44[2] = edvJSData;
-                    vsaVariables44[3] = edvcodelinked;
-                    vsaVariables44[4] = edvar;
-                    vsaVariables44[5] = edvarlinked;
-                    vsaVariables44[6] = edvarvalue;
-                    vsaVariables44[7] = edvarvalueserialized;
-                    vsaVariables44[8] = edvarname;
-                    vsaVariables44[9] = edvnew;
-                    vsaVariables44[10] = edvcode;
-                    vsaVariables44[11] = edvDebugPause;
-                    vsaVariables44[12] = session;
-                    vsaVariables44[13] = arguments;
-                    vsaVariables44[14] = obj22;
-                    object obj24 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                    Object[] vsaVariables45 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-                    edvClient = (EDVServer.Client)vsaVariables45[0];
-                    edvSender = (EDVServer.Variable)vsaVariables45[1];
-                    edvJSData = (EDVServer.EDVJSData)vsaVariables45[2];
-                    session = vsaVariables45[12];
-                    arguments = vsaVariables45[13];
-                    obj22 = vsaVariables45[14];
-                    jscLateBinding12.obj = Microsoft.JScript.Convert.ToObject(obj24, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    Object[] slotsBeforeTable = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                    slotsBeforeTable[0] = edvClient;
+                    slotsBeforeTable[1] = edvSender;
+                    slotsBeforeTable[2] = edvJSData;
+                    slotsBeforeTable[3] = edvcodelinked;
+                    slotsBeforeTable[4] = edvar;
+                    slotsBeforeTable[5] = edvarlinked;
+                    slotsBeforeTable[6] = edvarvalue;
+                    slotsBeforeTable[7] = edvarvalueserialized;
+                    slotsBeforeTable[8] = edvarname;
+                    slotsBeforeTable[9] = edvnew;
+                    slotsBeforeTable[10] = edvcode;
+                    slotsBeforeTable[11] = edvDebugPause;
+                    slotsBeforeTable[12] = session;
+                    slotsBeforeTable[13] = arguments;
+                    slotsBeforeTable[14] = returnValue;
+                    object tableVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    Object[] slotsAfterTable = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                    edvClient = (EDVServer.Client)slotsAfterTable[0];
+                    edvSender = (EDVServer.Variable)slotsAfterTable[1];
+                    edvJSData = (EDVServer.EDVJSData)slotsAfterTable[2];
+                    session = slotsAfterTable[12];
+                    arguments = slotsAfterTable[13];
+                    returnValue = slotsAfterTable[14];
+                    tableRows.obj = Microsoft.JScript.Convert.ToObject(tableVar, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                     // Rows is read from the table variable first, and then Count is read from that
                     // Rows object, matching Rows.Count in the script.
-                    jscLateBinding7.obj = Microsoft.JScript.Convert.ToObject(jscLateBinding8.GetNonMissingValue(), ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    rowsCount.obj = Microsoft.JScript.Convert.ToObject(tableRows.GetNonMissingValue(), ((Microsoft.JScript.INeedEngine)this).GetEngine());
                     // Relational(59) is the "<=" test from the script source. EvaluateRelational
                     // returns a value of zero or less when Count is at most 1. With Count = 0 or 1
                     // the table is opened; with Count = 2 it is not.
-                    if (jscRelational2.EvaluateRelational(jscLateBinding5.GetNonMissingValue(), 1) <= 0)
+                    if (countLessOrEqual.EvaluateRelational(rowsCount.GetNonMissingValue(), 1) <= 0)
                     {
-                        Microsoft.JScript.LateBinding jscLateBinding10 = jscLateBinding9;
-                        Microsoft.JScript.LateBinding jscLateBinding13 = jscLateBinding9;
-                        Object[] vsaVariables46 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-                        vsaVariables46[0] = edvClient;
-                        vsaVariables46[1] = edvSender;
-                        vsaVariables46[2] = edvJSData;
-                        vsaVariables46[3] = edvcodelinked;
-                        vsaVariables46[4] = edvar;
-                        vsaVariables46[5] = edvarlinked;
-                        vsaVariables46[6] = edvarvalue;
-                        vsaVariables46[7] = edvarvalueserialized;
-                        vsaVariables46[8] = edvarname;
-                        vsaVariables46[9] = edvnew;
-                        vsaVariables46[10] = edvcode;
-                        vsaVariables46[11] = edvDebugPause;
-                        vsaVariables46[12] = session;
-                        vsaVariables46[13] = arguments;
-                        vsaVariables46[14] = obj22;
-                        object obj25 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.OPEN"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                        Object[] vsaVariables47 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-                        edvClient = (EDVServer.Client)vsaVariables47[0];
-                        edvSender = (EDVServer.Variable)vsaVariables47[1];
-                        edvJSData = (EDVServer.EDVJSData)vsaVariables47[2];
-                        session = vsaVariables47[12];
-                        arguments = vsaVariables47[13];
-                        obj22 = vsaVariables47[14];
-                        jscLateBinding13.obj = Microsoft.JScript.Convert.ToObject(obj25, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        Object[] slotsBeforeOpen = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                        slotsBeforeOpen[0] = edvClient;
+                        slotsBeforeOpen[1] = edvSender;
+                        slotsBeforeOpen[2] = edvJSData;
+                        slotsBeforeOpen[3] = edvcodelinked;
+                        slotsBeforeOpen[4] = edvar;
+                        slotsBeforeOpen[5] = edvarlinked;
+                        slotsBeforeOpen[6] = edvarvalue;
+                        slotsBeforeOpen[7] = edvarvalueserialized;
+                        slotsBeforeOpen[8] = edvarname;
+                        slotsBeforeOpen[9] = edvnew;
+                        slotsBeforeOpen[10] = edvcode;
+                        slotsBeforeOpen[11] = edvDebugPause;
+                        slotsBeforeOpen[12] = session;
+                        slotsBeforeOpen[13] = arguments;
+                        slotsBeforeOpen[14] = returnValue;
+                        object openVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {".{VELDETEC}.ADMIN.SAISIE.CHARGEMENT.DATATABLE.OPEN"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        Object[] slotsAfterOpen = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                        edvClient = (EDVServer.Client)slotsAfterOpen[0];
+                        edvSender = (EDVServer.Variable)slotsAfterOpen[1];
+                        edvJSData = (EDVServer.EDVJSData)slotsAfterOpen[2];
+                        session = slotsAfterOpen[12];
+                        arguments = slotsAfterOpen[13];
+                        returnValue = slotsAfterOpen[14];
+                        openValue.obj = Microsoft.JScript.Convert.ToObject(openVar, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // This assigns true to the Value of the OPEN variable, which was bound
                         // just above. Only the true branch of both checks reaches this line.
-                        jscLateBinding10.SetValue(true);
+                        openValue.SetValue(true);
                     }
                 }
-                Object[] vsaVariables48 = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-                vsaVariables48[0] = edvClient;
-                vsaVariables48[1] = edvSender;
-                vsaVariables48[2] = edvJSData;
-                vsaVariables48[3] = edvcodelinked;
-                vsaVariables48[4] = edvar;
-                vsaVariables48[5] = edvarlinked;
-                vsaVariables48[6] = edvarvalue;
-                vsaVariables48[7] = edvarvalueserialized;
-                vsaVariables48[8] = edvarname;
-                vsaVariables48[9] = edvnew;
-                vsaVariables48[10] = edvcode;
-                vsaVariables48[11] = edvDebugPause;
-                vsaVariables48[12] = session;
-                vsaVariables48[13] = arguments;
-                vsaVariables48[14] = obj22;
-                // obj22 is never assigned by the script, so the rule always returns null. The
+                Object[] slotsAtEnd = ((StackFrame)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                slotsAtEnd[0] = edvClient;
+                slotsAtEnd[1] = edvSender;
+                slotsAtEnd[2] = edvJSData;
+                slotsAtEnd[3] = edvcodelinked;
+                slotsAtEnd[4] = edvar;
+                slotsAtEnd[5] = edvarlinked;
+                slotsAtEnd[6] = edvarvalue;
+                slotsAtEnd[7] = edvarvalueserialized;
+                slotsAtEnd[8] = edvarname;
+                slotsAtEnd[9] = edvnew;
+                slotsAtEnd[10] = edvcode;
+                slotsAtEnd[11] = edvDebugPause;
+                slotsAtEnd[12] = session;
+                slotsAtEnd[13] = arguments;
+                slotsAtEnd[14] = returnValue;
+                // returnValue is never assigned by the script, so the rule always returns null. The
                 // frame slots are still rewritten first so that they end up in a consistent state.
-                return obj22;
+                return returnValue;
             }
             finally
             {
@@ -214,18 +205,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
             {
                 scriptObject.GetParent();
-                LateBinding jscLateBinding1 = new LateBinding("ToString");
-                jscLateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+                LateBinding linkToString = new LateBinding("ToString");
+                linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
                 // The value of the link variable is turned into text and then psubvar is appended.
                 // For example, a link holding "A.B" with psubvar ".X" runs the code of "A.B.X".
-                vsaReturnValue = EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(jscLateBinding1.Call(new object[] {}, false, false, v), true) + psubvar, edvClient, edvJSData);
-                ScriptObject parent63 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables64 = ((StackFrame)parent63).localVars;
+                vsaReturnValue = EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {}, false, false, v), true) + psubvar, edvClient, edvJSData);
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
                 // The locals are written back to the parent frame so that any change stays visible
                 // to the caller.
-                vsaVariables64[0] = edvClient;
-                vsaVariables64[2] = edvJSData;
-                parent63.GetParent();
+                callerSlotsAfter[0] = edvClient;
+                callerSlotsAfter[2] = edvJSData;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
             
@@ -250,11 +241,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 {
                     vsaReturnValue = EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
                 }
-                ScriptObject parent65 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables66 = ((StackFrame)parent65).localVars;
-                vsaVariables66[0] = edvClient;
-                vsaVariables66[2] = edvJSData;
-                parent65.GetParent();
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+                callerSlotsAfter[0] = edvClient;
+                callerSlotsAfter[2] = edvJSData;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
              
@@ -269,16 +260,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
             {
                 scriptObject.GetParent();
-                LateBinding jscLateBinding1 = new LateBinding("ToString");
-                jscLateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+                LateBinding linkToString = new LateBinding("ToString");
+                linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
                 // This is a double lookup. The value of the first variable is used as the name of
                 // the variable that is returned.
-                vsaReturnValue = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(jscLateBinding1.Call(new object[] {}, false, false, v), true), edvClient, edvJSData);
-                ScriptObject parent67 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables68 = ((StackFrame)parent67).localVars;
-                vsaVariables68[0] = edvClient;
-                vsaVariables68[2] = edvJSData;
-                parent67.GetParent();
+                vsaReturnValue = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {}, false, false, v), true), edvClient, edvJSData);
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+                callerSlotsAfter[0] = edvClient;
+                callerSlotsAfter[2] = edvJSData;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
             
@@ -294,11 +285,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 scriptObject.GetParent();
                 vsaReturnValue = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-                ScriptObject parent69 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables70 = ((StackFrame)parent69).localVars;
-                vsaVariables70[0] = edvClient;
-                vsaVariables70[2] = edvJSData;
-                parent69.GetParent();
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+                callerSlotsAfter[0] = edvClient;
+                callerSlotsAfter[2] = edvJSData;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
             
@@ -308,27 +299,27 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] vsaVariables = ((StackFrame)scriptObject).localVars;
-            Object vsaReturnValue, obj41;
+            Object vsaReturnValue, value;
             EDVServer.Client edvClient = (EDVServer.Client)vsaVariables[0];
             EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)vsaVariables[2];
             {
                 scriptObject.GetParent();
-                LateBinding jscLateBinding1 = new LateBinding("GetType");
-                LateBinding jscLateBinding2 = new LateBinding("IsArray");
-                obj41 = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-                jscLateBinding1.obj = Microsoft.JScript.Convert.ToObject(obj41, v);
-                jscLateBinding2.obj = Microsoft.JScript.Convert.ToObject(jscLateBinding1.Call(new object[] {}, false, false, v), v);
+                LateBinding getType = new LateBinding("GetType");
+                LateBinding isArray = new LateBinding("IsArray");
+                value = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+                getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+                isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[] {}, false, false, v), v);
                 // An array-valued serialized value is returned as DBNull, not as the array. Any
                 // other value is returned as it is.
-                if (Microsoft.JScript.Convert.ToBoolean(jscLateBinding2.GetNonMissingValue(), true))
+                if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
                     vsaReturnValue = System.DBNull.Value;
                 else
-                    vsaReturnValue = obj41;
-                ScriptObject parent73 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables74 = ((StackFrame)parent73).localVars;
-                vsaVariables74[0] = edvClient;
-                vsaVariables74[2] = edvJSData;
-                parent73.GetParent();
+                    vsaReturnValue = value;
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+                callerSlotsAfter[0] = edvClient;
+                callerSlotsAfter[2] = edvJSData;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
             
@@ -351,11 +342,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 {
                     vsaReturnValue = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
                 }
-                ScriptObject parent75 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables76 = ((StackFrame)parent75).localVars;
-                vsaVariables76[0] = edvClient;
-                vsaVariables76[2] = edvJSData;
-                parent75.GetParent();
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+                callerSlotsAfter[0] = edvClient;
+                callerSlotsAfter[2] = edvJSData;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
              
@@ -379,10 +370,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 {
                     vsaReturnValue = edvClient.Clone(EDVServer.Variable.FromModel(source), newName);
                 }
-                ScriptObject parent77 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables78 = ((StackFrame)parent77).localVars;
-                vsaVariables78[0] = edvClient;
-                parent77.GetParent();
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+                callerSlotsAfter[0] = edvClient;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
             
@@ -400,11 +391,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // When args is given, a fresh EDVJSData is built from it. Otherwise the caller's
                 // script data is reused.
                 vsaReturnValue = EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDVServer.EDVJSData(args) : edvJSData);
-                ScriptObject parent79 = v.ScriptObjectStackTop().GetParent();
-                Object[] vsaVariables80 = ((StackFrame)parent79).localVars;
-                vsaVariables80[0] = edvClient;
-                vsaVariables80[2] = edvJSData;
-                parent79.GetParent();
+                ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+                Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+                callerSlotsAfter[0] = edvClient;
+                callerSlotsAfter[2] = edvJSData;
+                callerScopeAfter.GetParent();
             }
             return vsaReturnValue;
             
@@ -425,27 +416,27 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             while ((toEval = EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : thisObj)) != null)
                 try
                 {
-                    Microsoft.JScript.ScriptObject parent75 = v.ScriptObjectStackTop().GetParent();
-                    Object[] vsaVariables76 = ((StackFrame)parent75).localVars;
-                    vsaVariables76[2] = edvJSData;
+                    Microsoft.JScript.ScriptObject callerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+                    Object[] callerSlotsBeforeEval = ((StackFrame)callerScopeBeforeEval).localVars;
+                    callerSlotsBeforeEval[2] = edvJSData;
                     {
-                        parent75.GetParent();
+                        callerScopeBeforeEval.GetParent();
                     }
                     // Locals are stored in the function's own frame before eval so that the
                     // evaluated text can read them and change them.
-                    Object[] vsaVariables77 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-                    vsaVariables77[0] = line;
-                    vsaVariables77[1] = localValues;
-                    vsaVariables77[2] = thisObject;
-                    vsaVariables77[3] = toEval;
-                    vsaVariables77[4] = errorValue;
-                    vsaVariables77[5] = returnValue;
-                    vsaVariables77[6] = edvJSData;
-                    object obj149 = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-                    ScriptObject parent79 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = (EDVServer.EDVJSData)((StackFrame)parent79).localVars[2];
+                    Object[] ownSlots = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    ownSlots[0] = line;
+                    ownSlots[1] = localValues;
+                    ownSlots[2] = thisObject;
+                    ownSlots[3] = toEval;
+                    ownSlots[4] = errorValue;
+                    ownSlots[5] = returnValue;
+                    ownSlots[6] = edvJSData;
+                    object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
+                    ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = (EDVServer.EDVJSData)((StackFrame)callerScopeAfterEval).localVars[2];
                     {
-                        parent79.GetParent();
+                        callerScopeAfterEval.GetParent();
                     }
                     Object[] vsaVariables = ((StackFrame)v.ScriptObjectStackTop()).localVars;
                     line = (int)Microsoft.JScript.Convert.Coerce2(vsaVariables[0], TypeCode.Int32, false);
@@ -456,31 +447,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     returnValue = vsaVariables[5];
                     edvJSData = (EDVServer.EDVJSData)vsaVariables[6];
                     // The result of the evaluation becomes the next localValues sent to Pause.
-                    localValues = obj149;
+                    localValues = evaluated;
                 }
-                catch (System.Exception ex75)
+                catch (System.Exception exception)
                 {
                     // A failing expression does not end the loop. Its error text is sent back as
                     // localValues instead.
-                    errorValue = Microsoft.JScript.Try.JScriptExceptionValue(ex75, v);
+                    errorValue = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
                     localValues = "Error : " + Microsoft.JScript.Convert.ToString(errorValue, true);
                 }
             // When the loop ends, the final locals are written back to both the parent frame and
             // the function's own frame.
-            Microsoft.JScript.ScriptObject parent76 = v.ScriptObjectStackTop().GetParent();
-            Object[] vsaVariables3 = ((StackFrame)parent76).localVars;
-            vsaVariables3[2] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            Object[] callerSlotsAfter = ((StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[2] = edvJSData;
             {
-                parent76.GetParent();
+                callerScopeAfter.GetParent();
             }
-            Object[] vsaVariables2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-            vsaVariables2[0] = line;
-            vsaVariables2[1] = localValues;
-            vsaVariables2[2] = thisObject;
-            vsaVariables2[3] = toEval;
-            vsaVariables2[4] = errorValue;
-            vsaVariables2[5] = returnValue;
-            vsaVariables2[6] = edvJSData;
+            Object[] ownSlotsAfter = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+            ownSlotsAfter[0] = line;
+            ownSlotsAfter[1] = localValues;
+            ownSlotsAfter[2] = thisObject;
+            ownSlotsAfter[3] = toEval;
+            ownSlotsAfter[4] = errorValue;
+            ownSlotsAfter[5] = returnValue;
+            ownSlotsAfter[6] = edvJSData;
         }
     }
 }
