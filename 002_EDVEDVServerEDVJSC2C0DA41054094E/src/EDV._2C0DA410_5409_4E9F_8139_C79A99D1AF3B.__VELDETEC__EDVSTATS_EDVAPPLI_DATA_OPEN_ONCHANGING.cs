@@ -241,12 +241,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new JSLocalField("return value", typeof(object).TypeHandle, 5),
                 new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 6)
             }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine());
-            LateBinding lateBinding = new LateBinding("Changing");
-            LateBinding lateBinding2 = new LateBinding("Name");
-            LateBinding lateBinding3 = new LateBinding("Parent");
-            LateBinding lateBinding4 = new LateBinding("Rows");
-            LateBinding lateBinding5 = new LateBinding("Value");
-            LateBinding lateBinding6 = new LateBinding("Name");
+            LateBinding openChanging = new LateBinding("Changing");
+            LateBinding onChangingName = new LateBinding("Name");
+            LateBinding appliParent = new LateBinding("Parent");
+            LateBinding dataRows = new LateBinding("Rows");
+            LateBinding lVarValue = new LateBinding("Value");
+            LateBinding onChangingVarName = new LateBinding("Name");
 				locals.EdvClient = edvClient;
 				locals.EdvSender = edvSender;
 				locals.EdvJSData = edvJSData;
@@ -268,17 +268,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				locals.Arguments = !Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.Arguments : null;
 
 				object open = CallInFrame(locals, edvar, ".{VELDETEC}.EDVSTATS.EDVAPPLI.DATA.OPEN", false);
-				lateBinding.obj = Convert.ToObject(open, engine);
+				openChanging.obj = Convert.ToObject(open, engine);
                 // The whole load runs only while the OPEN variable reports Changing.
                 // GetNonMissingValue coerces a missing member, and ToBoolean then gives false.
-                if (Convert.ToBoolean(lateBinding.GetNonMissingValue(), true))
+                if (Convert.ToBoolean(openChanging.GetNonMissingValue(), true))
                 {
 					object onChanging = CallInFrame(locals, edvar, ".{VELDETEC}.EDVSTATS.EDVAPPLI.DATA.OPEN.ONCHANGING", false);
-					lateBinding2.obj = Convert.ToObject(onChanging, engine);
-					JSCVariable.edvInfo = Convert.ToString(lateBinding2.GetNonMissingValue(), true) + " : Chargement des paramètres généraux.";
+					onChangingName.obj = Convert.ToObject(onChanging, engine);
+					JSCVariable.edvInfo = Convert.ToString(onChangingName.GetNonMissingValue(), true) + " : Chargement des paramètres généraux.";
 					object appli = CallInFrame(locals, edvar, ".{VELDETEC}.EDVSTATS.EDVAPPLI", false);
-					lateBinding3.obj = Convert.ToObject(appli, engine);
-					locals.VarRoot = lateBinding3.GetNonMissingValue();
+					appliParent.obj = Convert.ToObject(appli, engine);
+					locals.VarRoot = appliParent.GetNonMissingValue();
                     // A null or DBNull parent skips the loop entirely. In that case only the
                     // loading message is posted and no setting is written.
                     if (!Equality.JScriptEquals(locals.VarRoot, System.DBNull.Value))
@@ -287,14 +287,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						// it null rather than holding a value from an earlier run.
 						locals.LRow = null;
 						object data = CallInFrame(locals, edvar, ".{VELDETEC}.EDVSTATS.EDVAPPLI.DATA", false);
-						lateBinding4.obj = Convert.ToObject(data, engine);
+						dataRows.obj = Convert.ToObject(data, engine);
 						// The rows are enumerated with JScript for-in semantics. Each Current is
 						// whatever that enumerator yields for the Rows object, and an empty
 						// collection writes nothing.
-						System.Collections.IEnumerator iEnumerator = ForIn.JScriptGetEnumerator(Convert.ToForInObject(lateBinding4.GetNonMissingValue(), engine));
-                        while (iEnumerator.MoveNext())
+						System.Collections.IEnumerator rowEnumerator = ForIn.JScriptGetEnumerator(Convert.ToForInObject(dataRows.GetNonMissingValue(), engine));
+                        while (rowEnumerator.MoveNext())
                         {
-							locals.LRow = iEnumerator.Current;
+							locals.LRow = rowEnumerator.Current;
 							locals.LVarName = CallInFrame(locals, locals.LRow, "IdParam", true);
 							// The reset mirrors the script's "var lVar = null", so a failed lookup
 							// cannot leave the previous row's variable in place.
@@ -305,19 +305,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 							locals.LVar = CallInFrame(locals, locals.VarRoot, locals.LVarName, true);
                             if (!Equality.JScriptEquals(locals.LVar, System.DBNull.Value))
                             {
-                                lateBinding5.obj = Convert.ToObject(locals.LVar, engine);
+                                lVarValue.obj = Convert.ToObject(locals.LVar, engine);
                                 // The value is read from the row after the target is bound and is
                                 // written through late binding to the Value property.
-                                LateBinding lateBinding13 = lateBinding5;
-								lateBinding13.SetValue(CallInFrame(locals, locals.LRow, "Value", true));
+								lVarValue.SetValue(CallInFrame(locals, locals.LRow, "Value", true));
                             }
                             else
                             {
 								// Each unmatched row overwrites edvInfo, so only the last
 								// unmatched identifier stays visible there after the loop.
 								object onChangingVar = CallInFrame(locals, edvar, ".{VELDETEC}.EDVSTATS.EDVAPPLI.DATA.OPEN.ONCHANGING", false);
-								lateBinding6.obj = Convert.ToObject(onChangingVar, engine);
-								JSCVariable.edvInfo = Convert.ToString(lateBinding6.GetNonMissingValue(), true) + " : la donnée sauvegardée '" + Convert.ToString(locals.LVarName, true) + "' ne correspond à aucune variable.";
+								onChangingVarName.obj = Convert.ToObject(onChangingVar, engine);
+								JSCVariable.edvInfo = Convert.ToString(onChangingVarName.GetNonMissingValue(), true) + " : la donnée sauvegardée '" + Convert.ToString(locals.LVarName, true) + "' ne correspond à aucune variable.";
                             }
                         }
                     }
@@ -347,19 +346,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Client edvClient = (Client)outerVarFrame[0];
             EDVJSData edvJSData = (EDVJSData)outerVarFrame[2];
 			var evalObj = outerScope.GetParent();
-			var var = new LateBinding("ToString");
+			var linkToString = new LateBinding("ToString");
 			// The linked variable's value is turned into text through its ToString, and psubvar is
 			// appended to form the target name. For example, a value "A.B" with psubvar ".C" gives
 			// "A.B.C".
-			var.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-			result = edvServer.edvcode(Convert.ToString(var.Call(new Object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
+			linkToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+			result = edvServer.edvcode(Convert.ToString(linkToString.Call(new Object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
 			// Client and data are written back to the outer frame so that anything eval changed on
 			// that frame stays consistent with these values.
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerVarFrame1[2] = edvJSData;
-			outerScope1.GetParent();
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerVarFrameAfter[2] = edvJSData;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -384,11 +383,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				result = edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerVarFrame1[2] = edvJSData;
-			outerScope1.GetParent();
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerVarFrameAfter[2] = edvJSData;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -403,14 +402,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Client edvClient = (Client)outerVarFrame[0];
             EDVJSData edvJSData = (EDVJSData)outerVarFrame[2];
 			var evalObj = outerScope.GetParent();
-			var var = new LateBinding("ToString");
-			var.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-			result = edvServer.edvar(Convert.ToString(var.Call(new Object[0], false, false, v), true), edvClient, edvJSData);
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerVarFrame1[2] = edvJSData;
-			outerScope1.GetParent();
+			var linkToString = new LateBinding("ToString");
+			linkToString.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+			result = edvServer.edvar(Convert.ToString(linkToString.Call(new Object[0], false, false, v), true), edvClient, edvJSData);
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerVarFrameAfter[2] = edvJSData;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -426,11 +425,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDVJSData edvJSData = (EDVJSData)outerVarFrame[2];
 			var evalObj = outerScope.GetParent();
 			result = edvServer.edvar(varName, edvClient, edvJSData).Value;
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerVarFrame1[2] = edvJSData;
-			outerScope1.GetParent();
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerVarFrameAfter[2] = edvJSData;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -445,24 +444,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Client edvClient = (Client)outerVarFrame[0];
             EDVJSData edvJSData = (EDVJSData)outerVarFrame[2];
 			var evalObj = outerScope.GetParent();
-			var GetType = new LateBinding("GetType");
-			var IsArray = new LateBinding("IsArray");
+			var getType = new LateBinding("GetType");
+			var isArray = new LateBinding("IsArray");
 			// Array-valued serialized data returns DBNull, the JScript null. Any other value is
 			// returned unchanged.
 			value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-			var IsArray1 = IsArray;
-			var IsArray2 = IsArray;
-			GetType.obj = Convert.ToObject(value, v);
-			IsArray2.obj = Convert.ToObject(GetType.Call(new Object[0], false, false, v), v);
-			if (Convert.ToBoolean(IsArray1.GetNonMissingValue(), true))
+			getType.obj = Convert.ToObject(value, v);
+			isArray.obj = Convert.ToObject(getType.Call(new Object[0], false, false, v), v);
+			if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 				result = System.DBNull.Value;
 			else
 				result = value;
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerVarFrame1[2] = edvJSData;
-			outerScope1.GetParent();
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerVarFrameAfter[2] = edvJSData;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -485,11 +482,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				result = edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerVarFrame1[2] = edvJSData;
-			outerScope1.GetParent();
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerVarFrameAfter[2] = edvJSData;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -513,10 +510,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				result = edvClient.Clone(Variable.FromModel(source), newName);
 			}
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerScope1.GetParent();
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -534,11 +531,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Non-null args replace the caller's data with a new EDVJSData built from them. Null
 			// args reuse the current data.
 			result = edvServer.edvcode(pvar, edvClient, args != null ? new EDVJSData(args) : edvJSData);
-			var outerScope1 = v.ScriptObjectStackTop().GetParent();
-			var outerVarFrame1 = ((StackFrame)outerScope1).localVars;
-			outerVarFrame1[0] = edvClient;
-			outerVarFrame1[2] = edvJSData;
-			outerScope1.GetParent();
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			var outerVarFrameAfter = ((StackFrame)outerScopeAfter).localVars;
+			outerVarFrameAfter[0] = edvClient;
+			outerVarFrameAfter[2] = edvJSData;
+			outerScopeAfter.GetParent();
             return result;
         }
 
@@ -559,9 +556,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				{
 					try
 					{
-						var outerScope0 = v.ScriptObjectStackTop().GetParent();
-						((StackFrame)outerScope0).localVars[2] = edvJSData;
-						outerScope0.GetParent();
+						var outerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+						((StackFrame)outerScopeBeforeEval).localVars[2] = edvJSData;
+						outerScopeBeforeEval.GetParent();
 						// Locals are copied into the eval frame before evaluation and read back
 						// after it, so the evaluated text can read and change line, localValues
 						// and the other slots.
@@ -574,17 +571,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						evalVarFrame.localVars[5] = returnValue;
 						evalVarFrame.localVars[6] = edvJSData;
 						object evalResult = Eval.JScriptEvaluate(toEval, v);
-						var outerScope1 = v.ScriptObjectStackTop().GetParent();
-						edvJSData = (EDVJSData)((StackFrame)outerScope1).localVars[2];
-						outerScope1.GetParent();
-						var r2 = v.ScriptObjectStackTop() as StackFrame;
-						line = (int)Convert.Coerce2(r2.localVars[0], TypeCode.Int32, false);
-						localValues = r2.localVars[1];
-						thisObject = r2.localVars[2];
-						toEval = Convert.ToString(r2.localVars[3], true);
-						msg = r2.localVars[4];
-						returnValue = r2.localVars[5];
-						edvJSData = (EDVJSData)r2.localVars[6];
+						var outerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+						edvJSData = (EDVJSData)((StackFrame)outerScopeAfterEval).localVars[2];
+						outerScopeAfterEval.GetParent();
+						var evalVarFrameAfter = v.ScriptObjectStackTop() as StackFrame;
+						line = (int)Convert.Coerce2(evalVarFrameAfter.localVars[0], TypeCode.Int32, false);
+						localValues = evalVarFrameAfter.localVars[1];
+						thisObject = evalVarFrameAfter.localVars[2];
+						toEval = Convert.ToString(evalVarFrameAfter.localVars[3], true);
+						msg = evalVarFrameAfter.localVars[4];
+						returnValue = evalVarFrameAfter.localVars[5];
+						edvJSData = (EDVJSData)evalVarFrameAfter.localVars[6];
 						localValues = evalResult;
 					}
 					catch(Exception exception)
@@ -597,17 +594,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}
 			// Final values are written back to both frames on exit, so any changes made by eval
 			// persist for the caller.
-			var outerScope2 = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)outerScope2).localVars[2] = edvJSData;
-			outerScope2.GetParent();
-			var r3 = v.ScriptObjectStackTop() as StackFrame;
-			r3.localVars[0] = line;
-			r3.localVars[1] = localValues;
-			r3.localVars[2] = thisObject;
-			r3.localVars[3] = toEval;
-			r3.localVars[4] = msg;
-			r3.localVars[5] = returnValue;
-			r3.localVars[6] = edvJSData;
+			var outerScopeAfter = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)outerScopeAfter).localVars[2] = edvJSData;
+			outerScopeAfter.GetParent();
+			var evalVarFrameAtEnd = v.ScriptObjectStackTop() as StackFrame;
+			evalVarFrameAtEnd.localVars[0] = line;
+			evalVarFrameAtEnd.localVars[1] = localValues;
+			evalVarFrameAtEnd.localVars[2] = thisObject;
+			evalVarFrameAtEnd.localVars[3] = toEval;
+			evalVarFrameAtEnd.localVars[4] = msg;
+			evalVarFrameAtEnd.localVars[5] = returnValue;
+			evalVarFrameAtEnd.localVars[6] = edvJSData;
         }
 	}
 }
