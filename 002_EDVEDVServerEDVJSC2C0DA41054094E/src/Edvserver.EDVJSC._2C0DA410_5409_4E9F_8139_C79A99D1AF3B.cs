@@ -310,16 +310,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client client = ((EDV.EDVServer.Client) localVars[0]);
 			EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData) localVars[2]);
 			scriptObject.GetParent();
-			Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 			// The value is converted to an object before ToString is bound, so a primitive value
 			// still has a ToString to call.
-			lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, v);
-			Object res = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(lateBinding.Call(new Object[0], false, false, v), true) + psubvar, client, data);
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars2 = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
-			localVars2[0] = client;
-			localVars2[2] = data;
-			scriptObject2.GetParent();
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, v);
+			Object res = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new Object[0], false, false, v), true) + psubvar, client, data);
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
+			localVarsAfter[0] = client;
+			localVarsAfter[2] = data;
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -345,11 +345,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				res = edvSender[varName];
 			}
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars2 = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
-			localVars2[0] = client;
-			localVars2[2] = data;
-			scriptObject2.GetParent();
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
+			localVarsAfter[0] = client;
+			localVarsAfter[2] = data;
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -367,14 +367,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client client = ((EDV.EDVServer.Client) localVars[0]);
 			EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData) localVars[2]);
 			scriptObject.GetParent();
-			Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
-			lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, data).Value, v);
-			res = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding.Call(new Object[0], false, false, v), true), client, data);
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars2 = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
-			localVars2[0] = client;
-			localVars2[2] = data;
-			scriptObject2.GetParent();
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, data).Value, v);
+			res = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new Object[0], false, false, v), true), client, data);
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
+			localVarsAfter[0] = client;
+			localVarsAfter[2] = data;
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -391,11 +391,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData) localVars[2]);
 			scriptObject.GetParent();
 			res = EDV.EDVServer.edvServer.edvar(varName, client, data).Value;
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars2 = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
-			localVars2[0] = client;
-			localVars2[2] = data;
-			scriptObject2.GetParent();
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
+			localVarsAfter[0] = client;
+			localVarsAfter[2] = data;
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -413,16 +413,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client client = ((EDV.EDVServer.Client) localVars[0]);
 			EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData) localVars[2]);
 			scriptObject.GetParent();
-			Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("GetType");
-			Microsoft.JScript.LateBinding lateBinding2 = new Microsoft.JScript.LateBinding("IsArray");
+			Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			value = EDV.EDVServer.edvServer.edvar(varName, client, data).ValueSerialized;
-			// Both names refer to the same IsArray binding. Its target is set through one name and
-			// it is read through the other.
-			Microsoft.JScript.LateBinding lateBinding3 = lateBinding2;
-			Microsoft.JScript.LateBinding lateBinding4 = lateBinding2;
-			lateBinding.obj = Microsoft.JScript.Convert.ToObject(value, v);
-			lateBinding4.obj = Microsoft.JScript.Convert.ToObject(lateBinding.Call(new Object[0], false, false, v), v);
-			if(Microsoft.JScript.Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true))
+			getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new Object[0], false, false, v), v);
+			if(Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 			{
 				res = System.DBNull.Value;
 			}
@@ -430,11 +426,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				res = value;
 			}
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars2 = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
-			localVars2[0] = client;
-			localVars2[2] = data;
-			scriptObject2.GetParent();
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
+			localVarsAfter[0] = client;
+			localVarsAfter[2] = data;
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -459,11 +455,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				res = edvSender[varName].Name;
 			}
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars2 = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
-			localVars2[0] = client;
-			localVars2[2] = data;
-			scriptObject2.GetParent();
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
+			localVarsAfter[0] = client;
+			localVarsAfter[2] = data;
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -487,10 +483,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				res = client.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 			}
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVars = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
 			localVars[0] = client;
-			scriptObject2.GetParent();
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -508,11 +504,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData) localVars[2]);
 			scriptObject.GetParent();
 			res = EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : data);
-			Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			Object[] localVars2 = ((Microsoft.JScript.StackFrame) scriptObject2).localVars;
-			localVars2[0] = client;
-			localVars2[2] = data;
-			scriptObject2.GetParent();
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars;
+			localVarsAfter[0] = client;
+			localVarsAfter[2] = data;
+			scriptObjectAfter.GetParent();
 			return res;
 		}
 
@@ -525,7 +521,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]
 		public static void dei(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject)
 		{
-			Object msg_245 = null, return_value = null;
+			Object msg = null, return_value = null;
 			Microsoft.JScript.ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			string toEval;
 			EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) scriptObject).localVars[2]);
@@ -535,9 +531,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			while((object) (toEval = EDV.EDVServer.EDVDebug.Pause(Microsoft.JScript.Equality.JScriptEquals(data, System.DBNull.Value) ? 0L : data.edvDebugId, line, localValues, Microsoft.JScript.Equality.JScriptEquals(thisObject, (Object) null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value) ? @this : thisObject)) != null)
 			{
 				try {
-					Microsoft.JScript.ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame) scriptObject2).localVars[2] = data;
-					scriptObject2.GetParent();
+					Microsoft.JScript.ScriptObject scriptObjectBeforeEval = v.ScriptObjectStackTop().GetParent();
+					((Microsoft.JScript.StackFrame) scriptObjectBeforeEval).localVars[2] = data;
+					scriptObjectBeforeEval.GetParent();
 					// The parameters are copied into this frame's slots before eval, so the
 					// evaluated text can read them by name. They are read back afterwards, because
 					// the text may change them.
@@ -546,45 +542,45 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					localVars[1] = localValues;
 					localVars[2] = thisObject;
 					localVars[3] = toEval;
-					localVars[4] = msg_245;
+					localVars[4] = msg;
 					localVars[5] = return_value;
 					localVars[6] = data;
 					Object evalValue = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-					Microsoft.JScript.ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-					data = ((EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) scriptObject3).localVars[2]);
-					scriptObject3.GetParent();
-					Object[] localVars2 = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-					line = ((int) Microsoft.JScript.Convert.Coerce2(localVars2[0], System.TypeCode.Int32, false));
-					localValues = localVars2[1];
-					thisObject = localVars2[2];
-					toEval = Microsoft.JScript.Convert.ToString(localVars2[3], true);
-					msg_245 = localVars2[4];
-					return_value = localVars2[5];
-					data = ((EDV.EDVServer.EDVJSData) localVars2[6]);
+					Microsoft.JScript.ScriptObject scriptObjectAfterEval = v.ScriptObjectStackTop().GetParent();
+					data = ((EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame) scriptObjectAfterEval).localVars[2]);
+					scriptObjectAfterEval.GetParent();
+					Object[] localVarsAfterEval = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+					line = ((int) Microsoft.JScript.Convert.Coerce2(localVarsAfterEval[0], System.TypeCode.Int32, false));
+					localValues = localVarsAfterEval[1];
+					thisObject = localVarsAfterEval[2];
+					toEval = Microsoft.JScript.Convert.ToString(localVarsAfterEval[3], true);
+					msg = localVarsAfterEval[4];
+					return_value = localVarsAfterEval[5];
+					data = ((EDV.EDVServer.EDVJSData) localVarsAfterEval[6]);
 					// The value of the evaluation replaces whatever the evaluated text put into
 					// localValues, so the next pause always shows the last result.
 					localValues = evalValue;
 				}
-				catch(System.Exception obj_245) {
+				catch(System.Exception exception) {
 					// Any exception thrown by the evaluated text is caught and turned into text,
 					// so an error does not end the pause loop.
-					msg_245 = Microsoft.JScript.Try.JScriptExceptionValue(obj_245, v);
-					localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg_245, true);
+					msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
+					localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
 				}
 			}
 			// The call data, which eval may have replaced, is written back to the parent frame,
 			// and the locals are stored in this frame before returning.
-			Microsoft.JScript.ScriptObject scriptObject4 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame) scriptObject4).localVars[2] = data;
-			scriptObject4.GetParent();
-			Object[] localVars3 = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-			localVars3[0] = line;
-			localVars3[1] = localValues;
-			localVars3[2] = thisObject;
-			localVars3[3] = toEval;
-			localVars3[4] = msg_245;
-			localVars3[5] = return_value;
-			localVars3[6] = data;
+			Microsoft.JScript.ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame) scriptObjectAfter).localVars[2] = data;
+			scriptObjectAfter.GetParent();
+			Object[] localVarsAfter = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+			localVarsAfter[0] = line;
+			localVarsAfter[1] = localValues;
+			localVarsAfter[2] = thisObject;
+			localVarsAfter[3] = toEval;
+			localVarsAfter[4] = msg;
+			localVarsAfter[5] = return_value;
+			localVarsAfter[6] = data;
 		}
 	}
 }
