@@ -320,19 +320,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static void echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(_LV0)).localVars[3]));
-            _LV0.GetParent();
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(callerScope)).localVars[3]));
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding exprToString = new Microsoft.JScript.LateBinding("ToString");
             string exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
             if (!string.Equals(exprType, "string")) {
                 if (string.Equals(exprType, "boolean")) {
                     expr = !Microsoft.JScript.Convert.ToBoolean(expr, true) ? "false" : "true";
                 }
                 else if (string.Equals(exprType, "datetime")) {
-                    lateBinding0.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = lateBinding0.Call(new object[0], false, false, v);
+                    dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = dateToString.Call(new object[0], false, false, v);
                 }
                 else if (string.Equals(exprType, "undefined")) {
                     expr = "";
@@ -341,8 +341,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     expr = "";
                 }
                 else {
-                    lateBinding1.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = lateBinding1.Call(new object[0], false, false, v);
+                    exprToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = exprToString.Call(new object[0], false, false, v);
                 }
             }
             // Lazy creation means the script returns DBNull when nothing is echoed, instead of an
@@ -356,256 +356,254 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else _echocode.Append(expr);
             // The buffer is stored back in the frame, or a buffer created here would be lost to
             // the caller.
-            Microsoft.JScript.ScriptObject v_INNER = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(v_INNER)).localVars[3] = _echocode;
-            v_INNER.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars[3] = _echocode;
+            callerScopeAfter.GetParent();
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static string edvechocode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            string _VAR_3_return_value = null;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            string result = null;
             Microsoft.JScript.ScriptFunction echo;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(__Microsoft_JScript_StackFrame_LocalVars[4], v)));
-            _LV0.GetParent();
-            Microsoft.JScript.ScriptObject expr_INNER = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(expr_INNER)).localVars;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(callerSlots[4], v)));
+            callerScope.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeBeforeEcho = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsBeforeEcho = ((Microsoft.JScript.StackFrame)(callerScopeBeforeEcho)).localVars;
             // The frame is refreshed before the nested echo call because echo reads and writes its
             // state there. The values are re-read afterwards for the same reason.
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            __Microsoft_JScript_StackFrame_LocalVars0[4] = echo;
-            expr_INNER.GetParent();
+            callerSlotsBeforeEcho[0] = edvClient;
+            callerSlotsBeforeEcho[2] = edvJSData;
+            callerSlotsBeforeEcho[4] = echo;
+            callerScopeBeforeEcho.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)}, false, false, v);
-            Microsoft.JScript.ScriptObject v_INNER = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars1 = ((Microsoft.JScript.StackFrame)(v_INNER)).localVars;
-            edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars1[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars1[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(__Microsoft_JScript_StackFrame_LocalVars1[4], v)));
-            v_INNER.GetParent();
-            Microsoft.JScript.ScriptObject _LV2 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars2 = ((Microsoft.JScript.StackFrame)(_LV2)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars2[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars2[2] = edvJSData;
-            __Microsoft_JScript_StackFrame_LocalVars2[4] = echo;
-            _LV2.GetParent();
-            return _VAR_3_return_value;
+            Microsoft.JScript.ScriptObject callerScopeAfterEcho = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfterEcho = ((Microsoft.JScript.StackFrame)(callerScopeAfterEcho)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(callerSlotsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlotsAfterEcho[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(callerSlotsAfterEcho[4], v)));
+            callerScopeAfterEcho.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerSlotsAfter[4] = echo;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static void edvechocodelinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            object _VAR_5_varName;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(__Microsoft_JScript_StackFrame_LocalVars[4], v)));
-            _LV0.GetParent();
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("EndsWith");
-            lateBinding0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            _VAR_5_varName = lateBinding0.Call(new object[0], false, false, v);
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            object varName;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(callerSlots[4], v)));
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding nameEndsWith = new Microsoft.JScript.LateBinding("EndsWith");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            varName = linkToString.Call(new object[0], false, false, v);
             // A null or empty psubvar is falsy, so the name is used as it is.
             if ((bool)Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)) {
-                lateBinding1.obj = Microsoft.JScript.Convert.ToObject(_VAR_5_varName, v);
-                if (!Microsoft.JScript.Convert.ToBoolean(lateBinding1.Call(new object[] {
-                                    psubvar}, false, false, v), true)) _VAR_5_varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(_VAR_5_varName, true), psubvar);
+                nameEndsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+                if (!Microsoft.JScript.Convert.ToBoolean(nameEndsWith.Call(new object[] {
+                                    psubvar}, false, false, v), true)) varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
             }
-            Microsoft.JScript.ScriptObject _LV2 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV2)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            __Microsoft_JScript_StackFrame_LocalVars0[4] = echo;
-            _LV2.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeBeforeEcho = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsBeforeEcho = ((Microsoft.JScript.StackFrame)(callerScopeBeforeEcho)).localVars;
+            callerSlotsBeforeEcho[0] = edvClient;
+            callerSlotsBeforeEcho[2] = edvJSData;
+            callerSlotsBeforeEcho[4] = echo;
+            callerScopeBeforeEcho.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
-                        EDV.EDVServer.edvServer.edvcode(_VAR_5_varName, edvClient, edvJSData)}, false, false, v);
-            Microsoft.JScript.ScriptObject v_INNER = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars1 = ((Microsoft.JScript.StackFrame)(v_INNER)).localVars;
-            edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars1[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars1[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(__Microsoft_JScript_StackFrame_LocalVars1[4], v)));
-            v_INNER.GetParent();
-            Microsoft.JScript.ScriptObject expr_INNER = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars2 = ((Microsoft.JScript.StackFrame)(expr_INNER)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars2[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars2[2] = edvJSData;
-            __Microsoft_JScript_StackFrame_LocalVars2[4] = echo;
-            expr_INNER.GetParent();
+                        EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
+            Microsoft.JScript.ScriptObject callerScopeAfterEcho = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfterEcho = ((Microsoft.JScript.StackFrame)(callerScopeAfterEcho)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(callerSlotsAfterEcho[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlotsAfterEcho[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(callerSlotsAfterEcho[4], v)));
+            callerScopeAfterEcho.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerSlotsAfter[4] = echo;
+            callerScopeAfter.GetParent();
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static object edvcodelinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            object _VAR_7_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            _LV0.GetParent();
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-            lateBinding0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            _VAR_7_return_value = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(lateBinding0.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject _LV2 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV2)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            _LV2.GetParent();
-            return _VAR_7_return_value;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            EDV.EDVInterfaces.IVariable _VAR_9_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            _LV0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            callerScope.GetParent();
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
-                _VAR_9_return_value = edvSender[varName];
+                result = edvSender[varName];
             }
             else {
-                _VAR_9_return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject _LV4 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV4)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            _LV4.GetParent();
-            return _VAR_9_return_value;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable edvarlinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            EDV.EDVInterfaces.IVariable _VAR_11_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            _LV0.GetParent();
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-            lateBinding0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            _VAR_11_return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding0.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject _LV2 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV2)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            _LV2.GetParent();
-            return _VAR_11_return_value;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static object edvarvalue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            object _VAR_13_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            _LV0.GetParent();
-            _VAR_13_return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject _LV2 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV2)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            _LV2.GetParent();
-            return _VAR_13_return_value;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            callerScope.GetParent();
+            result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static object edvarvalueserialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             object value;
-            object _VAR_15_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            _LV0.GetParent();
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("IsArray");
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            Microsoft.JScript.LateBinding lateBinding2 = lateBinding1;
-            Microsoft.JScript.LateBinding lateBinding3 = lateBinding1;
             // The value's GetType().IsArray is evaluated late-bound, so a null serialized value
             // fails here instead of returning null.
-            lateBinding0.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            lateBinding3.obj = Microsoft.JScript.Convert.ToObject(lateBinding0.Call(new object[0], false, false, v), v);
-            if (Microsoft.JScript.Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true)) _VAR_15_return_value = global::System.DBNull.Value;
-            else _VAR_15_return_value = value;
-            Microsoft.JScript.ScriptObject _LV4 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV4)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            _LV4.GetParent();
-            return _VAR_15_return_value;
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) result = global::System.DBNull.Value;
+            else result = value;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static string edvarname(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            string _VAR_19_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            _LV0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            string result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            callerScope.GetParent();
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
-                _VAR_19_return_value = edvSender[varName].Name;
+                result = edvSender[varName].Name;
             }
             else {
-                _VAR_19_return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject _LV4 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV4)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            _LV4.GetParent();
-            return _VAR_19_return_value;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable edvnew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVInterfaces.IVariable _VAR_21_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(_LV0)).localVars[0]));
-            _LV0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(callerScope)).localVars[0]));
+            callerScope.GetParent();
             if (newName == null) {
-                _VAR_21_return_value = EDV.EDVServer.Variable.FromModel(source);
+                result = EDV.EDVServer.Variable.FromModel(source);
             }
             else {
-                _VAR_21_return_value = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
+                result = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
             }
-            Microsoft.JScript.ScriptObject _LV2 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(_LV2)).localVars[0] = edvClient;
-            _LV2.GetParent();
-            return _VAR_21_return_value;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars[0] = edvClient;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static object edvcode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
-            Microsoft.JScript.ScriptObject _LV0 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(_LV0)).localVars;
-            object _VAR_25_return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__Microsoft_JScript_StackFrame_LocalVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[2]));
-            _LV0.GetParent();
-            _VAR_25_return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-            Microsoft.JScript.ScriptObject _LV2 = v.ScriptObjectStackTop().GetParent();
-            object[] __Microsoft_JScript_StackFrame_LocalVars0 = ((Microsoft.JScript.StackFrame)(_LV2)).localVars;
-            __Microsoft_JScript_StackFrame_LocalVars0[0] = edvClient;
-            __Microsoft_JScript_StackFrame_LocalVars0[2] = edvJSData;
-            _LV2.GetParent();
-            return _VAR_25_return_value;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            callerScope.GetParent();
+            result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
         public static void edvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object msg = null;
             object returnValue = null;
-            Microsoft.JScript.ScriptObject expr_INNER = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(expr_INNER)).localVars[2]));
-            expr_INNER.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(callerScope)).localVars[2]));
+            callerScope.GetParent();
             string toEval;
             // A debug id of 0 is used when there is no call data. A missing thisObject falls back
             // to the function's own this.
@@ -626,17 +624,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     frameLocals[5] = returnValue;
                     frameLocals[6] = edvJSData;
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-                    Microsoft.JScript.ScriptObject __Microsoft_JScript_INNER_ = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(__Microsoft_JScript_INNER_)).localVars[2]));
-                    __Microsoft_JScript_INNER_.GetParent();
-                    object[] __Microsoft_JScript_StackFrame_LocalVars = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(__Microsoft_JScript_StackFrame_LocalVars[0], System.TypeCode.Int32, false)));
-                    localValues = __Microsoft_JScript_StackFrame_LocalVars[1];
-                    thisObject = __Microsoft_JScript_StackFrame_LocalVars[2];
-                    toEval = Microsoft.JScript.Convert.ToString(__Microsoft_JScript_StackFrame_LocalVars[3], true);
-                    msg = __Microsoft_JScript_StackFrame_LocalVars[4];
-                    returnValue = __Microsoft_JScript_StackFrame_LocalVars[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(__Microsoft_JScript_StackFrame_LocalVars[6]));
+                    Microsoft.JScript.ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(callerScopeAfterEval)).localVars[2]));
+                    callerScopeAfterEval.GetParent();
+                    object[] ownSlotsAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(ownSlotsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = ownSlotsAfterEval[1];
+                    thisObject = ownSlotsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(ownSlotsAfterEval[3], true);
+                    msg = ownSlotsAfterEval[4];
+                    returnValue = ownSlotsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(ownSlotsAfterEval[6]));
                     // The eval result overrides whatever the evaluated text assigned to
                     // localValues.
                     localValues = evaluated;
