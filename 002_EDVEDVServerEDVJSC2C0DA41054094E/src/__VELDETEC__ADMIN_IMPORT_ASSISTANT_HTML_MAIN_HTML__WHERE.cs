@@ -30,15 +30,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
     public __VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE(Variable v, Client edvClient)
     {
-      object obj;
+      object parentObject;
       // The script object is attached to the parent of the given variable, not to the variable
       // itself.
       IVariable parent = v.Parent;
-      this.me = (Variable) (obj = (object) parent);
+      this.me = (Variable) (parentObject = (object) parent);
       // If there is no parent, the object is left unattached and me stays empty.
-      if (Equality.JScriptEquals(obj, DBNull.Value))
+      if (Equality.JScriptEquals(parentObject, DBNull.Value))
         return;
-      this.me.jscObject = (JSCVariable) this;
+      this.me.jscObject = this;
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasStackFrame)]
@@ -53,66 +53,66 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         // Each helper is declared as a script function that shares this frame. Their source text
         // matches the static methods of the same name below.
-        ScriptFunction scriptFunction1 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "echo", new string[2]
+        ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "echo", new string[2]
         {
           "expr",
           "newLine"
         }, new JSLocalField[4]{ new JSLocalField("expr", typeof (object).TypeHandle, 0), new JSLocalField("newLine", typeof (bool).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("_echocode", typeof (StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction2 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[2]
+        ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "edvechocode", new string[2]
         {
           "pvar",
           "args"
         }, new JSLocalField[6]{ new JSLocalField("pvar", typeof (object).TypeHandle, 0), new JSLocalField("args", typeof (object).TypeHandle, 1), new JSLocalField("return value", typeof (string).TypeHandle, 2), new JSLocalField("echo", typeof (ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof (Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction3 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[2]
+        ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "edvechocodelinked", new string[2]
         {
           "pvarlink",
           "psubvar"
         }, new JSLocalField[6]{ new JSLocalField("pvarlink", typeof (string).TypeHandle, 0), new JSLocalField("psubvar", typeof (string).TypeHandle, 1), new JSLocalField("varName", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof (ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction4 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[2]
+        ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "edvcodelinked", new string[2]
         {
           "pvarlink",
           "psubvar"
         }, new JSLocalField[5]{ new JSLocalField("pvarlink", typeof (string).TypeHandle, 0), new JSLocalField("psubvar", typeof (string).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction5 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "edvar", new string[2]
+        ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "edvar", new string[2]
         {
           "varName",
           "edvSender"
         }, new JSLocalField[5]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("edvSender", typeof (Variable).TypeHandle, 1), new JSLocalField("return value", typeof (IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction6 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[1]
+        ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "edvarlinked", new string[1]
         {
           "varLinkName"
         }, new JSLocalField[4]{ new JSLocalField("varLinkName", typeof (string).TypeHandle, 0), new JSLocalField("return value", typeof (IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof (Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction7 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[1]
+        ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "edvarvalue", new string[1]
         {
           "varName"
         }, new JSLocalField[4]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("return value", typeof (object).TypeHandle, 1), new JSLocalField("edvClient", typeof (Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction8 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[1]
+        ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "edvarvalueserialized", new string[1]
         {
           "varName"
         }, new JSLocalField[5]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("value", typeof (object).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction9 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "edvarname", new string[2]
+        ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "edvarname", new string[2]
         {
           "varName",
           "edvSender"
         }, new JSLocalField[5]{ new JSLocalField("varName", typeof (string).TypeHandle, 0), new JSLocalField("edvSender", typeof (Variable).TypeHandle, 1), new JSLocalField("return value", typeof (string).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction10 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "edvnew", new string[2]
+        ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "edvnew", new string[2]
         {
           "source",
           "newName"
         }, new JSLocalField[4]{ new JSLocalField("source", typeof (object).TypeHandle, 0), new JSLocalField("newName", typeof (string).TypeHandle, 1), new JSLocalField("return value", typeof (IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction11 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "edvcode", new string[2]
+        ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "edvcode", new string[2]
         {
           "pvar",
           "args"
         }, new JSLocalField[5]{ new JSLocalField("pvar", typeof (object).TypeHandle, 0), new JSLocalField("args", typeof (object).TypeHandle, 1), new JSLocalField("return value", typeof (object).TypeHandle, 2), new JSLocalField("edvClient", typeof (Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        ScriptFunction scriptFunction12 = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[3]
+        ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof (__VELDETEC__ADMIN_IMPORT_ASSISTANT_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[3]
         {
           "line",
           "localValues",
           "thisObject"
         }, new JSLocalField[7]{ new JSLocalField("line", typeof (int).TypeHandle, 0), new JSLocalField("localValues", typeof (object).TypeHandle, 1), new JSLocalField("thisObject", typeof (object).TypeHandle, 2), new JSLocalField("toEval", typeof (string).TypeHandle, 3), new JSLocalField("msg:622", typeof (object).TypeHandle, 4), new JSLocalField("return value", typeof (object).TypeHandle, 5), new JSLocalField("edvJSData", typeof (EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", (Closure) null, ((INeedEngine) this).GetEngine());
-        LateBinding lateBinding1 = new LateBinding("Main");
-        LateBinding lateBinding2 = new LateBinding("Where");
+        LateBinding webMain = new LateBinding("Main");
+        LateBinding mainWhere = new LateBinding("Where");
         // With no client, session is null; otherwise it is the client's script object.
         object session = !Equality.JScriptEquals((object) edvClient, DBNull.Value) ? (object) edvClient.jsObject : (object) null;
         // With no edvJSData, the script's arguments are null; otherwise they are the request
@@ -122,23 +122,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // 2 edvJSData, 3 _echocode, 4 to 15 the helper functions, 16 session, 17 arguments, 18
         // return value. The nested helpers read these slots by index.
         object[] localVars = ((StackFrame) engine.ScriptObjectStackTop()).localVars;
-        localVars[0] = (object) edvClient;
-        localVars[1] = (object) edvSender;
-        localVars[2] = (object) edvJSData;
+        localVars[0] = edvClient;
+        localVars[1] = edvSender;
+        localVars[2] = edvJSData;
         // _echocode starts as null; the first echo call creates the builder.
         localVars[3] = (object) null;
-        localVars[4] = (object) scriptFunction1;
-        localVars[5] = (object) scriptFunction2;
-        localVars[6] = (object) scriptFunction3;
-        localVars[7] = (object) scriptFunction4;
-        localVars[8] = (object) scriptFunction5;
-        localVars[9] = (object) scriptFunction6;
-        localVars[10] = (object) scriptFunction7;
-        localVars[11] = (object) scriptFunction8;
-        localVars[12] = (object) scriptFunction9;
-        localVars[13] = (object) scriptFunction10;
-        localVars[14] = (object) scriptFunction11;
-        localVars[15] = (object) scriptFunction12;
+        localVars[4] = echo;
+        localVars[5] = edvechocode;
+        localVars[6] = edvechocodelinked;
+        localVars[7] = edvcodelinked;
+        localVars[8] = edvar;
+        localVars[9] = edvarlinked;
+        localVars[10] = edvarvalue;
+        localVars[11] = edvarvalueserialized;
+        localVars[12] = edvarname;
+        localVars[13] = edvnew;
+        localVars[14] = edvcode;
+        localVars[15] = edvDebugPause;
         localVars[16] = session;
         localVars[17] = arguments;
         localVars[18] = returnValue;
@@ -152,11 +152,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, true, engine);
         // "Main" is read as a member of the {WEB} object, and "Where" is then called on that
         // result.
-        lateBinding1.obj = Convert.ToObject(web, engine);
-        lateBinding2.obj = Convert.ToObject(lateBinding1.GetNonMissingValue(), engine);
+        webMain.obj = Convert.ToObject(web, engine);
+        mainWhere.obj = Convert.ToObject(webMain.GetNonMissingValue(), engine);
         // The arguments follow the script order Where(edvSender, arguments, edvClient), taken from
         // frame slots 1, 17 and 0. Reordering the slots or the array passes the wrong values.
-        object whereResult = lateBinding2.Call(new object[3]
+        object whereResult = mainWhere.Call(new object[3]
         {
           localVars[1],
           localVars[17],
@@ -164,13 +164,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }, false, false, engine);
         // The Where result is appended without a line break, because newLine is not passed and so
         // stays false.
-        LateBinding.CallValue(thisObject, (object) scriptFunction1, new object[1]
+        LateBinding.CallValue(thisObject, echo, new object[1]
         {
           whereResult
         }, false, false, engine);
         // The script's echo("\r\n") adds the line break as text, so a page whose Where result is
         // "a = 1" gives "a = 1\r\n".
-        LateBinding.CallValue(((IActivationObject) engine.ScriptObjectStackTop()).GetDefaultThisObject(), (object) scriptFunction1, new object[1]
+        LateBinding.CallValue(((IActivationObject) engine.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[1]
         {
           (object) "\r\n"
         }, false, false, engine);
@@ -199,13 +199,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static void echo(object @this, VsaEngine v, object expr, bool newLine)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
       // The builder lives in the caller's frame, so each echo call appends to the same text.
-      StringBuilder stringBuilder = (StringBuilder) ((StackFrame) parent1).localVars[3];
-      LateBinding lateBinding1 = new LateBinding("ToString");
-      LateBinding lateBinding2 = new LateBinding("ToString");
-      string str = Typeof.JScriptTypeof(expr);
-      switch (str)
+      StringBuilder stringBuilder = (StringBuilder) ((StackFrame) callerScope).localVars[3];
+      LateBinding dateToString = new LateBinding("ToString");
+      LateBinding exprToString = new LateBinding("ToString");
+      string exprType = Typeof.JScriptTypeof(expr);
+      switch (exprType)
       {
         case "string":
           break;
@@ -213,24 +213,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           expr = !Convert.ToBoolean(expr, true) ? (object) "false" : (object) "true";
           break;
         case "datetime":
-          lateBinding1.obj = Convert.ToObject(expr, v);
-          expr = lateBinding1.Call(new object[0], false, false, v);
+          dateToString.obj = Convert.ToObject(expr, v);
+          expr = dateToString.Call(new object[0], false, false, v);
           break;
         case "undefined":
           expr = (object) "";
           break;
         default:
-          object obj2;
+          object exprText;
           if (Equality.JScriptEquals(expr, DBNull.Value))
           {
-            obj2 = (object) "";
+            exprText = (object) "";
           }
           else
           {
-            lateBinding2.obj = Convert.ToObject(expr, v);
-            obj2 = lateBinding2.Call(new object[0], false, false, v);
+            exprToString.obj = Convert.ToObject(expr, v);
+            exprText = exprToString.Call(new object[0], false, false, v);
           }
-          expr = obj2;
+          expr = exprText;
           break;
       }
       // The builder is created lazily here, and stored back at the end, so slot 3 holds it for
@@ -243,8 +243,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         stringBuilder.AppendLine(Convert.ToString(expr, true));
       else
         stringBuilder.Append(expr);
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      ((StackFrame) parent3).localVars[3] = (object) stringBuilder;
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      ((StackFrame) callerScopeAfter).localVars[3] = (object) stringBuilder;
     }
 
     /// <summary>
@@ -254,36 +254,36 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static string edvechocode(object @this, VsaEngine v, object pvar, object args)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent1).localVars;
-      string str = (string) null;
-      Client client = (Client) localVars1[0];
-      EDVJSData edvJSData = (EDVJSData) localVars1[2];
-      ScriptFunction scriptFunction = (ScriptFunction) Convert.ToObject2(localVars1[4], v);
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars2 = ((StackFrame) parent3).localVars;
-      localVars2[0] = (object) client;
-      localVars2[2] = (object) edvJSData;
-      localVars2[4] = (object) scriptFunction;
-      IActivationObject engine1 = (IActivationObject) v.ScriptObjectStackTop();
-      object thisObject = engine1.GetDefaultThisObject();
-      LateBinding.CallValue(thisObject, (object) scriptFunction, new object[1]
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
+      string result = (string) null;
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
+      ScriptFunction echo = (ScriptFunction) Convert.ToObject2(callerSlots[4], v);
+      ScriptObject callerScopeBeforeEcho = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsBeforeEcho = ((StackFrame) callerScopeBeforeEcho).localVars;
+      callerSlotsBeforeEcho[0] = (object) client;
+      callerSlotsBeforeEcho[2] = (object) edvJSData;
+      callerSlotsBeforeEcho[4] = (object) echo;
+      IActivationObject topActivation = (IActivationObject) v.ScriptObjectStackTop();
+      object thisObject = topActivation.GetDefaultThisObject();
+      LateBinding.CallValue(thisObject, (object) echo, new object[1]
       {
         edvServer.edvcode(pvar, client, args != null ? new EDVJSData(args) : edvJSData)
       }, false, false, v);
       // The frame values are read and written back after the echo call, keeping slots 0, 2 and 4
       // as the script sees them.
-      ScriptObject parent5 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars3 = ((StackFrame) parent5).localVars;
-      client = (Client) localVars3[0];
-      edvJSData = (EDVJSData) localVars3[2];
-      scriptFunction = (ScriptFunction) Convert.ToObject2(localVars3[4], v);
-      ScriptObject parent7 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars4 = ((StackFrame) parent7).localVars;
-      localVars4[0] = (object) client;
-      localVars4[2] = (object) edvJSData;
-      localVars4[4] = (object) scriptFunction;
-      return str;
+      ScriptObject callerScopeAfterEcho = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfterEcho = ((StackFrame) callerScopeAfterEcho).localVars;
+      client = (Client) callerSlotsAfterEcho[0];
+      edvJSData = (EDVJSData) callerSlotsAfterEcho[2];
+      echo = (ScriptFunction) Convert.ToObject2(callerSlotsAfterEcho[4], v);
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
+      callerSlotsAfter[4] = (object) echo;
+      return result;
     }
 
     /// <summary>
@@ -294,46 +294,46 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static void edvechocodelinked(object @this, VsaEngine v, string pvarlink, string psubvar)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent1).localVars;
-      Client client = (Client) localVars1[0];
-      EDVJSData edvJSData = (EDVJSData) localVars1[2];
-      ScriptFunction scriptFunction = (ScriptFunction) Convert.ToObject2(localVars1[4], v);
-      LateBinding lateBinding1 = new LateBinding("ToString");
-      LateBinding lateBinding2 = new LateBinding("EndsWith");
-      lateBinding1.obj = Convert.ToObject((object) edvServer.edvar(pvarlink, client, edvJSData).Value, v);
-      object local1 = lateBinding1.Call(new object[0], false, false, v);
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
+      ScriptFunction echo = (ScriptFunction) Convert.ToObject2(callerSlots[4], v);
+      LateBinding linkToString = new LateBinding("ToString");
+      LateBinding nameEndsWith = new LateBinding("EndsWith");
+      linkToString.obj = Convert.ToObject((object) edvServer.edvar(pvarlink, client, edvJSData).Value, v);
+      object varName = linkToString.Call(new object[0], false, false, v);
       // An empty or null psubvar is falsy in JScript, so the name is left unchanged.
       if (Convert.ToBoolean(Convert.Coerce2((object) psubvar, TypeCode.Boolean, true)))
       {
-        lateBinding2.obj = Convert.ToObject(local1, v);
-        if (!Convert.ToBoolean(lateBinding2.Call(new object[1]
+        nameEndsWith.obj = Convert.ToObject(varName, v);
+        if (!Convert.ToBoolean(nameEndsWith.Call(new object[1]
         {
           (object) psubvar
         }, false, false, v), true))
-          local1 = Plus.DoOp((object) Convert.ToString(local1, true), (object) psubvar);
+          varName = Plus.DoOp((object) Convert.ToString(varName, true), (object) psubvar);
       }
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars2 = ((StackFrame) parent3).localVars;
-      localVars2[0] = (object) client;
-      localVars2[2] = (object) edvJSData;
-      localVars2[4] = (object) scriptFunction;
-      IActivationObject engine2 = (IActivationObject) v.ScriptObjectStackTop();
-      object thisObject = engine2.GetDefaultThisObject();
-      LateBinding.CallValue(thisObject, (object) scriptFunction, new object[1]
+      ScriptObject callerScopeBeforeEcho = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsBeforeEcho = ((StackFrame) callerScopeBeforeEcho).localVars;
+      callerSlotsBeforeEcho[0] = (object) client;
+      callerSlotsBeforeEcho[2] = (object) edvJSData;
+      callerSlotsBeforeEcho[4] = (object) echo;
+      IActivationObject topActivation = (IActivationObject) v.ScriptObjectStackTop();
+      object thisObject = topActivation.GetDefaultThisObject();
+      LateBinding.CallValue(thisObject, (object) echo, new object[1]
       {
-        edvServer.edvcode(local1, client, edvJSData)
+        edvServer.edvcode(varName, client, edvJSData)
       }, false, false, v);
-      ScriptObject parent5 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars3 = ((StackFrame) parent5).localVars;
-      client = (Client) localVars3[0];
-      edvJSData = (EDVJSData) localVars3[2];
-      scriptFunction = (ScriptFunction) Convert.ToObject2(localVars3[4], v);
-      ScriptObject parent7 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars4 = ((StackFrame) parent7).localVars;
-      localVars4[0] = (object) client;
-      localVars4[2] = (object) edvJSData;
-      localVars4[4] = (object) scriptFunction;
+      ScriptObject callerScopeAfterEcho = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfterEcho = ((StackFrame) callerScopeAfterEcho).localVars;
+      client = (Client) callerSlotsAfterEcho[0];
+      edvJSData = (EDVJSData) callerSlotsAfterEcho[2];
+      echo = (ScriptFunction) Convert.ToObject2(callerSlotsAfterEcho[4], v);
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
+      callerSlotsAfter[4] = (object) echo;
     }
 
     /// <summary>
@@ -343,20 +343,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static object edvcodelinked(object @this, VsaEngine v, string pvarlink, string psubvar)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) parent1).localVars;
-      Client client = (Client) localVars[0];
-      EDVJSData edvJSData = (EDVJSData) localVars[2];
-      LateBinding lateBinding = new LateBinding("ToString");
-      lateBinding.obj = Convert.ToObject((object) edvServer.edvar(pvarlink, client, edvJSData).Value, v);
-      object fieldValue = lateBinding.Call(new object[0], false, false, v);
-      string str1 = string.Concat(Convert.ToString(fieldValue, true), psubvar);
-      object obj = edvServer.edvcode((object) str1, client, edvJSData);
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent3).localVars;
-      localVars1[0] = (object) client;
-      localVars1[2] = (object) edvJSData;
-      return obj;
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
+      LateBinding linkToString = new LateBinding("ToString");
+      linkToString.obj = Convert.ToObject((object) edvServer.edvar(pvarlink, client, edvJSData).Value, v);
+      object linkText = linkToString.Call(new object[0], false, false, v);
+      string codeName = string.Concat(Convert.ToString(linkText, true), psubvar);
+      object result = edvServer.edvcode((object) codeName, client, edvJSData);
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
+      return result;
     }
 
     /// <summary>
@@ -366,11 +366,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static IVariable edvar(object @this, VsaEngine v, string varName, Variable edvSender)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) parent1).localVars;
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
       IVariable variable;
-      Client client = (Client) localVars[0];
-      EDVJSData edvJSData = (EDVJSData) localVars[2];
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
       if (!Equality.JScriptEquals((object) edvSender, (object) null))
       {
         variable = edvSender[varName];
@@ -379,10 +379,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         variable = edvServer.edvar(varName, client, edvJSData);
       }
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent3).localVars;
-      localVars1[0] = (object) client;
-      localVars1[2] = (object) edvJSData;
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
       return variable;
     }
 
@@ -393,36 +393,36 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static IVariable edvarlinked(object @this, VsaEngine v, string varLinkName)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) parent1).localVars;
-      Client client = (Client) localVars[0];
-      EDVJSData edvJSData = (EDVJSData) localVars[2];
-      LateBinding lateBinding = new LateBinding("ToString");
-      lateBinding.obj = Convert.ToObject((object) edvServer.edvar(varLinkName, client, edvJSData).Value, v);
-      object fieldValue = lateBinding.Call(new object[0], false, false, v);
-      string string1 = Convert.ToString(fieldValue, true);
-      IVariable variable = edvServer.edvar(string1, client, edvJSData);
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent3).localVars;
-      localVars1[0] = (object) client;
-      localVars1[2] = (object) edvJSData;
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
+      LateBinding linkToString = new LateBinding("ToString");
+      linkToString.obj = Convert.ToObject((object) edvServer.edvar(varLinkName, client, edvJSData).Value, v);
+      object linkText = linkToString.Call(new object[0], false, false, v);
+      string linkedName = Convert.ToString(linkText, true);
+      IVariable variable = edvServer.edvar(linkedName, client, edvJSData);
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
       return variable;
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static object edvarvalue(object @this, VsaEngine v, string varName)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent1).localVars;
-      object obj;
-      Client client = (Client) localVars1[0];
-      EDVJSData edvJSData = (EDVJSData) localVars1[2];
-      obj = (object) edvServer.edvar(varName, client, edvJSData).Value;
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars2 = ((StackFrame) parent3).localVars;
-      localVars2[0] = (object) client;
-      localVars2[2] = (object) edvJSData;
-      return obj;
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
+      object result;
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
+      result = (object) edvServer.edvar(varName, client, edvJSData).Value;
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
+      return result;
     }
 
     /// <summary>
@@ -432,35 +432,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static object edvarvalueserialized(object @this, VsaEngine v, string varName)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) parent1).localVars;
-      object obj1;
-      Client client = (Client) localVars[0];
-      EDVJSData edvJSData = (EDVJSData) localVars[2];
-      LateBinding lateBinding1 = new LateBinding("GetType");
-      LateBinding lateBinding2 = new LateBinding("IsArray");
-      object obj2 = (object) edvServer.edvar(varName, client, edvJSData).ValueSerialized;
-      lateBinding1.obj = Convert.ToObject(obj2, v);
-      lateBinding2.obj = Convert.ToObject(lateBinding1.Call(new object[0], false, false, v), v);
-      if (Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true))
-        obj1 = (object) DBNull.Value;
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
+      object result;
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
+      LateBinding getType = new LateBinding("GetType");
+      LateBinding isArray = new LateBinding("IsArray");
+      object value = (object) edvServer.edvar(varName, client, edvJSData).ValueSerialized;
+      getType.obj = Convert.ToObject(value, v);
+      isArray.obj = Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+      if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
+        result = (object) DBNull.Value;
       else
-        obj1 = obj2;
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent3).localVars;
-      localVars1[0] = (object) client;
-      localVars1[2] = (object) edvJSData;
-      return obj1;
+        result = value;
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
+      return result;
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static string edvarname(object @this, VsaEngine v, string varName, Variable edvSender)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent1).localVars;
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
       string name;
-      Client client = (Client) localVars1[0];
-      EDVJSData edvJSData = (EDVJSData) localVars1[2];
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
       if (!Equality.JScriptEquals((object) edvSender, (object) null))
       {
         name = edvSender[varName].Name;
@@ -469,10 +469,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         name = edvServer.edvar(varName, client, edvJSData).Name;
       }
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars2 = ((StackFrame) parent3).localVars;
-      localVars2[0] = (object) client;
-      localVars2[2] = (object) edvJSData;
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
       return name;
     }
 
@@ -483,9 +483,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static IVariable edvnew(object @this, VsaEngine v, object source, string newName)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
       IVariable variable;
-      Client client = (Client) ((StackFrame) parent1).localVars[0];
+      Client client = (Client) ((StackFrame) callerScope).localVars[0];
       if (newName == null)
       {
         variable = (IVariable) Variable.FromModel(source);
@@ -494,8 +494,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         variable = client.Clone((IVariable) Variable.FromModel(source), newName);
       }
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      ((StackFrame) parent3).localVars[0] = (object) client;
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      ((StackFrame) callerScopeAfter).localVars[0] = (object) client;
       return variable;
     }
 
@@ -506,18 +506,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static object edvcode(object @this, VsaEngine v, object pvar, object args)
     {
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) parent1).localVars;
-      object obj;
-      Client client = (Client) localVars[0];
-      EDVJSData edvJSData = (EDVJSData) localVars[2];
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((StackFrame) callerScope).localVars;
+      object result;
+      Client client = (Client) callerSlots[0];
+      EDVJSData edvJSData = (EDVJSData) callerSlots[2];
       EDVJSData data = args != null ? new EDVJSData(args) : edvJSData;
-      obj = edvServer.edvcode(pvar, client, data);
-      ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-      object[] localVars1 = ((StackFrame) parent3).localVars;
-      localVars1[0] = (object) client;
-      localVars1[2] = (object) edvJSData;
-      return obj;
+      result = edvServer.edvcode(pvar, client, data);
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((StackFrame) callerScopeAfter).localVars;
+      callerSlotsAfter[0] = (object) client;
+      callerSlotsAfter[2] = (object) edvJSData;
+      return result;
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
@@ -525,11 +525,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       object msg = (object) null;
       object returnValue = (object) null;
-      ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
+      ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
       // Each string returned by EDVDebug.Pause is evaluated and its result (or an "Error : "
       // message) becomes the next localValues; the loop ends only when Pause returns null.
       string toEval;
-      EDVJSData edvJSData = (EDVJSData) ((StackFrame) parent1).localVars[2];
+      EDVJSData edvJSData = (EDVJSData) ((StackFrame) callerScope).localVars[2];
       // A missing edvJSData gives debug id 0; a null or undefined thisObject falls back to @this,
       // matching the script's "thisObject == undefined || thisObject == null ? this : thisObject".
       while ((toEval = EDVDebug.Pause(!Equality.JScriptEquals((object) edvJSData, DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, (object) null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this)) != null)
@@ -538,29 +538,29 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
           // The locals are written into the frames before Eval so the evaluated text can read them
           // by name, and read back afterwards so any assignment it makes is kept.
-          ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-          ((StackFrame) parent3).localVars[2] = (object) edvJSData;
-          object[] localVars1 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
-          localVars1[0] = (object) line;
-          localVars1[1] = localValues;
-          localVars1[2] = thisObject;
-          localVars1[3] = (object) toEval;
-          localVars1[4] = msg;
-          localVars1[5] = returnValue;
-          localVars1[6] = (object) edvJSData;
+          ScriptObject callerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+          ((StackFrame) callerScopeBeforeEval).localVars[2] = (object) edvJSData;
+          object[] ownSlots = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+          ownSlots[0] = (object) line;
+          ownSlots[1] = localValues;
+          ownSlots[2] = thisObject;
+          ownSlots[3] = (object) toEval;
+          ownSlots[4] = msg;
+          ownSlots[5] = returnValue;
+          ownSlots[6] = (object) edvJSData;
           // Evaluation runs in this function's own stack frame, so the text can see line,
           // localValues, thisObject and edvJSData.
           object evaluated = Eval.JScriptEvaluate((object) toEval, v);
-          ScriptObject parent5 = v.ScriptObjectStackTop().GetParent();
-          edvJSData = (EDVJSData) ((StackFrame) parent5).localVars[2];
-          object[] localVars2 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
-          line = (int) Convert.Coerce2(localVars2[0], TypeCode.Int32, false);
-          localValues = localVars2[1];
-          thisObject = localVars2[2];
-          toEval = Convert.ToString(localVars2[3], true);
-          msg = localVars2[4];
-          returnValue = localVars2[5];
-          edvJSData = (EDVJSData) localVars2[6];
+          ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+          edvJSData = (EDVJSData) ((StackFrame) callerScopeAfterEval).localVars[2];
+          object[] ownSlotsAfterEval = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+          line = (int) Convert.Coerce2(ownSlotsAfterEval[0], TypeCode.Int32, false);
+          localValues = ownSlotsAfterEval[1];
+          thisObject = ownSlotsAfterEval[2];
+          toEval = Convert.ToString(ownSlotsAfterEval[3], true);
+          msg = ownSlotsAfterEval[4];
+          returnValue = ownSlotsAfterEval[5];
+          edvJSData = (EDVJSData) ownSlotsAfterEval[6];
           // The evaluated result replaces any localValues the text assigned, because the script
           // sets localValues from the eval result.
           localValues = evaluated;
@@ -575,16 +575,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       }
       // The locals are written back on exit as well, so the enclosing Where frame sees the last
       // edvJSData.
-      ScriptObject parent7 = v.ScriptObjectStackTop().GetParent();
-      ((StackFrame) parent7).localVars[2] = (object) edvJSData;
-      object[] localVars3 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
-      localVars3[0] = (object) line;
-      localVars3[1] = localValues;
-      localVars3[2] = thisObject;
-      localVars3[3] = (object) toEval;
-      localVars3[4] = msg;
-      localVars3[5] = returnValue;
-      localVars3[6] = (object) edvJSData;
+      ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      ((StackFrame) callerScopeAfter).localVars[2] = (object) edvJSData;
+      object[] ownSlotsAfter = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+      ownSlotsAfter[0] = (object) line;
+      ownSlotsAfter[1] = localValues;
+      ownSlotsAfter[2] = thisObject;
+      ownSlotsAfter[3] = (object) toEval;
+      ownSlotsAfter[4] = msg;
+      ownSlotsAfter[5] = returnValue;
+      ownSlotsAfter[6] = (object) edvJSData;
     }
   }
 }
