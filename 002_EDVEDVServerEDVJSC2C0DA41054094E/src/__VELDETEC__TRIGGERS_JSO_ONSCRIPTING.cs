@@ -75,101 +75,95 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // session and arguments resolve to null when their source object is DBNull.
                 object sessionValue = global::Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : edvClient.jsObject;
                 object argumentsValue = global::Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? null : edvJSData.Arguments;
-                // The check and the target share one LateBinding instance, so setting obj below
-                // also sets what GetNonMissingValue reads.
-                global::Microsoft.JScript.LateBinding scriptingCheck = scriptingBinding;
-                global::Microsoft.JScript.LateBinding scriptingTarget = scriptingBinding;
                 // The helper functions read edvClient and edvJSData from slots 0 and 2 of this
                 // frame through GetParent, so the slots must be filled before any helper is
                 // called. Changing the order of the JSLocalField array in PushStackFrameForMethod
                 // without changing these indexes would hand the helpers the wrong objects.
-                object[] localVars1 = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
-                localVars1[0] = edvClient;
-                localVars1[1] = edvSender;
-                localVars1[2] = edvJSData;
-                localVars1[3] = edvcodelinkedFunction;
-                localVars1[4] = edvarFunction;
-                localVars1[5] = edvarlinkedFunction;
-                localVars1[6] = edvarvalueFunction;
-                localVars1[7] = edvarvalueserializedFunction;
-                localVars1[8] = edvarnameFunction;
-                localVars1[9] = edvnewFunction;
-                localVars1[10] = edvcodeFunction;
-                localVars1[11] = edvDebugPauseFunction;
-                localVars1[12] = sessionValue;
-                localVars1[13] = argumentsValue;
-                localVars1[14] = returnValue;
+                object[] slotsBeforeTrigger = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
+                slotsBeforeTrigger[0] = edvClient;
+                slotsBeforeTrigger[1] = edvSender;
+                slotsBeforeTrigger[2] = edvJSData;
+                slotsBeforeTrigger[3] = edvcodelinkedFunction;
+                slotsBeforeTrigger[4] = edvarFunction;
+                slotsBeforeTrigger[5] = edvarlinkedFunction;
+                slotsBeforeTrigger[6] = edvarvalueFunction;
+                slotsBeforeTrigger[7] = edvarvalueserializedFunction;
+                slotsBeforeTrigger[8] = edvarnameFunction;
+                slotsBeforeTrigger[9] = edvnewFunction;
+                slotsBeforeTrigger[10] = edvcodeFunction;
+                slotsBeforeTrigger[11] = edvDebugPauseFunction;
+                slotsBeforeTrigger[12] = sessionValue;
+                slotsBeforeTrigger[13] = argumentsValue;
+                slotsBeforeTrigger[14] = returnValue;
                 // The trigger variable is looked up through the script-level edvar with no
                 // edvSender, so the lookup always goes to the server.
                 object onScriptingVariable = global::Microsoft.JScript.LateBinding.CallValue(((global::Microsoft.JScript.IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvarFunction, new object[] { ".{VELDETEC}.TRIGGERS.JSO.ONSCRIPTING" }, false, false, ((INeedEngine) this).GetEngine());
                 // A helper call can write slots 0 and 2 back into this frame, so the C# locals are
                 // reloaded from the frame afterwards. This keeps them in step with what the script
                 // side last stored.
-                object[] localVars2 = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
-                edvClient = (global::EDV.EDVServer.Client) localVars2[0];
-                edvSender = (global::EDV.EDVServer.Variable) localVars2[1];
-                edvJSData = (global::EDV.EDVServer.EDVJSData) localVars2[2];
-                sessionValue = localVars2[12];
-                argumentsValue = localVars2[13];
-                returnValue = localVars2[14];
+                object[] slotsAfterTrigger = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
+                edvClient = (global::EDV.EDVServer.Client) slotsAfterTrigger[0];
+                edvSender = (global::EDV.EDVServer.Variable) slotsAfterTrigger[1];
+                edvJSData = (global::EDV.EDVServer.EDVJSData) slotsAfterTrigger[2];
+                sessionValue = slotsAfterTrigger[12];
+                argumentsValue = slotsAfterTrigger[13];
+                returnValue = slotsAfterTrigger[14];
                 // Only the Scripting member of the trigger variable is read here, through late
                 // binding on the object that edvar returned. A member that is missing or falsy
                 // leaves the flag untouched.
-                scriptingTarget.obj = global::Microsoft.JScript.Convert.ToObject(onScriptingVariable, ((INeedEngine) this).GetEngine());
+                scriptingBinding.obj = global::Microsoft.JScript.Convert.ToObject(onScriptingVariable, ((INeedEngine) this).GetEngine());
                 // Convert.ToBoolean applies JScript truthiness, so 0, an empty string, null and
                 // undefined all count as false. Any other value enters the branch.
-                if (global::Microsoft.JScript.Convert.ToBoolean(scriptingCheck.GetNonMissingValue(), true))
+                if (global::Microsoft.JScript.Convert.ToBoolean(scriptingBinding.GetNonMissingValue(), true))
                 {
-                    global::Microsoft.JScript.LateBinding valueSetter = valueBinding;
-                    global::Microsoft.JScript.LateBinding valueTarget = valueBinding;
-                    object[] localVars3 = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
-                    localVars3[0] = edvClient;
-                    localVars3[1] = edvSender;
-                    localVars3[2] = edvJSData;
-                    localVars3[3] = edvcodelinkedFunction;
-                    localVars3[4] = edvarFunction;
-                    localVars3[5] = edvarlinkedFunction;
-                    localVars3[6] = edvarvalueFunction;
-                    localVars3[7] = edvarvalueserializedFunction;
-                    localVars3[8] = edvarnameFunction;
-                    localVars3[9] = edvnewFunction;
-                    localVars3[10] = edvcodeFunction;
-                    localVars3[11] = edvDebugPauseFunction;
-                    localVars3[12] = sessionValue;
-                    localVars3[13] = argumentsValue;
-                    localVars3[14] = returnValue;
+                    object[] slotsBeforeJso = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
+                    slotsBeforeJso[0] = edvClient;
+                    slotsBeforeJso[1] = edvSender;
+                    slotsBeforeJso[2] = edvJSData;
+                    slotsBeforeJso[3] = edvcodelinkedFunction;
+                    slotsBeforeJso[4] = edvarFunction;
+                    slotsBeforeJso[5] = edvarlinkedFunction;
+                    slotsBeforeJso[6] = edvarvalueFunction;
+                    slotsBeforeJso[7] = edvarvalueserializedFunction;
+                    slotsBeforeJso[8] = edvarnameFunction;
+                    slotsBeforeJso[9] = edvnewFunction;
+                    slotsBeforeJso[10] = edvcodeFunction;
+                    slotsBeforeJso[11] = edvDebugPauseFunction;
+                    slotsBeforeJso[12] = sessionValue;
+                    slotsBeforeJso[13] = argumentsValue;
+                    slotsBeforeJso[14] = returnValue;
                     object jsoVariable = global::Microsoft.JScript.LateBinding.CallValue(((global::Microsoft.JScript.IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvarFunction, new object[] { ".{VELDETEC}.TRIGGERS.JSO" }, false, false, ((INeedEngine) this).GetEngine());
-                    object[] localVars4 = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
-                    edvClient = (global::EDV.EDVServer.Client) localVars4[0];
-                    edvSender = (global::EDV.EDVServer.Variable) localVars4[1];
-                    edvJSData = (global::EDV.EDVServer.EDVJSData) localVars4[2];
-                    sessionValue = localVars4[12];
-                    argumentsValue = localVars4[13];
-                    returnValue = localVars4[14];
-                    valueTarget.obj = global::Microsoft.JScript.Convert.ToObject(jsoVariable, ((INeedEngine) this).GetEngine());
+                    object[] slotsAfterJso = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
+                    edvClient = (global::EDV.EDVServer.Client) slotsAfterJso[0];
+                    edvSender = (global::EDV.EDVServer.Variable) slotsAfterJso[1];
+                    edvJSData = (global::EDV.EDVServer.EDVJSData) slotsAfterJso[2];
+                    sessionValue = slotsAfterJso[12];
+                    argumentsValue = slotsAfterJso[13];
+                    returnValue = slotsAfterJso[14];
+                    valueBinding.obj = global::Microsoft.JScript.Convert.ToObject(jsoVariable, ((INeedEngine) this).GetEngine());
                     // This writes true to Value on ".{VELDETEC}.TRIGGERS.JSO". When Scripting is
                     // false, the method never writes false here, so a flag that was set earlier
                     // stays set.
-                    valueSetter.SetValue(true);
+                    valueBinding.SetValue(true);
                 }
                 // The frame is filled once more before it is popped, so the last state of each
                 // script variable stays visible in the frame until PopScriptObject runs.
-                object[] localVars5 = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
-                localVars5[0] = edvClient;
-                localVars5[1] = edvSender;
-                localVars5[2] = edvJSData;
-                localVars5[3] = edvcodelinkedFunction;
-                localVars5[4] = edvarFunction;
-                localVars5[5] = edvarlinkedFunction;
-                localVars5[6] = edvarvalueFunction;
-                localVars5[7] = edvarvalueserializedFunction;
-                localVars5[8] = edvarnameFunction;
-                localVars5[9] = edvnewFunction;
-                localVars5[10] = edvcodeFunction;
-                localVars5[11] = edvDebugPauseFunction;
-                localVars5[12] = sessionValue;
-                localVars5[13] = argumentsValue;
-                localVars5[14] = returnValue;
+                object[] slotsAtEnd = ((global::Microsoft.JScript.StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
+                slotsAtEnd[0] = edvClient;
+                slotsAtEnd[1] = edvSender;
+                slotsAtEnd[2] = edvJSData;
+                slotsAtEnd[3] = edvcodelinkedFunction;
+                slotsAtEnd[4] = edvarFunction;
+                slotsAtEnd[5] = edvarlinkedFunction;
+                slotsAtEnd[6] = edvarvalueFunction;
+                slotsAtEnd[7] = edvarvalueserializedFunction;
+                slotsAtEnd[8] = edvarnameFunction;
+                slotsAtEnd[9] = edvnewFunction;
+                slotsAtEnd[10] = edvcodeFunction;
+                slotsAtEnd[11] = edvDebugPauseFunction;
+                slotsAtEnd[12] = sessionValue;
+                slotsAtEnd[13] = argumentsValue;
+                slotsAtEnd[14] = returnValue;
             }
             finally
             {
@@ -188,22 +182,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // layout and only work when that frame is the parent.
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((global::Microsoft.JScript.StackFrame) parent).localVars;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) localVars[0];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) localVars[0];
             global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
-            LateBinding binding = new LateBinding("ToString");
+            LateBinding linkToString = new LateBinding("ToString");
             // The value of the link variable is turned into a string by its own ToString, and
             // psubvar is appended to form the name of the code to run. For example, a link value
             // ".A.B" with psubvar ".Run" runs ".A.B.Run".
-            binding.obj = global::Microsoft.JScript.Convert.ToObject(global::EDV.EDVServer.edvServer.edvar(pvarlink, env, edvJSData).Value, v);
-            object returnValue = global::EDV.EDVServer.edvServer.edvcode(global::Microsoft.JScript.Convert.ToString(binding.Call(new object[0], false, false, v), true) + psubvar, env, edvJSData);
+            linkToString.obj = global::Microsoft.JScript.Convert.ToObject(global::EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            object returnValue = global::EDV.EDVServer.edvServer.edvcode(global::Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
             // Slots 0 and 2 are written back to the parent frame after the call, which keeps the
             // parent's view of Client and EDVJSData the same as the one this helper used.
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((global::Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray3[0] = env;
-            objArray3[2] = edvJSData;
-            obj3.GetParent();
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -213,7 +207,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((global::Microsoft.JScript.StackFrame) parent).localVars;
             global::EDV.EDVInterfaces.IVariable returnValue;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) localVars[0];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) localVars[0];
             global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
             // JScriptEquals(null) also matches undefined, so an edvSender that is left out falls
@@ -225,13 +219,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             else
             {
-                returnValue = global::EDV.EDVServer.edvServer.edvar(varName, env, edvJSData);
+                returnValue = global::EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((global::Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray3[0] = env;
-            objArray3[2] = edvJSData;
-            obj3.GetParent();
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -241,20 +235,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((global::Microsoft.JScript.StackFrame) parent).localVars;
             global::EDV.EDVInterfaces.IVariable returnValue;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) localVars[0];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) localVars[0];
             global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
-            LateBinding binding = new LateBinding("ToString");
+            LateBinding linkToString = new LateBinding("ToString");
             // The stored value of varLinkName is treated as the name of another variable. One
             // level of indirection is followed: a value ".X" returns the variable ".X", not the
             // variable named by ".X"'s own value.
-            binding.obj = global::Microsoft.JScript.Convert.ToObject(global::EDV.EDVServer.edvServer.edvar(varLinkName, env, edvJSData).Value, v);
-            returnValue = global::EDV.EDVServer.edvServer.edvar(global::Microsoft.JScript.Convert.ToString(binding.Call(new object[0], false, false, v), true), env, edvJSData);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((global::Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray3[0] = env;
-            objArray3[2] = edvJSData;
-            obj3.GetParent();
+            linkToString.obj = global::Microsoft.JScript.Convert.ToObject(global::EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            returnValue = global::EDV.EDVServer.edvServer.edvar(global::Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -264,17 +258,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((global::Microsoft.JScript.StackFrame) parent).localVars;
             object returnValue;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) localVars[0];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) localVars[0];
             global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
             // This returns the raw Value with no conversion. A lookup that yields null throws here
             // before any value is returned.
-            returnValue = global::EDV.EDVServer.edvServer.edvar(varName, env, edvJSData).Value;
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((global::Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray3[0] = env;
-            objArray3[2] = edvJSData;
-            obj3.GetParent();
+            returnValue = global::EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -284,19 +278,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((global::Microsoft.JScript.StackFrame) parent).localVars;
             object returnValue;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) localVars[0];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) localVars[0];
             global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
-            object serializedValue = global::EDV.EDVServer.edvServer.edvar(varName, env, edvJSData).ValueSerialized;
-            // The type check runs through late binding, so it works for any CLR value that
+            object serializedValue = global::EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+            // The type check runs through late getType, so it works for any CLR value that
             // ValueSerialized returns. A null ValueSerialized makes the GetType call throw.
-            LateBinding binding = new LateBinding("GetType");
-            LateBinding binding2 = new LateBinding("IsArray");
-            binding.obj = global::Microsoft.JScript.Convert.ToObject(serializedValue, v);
-            binding2.obj = global::Microsoft.JScript.Convert.ToObject(binding.Call(new object[0], false, false, v), v);
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
+            getType.obj = global::Microsoft.JScript.Convert.ToObject(serializedValue, v);
+            isArray.obj = global::Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
             // Array values are reported as DBNull instead of being returned. Every other value
             // passes through unchanged.
-            if (global::Microsoft.JScript.Convert.ToBoolean(binding2.GetNonMissingValue(), true))
+            if (global::Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
             {
                 returnValue = System.DBNull.Value;
             }
@@ -304,11 +298,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 returnValue = serializedValue;
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((global::Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray3[0] = env;
-            objArray3[2] = edvJSData;
-            obj3.GetParent();
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -318,7 +312,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((global::Microsoft.JScript.StackFrame) parent).localVars;
             string returnValue;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) localVars[0];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) localVars[0];
             global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
             // The rule is the same as in edvar: a given edvSender is indexed by varName and only
@@ -329,13 +323,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             else
             {
-                returnValue = global::EDV.EDVServer.edvServer.edvar(varName, env, edvJSData).Name;
+                returnValue = global::EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((global::Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray3[0] = env;
-            objArray3[2] = edvJSData;
-            obj3.GetParent();
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -344,7 +338,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable returnValue;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) ((global::Microsoft.JScript.StackFrame) parent).localVars[0];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) ((global::Microsoft.JScript.StackFrame) parent).localVars[0];
             parent.GetParent();
             // If newName is left out, the model is only wrapped by Variable.FromModel. When a name
             // is given, the result is cloned through the Client under that name.
@@ -354,11 +348,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             else
             {
-                returnValue = env.Clone(global::EDV.EDVServer.Variable.FromModel(source), newName);
+                returnValue = edvClient.Clone(global::EDV.EDVServer.Variable.FromModel(source), newName);
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            ((global::Microsoft.JScript.StackFrame) obj3).localVars[0] = env;
-            obj3.GetParent();
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars[0] = edvClient;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -368,18 +362,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((global::Microsoft.JScript.StackFrame) parent).localVars;
             object returnValue;
-            global::EDV.EDVServer.Client env = (global::EDV.EDVServer.Client) localVars[0];
-            global::EDV.EDVServer.EDVJSData jSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
+            global::EDV.EDVServer.Client edvClient = (global::EDV.EDVServer.Client) localVars[0];
+            global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
             // When args is given, a fresh EDVJSData is built from it, so the called code sees
             // those arguments instead of the caller's. When args is left out, the caller's
             // EDVJSData is passed on unchanged.
-            returnValue = global::EDV.EDVServer.edvServer.edvcode(pvar, env, (args != null) ? new global::EDV.EDVServer.EDVJSData(args) : jSData);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((global::Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray3[0] = env;
-            objArray3[2] = jSData;
-            obj3.GetParent();
+            returnValue = global::EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null) ? new global::EDV.EDVServer.EDVJSData(args) : edvJSData);
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return returnValue;
         }
 
@@ -401,36 +395,36 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 try
                 {
-                    ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-                    ((global::Microsoft.JScript.StackFrame) obj3).localVars[2] = edvJSData;
-                    obj3.GetParent();
+                    ScriptObject callerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+                    ((global::Microsoft.JScript.StackFrame) callerScopeBeforeEval).localVars[2] = edvJSData;
+                    callerScopeBeforeEval.GetParent();
                     // Before the eval, every local is copied into this helper's frame, so the
                     // evaluated text can read and change line, localValues, thisObject and
                     // edvJSData by name.
-                    object[] objArray3 = ((global::Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-                    objArray3[0] = line;
-                    objArray3[1] = localValues;
-                    objArray3[2] = thisObject;
-                    objArray3[3] = toEval;
-                    objArray3[4] = exceptionValue;
-                    objArray3[5] = returnValue;
-                    objArray3[6] = edvJSData;
+                    object[] ownSlots = ((global::Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+                    ownSlots[0] = line;
+                    ownSlots[1] = localValues;
+                    ownSlots[2] = thisObject;
+                    ownSlots[3] = toEval;
+                    ownSlots[4] = exceptionValue;
+                    ownSlots[5] = returnValue;
+                    ownSlots[6] = edvJSData;
                     // The text is evaluated inside the current scope chain, so it can see the
                     // caller's script variables and helper functions.
                     object evaluated = global::Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-                    ScriptObject obj5 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = (global::EDV.EDVServer.EDVJSData) ((global::Microsoft.JScript.StackFrame) obj5).localVars[2];
-                    obj5.GetParent();
+                    ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = (global::EDV.EDVServer.EDVJSData) ((global::Microsoft.JScript.StackFrame) callerScopeAfterEval).localVars[2];
+                    callerScopeAfterEval.GetParent();
                     // Values changed by the eval are read back from the frame. line is coerced to
                     // Int32 because the script may have stored a value of another type.
-                    object[] objArray4 = ((global::Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-                    line = (int) global::Microsoft.JScript.Convert.Coerce2(objArray4[0], TypeCode.Int32, false);
-                    localValues = objArray4[1];
-                    thisObject = objArray4[2];
-                    toEval = global::Microsoft.JScript.Convert.ToString(objArray4[3], true);
-                    exceptionValue = objArray4[4];
-                    returnValue = objArray4[5];
-                    edvJSData = (global::EDV.EDVServer.EDVJSData) objArray4[6];
+                    object[] ownSlotsAfterEval = ((global::Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+                    line = (int) global::Microsoft.JScript.Convert.Coerce2(ownSlotsAfterEval[0], TypeCode.Int32, false);
+                    localValues = ownSlotsAfterEval[1];
+                    thisObject = ownSlotsAfterEval[2];
+                    toEval = global::Microsoft.JScript.Convert.ToString(ownSlotsAfterEval[3], true);
+                    exceptionValue = ownSlotsAfterEval[4];
+                    returnValue = ownSlotsAfterEval[5];
+                    edvJSData = (global::EDV.EDVServer.EDVJSData) ownSlotsAfterEval[6];
                     // The result of the eval replaces localValues, and that result is what the
                     // next Pause call gets to show.
                     localValues = evaluated;
@@ -445,17 +439,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             // After the loop ends, the final locals are written back to both frames so that the
             // caller sees any change made by the evaluated text.
-            ScriptObject obj6 = v.ScriptObjectStackTop().GetParent();
-            ((global::Microsoft.JScript.StackFrame) obj6).localVars[2] = edvJSData;
-            obj6.GetParent();
-            object[] objArray7 = ((global::Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
-            objArray7[0] = line;
-            objArray7[1] = localValues;
-            objArray7[2] = thisObject;
-            objArray7[3] = toEval;
-            objArray7[4] = exceptionValue;
-            objArray7[5] = returnValue;
-            objArray7[6] = edvJSData;
+            ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            ((global::Microsoft.JScript.StackFrame) callerScopeAfter).localVars[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            object[] ownSlotsAfter = ((global::Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
+            ownSlotsAfter[0] = line;
+            ownSlotsAfter[1] = localValues;
+            ownSlotsAfter[2] = thisObject;
+            ownSlotsAfter[3] = toEval;
+            ownSlotsAfter[4] = exceptionValue;
+            ownSlotsAfter[5] = returnValue;
+            ownSlotsAfter[6] = edvJSData;
         }
     }
 }
