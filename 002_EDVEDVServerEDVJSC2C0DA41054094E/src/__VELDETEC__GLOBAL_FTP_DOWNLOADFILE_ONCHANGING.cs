@@ -182,21 +182,21 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 		// values back before returning.
 		ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 		object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
-		object obj;
+		object result;
 		Client client = (Client)localVars[0];
-		EDVJSData eDVJSDatum = (EDVJSData)localVars[2];
+		EDVJSData edvJSData = (EDVJSData)localVars[2];
 		parent.GetParent();
-		LateBinding lateBinding = new LateBinding("ToString");
+		LateBinding linkToString = new LateBinding("ToString");
 		// The linked variable's value, converted to a string, is prefixed to psubvar. For example,
 		// value "A.B" with psubvar ".C" runs the code of "A.B.C".
-		lateBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, eDVJSDatum).Value, v);
-		obj = edvServer.edvcode(String.Concat(Convert.ToString(lateBinding.Call(new Object[0], false, false, v), true), psubvar), client, eDVJSDatum);
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		object[] objArray = ((Microsoft.JScript.StackFrame)scriptObject).localVars;
-		objArray[0] = client;
-		objArray[2] = eDVJSDatum;
-		scriptObject.GetParent();
-		return obj;
+		linkToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, edvJSData).Value, v);
+		result = edvServer.edvcode(String.Concat(Convert.ToString(linkToString.Call(new Object[0], false, false, v), true), psubvar), client, edvJSData);
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+		callerSlotsAfter[0] = client;
+		callerSlotsAfter[2] = edvJSData;
+		callerScopeAfter.GetParent();
+		return result;
 	}
 
 	[JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -206,23 +206,23 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 		object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 		IVariable variable;
 		Client client = (Client)localVars[0];
-		EDVJSData eDVJSDatum = (EDVJSData)localVars[2];
+		EDVJSData edvJSData = (EDVJSData)localVars[2];
 		parent.GetParent();
 		// A null sender resolves the name through the server for this client. Otherwise the name
 		// is looked up as a child of the sender.
 		if (Equality.JScriptEquals(edvSender, null))
 		{
-			variable = edvServer.edvar(varName, client, eDVJSDatum);
+			variable = edvServer.edvar(varName, client, edvJSData);
 		}
 		else
 		{
 			variable = edvSender[varName];
 		}
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		object[] objArray = ((Microsoft.JScript.StackFrame)scriptObject).localVars;
-		objArray[0] = client;
-		objArray[2] = eDVJSDatum;
-		scriptObject.GetParent();
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+		callerSlotsAfter[0] = client;
+		callerSlotsAfter[2] = edvJSData;
+		callerScopeAfter.GetParent();
 		return variable;
 	}
 
@@ -233,18 +233,18 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 		object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 		IVariable variable;
 		Client client = (Client)localVars[0];
-		EDVJSData eDVJSDatum = (EDVJSData)localVars[2];
+		EDVJSData edvJSData = (EDVJSData)localVars[2];
 		parent.GetParent();
-		LateBinding lateBinding = new LateBinding("ToString");
+		LateBinding linkToString = new LateBinding("ToString");
 		// Two-step lookup. The first variable's value, converted with ToString, is used as the
 		// name of the variable that is returned.
-		lateBinding.obj = Convert.ToObject(edvServer.edvar(varLinkName, client, eDVJSDatum).Value, v);
-		variable = edvServer.edvar(Convert.ToString(lateBinding.Call(new Object[0], false, false, v), true), client, eDVJSDatum);
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		object[] objArray = ((Microsoft.JScript.StackFrame)scriptObject).localVars;
-		objArray[0] = client;
-		objArray[2] = eDVJSDatum;
-		scriptObject.GetParent();
+		linkToString.obj = Convert.ToObject(edvServer.edvar(varLinkName, client, edvJSData).Value, v);
+		variable = edvServer.edvar(Convert.ToString(linkToString.Call(new Object[0], false, false, v), true), client, edvJSData);
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+		callerSlotsAfter[0] = client;
+		callerSlotsAfter[2] = edvJSData;
+		callerScopeAfter.GetParent();
 		return variable;
 	}
 
@@ -253,50 +253,50 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 	{
 		ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 		object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
-		Object obj;
+		Object result;
 		Client client = (Client)localVars[0];
-		EDVJSData eDVJSDatum = (EDVJSData)localVars[2];
+		EDVJSData edvJSData = (EDVJSData)localVars[2];
 		parent.GetParent();
-		obj = edvServer.edvar(varName, client, eDVJSDatum).Value;
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		object[] objArray = ((Microsoft.JScript.StackFrame)scriptObject).localVars;
-		objArray[0] = client;
-		objArray[2] = eDVJSDatum;
-		scriptObject.GetParent();
-		return obj;
+		result = edvServer.edvar(varName, client, edvJSData).Value;
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+		callerSlotsAfter[0] = client;
+		callerSlotsAfter[2] = edvJSData;
+		callerScopeAfter.GetParent();
+		return result;
 	}
 
 	[JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 	public static Object EdvarValueSerialized(Object @this, VsaEngine v, string varName)
 	{
-		object obj;
+		object value;
 		ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 		object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
-		Object obj1;
+		Object result;
 		Client client = (Client)localVars[0];
-		EDVJSData eDVJSDatum = (EDVJSData)localVars[2];
+		EDVJSData edvJSData = (EDVJSData)localVars[2];
 		parent.GetParent();
-		LateBinding lateBinding = new LateBinding("GetType");
-		LateBinding lateBinding1 = new LateBinding("IsArray");
-		obj = edvServer.edvar(varName, client, eDVJSDatum).ValueSerialized;
-		lateBinding.obj = Convert.ToObject(obj, v);
-		lateBinding1.obj = Convert.ToObject(lateBinding.Call(new Object[0], false, false, v), v);
+		LateBinding getType = new LateBinding("GetType");
+		LateBinding isArray = new LateBinding("IsArray");
+		value = edvServer.edvar(varName, client, edvJSData).ValueSerialized;
+		getType.obj = Convert.ToObject(value, v);
+		isArray.obj = Convert.ToObject(getType.Call(new Object[0], false, false, v), v);
 		// Array-valued serialized values are replaced by DBNull. Any other value, scalars
 		// included, is returned as it is.
-		if (!Convert.ToBoolean(lateBinding1.GetNonMissingValue(), true))
+		if (!Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 		{
-			obj1 = obj;
+			result = value;
 		}
 		else
 		{
-			obj1 = System.DBNull.Value;
+			result = System.DBNull.Value;
 		}
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		object[] objArray = ((Microsoft.JScript.StackFrame)scriptObject).localVars;
-		objArray[0] = client;
-		objArray[2] = eDVJSDatum;
-		scriptObject.GetParent();
-		return obj1;
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+		callerSlotsAfter[0] = client;
+		callerSlotsAfter[2] = edvJSData;
+		callerScopeAfter.GetParent();
+		return result;
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -306,21 +306,21 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 		object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 		string name;
 		Client client = (Client)localVars[0];
-		EDVJSData eDVJSDatum = (EDVJSData)localVars[2];
+		EDVJSData edvJSData = (EDVJSData)localVars[2];
 		parent.GetParent();
 		if (Equality.JScriptEquals(edvSender, null))
 		{
-			name = edvServer.edvar(varName, client, eDVJSDatum).Name;
+			name = edvServer.edvar(varName, client, edvJSData).Name;
 		}
 		else
 		{
 			name = edvSender[varName].Name;
 		}
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		object[] objArray = ((Microsoft.JScript.StackFrame)scriptObject).localVars;
-		objArray[0] = client;
-		objArray[2] = eDVJSDatum;
-		scriptObject.GetParent();
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+		callerSlotsAfter[0] = client;
+		callerSlotsAfter[2] = edvJSData;
+		callerScopeAfter.GetParent();
 		return name;
 	}
 
@@ -328,9 +328,9 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 	public static IVariable EdvNew(Object @this, VsaEngine v, Object source, string newName)
 	{
 		IVariable variable;
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		Client client = (Client)((Microsoft.JScript.StackFrame)scriptObject).localVars[0];
-		scriptObject.GetParent();
+		ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+		Client client = (Client)((Microsoft.JScript.StackFrame)parent).localVars[0];
+		parent.GetParent();
 		// Without a new name the model is only wrapped as a Variable. With a name, the client
 		// clones it under that name.
 		if (newName != null)
@@ -341,30 +341,30 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 		{
 			variable = Variable.FromModel(source);
 		}
-		ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-		((Microsoft.JScript.StackFrame)parent).localVars[0] = client;
-		parent.GetParent();
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		((Microsoft.JScript.StackFrame)callerScopeAfter).localVars[0] = client;
+		callerScopeAfter.GetParent();
 		return variable;
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static Object EdvCode(Object @this, VsaEngine v, Object pvar, Object args)
 	{
-		Object obj;
+		Object result;
 		ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 		object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 		Client client = (Client)localVars[0];
-		EDVJSData eDVJSDatum = (EDVJSData)localVars[2];
+		EDVJSData edvJSData = (EDVJSData)localVars[2];
 		parent.GetParent();
 		// When args is given, the called code receives a fresh EDVJSData built from it. When args
 		// is absent, the caller's own data is passed on.
-		obj = edvServer.edvcode(pvar, client, (args != null ? new EDVJSData(args) : eDVJSDatum));
-		ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-		object[] objArray = ((Microsoft.JScript.StackFrame)scriptObject).localVars;
-		objArray[0] = client;
-		objArray[2] = eDVJSDatum;
-		scriptObject.GetParent();
-		return obj;
+		result = edvServer.edvcode(pvar, client, (args != null ? new EDVJSData(args) : edvJSData));
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+		callerSlotsAfter[0] = client;
+		callerSlotsAfter[2] = edvJSData;
+		callerScopeAfter.GetParent();
+		return result;
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
@@ -374,44 +374,44 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 		Object returnValue = null;
 		string text;
 		ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-		EDVJSData eDVJSDatum = (EDVJSData)((Microsoft.JScript.StackFrame)parent).localVars[2];
+		EDVJSData edvJSData = (EDVJSData)((Microsoft.JScript.StackFrame)parent).localVars[2];
 		parent.GetParent();
 		// Loops for as long as the debugger hands back an expression to evaluate; a null result
 		// ends the pause. A missing EDVJSData sends debug id 0. A null or DBNull thisObject falls
 		// back to the function's own this.
-		while ((text = EDVDebug.Pause((!Equality.JScriptEquals(eDVJSDatum, DBNull.Value) ? eDVJSDatum.edvDebugId : 0L), line, localValues, (!(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this))) != null)
+		while ((text = EDVDebug.Pause((!Equality.JScriptEquals(edvJSData, DBNull.Value) ? edvJSData.edvDebugId : 0L), line, localValues, (!(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this))) != null)
 		{
 			try
 			{
 				// The locals are stored into the engine frames before the eval so that the
 				// evaluated text can read and change them. They are read back afterwards, so any
 				// change made by the eval takes effect.
-				ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
-				((Microsoft.JScript.StackFrame)scriptObject).localVars[2] = eDVJSDatum;
-				scriptObject.GetParent();
-				object[] localVars = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-				localVars[0] = line;
-				localVars[1] = localValues;
-				localVars[2] = thisObject;
-				localVars[3] = text;
-				localVars[4] = msg;
-				localVars[5] = returnValue;
-				localVars[6] = eDVJSDatum;
-				Object obj2 = Eval.JScriptEvaluate(text, v);
-				ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-				eDVJSDatum = (EDVJSData)((Microsoft.JScript.StackFrame)parent1).localVars[2];
-				parent1.GetParent();
-				object[] objArray = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-				line = (int)Convert.Coerce2(objArray[0], System.TypeCode.Int32, false);
-				localValues = objArray[1];
-				thisObject = objArray[2];
-				text = Convert.ToString(objArray[3], true);
-				msg = objArray[4];
-				returnValue = objArray[5];
-				eDVJSDatum = (EDVJSData)objArray[6];
+				ScriptObject callerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+				((Microsoft.JScript.StackFrame)callerScopeBeforeEval).localVars[2] = edvJSData;
+				callerScopeBeforeEval.GetParent();
+				object[] ownSlots = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+				ownSlots[0] = line;
+				ownSlots[1] = localValues;
+				ownSlots[2] = thisObject;
+				ownSlots[3] = text;
+				ownSlots[4] = msg;
+				ownSlots[5] = returnValue;
+				ownSlots[6] = edvJSData;
+				Object evaluated = Eval.JScriptEvaluate(text, v);
+				ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+				edvJSData = (EDVJSData)((Microsoft.JScript.StackFrame)callerScopeAfterEval).localVars[2];
+				callerScopeAfterEval.GetParent();
+				object[] ownSlotsAfterEval = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+				line = (int)Convert.Coerce2(ownSlotsAfterEval[0], System.TypeCode.Int32, false);
+				localValues = ownSlotsAfterEval[1];
+				thisObject = ownSlotsAfterEval[2];
+				text = Convert.ToString(ownSlotsAfterEval[3], true);
+				msg = ownSlotsAfterEval[4];
+				returnValue = ownSlotsAfterEval[5];
+				edvJSData = (EDVJSData)ownSlotsAfterEval[6];
 				// The result of the evaluation replaces localValues, and that value is shown on
 				// the next Pause call.
-				localValues = obj2;
+				localValues = evaluated;
 			}
 			catch (Exception exception)
 			{
@@ -423,17 +423,17 @@ public class __VELDETEC__GLOBAL_FTP_DOWNLOADFILE_ONCHANGING : JSCVariable {
 		}
 		// The final locals are written back so that the enclosing frame holds the last edvJSData
 		// when the pause ends.
-		ScriptObject scriptObject1 = v.ScriptObjectStackTop().GetParent();
-		((Microsoft.JScript.StackFrame)scriptObject1).localVars[2] = eDVJSDatum;
-		scriptObject1.GetParent();
-		object[] localVars1 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-		localVars1[0] = line;
-		localVars1[1] = localValues;
-		localVars1[2] = thisObject;
-		localVars1[3] = text;
-		localVars1[4] = msg;
-		localVars1[5] = returnValue;
-		localVars1[6] = eDVJSDatum;
+		ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+		((Microsoft.JScript.StackFrame)callerScopeAfter).localVars[2] = edvJSData;
+		callerScopeAfter.GetParent();
+		object[] ownSlotsAfter = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+		ownSlotsAfter[0] = line;
+		ownSlotsAfter[1] = localValues;
+		ownSlotsAfter[2] = thisObject;
+		ownSlotsAfter[3] = text;
+		ownSlotsAfter[4] = msg;
+		ownSlotsAfter[5] = returnValue;
+		ownSlotsAfter[6] = edvJSData;
 	}
 }
 }
