@@ -27,7 +27,7 @@ private void Initialize() {}
 			// When the engine passes DBNull for the variable, the object is built but not attached
 			// as the variable's script object.
 			if (Equality.JScriptEquals(me = v, System.DBNull.Value)) return;
-			me.jscObject = (EDV.EDVServer.EDVJSC.JSCVariable)this;
+			me.jscObject = this;
 		}
 
 		private object[] StackLocals() {
@@ -108,9 +108,9 @@ private void Initialize() {}
     + "\t\t\t}", null, engine);
 				// The open variable and its Changing flag are read through late binding, so the
 				// member is looked up at run time on whatever object edvar returns.
-				LateBinding scriptobject = new LateBinding("Changing");
-				LateBinding scriptobject1 = new LateBinding("Value");
-				LateBinding scriptobject2 = new LateBinding("Value");
+				LateBinding openChanging = new LateBinding("Changing");
+				LateBinding searchIdValue = new LateBinding("Value");
+				LateBinding rowIdValue = new LateBinding("Value");
 				// Scripts see session and arguments as null when the engine passes DBNull for the
 				// client or data.
 				session = !Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
@@ -121,7 +121,7 @@ private void Initialize() {}
 				// match the JSLocalField indexes declared in ValueFromScript, with client at 0,
 				// jsData at 2, session at 12, arguments at 13 and the return value at 14.
 				StoreLocals(StackLocals(), edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, returnValue);
-				Object obj = CallInScope(edvar, ".{VELDETEC}.ADMIN.SAISIE.COOPERATEUR.DATATABLE.OPEN");
+				Object openVar = CallInScope(edvar, ".{VELDETEC}.ADMIN.SAISIE.COOPERATEUR.DATATABLE.OPEN");
 				// A nested function may have replaced slots in the shared frame, so the C# copies
 				// are reloaded after each call; skipping this would let the next StoreLocals
 				// overwrite those changes with stale values.
@@ -132,13 +132,13 @@ private void Initialize() {}
 				session = locals[12];
 				arguments = locals[13];
 				returnValue = locals[14];
-				scriptobject.obj = Convert.ToObject(obj, engine);
+				openChanging.obj = Convert.ToObject(openVar, engine);
 
 				// The assignment only runs while the open variable reports Changing; on any other
 				// pass the search id is left untouched.
-				if (Convert.ToBoolean(scriptobject.GetNonMissingValue(), true)) {
+				if (Convert.ToBoolean(openChanging.GetNonMissingValue(), true)) {
 					StoreLocals(StackLocals(), edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, returnValue);
-					Object obj1 = CallInScope(edvar, ".{VELDETEC}.ADMIN.SAISIE.COOPERATEUR.DATATABLE.SEARCH.ID");
+					Object searchIdVar = CallInScope(edvar, ".{VELDETEC}.ADMIN.SAISIE.COOPERATEUR.DATATABLE.SEARCH.ID");
 					locals = StackLocals();
 					edvClient = (EDV.EDVServer.Client)locals[0];
 					edvSender = (EDV.EDVServer.Variable)locals[1];
@@ -146,10 +146,10 @@ private void Initialize() {}
 					session = locals[12];
 					arguments = locals[13];
 					returnValue = locals[14];
-					scriptobject1.obj = Convert.ToObject(obj1, engine);
+					searchIdValue.obj = Convert.ToObject(searchIdVar, engine);
 
 					StoreLocals(StackLocals(), edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, returnValue);
-					Object obj2 = CallInScope(edvar, ".{VELDETEC}.ADMIN.SAISIE.COOPERATEUR.DATATABLE.ROW.ID");
+					Object rowIdVar = CallInScope(edvar, ".{VELDETEC}.ADMIN.SAISIE.COOPERATEUR.DATATABLE.ROW.ID");
 					locals = StackLocals();
 					edvClient = (EDV.EDVServer.Client)locals[0];
 					edvSender = (EDV.EDVServer.Variable)locals[1];
@@ -157,11 +157,11 @@ private void Initialize() {}
 					session = locals[12];
 					arguments = locals[13];
 					returnValue = locals[14];
-					scriptobject2.obj = Convert.ToObject(obj2, engine);
+					rowIdValue.obj = Convert.ToObject(rowIdVar, engine);
 
 					// The row id is read before it is written into the search id, so the search id
 					// always gets the row value as it stood at this point.
-					scriptobject1.SetValue(scriptobject2.GetNonMissingValue());
+					searchIdValue.SetValue(rowIdValue.GetNonMissingValue());
 				}
 				StoreLocals(StackLocals(), edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, returnValue);
 			}
@@ -175,25 +175,25 @@ private void Initialize() {}
 			// and slot 2, rather than receiving them as parameters.
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			object[] locals = ((StackFrame)scriptObject).localVars;
-			object val;
+			object result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)locals[0];
 			EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)locals[2];
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
+			LateBinding linkToString = new LateBinding("ToString");
 
-			lateBinding.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, jsData).Value, v);
+			linkToString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, jsData).Value, v);
 			// The linked variable's value is turned into text and the suffix is appended; for
 			// example a value of "A.B" with suffix ".C" runs code named "A.B.C".
-			val = EDV.EDVServer.edvServer.edvcode(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true) + psubvar, client, jsData);
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-			object[] parentLocals = ((StackFrame)scriptObject3).localVars;
+			result = EDV.EDVServer.edvServer.edvcode(Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, client, jsData);
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] parentLocals = ((StackFrame)scriptObjectAfter).localVars;
 
 			// Writes client and data back into the enclosing frame so that frame and the C# copies
 			// in ValueFromScript stay in step.
 			parentLocals[0] = client;
 			parentLocals[2] = jsData;
-			scriptObject3.GetParent();
-			return val;
+			scriptObjectAfter.GetParent();
+			return result;
 		}
 
 		[JSFunction(JSFunctionAttributeEnum.HasEngine | JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)]
@@ -213,12 +213,12 @@ private void Initialize() {}
 			else {
 				result = EDV.EDVServer.edvServer.edvar(varName, client, jsData);
 			}
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-			object[] parentLocals = ((StackFrame)scriptObject3).localVars;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] parentLocals = ((StackFrame)scriptObjectAfter).localVars;
 
 			parentLocals[0] = client;
 			parentLocals[2] = jsData;
-			scriptObject3.GetParent();
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -230,18 +230,18 @@ private void Initialize() {}
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)locals[0];
 			EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)locals[2];
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
+			LateBinding linkToString = new LateBinding("ToString");
 
-			lateBinding.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, jsData).Value, v);
+			linkToString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, jsData).Value, v);
 			// Two lookups: the first variable holds the name of the second, and the returned
 			// variable is the one that name points to.
-			result = EDV.EDVServer.edvServer.edvar(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true), client, jsData);
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-			object[] parentLocals = ((StackFrame)scriptObject3).localVars;
+			result = EDV.EDVServer.edvServer.edvar(Convert.ToString(linkToString.Call(new object[0], false, false, v), true), client, jsData);
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] parentLocals = ((StackFrame)scriptObjectAfter).localVars;
 
 			parentLocals[0] = client;
 			parentLocals[2] = jsData;
-			scriptObject3.GetParent();
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -255,12 +255,12 @@ private void Initialize() {}
 			scriptObject.GetParent();
 
 			result = EDV.EDVServer.edvServer.edvar(varName, client, jsData).Value;
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-			object[] parentLocals = ((StackFrame)scriptObject3).localVars;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] parentLocals = ((StackFrame)scriptObjectAfter).localVars;
 
 			parentLocals[0] = client;
 			parentLocals[2] = jsData;
-			scriptObject3.GetParent();
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -268,30 +268,30 @@ private void Initialize() {}
 		public static Object EdvVarValueSerialized(Object thisObject, VsaEngine v, String varName) {
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			object[] locals = ((StackFrame)scriptObject).localVars;
-			object obj;
+			object value;
 			object result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)locals[0];
 			EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)locals[2];
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("GetType");
-			LateBinding lateBinding2 = new LateBinding("IsArray");
+			LateBinding getType = new LateBinding("GetType");
+			LateBinding isArray = new LateBinding("IsArray");
 
-			obj = EDV.EDVServer.edvServer.edvar(varName, client, jsData).ValueSerialized;
+			value = EDV.EDVServer.edvServer.edvar(varName, client, jsData).ValueSerialized;
 
-			lateBinding.obj = Convert.ToObject(obj, v);
-			lateBinding2.obj = Convert.ToObject(lateBinding.Call(new object[0], false, false, v), v);
+			getType.obj = Convert.ToObject(value, v);
+			isArray.obj = Convert.ToObject(getType.Call(new object[0], false, false, v), v);
 			// Array values are not passed back to script; an array yields DBNull, any other value
 			// is returned as it is.
-			if (Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true))
+			if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 				result = System.DBNull.Value;
 			else
-				result = obj;
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-			object[] parentLocals = ((StackFrame)scriptObject3).localVars;
+				result = value;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] parentLocals = ((StackFrame)scriptObjectAfter).localVars;
 
 			parentLocals[0] = client;
 			parentLocals[2] = jsData;
-			scriptObject3.GetParent();
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -310,12 +310,12 @@ private void Initialize() {}
 			else {
 				result = EDV.EDVServer.edvServer.edvar(varName, client, jsData).Name;
 			}
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-			object[] parentLocals = ((StackFrame)scriptObject3).localVars;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] parentLocals = ((StackFrame)scriptObjectAfter).localVars;
 
 			parentLocals[0] = client;
 			parentLocals[2] = jsData;
-			scriptObject3.GetParent();
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -332,10 +332,10 @@ private void Initialize() {}
 				result = EDV.EDVServer.Variable.FromModel(source);
 			else
 				result = client.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
 
-			((StackFrame)scriptObject3).localVars[0] = client;
-			scriptObject3.GetParent();
+			((StackFrame)scriptObjectAfter).localVars[0] = client;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -351,12 +351,12 @@ private void Initialize() {}
 			// Passing arguments runs the code with fresh data built from them; otherwise the
 			// caller's current data is reused.
 			result = EDV.EDVServer.edvServer.edvcode(pvar, client, (args != null) ? new EDV.EDVServer.EDVJSData(args) : jsData);
-			ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-			object[] parentLocals = ((StackFrame)scriptObject3).localVars;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] parentLocals = ((StackFrame)scriptObjectAfter).localVars;
 
 			parentLocals[0] = client;
 			parentLocals[2] = jsData;
-			scriptObject3.GetParent();
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -374,10 +374,10 @@ private void Initialize() {}
 			// there is no data.
 			while ((text = EDV.EDVServer.EDVDebug.Pause(!Equality.JScriptEquals(jsData, System.DBNull.Value) ? jsData.edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : self)) != null) {
 				try {
-					ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
+					ScriptObject scriptObjectBeforeEval = v.ScriptObjectStackTop().GetParent();
 
-					((StackFrame)scriptObject2).localVars[2] = jsData;
-					scriptObject2.GetParent();
+					((StackFrame)scriptObjectBeforeEval).localVars[2] = jsData;
+					scriptObjectBeforeEval.GetParent();
 					object[] frameLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
 
 					// The frame slots are filled before evaluation so the evaluated text can see
@@ -390,12 +390,12 @@ private void Initialize() {}
 					frameLocals[5] = returnValue;
 					frameLocals[6] = jsData;
 					object result = Eval.JScriptEvaluate(text, v);
-					ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
+					ScriptObject scriptObjectAfterEval = v.ScriptObjectStackTop().GetParent();
 
 					// Reloads every slot after evaluation, since the evaluated text may have
 					// assigned to any of them, including the enclosing data.
-					jsData = (EDV.EDVServer.EDVJSData)((StackFrame)scriptObject3).localVars[2];
-					scriptObject3.GetParent();
+					jsData = (EDV.EDVServer.EDVJSData)((StackFrame)scriptObjectAfterEval).localVars[2];
+					scriptObjectAfterEval.GetParent();
 					object[] restoredLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
 
 					line = (int)Convert.Coerce2(restoredLocals[0], System.TypeCode.Int32, false);
@@ -416,10 +416,10 @@ private void Initialize() {}
 					localValues = "Error : " + Convert.ToString(msg, true);
 				}
 			}
-			ScriptObject scriptObject4 = v.ScriptObjectStackTop().GetParent();
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
 
-			((StackFrame)scriptObject4).localVars[2] = jsData;
-			scriptObject4.GetParent();
+			((StackFrame)scriptObjectAfter).localVars[2] = jsData;
+			scriptObjectAfter.GetParent();
 			object[] finalLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
 
 			// Final values are written back so the frame matches the locals after the debugger
