@@ -155,17 +155,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)
 				}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 				{
-					Microsoft.JScript.LateBinding edvarcallcond18 = new Microsoft.JScript.LateBinding("Changing");
-					Microsoft.JScript.LateBinding edvarcallNonCond30 = new Microsoft.JScript.LateBinding("Value");
-					Microsoft.JScript.LateBinding edvarcallNonCond50 = new Microsoft.JScript.LateBinding("Value");
+					Microsoft.JScript.LateBinding openChanging = new Microsoft.JScript.LateBinding("Changing");
+					Microsoft.JScript.LateBinding searchIdValue = new Microsoft.JScript.LateBinding("Value");
+					Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value");
 					// A DBNull client or data object gives null for session and arguments instead
 					// of a member access on DBNull.
 					session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (edvClient).jsObject : null;
 					arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (edvJSData).Arguments : null;
-					// Both aliases point at the same binding; one receives the target object and
-					// the other reads Changing from it, so they must stay the same instance.
-					Microsoft.JScript.LateBinding edvarcallcond18_1 = edvarcallcond18;
-					Microsoft.JScript.LateBinding edvarcallcond18_2 = edvarcallcond18;
 					((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[0] = edvClient;
 					((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[1] = edvSender;
 					((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[2] = edvJSData;
@@ -183,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[14] = return_value;
 					// Only this call resolves OPEN; the result becomes the target object of the
 					// Changing binding, and the condition below reads Changing from that object.
-					edvarcallcond18_2.obj = (Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] { ".{VELDETEC}.ADMIN.SAISIE.GROUPEMENT.DATATABLE.OPEN" }, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()), ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
+					openChanging.obj = (Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] { ".{VELDETEC}.ADMIN.SAISIE.GROUPEMENT.DATATABLE.OPEN" }, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()), ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
 					// Each helper call may write into the stack frame, so the locals are reloaded
 					// from it afterwards; slots 3 to 11 hold the helper functions and are not
 					// reloaded because no call replaces them.
@@ -196,11 +192,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					// The copy runs only while OPEN reports Changing, so it happens before the
 					// flag's new value is committed and is skipped when the rule is checked for
 					// any other reason.
-					if (Microsoft.JScript.Convert.ToBoolean(edvarcallcond18_1.GetNonMissingValue(), true)) {
-						// Both aliases share one Value binding; the _1 alias receives SEARCH.ID as
-						// its target and the plain alias writes into it below.
-						Microsoft.JScript.LateBinding edvarcallNonCond = edvarcallNonCond30;
-						Microsoft.JScript.LateBinding edvarcallNonCond_1 = edvarcallNonCond30;
+					if (Microsoft.JScript.Convert.ToBoolean(openChanging.GetNonMissingValue(), true)) {
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[0] = edvClient;
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[1] = edvSender;
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[2] = edvJSData;
@@ -218,17 +210,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[14] = return_value;
 						// The SEARCH.ID variable is resolved before ROW.ID, so if its lookup
 						// throws, ROW.ID is never read and no value is assigned.
-						edvarcallNonCond_1.obj = (Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] { ".{VELDETEC}.ADMIN.SAISIE.GROUPEMENT.DATATABLE.SEARCH.ID" }, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()), ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
+						searchIdValue.obj = (Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] { ".{VELDETEC}.ADMIN.SAISIE.GROUPEMENT.DATATABLE.SEARCH.ID" }, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()), ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
 						edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[0];
 						edvSender = (EDV.EDVServer.Variable)((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[1];
 						edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[2];
 						session = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[12];
 						arguments = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[13];
 						return_value = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[14];
-						// This separate Value binding receives ROW.ID as its target, so the read
-						// and the write never share a target object.
-						Microsoft.JScript.LateBinding edvarcallNonCond_2 = edvarcallNonCond50;
-						Microsoft.JScript.LateBinding edvarcallNonCond_3 = edvarcallNonCond50;
+						// rowIdValue, a separate Value binding, receives ROW.ID as its target, so
+						// the read and the write never share a target object.
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[0] = edvClient;
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[1] = edvSender;
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[2] = edvJSData;
@@ -244,7 +234,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[12] = session;
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[13] = arguments;
 						((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[14] = return_value;
-						edvarcallNonCond_3.obj = (Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] { ".{VELDETEC}.ADMIN.SAISIE.GROUPEMENT.DATATABLE.ROW.ID" }, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()), ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
+						rowIdValue.obj = (Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] { ".{VELDETEC}.ADMIN.SAISIE.GROUPEMENT.DATATABLE.ROW.ID" }, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine()), ((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
 						edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[0];
 						edvSender = (EDV.EDVServer.Variable)((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[1];
 						edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[2];
@@ -255,7 +245,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						// search identifier takes the selected row's identifier as it stands at
 						// that moment; GetNonMissingValue turns a missing member into undefined
 						// rather than leaving it absent.
-						edvarcallNonCond.SetValue(edvarcallNonCond_2.GetNonMissingValue());
+						searchIdValue.SetValue(rowIdValue.GetNonMissingValue());
 					}
 					((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[0] = edvClient;
 					((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).localVars[1] = edvSender;
@@ -291,19 +281,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)(scope)).localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(scope)).localVars[2];
 			scope.GetParent();
-			Microsoft.JScript.LateBinding edvcodereturn94 = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 			// ToString is called late-bound on the linked variable's value, so a null or undefined
 			// value fails here before edvcode is reached.
-			edvcodereturn94.obj = (Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v));
+			linkToString.obj = (Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v));
 			// The linked variable's value as text is joined to psubvar without a separator; a
 			// value "A" with psubvar ".B" asks edvcode for "A.B".
-			return_value = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(edvcodereturn94.Call(new object[]{}, false, false, v), true) + psubvar, edvClient, edvJSData);
+			return_value = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[]{}, false, false, v), true) + psubvar, edvClient, edvJSData);
 			// The client and data object are written back into the caller's frame so the caller's
 			// reload after the call gets the same values.
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-			scope_1.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -323,10 +313,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			else {
 				return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-			scope_1.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -338,15 +328,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)(scope)).localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(scope)).localVars[2];
 			scope.GetParent();
-			Microsoft.JScript.LateBinding edvarcallreturn42 = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 			// The first variable's value names the second one: if it holds "X.Y", the variable
 			// returned is the one named "X.Y".
-			edvarcallreturn42.obj = (Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v));
-			return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(edvarcallreturn42.Call(new object[]{}, false, false, v), true), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-			scope_1.GetParent();
+			linkToString.obj = (Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v));
+			return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[]{}, false, false, v), true), edvClient, edvJSData);
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -359,10 +349,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(scope)).localVars[2];
 			scope.GetParent();
 			return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-			scope_1.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -376,23 +366,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			scope.GetParent();
 			// The serialized value is passed on as is unless it is an array.
 			object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-			Microsoft.JScript.LateBinding edvarcallcond157 = new Microsoft.JScript.LateBinding("GetType");
-			Microsoft.JScript.LateBinding edvarcallcond157_1 = new Microsoft.JScript.LateBinding("IsArray");
-			Microsoft.JScript.LateBinding edvarcallcond157_2 = edvarcallcond157_1;
-			Microsoft.JScript.LateBinding edvarcallcond157_3 = edvarcallcond157_1;
+			Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			// GetType is called late-bound on the value, so a null serialized value fails here.
-			edvarcallcond157.obj = (Microsoft.JScript.Convert.ToObject(value, v));
-			edvarcallcond157_3.obj = (Microsoft.JScript.Convert.ToObject(edvarcallcond157.Call(new object[]{}, false, false, v), v));
+			getType.obj = (Microsoft.JScript.Convert.ToObject(value, v));
+			isArray.obj = (Microsoft.JScript.Convert.ToObject(getType.Call(new object[]{}, false, false, v), v));
 			// An array serialized value is replaced by DBNull, so script callers never receive the
 			// raw array.
-			if (Microsoft.JScript.Convert.ToBoolean(edvarcallcond157_2.GetNonMissingValue(), true))
+			if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 				return_value = System.DBNull.Value;
 			else
 				return_value = value;
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-			scope_1.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -412,10 +400,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			else {
 				return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-			scope_1.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -435,9 +423,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			else {
 				return_value = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 			}
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			scope_1.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -452,10 +440,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// When args is given, a new data object wraps it for the called code; otherwise the
 			// current call's data object is passed through unchanged.
 			return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? ((EDV.EDVServer.EDVJSData)(new EDV.EDVServer.EDVJSData(args))) : edvJSData);
-			Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-			scope_1.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			return return_value;
 		}
 		
@@ -478,9 +466,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			while ((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (edvJSData).edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null)
 			{
 				try {
-					Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame)(scope_1)).localVars[2] = edvJSData;
-					scope_1.GetParent();
+					Microsoft.JScript.ScriptObject scopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+					((Microsoft.JScript.StackFrame)(scopeBeforeEval)).localVars[2] = edvJSData;
+					scopeBeforeEval.GetParent();
 					// The locals are copied into the current frame before evaluating so the
 					// evaluated text can read and change them by name.
 					Microsoft.JScript.StackFrame localFrame = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
@@ -494,9 +482,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					// The text is evaluated in this engine with access to the current frame, so it
 					// can reach everything in scope.
 					object result = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-					Microsoft.JScript.ScriptObject scope_2 = v.ScriptObjectStackTop().GetParent();
-					edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(scope_2)).localVars[2];
-					scope_2.GetParent();
+					Microsoft.JScript.ScriptObject scopeAfterEval = v.ScriptObjectStackTop().GetParent();
+					edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(scopeAfterEval)).localVars[2];
+					scopeAfterEval.GetParent();
 					// Values changed by the evaluated text are read back from the frame so they
 					// persist into the next pass of the loop.
 					localFrame = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
@@ -519,9 +507,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}
 			}
 			
-			Microsoft.JScript.ScriptObject scope_3 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(scope_3)).localVars[2] = edvJSData;
-			scope_3.GetParent();
+			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(scopeAfter)).localVars[2] = edvJSData;
+			scopeAfter.GetParent();
 			// The final values are written to the frame so the caller sees any changes made during
 			// the pause.
 			Microsoft.JScript.StackFrame finalFrame = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop()));
