@@ -35,7 +35,7 @@ IVariable edvVariable;
 this.me = (Variable)(edvVariable = v.Parent);
 // Stops before jscObject is set, so a variable without a parent never gets this script attached.
 if (Equality.JScriptEquals(edvVariable, System.DBNull.Value)) return;
-this.me.jscObject = (JSCVariable) this;
+this.me.jscObject = this;
 }
 /// <summary>
 /// Runs the page script inside its own JScript stack frame. Nested helpers reach this method's
@@ -270,16 +270,16 @@ case "undefined":
 expr = "";
 break;
 default:
-object obj3;
+object exprText;
 if (Equality.JScriptEquals(expr, System.DBNull.Value))
 {
-obj3 = "";
+exprText = "";
 }
 else
 {
-obj3 = CallMember(expr, "ToString", engine);
+exprText = CallMember(expr, "ToString", engine);
 }
-expr = obj3;
+expr = exprText;
 break;
 }
 // Creates the buffer on first use. It is written back to slot 3 at the end so that Where can see
@@ -374,11 +374,11 @@ object[] locals = ParentLocals(engine);
 Client edvClient = (Client)locals[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
 object linkedName = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", engine);
-object obj2 = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkedName, true), psubvar), edvClient, edvJSData);
+object result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkedName, true), psubvar), edvClient, edvJSData);
 locals = ParentLocals(engine);
 locals[0] = edvClient;
 locals[2] = edvJSData;
-return obj2;
+return result;
 }
 /// <summary>
 /// With a sender, the name is resolved on the sender. Otherwise it is resolved through edvServer
@@ -427,11 +427,11 @@ public static object edvarvalue(object This, Microsoft.JScript.Vsa.VsaEngine eng
 object[] locals = ParentLocals(engine);
 Client edvClient = (Client)locals[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-object obj = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+object result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 locals = ParentLocals(engine);
 locals[0] = edvClient;
 locals[2] = edvJSData;
-return obj;
+return result;
 }
 /// <summary>
 /// Returns DBNull when the serialized value is an array, and the value itself otherwise. A null
@@ -446,19 +446,19 @@ EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
 object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 LateBinding isArray = new LateBinding("IsArray");
 isArray.obj = Microsoft.JScript.Convert.ToObject(CallMember(value, "GetType", engine), engine);
-object obj3;
+object result;
 if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 {
-obj3 = System.DBNull.Value;
+result = System.DBNull.Value;
 }
 else
 {
-obj3 = value;
+result = value;
 }
 locals = ParentLocals(engine);
 locals[0] = edvClient;
 locals[2] = edvJSData;
-return obj3;
+return result;
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static string edvarname(object This, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
@@ -509,11 +509,11 @@ public static object edvcode(object This, Microsoft.JScript.Vsa.VsaEngine engine
 object[] locals = ParentLocals(engine);
 Client edvClient = (Client)locals[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-object obj = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
+object result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
 locals = ParentLocals(engine);
 locals[0] = edvClient;
 locals[2] = edvJSData;
-return obj;
+return result;
 }
 /// <summary>
 /// Loops while the debugger keeps returning an expression. Each expression is evaluated, and its
