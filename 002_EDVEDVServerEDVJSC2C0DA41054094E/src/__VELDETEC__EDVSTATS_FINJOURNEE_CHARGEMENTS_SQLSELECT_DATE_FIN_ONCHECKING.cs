@@ -187,188 +187,178 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     arguments = edvJSData.Arguments;
                 else 
                     arguments = null;
-                // Both names point at the same binding. The object is set through one name and the
-                // value is read through the other, so both must stay on the same "Changing"
-                // binding.
-                Microsoft.JScript.LateBinding func = changing;
-                Microsoft.JScript.LateBinding func0 = changing;
                 // Before each call into a script function, the current locals are written into the
                 // frame. The nested helpers read edvClient and edvJSData from slots 0 and 2 of
                 // this frame.
-                object[] vars = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                vars[0] = edvClient;
-                vars[1] = edvSender;
-                vars[2] = edvJSData;
-                vars[3] = edvcodelinked;
-                vars[4] = edvar;
-                vars[5] = edvarlinked;
-                vars[6] = edvarvalue;
-                vars[7] = edvarvalueserialized;
-                vars[8] = edvarname;
-                vars[9] = edvnew;
-                vars[10] = edvcode;
-                vars[11] = edvDebugPause;
-                vars[12] = session;
-                vars[13] = arguments;
-                vars[14] = dateTime;
-                vars[15] = returnValue;
+                object[] slotsBeforeDateFin = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                slotsBeforeDateFin[0] = edvClient;
+                slotsBeforeDateFin[1] = edvSender;
+                slotsBeforeDateFin[2] = edvJSData;
+                slotsBeforeDateFin[3] = edvcodelinked;
+                slotsBeforeDateFin[4] = edvar;
+                slotsBeforeDateFin[5] = edvarlinked;
+                slotsBeforeDateFin[6] = edvarvalue;
+                slotsBeforeDateFin[7] = edvarvalueserialized;
+                slotsBeforeDateFin[8] = edvarname;
+                slotsBeforeDateFin[9] = edvnew;
+                slotsBeforeDateFin[10] = edvcode;
+                slotsBeforeDateFin[11] = edvDebugPause;
+                slotsBeforeDateFin[12] = session;
+                slotsBeforeDateFin[13] = arguments;
+                slotsBeforeDateFin[14] = dateTime;
+                slotsBeforeDateFin[15] = returnValue;
                 // This looks up the end-date variable itself to test Changing. The new value is
                 // read from edvSender, not from this lookup.
-                object obj = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                object dateFinVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                             ".{VELDETEC}.EDVSTATS.FINJOURNEE.CHARGEMENTS.SQLSELECT.DATE_FIN"}, false, false, this.GetEngine());
                 // After the call, locals are reloaded from the frame because the nested helpers
                 // write slots 0 and 2 back. Skipping the reload would keep stale copies.
-                object[] vars0 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                edvClient = ((EDV.EDVServer.Client)(vars0[0]));
-                edvSender = ((EDV.EDVServer.Variable)(vars0[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(vars0[2]));
-                session = vars0[12];
-                arguments = vars0[13];
-                dateTime = vars0[14];
-                returnValue = vars0[15];
-                func0.obj = Microsoft.JScript.Convert.ToObject(obj, this.GetEngine());
+                object[] slotsAfterDateFin = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                edvClient = ((EDV.EDVServer.Client)(slotsAfterDateFin[0]));
+                edvSender = ((EDV.EDVServer.Variable)(slotsAfterDateFin[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterDateFin[2]));
+                session = slotsAfterDateFin[12];
+                arguments = slotsAfterDateFin[13];
+                dateTime = slotsAfterDateFin[14];
+                returnValue = slotsAfterDateFin[15];
+                changing.obj = Microsoft.JScript.Convert.ToObject(dateFinVar, this.GetEngine());
                 // If Changing is false, the whole body is skipped and both variables are left
                 // untouched.
-                if (Microsoft.JScript.Convert.ToBoolean(func.GetNonMissingValue(), true)) {
+                if (Microsoft.JScript.Convert.ToBoolean(changing.GetNonMissingValue(), true)) {
                     // dateTime holds the incoming value before anything is written. Both the time
                     // text and the truncated date are taken from this same snapshot.
                     dateTime = edvSender.Value;
-                    Microsoft.JScript.Equality tmp0 = hourEquality;
                     hour.obj = Microsoft.JScript.Convert.ToObject(dateTime, this.GetEngine());
                     // Only the hour is tested, so a value whose hour is 0 is left unchanged even
                     // if it has minutes or seconds. If writing DATE_FIN below runs this hook
                     // again, the truncated value has hour 0 and the branch is skipped, which ends
                     // the chain.
-                    if ((tmp0.EvaluateEquality(hour.GetNonMissingValue(), 0) == false)) {
-                        Microsoft.JScript.LateBinding func1 = heureValue;
-                        Microsoft.JScript.LateBinding func2 = heureValue;
-                        object[] vars1 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                        vars1[0] = edvClient;
-                        vars1[1] = edvSender;
-                        vars1[2] = edvJSData;
-                        vars1[3] = edvcodelinked;
-                        vars1[4] = edvar;
-                        vars1[5] = edvarlinked;
-                        vars1[6] = edvarvalue;
-                        vars1[7] = edvarvalueserialized;
-                        vars1[8] = edvarname;
-                        vars1[9] = edvnew;
-                        vars1[10] = edvcode;
-                        vars1[11] = edvDebugPause;
-                        vars1[12] = session;
-                        vars1[13] = arguments;
-                        vars1[14] = dateTime;
-                        vars1[15] = returnValue;
+                    if ((hourEquality.EvaluateEquality(hour.GetNonMissingValue(), 0) == false)) {
+                        object[] slotsBeforeHeure = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                        slotsBeforeHeure[0] = edvClient;
+                        slotsBeforeHeure[1] = edvSender;
+                        slotsBeforeHeure[2] = edvJSData;
+                        slotsBeforeHeure[3] = edvcodelinked;
+                        slotsBeforeHeure[4] = edvar;
+                        slotsBeforeHeure[5] = edvarlinked;
+                        slotsBeforeHeure[6] = edvarvalue;
+                        slotsBeforeHeure[7] = edvarvalueserialized;
+                        slotsBeforeHeure[8] = edvarname;
+                        slotsBeforeHeure[9] = edvnew;
+                        slotsBeforeHeure[10] = edvcode;
+                        slotsBeforeHeure[11] = edvDebugPause;
+                        slotsBeforeHeure[12] = session;
+                        slotsBeforeHeure[13] = arguments;
+                        slotsBeforeHeure[14] = dateTime;
+                        slotsBeforeHeure[15] = returnValue;
                         // The time is written first, while dateTime still carries it. DATE_FIN is
                         // truncated afterwards, so its write cannot affect the text stored here.
-                        object obj0 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                        object dateFinHeureVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.EDVSTATS.FINJOURNEE.CHARGEMENTS.SQLSELECT.DATE_FIN_HEURE"}, false, false, this.GetEngine());
-                        object[] vars2 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                        edvClient = ((EDV.EDVServer.Client)(vars2[0]));
-                        edvSender = ((EDV.EDVServer.Variable)(vars2[1]));
-                        edvJSData = ((EDV.EDVServer.EDVJSData)(vars2[2]));
-                        session = vars2[12];
-                        arguments = vars2[13];
-                        dateTime = vars2[14];
-                        returnValue = vars2[15];
-                        func2.obj = Microsoft.JScript.Convert.ToObject(obj0, this.GetEngine());
-                        object[] vars3 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                        vars3[0] = edvClient;
-                        vars3[1] = edvSender;
-                        vars3[2] = edvJSData;
-                        vars3[3] = edvcodelinked;
-                        vars3[4] = edvar;
-                        vars3[5] = edvarlinked;
-                        vars3[6] = edvarvalue;
-                        vars3[7] = edvarvalueserialized;
-                        vars3[8] = edvarname;
-                        vars3[9] = edvnew;
-                        vars3[10] = edvcode;
-                        vars3[11] = edvDebugPause;
-                        vars3[12] = session;
-                        vars3[13] = arguments;
-                        vars3[14] = dateTime;
-                        vars3[15] = returnValue;
-                        object ExpressionObject = dateTime;
-                        object ExpressionObject0;
+                        object[] slotsAfterHeure = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                        edvClient = ((EDV.EDVServer.Client)(slotsAfterHeure[0]));
+                        edvSender = ((EDV.EDVServer.Variable)(slotsAfterHeure[1]));
+                        edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterHeure[2]));
+                        session = slotsAfterHeure[12];
+                        arguments = slotsAfterHeure[13];
+                        dateTime = slotsAfterHeure[14];
+                        returnValue = slotsAfterHeure[15];
+                        heureValue.obj = Microsoft.JScript.Convert.ToObject(dateFinHeureVar, this.GetEngine());
+                        object[] slotsBeforeFormat = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                        slotsBeforeFormat[0] = edvClient;
+                        slotsBeforeFormat[1] = edvSender;
+                        slotsBeforeFormat[2] = edvJSData;
+                        slotsBeforeFormat[3] = edvcodelinked;
+                        slotsBeforeFormat[4] = edvar;
+                        slotsBeforeFormat[5] = edvarlinked;
+                        slotsBeforeFormat[6] = edvarvalue;
+                        slotsBeforeFormat[7] = edvarvalueserialized;
+                        slotsBeforeFormat[8] = edvarname;
+                        slotsBeforeFormat[9] = edvnew;
+                        slotsBeforeFormat[10] = edvcode;
+                        slotsBeforeFormat[11] = edvDebugPause;
+                        slotsBeforeFormat[12] = session;
+                        slotsBeforeFormat[13] = arguments;
+                        slotsBeforeFormat[14] = dateTime;
+                        slotsBeforeFormat[15] = returnValue;
+                        object dateTimeValue = dateTime;
+                        object timeText;
                         // A string value is stored as it is. Only a non-string value is formatted
                         // as 24-hour "HH:mm:ss", for example 09:07:03 becomes "09:07:03".
-                        if ((ExpressionObject is string)) 
-                            ExpressionObject0 = ExpressionObject.ToString();
+                        if ((dateTimeValue is string)) 
+                            timeText = dateTimeValue.ToString();
                         else {
-                            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(ExpressionObject, this.GetEngine());
-                            ExpressionObject0 = toStringBinding.Call(new object[] {
+                            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(dateTimeValue, this.GetEngine());
+                            timeText = toStringBinding.Call(new object[] {
                                         "HH:mm:ss"}, false, false, this.GetEngine());
                         }
-                        object[] vars4 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                        edvClient = ((EDV.EDVServer.Client)(vars4[0]));
-                        edvSender = ((EDV.EDVServer.Variable)(vars4[1]));
-                        edvJSData = ((EDV.EDVServer.EDVJSData)(vars4[2]));
-                        session = vars4[12];
-                        arguments = vars4[13];
-                        dateTime = vars4[14];
-                        returnValue = vars4[15];
-                        // func1 and func2 share the heureValue binding, so this assigns Value on
-                        // the DATE_FIN_HEURE variable fetched just above.
-                        func1.SetValue(ExpressionObject0);
-                        Microsoft.JScript.LateBinding func3 = finValue;
-                        Microsoft.JScript.LateBinding func4 = finValue;
-                        object[] vars5 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                        vars5[0] = edvClient;
-                        vars5[1] = edvSender;
-                        vars5[2] = edvJSData;
-                        vars5[3] = edvcodelinked;
-                        vars5[4] = edvar;
-                        vars5[5] = edvarlinked;
-                        vars5[6] = edvarvalue;
-                        vars5[7] = edvarvalueserialized;
-                        vars5[8] = edvarname;
-                        vars5[9] = edvnew;
-                        vars5[10] = edvcode;
-                        vars5[11] = edvDebugPause;
-                        vars5[12] = session;
-                        vars5[13] = arguments;
-                        vars5[14] = dateTime;
-                        vars5[15] = returnValue;
+                        object[] slotsAfterFormat = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                        edvClient = ((EDV.EDVServer.Client)(slotsAfterFormat[0]));
+                        edvSender = ((EDV.EDVServer.Variable)(slotsAfterFormat[1]));
+                        edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterFormat[2]));
+                        session = slotsAfterFormat[12];
+                        arguments = slotsAfterFormat[13];
+                        dateTime = slotsAfterFormat[14];
+                        returnValue = slotsAfterFormat[15];
+                        // heureValue is bound to the DATE_FIN_HEURE variable fetched just above, so
+                        // this assigns that variable's Value.
+                        heureValue.SetValue(timeText);
+                        object[] slotsBeforeDateFinTarget = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                        slotsBeforeDateFinTarget[0] = edvClient;
+                        slotsBeforeDateFinTarget[1] = edvSender;
+                        slotsBeforeDateFinTarget[2] = edvJSData;
+                        slotsBeforeDateFinTarget[3] = edvcodelinked;
+                        slotsBeforeDateFinTarget[4] = edvar;
+                        slotsBeforeDateFinTarget[5] = edvarlinked;
+                        slotsBeforeDateFinTarget[6] = edvarvalue;
+                        slotsBeforeDateFinTarget[7] = edvarvalueserialized;
+                        slotsBeforeDateFinTarget[8] = edvarname;
+                        slotsBeforeDateFinTarget[9] = edvnew;
+                        slotsBeforeDateFinTarget[10] = edvcode;
+                        slotsBeforeDateFinTarget[11] = edvDebugPause;
+                        slotsBeforeDateFinTarget[12] = session;
+                        slotsBeforeDateFinTarget[13] = arguments;
+                        slotsBeforeDateFinTarget[14] = dateTime;
+                        slotsBeforeDateFinTarget[15] = returnValue;
                         // The end-date variable is looked up again instead of reusing the earlier
                         // lookup. The binding's object was replaced by the DATE_FIN_HEURE variable
                         // in between.
-                        object obj1 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                        object dateFinTargetVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(this.GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.EDVSTATS.FINJOURNEE.CHARGEMENTS.SQLSELECT.DATE_FIN"}, false, false, this.GetEngine());
-                        object[] vars6 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                        edvClient = ((EDV.EDVServer.Client)(vars6[0]));
-                        edvSender = ((EDV.EDVServer.Variable)(vars6[1]));
-                        edvJSData = ((EDV.EDVServer.EDVJSData)(vars6[2]));
-                        session = vars6[12];
-                        arguments = vars6[13];
-                        dateTime = vars6[14];
-                        returnValue = vars6[15];
-                        func4.obj = Microsoft.JScript.Convert.ToObject(obj1, this.GetEngine());
+                        object[] slotsAfterDateFinTarget = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                        edvClient = ((EDV.EDVServer.Client)(slotsAfterDateFinTarget[0]));
+                        edvSender = ((EDV.EDVServer.Variable)(slotsAfterDateFinTarget[1]));
+                        edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterDateFinTarget[2]));
+                        session = slotsAfterDateFinTarget[12];
+                        arguments = slotsAfterDateFinTarget[13];
+                        dateTime = slotsAfterDateFinTarget[14];
+                        returnValue = slotsAfterDateFinTarget[15];
+                        finValue.obj = Microsoft.JScript.Convert.ToObject(dateFinTargetVar, this.GetEngine());
                         // Date drops the time of day, so 14:05:30 on a given day becomes 00:00:00
                         // on the same day.
                         date.obj = Microsoft.JScript.Convert.ToObject(dateTime, this.GetEngine());
-                        func3.SetValue(date.GetNonMissingValue());
+                        finValue.SetValue(date.GetNonMissingValue());
                     }
                 }
                 // Locals are written back to the frame on every path, including when Changing is
                 // false.
-                object[] vars7 = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
-                vars7[0] = edvClient;
-                vars7[1] = edvSender;
-                vars7[2] = edvJSData;
-                vars7[3] = edvcodelinked;
-                vars7[4] = edvar;
-                vars7[5] = edvarlinked;
-                vars7[6] = edvarvalue;
-                vars7[7] = edvarvalueserialized;
-                vars7[8] = edvarname;
-                vars7[9] = edvnew;
-                vars7[10] = edvcode;
-                vars7[11] = edvDebugPause;
-                vars7[12] = session;
-                vars7[13] = arguments;
-                vars7[14] = dateTime;
-                vars7[15] = returnValue;
+                object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(this.GetEngine().ScriptObjectStackTop())).localVars;
+                slotsAtEnd[0] = edvClient;
+                slotsAtEnd[1] = edvSender;
+                slotsAtEnd[2] = edvJSData;
+                slotsAtEnd[3] = edvcodelinked;
+                slotsAtEnd[4] = edvar;
+                slotsAtEnd[5] = edvarlinked;
+                slotsAtEnd[6] = edvarvalue;
+                slotsAtEnd[7] = edvarvalueserialized;
+                slotsAtEnd[8] = edvarname;
+                slotsAtEnd[9] = edvnew;
+                slotsAtEnd[10] = edvcode;
+                slotsAtEnd[11] = edvDebugPause;
+                slotsAtEnd[12] = session;
+                slotsAtEnd[13] = arguments;
+                slotsAtEnd[14] = dateTime;
+                slotsAtEnd[15] = returnValue;
             }
             finally {
                 // Popping the frame in finally keeps the engine's scope stack balanced even when a
@@ -381,162 +371,160 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object ekm(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] session = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            object return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(session[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(session[2]));
-            Microsoft.JScript.ScriptObject prototype = parent.GetParent();
-            Microsoft.JScript.LateBinding node = new Microsoft.JScript.LateBinding("ToString");
-            node.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            return0 = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(node.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            vars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype0 = parent0.GetParent();
-            return return0;
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            slotsAfter[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable ekn(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] var = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            EDV.EDVInterfaces.IVariable return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(var[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(var[2]));
-            Microsoft.JScript.ScriptObject prototype1 = parent.GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
             if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == true)) 
-                return0 = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             else 
-                return0 = edvSender[varName];
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            vars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype0 = parent0.GetParent();
-            return return0;
+                result = edvSender[varName];
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            slotsAfter[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable eko(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] session = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            EDV.EDVInterfaces.IVariable return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(session[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(session[2]));
-            Microsoft.JScript.ScriptObject prototype = parent.GetParent();
-            Microsoft.JScript.LateBinding node = new Microsoft.JScript.LateBinding("ToString");
-            node.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            return0 = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(node.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            vars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype0 = parent0.GetParent();
-            return return0;
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            slotsAfter[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object ekp(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] session = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            object return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(session[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(session[2]));
-            Microsoft.JScript.ScriptObject prototype = parent.GetParent();
-            return0 = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            vars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype0 = parent0.GetParent();
-            return return0;
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
+            result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            slotsAfter[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object ekq(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] session = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            object return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(session[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(session[2]));
-            Microsoft.JScript.ScriptObject prototype = parent.GetParent();
-            Microsoft.JScript.LateBinding node = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding node0 = new Microsoft.JScript.LateBinding("IsArray");
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             object value;
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            Microsoft.JScript.LateBinding func = node0;
-            Microsoft.JScript.LateBinding func0 = node0;
-            node.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            func0.obj = Microsoft.JScript.Convert.ToObject(node.Call(new object[0], false, false, v), v);
-            if ((Microsoft.JScript.Convert.ToBoolean(func.GetNonMissingValue(), true) == true)) 
-                return0 = System.DBNull.Value;
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+            if ((Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) == true)) 
+                result = System.DBNull.Value;
             else 
-                return0 = value;
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            vars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype0 = parent0.GetParent();
-            return return0;
+                result = value;
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            slotsAfter[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static string ekr(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] var = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            string return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(var[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(var[2]));
-            Microsoft.JScript.ScriptObject prototype0 = parent.GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            string result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
             if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == true)) 
-                return0 = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             else 
-                return0 = edvSender[varName].Name;
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            vars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype = parent0.GetParent();
-            return return0;
+                result = edvSender[varName].Name;
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            slotsAfter[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable eks(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] environment = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            EDV.EDVInterfaces.IVariable return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(environment[0]));
-            Microsoft.JScript.ScriptObject prototype = parent.GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
             if ((object)newName == null) 
-                return0 = EDV.EDVServer.Variable.FromModel(source);
+                result = EDV.EDVServer.Variable.FromModel(source);
             else 
-                return0 = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            Microsoft.JScript.ScriptObject prototype0 = parent0.GetParent();
-            return return0;
+                result = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object ekt(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            object[] function = ((Microsoft.JScript.StackFrame)(parent)).localVars;
-            object return0;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(function[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(function[2]));
-            Microsoft.JScript.ScriptObject prototype0 = parent.GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(parent)).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
             if ((args != null)) 
-                return0 = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, new EDV.EDVServer.EDVJSData(args));
+                result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, new EDV.EDVServer.EDVJSData(args));
             else 
-                return0 = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            object[] vars = ((Microsoft.JScript.StackFrame)(parent0)).localVars;
-            vars[0] = edvClient;
-            vars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype = parent0.GetParent();
-            return return0;
+                result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            slotsAfter[0] = edvClient;
+            slotsAfter[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -546,53 +534,53 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             string toEval;
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(parent)).localVars[2]));
-            Microsoft.JScript.ScriptObject prototype0 = parent.GetParent();
+            Microsoft.JScript.ScriptObject grandparent = parent.GetParent();
             while ((toEval = EDV.EDVServer.EDVDebug.Pause(!(Microsoft.JScript.Equality.JScriptEquals(edvJSData, global::System.DBNull.Value) == true) ? edvJSData.edvDebugId : 0L, line, localValues, !((Microsoft.JScript.Equality.JScriptEquals(thisObject, null) == true) || (Microsoft.JScript.Equality.JScriptEquals(thisObject, global::System.DBNull.Value) == true)) ? thisObject : @this)) != null) {
                 try {
-                    Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)(parent0)).localVars[2] = edvJSData;
-                    Microsoft.JScript.ScriptObject prototype1 = parent0.GetParent();
+                    Microsoft.JScript.ScriptObject parentBeforeEval = v.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)(parentBeforeEval)).localVars[2] = edvJSData;
+                    Microsoft.JScript.ScriptObject grandparentBeforeEval = parentBeforeEval.GetParent();
                     // The debug locals are pushed into the frame before eval and reloaded after
                     // it. This way the evaluated expression can read and change line, localValues
                     // and the other locals.
-                    object[] vars = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    vars[0] = ((int)(line));
-                    vars[1] = localValues;
-                    vars[2] = thisObject;
-                    vars[3] = toEval;
-                    vars[4] = msg;
-                    vars[5] = returnValue;
-                    vars[6] = edvJSData;
-                    object run = Microsoft.JScript.Eval.JScriptEvaluate(((object)(toEval)), v);
-                    Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(parent1)).localVars[2]));
-                    Microsoft.JScript.ScriptObject prototype = parent1.GetParent();
-                    object[] vars0 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(vars0[0], System.TypeCode.Int32, false)));
-                    localValues = vars0[1];
-                    thisObject = vars0[2];
-                    toEval = Microsoft.JScript.Convert.ToString(vars0[3], true);
-                    msg = vars0[4];
-                    returnValue = vars0[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(vars0[6]));
-                    localValues = run;
+                    object[] ownSlots = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    ownSlots[0] = ((int)(line));
+                    ownSlots[1] = localValues;
+                    ownSlots[2] = thisObject;
+                    ownSlots[3] = toEval;
+                    ownSlots[4] = msg;
+                    ownSlots[5] = returnValue;
+                    ownSlots[6] = edvJSData;
+                    object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(((object)(toEval)), v);
+                    Microsoft.JScript.ScriptObject parentAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(parentAfterEval)).localVars[2]));
+                    Microsoft.JScript.ScriptObject grandparentAfterEval = parentAfterEval.GetParent();
+                    object[] ownSlotsAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(ownSlotsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = ownSlotsAfterEval[1];
+                    thisObject = ownSlotsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(ownSlotsAfterEval[3], true);
+                    msg = ownSlotsAfterEval[4];
+                    returnValue = ownSlotsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(ownSlotsAfterEval[6]));
+                    localValues = evaluated;
                 }
                 catch (System.Exception exception) {
                     msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
                     localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
                 }
             }
-            Microsoft.JScript.ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(parent3)).localVars[2] = edvJSData;
-            Microsoft.JScript.ScriptObject prototype2 = parent3.GetParent();
-            object[] var = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-            var[0] = ((int)(line));
-            var[1] = localValues;
-            var[2] = thisObject;
-            var[3] = toEval;
-            var[4] = msg;
-            var[5] = returnValue;
-            var[6] = edvJSData;
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(parentAfter)).localVars[2] = edvJSData;
+            Microsoft.JScript.ScriptObject grandparentAfter = parentAfter.GetParent();
+            object[] ownSlotsAfter = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+            ownSlotsAfter[0] = ((int)(line));
+            ownSlotsAfter[1] = localValues;
+            ownSlotsAfter[2] = thisObject;
+            ownSlotsAfter[3] = toEval;
+            ownSlotsAfter[4] = msg;
+            ownSlotsAfter[5] = returnValue;
+            ownSlotsAfter[6] = edvJSData;
         }
     }
 }
