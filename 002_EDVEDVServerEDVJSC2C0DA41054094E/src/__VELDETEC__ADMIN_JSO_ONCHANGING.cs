@@ -298,32 +298,32 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // A nested helper reads the caller's locals from the parent stack frame. Slot 0 is
             // edvClient and slot 2 is edvJSData, matching the outer frame layout in
             // ValueFromScript.
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
-            object[] rhs = ((Microsoft.JScript.StackFrame)thisObject).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)callerScope).localVars;
             object return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(rhs[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(rhs[2]));
-            Microsoft.JScript.LateBinding safejseval_tmpvar = new Microsoft.JScript.LateBinding("ToString");
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
             // Takes the value of the link variable as a name prefix. For example, if pvarlink's
             // value is ".A.B" and psubvar is ".RUN", the code run is ".A.B.RUN".
-            safejseval_tmpvar.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            return_value = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(safejseval_tmpvar.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            return_value = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
             // Writes client and data back into the parent frame after the call, so the enclosing
             // script keeps seeing these values in its frame slots.
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            object[] setLhs = ((Microsoft.JScript.StackFrame)current).localVars;
-            setLhs[0] = edvClient;
-            setLhs[2] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable Edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
-            object[] rhs = ((Microsoft.JScript.StackFrame)thisObject).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)callerScope).localVars;
             EDV.EDVInterfaces.IVariable return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(rhs[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(rhs[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
             // When a sender variable is given, the name is resolved relative to it through its
             // indexer. Otherwise it is resolved through the server lookup, using the client and
             // script data of this frame.
@@ -333,82 +333,82 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            object[] setLhs = ((Microsoft.JScript.StackFrame)current).localVars;
-            setLhs[0] = edvClient;
-            setLhs[2] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable EdvarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
-            object[] rhs = ((Microsoft.JScript.StackFrame)thisObject).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)callerScope).localVars;
             EDV.EDVInterfaces.IVariable return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(rhs[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(rhs[2]));
-            Microsoft.JScript.LateBinding safejseval_tmpvar = new Microsoft.JScript.LateBinding("ToString");
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
             // Follows one level of indirection: the named variable's value, converted with
             // ToString, is used as the name of the variable that is returned.
-            safejseval_tmpvar.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(safejseval_tmpvar.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            object[] setLhs = ((Microsoft.JScript.StackFrame)current).localVars;
-            setLhs[0] = edvClient;
-            setLhs[2] = edvJSData;
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object EdvarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
-            object[] rhs = ((Microsoft.JScript.StackFrame)thisObject).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)callerScope).localVars;
             object return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(rhs[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(rhs[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
             return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            object[] setLhs = ((Microsoft.JScript.StackFrame)current).localVars;
-            setLhs[0] = edvClient;
-            setLhs[2] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object EdvarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
-            object[] rhs = ((Microsoft.JScript.StackFrame)thisObject).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)callerScope).localVars;
             object return_value;
             object value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(rhs[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(rhs[2]));
-            Microsoft.JScript.LateBinding safejseval_tmpvar = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding safejseval_tmpvar0 = new Microsoft.JScript.LateBinding("IsArray");
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             // An array-typed serialized value is replaced by DBNull, so callers only receive
             // non-array serialized values through this helper.
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            safejseval_tmpvar.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            safejseval_tmpvar0.obj = Microsoft.JScript.Convert.ToObject(safejseval_tmpvar.Call(new object[0], false, false, v), v);
-            if (Microsoft.JScript.Convert.ToBoolean(safejseval_tmpvar0.GetNonMissingValue(), true)) {
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) {
                 return_value = global::System.DBNull.Value;
             }
             else {
                 return_value = value;
             }
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            object[] setLhs = ((Microsoft.JScript.StackFrame)current).localVars;
-            setLhs[0] = edvClient;
-            setLhs[2] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static string EdvarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
-            object[] rhs = ((Microsoft.JScript.StackFrame)thisObject).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)callerScope).localVars;
             string return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(rhs[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(rhs[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
             // Same sender-relative rule as Edvar: with a sender the child's Name is taken,
             // otherwise the server lookup's Name.
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
@@ -417,20 +417,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            object[] setLhs = ((Microsoft.JScript.StackFrame)current).localVars;
-            setLhs[0] = edvClient;
-            setLhs[2] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable return_value;
             // Only slot 0, the client, is needed here, because FromModel and Clone take no script
             // data.
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)thisObject).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)callerScope).localVars[0]));
             // With no new name, the variable is built from the model only. With a name, that
             // result is cloned through the client under the new name.
             if (newName == null) {
@@ -439,25 +439,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 return_value = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
             }
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)current).localVars[0] = edvClient;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars[0] = edvClient;
             return return_value;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
-            Microsoft.JScript.ScriptObject thisObject = v.ScriptObjectStackTop().GetParent();
-            object[] rhs = ((Microsoft.JScript.StackFrame)thisObject).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)callerScope).localVars;
             object return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(rhs[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(rhs[2]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
             // A non-null args value starts a fresh EDVJSData for the called code. Otherwise the
             // caller's data, and with it its arguments, is passed on.
             return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-            Microsoft.JScript.ScriptObject current = v.ScriptObjectStackTop().GetParent();
-            object[] setLhs = ((Microsoft.JScript.StackFrame)current).localVars;
-            setLhs[0] = edvClient;
-            setLhs[2] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
             return return_value;
         }
         
@@ -479,8 +479,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 try {
                     // Pushes the current locals into both frames before evaluating, so the
                     // evaluated text reads the live values of line, localValues and the others.
-                    Microsoft.JScript.ScriptObject current0 = v.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)current0).localVars[2] = edvJSData;
+                    Microsoft.JScript.ScriptObject callerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)callerScopeBeforeEval).localVars[2] = edvJSData;
                     object[] frameLocals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
                     frameLocals[0] = line;
                     frameLocals[1] = localValues;
@@ -494,16 +494,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
                     // Reloads the locals after evaluation, because the evaluated text may have
                     // reassigned any of them through the frame.
-                    Microsoft.JScript.ScriptObject current1 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)current1).localVars[2]));
-                    object[] obj0 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(obj0[0], System.TypeCode.Int32, false)));
-                    localValues = obj0[1];
-                    thisObject = obj0[2];
-                    toEval = Microsoft.JScript.Convert.ToString(obj0[3], true);
-                    msg = obj0[4];
-                    return_value = obj0[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(obj0[6]));
+                    Microsoft.JScript.ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)callerScopeAfterEval).localVars[2]));
+                    object[] ownSlotsAfterEval = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(ownSlotsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = ownSlotsAfterEval[1];
+                    thisObject = ownSlotsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(ownSlotsAfterEval[3], true);
+                    msg = ownSlotsAfterEval[4];
+                    return_value = ownSlotsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(ownSlotsAfterEval[6]));
                     localValues = evaluated;
                 }
                 catch (global::System.Exception exception) {
@@ -515,16 +515,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             // Final write-back keeps the frames consistent with any changes made during the pause
             // before control returns to the script.
-            Microsoft.JScript.ScriptObject current2 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)current2).localVars[2] = edvJSData;
-            object[] obj1 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-            obj1[0] = line;
-            obj1[1] = localValues;
-            obj1[2] = thisObject;
-            obj1[3] = toEval;
-            obj1[4] = msg;
-            obj1[5] = return_value;
-            obj1[6] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)callerScopeAfter).localVars[2] = edvJSData;
+            object[] ownSlotsAfter = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+            ownSlotsAfter[0] = line;
+            ownSlotsAfter[1] = localValues;
+            ownSlotsAfter[2] = thisObject;
+            ownSlotsAfter[3] = toEval;
+            ownSlotsAfter[4] = msg;
+            ownSlotsAfter[5] = return_value;
+            ownSlotsAfter[6] = edvJSData;
         }
     }
 }
