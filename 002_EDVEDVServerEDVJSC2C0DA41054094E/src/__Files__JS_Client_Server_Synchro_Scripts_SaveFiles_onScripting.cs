@@ -164,40 +164,40 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("msg:597", typeof(object).TypeHandle, 4), 
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5), 
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.LateBinding ltb = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.LateBinding ltc = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding tracePathCheck = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding tracePathValue = new Microsoft.JScript.LateBinding("Value");
                 object session = (Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : (object)edvClient.jsObject);
                 object arguments = (Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? null : (object)edvJSData.Arguments);
                 // Copies every local into the engine stack frame before calling into script. The
                 // nested helpers read edvClient and edvJSData from this frame at slots 0 and 2, so
                 // the order here must match the JSLocalField list above exactly.
                 StoreLocals(edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, dir, refDate, files, i, fileDate, subDir, returnValue);
-                object ltm = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                object tracePathVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                             ".{VELDETEC}.SYNCHRO.TRACE.PATH"}, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Reloads the first three slots after the call, because a nested helper or a debug
                 // eval may have written new values into the frame. The C# locals would otherwise
                 // be stale.
-                object[] ltn = StackLocals();
-                edvClient = ((EDV.EDVServer.Client)(ltn[0]));
-                edvSender = ((EDV.EDVServer.Variable)(ltn[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(ltn[2]));
-                ltb.obj = Microsoft.JScript.Convert.ToObject(ltm, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                object[] slotsAfterCheck = StackLocals();
+                edvClient = ((EDV.EDVServer.Client)(slotsAfterCheck[0]));
+                edvSender = ((EDV.EDVServer.Variable)(slotsAfterCheck[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterCheck[2]));
+                tracePathCheck.obj = Microsoft.JScript.Convert.ToObject(tracePathVar, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // The whole job is skipped when the trace-path variable's Value is falsy under
                 // JScript rules, so an unset, empty or zero setting disables archiving.
-                if (Microsoft.JScript.Convert.ToBoolean(ltb.GetNonMissingValue(), true)) {
+                if (Microsoft.JScript.Convert.ToBoolean(tracePathCheck.GetNonMissingValue(), true)) {
                     // Frame is refreshed again before the second script call, for the same reason
                     // as the first.
                     StoreLocals(edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, dir, refDate, files, i, fileDate, subDir, returnValue);
                     // The variable is looked up a second time rather than reusing the first
                     // result, to mirror the script text, which calls edvar twice.
-                    object ltr = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                    object dirVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.SYNCHRO.TRACE.PATH"}, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                    object[] lts = StackLocals();
-                    edvClient = ((EDV.EDVServer.Client)(lts[0]));
-                    edvSender = ((EDV.EDVServer.Variable)(lts[1]));
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(lts[2]));
-                    ltc.obj = Microsoft.JScript.Convert.ToObject(ltr, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                    dir = ltc.GetNonMissingValue();
+                    object[] slotsAfterDir = StackLocals();
+                    edvClient = ((EDV.EDVServer.Client)(slotsAfterDir[0]));
+                    edvSender = ((EDV.EDVServer.Variable)(slotsAfterDir[1]));
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterDir[2]));
+                    tracePathValue.obj = Microsoft.JScript.Convert.ToObject(dirVar, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                    dir = tracePathValue.GetNonMissingValue();
                     // A path that is set but does not exist, or is not a folder, is a quiet no-op:
                     // nothing is created and no error is raised.
                     if (System.IO.Directory.Exists(Microsoft.JScript.Convert.ToString(dir, true))) {
@@ -263,20 +263,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_LocalVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_LocalVars[2]));
             _Parent = _Parent.GetParent();
-            Microsoft.JScript.LateBinding l = new Microsoft.JScript.LateBinding("ToString");
-            l.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
             // Builds a variable name from the Value of the link variable plus the suffix, then
             // runs that variable's code. For example, a link whose value is ".A" with suffix
             // ".RUN" runs ".A.RUN". A null Value throws when ToString is called.
-            returnValue = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(l.Call(new object[] {
+            returnValue = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {
                                 }, false, false, v), true) + psubvar), edvClient, edvJSData);
             // Writes the client and data back to the caller's frame so the caller's reload after
             // the call sees the same values.
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _LocalVars1[2] = edvJSData;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _LocalVarsAfter[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -297,11 +297,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             else {
                 returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _LocalVars1[2] = edvJSData;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _LocalVarsAfter[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -314,17 +314,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_LocalVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_LocalVars[2]));
             _Parent = _Parent.GetParent();
-            Microsoft.JScript.LateBinding l = new Microsoft.JScript.LateBinding("ToString");
-            l.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+            linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
             // This is a two-step lookup: the first variable's Value, as text, is the name of the
             // variable actually returned.
-            returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(l.Call(new object[] {
+            returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {
                                 }, false, false, v), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _LocalVars1[2] = edvJSData;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _LocalVarsAfter[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -338,11 +338,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_LocalVars[2]));
             _Parent = _Parent.GetParent();
             returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _LocalVars1[2] = edvJSData;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _LocalVarsAfter[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -355,26 +355,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_LocalVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_LocalVars[2]));
             _Parent = _Parent.GetParent();
-            Microsoft.JScript.LateBinding l1 = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding l2 = new Microsoft.JScript.LateBinding("IsArray");
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             // If the looked-up variable has a null ValueSerialized, the GetType call throws here.
             object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            l1.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            l2.obj = Microsoft.JScript.Convert.ToObject(l1.Call(new object[] {
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[] {
                                 }, false, false, v), v);
             // Array-typed serialized values are not returned as-is. They come back as DBNull,
             // which the script text writes as null, and callers must handle that.
-            if (Microsoft.JScript.Convert.ToBoolean(l2.GetNonMissingValue(), true)) {
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) {
                 returnValue = System.DBNull.Value;
             }
             else {
                 returnValue = value;
             }
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _LocalVars1[2] = edvJSData;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _LocalVarsAfter[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -395,11 +395,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             else {
                 returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _LocalVars1[2] = edvJSData;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _LocalVarsAfter[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -421,10 +421,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             else {
                 returnValue = edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName);
             }
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -440,11 +440,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // A null args keeps the caller's data object; any other value wraps args in a fresh
             // EDVJSData, so the called code sees those arguments instead.
             returnValue = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args)));
-            Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(_Parent1)).localVars;
-            _LocalVars1[0] = edvClient;
-            _LocalVars1[2] = edvJSData;
-            _Parent1 = _Parent1.GetParent();
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] _LocalVarsAfter = ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars;
+            _LocalVarsAfter[0] = edvClient;
+            _LocalVarsAfter[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
             return returnValue;
         }
         
@@ -465,31 +465,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 try {
                     // Before eval, the helper's own locals and the caller's data slot are pushed
                     // into the frames so the evaluated text can read and change them by name.
-                    Microsoft.JScript.ScriptObject _Parent1 = v.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)(_Parent1)).localVars[2] = edvJSData;
-                    _Parent1 = _Parent1.GetParent();
-                    object[] _LocalVars1 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    _LocalVars1[0] = line;
-                    _LocalVars1[1] = localValues;
-                    _LocalVars1[2] = thisObject;
-                    _LocalVars1[3] = toEval;
-                    _LocalVars1[4] = msg;
-                    _LocalVars1[5] = returnValue;
-                    _LocalVars1[6] = edvJSData;
+                    Microsoft.JScript.ScriptObject _ParentBeforeEval = v.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)(_ParentBeforeEval)).localVars[2] = edvJSData;
+                    _ParentBeforeEval = _ParentBeforeEval.GetParent();
+                    object[] _OwnLocals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    _OwnLocals[0] = line;
+                    _OwnLocals[1] = localValues;
+                    _OwnLocals[2] = thisObject;
+                    _OwnLocals[3] = toEval;
+                    _OwnLocals[4] = msg;
+                    _OwnLocals[5] = returnValue;
+                    _OwnLocals[6] = edvJSData;
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
                     // After eval, every local is reloaded from the frames, because the evaluated
                     // text may have assigned to any of them.
-                    Microsoft.JScript.ScriptObject _Parent2 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(_Parent2)).localVars[2]));
-                    _Parent2 = _Parent2.GetParent();
-                    object[] _LocalVars2 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(_LocalVars2[0], System.TypeCode.Int32, false)));
-                    localValues = _LocalVars2[1];
-                    thisObject = _LocalVars2[2];
-                    toEval = Microsoft.JScript.Convert.ToString(_LocalVars2[3], true);
-                    msg = _LocalVars2[4];
-                    returnValue = _LocalVars2[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(_LocalVars2[6]));
+                    Microsoft.JScript.ScriptObject _ParentAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(_ParentAfterEval)).localVars[2]));
+                    _ParentAfterEval = _ParentAfterEval.GetParent();
+                    object[] _OwnLocalsAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(_OwnLocalsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = _OwnLocalsAfterEval[1];
+                    thisObject = _OwnLocalsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(_OwnLocalsAfterEval[3], true);
+                    msg = _OwnLocalsAfterEval[4];
+                    returnValue = _OwnLocalsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(_OwnLocalsAfterEval[6]));
                     // The eval result overrides whatever localValues the reload produced, so the
                     // debugger is shown the value of the expression.
                     localValues = evaluated;
@@ -503,17 +503,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             // On exit the final values are written back to both frames so the caller's reload
             // picks up changes made during the debug session.
-            Microsoft.JScript.ScriptObject _Parent3 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(_Parent3)).localVars[2] = edvJSData;
-            _Parent3 = _Parent3.GetParent();
-            object[] _LocalVars3 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-            _LocalVars3[0] = line;
-            _LocalVars3[1] = localValues;
-            _LocalVars3[2] = thisObject;
-            _LocalVars3[3] = toEval;
-            _LocalVars3[4] = msg;
-            _LocalVars3[5] = returnValue;
-            _LocalVars3[6] = edvJSData;
+            Microsoft.JScript.ScriptObject _ParentAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(_ParentAfter)).localVars[2] = edvJSData;
+            _ParentAfter = _ParentAfter.GetParent();
+            object[] _OwnLocalsAfter = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+            _OwnLocalsAfter[0] = line;
+            _OwnLocalsAfter[1] = localValues;
+            _OwnLocalsAfter[2] = thisObject;
+            _OwnLocalsAfter[3] = toEval;
+            _OwnLocalsAfter[4] = msg;
+            _OwnLocalsAfter[5] = returnValue;
+            _OwnLocalsAfter[6] = edvJSData;
         }
     }
 }
