@@ -134,8 +134,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                     new Microsoft.JScript.JSLocalField("msg:55", typeof(object).TypeHandle, 4),
                                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 5),
                                     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine)));
-                    Microsoft.JScript.LateBinding tmp1 = new Microsoft.JScript.LateBinding("Changing");
-                    Microsoft.JScript.LateBinding tmp2 = new Microsoft.JScript.LateBinding("Select");
+                    Microsoft.JScript.LateBinding resetDatesChanging = new Microsoft.JScript.LateBinding("Changing");
+                    Microsoft.JScript.LateBinding sourcesSelect = new Microsoft.JScript.LateBinding("Select");
                     object session = (!Microsoft.JScript.Equality.JScriptEquals((object)edvClient, (object)System.DBNull.Value)
                                     ? ((object)(edvClient.jsObject))
                                     : null);
@@ -145,104 +145,104 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // The frame slots are filled before each call so nested helper functions,
                     // which read slots 0 and 2 from their parent frame, see the current client and
                     // script data.
-                    object[] tmp3 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                    tmp3[0] = edvClient;
-                    tmp3[1] = edvSender;
-                    tmp3[2] = edvJSData;
-                    tmp3[3] = edvcodelinked;
-                    tmp3[4] = edvar;
-                    tmp3[5] = edvarlinked;
-                    tmp3[6] = edvarvalue;
-                    tmp3[7] = edvarvalueserialized;
-                    tmp3[8] = edvarname;
-                    tmp3[9] = edvnew;
-                    tmp3[10] = edvcode;
-                    tmp3[11] = edvDebugPause;
-                    tmp3[12] = session;
-                    tmp3[13] = arguments;
-                    tmp3[14] = lRow;
-                    tmp3[15] = returnValue;
+                    object[] slotsBeforeResetDates = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+                    slotsBeforeResetDates[0] = edvClient;
+                    slotsBeforeResetDates[1] = edvSender;
+                    slotsBeforeResetDates[2] = edvJSData;
+                    slotsBeforeResetDates[3] = edvcodelinked;
+                    slotsBeforeResetDates[4] = edvar;
+                    slotsBeforeResetDates[5] = edvarlinked;
+                    slotsBeforeResetDates[6] = edvarvalue;
+                    slotsBeforeResetDates[7] = edvarvalueserialized;
+                    slotsBeforeResetDates[8] = edvarname;
+                    slotsBeforeResetDates[9] = edvnew;
+                    slotsBeforeResetDates[10] = edvcode;
+                    slotsBeforeResetDates[11] = edvDebugPause;
+                    slotsBeforeResetDates[12] = session;
+                    slotsBeforeResetDates[13] = arguments;
+                    slotsBeforeResetDates[14] = lRow;
+                    slotsBeforeResetDates[15] = returnValue;
                     object resetDates = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.SYSTEM.RESTORE.RESETDATES"}, false, false, engine);
                     // After every script-level call the locals are read back from the stack frame,
                     // because the called function may have written to the shared frame slots;
                     // skipping this would leave the C# copies stale.
-                    object[] tmp5 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                    edvClient = ((EDV.EDVServer.Client)(tmp5[0]));
-                    edvSender = ((EDV.EDVServer.Variable)(tmp5[1]));
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(tmp5[2]));
-                    session = tmp5[12];
-                    arguments = tmp5[13];
-                    lRow = tmp5[14];
-                    returnValue = tmp5[15];
-                    tmp1.obj = Microsoft.JScript.Convert.ToObject(resetDates, engine);
+                    object[] slotsAfterResetDates = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+                    edvClient = ((EDV.EDVServer.Client)(slotsAfterResetDates[0]));
+                    edvSender = ((EDV.EDVServer.Variable)(slotsAfterResetDates[1]));
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterResetDates[2]));
+                    session = slotsAfterResetDates[12];
+                    arguments = slotsAfterResetDates[13];
+                    lRow = slotsAfterResetDates[14];
+                    returnValue = slotsAfterResetDates[15];
+                    resetDatesChanging.obj = Microsoft.JScript.Convert.ToObject(resetDates, engine);
                     // The whole reset runs only while the RESETDATES variable reports Changing as
                     // true; any other value, including a missing one converted by JScript rules,
                     // leaves every source untouched.
-                    if (Microsoft.JScript.Convert.ToBoolean(tmp1.GetNonMissingValue(), true)) {
+                    if (Microsoft.JScript.Convert.ToBoolean(resetDatesChanging.GetNonMissingValue(), true)) {
                         lRow = null;
-                        object[] tmp6 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                        tmp6[0] = edvClient;
-                        tmp6[1] = edvSender;
-                        tmp6[2] = edvJSData;
-                        tmp6[3] = edvcodelinked;
-                        tmp6[4] = edvar;
-                        tmp6[5] = edvarlinked;
-                        tmp6[6] = edvarvalue;
-                        tmp6[7] = edvarvalueserialized;
-                        tmp6[8] = edvarname;
-                        tmp6[9] = edvnew;
-                        tmp6[10] = edvcode;
-                        tmp6[11] = edvDebugPause;
-                        tmp6[12] = session;
-                        tmp6[13] = arguments;
-                        tmp6[14] = lRow;
-                        tmp6[15] = returnValue;
-                        object[] tmp8 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                        tmp8[0] = edvClient;
-                        tmp8[1] = edvSender;
-                        tmp8[2] = edvJSData;
-                        tmp8[3] = edvcodelinked;
-                        tmp8[4] = edvar;
-                        tmp8[5] = edvarlinked;
-                        tmp8[6] = edvarvalue;
-                        tmp8[7] = edvarvalueserialized;
-                        tmp8[8] = edvarname;
-                        tmp8[9] = edvnew;
-                        tmp8[10] = edvcode;
-                        tmp8[11] = edvDebugPause;
-                        tmp8[12] = session;
-                        tmp8[13] = arguments;
-                        tmp8[14] = lRow;
-                        tmp8[15] = returnValue;
+                        object[] slotsBeforeLoop = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+                        slotsBeforeLoop[0] = edvClient;
+                        slotsBeforeLoop[1] = edvSender;
+                        slotsBeforeLoop[2] = edvJSData;
+                        slotsBeforeLoop[3] = edvcodelinked;
+                        slotsBeforeLoop[4] = edvar;
+                        slotsBeforeLoop[5] = edvarlinked;
+                        slotsBeforeLoop[6] = edvarvalue;
+                        slotsBeforeLoop[7] = edvarvalueserialized;
+                        slotsBeforeLoop[8] = edvarname;
+                        slotsBeforeLoop[9] = edvnew;
+                        slotsBeforeLoop[10] = edvcode;
+                        slotsBeforeLoop[11] = edvDebugPause;
+                        slotsBeforeLoop[12] = session;
+                        slotsBeforeLoop[13] = arguments;
+                        slotsBeforeLoop[14] = lRow;
+                        slotsBeforeLoop[15] = returnValue;
+                        object[] slotsBeforeSources = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+                        slotsBeforeSources[0] = edvClient;
+                        slotsBeforeSources[1] = edvSender;
+                        slotsBeforeSources[2] = edvJSData;
+                        slotsBeforeSources[3] = edvcodelinked;
+                        slotsBeforeSources[4] = edvar;
+                        slotsBeforeSources[5] = edvarlinked;
+                        slotsBeforeSources[6] = edvarvalue;
+                        slotsBeforeSources[7] = edvarvalueserialized;
+                        slotsBeforeSources[8] = edvarname;
+                        slotsBeforeSources[9] = edvnew;
+                        slotsBeforeSources[10] = edvcode;
+                        slotsBeforeSources[11] = edvDebugPause;
+                        slotsBeforeSources[12] = session;
+                        slotsBeforeSources[13] = arguments;
+                        slotsBeforeSources[14] = lRow;
+                        slotsBeforeSources[15] = returnValue;
                         object sources = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.SYSTEM.RESTORE.SOURCES"}, false, false, engine);
-                        object[] tmp10 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                        edvClient = ((EDV.EDVServer.Client)(tmp10[0]));
-                        edvSender = ((EDV.EDVServer.Variable)(tmp10[1]));
-                        edvJSData = ((EDV.EDVServer.EDVJSData)(tmp10[2]));
-                        session = tmp10[12];
-                        arguments = tmp10[13];
-                        lRow = tmp10[14];
-                        returnValue = tmp10[15];
-                        tmp2.obj = Microsoft.JScript.Convert.ToObject(sources, engine);
-                        object[] tmp11 = new object[] {
+                        object[] slotsAfterSources = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+                        edvClient = ((EDV.EDVServer.Client)(slotsAfterSources[0]));
+                        edvSender = ((EDV.EDVServer.Variable)(slotsAfterSources[1]));
+                        edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterSources[2]));
+                        session = slotsAfterSources[12];
+                        arguments = slotsAfterSources[13];
+                        lRow = slotsAfterSources[14];
+                        returnValue = slotsAfterSources[15];
+                        sourcesSelect.obj = Microsoft.JScript.Convert.ToObject(sources, engine);
+                        object[] selectArgs = new object[] {
                                 "Select"};
-                        object lDatasets = tmp2.Call(tmp11, false, false, engine);
-                        object[] tmp12 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                        edvClient = ((EDV.EDVServer.Client)(tmp12[0]));
-                        edvSender = ((EDV.EDVServer.Variable)(tmp12[1]));
-                        edvJSData = ((EDV.EDVServer.EDVJSData)(tmp12[2]));
-                        session = tmp12[12];
-                        arguments = tmp12[13];
-                        lRow = tmp12[14];
-                        returnValue = tmp12[15];
+                        object lDatasets = sourcesSelect.Call(selectArgs, false, false, engine);
+                        object[] slotsAfterSelect = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+                        edvClient = ((EDV.EDVServer.Client)(slotsAfterSelect[0]));
+                        edvSender = ((EDV.EDVServer.Variable)(slotsAfterSelect[1]));
+                        edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfterSelect[2]));
+                        session = slotsAfterSelect[12];
+                        arguments = slotsAfterSelect[13];
+                        lRow = slotsAfterSelect[14];
+                        returnValue = slotsAfterSelect[15];
                         // JScript for-in semantics decide what is enumerated here, so an empty
                         // selection simply runs the loop zero times and a null selection follows
                         // JScript's for-in handling rather than throwing a .NET null reference.
-                        System.Collections.IEnumerator enumerator4 = Microsoft.JScript.ForIn.JScriptGetEnumerator(Microsoft.JScript.Convert.ToForInObject(lDatasets, engine));
-                        while (enumerator4.MoveNext()) {
-                            lRow = enumerator4.Current;
+                        System.Collections.IEnumerator rowEnumerator = Microsoft.JScript.ForIn.JScriptGetEnumerator(Microsoft.JScript.Convert.ToForInObject(lDatasets, engine));
+                        while (rowEnumerator.MoveNext()) {
+                            lRow = rowEnumerator.Current;
                             // Each row gets an empty name rather than null, while the date below
                             // is set to DBNull, so the two fields end up with different kinds of
                             // "empty" value.
@@ -254,23 +254,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                         "LastDate"}, (object)System.DBNull.Value);
                         }
                     }
-                    object[] tmp13 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                    tmp13[0] = edvClient;
-                    tmp13[1] = edvSender;
-                    tmp13[2] = edvJSData;
-                    tmp13[3] = edvcodelinked;
-                    tmp13[4] = edvar;
-                    tmp13[5] = edvarlinked;
-                    tmp13[6] = edvarvalue;
-                    tmp13[7] = edvarvalueserialized;
-                    tmp13[8] = edvarname;
-                    tmp13[9] = edvnew;
-                    tmp13[10] = edvcode;
-                    tmp13[11] = edvDebugPause;
-                    tmp13[12] = session;
-                    tmp13[13] = arguments;
-                    tmp13[14] = lRow;
-                    tmp13[15] = returnValue;
+                    object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+                    slotsAtEnd[0] = edvClient;
+                    slotsAtEnd[1] = edvSender;
+                    slotsAtEnd[2] = edvJSData;
+                    slotsAtEnd[3] = edvcodelinked;
+                    slotsAtEnd[4] = edvar;
+                    slotsAtEnd[5] = edvarlinked;
+                    slotsAtEnd[6] = edvarvalue;
+                    slotsAtEnd[7] = edvarvalueserialized;
+                    slotsAtEnd[8] = edvarname;
+                    slotsAtEnd[9] = edvnew;
+                    slotsAtEnd[10] = edvcode;
+                    slotsAtEnd[11] = edvDebugPause;
+                    slotsAtEnd[12] = session;
+                    slotsAtEnd[13] = arguments;
+                    slotsAtEnd[14] = lRow;
+                    slotsAtEnd[15] = returnValue;
                 }
             finally {
                 engine.PopScriptObject();
@@ -284,34 +284,34 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static object edvcodelinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             // Client and script data come from the enclosing ValueFromScript frame, one level
             // above this function's own frame.
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            object[] locals = ((Microsoft.JScript.StackFrame)(StackFrame)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] locals = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)locals[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-            StackFrame.GetParent();
-            Microsoft.JScript.LateBinding ToString = new Microsoft.JScript.LateBinding("ToString");
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
             // The linked variable's value is turned into a name with ToString, then psubvar is
             // appended, e.g. "A" and ".B" give "A.B".
-            ToString.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            object ret = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(ToString.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
+            linkToString.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            object ret = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
             // Slots 0 and 2 are written back so changes made during the call stay visible to the
             // caller's frame.
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] locals1 = ((Microsoft.JScript.StackFrame)(parent1)).localVars;
-            locals1[0] = edvClient;
-            locals1[2] = edvJSData;
-            parent1.GetParent();
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            localsAfter[0] = edvClient;
+            localsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return ret;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            object[] locals = ((Microsoft.JScript.StackFrame)(StackFrame)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] locals = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)locals[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-            StackFrame.GetParent();
+            callerScope.GetParent();
             EDV.EDVInterfaces.IVariable ret = null;
             // JScript equality treats undefined and null alike, matching the "!= undefined" test
             // in the script text.
@@ -321,84 +321,84 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 ret = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] locals1 = ((Microsoft.JScript.StackFrame)(parent1)).localVars;
-            locals1[0] = edvClient;
-            locals1[2] = edvJSData;
-            parent1.GetParent();
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            localsAfter[0] = edvClient;
+            localsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return ret;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable edvarlinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            object[] locals = ((Microsoft.JScript.StackFrame)(StackFrame)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] locals = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)locals[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-            StackFrame.GetParent();
-            Microsoft.JScript.LateBinding ToString = new Microsoft.JScript.LateBinding("ToString");
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
             // The first lookup yields a variable whose value is itself a variable name; the second
             // lookup resolves that name.
-            ToString.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            EDV.EDVInterfaces.IVariable ret = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(ToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] locals1 = ((Microsoft.JScript.StackFrame)(parent1)).localVars;
-            locals1[0] = edvClient;
-            locals1[2] = edvJSData;
-            parent1.GetParent();
+            linkToString.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            EDV.EDVInterfaces.IVariable ret = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            localsAfter[0] = edvClient;
+            localsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return ret;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object edvarvalue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            object[] locals = ((Microsoft.JScript.StackFrame)(StackFrame)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] locals = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)locals[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-            StackFrame.GetParent();
+            callerScope.GetParent();
             object ret = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] locals1 = ((Microsoft.JScript.StackFrame)(parent1)).localVars;
-            locals1[0] = edvClient;
-            locals1[2] = edvJSData;
-            parent1.GetParent();
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            localsAfter[0] = edvClient;
+            localsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return ret;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object edvarvalueserialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            object[] locals = ((Microsoft.JScript.StackFrame)(StackFrame)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] locals = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)locals[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-            StackFrame.GetParent();
-            Microsoft.JScript.LateBinding GetType = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding IsArray = new Microsoft.JScript.LateBinding("IsArray");
+            callerScope.GetParent();
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            GetType.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            IsArray.obj = Microsoft.JScript.Convert.ToObject(GetType.Call(new object[0], false, false, v), v);
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
             // Array-valued serialized data is replaced by DBNull, so callers never receive an
             // array from this helper.
-            object value0 = (Microsoft.JScript.Convert.ToBoolean(IsArray.GetNonMissingValue(), true) ? (object)System.DBNull.Value : value);
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] locals1 = ((Microsoft.JScript.StackFrame)(parent1)).localVars;
-            locals1[0] = edvClient;
-            locals1[2] = edvJSData;
-            parent1.GetParent();
-            return value0;
+            object result = (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? (object)System.DBNull.Value : value);
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            localsAfter[0] = edvClient;
+            localsAfter[2] = edvJSData;
+            parentAfter.GetParent();
+            return result;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static string edvarname(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            object[] locals = ((Microsoft.JScript.StackFrame)(StackFrame)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] locals = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)locals[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-            StackFrame.GetParent();
+            callerScope.GetParent();
             string ret = null;
             if (!Microsoft.JScript.Equality.JScriptEquals((object)edvSender, (object)null)) {
                 ret = edvSender[varName].Name;
@@ -406,20 +406,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 ret = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] locals1 = ((Microsoft.JScript.StackFrame)(parent1)).localVars;
-            locals1[0] = edvClient;
-            locals1[2] = edvJSData;
-            parent1.GetParent();
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            localsAfter[0] = edvClient;
+            localsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return ret;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable edvnew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)(StackFrame)).localVars[0];
-            StackFrame.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)(callerScope)).localVars[0];
+            callerScope.GetParent();
             EDV.EDVInterfaces.IVariable ret = null;
             // Without a new name the model is returned as is; with one, the client clones it under
             // that name.
@@ -429,93 +429,93 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 ret = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
             }
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(parent1)).localVars[0] = edvClient;
-            parent1.GetParent();
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(parentAfter)).localVars[0] = edvClient;
+            parentAfter.GetParent();
             return ret;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object edvcode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            object[] locals = ((Microsoft.JScript.StackFrame)(StackFrame)).localVars;
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            object[] locals = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)locals[0];
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)locals[2];
-            StackFrame.GetParent();
+            callerScope.GetParent();
             // A null args keeps the caller's script data; otherwise fresh script data is built
             // from args.
             object ret = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
-            Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-            object[] locals1 = ((Microsoft.JScript.StackFrame)(parent1)).localVars;
-            locals1[0] = edvClient;
-            locals1[2] = edvJSData;
-            parent1.GetParent();
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+            localsAfter[0] = edvClient;
+            localsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return ret;
         }
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static void edvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
-            object msg_55 = null;
+            object msg = null;
             object ret = null;
             string toEval;
-            Microsoft.JScript.ScriptObject StackFrame = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(StackFrame)).localVars[2];
-            StackFrame.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(callerScope)).localVars[2];
+            callerScope.GetParent();
             // Loops for as long as the debugger keeps returning expressions to evaluate; a null
             // result ends the pause.
             while ((toEval = EDV.EDVServer.EDVDebug.Pause((!Microsoft.JScript.Equality.JScriptEquals((object)edvJSData, (object)System.DBNull.Value) ? edvJSData.edvDebugId : 0L), line, localValues,
                         (!(Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)System.DBNull.Value)) ? thisObject : @this))) != null) {
                 try {
-                    Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)(parent1)).localVars[2] = edvJSData;
-                    parent1.GetParent();
-                    object[] tmp = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    tmp[0] = line;
-                    tmp[1] = localValues;
-                    tmp[2] = thisObject;
-                    tmp[3] = toEval;
-                    tmp[4] = msg_55;
-                    tmp[5] = ret;
-                    tmp[6] = edvJSData;
+                    Microsoft.JScript.ScriptObject parentBeforeEval = v.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)(parentBeforeEval)).localVars[2] = edvJSData;
+                    parentBeforeEval.GetParent();
+                    object[] ownLocals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    ownLocals[0] = line;
+                    ownLocals[1] = localValues;
+                    ownLocals[2] = thisObject;
+                    ownLocals[3] = toEval;
+                    ownLocals[4] = msg;
+                    ownLocals[5] = ret;
+                    ownLocals[6] = edvJSData;
                     // The evaluated text runs against this function's frame, so locals are saved
                     // before and reloaded after, letting the expression read and change them.
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate((object)toEval, v);
-                    Microsoft.JScript.ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(parent3)).localVars[2];
-                    parent3.GetParent();
-                    object[] tmp0 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(tmp0[0], System.TypeCode.Int32, false)));
-                    localValues = tmp0[1];
-                    thisObject = tmp0[2];
-                    toEval = Microsoft.JScript.Convert.ToString(tmp0[3], true);
-                    msg_55 = tmp0[4];
-                    ret = tmp0[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(tmp0[6]));
+                    Microsoft.JScript.ScriptObject parentAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(parentAfterEval)).localVars[2];
+                    parentAfterEval.GetParent();
+                    object[] ownLocalsAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(ownLocalsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = ownLocalsAfterEval[1];
+                    thisObject = ownLocalsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(ownLocalsAfterEval[3], true);
+                    msg = ownLocalsAfterEval[4];
+                    ret = ownLocalsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(ownLocalsAfterEval[6]));
                     // The result of each evaluation becomes the values passed to the next pause.
                     localValues = evaluated;
                 }
                 catch (System.Exception exception) {
                     // Evaluation errors do not leave the loop; the message is handed back to the
                     // debugger as text.
-                    msg_55 = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
-                    localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg_55, true);
+                    msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
+                    localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
                 }
             }
             // On leaving, the script data is written back to the parent frame and the locals to
             // this frame so both stay consistent.
-            Microsoft.JScript.ScriptObject parent4 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(parent4)).localVars[2] = edvJSData;
-            parent4.GetParent();
-            object[] tmp1 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-            tmp1[0] = line;
-            tmp1[1] = localValues;
-            tmp1[2] = thisObject;
-            tmp1[3] = toEval;
-            tmp1[4] = msg_55;
-            tmp1[5] = ret;
-            tmp1[6] = edvJSData;
+            Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(parentAfter)).localVars[2] = edvJSData;
+            parentAfter.GetParent();
+            object[] ownLocalsAfter = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+            ownLocalsAfter[0] = line;
+            ownLocalsAfter[1] = localValues;
+            ownLocalsAfter[2] = thisObject;
+            ownLocalsAfter[3] = toEval;
+            ownLocalsAfter[4] = msg;
+            ownLocalsAfter[5] = ret;
+            ownLocalsAfter[6] = edvJSData;
         }
     }
 }
