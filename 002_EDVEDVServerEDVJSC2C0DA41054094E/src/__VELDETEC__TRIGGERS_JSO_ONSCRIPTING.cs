@@ -282,7 +282,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             global::EDV.EDVServer.EDVJSData edvJSData = (global::EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
             object serializedValue = global::EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            // The type check runs through late getType, so it works for any CLR value that
+            // The type check runs through late binding, so it works for any CLR value that
             // ValueSerialized returns. A null ValueSerialized makes the GetType call throw.
             LateBinding getType = new LateBinding("GetType");
             LateBinding isArray = new LateBinding("IsArray");
