@@ -37,7 +37,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		{
 			if (Microsoft.JScript.Equality.JScriptEquals((object)(base.me = v), (object)System.DBNull.Value))
 				return;
-			base.me.jscObject = (EDV.EDVServer.EDVJSC.JSCVariable)this;
+			base.me.jscObject = this;
 		}
 
 		private sealed class ScriptLocals
@@ -503,22 +503,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
 			object result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			scriptObject.GetParent();
 			LateBinding toStringCall = new LateBinding("ToString");
 			toStringCall.obj = Microsoft.JScript.Convert.ToObject(
-				(object)EDV.EDVServer.edvServer.edvar(pvarlink, client, eDVJSData).Value,
+				(object)EDV.EDVServer.edvServer.edvar(pvarlink, client, edvJSData).Value,
 				v);
 			result = EDV.EDVServer.edvServer.edvcode(
 				(object)(Microsoft.JScript.Convert.ToString(
 						toStringCall.Call(new object[0], false, false, v), true) +
-					psubvar), client, eDVJSData);
+					psubvar), client, edvJSData);
 			// The write-back targets the same parent frame that was read at entry.
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((StackFrame)(object)scriptObject2).localVars;
-			localVars2[0] = (object)client;
-			localVars2[2] = (object)eDVJSData;
-			scriptObject2.GetParent();
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] localVarsAfter = ((StackFrame)(object)scriptObjectAfter).localVars;
+			localVarsAfter[0] = (object)client;
+			localVarsAfter[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -531,7 +531,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
 			EDV.EDVInterfaces.IVariable result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			scriptObject.GetParent();
 			// A null sender falls back to a lookup by full name through the server.
 			if (!Microsoft.JScript.Equality.JScriptEquals((object)edvSender, (object)null))
@@ -540,14 +540,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 			else
 			{
-				result = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData);
+				result = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData);
 			}
 
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((StackFrame)(object)scriptObject2).localVars;
-			localVars2[0] = (object)client;
-			localVars2[2] = (object)eDVJSData;
-			scriptObject2.GetParent();
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] localVarsAfter = ((StackFrame)(object)scriptObjectAfter).localVars;
+			localVarsAfter[0] = (object)client;
+			localVarsAfter[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 		
@@ -560,21 +560,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
 			EDV.EDVInterfaces.IVariable result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			scriptObject.GetParent();
 			LateBinding toStringCall = new LateBinding("ToString");
 			toStringCall.obj = Microsoft.JScript.Convert.ToObject(
-				(object)EDV.EDVServer.edvServer.edvar(varLinkName, client, eDVJSData).Value,
+				(object)EDV.EDVServer.edvServer.edvar(varLinkName, client, edvJSData).Value,
 				v);
 			result = EDV.EDVServer.edvServer.edvar(
 				Microsoft.JScript.Convert.ToString(
 					toStringCall.Call(new object[0], false, false, v), true), client,
-				eDVJSData);
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((StackFrame)(object)scriptObject2).localVars;
-			localVars2[0] = (object)client;
-			localVars2[2] = (object)eDVJSData;
-			scriptObject2.GetParent();
+				edvJSData);
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] localVarsAfter = ((StackFrame)(object)scriptObjectAfter).localVars;
+			localVarsAfter[0] = (object)client;
+			localVarsAfter[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -586,14 +586,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
 			object result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			scriptObject.GetParent();
-			result = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).Value;
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((StackFrame)(object)scriptObject2).localVars;
-			localVars2[0] = (object)client;
-			localVars2[2] = (object)eDVJSData;
-			scriptObject2.GetParent();
+			result = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData).Value;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] localVarsAfter = ((StackFrame)(object)scriptObjectAfter).localVars;
+			localVarsAfter[0] = (object)client;
+			localVarsAfter[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -603,30 +603,30 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
-			object result, result2;
+			object value, result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			scriptObject.GetParent();
 			LateBinding getTypeCall = new LateBinding("GetType");
 			LateBinding isArrayGetter = new LateBinding("IsArray");
-			result = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData)
+			value = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData)
 				.ValueSerialized;
-			getTypeCall.obj = Microsoft.JScript.Convert.ToObject(result, v);
+			getTypeCall.obj = Microsoft.JScript.Convert.ToObject(value, v);
 			isArrayGetter.obj =
 				Microsoft.JScript.Convert.ToObject(
 					getTypeCall.Call(new object[0], false, false, v), v);
 			// Array-typed serialized values are replaced with DBNull.
 			if (Microsoft.JScript.Convert.ToBoolean(isArrayGetter.GetNonMissingValue(),
 					true))
-				result2 = System.DBNull.Value;
+				result = System.DBNull.Value;
 			else
-				result2 = result;
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((StackFrame)(object)scriptObject2).localVars;
-			localVars2[0] = (object)client;
-			localVars2[2] = (object)eDVJSData;
-			scriptObject2.GetParent();
-			return result2;
+				result = value;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] localVarsAfter = ((StackFrame)(object)scriptObjectAfter).localVars;
+			localVarsAfter[0] = (object)client;
+			localVarsAfter[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
+			return result;
 		}
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
@@ -638,7 +638,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
 			string result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			scriptObject.GetParent();
 			if (!Microsoft.JScript.Equality.JScriptEquals((object)edvSender, (object)null))
 			{
@@ -646,14 +646,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 			else
 			{
-				result = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).Name;
+				result = EDV.EDVServer.edvServer.edvar(varName, client, edvJSData).Name;
 			}
 
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((StackFrame)(object)scriptObject2).localVars;
-			localVars2[0] = (object)client;
-			localVars2[2] = (object)eDVJSData;
-			scriptObject2.GetParent();
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] localVarsAfter = ((StackFrame)(object)scriptObjectAfter).localVars;
+			localVarsAfter[0] = (object)client;
+			localVarsAfter[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -678,9 +678,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				result = client.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 			}
 
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)(object)scriptObject2).localVars[0] = (object)client;
-			scriptObject2.GetParent();
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)(object)scriptObjectAfter).localVars[0] = (object)client;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -692,18 +692,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
 			object result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			scriptObject.GetParent();
 			// A null args reuses the caller's EDVJSData; any other value wraps args in a new
 			// EDVJSData.
 			result = EDV.EDVServer.edvServer.edvcode(pvar, client, args == null
-				? eDVJSData
+				? edvJSData
 				: new EDV.EDVServer.EDVJSData(args));
-			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((StackFrame)(object)scriptObject2).localVars;
-			localVars2[0] = (object)client;
-			localVars2[2] = (object)eDVJSData;
-			scriptObject2.GetParent();
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			object[] localVarsAfter = ((StackFrame)(object)scriptObjectAfter).localVars;
+			localVarsAfter[0] = (object)client;
+			localVarsAfter[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
 			return result;
 		}
 
@@ -712,21 +712,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		public static void ifx(object @this, VsaEngine v, int line, object localValues,
 			object thisObject)
 		{
-			object obj = default(object);
+			object msg = default(object);
 
 			object result = default(object);
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			string text = default(string);
-			EDV.EDVServer.EDVJSData eDVJSData = (EDV.EDVServer.EDVJSData)((StackFrame)
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)
 				(object)scriptObject).localVars[2];
 			scriptObject.GetParent();
 
 			// Loops while the debugger returns text to evaluate; a null return ends the pause. A
 			// debug id of 0 is used when there is no EDVJSData.
 			while ((text = EDV.EDVServer.EDVDebug.Pause(
-					!Microsoft.JScript.Equality.JScriptEquals((object)eDVJSData,
+					!Microsoft.JScript.Equality.JScriptEquals((object)edvJSData,
 						(object)System.DBNull.Value)
-						? eDVJSData.edvDebugId
+						? edvJSData.edvDebugId
 						: 0L, line, localValues,
 					!(Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)null) ||
 						Microsoft.JScript.Equality.JScriptEquals(thisObject, (object)System.DBNull.Value))
@@ -735,58 +735,58 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				try
 				{
-					ScriptObject scriptObject2 = v.ScriptObjectStackTop()
+					ScriptObject scriptObjectBeforeEval = v.ScriptObjectStackTop()
 						.GetParent();
-					((StackFrame)(object)scriptObject2).localVars[2] = (object)eDVJSData;
-					scriptObject2.GetParent();
+					((StackFrame)(object)scriptObjectBeforeEval).localVars[2] = (object)edvJSData;
+					scriptObjectBeforeEval.GetParent();
 					// The current frame is filled before evaluation so the evaluated text can read
 					// and change these locals, and it is read back afterwards.
-					object[] localVars = ((StackFrame)(object)v.ScriptObjectStackTop()).localVars;
-					localVars[0] = (object)line;
-					localVars[1] = (object)localValues;
-					localVars[2] = (object)thisObject;
-					localVars[3] = (object)text;
-					localVars[4] = (object)obj;
-					localVars[5] = (object)result;
-					localVars[6] = (object)eDVJSData;
-					object obj2 = Microsoft.JScript.Eval.JScriptEvaluate(
+					object[] ownLocals = ((StackFrame)(object)v.ScriptObjectStackTop()).localVars;
+					ownLocals[0] = (object)line;
+					ownLocals[1] = (object)localValues;
+					ownLocals[2] = (object)thisObject;
+					ownLocals[3] = (object)text;
+					ownLocals[4] = (object)msg;
+					ownLocals[5] = (object)result;
+					ownLocals[6] = (object)edvJSData;
+					object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(
 						(object)text, v);
-					ScriptObject scriptObject3 = v.ScriptObjectStackTop().GetParent();
-					eDVJSData =
-						(EDV.EDVServer.EDVJSData)((StackFrame)(object)scriptObject3).localVars[2];
-					scriptObject3.GetParent();
-					object[] localVars2 = ((StackFrame)(object)v.ScriptObjectStackTop()).localVars;
-					line = (int)Microsoft.JScript.Convert.Coerce2(localVars2[0], System.TypeCode
+					ScriptObject scriptObjectAfterEval = v.ScriptObjectStackTop().GetParent();
+					edvJSData =
+						(EDV.EDVServer.EDVJSData)((StackFrame)(object)scriptObjectAfterEval).localVars[2];
+					scriptObjectAfterEval.GetParent();
+					object[] ownLocalsAfterEval = ((StackFrame)(object)v.ScriptObjectStackTop()).localVars;
+					line = (int)Microsoft.JScript.Convert.Coerce2(ownLocalsAfterEval[0], System.TypeCode
 						.Int32, false);
-					localValues = localVars2[1];
-					thisObject = localVars2[2];
-					text = Microsoft.JScript.Convert.ToString(localVars2[3], true);
-					obj = localVars2[4];
-					result = localVars2[5];
-					eDVJSData = (EDV.EDVServer.EDVJSData)localVars2[6];
+					localValues = ownLocalsAfterEval[1];
+					thisObject = ownLocalsAfterEval[2];
+					text = Microsoft.JScript.Convert.ToString(ownLocalsAfterEval[3], true);
+					msg = ownLocalsAfterEval[4];
+					result = ownLocalsAfterEval[5];
+					edvJSData = (EDV.EDVServer.EDVJSData)ownLocalsAfterEval[6];
 					// The evaluation result, or the error text from the catch, becomes the value
 					// passed to the next Pause call.
-					localValues = obj2;
+					localValues = evaluated;
 				}
 				catch (Exception ex)
 				{
-					obj = Microsoft.JScript.Try.JScriptExceptionValue((object)ex, v);
+					msg = Microsoft.JScript.Try.JScriptExceptionValue((object)ex, v);
 					localValues = "Error : " +
-						Microsoft.JScript.Convert.ToString(obj, true);
+						Microsoft.JScript.Convert.ToString(msg, true);
 				}
 			}
 
-			ScriptObject scriptObject4 = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)(object)scriptObject4).localVars[2] = (object)eDVJSData;
-			scriptObject4.GetParent();
-			object[] localVars3 = ((StackFrame)(object)v.ScriptObjectStackTop()).localVars;
-			localVars3[0] = (object)line;
-			localVars3[1] = (object)localValues;
-			localVars3[2] = (object)thisObject;
-			localVars3[3] = (object)text;
-			localVars3[4] = (object)obj;
-			localVars3[5] = (object)result;
-			localVars3[6] = (object)eDVJSData;
+			ScriptObject scriptObjectAfter = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)(object)scriptObjectAfter).localVars[2] = (object)edvJSData;
+			scriptObjectAfter.GetParent();
+			object[] ownLocalsAfter = ((StackFrame)(object)v.ScriptObjectStackTop()).localVars;
+			ownLocalsAfter[0] = (object)line;
+			ownLocalsAfter[1] = (object)localValues;
+			ownLocalsAfter[2] = (object)thisObject;
+			ownLocalsAfter[3] = (object)text;
+			ownLocalsAfter[4] = (object)msg;
+			ownLocalsAfter[5] = (object)result;
+			ownLocalsAfter[6] = (object)edvJSData;
 		}
 	}
 }
