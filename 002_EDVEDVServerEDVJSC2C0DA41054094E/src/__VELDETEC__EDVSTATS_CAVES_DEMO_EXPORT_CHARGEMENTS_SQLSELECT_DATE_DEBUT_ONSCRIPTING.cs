@@ -52,30 +52,30 @@ public class __VELDETEC__EDVSTATS_CAVES_DEMO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_D
 		// on the member access.
 		session = !Equality.JScriptEquals(edvClient , DBNull.Value)?edvClient.jsObject:null;
 		arguments = !Equality.JScriptEquals(edvJSData , DBNull.Value)?edvJSData.Arguments:null;
-		{LateBinding r0=scriptingProperty;
+		{
 		// Before every call into script the C# locals are copied into the shared stack frame,
 		// because the nested helpers read edvClient (slot 0) and edvJSData (slot 2) from that
 		// frame, not from C# variables. If a local is added, its slot index must match the order
 		// in the JSLocalField array pushed at the start of this method.
-		Object[] so=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;so[0]=edvClient;so[1]=edvSender;so[2]=edvJSData;so[3]=edvcodelinked;so[4]=edvar;so[5]=edvarlinked;so[6]=edvarvalue;so[7]=edvarvalueserialized;so[8]=edvarname;so[9]=edvnew;so[10]=edvcode;so[11]=edvDebugPause;so[12]=session;so[13]=arguments;so[14]=return_value;
-		Object to=LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]{".{VELDETEC}.EDVSTATS.CAVES.DEMO.EXPORT.CHARGEMENTS.SQLSELECT.DATE_DEBUT.ONSCRIPTING"}, false, false, ((INeedEngine)this).GetEngine());
+		Object[] slotsBefore=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;slotsBefore[0]=edvClient;slotsBefore[1]=edvSender;slotsBefore[2]=edvJSData;slotsBefore[3]=edvcodelinked;slotsBefore[4]=edvar;slotsBefore[5]=edvarlinked;slotsBefore[6]=edvarvalue;slotsBefore[7]=edvarvalueserialized;slotsBefore[8]=edvarname;slotsBefore[9]=edvnew;slotsBefore[10]=edvcode;slotsBefore[11]=edvDebugPause;slotsBefore[12]=session;slotsBefore[13]=arguments;slotsBefore[14]=return_value;
+		Object onScriptingVar=LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]{".{VELDETEC}.EDVSTATS.CAVES.DEMO.EXPORT.CHARGEMENTS.SQLSELECT.DATE_DEBUT.ONSCRIPTING"}, false, false, ((INeedEngine)this).GetEngine());
 		// After the call the values are read back from the frame, because a helper may have
 		// written into slots 0, 2, 12, 13 or 14. Skipping this read-back would leave stale C#
 		// copies that the next frame write would push back over the helper's changes.
-		Object[] sto=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;edvClient=(EDV.EDVServer.Client)sto[0];edvSender=(EDV.EDVServer.Variable)sto[1];edvJSData=(EDV.EDVServer.EDVJSData)sto[2];session=sto[12];arguments=sto[13];return_value=sto[14];
-		r0.obj=Convert.ToObject(to,((INeedEngine)this).GetEngine());};
+		Object[] slotsAfter=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;edvClient=(EDV.EDVServer.Client)slotsAfter[0];edvSender=(EDV.EDVServer.Variable)slotsAfter[1];edvJSData=(EDV.EDVServer.EDVJSData)slotsAfter[2];session=slotsAfter[12];arguments=slotsAfter[13];return_value=slotsAfter[14];
+		scriptingProperty.obj=Convert.ToObject(onScriptingVar,((INeedEngine)this).GetEngine());};
 		// Convert.ToBoolean with the JScript rules treats null, undefined, zero and an empty
 		// string as false. So a missing or unset Scripting flag never writes the start date.
-		if(Convert.ToBoolean(scriptingProperty.GetNonMissingValue(),true)){LateBinding l1=valueProperty,r1=valueProperty;
-		Object[] so=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;so[0]=edvClient;so[1]=edvSender;so[2]=edvJSData;so[3]=edvcodelinked;so[4]=edvar;so[5]=edvarlinked;so[6]=edvarvalue;so[7]=edvarvalueserialized;so[8]=edvarname;so[9]=edvnew;so[10]=edvcode;so[11]=edvDebugPause;so[12]=session;so[13]=arguments;so[14]=return_value;
-		Object to=LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]{".{VELDETEC}.EDVSTATS.CAVES.DEMO.EXPORT.CHARGEMENTS.SQLSELECT.DATE_DEBUT"}, false, false, ((INeedEngine)this).GetEngine());
-		Object[] sto=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;edvClient=(EDV.EDVServer.Client)sto[0];edvSender=(EDV.EDVServer.Variable)sto[1];edvJSData=(EDV.EDVServer.EDVJSData)sto[2];session=sto[12];arguments=sto[13];return_value=sto[14];
-		r1.obj=Convert.ToObject(to,((INeedEngine)this).GetEngine());
+		if(Convert.ToBoolean(scriptingProperty.GetNonMissingValue(),true)){
+		Object[] slotsBefore=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;slotsBefore[0]=edvClient;slotsBefore[1]=edvSender;slotsBefore[2]=edvJSData;slotsBefore[3]=edvcodelinked;slotsBefore[4]=edvar;slotsBefore[5]=edvarlinked;slotsBefore[6]=edvarvalue;slotsBefore[7]=edvarvalueserialized;slotsBefore[8]=edvarname;slotsBefore[9]=edvnew;slotsBefore[10]=edvcode;slotsBefore[11]=edvDebugPause;slotsBefore[12]=session;slotsBefore[13]=arguments;slotsBefore[14]=return_value;
+		Object dateDebutVar=LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]{".{VELDETEC}.EDVSTATS.CAVES.DEMO.EXPORT.CHARGEMENTS.SQLSELECT.DATE_DEBUT"}, false, false, ((INeedEngine)this).GetEngine());
+		Object[] slotsAfter=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;edvClient=(EDV.EDVServer.Client)slotsAfter[0];edvSender=(EDV.EDVServer.Variable)slotsAfter[1];edvJSData=(EDV.EDVServer.EDVJSData)slotsAfter[2];session=slotsAfter[12];arguments=slotsAfter[13];return_value=slotsAfter[14];
+		valueProperty.obj=Convert.ToObject(dateDebutVar,((INeedEngine)this).GetEngine());
 		// DateTime.Now.Date uses the server's local clock and drops the time part. For example, a
 		// run at 14:37 stores midnight of the same day, so the query starts at the first moment of
 		// today.
-		l1.SetValue(DateTime.Now.Date);};
-		{Object[] so=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;so[0]=edvClient;so[1]=edvSender;so[2]=edvJSData;so[3]=edvcodelinked;so[4]=edvar;so[5]=edvarlinked;so[6]=edvarvalue;so[7]=edvarvalueserialized;so[8]=edvarname;so[9]=edvnew;so[10]=edvcode;so[11]=edvDebugPause;so[12]=session;so[13]=arguments;so[14]=return_value;
+		valueProperty.SetValue(DateTime.Now.Date);};
+		{Object[] slotsAtEnd=((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;slotsAtEnd[0]=edvClient;slotsAtEnd[1]=edvSender;slotsAtEnd[2]=edvJSData;slotsAtEnd[3]=edvcodelinked;slotsAtEnd[4]=edvar;slotsAtEnd[5]=edvarlinked;slotsAtEnd[6]=edvarvalue;slotsAtEnd[7]=edvarvalueserialized;slotsAtEnd[8]=edvarname;slotsAtEnd[9]=edvnew;slotsAtEnd[10]=edvcode;slotsAtEnd[11]=edvDebugPause;slotsAtEnd[12]=session;slotsAtEnd[13]=arguments;slotsAtEnd[14]=return_value;
 	}
 	}finally { ((INeedEngine)this).GetEngine().PopScriptObject();}return return_value;
 }
@@ -88,28 +88,28 @@ public static Object ich(object thisObject, Microsoft.JScript.Vsa.VsaEngine engi
 // only works while ValueFromScript's frame is still pushed, so these helpers cannot be called
 // after its finally block has popped it.
 ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-Object[] sat=((StackFrame)parent).localVars;
+Object[] callerSlots=((StackFrame)parent).localVars;
 Object return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sat[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)sat[2];
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
 // The GetParent result is discarded, so this call has no effect on state. The later write-back
 // still goes through a fresh lookup.
 parent.GetParent();
-{LateBinding un=new LateBinding("ToString");
+{LateBinding linkToString=new LateBinding("ToString");
 // The Value of the link variable is turned to a string through a late-bound ToString call. A null
 // Value fails at this point, before edvcode runs.
-un.obj=Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value,engine);
+linkToString.obj=Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value,engine);
 // The path passed to edvcode is the link's value followed directly by psubvar, with no separator
 // added. For example, a value ".A.B" and a psubvar ".C" give ".A.B.C", so any separator must
 // already be part of psubvar.
-return_value = EDV.EDVServer.edvServer.edvcode(Convert.ToString(un.Call(new Object[0],false,false,engine),true) + psubvar, edvClient, edvJSData);}
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
+return_value = EDV.EDVServer.edvServer.edvcode(Convert.ToString(linkToString.Call(new Object[0],false,false,engine),true) + psubvar, edvClient, edvJSData);}
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
 // The client and data are written back into the caller's slots 0 and 2, so that ValueFromScript's
 // read-back after the call sees the same objects.
-Object[] sato=((StackFrame)so0).localVars;sato[0]=edvClient;sato[2]=edvJSData;
-so0.GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;callerSlotsAfter[2]=edvJSData;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
@@ -121,12 +121,12 @@ return return_value;
 public static EDV.EDVInterfaces.IVariable ici(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
 {
 ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-Object[] sat=((StackFrame)parent).localVars;
+Object[] callerSlots=((StackFrame)parent).localVars;
 EDV.EDVInterfaces.IVariable return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sat[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)sat[2];
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
 parent.GetParent();
 // JScriptEquals uses loose equality, so both null and undefined count as no sender. Only a real
 // sender makes the name resolve relative to it instead of through the server lookup.
@@ -138,9 +138,9 @@ else
 {
 return_value =EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData) ;
 }
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
-Object[] sato=((StackFrame)so0).localVars;sato[0]=edvClient;sato[2]=edvJSData;
-so0.GetParent();
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;callerSlotsAfter[2]=edvJSData;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
@@ -152,21 +152,21 @@ return return_value;
 public static EDV.EDVInterfaces.IVariable icj(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
 {
 ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-Object[] sat=((StackFrame)parent).localVars;
+Object[] callerSlots=((StackFrame)parent).localVars;
 EDV.EDVInterfaces.IVariable return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sat[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)sat[2];
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
 parent.GetParent();
-{LateBinding un=new LateBinding("ToString");
+{LateBinding linkToString=new LateBinding("ToString");
 // This is a two-step lookup. The first variable's value, as a string, is the name of the second
 // variable. If that value is null, the ToString call fails before the second lookup.
-un.obj=Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value,engine);
-return_value = EDV.EDVServer.edvServer.edvar(Convert.ToString(un.Call(new Object[0],false,false,engine),true), edvClient, edvJSData) ;}
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
-Object[] sato=((StackFrame)so0).localVars;sato[0]=edvClient;sato[2]=edvJSData;
-so0.GetParent();
+linkToString.obj=Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value,engine);
+return_value = EDV.EDVServer.edvServer.edvar(Convert.ToString(linkToString.Call(new Object[0],false,false,engine),true), edvClient, edvJSData) ;}
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;callerSlotsAfter[2]=edvJSData;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
@@ -178,17 +178,17 @@ return return_value;
 public static Object ick(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
 {
 ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-Object[] sat=((StackFrame)parent).localVars;
+Object[] callerSlots=((StackFrame)parent).localVars;
 Object return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sat[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)sat[2];
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
 parent.GetParent();
 return_value =EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value ;
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
-Object[] sato=((StackFrame)so0).localVars;sato[0]=edvClient;sato[2]=edvJSData;
-so0.GetParent();
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;callerSlotsAfter[2]=edvJSData;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
@@ -199,16 +199,14 @@ return return_value;
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static Object icl(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
 {
-// This helper reads the caller's frame the same way as the others, only with different local
-// names. Slots 0 and 2 must keep the same meaning.
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
-Object[] sato=((StackFrame)so0).localVars;
+ScriptObject callerScope=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlots=((StackFrame)callerScope).localVars;
 Object return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sato[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)sato[2];
-so0.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 {LateBinding getTypeCall=new LateBinding("GetType");
 LateBinding isArrayProperty=new LateBinding("IsArray");
 Object value=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
@@ -217,9 +215,9 @@ isArrayProperty.obj=Convert.ToObject(getTypeCall.Call(new Object[0],false,false,
 // An array ValueSerialized is reported to script as DBNull, which JScript sees as null, instead of
 // being returned. Every other value, including null, is returned unchanged.
 return_value=(Convert.ToBoolean(isArrayProperty.GetNonMissingValue(),true))?DBNull.Value:value;}
-ScriptObject so1=engine.ScriptObjectStackTop().GetParent();
-Object[] sato1=((StackFrame)so1).localVars;sato1[0]=edvClient;sato1[2]=edvJSData;
-so1.GetParent();
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;callerSlotsAfter[2]=edvJSData;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
@@ -231,12 +229,12 @@ return return_value;
 public static string icm(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
 {
 ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-Object[] sat=((StackFrame)parent).localVars;
+Object[] callerSlots=((StackFrame)parent).localVars;
 string return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sat[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)sat[2];
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
 parent.GetParent();
 // The same loose null test as the edvar helper applies here. Indexing the sender with an unknown
 // name fails on the .Name access instead of returning null.
@@ -248,9 +246,9 @@ else
 {
 return_value =EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name ;
 }
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
-Object[] sato=((StackFrame)so0).localVars;sato[0]=edvClient;sato[2]=edvJSData;
-so0.GetParent();
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;callerSlotsAfter[2]=edvJSData;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
@@ -261,13 +259,13 @@ return return_value;
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 public static EDV.EDVInterfaces.IVariable icn(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
 {
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
-Object[] sato=((StackFrame)so0).localVars;
+ScriptObject callerScope=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlots=((StackFrame)callerScope).localVars;
 EDV.EDVInterfaces.IVariable return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sato[0];
-so0.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+callerScope.GetParent();
 // If newName is missing, the model is only wrapped and not registered on the client. Only a
 // supplied name makes the client clone the variable.
 if (newName == null)
@@ -277,10 +275,10 @@ return_value =EDV.EDVServer.Variable.FromModel(source) ;
 else
 {
 return_value = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);}
-ScriptObject so1=engine.ScriptObjectStackTop().GetParent();
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
 // Only slot 0 is written back, because this helper never reads edvJSData.
-Object[] sato1=((StackFrame)so1).localVars;sato1[0]=edvClient;
-so1.GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
@@ -292,19 +290,19 @@ return return_value;
 public static Object ico(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
 {
 ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-Object[] sat=((StackFrame)parent).localVars;
+Object[] callerSlots=((StackFrame)parent).localVars;
 Object return_value;
 
 #pragma warning disable 162
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)sat[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)sat[2];
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
 parent.GetParent();
 // If args is given, the called code gets a fresh EDVJSData built from args. Otherwise it shares
 // the caller's data, including its arguments and debug id.
 return_value =EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null?new EDV.EDVServer.EDVJSData(args):edvJSData) ;
-ScriptObject so0=engine.ScriptObjectStackTop().GetParent();
-Object[] sato=((StackFrame)so0).localVars;sato[0]=edvClient;sato[2]=edvJSData;
-so0.GetParent();
+ScriptObject callerScopeAfter=engine.ScriptObjectStackTop().GetParent();
+Object[] callerSlotsAfter=((StackFrame)callerScopeAfter).localVars;callerSlotsAfter[0]=edvClient;callerSlotsAfter[2]=edvJSData;
+callerScopeAfter.GetParent();
 return return_value;
 
 #pragma warning restore 162
