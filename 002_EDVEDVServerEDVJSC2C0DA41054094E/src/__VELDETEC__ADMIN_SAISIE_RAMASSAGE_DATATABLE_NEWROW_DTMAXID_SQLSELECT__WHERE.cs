@@ -340,8 +340,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Slot 3 of the parent frame (Where) is the shared output buffer. It is null until the
 			// first call.
 			System.Text.StringBuilder stringBuilder = (System.Text.StringBuilder)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3];
-			Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString", null);
-			Microsoft.JScript.LateBinding lateBinding2 = new Microsoft.JScript.LateBinding("ToString", null);
+			Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString", null);
+			Microsoft.JScript.LateBinding exprToString = new Microsoft.JScript.LateBinding("ToString", null);
 			// Strings pass through unchanged, booleans become "true" or "false", and undefined or
 			// null becomes an empty string. Anything else uses its own ToString.
 			string typeName = Microsoft.JScript.Typeof.JScriptTypeof(expr);
@@ -353,8 +353,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					expr = Microsoft.JScript.Convert.ToBoolean(expr, true) ? "true" : "false";
 					break;
 				case "datetime":
-					lateBinding.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-					expr = lateBinding.Call(new object[0], false, false, v);
+					dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+					expr = dateToString.Call(new object[0], false, false, v);
 					break;
 				case "undefined":
 					expr = "";
@@ -366,8 +366,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					}
 					else
 					{
-						lateBinding2.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-						expr = lateBinding2.Call(new object[0], false, false, v);
+						exprToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+						expr = exprToString.Call(new object[0], false, false, v);
 					}
 					break;
 			}
@@ -397,10 +397,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			var echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
-			localVars2[4] = echo;
+			object[] localVarsBeforeEcho = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsBeforeEcho[0] = edvClient;
+			localVarsBeforeEcho[2] = edvJSData;
+			localVarsBeforeEcho[4] = echo;
 			// The echo function is called through the engine, not directly. The echo, client and
 			// script data slots are written to the parent frame before the call and read back
 			// afterwards, so that echo's buffer update is not overwritten.
@@ -408,14 +408,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				edvServer.edvcode(pvar, edvClient, (args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData)
 			}, false, false, v);
-			object[] localVars3 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			edvClient = (EDV.EDVServer.Client)localVars3[0];
-			edvJSData = (EDV.EDVServer.EDVJSData)localVars3[2];
-			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars3[4], v);
-			object[] localVars4 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars4[0] = edvClient;
-			localVars4[2] = edvJSData;
-			localVars4[4] = echo;
+			object[] localVarsAfterEcho = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			edvClient = (EDV.EDVServer.Client)localVarsAfterEcho[0];
+			edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfterEcho[2];
+			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVarsAfterEcho[4], v);
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
+			localVarsAfter[4] = echo;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -426,19 +426,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			var echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
-			Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString", null);
-			Microsoft.JScript.LateBinding lateBinding2 = new Microsoft.JScript.LateBinding("EndsWith", null);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString", null);
+			Microsoft.JScript.LateBinding nameEndsWith = new Microsoft.JScript.LateBinding("EndsWith", null);
 			// The linked variable's Value is the name of another variable. For example, a link
 			// holding "X.Y" with psubvar ".Z" evaluates "X.Y.Z".
-			lateBinding.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-			varName = lateBinding.Call(new object[0], false, false, v);
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+			varName = linkToString.Call(new object[0], false, false, v);
 			// An empty or null psubvar counts as false, so the linked name is used as it is. The
 			// suffix is only appended when the name does not already end with it, which keeps it
 			// from being doubled.
 			if ((bool)Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))
 			{
-				lateBinding2.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-				if (!Microsoft.JScript.Convert.ToBoolean(lateBinding2.Call(new object[]
+				nameEndsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+				if (!Microsoft.JScript.Convert.ToBoolean(nameEndsWith.Call(new object[]
 				{
 					psubvar
 				}, false, false, v), true))
@@ -446,22 +446,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					varName = Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 				}
 			}
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
-			localVars2[4] = echo;
+			object[] localVarsBeforeEcho = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsBeforeEcho[0] = edvClient;
+			localVarsBeforeEcho[2] = edvJSData;
+			localVarsBeforeEcho[4] = echo;
 			Microsoft.JScript.LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]
 			{
 				edvServer.edvcode(varName, edvClient, edvJSData)
 			}, false, false, v);
-			object[] localVars3 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			edvClient = (EDV.EDVServer.Client)localVars3[0];
-			edvJSData = (EDV.EDVServer.EDVJSData)localVars3[2];
-			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars3[4], v);
-			object[] localVars4 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars4[0] = edvClient;
-			localVars4[2] = edvJSData;
-			localVars4[4] = echo;
+			object[] localVarsAfterEcho = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			edvClient = (EDV.EDVServer.Client)localVarsAfterEcho[0];
+			edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfterEcho[2];
+			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVarsAfterEcho[4], v);
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
+			localVarsAfter[4] = echo;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
@@ -470,14 +470,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString", null);
-			lateBinding.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString", null);
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 			// The suffix is always appended here, with no EndsWith check, which differs from
 			// EdvEchoCodeLinked.
-			result = edvServer.edvcode(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
+			result = edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -497,9 +497,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				result = edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -509,14 +509,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVInterfaces.IVariable result;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString", null);
+			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString", null);
 			// Two lookups: the first variable's Value is converted to text, and that text is used
 			// as the name of the variable returned.
-			lateBinding.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-			result = edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+			result = edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -527,9 +527,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			result = edvServer.edvar(varName, edvClient, edvJSData).Value;
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -554,9 +554,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				result = value;
 			}
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -574,9 +574,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				result = edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -606,9 +606,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 			result = edvServer.edvcode(pvar, edvClient, (args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-			object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
+			object[] localVarsAfter = ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
+			localVarsAfter[0] = edvClient;
+			localVarsAfter[2] = edvJSData;
 			return result;
 		}
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
