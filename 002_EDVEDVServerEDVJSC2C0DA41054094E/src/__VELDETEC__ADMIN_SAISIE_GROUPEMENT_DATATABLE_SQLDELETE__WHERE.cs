@@ -35,11 +35,11 @@ echo(""'\r\n"");";
 		/// </summary>
 		public __VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_SQLDELETE__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient) : base()
 		{
-			EDV.EDVInterfaces.IVariable v1;
+			EDV.EDVInterfaces.IVariable parentVariable;
 	        // me is assigned before the null check. When v has no parent, me is left null and
 	        // nothing is registered.
-	        me = (EDV.EDVServer.Variable)(v1 = v.Parent);
-			if (v1 == null) return;
+	        me = (EDV.EDVServer.Variable)(parentVariable = v.Parent);
+			if (parentVariable == null) return;
 	        me.jscObject = this; 
 		}
 
