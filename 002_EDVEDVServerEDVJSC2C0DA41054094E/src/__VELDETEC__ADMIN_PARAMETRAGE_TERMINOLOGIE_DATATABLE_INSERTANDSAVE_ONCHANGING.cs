@@ -189,13 +189,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         // One late binding per property access in the script. Each is given its target object just
         // before use, so the same instance can be read or set right after being pointed at a
         // variable.
-        Microsoft.JScript.LateBinding _edvtemp1 = new Microsoft.JScript.LateBinding("Changing");
-        Microsoft.JScript.LateBinding _edvtemp2 = new Microsoft.JScript.LateBinding("Value");
-        Microsoft.JScript.LateBinding _edvtemp3 = new Microsoft.JScript.LateBinding("Value");
-        Microsoft.JScript.LateBinding _edvtempInsert = new Microsoft.JScript.LateBinding("Value");
-        Microsoft.JScript.LateBinding _edvtemp4 = new Microsoft.JScript.LateBinding("Value");
-        Microsoft.JScript.LateBinding _edvtemp5 = new Microsoft.JScript.LateBinding("Value");
-        Microsoft.JScript.LateBinding _edvtemp6 = new Microsoft.JScript.LateBinding("Value");
+        Microsoft.JScript.LateBinding insertAndSaveChanging = new Microsoft.JScript.LateBinding("Changing");
+        Microsoft.JScript.LateBinding insertAndSaveValue = new Microsoft.JScript.LateBinding("Value");
+        Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value");
+        Microsoft.JScript.LateBinding insertValue = new Microsoft.JScript.LateBinding("Value");
+        Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
+        Microsoft.JScript.LateBinding restoredRowIdValue = new Microsoft.JScript.LateBinding("Value");
+        Microsoft.JScript.LateBinding searchValue = new Microsoft.JScript.LateBinding("Value");
         // session is null when edvClient compares equal to DBNull.Value; otherwise it is the
         // client's script object.
         object session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value)
@@ -207,269 +207,253 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     ? edvJSData.Arguments
                     : null;
         string lKey = null;
-        // _edvtemp7 and _edvtemp8 are the same binding. Setting obj through one and reading
-        // through the other reads "Changing" on the object just fetched.
-        Microsoft.JScript.LateBinding _edvtemp7 = _edvtemp1;
-        Microsoft.JScript.LateBinding _edvtemp8 = _edvtemp1;
         // Copy every local into the frame before the call, because the called helper reads its
         // context from this frame, not from the C# locals.
-        object[] _edvTempArray = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-        _edvTempArray[0] = edvClient;
-        _edvTempArray[1] = edvSender;
-        _edvTempArray[2] = edvJSData;
-        _edvTempArray[3] = edvcodelinked;
-        _edvTempArray[4] = edvar;
-        _edvTempArray[5] = edvarlinked;
-        _edvTempArray[6] = edvarvalue;
-        _edvTempArray[7] = edvarvalueserialized;
-        _edvTempArray[8] = edvarname;
-        _edvTempArray[9] = edvnew;
-        _edvTempArray[10] = edvcode;
-        _edvTempArray[11] = edvDebugPause;
-        _edvTempArray[12] = session;
-        _edvTempArray[13] = arguments;
-        _edvTempArray[14] = lKey;
-        _edvTempArray[15] = returnValue;
+        object[] slotsForInsertAndSave = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+        slotsForInsertAndSave[0] = edvClient;
+        slotsForInsertAndSave[1] = edvSender;
+        slotsForInsertAndSave[2] = edvJSData;
+        slotsForInsertAndSave[3] = edvcodelinked;
+        slotsForInsertAndSave[4] = edvar;
+        slotsForInsertAndSave[5] = edvarlinked;
+        slotsForInsertAndSave[6] = edvarvalue;
+        slotsForInsertAndSave[7] = edvarvalueserialized;
+        slotsForInsertAndSave[8] = edvarname;
+        slotsForInsertAndSave[9] = edvnew;
+        slotsForInsertAndSave[10] = edvcode;
+        slotsForInsertAndSave[11] = edvDebugPause;
+        slotsForInsertAndSave[12] = session;
+        slotsForInsertAndSave[13] = arguments;
+        slotsForInsertAndSave[14] = lKey;
+        slotsForInsertAndSave[15] = returnValue;
         // One argument only, so the helper's edvSender parameter is missing and the lookup goes
         // through the server by full name.
-        object _edvtemp9 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+        object insertAndSaveVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                         ".{VELDETEC}.ADMIN.PARAMETRAGE.TERMINOLOGIE.DATATABLE.INSERTANDSAVE"}, false, false, engine);
         // Read the locals back after the call, since a helper may have rewritten slots 0 and 2.
         // Skipping this would use stale values in the next step.
-        _edvTempArray = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-        edvClient = ((EDV.EDVServer.Client)(_edvTempArray[0]));
-        edvSender = ((EDV.EDVServer.Variable)(_edvTempArray[1]));
-        edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray[2]));
-        session = _edvTempArray[12];
-        arguments = _edvTempArray[13];
-        lKey = Microsoft.JScript.Convert.ToString(_edvTempArray[14], true);
-        returnValue = _edvTempArray[15];
-        _edvtemp8.obj = Microsoft.JScript.Convert.ToObject(_edvtemp9, engine);
+        slotsForInsertAndSave = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+        edvClient = ((EDV.EDVServer.Client)(slotsForInsertAndSave[0]));
+        edvSender = ((EDV.EDVServer.Variable)(slotsForInsertAndSave[1]));
+        edvJSData = ((EDV.EDVServer.EDVJSData)(slotsForInsertAndSave[2]));
+        session = slotsForInsertAndSave[12];
+        arguments = slotsForInsertAndSave[13];
+        lKey = Microsoft.JScript.Convert.ToString(slotsForInsertAndSave[14], true);
+        returnValue = slotsForInsertAndSave[15];
+        insertAndSaveChanging.obj = Microsoft.JScript.Convert.ToObject(insertAndSaveVar, engine);
         // Outer half of the script's &&. Value is fetched only when Changing is true, which keeps
         // JScript short-circuit order.
-        if (Microsoft.JScript.Convert.ToBoolean(_edvtemp7.GetNonMissingValue()))
+        if (Microsoft.JScript.Convert.ToBoolean(insertAndSaveChanging.GetNonMissingValue()))
         {
-          Microsoft.JScript.LateBinding _edvtemp10 = _edvtemp2;
-          Microsoft.JScript.LateBinding _edvtemp11 = _edvtemp2;
-          object[] _edvTempArray0 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-          _edvTempArray0[0] = edvClient;
-          _edvTempArray0[1] = edvSender;
-          _edvTempArray0[2] = edvJSData;
-          _edvTempArray0[3] = edvcodelinked;
-          _edvTempArray0[4] = edvar;
-          _edvTempArray0[5] = edvarlinked;
-          _edvTempArray0[6] = edvarvalue;
-          _edvTempArray0[7] = edvarvalueserialized;
-          _edvTempArray0[8] = edvarname;
-          _edvTempArray0[9] = edvnew;
-          _edvTempArray0[10] = edvcode;
-          _edvTempArray0[11] = edvDebugPause;
-          _edvTempArray0[12] = session;
-          _edvTempArray0[13] = arguments;
-          _edvTempArray0[14] = lKey;
-          _edvTempArray0[15] = returnValue;
-          object _edvtemp12 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+          object[] slotsForInsertAndSaveValue = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+          slotsForInsertAndSaveValue[0] = edvClient;
+          slotsForInsertAndSaveValue[1] = edvSender;
+          slotsForInsertAndSaveValue[2] = edvJSData;
+          slotsForInsertAndSaveValue[3] = edvcodelinked;
+          slotsForInsertAndSaveValue[4] = edvar;
+          slotsForInsertAndSaveValue[5] = edvarlinked;
+          slotsForInsertAndSaveValue[6] = edvarvalue;
+          slotsForInsertAndSaveValue[7] = edvarvalueserialized;
+          slotsForInsertAndSaveValue[8] = edvarname;
+          slotsForInsertAndSaveValue[9] = edvnew;
+          slotsForInsertAndSaveValue[10] = edvcode;
+          slotsForInsertAndSaveValue[11] = edvDebugPause;
+          slotsForInsertAndSaveValue[12] = session;
+          slotsForInsertAndSaveValue[13] = arguments;
+          slotsForInsertAndSaveValue[14] = lKey;
+          slotsForInsertAndSaveValue[15] = returnValue;
+          object insertAndSaveValueVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                             ".{VELDETEC}.ADMIN.PARAMETRAGE.TERMINOLOGIE.DATATABLE.INSERTANDSAVE"}, false, false, engine);
-          _edvTempArray0 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-          edvClient = ((EDV.EDVServer.Client)(_edvTempArray0[0]));
-          edvSender = ((EDV.EDVServer.Variable)(_edvTempArray0[1]));
-          edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray0[2]));
-          session = _edvTempArray0[12];
-          arguments = _edvTempArray0[13];
-          lKey = Microsoft.JScript.Convert.ToString(_edvTempArray0[14], true);
-          returnValue = _edvTempArray0[15];
-          _edvtemp11.obj = Microsoft.JScript.Convert.ToObject(_edvtemp12, engine);
+          slotsForInsertAndSaveValue = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+          edvClient = ((EDV.EDVServer.Client)(slotsForInsertAndSaveValue[0]));
+          edvSender = ((EDV.EDVServer.Variable)(slotsForInsertAndSaveValue[1]));
+          edvJSData = ((EDV.EDVServer.EDVJSData)(slotsForInsertAndSaveValue[2]));
+          session = slotsForInsertAndSaveValue[12];
+          arguments = slotsForInsertAndSaveValue[13];
+          lKey = Microsoft.JScript.Convert.ToString(slotsForInsertAndSaveValue[14], true);
+          returnValue = slotsForInsertAndSaveValue[15];
+          insertAndSaveValue.obj = Microsoft.JScript.Convert.ToObject(insertAndSaveValueVar, engine);
           // Inner half of the &&. The block below runs only when the new value converts to true
           // under JScript rules; for example, 0, an empty string or null all skip it.
-          if (Microsoft.JScript.Convert.ToBoolean(_edvtemp10.GetNonMissingValue()))
+          if (Microsoft.JScript.Convert.ToBoolean(insertAndSaveValue.GetNonMissingValue()))
           {
-            Microsoft.JScript.LateBinding _edvtemp13 = _edvtemp3;
-            Microsoft.JScript.LateBinding _edvtemp14 = _edvtemp3;
-            object[] _edvTempArray1 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            _edvTempArray1[0] = edvClient;
-            _edvTempArray1[1] = edvSender;
-            _edvTempArray1[2] = edvJSData;
-            _edvTempArray1[3] = edvcodelinked;
-            _edvTempArray1[4] = edvar;
-            _edvTempArray1[5] = edvarlinked;
-            _edvTempArray1[6] = edvarvalue;
-            _edvTempArray1[7] = edvarvalueserialized;
-            _edvTempArray1[8] = edvarname;
-            _edvTempArray1[9] = edvnew;
-            _edvTempArray1[10] = edvcode;
-            _edvTempArray1[11] = edvDebugPause;
-            _edvTempArray1[12] = session;
-            _edvTempArray1[13] = arguments;
-            _edvTempArray1[14] = lKey;
-            _edvTempArray1[15] = returnValue;
+            object[] slotsForRowId = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            slotsForRowId[0] = edvClient;
+            slotsForRowId[1] = edvSender;
+            slotsForRowId[2] = edvJSData;
+            slotsForRowId[3] = edvcodelinked;
+            slotsForRowId[4] = edvar;
+            slotsForRowId[5] = edvarlinked;
+            slotsForRowId[6] = edvarvalue;
+            slotsForRowId[7] = edvarvalueserialized;
+            slotsForRowId[8] = edvarname;
+            slotsForRowId[9] = edvnew;
+            slotsForRowId[10] = edvcode;
+            slotsForRowId[11] = edvDebugPause;
+            slotsForRowId[12] = session;
+            slotsForRowId[13] = arguments;
+            slotsForRowId[14] = lKey;
+            slotsForRowId[15] = returnValue;
             // ROW.ID is read first so the key saved is the one before the insert and reopen.
             // Moving this after INSERT or OPEN would capture whatever ROW.ID holds after those
             // steps.
-            object _edvtemp15 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+            object rowIdVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.ADMIN.PARAMETRAGE.TERMINOLOGIE.DATATABLE.ROW.ID"}, false, false, engine);
-            _edvTempArray1 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            edvClient = ((EDV.EDVServer.Client)(_edvTempArray1[0]));
-            edvSender = ((EDV.EDVServer.Variable)(_edvTempArray1[1]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray1[2]));
-            session = _edvTempArray1[12];
-            arguments = _edvTempArray1[13];
-            lKey = Microsoft.JScript.Convert.ToString(_edvTempArray1[14], true);
-            returnValue = _edvTempArray1[15];
-            _edvtemp14.obj = Microsoft.JScript.Convert.ToObject(_edvtemp15, engine);
+            slotsForRowId = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            edvClient = ((EDV.EDVServer.Client)(slotsForRowId[0]));
+            edvSender = ((EDV.EDVServer.Variable)(slotsForRowId[1]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(slotsForRowId[2]));
+            session = slotsForRowId[12];
+            arguments = slotsForRowId[13];
+            lKey = Microsoft.JScript.Convert.ToString(slotsForRowId[14], true);
+            returnValue = slotsForRowId[15];
+            rowIdValue.obj = Microsoft.JScript.Convert.ToObject(rowIdVar, engine);
             // lKey is converted to a string here; it is written back in that form later, not as
             // the original object.
-            lKey = Microsoft.JScript.Convert.ToString(_edvtemp13.GetNonMissingValue(), true);
-            Microsoft.JScript.LateBinding _edvtemp16 = _edvtempInsert;
-            Microsoft.JScript.LateBinding _edvtemp17 = _edvtempInsert;
-            object[] _edvTempArray2 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            _edvTempArray2[0] = edvClient;
-            _edvTempArray2[1] = edvSender;
-            _edvTempArray2[2] = edvJSData;
-            _edvTempArray2[3] = edvcodelinked;
-            _edvTempArray2[4] = edvar;
-            _edvTempArray2[5] = edvarlinked;
-            _edvTempArray2[6] = edvarvalue;
-            _edvTempArray2[7] = edvarvalueserialized;
-            _edvTempArray2[8] = edvarname;
-            _edvTempArray2[9] = edvnew;
-            _edvTempArray2[10] = edvcode;
-            _edvTempArray2[11] = edvDebugPause;
-            _edvTempArray2[12] = session;
-            _edvTempArray2[13] = arguments;
-            _edvTempArray2[14] = lKey;
-            _edvTempArray2[15] = returnValue;
+            lKey = Microsoft.JScript.Convert.ToString(rowIdValue.GetNonMissingValue(), true);
+            object[] slotsForInsert = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            slotsForInsert[0] = edvClient;
+            slotsForInsert[1] = edvSender;
+            slotsForInsert[2] = edvJSData;
+            slotsForInsert[3] = edvcodelinked;
+            slotsForInsert[4] = edvar;
+            slotsForInsert[5] = edvarlinked;
+            slotsForInsert[6] = edvarvalue;
+            slotsForInsert[7] = edvarvalueserialized;
+            slotsForInsert[8] = edvarname;
+            slotsForInsert[9] = edvnew;
+            slotsForInsert[10] = edvcode;
+            slotsForInsert[11] = edvDebugPause;
+            slotsForInsert[12] = session;
+            slotsForInsert[13] = arguments;
+            slotsForInsert[14] = lKey;
+            slotsForInsert[15] = returnValue;
             // INSERT is set before OPEN, matching the script order; the two assignments must stay
             // in that sequence.
-            object _edvtemp18 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+            object insertVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.ADMIN.PARAMETRAGE.TERMINOLOGIE.DATATABLE.INSERT"}, false, false, engine);
-            _edvTempArray2 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            edvClient = ((EDV.EDVServer.Client)(_edvTempArray2[0]));
-            edvSender = ((EDV.EDVServer.Variable)(_edvTempArray2[1]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray2[2]));
-            session = _edvTempArray2[12];
-            arguments = _edvTempArray2[13];
-            lKey = Microsoft.JScript.Convert.ToString(_edvTempArray2[14], true);
-            returnValue = _edvTempArray2[15];
-            _edvtemp17.obj = Microsoft.JScript.Convert.ToObject(_edvtemp18, engine);
-            _edvtemp16.SetValue(true);
-            Microsoft.JScript.LateBinding _edvtemp19 = _edvtemp4;
-            Microsoft.JScript.LateBinding _edvtemp20 = _edvtemp4;
-            object[] _edvTempArray3 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            _edvTempArray3[0] = edvClient;
-            _edvTempArray3[1] = edvSender;
-            _edvTempArray3[2] = edvJSData;
-            _edvTempArray3[3] = edvcodelinked;
-            _edvTempArray3[4] = edvar;
-            _edvTempArray3[5] = edvarlinked;
-            _edvTempArray3[6] = edvarvalue;
-            _edvTempArray3[7] = edvarvalueserialized;
-            _edvTempArray3[8] = edvarname;
-            _edvTempArray3[9] = edvnew;
-            _edvTempArray3[10] = edvcode;
-            _edvTempArray3[11] = edvDebugPause;
-            _edvTempArray3[12] = session;
-            _edvTempArray3[13] = arguments;
-            _edvTempArray3[14] = lKey;
-            _edvTempArray3[15] = returnValue;
-            object _edvtemp21 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+            slotsForInsert = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            edvClient = ((EDV.EDVServer.Client)(slotsForInsert[0]));
+            edvSender = ((EDV.EDVServer.Variable)(slotsForInsert[1]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(slotsForInsert[2]));
+            session = slotsForInsert[12];
+            arguments = slotsForInsert[13];
+            lKey = Microsoft.JScript.Convert.ToString(slotsForInsert[14], true);
+            returnValue = slotsForInsert[15];
+            insertValue.obj = Microsoft.JScript.Convert.ToObject(insertVar, engine);
+            insertValue.SetValue(true);
+            object[] slotsForOpen = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            slotsForOpen[0] = edvClient;
+            slotsForOpen[1] = edvSender;
+            slotsForOpen[2] = edvJSData;
+            slotsForOpen[3] = edvcodelinked;
+            slotsForOpen[4] = edvar;
+            slotsForOpen[5] = edvarlinked;
+            slotsForOpen[6] = edvarvalue;
+            slotsForOpen[7] = edvarvalueserialized;
+            slotsForOpen[8] = edvarname;
+            slotsForOpen[9] = edvnew;
+            slotsForOpen[10] = edvcode;
+            slotsForOpen[11] = edvDebugPause;
+            slotsForOpen[12] = session;
+            slotsForOpen[13] = arguments;
+            slotsForOpen[14] = lKey;
+            slotsForOpen[15] = returnValue;
+            object openVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.ADMIN.PARAMETRAGE.TERMINOLOGIE.DATATABLE.OPEN"}, false, false, engine);
-            _edvTempArray3 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            edvClient = ((EDV.EDVServer.Client)(_edvTempArray3[0]));
-            edvSender = ((EDV.EDVServer.Variable)(_edvTempArray3[1]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray3[2]));
-            session = _edvTempArray3[12];
-            arguments = _edvTempArray3[13];
-            lKey = Microsoft.JScript.Convert.ToString(_edvTempArray3[14], true);
-            returnValue = _edvTempArray3[15];
-            _edvtemp20.obj = Microsoft.JScript.Convert.ToObject(_edvtemp21, engine);
-            _edvtemp19.SetValue(true);
-            Microsoft.JScript.LateBinding _edvtemp22 = _edvtemp5;
-            Microsoft.JScript.LateBinding _edvtemp23 = _edvtemp5;
-            object[] _edvTempArray4 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            _edvTempArray4[0] = edvClient;
-            _edvTempArray4[1] = edvSender;
-            _edvTempArray4[2] = edvJSData;
-            _edvTempArray4[3] = edvcodelinked;
-            _edvTempArray4[4] = edvar;
-            _edvTempArray4[5] = edvarlinked;
-            _edvTempArray4[6] = edvarvalue;
-            _edvTempArray4[7] = edvarvalueserialized;
-            _edvTempArray4[8] = edvarname;
-            _edvTempArray4[9] = edvnew;
-            _edvTempArray4[10] = edvcode;
-            _edvTempArray4[11] = edvDebugPause;
-            _edvTempArray4[12] = session;
-            _edvTempArray4[13] = arguments;
-            _edvTempArray4[14] = lKey;
-            _edvTempArray4[15] = returnValue;
+            slotsForOpen = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            edvClient = ((EDV.EDVServer.Client)(slotsForOpen[0]));
+            edvSender = ((EDV.EDVServer.Variable)(slotsForOpen[1]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(slotsForOpen[2]));
+            session = slotsForOpen[12];
+            arguments = slotsForOpen[13];
+            lKey = Microsoft.JScript.Convert.ToString(slotsForOpen[14], true);
+            returnValue = slotsForOpen[15];
+            openValue.obj = Microsoft.JScript.Convert.ToObject(openVar, engine);
+            openValue.SetValue(true);
+            object[] slotsForRestoredRowId = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            slotsForRestoredRowId[0] = edvClient;
+            slotsForRestoredRowId[1] = edvSender;
+            slotsForRestoredRowId[2] = edvJSData;
+            slotsForRestoredRowId[3] = edvcodelinked;
+            slotsForRestoredRowId[4] = edvar;
+            slotsForRestoredRowId[5] = edvarlinked;
+            slotsForRestoredRowId[6] = edvarvalue;
+            slotsForRestoredRowId[7] = edvarvalueserialized;
+            slotsForRestoredRowId[8] = edvarname;
+            slotsForRestoredRowId[9] = edvnew;
+            slotsForRestoredRowId[10] = edvcode;
+            slotsForRestoredRowId[11] = edvDebugPause;
+            slotsForRestoredRowId[12] = session;
+            slotsForRestoredRowId[13] = arguments;
+            slotsForRestoredRowId[14] = lKey;
+            slotsForRestoredRowId[15] = returnValue;
             // ROW.ID is looked up again rather than reused, so the write goes to whatever the
             // server returns for the name at this point.
-            object _edvtemp24 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+            object restoredRowIdVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.ADMIN.PARAMETRAGE.TERMINOLOGIE.DATATABLE.ROW.ID"}, false, false, engine);
-            _edvTempArray4 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            edvClient = ((EDV.EDVServer.Client)(_edvTempArray4[0]));
-            edvSender = ((EDV.EDVServer.Variable)(_edvTempArray4[1]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray4[2]));
-            session = _edvTempArray4[12];
-            arguments = _edvTempArray4[13];
-            lKey = Microsoft.JScript.Convert.ToString(_edvTempArray4[14], true);
-            returnValue = _edvTempArray4[15];
-            _edvtemp23.obj = Microsoft.JScript.Convert.ToObject(_edvtemp24, engine);
+            slotsForRestoredRowId = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            edvClient = ((EDV.EDVServer.Client)(slotsForRestoredRowId[0]));
+            edvSender = ((EDV.EDVServer.Variable)(slotsForRestoredRowId[1]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(slotsForRestoredRowId[2]));
+            session = slotsForRestoredRowId[12];
+            arguments = slotsForRestoredRowId[13];
+            lKey = Microsoft.JScript.Convert.ToString(slotsForRestoredRowId[14], true);
+            returnValue = slotsForRestoredRowId[15];
+            restoredRowIdValue.obj = Microsoft.JScript.Convert.ToObject(restoredRowIdVar, engine);
             // Puts the saved key back after the reopen, before SEARCH is set, so the search runs
             // with the restored key.
-            _edvtemp22.SetValue(lKey);
-            Microsoft.JScript.LateBinding _edvtemp25 = _edvtemp6;
-            Microsoft.JScript.LateBinding _edvtemp26 = _edvtemp6;
-            object[] _edvTempArray5 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            _edvTempArray5[0] = edvClient;
-            _edvTempArray5[1] = edvSender;
-            _edvTempArray5[2] = edvJSData;
-            _edvTempArray5[3] = edvcodelinked;
-            _edvTempArray5[4] = edvar;
-            _edvTempArray5[5] = edvarlinked;
-            _edvTempArray5[6] = edvarvalue;
-            _edvTempArray5[7] = edvarvalueserialized;
-            _edvTempArray5[8] = edvarname;
-            _edvTempArray5[9] = edvnew;
-            _edvTempArray5[10] = edvcode;
-            _edvTempArray5[11] = edvDebugPause;
-            _edvTempArray5[12] = session;
-            _edvTempArray5[13] = arguments;
-            _edvTempArray5[14] = lKey;
-            _edvTempArray5[15] = returnValue;
-            object _edvtemp27 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+            restoredRowIdValue.SetValue(lKey);
+            object[] slotsForSearch = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            slotsForSearch[0] = edvClient;
+            slotsForSearch[1] = edvSender;
+            slotsForSearch[2] = edvJSData;
+            slotsForSearch[3] = edvcodelinked;
+            slotsForSearch[4] = edvar;
+            slotsForSearch[5] = edvarlinked;
+            slotsForSearch[6] = edvarvalue;
+            slotsForSearch[7] = edvarvalueserialized;
+            slotsForSearch[8] = edvarname;
+            slotsForSearch[9] = edvnew;
+            slotsForSearch[10] = edvcode;
+            slotsForSearch[11] = edvDebugPause;
+            slotsForSearch[12] = session;
+            slotsForSearch[13] = arguments;
+            slotsForSearch[14] = lKey;
+            slotsForSearch[15] = returnValue;
+            object searchVar = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(engine.ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.ADMIN.PARAMETRAGE.TERMINOLOGIE.DATATABLE.SEARCH"}, false, false, engine);
-            _edvTempArray5 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-            edvClient = ((EDV.EDVServer.Client)(_edvTempArray5[0]));
-            edvSender = ((EDV.EDVServer.Variable)(_edvTempArray5[1]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray5[2]));
-            session = _edvTempArray5[12];
-            arguments = _edvTempArray5[13];
-            lKey = Microsoft.JScript.Convert.ToString(_edvTempArray5[14], true);
-            returnValue = _edvTempArray5[15];
-            _edvtemp26.obj = Microsoft.JScript.Convert.ToObject(_edvtemp27, engine);
+            slotsForSearch = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+            edvClient = ((EDV.EDVServer.Client)(slotsForSearch[0]));
+            edvSender = ((EDV.EDVServer.Variable)(slotsForSearch[1]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(slotsForSearch[2]));
+            session = slotsForSearch[12];
+            arguments = slotsForSearch[13];
+            lKey = Microsoft.JScript.Convert.ToString(slotsForSearch[14], true);
+            returnValue = slotsForSearch[15];
+            searchValue.obj = Microsoft.JScript.Convert.ToObject(searchVar, engine);
             // SEARCH is set last, after the key has been restored.
-            _edvtemp25.SetValue(true);
+            searchValue.SetValue(true);
           }
         }
         // Final write-back of the locals, so the frame matches the C# state when it is popped.
-        object[] _edvTempArray6 = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-        _edvTempArray6[0] = edvClient;
-        _edvTempArray6[1] = edvSender;
-        _edvTempArray6[2] = edvJSData;
-        _edvTempArray6[3] = edvcodelinked;
-        _edvTempArray6[4] = edvar;
-        _edvTempArray6[5] = edvarlinked;
-        _edvTempArray6[6] = edvarvalue;
-        _edvTempArray6[7] = edvarvalueserialized;
-        _edvTempArray6[8] = edvarname;
-        _edvTempArray6[9] = edvnew;
-        _edvTempArray6[10] = edvcode;
-        _edvTempArray6[11] = edvDebugPause;
-        _edvTempArray6[12] = session;
-        _edvTempArray6[13] = arguments;
-        _edvTempArray6[14] = lKey;
-        _edvTempArray6[15] = returnValue;
+        object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
+        slotsAtEnd[0] = edvClient;
+        slotsAtEnd[1] = edvSender;
+        slotsAtEnd[2] = edvJSData;
+        slotsAtEnd[3] = edvcodelinked;
+        slotsAtEnd[4] = edvar;
+        slotsAtEnd[5] = edvarlinked;
+        slotsAtEnd[6] = edvarvalue;
+        slotsAtEnd[7] = edvarvalueserialized;
+        slotsAtEnd[8] = edvarname;
+        slotsAtEnd[9] = edvnew;
+        slotsAtEnd[10] = edvcode;
+        slotsAtEnd[11] = edvDebugPause;
+        slotsAtEnd[12] = session;
+        slotsAtEnd[13] = arguments;
+        slotsAtEnd[14] = lKey;
+        slotsAtEnd[15] = returnValue;
       }
       finally
       {
@@ -488,22 +472,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       // Nested helpers take the client and call data from the enclosing frame's slots 0 and 2, not
       // from parameters.
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars;
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__defaultScopeParentLocalVars__[0]));
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__defaultScopeParentLocalVars__[2]));
-      __defaultScopeParent__.GetParent();
-      Microsoft.JScript.LateBinding _edvtemp28 = new Microsoft.JScript.LateBinding("ToString");
-      _edvtemp28.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-      object returnValue = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(_edvtemp28.Call(new object[] {
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+      callerScope.GetParent();
+      Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+      linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+      object returnValue = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {
                           }, false, false, v), true) + psubvar, edvClient, edvJSData);
       // Writes the two context slots back so the caller's read-back after the call sees consistent
       // values.
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars0__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars;
-      __defaultScopeParentLocalVars0__[0] = edvClient;
-      __defaultScopeParentLocalVars0__[2] = edvJSData;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+      callerSlotsAfter[0] = edvClient;
+      callerSlotsAfter[2] = edvJSData;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -514,11 +498,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable edvar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
     {
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars;
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__defaultScopeParentLocalVars__[0]));
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__defaultScopeParentLocalVars__[2]));
-      __defaultScopeParent__.GetParent();
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+      callerScope.GetParent();
       EDV.EDVInterfaces.IVariable returnValue;
       if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
       {
@@ -528,11 +512,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
       }
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars0__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars;
-      __defaultScopeParentLocalVars0__[0] = edvClient;
-      __defaultScopeParentLocalVars0__[2] = edvJSData;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+      callerSlotsAfter[0] = edvClient;
+      callerSlotsAfter[2] = edvJSData;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -543,20 +527,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable edvarlinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
     {
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars;
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__defaultScopeParentLocalVars__[0]));
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__defaultScopeParentLocalVars__[2]));
-      __defaultScopeParent__.GetParent();
-      Microsoft.JScript.LateBinding _edvtemp29 = new Microsoft.JScript.LateBinding("ToString");
-      _edvtemp29.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-      EDV.EDVInterfaces.IVariable returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(_edvtemp29.Call(new object[] {
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+      callerScope.GetParent();
+      Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
+      linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+      EDV.EDVInterfaces.IVariable returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[] {
                           }, false, false, v), true), edvClient, edvJSData);
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars0__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars;
-      __defaultScopeParentLocalVars0__[0] = edvClient;
-      __defaultScopeParentLocalVars0__[2] = edvJSData;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+      callerSlotsAfter[0] = edvClient;
+      callerSlotsAfter[2] = edvJSData;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -566,17 +550,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static object edvarvalue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
     {
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars;
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__defaultScopeParentLocalVars__[0]));
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__defaultScopeParentLocalVars__[2]));
-      __defaultScopeParent__.GetParent();
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+      callerScope.GetParent();
       object returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars0__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars;
-      __defaultScopeParentLocalVars0__[0] = edvClient;
-      __defaultScopeParentLocalVars0__[2] = edvJSData;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+      callerSlotsAfter[0] = edvClient;
+      callerSlotsAfter[2] = edvJSData;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -587,27 +571,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static object edvarvalueserialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
     {
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars;
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__defaultScopeParentLocalVars__[0]));
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__defaultScopeParentLocalVars__[2]));
-      __defaultScopeParent__.GetParent();
-      Microsoft.JScript.LateBinding _edvtemp30 = new Microsoft.JScript.LateBinding("GetType");
-      Microsoft.JScript.LateBinding _edvtemp31 = new Microsoft.JScript.LateBinding("IsArray");
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+      callerScope.GetParent();
+      Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+      Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
       object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-      Microsoft.JScript.LateBinding _edvtemp32 = _edvtemp31;
-      Microsoft.JScript.LateBinding _edvtemp33 = _edvtemp31;
-      _edvtemp30.obj = Microsoft.JScript.Convert.ToObject(value, v);
-      _edvtemp33.obj = Microsoft.JScript.Convert.ToObject(_edvtemp30.Call(new object[] {
+      getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+      isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[] {
                   }, false, false, v), v);
-      object returnValue = Microsoft.JScript.Convert.ToBoolean(_edvtemp32.GetNonMissingValue())
+      object returnValue = Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue())
                   ? System.DBNull.Value
                   : value;
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars0__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars;
-      __defaultScopeParentLocalVars0__[0] = edvClient;
-      __defaultScopeParentLocalVars0__[2] = edvJSData;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+      callerSlotsAfter[0] = edvClient;
+      callerSlotsAfter[2] = edvJSData;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -617,11 +599,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static string edvarname(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
     {
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars;
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__defaultScopeParentLocalVars__[0]));
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__defaultScopeParentLocalVars__[2]));
-      __defaultScopeParent__.GetParent();
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+      callerScope.GetParent();
       string returnValue;
       if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
       {
@@ -631,11 +613,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
       }
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars0__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars;
-      __defaultScopeParentLocalVars0__[0] = edvClient;
-      __defaultScopeParentLocalVars0__[2] = edvJSData;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+      callerSlotsAfter[0] = edvClient;
+      callerSlotsAfter[2] = edvJSData;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -646,10 +628,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable edvnew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
     {
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
       // Reads only slot 0 (the client); this helper does not use the call data.
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars[0]));
-      __defaultScopeParent__.GetParent();
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(callerScope)).localVars[0]));
+      callerScope.GetParent();
       EDV.EDVInterfaces.IVariable returnValue;
       if ((newName == null))
       {
@@ -659,9 +641,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       {
         returnValue = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
       }
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars[0] = edvClient;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars[0] = edvClient;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -672,19 +654,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     public static object edvcode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
     {
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars;
-      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__defaultScopeParentLocalVars__[0]));
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__defaultScopeParentLocalVars__[2]));
-      __defaultScopeParent__.GetParent();
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+      EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+      callerScope.GetParent();
       object returnValue = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null
                           ? new EDV.EDVServer.EDVJSData(args)
                           : edvJSData));
-      Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-      object[] __defaultScopeParentLocalVars0__ = ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars;
-      __defaultScopeParentLocalVars0__[0] = edvClient;
-      __defaultScopeParentLocalVars0__[2] = edvJSData;
-      __defaultScopeParent0__.GetParent();
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars;
+      callerSlotsAfter[0] = edvClient;
+      callerSlotsAfter[2] = edvJSData;
+      callerScopeAfter.GetParent();
       return returnValue;
     }
     
@@ -697,11 +679,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     public static void edvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
     {
       string toEval;
-      object msg_488 = null;
+      object msg = null;
       object returnValue = null;
-      Microsoft.JScript.ScriptObject __defaultScopeParent__ = v.ScriptObjectStackTop().GetParent();
-      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(__defaultScopeParent__)).localVars[2]));
-      __defaultScopeParent__.GetParent();
+      Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+      EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(callerScope)).localVars[2]));
+      callerScope.GetParent();
       // Debug id is 0 when there is no call data. thisObject falls back to @this when it is null
       // or DBNull.
       while ((toEval = EDV.EDVServer.EDVDebug.Pause(Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)
@@ -715,57 +697,57 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
           // Syncs the enclosing frame and this helper's own slots before the eval, because the
           // evaluated text reads and writes locals through the frame.
-          Microsoft.JScript.ScriptObject __defaultScopeParent0__ = v.ScriptObjectStackTop().GetParent();
-          ((Microsoft.JScript.StackFrame)(__defaultScopeParent0__)).localVars[2] = edvJSData;
-          __defaultScopeParent0__.GetParent();
-          object[] _edvTempArray7 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-          _edvTempArray7[0] = line;
-          _edvTempArray7[1] = localValues;
-          _edvTempArray7[2] = thisObject;
-          _edvTempArray7[3] = (object)toEval;
-          _edvTempArray7[4] = msg_488;
-          _edvTempArray7[5] = returnValue;
-          _edvTempArray7[6] = edvJSData;
+          Microsoft.JScript.ScriptObject callerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+          ((Microsoft.JScript.StackFrame)(callerScopeBeforeEval)).localVars[2] = edvJSData;
+          callerScopeBeforeEval.GetParent();
+          object[] ownLocals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+          ownLocals[0] = line;
+          ownLocals[1] = localValues;
+          ownLocals[2] = thisObject;
+          ownLocals[3] = (object)toEval;
+          ownLocals[4] = msg;
+          ownLocals[5] = returnValue;
+          ownLocals[6] = edvJSData;
           // Evaluated in this helper's scope, so the text can reach line, localValues, thisObject
           // and edvJSData by name.
           object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-          Microsoft.JScript.ScriptObject __defaultScopeParent1__ = v.ScriptObjectStackTop().GetParent();
+          Microsoft.JScript.ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
           // The eval may have changed locals, so they are read back from the frames before the
           // next loop pass.
-          edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(__defaultScopeParent1__)).localVars[2]));
-          __defaultScopeParent1__.GetParent();
-          object[] _edvTempArray8 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-          line = (int)Microsoft.JScript.Convert.Coerce2(_edvTempArray8[0], System.TypeCode.Int32, false);
-          localValues = _edvTempArray8[1];
-          thisObject = _edvTempArray8[2];
-          toEval = Microsoft.JScript.Convert.ToString(_edvTempArray8[3], true);
-          msg_488 = _edvTempArray8[4];
-          returnValue = _edvTempArray8[5];
-          edvJSData = ((EDV.EDVServer.EDVJSData)(_edvTempArray8[6]));
+          edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(callerScopeAfterEval)).localVars[2]));
+          callerScopeAfterEval.GetParent();
+          object[] ownLocalsAfterEval = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+          line = (int)Microsoft.JScript.Convert.Coerce2(ownLocalsAfterEval[0], System.TypeCode.Int32, false);
+          localValues = ownLocalsAfterEval[1];
+          thisObject = ownLocalsAfterEval[2];
+          toEval = Microsoft.JScript.Convert.ToString(ownLocalsAfterEval[3], true);
+          msg = ownLocalsAfterEval[4];
+          returnValue = ownLocalsAfterEval[5];
+          edvJSData = ((EDV.EDVServer.EDVJSData)(ownLocalsAfterEval[6]));
           // The eval result replaces localValues, so the next Pause shows it to the debugger.
           localValues = evalResult;
         }
-        catch (System.Exception _edvErr)
+        catch (System.Exception exception)
         {
           // Any exception is turned into a string and the loop continues, so one bad expression
           // does not end the pause.
-          msg_488 = Microsoft.JScript.Try.JScriptExceptionValue(_edvErr, v);
-          localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg_488, true);
+          msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
+          localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
         }
       }
       // Final sync after the loop, so the enclosing frame keeps any edvJSData set during
       // evaluation.
-      Microsoft.JScript.ScriptObject __defaultScopeParent2__ = v.ScriptObjectStackTop().GetParent();
-      ((Microsoft.JScript.StackFrame)(__defaultScopeParent2__)).localVars[2] = edvJSData;
-      __defaultScopeParent2__.GetParent();
-      object[] _edvTempArray9 = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-      _edvTempArray9[0] = line;
-      _edvTempArray9[1] = localValues;
-      _edvTempArray9[2] = thisObject;
-      _edvTempArray9[3] = (object)toEval;
-      _edvTempArray9[4] = msg_488;
-      _edvTempArray9[5] = returnValue;
-      _edvTempArray9[6] = edvJSData;
+      Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+      ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars[2] = edvJSData;
+      callerScopeAfter.GetParent();
+      object[] ownLocalsAfter = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+      ownLocalsAfter[0] = line;
+      ownLocalsAfter[1] = localValues;
+      ownLocalsAfter[2] = thisObject;
+      ownLocalsAfter[3] = (object)toEval;
+      ownLocalsAfter[4] = msg;
+      ownLocalsAfter[5] = returnValue;
+      ownLocalsAfter[6] = edvJSData;
     }
   }
 }
