@@ -259,14 +259,14 @@ CopyColumn(locals, "Unit", engine);
 		parentLocals[2] = edvJSData;
 	}
 
-	private static void StoreDebugLocals(VsaEngine engine, int line, object localValues, object thisObject, string toEval, object msg_554, object returnValue, EDV.EDVServer.EDVJSData edvJSData)
+	private static void StoreDebugLocals(VsaEngine engine, int line, object localValues, object thisObject, string toEval, object msg, object returnValue, EDV.EDVServer.EDVJSData edvJSData)
 	{
 		object[] debugLocals = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
 		debugLocals[0] = line;
 		debugLocals[1] = localValues;
 		debugLocals[2] = thisObject;
 		debugLocals[3] = toEval;
-		debugLocals[4] = msg_554;
+		debugLocals[4] = msg;
 		debugLocals[5] = returnValue;
 		debugLocals[6] = edvJSData;
 	}
@@ -426,7 +426,7 @@ EDV.EDVServer.EDVJSData edvJSData= ((EDV.EDVServer.EDVJSData)ParentLocals(v)[2])
 // Initialize local variables
 
 System.String toEval= null;
-System.Object msg_554= null;
+System.Object msg= null;
 System.Object returnValue= null;
 
 
@@ -437,7 +437,7 @@ try {
      // The current values are pushed to the frames before eval, so the evaluated code can read and
      // change them. They are read back right after.
      ParentLocals(v)[2] = edvJSData;
-     StoreDebugLocals(v, line, localValues, thisObject, toEval, msg_554, returnValue, edvJSData);
+     StoreDebugLocals(v, line, localValues, thisObject, toEval, msg, returnValue, edvJSData);
      System.Object result = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
      edvJSData = (EDV.EDVServer.EDVJSData)ParentLocals(v)[2];
      object[] debugLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
@@ -445,7 +445,7 @@ try {
      localValues = debugLocals[1];
      thisObject = debugLocals[2];
      toEval = Microsoft.JScript.Convert.ToString(debugLocals[3], true);
-     msg_554 = debugLocals[4];
+     msg = debugLocals[4];
      returnValue = debugLocals[5];
      edvJSData = (EDV.EDVServer.EDVJSData)debugLocals[6];
      // The eval result replaces localValues. This is what the next Pause call receives.
@@ -454,12 +454,12 @@ try {
  catch(Exception exception) {
 	// A failed evaluation is reported to the next Pause as an "Error : " message instead of ending
 	// the loop.
-	msg_554 = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
-    localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg_554, true);
+	msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
+    localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
 }
 // Stores the current state after each iteration, whether or not the evaluation succeeded.
 ParentLocals(v)[2] = edvJSData;
-StoreDebugLocals(v, line, localValues, thisObject, toEval, msg_554, returnValue, edvJSData);
+StoreDebugLocals(v, line, localValues, thisObject, toEval, msg, returnValue, edvJSData);
 } 
 	}
 }
