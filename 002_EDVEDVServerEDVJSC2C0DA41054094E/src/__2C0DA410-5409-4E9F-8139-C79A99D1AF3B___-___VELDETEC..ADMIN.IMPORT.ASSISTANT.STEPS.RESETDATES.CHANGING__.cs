@@ -40,7 +40,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     }
                     // Links this instance back to its variable through me.jscObject, so the
                     // variable can reach the script object.
-                    this.me.jscObject = ((EDV.EDVServer.EDVJSC.JSCVariable)(this));
+                    this.me.jscObject = this;
         }
         
         /// <summary>
@@ -212,8 +212,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // the loop, r holds the last row.
                     System.Collections.IEnumerator r_enumerator = Microsoft.JScript.ForIn.JScriptGetEnumerator(Microsoft.JScript.Convert.ToForInObject(rows.GetNonMissingValue(), engine));
                     while ((r_enumerator.MoveNext() != false)) {
-                        object r_key = r_enumerator.Current;
-                        r = r_key;
+                        r = r_enumerator.Current;
                         // The date is cleared with DBNull.Value, not null, so the Date column
                         // reads as empty. Every row is overwritten, whatever date it held before.
                         Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(r, new System.Object[] { "Date" }, System.DBNull.Value);
@@ -237,12 +236,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static object edvcodelinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar) {
             // Reads edvClient and edvJSData from slots 0 and 2 of the enclosing ValueFromScript
             // frame. These helpers never receive them as parameters.
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars));
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScope)).localVars));
             object return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_ScriptObject_[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_[2]));
-            Microsoft.JScript.ScriptObject parent = _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject parent = callerScope.GetParent();
             Microsoft.JScript.LateBinding toString = new Microsoft.JScript.LateBinding("ToString");
             // Follows one link. The named variable's value is turned into text and psubvar is
             // appended to it. For example, a value of "A.B" with psubvar ".C" runs the code of
@@ -251,22 +250,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             return_value = EDV.EDVServer.edvServer.edvcode((object)string.Concat(Microsoft.JScript.Convert.ToString(toString.Call(new System.Object[0], false, false, engine), true), psubvar), edvClient, edvJSData);
             // Writes the two shared slots back so the caller's reload picks up the same objects.
             // Every helper below ends the same way.
-            Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(parent0)).localVars));
-            _ScriptObject_0[0] = edvClient;
-            _ScriptObject_0[2] = edvJSData;
-            parent0.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars));
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable edvar(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars));
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScope)).localVars));
             EDV.EDVInterfaces.IVariable return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_ScriptObject_[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_[2]));
-            Microsoft.JScript.ScriptObject parent = _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject parent = callerScope.GetParent();
             // A non-null sender resolves varName through that sender's indexer. Otherwise the name
             // is looked up through the server with the current client and script data.
             if ((null != edvSender)) {
@@ -275,62 +274,62 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             else {
                 return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(parent0)).localVars));
-            _ScriptObject_0[0] = edvClient;
-            _ScriptObject_0[2] = edvJSData;
-            parent0.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars));
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable edvarlinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName) {
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars));
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScope)).localVars));
             EDV.EDVInterfaces.IVariable return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_ScriptObject_[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_[2]));
-            Microsoft.JScript.ScriptObject parent = _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject parent = callerScope.GetParent();
             Microsoft.JScript.LateBinding toString = new Microsoft.JScript.LateBinding("ToString");
             // Double lookup: the first variable's value, as text, is the name of the variable
             // returned. If that value is "X.Y", the result is the variable "X.Y".
             toString.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
             return_value = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toString.Call(new System.Object[0], false, false, engine), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(parent0)).localVars));
-            _ScriptObject_0[0] = edvClient;
-            _ScriptObject_0[2] = edvJSData;
-            parent0.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars));
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static object edvarvalue(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars));
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScope)).localVars));
             object return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_ScriptObject_[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_[2]));
-            Microsoft.JScript.ScriptObject parent = _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject parent = callerScope.GetParent();
             // Returns the value only, not the variable object.
             return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(parent0)).localVars));
-            _ScriptObject_0[0] = edvClient;
-            _ScriptObject_0[2] = edvJSData;
-            parent0.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars));
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static object edvarvalueserialized(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars));
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScope)).localVars));
             System.Object value;
             object return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_ScriptObject_[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_[2]));
-            Microsoft.JScript.ScriptObject parent = _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject parent = callerScope.GetParent();
             // Bindings for GetType and IsArray, resolved late against the serialized value.
             Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
             Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
@@ -345,22 +344,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             else {
                 return_value = value;
             }
-            Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(parent0)).localVars));
-            _ScriptObject_0[0] = edvClient;
-            _ScriptObject_0[2] = edvJSData;
-            parent0.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars));
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static string edvarname(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars));
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScope)).localVars));
             string return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_ScriptObject_[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_[2]));
-            Microsoft.JScript.ScriptObject parent = _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject parent = callerScope.GetParent();
             // Same sender rule as edvar, but only the Name is returned.
             if ((null != edvSender)) {
                 return_value = edvSender[varName].Name;
@@ -368,21 +367,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             else {
                 return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(parent0)).localVars));
-            _ScriptObject_0[0] = edvClient;
-            _ScriptObject_0[2] = edvJSData;
-            parent0.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars));
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable edvnew(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName) {
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable return_value;
             // Only the client slot is used here. This helper has no script data in its frame.
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars[0]));
-            _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(callerScope)).localVars[0]));
+            callerScope.GetParent();
             // With no new name, the model is only wrapped as a variable. With a name, the wrapped
             // variable is cloned under that name through the client.
             if ((null == newName)) {
@@ -391,28 +390,28 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             else {
                 return_value = edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName);
             }
-            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(parent)).localVars[0] = edvClient;
-            parent.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars[0] = edvClient;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static object edvcode(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args) {
-            Microsoft.JScript.ScriptObject _StackFrame_ = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(_StackFrame_)).localVars));
+            Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScope)).localVars));
             object return_value;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_ScriptObject_[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_[2]));
-            Microsoft.JScript.ScriptObject parent = _StackFrame_.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            Microsoft.JScript.ScriptObject parent = callerScope.GetParent();
             // With no args, the caller's edvJSData is passed through unchanged. With args, new
             // script data built from them is used for this call only.
             return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-            Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-            System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(parent0)).localVars));
-            _ScriptObject_0[0] = edvClient;
-            _ScriptObject_0[2] = edvJSData;
-            parent0.GetParent();
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            System.Object[] callerSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars));
+            callerSlotsAfter[0] = edvClient;
+            callerSlotsAfter[2] = edvJSData;
+            callerScopeAfter.GetParent();
             return return_value;
         }
         
@@ -422,7 +421,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | (Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
         public static void edvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine engine, int line, object localValues, object thisObject) {
-            System.Object msg_71 = null;
+            System.Object msg = null;
             System.Object return_value = null;
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             string toEval;
@@ -440,55 +439,55 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // Before evaluating, the current values go to the enclosing frame's slot 2 and
                     // to this frame's slots 0 to 6. This lets the evaluated text read them by
                     // name. The order must match the field indices of edvDebugPause.
-                    Microsoft.JScript.ScriptObject parent0 = engine.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)(parent0)).localVars[2] = edvJSData;
-                    parent0.GetParent();
-                    System.Object[] _ScriptObject_ = ((System.Object[])(((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars));
-                    _ScriptObject_[0] = line;
-                    _ScriptObject_[1] = localValues;
-                    _ScriptObject_[2] = thisObject;
-                    _ScriptObject_[3] = toEval;
-                    _ScriptObject_[4] = msg_71;
-                    _ScriptObject_[5] = return_value;
-                    _ScriptObject_[6] = edvJSData;
-                    System.Object _value = Microsoft.JScript.Eval.JScriptEvaluate(((System.Object)(toEval)), engine);
+                    Microsoft.JScript.ScriptObject callerScopeBeforeEval = engine.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)(callerScopeBeforeEval)).localVars[2] = edvJSData;
+                    callerScopeBeforeEval.GetParent();
+                    System.Object[] ownSlots = ((System.Object[])(((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars));
+                    ownSlots[0] = line;
+                    ownSlots[1] = localValues;
+                    ownSlots[2] = thisObject;
+                    ownSlots[3] = toEval;
+                    ownSlots[4] = msg;
+                    ownSlots[5] = return_value;
+                    ownSlots[6] = edvJSData;
+                    System.Object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(((System.Object)(toEval)), engine);
                     // After evaluating, everything is reloaded, because the evaluated text may
                     // have assigned any of these locals.
-                    Microsoft.JScript.ScriptObject parent1 = engine.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(parent1)).localVars[2]));
-                    parent1.GetParent();
-                    System.Object[] _ScriptObject_0 = ((System.Object[])(((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars));
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(_ScriptObject_0[0], System.TypeCode.Int32, false)));
-                    localValues = _ScriptObject_0[1];
-                    thisObject = _ScriptObject_0[2];
-                    toEval = Microsoft.JScript.Convert.ToString(_ScriptObject_0[3], true);
-                    msg_71 = _ScriptObject_0[4];
-                    return_value = _ScriptObject_0[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(_ScriptObject_0[6]));
+                    Microsoft.JScript.ScriptObject callerScopeAfterEval = engine.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(callerScopeAfterEval)).localVars[2]));
+                    callerScopeAfterEval.GetParent();
+                    System.Object[] ownSlotsAfterEval = ((System.Object[])(((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars));
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(ownSlotsAfterEval[0], System.TypeCode.Int32, false)));
+                    localValues = ownSlotsAfterEval[1];
+                    thisObject = ownSlotsAfterEval[2];
+                    toEval = Microsoft.JScript.Convert.ToString(ownSlotsAfterEval[3], true);
+                    msg = ownSlotsAfterEval[4];
+                    return_value = ownSlotsAfterEval[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(ownSlotsAfterEval[6]));
                     // Overwrites any assignment the evaluated text made to localValues with the
                     // evaluation's result. The next pause shows that result.
-                    localValues = _value;
+                    localValues = evaluated;
                 }
-                catch (System.Exception msg) {
+                catch (System.Exception exception) {
                     // An error does not end the loop. Its message is returned as "Error : "
                     // followed by the text, and pausing continues.
-                    msg_71 = Microsoft.JScript.Try.JScriptExceptionValue(msg, engine);
-                    localValues = string.Concat("Error : ", Microsoft.JScript.Convert.ToString(msg_71, true));
+                    msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, engine);
+                    localValues = string.Concat("Error : ", Microsoft.JScript.Convert.ToString(msg, true));
                 }
             }
             // On exit, the final script data and locals are written back so the frames match the
             // last state the debugger saw.
-            Microsoft.JScript.ScriptObject parent2 = engine.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(parent2)).localVars[2] = edvJSData;
-            parent2.GetParent();
-            System.Object[] _ScriptObject_1 = ((System.Object[])(((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars));
-            _ScriptObject_1[0] = line;
-            _ScriptObject_1[1] = localValues;
-            _ScriptObject_1[2] = thisObject;
-            _ScriptObject_1[3] = toEval;
-            _ScriptObject_1[4] = msg_71;
-            _ScriptObject_1[5] = return_value;
-            _ScriptObject_1[6] = edvJSData;
+            Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(callerScopeAfter)).localVars[2] = edvJSData;
+            callerScopeAfter.GetParent();
+            System.Object[] ownSlotsAfter = ((System.Object[])(((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars));
+            ownSlotsAfter[0] = line;
+            ownSlotsAfter[1] = localValues;
+            ownSlotsAfter[2] = thisObject;
+            ownSlotsAfter[3] = toEval;
+            ownSlotsAfter[4] = msg;
+            ownSlotsAfter[5] = return_value;
+            ownSlotsAfter[6] = edvJSData;
         }
     }
 }
