@@ -340,9 +340,9 @@ return result;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static void
 EchoFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-System.Text.StringBuilder _echocode= (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)parent_1).localVars[3];
-parent_1.GetParent();
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+System.Text.StringBuilder _echocode= (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)callerScope).localVars[3];
+callerScope.GetParent();
 Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
 Microsoft.JScript.LateBinding exprToString = new Microsoft.JScript.LateBinding("ToString");
 // Uses JScript typeof. Booleans become "true" or "false", undefined and null become "", and dates
@@ -391,9 +391,9 @@ else
 _echocode.Append(expr);
 // Writes the buffer back to the caller's frame, because a newly created buffer would otherwise be
 // lost to the caller.
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)parent_2).localVars[3] = (object) _echocode;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)callerScopeAfter).localVars[3] = (object) _echocode;
+callerScopeAfter.GetParent();
 }
 /// <summary>
 /// Script edvechocode: renders pvar through edvcode and echoes the output. With args it builds a
@@ -403,34 +403,34 @@ parent_2.GetParent();
 EchoCodeFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 {
 string resultOperand = null;
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
 // Echo is taken from the caller's frame so output goes to the same buffer as direct echo calls.
-Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4],v);
-parent_1.GetParent();
-Microsoft.JScript.ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_0 = (object[])((Microsoft.JScript.StackFrame)parent_0).localVars;
-localVars_0[0] = (object) edvClient;
-localVars_0[2] = (object) edvJSData;
-localVars_0[4] = (object) echo;
-parent_0.GetParent();
+Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlots[4],v);
+callerScope.GetParent();
+Microsoft.JScript.ScriptObject callerScopeBeforeEcho = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsBeforeEcho = (object[])((Microsoft.JScript.StackFrame)callerScopeBeforeEcho).localVars;
+callerSlotsBeforeEcho[0] = (object) edvClient;
+callerSlotsBeforeEcho[2] = (object) edvJSData;
+callerSlotsBeforeEcho[4] = (object) echo;
+callerScopeBeforeEcho.GetParent();
 // The frame is written before and reread after this call, because the echo it triggers reads and
 // updates the same slots.
 Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(),echo,new object[]{EDV.EDVServer.edvServer.edvcode(pvar,edvClient,(args!=null)?new EDV.EDVServer.EDVJSData(args):edvJSData)},false,false,v);
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-edvClient = (EDV.EDVServer.Client)localVars_1[0];
-edvJSData = (EDV.EDVServer.EDVJSData)localVars_1[2];
-echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars_1[4],v);
-parent_2.GetParent();
-Microsoft.JScript.ScriptObject parent_3 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_2 = (object[])((Microsoft.JScript.StackFrame)parent_3).localVars;
-localVars_2[0] = (object) edvClient;
-localVars_2[2] = (object) edvJSData;
-localVars_2[4] = (object) echo;
-parent_3.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfterEcho = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfterEcho = (object[])((Microsoft.JScript.StackFrame)callerScopeAfterEcho).localVars;
+edvClient = (EDV.EDVServer.Client)callerSlotsAfterEcho[0];
+edvJSData = (EDV.EDVServer.EDVJSData)callerSlotsAfterEcho[2];
+echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlotsAfterEcho[4],v);
+callerScopeAfterEcho.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerSlotsAfter[4] = (object) echo;
+callerScopeAfter.GetParent();
 return resultOperand;
 }
 /// <summary>
@@ -440,13 +440,13 @@ return resultOperand;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static void
 EchoCodeLinkedFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
 object varName;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4],v);
-parent_1.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlots[4],v);
+callerScope.GetParent();
 Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 Microsoft.JScript.LateBinding nameEndsWith = new Microsoft.JScript.LateBinding("EndsWith");
 linkToString.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(pvarlink,edvClient,edvJSData).Value),v);
@@ -460,25 +460,25 @@ if(!Microsoft.JScript.Convert.ToBoolean(nameEndsWith.Call(new object[]{psubvar},
 varName=Microsoft.JScript.Plus.DoOp((object) Microsoft.JScript.Convert.ToString(varName,true),psubvar);
 }
 
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-localVars_1[0] = (object) edvClient;
-localVars_1[2] = (object) edvJSData;
-localVars_1[4] = (object) echo;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeBeforeEcho = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsBeforeEcho = (object[])((Microsoft.JScript.StackFrame)callerScopeBeforeEcho).localVars;
+callerSlotsBeforeEcho[0] = (object) edvClient;
+callerSlotsBeforeEcho[2] = (object) edvJSData;
+callerSlotsBeforeEcho[4] = (object) echo;
+callerScopeBeforeEcho.GetParent();
 Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(),echo,new object[]{EDV.EDVServer.edvServer.edvcode(varName,edvClient,edvJSData)},false,false,v);
-Microsoft.JScript.ScriptObject parent_4 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_3 = (object[])((Microsoft.JScript.StackFrame)parent_4).localVars;
-edvClient = (EDV.EDVServer.Client)localVars_3[0];
-edvJSData = (EDV.EDVServer.EDVJSData)localVars_3[2];
-echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars_3[4],v);
-parent_4.GetParent();
-Microsoft.JScript.ScriptObject parent_3 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_2 = (object[])((Microsoft.JScript.StackFrame)parent_3).localVars;
-localVars_2[0] = (object) edvClient;
-localVars_2[2] = (object) edvJSData;
-localVars_2[4] = (object) echo;
-parent_3.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfterEcho = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfterEcho = (object[])((Microsoft.JScript.StackFrame)callerScopeAfterEcho).localVars;
+edvClient = (EDV.EDVServer.Client)callerSlotsAfterEcho[0];
+edvJSData = (EDV.EDVServer.EDVJSData)callerSlotsAfterEcho[2];
+echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlotsAfterEcho[4],v);
+callerScopeAfterEcho.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerSlotsAfter[4] = (object) echo;
+callerScopeAfter.GetParent();
 }
 /// <summary>
 /// Script edvcodelinked: like edvechocodelinked, but it always appends psubvar, even when the name
@@ -487,19 +487,19 @@ parent_3.GetParent();
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static object
 CodeLinkedFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-parent_1.GetParent();
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 linkToString.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(pvarlink,edvClient,edvJSData).Value),v);
 object result= (EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0],false,false,v),true)+psubvar),edvClient,edvJSData));
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-localVars_1[0] = (object) edvClient;
-localVars_1[2] = (object) edvJSData;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return result;
 }
 /// <summary>
@@ -509,11 +509,11 @@ return result;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static EDV.EDVInterfaces.IVariable
 VarFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-parent_1.GetParent();
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 EDV.EDVInterfaces.IVariable result;
 if(!object.Equals(edvSender,null))
 {
@@ -524,11 +524,11 @@ else
 result=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData);
 }
 
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-localVars_1[0] = (object) edvClient;
-localVars_1[2] = (object) edvJSData;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return result;
 }
 /// <summary>
@@ -538,20 +538,20 @@ return result;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static EDV.EDVInterfaces.IVariable
 VarLinkedFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
 EDV.EDVInterfaces.IVariable result;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-parent_1.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 linkToString.obj=Microsoft.JScript.Convert.ToObject((object)(EDV.EDVServer.edvServer.edvar(varLinkName,edvClient,edvJSData).Value),v);
 result=EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0],false,false,v),true),edvClient,edvJSData);
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-localVars_1[0] = (object) edvClient;
-localVars_1[2] = (object) edvJSData;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return result;
 }
 /// <summary>
@@ -561,18 +561,18 @@ return result;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static object
 VarValueFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
 object result;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-parent_1.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 result=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).Value;
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-localVars_1[0] = (object) edvClient;
-localVars_1[2] = (object) edvJSData;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return result;
 }
 /// <summary>
@@ -582,12 +582,12 @@ return result;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static object
 VarValueSerializedFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
 object value;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-parent_1.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
 Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 value=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).ValueSerialized;
@@ -596,20 +596,20 @@ isArray.obj=Microsoft.JScript.Convert.ToObject(getType.Call(new object[0],false,
 // Both branches write the client and data back to the caller's frame before returning.
 if(Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(),true))
 {
-Microsoft.JScript.ScriptObject parent_4 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_12 = (object[])((Microsoft.JScript.StackFrame)parent_4).localVars;
-localVars_12[0] = (object) edvClient;
-localVars_12[2] = (object) edvJSData;
-parent_4.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return System.DBNull.Value;
 }
 else
 {
-Microsoft.JScript.ScriptObject parent_3 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_11 = (object[])((Microsoft.JScript.StackFrame)parent_3).localVars;
-localVars_11[0] = (object) edvClient;
-localVars_11[2] = (object) edvJSData;
-parent_3.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return value;
 }
 
@@ -620,12 +620,12 @@ return value;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static string
 VarNameFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
 string result;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-parent_1.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 if(!object.Equals(edvSender,null))
 {
 result=edvSender[varName].Name;
@@ -635,11 +635,11 @@ else
 result=EDV.EDVServer.edvServer.edvar(varName,edvClient,edvJSData).Name;
 }
 
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-localVars_1[0] = (object) edvClient;
-localVars_1[2] = (object) edvJSData;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return result;
 }
 /// <summary>
@@ -649,9 +649,9 @@ return result;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static EDV.EDVInterfaces.IVariable
 NewFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)parent_1).localVars[0];
-parent_1.GetParent();
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)callerScope).localVars[0];
+callerScope.GetParent();
 EDV.EDVInterfaces.IVariable result;
 if(object.Equals(newName,null))
 {
@@ -662,9 +662,9 @@ else
 result=edvClient.Clone((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source)),newName);
 }
 
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)parent_2).localVars[0] = (object) edvClient;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)callerScopeAfter).localVars[0] = (object) edvClient;
+callerScopeAfter.GetParent();
 return result;
 }
 /// <summary>
@@ -674,18 +674,18 @@ return result;
 [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]public static object
 CodeFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 {
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)parent_1).localVars;
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
+object[] callerSlots = (object[])((Microsoft.JScript.StackFrame)callerScope).localVars;
 object result;
-EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)localVars[0];
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)localVars[2];
-parent_1.GetParent();
+EDV.EDVServer.Client edvClient= (EDV.EDVServer.Client)callerSlots[0];
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)callerSlots[2];
+callerScope.GetParent();
 result= (EDV.EDVServer.edvServer.edvcode(pvar,edvClient,(args!=null)?new EDV.EDVServer.EDVJSData(args):edvJSData));
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)parent_2).localVars;
-localVars_1[0] = (object) edvClient;
-localVars_1[2] = (object) edvJSData;
-parent_2.GetParent();
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+object[] callerSlotsAfter = (object[])((Microsoft.JScript.StackFrame)callerScopeAfter).localVars;
+callerSlotsAfter[0] = (object) edvClient;
+callerSlotsAfter[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
 return result;
 }
 /// <summary>
@@ -697,10 +697,10 @@ return result;
 DebugPauseFunction(object instPar, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 {
 object msg = null, returnValue = null;
-Microsoft.JScript.ScriptObject parent_1 = v.ScriptObjectStackTop().GetParent();
+Microsoft.JScript.ScriptObject callerScope = v.ScriptObjectStackTop().GetParent();
 string toEval;
-EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)parent_1).localVars[2];
-parent_1.GetParent();
+EDV.EDVServer.EDVJSData edvJSData= (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)callerScope).localVars[2];
+callerScope.GetParent();
 // With no script data the debug id is 0. A null or undefined thisObject falls back to instPar.
 while((toEval=EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals((object)edvJSData,(object)System.DBNull.Value)?edvJSData.edvDebugId:0L,line,localValues,!(Microsoft.JScript.Equality.JScriptEquals(thisObject,(object)null)||Microsoft.JScript.Equality.JScriptEquals(thisObject,(object)System.DBNull.Value))?thisObject:instPar))!=null)
 {
@@ -708,29 +708,29 @@ try
 {
 // Frame slots are written before eval so the evaluated text sees the current locals. They are read
 // back afterwards because eval may change them.
-Microsoft.JScript.ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)parent_2).localVars[2] = (object) edvJSData;
-parent_2.GetParent();
-object[] localVars = (object[])((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-localVars[0] = (object) line;
-localVars[1] = localValues;
-localVars[2] = thisObject;
-localVars[3] = toEval;
-localVars[4] = msg;
-localVars[5] = returnValue;
-localVars[6] = edvJSData;
+Microsoft.JScript.ScriptObject callerScopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)callerScopeBeforeEval).localVars[2] = (object) edvJSData;
+callerScopeBeforeEval.GetParent();
+object[] ownSlots = (object[])((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+ownSlots[0] = (object) line;
+ownSlots[1] = localValues;
+ownSlots[2] = thisObject;
+ownSlots[3] = toEval;
+ownSlots[4] = msg;
+ownSlots[5] = returnValue;
+ownSlots[6] = edvJSData;
 object evaluated=Microsoft.JScript.Eval.JScriptEvaluate((object)toEval,v);
-Microsoft.JScript.ScriptObject parent_3 = v.ScriptObjectStackTop().GetParent();
-edvJSData= (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)parent_3).localVars[2];
-parent_3.GetParent();
-object[] localVars_4 = (object[])((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-line= (int)Microsoft.JScript.Convert.Coerce2(localVars_4[0],System.TypeCode.Int32,false);
-localValues=localVars_4[1];
-thisObject=localVars_4[2];
-toEval=Microsoft.JScript.Convert.ToString(localVars_4[3],true);
-msg=localVars_4[4];
-returnValue=localVars_4[5];
-edvJSData= (EDV.EDVServer.EDVJSData)localVars_4[6];
+Microsoft.JScript.ScriptObject callerScopeAfterEval = v.ScriptObjectStackTop().GetParent();
+edvJSData= (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)callerScopeAfterEval).localVars[2];
+callerScopeAfterEval.GetParent();
+object[] ownSlotsAfterEval = (object[])((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+line= (int)Microsoft.JScript.Convert.Coerce2(ownSlotsAfterEval[0],System.TypeCode.Int32,false);
+localValues=ownSlotsAfterEval[1];
+thisObject=ownSlotsAfterEval[2];
+toEval=Microsoft.JScript.Convert.ToString(ownSlotsAfterEval[3],true);
+msg=ownSlotsAfterEval[4];
+returnValue=ownSlotsAfterEval[5];
+edvJSData= (EDV.EDVServer.EDVJSData)ownSlotsAfterEval[6];
 // Result of the evaluation replaces localValues, so the next Pause reports it.
 localValues=evaluated;
 }
@@ -739,16 +739,16 @@ msg=Microsoft.JScript.Try.JScriptExceptionValue((object)exception,v);
 localValues="Error : "+Microsoft.JScript.Convert.ToString(msg,true);
 }
 }
-Microsoft.JScript.ScriptObject parent_4 = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)parent_4).localVars[2] = (object) edvJSData;
-parent_4.GetParent();
-object[] localVars_1 = (object[])((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-localVars_1[0] = (object) line;
-localVars_1[1] = localValues;
-localVars_1[2] = thisObject;
-localVars_1[3] = toEval;
-localVars_1[4] = msg;
-localVars_1[5] = returnValue;
-localVars_1[6] = edvJSData;
+Microsoft.JScript.ScriptObject callerScopeAfter = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)callerScopeAfter).localVars[2] = (object) edvJSData;
+callerScopeAfter.GetParent();
+object[] ownSlotsAfter = (object[])((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+ownSlotsAfter[0] = (object) line;
+ownSlotsAfter[1] = localValues;
+ownSlotsAfter[2] = thisObject;
+ownSlotsAfter[3] = toEval;
+ownSlotsAfter[4] = msg;
+ownSlotsAfter[5] = returnValue;
+ownSlotsAfter[6] = edvJSData;
 }
 }}
