@@ -344,11 +344,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static void Echo(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object expr, bool newLine)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
 			// The caller's StringBuilder is read from the parent frame, not kept locally. Writing
 			// it back at the end is what lets the host see output created here.
-			System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)(object)_parent0).localVars[3];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)(object)callerScope).localVars[3];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding exprToString = new Microsoft.JScript.LateBinding("ToString");
 			switch(Microsoft.JScript.Typeof.JScriptTypeof(expr))
@@ -400,9 +400,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 			// Stores the buffer back into slot 3 of the parent frame. Without this step, a buffer
 			// created here would be lost when the call returns.
-			Microsoft.JScript.ScriptObject parent1 = engine.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(object)parent1).localVars[3] = (System.Object)_echocode;
-			parent1.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars[3] = (System.Object)_echocode;
+			callerScopeAfter.GetParent();
 		}
 		/// <summary>
 		/// Runs the script of another variable and echoes its result. A null args reuses the
@@ -411,39 +411,39 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.String EdvEchoCode(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			System.String LT_ReturnStatement_Expression = null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
 			// echo is read from slot 4 of the parent frame, so Where must have filled slot 4
 			// before any helper runs.
-			Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], engine);
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlots[4], engine);
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			// Writes the values back to the frame around the nested echo call so that echo sees
 			// the same client, data and echo function.
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = edvClient;
-			localVars0[2] = edvJSData;
-			localVars0[4] = echo;
-			scriptObject.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeBeforeEcho = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsBeforeEcho = ((Microsoft.JScript.StackFrame)(object)callerScopeBeforeEcho).localVars;
+			callerSlotsBeforeEcho[0] = edvClient;
+			callerSlotsBeforeEcho[2] = edvJSData;
+			callerSlotsBeforeEcho[4] = echo;
+			callerScopeBeforeEcho.GetParent();
 			Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new System.Object[]
 			{
 				EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)
 			}, false, false, engine);
-			Microsoft.JScript.ScriptObject _parent00 = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)_parent00).localVars;
-			edvClient = (EDV.EDVServer.Client)localVars1[0];
-			edvJSData = (EDV.EDVServer.EDVJSData)localVars1[2];
-			echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars1[4], engine);
-			Microsoft.JScript.ScriptObject parent00 = _parent00.GetParent();
-			Microsoft.JScript.ScriptObject scriptObject0 = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((Microsoft.JScript.StackFrame)(object)scriptObject0).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
-			localVars2[4] = echo;
-			scriptObject0.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfterEcho = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfterEcho = ((Microsoft.JScript.StackFrame)(object)callerScopeAfterEcho).localVars;
+			edvClient = (EDV.EDVServer.Client)callerSlotsAfterEcho[0];
+			edvJSData = (EDV.EDVServer.EDVJSData)callerSlotsAfterEcho[2];
+			echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlotsAfterEcho[4], engine);
+			Microsoft.JScript.ScriptObject callerParentAfterEcho = callerScopeAfterEcho.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerSlotsAfter[4] = echo;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -453,13 +453,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static void EdvEchoCodeLinked(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			System.Object varName;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], engine);
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlots[4], engine);
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding nameEndsWith = new Microsoft.JScript.LateBinding("EndsWith");
 			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
@@ -476,28 +476,28 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				}, false, false, engine), true))
 					varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 			}
-			Microsoft.JScript.ScriptObject scriptObject0 = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject0).localVars;
-			localVars0[0] = edvClient;
-			localVars0[2] = edvJSData;
-			localVars0[4] = echo;
-			scriptObject0.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeBeforeEcho = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsBeforeEcho = ((Microsoft.JScript.StackFrame)(object)callerScopeBeforeEcho).localVars;
+			callerSlotsBeforeEcho[0] = edvClient;
+			callerSlotsBeforeEcho[2] = edvJSData;
+			callerSlotsBeforeEcho[4] = echo;
+			callerScopeBeforeEcho.GetParent();
 			Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new System.Object[]
 			{
 				EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)
 			}, false, false, engine);
-			Microsoft.JScript.ScriptObject _parent01 = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)_parent01).localVars;
-			edvClient = (EDV.EDVServer.Client)localVars1[0];
-			edvJSData = (EDV.EDVServer.EDVJSData)localVars1[2];
-			echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars1[4], engine);
-			Microsoft.JScript.ScriptObject parent00 = _parent01.GetParent();
-			Microsoft.JScript.ScriptObject scriptObject1 = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars2 = ((Microsoft.JScript.StackFrame)(object)scriptObject1).localVars;
-			localVars2[0] = edvClient;
-			localVars2[2] = edvJSData;
-			localVars2[4] = echo;
-			scriptObject1.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfterEcho = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfterEcho = ((Microsoft.JScript.StackFrame)(object)callerScopeAfterEcho).localVars;
+			edvClient = (EDV.EDVServer.Client)callerSlotsAfterEcho[0];
+			edvJSData = (EDV.EDVServer.EDVJSData)callerSlotsAfterEcho[2];
+			echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(callerSlotsAfterEcho[4], engine);
+			Microsoft.JScript.ScriptObject callerParentAfterEcho = callerScopeAfterEcho.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerSlotsAfter[4] = echo;
+			callerScopeAfter.GetParent();
 		}
 		/// <summary>
 		/// Like EdvEchoCodeLinked, but it returns the result instead of echoing it, and it always
@@ -507,18 +507,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvCodeLinked(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			System.Object LT_ReturnStatement_Expression;
-			Microsoft.JScript.ScriptObject parent0 = _parent0;
 			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
-			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, (EDV.EDVServer.Client)localVars[0], (EDV.EDVServer.EDVJSData)localVars[2]).Value, engine);
-			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new System.Object[0], false, false, engine), true), psubvar), (EDV.EDVServer.Client)localVars[0], (EDV.EDVServer.EDVJSData)localVars[2]);
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = (EDV.EDVServer.Client)localVars[0];
-			localVars0[2] = (EDV.EDVServer.EDVJSData)localVars[2];
-			scriptObject.GetParent();
+			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, (EDV.EDVServer.Client)callerSlots[0], (EDV.EDVServer.EDVJSData)callerSlots[2]).Value, engine);
+			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new System.Object[0], false, false, engine), true), psubvar), (EDV.EDVServer.Client)callerSlots[0], (EDV.EDVServer.EDVJSData)callerSlots[2]);
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = (EDV.EDVServer.Client)callerSlots[0];
+			callerSlotsAfter[2] = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -529,12 +528,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvVar(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			EDV.EDVInterfaces.IVariable LT_ReturnStatement_Expression;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			if(!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
 			{
 				LT_ReturnStatement_Expression = (EDV.EDVInterfaces.IVariable)edvSender[varName];
@@ -543,11 +542,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				LT_ReturnStatement_Expression = (EDV.EDVInterfaces.IVariable)EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = edvClient;
-			localVars0[2] = edvJSData;
-			scriptObject.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -557,20 +556,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvVarLinked(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varLinkName)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			EDV.EDVInterfaces.IVariable LT_ReturnStatement_Expression;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString");
 			linkToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
 			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new System.Object[0], false, false, engine), true), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject scriptObject0 = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)scriptObject0).localVars;
-			localVars1[0] = edvClient;
-			localVars1[2] = edvJSData;
-			scriptObject0.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -580,18 +579,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvVarValue(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			System.Object LT_ReturnStatement_Expression;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = edvClient;
-			localVars0[2] = edvJSData;
-			scriptObject.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -601,13 +600,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvVarValueSerialized(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			System.Object LT_ValueExpression;
 			System.Object LT_ReturnStatement_Expression;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
 			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			LT_ValueExpression = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
@@ -616,11 +615,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// for null before it.
 			isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new System.Object[0], false, false, engine), engine);
 			LT_ReturnStatement_Expression = !Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? LT_ValueExpression : System.DBNull.Value;
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = edvClient;
-			localVars0[2] = edvJSData;
-			scriptObject.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -630,12 +629,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.String EdvVarName(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			System.String LT_ReturnStatement_Expression;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			if(!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
 			{
 				LT_ReturnStatement_Expression = edvSender[varName].Name;
@@ -644,11 +643,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = edvClient;
-			localVars0[2] = edvJSData;
-			scriptObject.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -658,11 +657,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvNew(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object source, System.String newName)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			EDV.EDVInterfaces.IVariable LT_ReturnStatement_Expression;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			if((object)newName == null)
 			{
 				LT_ReturnStatement_Expression = (EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source);
@@ -671,10 +670,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				LT_ReturnStatement_Expression = (EDV.EDVInterfaces.IVariable)edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
 			}
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = edvClient;
-			scriptObject.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -684,18 +683,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvCode(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args)
 		{
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			System.Object[] callerSlots = ((Microsoft.JScript.StackFrame)(object)callerScope).localVars;
 			System.Object LT_ReturnStatement_Expression;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)callerSlots[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)callerSlots[2];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			LT_ReturnStatement_Expression = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-			Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-			object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-			localVars0[0] = edvClient;
-			localVars0[2] = edvJSData;
-			scriptObject.GetParent();
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			object[] callerSlotsAfter = ((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars;
+			callerSlotsAfter[0] = edvClient;
+			callerSlotsAfter[2] = edvJSData;
+			callerScopeAfter.GetParent();
 			return LT_ReturnStatement_Expression;
 		}
 		/// <summary>
@@ -709,9 +708,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			System.String toEval = null;
 			System.Object msg = null;
 			System.Object return_value = null;
-			Microsoft.JScript.ScriptObject _parent0 = engine.ScriptObjectStackTop().GetParent();
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(object)_parent0).localVars[2];
-			Microsoft.JScript.ScriptObject parent0 = _parent0.GetParent();
+			Microsoft.JScript.ScriptObject callerScope = engine.ScriptObjectStackTop().GetParent();
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(object)callerScope).localVars[2];
+			Microsoft.JScript.ScriptObject callerParent = callerScope.GetParent();
 			// With no edvJSData, the debug id passed is 0. A null or DBNull thisObject is replaced
 			// by the function's own this.
 			while((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : (System.Int64)0, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : _this)) != null)
@@ -720,31 +719,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				{
 					// Before eval, the locals are stored into the frames, and afterwards they are
 					// read back, because the evaluated text can read or assign these names.
-					Microsoft.JScript.ScriptObject _parent00 = engine.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame)(object)_parent00).localVars[2] = edvJSData;
-					Microsoft.JScript.ScriptObject parent00 = _parent00.GetParent();
-					Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop();
-					object[] localVars = ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars;
-					localVars[0] = (System.Object)line;
-					localVars[1] = localValues;
-					localVars[2] = thisObject;
-					localVars[3] = toEval;
-					localVars[4] = msg;
-					localVars[5] = return_value;
-					localVars[6] = edvJSData;
+					Microsoft.JScript.ScriptObject callerScopeBeforeEval = engine.ScriptObjectStackTop().GetParent();
+					((Microsoft.JScript.StackFrame)(object)callerScopeBeforeEval).localVars[2] = edvJSData;
+					Microsoft.JScript.ScriptObject callerParentBeforeEval = callerScopeBeforeEval.GetParent();
+					Microsoft.JScript.ScriptObject ownScope = engine.ScriptObjectStackTop();
+					object[] ownSlots = ((Microsoft.JScript.StackFrame)(object)ownScope).localVars;
+					ownSlots[0] = (System.Object)line;
+					ownSlots[1] = localValues;
+					ownSlots[2] = thisObject;
+					ownSlots[3] = toEval;
+					ownSlots[4] = msg;
+					ownSlots[5] = return_value;
+					ownSlots[6] = edvJSData;
 					System.Object LT_ValueExpression = Microsoft.JScript.Eval.JScriptEvaluate(toEval, engine);
-					Microsoft.JScript.ScriptObject _parent01 = engine.ScriptObjectStackTop().GetParent();
-					edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(object)_parent01).localVars[2];
-					Microsoft.JScript.ScriptObject parent01 = _parent01.GetParent();
-					Microsoft.JScript.ScriptObject scriptObject0 = engine.ScriptObjectStackTop();
-					object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)scriptObject0).localVars;
-					line = (System.Int32)Microsoft.JScript.Convert.Coerce2(localVars0[0], System.TypeCode.Int32, false);
-					localValues = localVars0[1];
-					thisObject = localVars0[2];
-					toEval = Microsoft.JScript.Convert.ToString(localVars0[3], true);
-					msg = localVars0[4];
-					return_value = localVars0[5];
-					edvJSData = (EDV.EDVServer.EDVJSData)localVars0[6];
+					Microsoft.JScript.ScriptObject callerScopeAfterEval = engine.ScriptObjectStackTop().GetParent();
+					edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)(object)callerScopeAfterEval).localVars[2];
+					Microsoft.JScript.ScriptObject callerParentAfterEval = callerScopeAfterEval.GetParent();
+					Microsoft.JScript.ScriptObject ownScopeAfterEval = engine.ScriptObjectStackTop();
+					object[] ownSlotsAfterEval = ((Microsoft.JScript.StackFrame)(object)ownScopeAfterEval).localVars;
+					line = (System.Int32)Microsoft.JScript.Convert.Coerce2(ownSlotsAfterEval[0], System.TypeCode.Int32, false);
+					localValues = ownSlotsAfterEval[1];
+					thisObject = ownSlotsAfterEval[2];
+					toEval = Microsoft.JScript.Convert.ToString(ownSlotsAfterEval[3], true);
+					msg = ownSlotsAfterEval[4];
+					return_value = ownSlotsAfterEval[5];
+					edvJSData = (EDV.EDVServer.EDVJSData)ownSlotsAfterEval[6];
 					// The eval result replaces localValues after the reload, so the value read
 					// back from the frame for localValues is overwritten.
 					localValues = LT_ValueExpression;
@@ -757,18 +756,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 			// Writes the final state back to the frames on exit, so the caller's slot 2 holds any
 			// edvJSData change that eval made.
-			Microsoft.JScript.ScriptObject _parent02 = engine.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(object)_parent02).localVars[2] = edvJSData;
-			Microsoft.JScript.ScriptObject parent02 = _parent02.GetParent();
-			Microsoft.JScript.ScriptObject scriptObject1 = engine.ScriptObjectStackTop();
-			object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)scriptObject1).localVars;
-			localVars1[0] = (System.Object)line;
-			localVars1[1] = localValues;
-			localVars1[2] = thisObject;
-			localVars1[3] = toEval;
-			localVars1[4] = msg;
-			localVars1[5] = return_value;
-			localVars1[6] = edvJSData;
+			Microsoft.JScript.ScriptObject callerScopeAfter = engine.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(object)callerScopeAfter).localVars[2] = edvJSData;
+			Microsoft.JScript.ScriptObject callerParentAfter = callerScopeAfter.GetParent();
+			Microsoft.JScript.ScriptObject ownScopeAfter = engine.ScriptObjectStackTop();
+			object[] ownSlotsAfter = ((Microsoft.JScript.StackFrame)(object)ownScopeAfter).localVars;
+			ownSlotsAfter[0] = (System.Object)line;
+			ownSlotsAfter[1] = localValues;
+			ownSlotsAfter[2] = thisObject;
+			ownSlotsAfter[3] = toEval;
+			ownSlotsAfter[4] = msg;
+			ownSlotsAfter[5] = return_value;
+			ownSlotsAfter[6] = edvJSData;
 		}
 	}
 }
