@@ -173,25 +173,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // dereference.
                 object session = (!Equality.JScriptEquals(edvClient, DBNull.Value)) ? edvClient.jsObject : null;
                 object arguments = (!Equality.JScriptEquals(edvJSData, DBNull.Value)) ? edvJSData.Arguments : null;
-                object[] localVars = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                object[] slotsBeforeRun = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
                 // Slot order must match the JSLocalField list pushed above (0 edvClient through 14
                 // "return value"); the nested helpers read edvClient from slot 0 and edvJSData
                 // from slot 2 by index, so reordering either list breaks every helper.
-                localVars[0] = edvClient;
-                localVars[1] = edvSender;
-                localVars[2] = edvJSData;
-                localVars[3] = edvcodelinked;
-                localVars[4] = edvar;
-                localVars[5] = edvarlinked;
-                localVars[6] = edvarvalue;
-                localVars[7] = edvarvalueserialized;
-                localVars[8] = edvarname;
-                localVars[9] = edvnew;
-                localVars[10] = edvcode;
-                localVars[11] = edvDebugPause;
-                localVars[12] = session;
-                localVars[13] = arguments;
-                localVars[14] = result;
+                slotsBeforeRun[0] = edvClient;
+                slotsBeforeRun[1] = edvSender;
+                slotsBeforeRun[2] = edvJSData;
+                slotsBeforeRun[3] = edvcodelinked;
+                slotsBeforeRun[4] = edvar;
+                slotsBeforeRun[5] = edvarlinked;
+                slotsBeforeRun[6] = edvarvalue;
+                slotsBeforeRun[7] = edvarvalueserialized;
+                slotsBeforeRun[8] = edvarname;
+                slotsBeforeRun[9] = edvnew;
+                slotsBeforeRun[10] = edvcode;
+                slotsBeforeRun[11] = edvDebugPause;
+                slotsBeforeRun[12] = session;
+                slotsBeforeRun[13] = arguments;
+                slotsBeforeRun[14] = result;
                 object runVar = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 					".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN"
 				}, false, false, base.GetEngine());
@@ -199,13 +199,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // locals are reloaded from slots 0, 1, 2, 12, 13 and 14 right after the call;
                 // skipping this would leave the method working on values the callee has since
                 // replaced.
-                object[] localVars2 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
-                edvClient = (Client)localVars2[0];
-                edvSender = (Variable)localVars2[1];
-                edvJSData = (EDVJSData)localVars2[2];
-                session = localVars2[12];
-                arguments = localVars2[13];
-                result = localVars2[14];
+                object[] slotsAfterRun = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                edvClient = (Client)slotsAfterRun[0];
+                edvSender = (Variable)slotsAfterRun[1];
+                edvJSData = (EDVJSData)slotsAfterRun[2];
+                session = slotsAfterRun[12];
+                arguments = slotsAfterRun[13];
+                result = slotsAfterRun[14];
                 // The variable returned by edvar becomes the target of the "Changing" late
                 // binding, so reading runChanging below reads this target's Changing property.
                 runChanging.obj = Convert.ToObject(runVar, base.GetEngine());
@@ -213,48 +213,48 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // is not changing, the method sets no error and returns null.
                 if (Convert.ToBoolean(runChanging.GetNonMissingValue(), true))
                 {
-                    object[] localVars3 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
-                    localVars3[0] = edvClient;
-                    localVars3[1] = edvSender;
-                    localVars3[2] = edvJSData;
-                    localVars3[3] = edvcodelinked;
-                    localVars3[4] = edvar;
-                    localVars3[5] = edvarlinked;
-                    localVars3[6] = edvarvalue;
-                    localVars3[7] = edvarvalueserialized;
-                    localVars3[8] = edvarname;
-                    localVars3[9] = edvnew;
-                    localVars3[10] = edvcode;
-                    localVars3[11] = edvDebugPause;
-                    localVars3[12] = session;
-                    localVars3[13] = arguments;
-                    localVars3[14] = result;
-                    object[] localVars4 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
-                    localVars4[0] = edvClient;
-                    localVars4[1] = edvSender;
-                    localVars4[2] = edvJSData;
-                    localVars4[3] = edvcodelinked;
-                    localVars4[4] = edvar;
-                    localVars4[5] = edvarlinked;
-                    localVars4[6] = edvarvalue;
-                    localVars4[7] = edvarvalueserialized;
-                    localVars4[8] = edvarname;
-                    localVars4[9] = edvnew;
-                    localVars4[10] = edvcode;
-                    localVars4[11] = edvDebugPause;
-                    localVars4[12] = session;
-                    localVars4[13] = arguments;
-                    localVars4[14] = result;
+                    object[] slotsInBranch = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                    slotsInBranch[0] = edvClient;
+                    slotsInBranch[1] = edvSender;
+                    slotsInBranch[2] = edvJSData;
+                    slotsInBranch[3] = edvcodelinked;
+                    slotsInBranch[4] = edvar;
+                    slotsInBranch[5] = edvarlinked;
+                    slotsInBranch[6] = edvarvalue;
+                    slotsInBranch[7] = edvarvalueserialized;
+                    slotsInBranch[8] = edvarname;
+                    slotsInBranch[9] = edvnew;
+                    slotsInBranch[10] = edvcode;
+                    slotsInBranch[11] = edvDebugPause;
+                    slotsInBranch[12] = session;
+                    slotsInBranch[13] = arguments;
+                    slotsInBranch[14] = result;
+                    object[] slotsBeforePassword = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                    slotsBeforePassword[0] = edvClient;
+                    slotsBeforePassword[1] = edvSender;
+                    slotsBeforePassword[2] = edvJSData;
+                    slotsBeforePassword[3] = edvcodelinked;
+                    slotsBeforePassword[4] = edvar;
+                    slotsBeforePassword[5] = edvarlinked;
+                    slotsBeforePassword[6] = edvarvalue;
+                    slotsBeforePassword[7] = edvarvalueserialized;
+                    slotsBeforePassword[8] = edvarname;
+                    slotsBeforePassword[9] = edvnew;
+                    slotsBeforePassword[10] = edvcode;
+                    slotsBeforePassword[11] = edvDebugPause;
+                    slotsBeforePassword[12] = session;
+                    slotsBeforePassword[13] = arguments;
+                    slotsBeforePassword[14] = result;
                     object passwordVar = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 						".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.PASSWORD"
 					}, false, false, base.GetEngine());
-                    object[] localVars5 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
-                    edvClient = (Client)localVars5[0];
-                    edvSender = (Variable)localVars5[1];
-                    edvJSData = (EDVJSData)localVars5[2];
-                    session = localVars5[12];
-                    arguments = localVars5[13];
-                    result = localVars5[14];
+                    object[] slotsAfterPassword = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                    edvClient = (Client)slotsAfterPassword[0];
+                    edvSender = (Variable)slotsAfterPassword[1];
+                    edvJSData = (EDVJSData)slotsAfterPassword[2];
+                    session = slotsAfterPassword[12];
+                    arguments = slotsAfterPassword[13];
+                    result = slotsAfterPassword[14];
                     // The Value read next belongs to the PASSWORD variable.
                     passwordValue.obj = Convert.ToObject(passwordVar, base.GetEngine());
                     // Null (undefined or JScript null) and the empty string are treated alike and
@@ -272,32 +272,32 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     result = localVarsChecked[14];
                     if (passwordEmpty)
                     {
-                        object[] localVars6 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
-                        localVars6[0] = edvClient;
-                        localVars6[1] = edvSender;
-                        localVars6[2] = edvJSData;
-                        localVars6[3] = edvcodelinked;
-                        localVars6[4] = edvar;
-                        localVars6[5] = edvarlinked;
-                        localVars6[6] = edvarvalue;
-                        localVars6[7] = edvarvalueserialized;
-                        localVars6[8] = edvarname;
-                        localVars6[9] = edvnew;
-                        localVars6[10] = edvcode;
-                        localVars6[11] = edvDebugPause;
-                        localVars6[12] = session;
-                        localVars6[13] = arguments;
-                        localVars6[14] = result;
+                        object[] slotsBeforeOnChecking = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                        slotsBeforeOnChecking[0] = edvClient;
+                        slotsBeforeOnChecking[1] = edvSender;
+                        slotsBeforeOnChecking[2] = edvJSData;
+                        slotsBeforeOnChecking[3] = edvcodelinked;
+                        slotsBeforeOnChecking[4] = edvar;
+                        slotsBeforeOnChecking[5] = edvarlinked;
+                        slotsBeforeOnChecking[6] = edvarvalue;
+                        slotsBeforeOnChecking[7] = edvarvalueserialized;
+                        slotsBeforeOnChecking[8] = edvarname;
+                        slotsBeforeOnChecking[9] = edvnew;
+                        slotsBeforeOnChecking[10] = edvcode;
+                        slotsBeforeOnChecking[11] = edvDebugPause;
+                        slotsBeforeOnChecking[12] = session;
+                        slotsBeforeOnChecking[13] = arguments;
+                        slotsBeforeOnChecking[14] = result;
                         object onCheckingVar = LateBinding.CallValue(((IActivationObject)base.GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[] {
 							".{VELDETEC}.SYSTEM.DB.IMPORT.FTP.RUN.ONCHECKING"
 						}, false, false, base.GetEngine());
-                        object[] localVars7 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
-                        edvClient = (Client)localVars7[0];
-                        edvSender = (Variable)localVars7[1];
-                        edvJSData = (EDVJSData)localVars7[2];
-                        session = localVars7[12];
-                        arguments = localVars7[13];
-                        result = localVars7[14];
+                        object[] slotsAfterOnChecking = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                        edvClient = (Client)slotsAfterOnChecking[0];
+                        edvSender = (Variable)slotsAfterOnChecking[1];
+                        edvJSData = (EDVJSData)slotsAfterOnChecking[2];
+                        session = slotsAfterOnChecking[12];
+                        arguments = slotsAfterOnChecking[13];
+                        result = slotsAfterOnChecking[14];
                         // onCheckingName's Name is read from the ONCHECKING variable fetched just
                         // above.
                         onCheckingName.obj = Convert.ToObject(onCheckingVar, base.GetEngine());
@@ -310,22 +310,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }
                 // Final write-back of all fifteen slots leaves the frame consistent with the C#
                 // locals before it is popped.
-                object[] localVars8 = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
-                localVars8[0] = edvClient;
-                localVars8[1] = edvSender;
-                localVars8[2] = edvJSData;
-                localVars8[3] = edvcodelinked;
-                localVars8[4] = edvar;
-                localVars8[5] = edvarlinked;
-                localVars8[6] = edvarvalue;
-                localVars8[7] = edvarvalueserialized;
-                localVars8[8] = edvarname;
-                localVars8[9] = edvnew;
-                localVars8[10] = edvcode;
-                localVars8[11] = edvDebugPause;
-                localVars8[12] = session;
-                localVars8[13] = arguments;
-                localVars8[14] = result;
+                object[] slotsAtEnd = ((StackFrame)base.GetEngine().ScriptObjectStackTop()).localVars;
+                slotsAtEnd[0] = edvClient;
+                slotsAtEnd[1] = edvSender;
+                slotsAtEnd[2] = edvJSData;
+                slotsAtEnd[3] = edvcodelinked;
+                slotsAtEnd[4] = edvar;
+                slotsAtEnd[5] = edvarlinked;
+                slotsAtEnd[6] = edvarvalue;
+                slotsAtEnd[7] = edvarvalueserialized;
+                slotsAtEnd[8] = edvarname;
+                slotsAtEnd[9] = edvnew;
+                slotsAtEnd[10] = edvcode;
+                slotsAtEnd[11] = edvDebugPause;
+                slotsAtEnd[12] = session;
+                slotsAtEnd[13] = arguments;
+                slotsAtEnd[14] = result;
             }
             finally
             {
@@ -356,11 +356,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object result = edvServer.edvcode(Convert.ToString(linkToString.Call(new object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
             // Writes the possibly reassigned client and data back to the parent frame so the
             // caller sees the same values after the call.
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars2 = ((StackFrame)parent2).localVars;
-            localVars2[0] = edvClient;
-            localVars2[2] = edvJSData;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localVarsAfter = ((StackFrame)parentAfter).localVars;
+            localVarsAfter[0] = edvClient;
+            localVarsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -387,11 +387,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 result = edvServer.edvar(varName, edvClient, edvJSData);
             }
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars2 = ((StackFrame)parent2).localVars;
-            localVars2[0] = edvClient;
-            localVars2[2] = edvJSData;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localVarsAfter = ((StackFrame)parentAfter).localVars;
+            localVarsAfter[0] = edvClient;
+            localVarsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -411,11 +411,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             LateBinding linkToString = new LateBinding("ToString");
             linkToString.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
             result = edvServer.edvar(Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars2 = ((StackFrame)parent2).localVars;
-            localVars2[0] = edvClient;
-            localVars2[2] = edvJSData;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localVarsAfter = ((StackFrame)parentAfter).localVars;
+            localVarsAfter[0] = edvClient;
+            localVarsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -428,11 +428,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDVJSData edvJSData = (EDVJSData)((StackFrame)parent).localVars[2];
             parent.GetParent();
             result = edvServer.edvar(varName, edvClient, edvJSData).Value;
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars = ((StackFrame)parent2).localVars;
-            localVars[0] = edvClient;
-            localVars[2] = edvJSData;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localVarsAfter = ((StackFrame)parentAfter).localVars;
+            localVarsAfter[0] = edvClient;
+            localVarsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -462,11 +462,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 result = value;
             }
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars2 = ((StackFrame)parent2).localVars;
-            localVars2[0] = edvClient;
-            localVars2[2] = edvJSData;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localVarsAfter = ((StackFrame)parentAfter).localVars;
+            localVarsAfter[0] = edvClient;
+            localVarsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -490,11 +490,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 result = edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars2 = ((StackFrame)parent2).localVars;
-            localVars2[0] = edvClient;
-            localVars2[2] = edvJSData;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localVarsAfter = ((StackFrame)parentAfter).localVars;
+            localVarsAfter[0] = edvClient;
+            localVarsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -518,9 +518,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 result = edvClient.Clone(Variable.FromModel(source), newName);
             }
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            ((StackFrame)parent2).localVars[0] = edvClient;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame)parentAfter).localVars[0] = edvClient;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -538,11 +538,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDVJSData edvJSData = (EDVJSData)localVars[2];
             parent.GetParent();
             result = edvServer.edvcode(pvar, edvClient, (args == null) ? edvJSData : new EDVJSData(args));
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars2 = ((StackFrame)parent2).localVars;
-            localVars2[0] = edvClient;
-            localVars2[2] = edvJSData;
-            parent2.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] localVarsAfter = ((StackFrame)parentAfter).localVars;
+            localVarsAfter[0] = edvClient;
+            localVarsAfter[2] = edvJSData;
+            parentAfter.GetParent();
             return result;
         }
 
@@ -566,32 +566,32 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 try
                 {
-                    ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-                    ((StackFrame)parent2).localVars[2] = edvJSData;
-                    parent2.GetParent();
+                    ScriptObject parentBeforeEval = v.ScriptObjectStackTop().GetParent();
+                    ((StackFrame)parentBeforeEval).localVars[2] = edvJSData;
+                    parentBeforeEval.GetParent();
                     // Slots are filled before Eval so the expression can read and change line,
                     // localValues and the other locals; they are read back afterwards so such
                     // changes take effect.
-                    object[] localVars = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-                    localVars[0] = line;
-                    localVars[1] = localValues;
-                    localVars[2] = thisObject;
-                    localVars[3] = expression;
-                    localVars[4] = msg;
-                    localVars[5] = returnValue;
-                    localVars[6] = edvJSData;
+                    object[] ownLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    ownLocals[0] = line;
+                    ownLocals[1] = localValues;
+                    ownLocals[2] = thisObject;
+                    ownLocals[3] = expression;
+                    ownLocals[4] = msg;
+                    ownLocals[5] = returnValue;
+                    ownLocals[6] = edvJSData;
                     object evaluated = Eval.JScriptEvaluate(expression, v);
-                    ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = (EDVJSData)((StackFrame)parent3).localVars[2];
-                    parent3.GetParent();
-                    object[] localVars2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-                    line = (int)Convert.Coerce2(localVars2[0], TypeCode.Int32, false);
-                    localValues = localVars2[1];
-                    thisObject = localVars2[2];
-                    expression = Convert.ToString(localVars2[3], true);
-                    msg = localVars2[4];
-                    returnValue = localVars2[5];
-                    edvJSData = (EDVJSData)localVars2[6];
+                    ScriptObject parentAfterEval = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = (EDVJSData)((StackFrame)parentAfterEval).localVars[2];
+                    parentAfterEval.GetParent();
+                    object[] ownLocalsAfterEval = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                    line = (int)Convert.Coerce2(ownLocalsAfterEval[0], TypeCode.Int32, false);
+                    localValues = ownLocalsAfterEval[1];
+                    thisObject = ownLocalsAfterEval[2];
+                    expression = Convert.ToString(ownLocalsAfterEval[3], true);
+                    msg = ownLocalsAfterEval[4];
+                    returnValue = ownLocalsAfterEval[5];
+                    edvJSData = (EDVJSData)ownLocalsAfterEval[6];
                     // The evaluated result replaces whatever the expression wrote to localValues.
                     localValues = evaluated;
                 }
@@ -602,17 +602,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }
             }
             // After the loop the final locals and edvJSData are stored back to both frames.
-            ScriptObject parent4 = v.ScriptObjectStackTop().GetParent();
-            ((StackFrame)parent4).localVars[2] = edvJSData;
-            parent4.GetParent();
-            object[] localVars3 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-            localVars3[0] = line;
-            localVars3[1] = localValues;
-            localVars3[2] = thisObject;
-            localVars3[3] = expression;
-            localVars3[4] = msg;
-            localVars3[5] = returnValue;
-            localVars3[6] = edvJSData;
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame)parentAfter).localVars[2] = edvJSData;
+            parentAfter.GetParent();
+            object[] ownLocalsAfter = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+            ownLocalsAfter[0] = line;
+            ownLocalsAfter[1] = localValues;
+            ownLocalsAfter[2] = thisObject;
+            ownLocalsAfter[3] = expression;
+            ownLocalsAfter[4] = msg;
+            ownLocalsAfter[5] = returnValue;
+            ownLocalsAfter[6] = edvJSData;
         }
     }
 }
