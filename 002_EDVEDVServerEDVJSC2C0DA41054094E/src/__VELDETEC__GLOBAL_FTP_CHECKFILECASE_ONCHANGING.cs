@@ -258,12 +258,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Nested helpers reach the caller's frame as the parent of the top scope. They read
 			// the client from slot 0 and the script data from slot 2, then write both back before
 			// returning.
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals = ((Microsoft.JScript.StackFrame)s).localVars;
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+			System.Object[] locals = ((Microsoft.JScript.StackFrame)scope).localVars;
 			System.Object return_value;
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString"); linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 			return_value = EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
@@ -281,12 +281,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable edvar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals = ((Microsoft.JScript.StackFrame)s).localVars;
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+			System.Object[] locals = ((Microsoft.JScript.StackFrame)scope).localVars;
 			EDV.EDVInterfaces.IVariable return_value;
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			if (edvSender != null) {
 				return_value = edvSender[varName];
 			} else {
@@ -307,12 +307,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable edvarlinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
 		{
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals = ((Microsoft.JScript.StackFrame)s).localVars;
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+			System.Object[] locals = ((Microsoft.JScript.StackFrame)scope).localVars;
 			EDV.EDVInterfaces.IVariable return_value;
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			Microsoft.JScript.LateBinding linkToString = new Microsoft.JScript.LateBinding("ToString"); linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
 			return_value = EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
@@ -327,12 +327,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object edvarvalue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals = ((Microsoft.JScript.StackFrame)s).localVars;
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+			System.Object[] locals = ((Microsoft.JScript.StackFrame)scope).localVars;
 			System.Object return_value;
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			return_value = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
@@ -349,13 +349,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object edvarvalueserialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals = ((Microsoft.JScript.StackFrame)s).localVars;
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+			System.Object[] locals = ((Microsoft.JScript.StackFrame)scope).localVars;
 			System.Object value;
 			System.Object return_value;
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
 			Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 			value = EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
@@ -377,12 +377,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.String edvarname(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals = ((Microsoft.JScript.StackFrame)s).localVars;
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+			System.Object[] locals = ((Microsoft.JScript.StackFrame)scope).localVars;
 			System.String return_value;
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			if (edvSender != null) {
 				return_value = edvSender[varName].Name;
 			} else {
@@ -403,12 +403,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable edvnew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
 		{
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable return_value;
 			// Only the client is taken from the caller's frame here, because this helper has no
 			// use for the script data.
-			EDVServer.Client edvClient = (EDVServer.Client)((Microsoft.JScript.StackFrame)s).localVars[0];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			EDVServer.Client edvClient = (EDVServer.Client)((Microsoft.JScript.StackFrame)scope).localVars[0];
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			if (newName == null) {
 				return_value = EDVServer.Variable.FromModel(source);
 			} else {
@@ -427,12 +427,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static object edvcode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
 		{
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
-			System.Object[] locals = ((Microsoft.JScript.StackFrame)s).localVars;
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+			System.Object[] locals = ((Microsoft.JScript.StackFrame)scope).localVars;
 			System.Object return_value;
 			EDVServer.Client edvClient = (EDVServer.Client)locals[0];
 			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)locals[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			return_value = EDVServer.edvServer.edvcode(pvar, edvClient, args == null ? edvJSData : new EDVServer.EDVJSData(args));
 			Microsoft.JScript.ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localsAfter = ((Microsoft.JScript.StackFrame)scopeAfter).localVars;
@@ -452,10 +452,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		{
 			System.Object msg = null;
 			System.Object return_value = null;
-			Microsoft.JScript.ScriptObject s = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			System.String toEval;
-			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)s).localVars[2];
-			Microsoft.JScript.ScriptObject parent = s.GetParent();
+			EDVServer.EDVJSData edvJSData = (EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)scope).localVars[2];
+			Microsoft.JScript.ScriptObject parent = scope.GetParent();
 			// When no this-object is given, or it is null or DBNull, the helper's own this is
 			// passed to the debugger instead.
 			while((toEval = EDVServer.EDVDebug.Pause((edvJSData == null) ? 0 : edvJSData.edvDebugId, line, localValues, (Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? @this : thisObject)) != null)
