@@ -179,20 +179,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // One binding per property access in the script: Changing, then six reads or
                 // writes of Value. Each binding gets its target object just before it is used.
-                Microsoft.JScript.LateBinding _lateBinding19 = new Microsoft.JScript.LateBinding("Changing");
-                Microsoft.JScript.LateBinding _lateBinding22 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.LateBinding _lateBinding26 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.LateBinding _lateBinding29 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.LateBinding _lateBinding32 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.LateBinding _lateBinding34 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.LateBinding _lateBinding36 = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding insertAndSaveChanging = new Microsoft.JScript.LateBinding("Changing");
+                Microsoft.JScript.LateBinding insertAndSaveValue = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding insertValue = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding searchValue = new Microsoft.JScript.LateBinding("Value");
+                Microsoft.JScript.LateBinding restoredRowIdValue = new Microsoft.JScript.LateBinding("Value");
                 // session is null when edvClient compares equal to DBNull.Value under JScript
                 // equality. Otherwise it is the client's jsObject. The same rule gives arguments
                 // from edvJSData.
                 session = (Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : edvClient.jsObject);
                 arguments = (Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? null : edvJSData.Arguments);
-                Microsoft.JScript.LateBinding _lateBinding20 = _lateBinding19;
-                Microsoft.JScript.LateBinding _lateBinding21 = _lateBinding19;
                 // Before each edvar call, every local is copied into the frame. Nested functions
                 // find their enclosing variables through the frame, not through C# locals, so a
                 // stale slot would give them outdated values.
@@ -225,12 +223,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 arguments = _localVars20[13];
                 lKey = Microsoft.JScript.Convert.ToString(_localVars20[14], true);
                 return_value = _localVars20[15];
-                _lateBinding21.obj = Microsoft.JScript.Convert.ToObject(_ref56, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                insertAndSaveChanging.obj = Microsoft.JScript.Convert.ToObject(_ref56, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Changing is tested first, and Value is read only when it is true, following
                 // JScript && short-circuiting. A plain value read outside a change does nothing.
-                if (Microsoft.JScript.Convert.ToBoolean(_lateBinding20.GetNonMissingValue(), true)) {
-                    Microsoft.JScript.LateBinding _lateBinding23 = _lateBinding22;
-                    Microsoft.JScript.LateBinding _lateBinding24 = _lateBinding22;
+                if (Microsoft.JScript.Convert.ToBoolean(insertAndSaveChanging.GetNonMissingValue(), true)) {
                     object[] _localVars27 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                     _localVars27[0] = edvClient;
                     _localVars27[1] = edvSender;
@@ -258,12 +254,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     arguments = _localVars28[13];
                     lKey = Microsoft.JScript.Convert.ToString(_localVars28[14], true);
                     return_value = _localVars28[15];
-                    _lateBinding24.obj = Microsoft.JScript.Convert.ToObject(_ref57, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    insertAndSaveValue.obj = Microsoft.JScript.Convert.ToObject(_ref57, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                     // Only a change to a truthy value runs the sequence. Switching the flag off
                     // falls through with no side effects.
-                    if (Microsoft.JScript.Convert.ToBoolean(_lateBinding23.GetNonMissingValue(), true)) {
-                        Microsoft.JScript.LateBinding _lateBinding27 = _lateBinding26;
-                        Microsoft.JScript.LateBinding _lateBinding28 = _lateBinding26;
+                    if (Microsoft.JScript.Convert.ToBoolean(insertAndSaveValue.GetNonMissingValue(), true)) {
                         object[] _localVars32 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         _localVars32[0] = edvClient;
                         _localVars32[1] = edvSender;
@@ -291,14 +285,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars33[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars33[14], true);
                         return_value = _localVars33[15];
-                        _lateBinding28.obj = Microsoft.JScript.Convert.ToObject(_ref58, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        rowIdValue.obj = Microsoft.JScript.Convert.ToObject(_ref58, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // The current row key is captured before INSERT and OPEN, because
                         // reopening the table may move the current row. The saved key is written
                         // back at the restore step. If ROW.ID gives no value, the converted string
                         // is what gets restored.
-                        lKey = Microsoft.JScript.Convert.ToString(_lateBinding27.GetNonMissingValue(), true);
-                        Microsoft.JScript.LateBinding _lateBinding30 = _lateBinding29;
-                        Microsoft.JScript.LateBinding _lateBinding31 = _lateBinding29;
+                        lKey = Microsoft.JScript.Convert.ToString(rowIdValue.GetNonMissingValue(), true);
                         object[] _localVars37 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         _localVars37[0] = edvClient;
                         _localVars37[1] = edvSender;
@@ -326,12 +318,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars38[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars38[14], true);
                         return_value = _localVars38[15];
-                        _lateBinding31.obj = Microsoft.JScript.Convert.ToObject(_ref59, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        insertValue.obj = Microsoft.JScript.Convert.ToObject(_ref59, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // INSERT must be set before OPEN, so that the reopened table contains the
                         // inserted row when the saved key is looked up again.
-                        _lateBinding30.SetValue(true);
-                        Microsoft.JScript.LateBinding _lateBinding33 = _lateBinding32;
-                        Microsoft.JScript.LateBinding _lateBinding35 = _lateBinding32;
+                        insertValue.SetValue(true);
                         object[] _localVars45 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         _localVars45[0] = edvClient;
                         _localVars45[1] = edvSender;
@@ -359,12 +349,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars46[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars46[14], true);
                         return_value = _localVars46[15];
-                        _lateBinding35.obj = Microsoft.JScript.Convert.ToObject(_ref60, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        openValue.obj = Microsoft.JScript.Convert.ToObject(_ref60, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // Reopening comes after the insert and before the key is restored. Setting
                         // ROW.ID before OPEN would have its effect replaced by the reopen.
-                        _lateBinding33.SetValue(true);
-                        Microsoft.JScript.LateBinding _lateBinding37 = _lateBinding36;
-                        Microsoft.JScript.LateBinding _lateBinding38 = _lateBinding36;
+                        openValue.SetValue(true);
                         object[] _localVars50 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         _localVars50[0] = edvClient;
                         _localVars50[1] = edvSender;
@@ -395,12 +383,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         // it.
                         lKey = Microsoft.JScript.Convert.ToString(_localVars51[14], true);
                         return_value = _localVars51[15];
-                        _lateBinding38.obj = Microsoft.JScript.Convert.ToObject(_ref61, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        restoredRowIdValue.obj = Microsoft.JScript.Convert.ToObject(_ref61, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // Restores the row that was current before the insert, so the user stays
                         // on the same record after saving.
-                        _lateBinding37.SetValue(lKey);
-                        Microsoft.JScript.LateBinding _lateBinding39 = _lateBinding34;
-                        Microsoft.JScript.LateBinding _lateBinding40 = _lateBinding34;
+                        restoredRowIdValue.SetValue(lKey);
                         object[] _localVars55 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         _localVars55[0] = edvClient;
                         _localVars55[1] = edvSender;
@@ -428,10 +414,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars56[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars56[14], true);
                         return_value = _localVars56[15];
-                        _lateBinding40.obj = Microsoft.JScript.Convert.ToObject(_ref62, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        searchValue.obj = Microsoft.JScript.Convert.ToObject(_ref62, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // The search runs last, once the key is restored, so it starts from the
                         // restored row.
-                        _lateBinding39.SetValue(true);
+                        searchValue.SetValue(true);
                     }
                 }
                 // Final copy of locals into the frame before it is popped, for consistency with
