@@ -43,202 +43,202 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // holds the client and slot 2 the EDVJSData. This layout follows the JSLocalField list
             // pushed in ValueFromScript. If that list is reordered, these casts read the wrong
             // objects.
-            ScriptObject spe = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] spf = ((StackFrame)(object)spe).localVars;
-            object sps;
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(spf[0]));
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(spf[2]));
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)scope).localVars;
+            object result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(localVars[0]));
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
             // The GetParent result is discarded. The call only walks the stack and stores nothing.
-            spe.GetParent();
-            LateBinding lateBinding0 = new LateBinding("ToString");
+            scope.GetParent();
+            LateBinding valueToString = new LateBinding("ToString");
             // Reads the linking variable's value and calls ToString late-bound, as the JScript
             // source does. A null value fails here, before edvcode is reached.
-            lateBinding0.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, eDVJSData).Value, vsaEngine);
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, eDVJSData).Value, vsaEngine);
             // Runs code named by the linked value followed by psubvar. For example, a value of
             // "A.B" with psubvar ".C" runs edvcode on "A.B.C".
-            sps = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(lateBinding0.Call(new object[0], false, false, vsaEngine), true)
+            result = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[0], false, false, vsaEngine), true)
                             + psubvar), client, eDVJSData);
             // Writes client and data back into the outer frame, because the nested call may have
             // replaced them. The other helpers do the same after their calls.
-            ScriptObject spu = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] spv = ((StackFrame)(object)spu).localVars;
-            spv[0] = client;
-            spv[2] = eDVJSData;
-            spu.GetParent();
-            return sps;
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable khg(System.Object This, VsaEngine vsaEngine, string varName, EDV.EDVServer.Variable edvSender) {
-            ScriptObject spx = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] spy = ((StackFrame)(object)spx).localVars;
-            EDV.EDVInterfaces.IVariable var;
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(spy[0]));
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(spy[2]));
-            spx.GetParent();
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)scope).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(localVars[0]));
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+            scope.GetParent();
             // A null sender counts as absent, so lookup falls back to the server-wide edvar for
             // this client. The JScript source compares with undefined, which also matches null
             // under loose equality.
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
                 // The name resolves relative to the sender variable rather than globally.
-                var = edvSender[varName];
+                result = edvSender[varName];
             }
             else {
-                var = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData);
+                result = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData);
             }
 
-            ScriptObject spz = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqa = ((StackFrame)(object)spz).localVars;
-            sqa[0] = client;
-            sqa[2] = eDVJSData;
-            spz.GetParent();
-            return var;
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable khh(System.Object This, VsaEngine vsaEngine, string varLinkName) {
-            ScriptObject sqb = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqc = ((StackFrame)(object)sqb).localVars;
-            EDV.EDVInterfaces.IVariable sqd;
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(sqc[0]));
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(sqc[2]));
-            sqb.GetParent();
-            LateBinding lateBinding1 = new LateBinding("ToString");
-            lateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, eDVJSData).Value, vsaEngine);
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)scope).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(localVars[0]));
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+            scope.GetParent();
+            LateBinding valueToString = new LateBinding("ToString");
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, eDVJSData).Value, vsaEngine);
             // This is a two-step lookup. The first variable's value, as a string, is the name of
             // the variable that is returned.
-            sqd = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding1.Call(new object[0], false, false, vsaEngine), true), client, eDVJSData);
-            ScriptObject sqe = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqf = ((StackFrame)(object)sqe).localVars;
-            sqf[0] = client;
-            sqf[2] = eDVJSData;
-            sqe.GetParent();
-            return sqd;
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[0], false, false, vsaEngine), true), client, eDVJSData);
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
         public static object khi(System.Object This, VsaEngine vsaEngine, string varName) {
-            ScriptObject sqg = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqh = ((StackFrame)(object)sqg).localVars;
-            object sqi;
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(sqh[0]));
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(sqh[2]));
-            sqg.GetParent();
-            sqi = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).Value;
-            ScriptObject sqj = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqk = ((StackFrame)(object)sqj).localVars;
-            sqk[0] = client;
-            sqk[2] = eDVJSData;
-            sqj.GetParent();
-            return sqi;
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)scope).localVars;
+            object result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(localVars[0]));
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+            scope.GetParent();
+            result = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).Value;
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
         public static object khj(System.Object This, VsaEngine vsaEngine, string varName) {
-            ScriptObject sql = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqm = ((StackFrame)(object)sql).localVars;
-            object sqn;
-            object sqo;
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(sqm[0]));
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(sqm[2]));
-            sql.GetParent();
-            LateBinding lateBinding2 = new LateBinding("GetType");
-            LateBinding lateBinding3 = new LateBinding("IsArray");
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)scope).localVars;
+            object value;
+            object result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(localVars[0]));
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+            scope.GetParent();
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
             // Uses the serialized value rather than Value.
-            sqn = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).ValueSerialized;
-            lateBinding2.obj = Microsoft.JScript.Convert.ToObject(sqn, vsaEngine);
-            lateBinding3.obj = Microsoft.JScript.Convert.ToObject(lateBinding2.Call(new object[0], false, false, vsaEngine), vsaEngine);
+            value = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).ValueSerialized;
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, vsaEngine);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, vsaEngine), vsaEngine);
             // Array values are not returned. When the serialized value is an array, DBNull goes
             // back in place of the source's null. A null serialized value throws at the GetType
             // call.
-            if (Microsoft.JScript.Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true)) {
-                sqo = System.DBNull.Value;
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) {
+                result = System.DBNull.Value;
             }
             else {
-                sqo = sqn;
+                result = value;
             }
 
-            ScriptObject sqp = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqq = ((StackFrame)(object)sqp).localVars;
-            sqq[0] = client;
-            sqq[2] = eDVJSData;
-            sqp.GetParent();
-            return sqo;
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
         public static string khk(System.Object This, VsaEngine vsaEngine, string varName, EDV.EDVServer.Variable edvSender) {
-            ScriptObject sqr = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqs = ((StackFrame)(object)sqr).localVars;
-            string sqt;
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(sqs[0]));
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(sqs[2]));
-            sqr.GetParent();
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)scope).localVars;
+            string result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(localVars[0]));
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+            scope.GetParent();
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
                 // Same lookup rule as khg, but it returns only the Name.
-                sqt = edvSender[varName].Name;
+                result = edvSender[varName].Name;
             }
             else {
-                sqt = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).Name;
+                result = EDV.EDVServer.edvServer.edvar(varName, client, eDVJSData).Name;
             }
 
-            ScriptObject squ = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqv = ((StackFrame)(object)squ).localVars;
-            sqv[0] = client;
-            sqv[2] = eDVJSData;
-            squ.GetParent();
-            return sqt;
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable khl(System.Object This, VsaEngine vsaEngine, object source, string newName) {
-            ScriptObject sqw = vsaEngine.ScriptObjectStackTop().GetParent();
-            EDV.EDVInterfaces.IVariable sqx;
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            EDV.EDVInterfaces.IVariable result;
             // Only the client slot is read and written back here, because this helper's frame has
             // no EDVJSData field (see the edvnew declaration).
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(((StackFrame)(object)sqw).localVars[0]));
-            sqw.GetParent();
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(((StackFrame)scope).localVars[0]));
+            scope.GetParent();
             // A null name returns the model-built variable itself without cloning it. Any other
             // name, including an empty string, clones through the client under that name.
             if ((object)newName == null) {
-                sqx = EDV.EDVServer.Variable.FromModel(source);
+                result = EDV.EDVServer.Variable.FromModel(source);
             }
             else {
-                sqx = client.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
+                result = client.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
             }
 
-            ScriptObject sqy = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sqz = ((StackFrame)(object)sqy).localVars;
-            sqz[0] = client;
-            sqy.GetParent();
-            return sqx;
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
         public static object khm(System.Object This, VsaEngine vsaEngine, object pvar, object args) {
-            ScriptObject sra = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] srb = ((StackFrame)(object)sra).localVars;
-            object src;
-            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(srb[0]));
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(srb[2]));
-            sra.GetParent();
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] localVars = ((StackFrame)scope).localVars;
+            object result;
+            EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(localVars[0]));
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
+            scope.GetParent();
             // Non-null args replace the caller's EDVJSData with new data built from them for this
             // call only. Null args keep the current data. The JScript source tests === undefined,
             // but this check is on null.
-            src = EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : eDVJSData);
-            ScriptObject srd = vsaEngine.ScriptObjectStackTop().GetParent();
-            object[] sre = ((StackFrame)(object)srd).localVars;
-            sre[0] = client;
-            sre[2] = eDVJSData;
-            srd.GetParent();
-            return src;
+            result = EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : eDVJSData);
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)scopeAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
@@ -247,9 +247,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             string toEval;
             object msg = null;
             object retVal = null;
-            ScriptObject srf = vsaEngine.ScriptObjectStackTop().GetParent();
-            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)(object)srf).localVars[2]));
-            srf.GetParent();
+            ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
+            EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)scope).localVars[2]));
+            scope.GetParent();
             // The debug id is 0 when no EDVJSData is present. When thisObject is null or DBNull,
             // the function's own This is shown instead.
             while ((toEval = EDV.EDVServer.EDVDebug.Pause(!Equality.JScriptEquals(eDVJSData, System.DBNull.Value) ? eDVJSData.edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : This)) != null) {
@@ -257,31 +257,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // Before eval, every local is copied into the frame so the evaluated text can
                     // read and change them. Afterwards the locals are copied back out. Without
                     // this round trip, assignments made in the debugger would be lost.
-                    ScriptObject srg = vsaEngine.ScriptObjectStackTop().GetParent();
-                    ((StackFrame)(object)srg).localVars[2] = eDVJSData;
-                    srg.GetParent();
-                    object[] srm = ((StackFrame)(object)vsaEngine.ScriptObjectStackTop()).localVars;
-                    srm[0] = line;
-                    srm[1] = localValues;
-                    srm[2] = thisObject;
-                    srm[3] = toEval;
-                    srm[4] = msg;
-                    srm[5] = retVal;
-                    srm[6] = eDVJSData;
+                    ScriptObject scopeBefore = vsaEngine.ScriptObjectStackTop().GetParent();
+                    ((StackFrame)scopeBefore).localVars[2] = eDVJSData;
+                    scopeBefore.GetParent();
+                    object[] localVars = ((StackFrame)vsaEngine.ScriptObjectStackTop()).localVars;
+                    localVars[0] = line;
+                    localVars[1] = localValues;
+                    localVars[2] = thisObject;
+                    localVars[3] = toEval;
+                    localVars[4] = msg;
+                    localVars[5] = retVal;
+                    localVars[6] = eDVJSData;
                     object evalResult = Eval.JScriptEvaluate(toEval, vsaEngine);
-                    ScriptObject srn = vsaEngine.ScriptObjectStackTop().GetParent();
-                    eDVJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)(object)srn).localVars[2]));
-                    srn.GetParent();
-                    object[] srp = ((StackFrame)(object)vsaEngine.ScriptObjectStackTop()).localVars;
+                    ScriptObject scopeAfter = vsaEngine.ScriptObjectStackTop().GetParent();
+                    eDVJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)scopeAfter).localVars[2]));
+                    scopeAfter.GetParent();
+                    object[] localVarsAfter = ((StackFrame)vsaEngine.ScriptObjectStackTop()).localVars;
                     // line is coerced back to Int32 because eval may have stored a value of any
                     // type in that slot.
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(srp[0], TypeCode.Int32, false)));
-                    localValues = srp[1];
-                    thisObject = srp[2];
-                    toEval = Microsoft.JScript.Convert.ToString(srp[3], true);
-                    msg = srp[4];
-                    retVal = srp[5];
-                    eDVJSData = ((EDV.EDVServer.EDVJSData)(srp[6]));
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(localVarsAfter[0], TypeCode.Int32, false)));
+                    localValues = localVarsAfter[1];
+                    thisObject = localVarsAfter[2];
+                    toEval = Microsoft.JScript.Convert.ToString(localVarsAfter[3], true);
+                    msg = localVarsAfter[4];
+                    retVal = localVarsAfter[5];
+                    eDVJSData = ((EDV.EDVServer.EDVJSData)(localVarsAfter[6]));
                     // This overwrites whatever eval put in slot 1. The evaluation result is what
                     // the next Pause displays.
                     localValues = evalResult;
@@ -294,17 +294,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             // On exit, the final locals go back into the frames so the caller sees any changes
             // made during debugging.
-            ScriptObject srq = vsaEngine.ScriptObjectStackTop().GetParent();
-            ((StackFrame)(object)srq).localVars[2] = eDVJSData;
-            srq.GetParent();
-            object[] srs = ((StackFrame)(object)vsaEngine.ScriptObjectStackTop()).localVars;
-            srs[0] = line;
-            srs[1] = localValues;
-            srs[2] = thisObject;
-            srs[3] = toEval;
-            srs[4] = msg;
-            srs[5] = retVal;
-            srs[6] = eDVJSData;
+            ScriptObject scopeAtEnd = vsaEngine.ScriptObjectStackTop().GetParent();
+            ((StackFrame)scopeAtEnd).localVars[2] = eDVJSData;
+            scopeAtEnd.GetParent();
+            object[] localVarsAtEnd = ((StackFrame)vsaEngine.ScriptObjectStackTop()).localVars;
+            localVarsAtEnd[0] = line;
+            localVarsAtEnd[1] = localValues;
+            localVarsAtEnd[2] = thisObject;
+            localVarsAtEnd[3] = toEval;
+            localVarsAtEnd[4] = msg;
+            localVarsAtEnd[5] = retVal;
+            localVarsAtEnd[6] = eDVJSData;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasStackFrame)]
@@ -414,67 +414,65 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("msg:673", typeof(object).TypeHandle, 4),
                                 new JSLocalField("return value", typeof(object).TypeHandle, 5),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                LateBinding lateBinding4 = new LateBinding("Scripting");
+                LateBinding scripting = new LateBinding("Scripting");
                 // A null or DBNull client gives a null session. The same null or DBNull rule gives
                 // null arguments when there is no data.
                 session = !Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
                 arguments = !Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;
-                LateBinding lateBinding5 = lateBinding4;
-                LateBinding lateBinding6 = lateBinding4;
                 // The locals are stored before the late-bound call so the helper, which reads the
                 // frame, sees the current client and data.
-                object[] lateBinding7 = ((StackFrame)(object)((VsaEngine)(((INeedEngine)this).GetEngine())).ScriptObjectStackTop()).localVars;
-                lateBinding7[0] = edvClient;
-                lateBinding7[1] = edvSender;
-                lateBinding7[2] = edvJSData;
-                lateBinding7[3] = edvcodelinked;
-                lateBinding7[4] = edvar;
-                lateBinding7[5] = edvarlinked;
-                lateBinding7[6] = edvarvalue;
-                lateBinding7[7] = edvarvalueserialized;
-                lateBinding7[8] = edvarname;
-                lateBinding7[9] = edvnew;
-                lateBinding7[10] = edvcode;
-                lateBinding7[11] = edvDebugPause;
-                lateBinding7[12] = session;
-                lateBinding7[13] = arguments;
-                lateBinding7[14] = resultado;
+                object[] localVars = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                localVars[0] = edvClient;
+                localVars[1] = edvSender;
+                localVars[2] = edvJSData;
+                localVars[3] = edvcodelinked;
+                localVars[4] = edvar;
+                localVars[5] = edvarlinked;
+                localVars[6] = edvarvalue;
+                localVars[7] = edvarvalueserialized;
+                localVars[8] = edvarname;
+                localVars[9] = edvnew;
+                localVars[10] = edvcode;
+                localVars[11] = edvDebugPause;
+                localVars[12] = session;
+                localVars[13] = arguments;
+                localVars[14] = resultado;
                 // Looks up this step's own variable, the same path the script text uses.
-                object Function = LateBinding.CallValue(((IActivationObject)(((VsaEngine)(((INeedEngine)this).GetEngine())).ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                object onScriptingVariable = LateBinding.CallValue(((IActivationObject)(((INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                             ".{VELDETEC}.ADMIN.IMPORT.ALL.IMPORTATION.DESTTABLE.ONSCRIPTING"}, false, false, ((VsaEngine)(((INeedEngine)this).GetEngine())));
                 // The locals are reloaded after the call because a helper may have changed frame
                 // slots.
-                object[] lateBinding8 = ((StackFrame)(object)((VsaEngine)(((INeedEngine)this).GetEngine())).ScriptObjectStackTop()).localVars;
-                edvClient = ((EDV.EDVServer.Client)(lateBinding8[0]));
-                edvSender = ((EDV.EDVServer.Variable)(lateBinding8[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(lateBinding8[2]));
-                session = lateBinding8[12];
-                arguments = lateBinding8[13];
-                resultado = lateBinding8[14];
-                lateBinding6.obj = Microsoft.JScript.Convert.ToObject(Function, ((VsaEngine)(((INeedEngine)this).GetEngine())));
+                object[] localVarsAfter = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                edvClient = ((EDV.EDVServer.Client)(localVarsAfter[0]));
+                edvSender = ((EDV.EDVServer.Variable)(localVarsAfter[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(localVarsAfter[2]));
+                session = localVarsAfter[12];
+                arguments = localVarsAfter[13];
+                resultado = localVarsAfter[14];
+                scripting.obj = Microsoft.JScript.Convert.ToObject(onScriptingVariable, ((INeedEngine)this).GetEngine());
                 // Reads the Scripting property late-bound. The body of the branch is empty, as is
                 // the script's, so the result has no effect beyond any error the read raises.
-                if (Microsoft.JScript.Convert.ToBoolean(lateBinding5.GetNonMissingValue(), true)) {
+                if (Microsoft.JScript.Convert.ToBoolean(scripting.GetNonMissingValue(), true)) {
                 }
 
                 // The frame is synced again before the pop so that any later reader sees final
                 // values.
-                object[] lateBinding9 = ((StackFrame)(object)((VsaEngine)(((INeedEngine)this).GetEngine())).ScriptObjectStackTop()).localVars;
-                lateBinding9[0] = edvClient;
-                lateBinding9[1] = edvSender;
-                lateBinding9[2] = edvJSData;
-                lateBinding9[3] = edvcodelinked;
-                lateBinding9[4] = edvar;
-                lateBinding9[5] = edvarlinked;
-                lateBinding9[6] = edvarvalue;
-                lateBinding9[7] = edvarvalueserialized;
-                lateBinding9[8] = edvarname;
-                lateBinding9[9] = edvnew;
-                lateBinding9[10] = edvcode;
-                lateBinding9[11] = edvDebugPause;
-                lateBinding9[12] = session;
-                lateBinding9[13] = arguments;
-                lateBinding9[14] = resultado;
+                object[] localVarsAtEnd = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+                localVarsAtEnd[0] = edvClient;
+                localVarsAtEnd[1] = edvSender;
+                localVarsAtEnd[2] = edvJSData;
+                localVarsAtEnd[3] = edvcodelinked;
+                localVarsAtEnd[4] = edvar;
+                localVarsAtEnd[5] = edvarlinked;
+                localVarsAtEnd[6] = edvarvalue;
+                localVarsAtEnd[7] = edvarvalueserialized;
+                localVarsAtEnd[8] = edvarname;
+                localVarsAtEnd[9] = edvnew;
+                localVarsAtEnd[10] = edvcode;
+                localVarsAtEnd[11] = edvDebugPause;
+                localVarsAtEnd[12] = session;
+                localVarsAtEnd[13] = arguments;
+                localVarsAtEnd[14] = resultado;
             }
             finally {
                 ((VsaEngine)(((INeedEngine)this).GetEngine())).PopScriptObject();
