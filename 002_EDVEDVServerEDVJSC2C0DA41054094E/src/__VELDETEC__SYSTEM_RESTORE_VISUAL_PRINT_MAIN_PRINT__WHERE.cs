@@ -58,7 +58,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunction(JSFunctionAttributeEnum.HasStackFrame)]
         public override object Where(Client edvClient, Variable edvSender, EDVJSData edvJSData)
         {
-            object obj2 = null;
+            object returnValue = null;
             // The order of this list fixes the slot indices that the static helpers below
             // hard-code: 0 edvClient, 2 edvJSData, 3 _echocode (the builder), 4 echo, 0x10
             // session, 0x11 arguments, 0x12 return value. Reordering or inserting entries breaks
@@ -106,8 +106,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 // session is the client's jsObject, or null when there is no client. The arguments
                 // slot is edvJSData.Arguments, or null when there is no data. Both are read once
                 // here and carried through the slots from then on.
-                object obj3 = !Equality.JScriptEquals(edvClient, DBNull.Value) ? ((object) edvClient.jsObject) : null;
-                object obj4 = !Equality.JScriptEquals(edvJSData, DBNull.Value) ? ((object) edvJSData.Arguments) : null;
+                object session = !Equality.JScriptEquals(edvClient, DBNull.Value) ? ((object) edvClient.jsObject) : null;
+                object scriptArguments = !Equality.JScriptEquals(edvJSData, DBNull.Value) ? ((object) edvJSData.Arguments) : null;
                 // Publish every local before the first call, so echo finds an initialised frame.
                 object[] localVars = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 localVars[0] = edvClient;
@@ -126,8 +126,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 localVars[13] = function10;
                 localVars[14] = function11;
                 localVars[15] = function12;
-                localVars[0x10] = obj3;
-                localVars[0x11] = obj4;
+                localVars[0x10] = session;
+                localVars[0x11] = scriptArguments;
                 localVars[0x12] = null;
                 // First fixed block: doctype, html element and the start of head.
                 LateBinding.CallValue(((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), function, new object[] { "<!DOCTYPE html>\r\n<html xmlns=\"http://www.w3.org/1999/xhtml\" xml:lang=\"fr\" lang=\"fr\">\r\n<meta name=\"generator\" content=\"EDV\"/>\r\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=UTF-8\"/>\r\n<head>\r\n\t<!-- Feuille de Style -->\r\n\t" }, false, false, ((INeedEngine) this).GetEngine());
@@ -137,9 +137,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvSender = (Variable) objArray2[1];
                 edvJSData = (EDVJSData) objArray2[2];
                 builder = (StringBuilder) objArray2[3];
-                obj3 = objArray2[0x10];
-                obj4 = objArray2[0x11];
-                obj2 = objArray2[0x12];
+                session = objArray2[0x10];
+                scriptArguments = objArray2[0x11];
+                returnValue = objArray2[0x12];
                 object[] objArray3 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray3[0] = edvClient;
                 objArray3[1] = edvSender;
@@ -157,16 +157,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray3[13] = function10;
                 objArray3[14] = function11;
                 objArray3[15] = function12;
-                objArray3[0x10] = obj3;
-                objArray3[0x11] = obj4;
-                objArray3[0x12] = obj2;
+                objArray3[0x10] = session;
+                objArray3[0x11] = scriptArguments;
+                objArray3[0x12] = returnValue;
                 // The this-object, the callee and the argument array are captured before "..CSS"
                 // is evaluated. This keeps script left-to-right order: callee first, then its
                 // argument.
                 object thisObject = ((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
                 ScriptFunction func = function;
                 object[] arguments = new object[1];
-                object[] objArray5 = arguments;
                 int index = 0;
                 object[] objArray6 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray6[0] = edvClient;
@@ -185,9 +184,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray6[13] = function10;
                 objArray6[14] = function11;
                 objArray6[15] = function12;
-                objArray6[0x10] = obj3;
-                objArray6[0x11] = obj4;
-                objArray6[0x12] = obj2;
+                objArray6[0x10] = session;
+                objArray6[0x11] = scriptArguments;
+                objArray6[0x12] = returnValue;
                 object[] objArray7 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray7[0] = edvClient;
                 objArray7[1] = edvSender;
@@ -205,9 +204,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray7[13] = function10;
                 objArray7[14] = function11;
                 objArray7[15] = function12;
-                objArray7[0x10] = obj3;
-                objArray7[0x11] = obj4;
-                objArray7[0x12] = obj2;
+                objArray7[0x10] = session;
+                objArray7[0x11] = scriptArguments;
+                objArray7[0x12] = returnValue;
                 // Resolved relative to me, the parent variable chosen in the constructor.
                 IVariable variable = base.me["..CSS"];
                 object[] objArray8 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
@@ -215,32 +214,32 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvSender = (Variable) objArray8[1];
                 edvJSData = (EDVJSData) objArray8[2];
                 builder = (StringBuilder) objArray8[3];
-                obj3 = objArray8[0x10];
-                obj4 = objArray8[0x11];
-                obj2 = objArray8[0x12];
+                session = objArray8[0x10];
+                scriptArguments = objArray8[0x11];
+                returnValue = objArray8[0x12];
                 // The sibling receives this page's own arguments slot and client, so it renders
                 // with the same call data. If edvJSData was null, it receives null arguments.
-                object obj5 = variable.Where(new object[] { obj4, edvClient });
+                object cssOutput = variable.Where(new object[] { scriptArguments, edvClient });
                 object[] objArray9 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 edvClient = (Client) objArray9[0];
                 edvSender = (Variable) objArray9[1];
                 edvJSData = (EDVJSData) objArray9[2];
                 builder = (StringBuilder) objArray9[3];
-                obj3 = objArray9[0x10];
-                obj4 = objArray9[0x11];
-                obj2 = objArray9[0x12];
+                session = objArray9[0x10];
+                scriptArguments = objArray9[0x11];
+                returnValue = objArray9[0x12];
                 // The sibling's output is only placed into the argument array here; it is echoed
                 // on the next line.
-                objArray5[index] = obj5;
+                arguments[index] = cssOutput;
                 LateBinding.CallValue(thisObject, func, arguments, false, false, ((INeedEngine) this).GetEngine());
                 object[] objArray10 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 edvClient = (Client) objArray10[0];
                 edvSender = (Variable) objArray10[1];
                 edvJSData = (EDVJSData) objArray10[2];
                 builder = (StringBuilder) objArray10[3];
-                obj3 = objArray10[0x10];
-                obj4 = objArray10[0x11];
-                obj2 = objArray10[0x12];
+                session = objArray10[0x10];
+                scriptArguments = objArray10[0x11];
+                returnValue = objArray10[0x12];
                 object[] objArray11 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray11[0] = edvClient;
                 objArray11[1] = edvSender;
@@ -258,9 +257,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray11[13] = function10;
                 objArray11[14] = function11;
                 objArray11[15] = function12;
-                objArray11[0x10] = obj3;
-                objArray11[0x11] = obj4;
-                objArray11[0x12] = obj2;
+                objArray11[0x10] = session;
+                objArray11[0x11] = scriptArguments;
+                objArray11[0x12] = returnValue;
                 // Fixed text between the stylesheet part and the script includes.
                 LateBinding.CallValue(((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), function, new object[] { "\r\n\t<!--Inclusion de fichiers .js -->\r\n\t" }, false, false, ((INeedEngine) this).GetEngine());
                 object[] objArray12 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
@@ -268,9 +267,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvSender = (Variable) objArray12[1];
                 edvJSData = (EDVJSData) objArray12[2];
                 builder = (StringBuilder) objArray12[3];
-                obj3 = objArray12[0x10];
-                obj4 = objArray12[0x11];
-                obj2 = objArray12[0x12];
+                session = objArray12[0x10];
+                scriptArguments = objArray12[0x11];
+                returnValue = objArray12[0x12];
                 object[] objArray13 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray13[0] = edvClient;
                 objArray13[1] = edvSender;
@@ -288,16 +287,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray13[13] = function10;
                 objArray13[14] = function11;
                 objArray13[15] = function12;
-                objArray13[0x10] = obj3;
-                objArray13[0x11] = obj4;
-                objArray13[0x12] = obj2;
+                objArray13[0x10] = session;
+                objArray13[0x11] = scriptArguments;
+                objArray13[0x12] = returnValue;
                 // Same capture order as the "..CSS" step: this-object, callee and argument array
                 // before the sibling lookup.
-                object obj6 = ((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
-                ScriptFunction function14 = function;
-                object[] objArray14 = new object[1];
-                object[] objArray15 = objArray14;
-                int num2 = 0;
+                object headThisObject = ((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject();
+                ScriptFunction headFunc = function;
+                object[] headArguments = new object[1];
+                int headIndex = 0;
                 object[] objArray16 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray16[0] = edvClient;
                 objArray16[1] = edvSender;
@@ -315,9 +313,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray16[13] = function10;
                 objArray16[14] = function11;
                 objArray16[15] = function12;
-                objArray16[0x10] = obj3;
-                objArray16[0x11] = obj4;
-                objArray16[0x12] = obj2;
+                objArray16[0x10] = session;
+                objArray16[0x11] = scriptArguments;
+                objArray16[0x12] = returnValue;
                 object[] objArray17 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray17[0] = edvClient;
                 objArray17[1] = edvSender;
@@ -335,38 +333,38 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray17[13] = function10;
                 objArray17[14] = function11;
                 objArray17[15] = function12;
-                objArray17[0x10] = obj3;
-                objArray17[0x11] = obj4;
-                objArray17[0x12] = obj2;
+                objArray17[0x10] = session;
+                objArray17[0x11] = scriptArguments;
+                objArray17[0x12] = returnValue;
                 // Same pattern as "..CSS": the sibling's Where output is echoed into the head.
-                IVariable variable2 = base.me["..HEAD"];
+                IVariable headVariable = base.me["..HEAD"];
                 object[] objArray18 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 edvClient = (Client) objArray18[0];
                 edvSender = (Variable) objArray18[1];
                 edvJSData = (EDVJSData) objArray18[2];
                 builder = (StringBuilder) objArray18[3];
-                obj3 = objArray18[0x10];
-                obj4 = objArray18[0x11];
-                obj2 = objArray18[0x12];
-                object obj7 = variable2.Where(new object[] { obj4, edvClient });
+                session = objArray18[0x10];
+                scriptArguments = objArray18[0x11];
+                returnValue = objArray18[0x12];
+                object headOutput = headVariable.Where(new object[] { scriptArguments, edvClient });
                 object[] objArray19 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 edvClient = (Client) objArray19[0];
                 edvSender = (Variable) objArray19[1];
                 edvJSData = (EDVJSData) objArray19[2];
                 builder = (StringBuilder) objArray19[3];
-                obj3 = objArray19[0x10];
-                obj4 = objArray19[0x11];
-                obj2 = objArray19[0x12];
-                objArray15[num2] = obj7;
-                LateBinding.CallValue(obj6, function14, objArray14, false, false, ((INeedEngine) this).GetEngine());
+                session = objArray19[0x10];
+                scriptArguments = objArray19[0x11];
+                returnValue = objArray19[0x12];
+                headArguments[headIndex] = headOutput;
+                LateBinding.CallValue(headThisObject, headFunc, headArguments, false, false, ((INeedEngine) this).GetEngine());
                 object[] objArray20 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 edvClient = (Client) objArray20[0];
                 edvSender = (Variable) objArray20[1];
                 edvJSData = (EDVJSData) objArray20[2];
                 builder = (StringBuilder) objArray20[3];
-                obj3 = objArray20[0x10];
-                obj4 = objArray20[0x11];
-                obj2 = objArray20[0x12];
+                session = objArray20[0x10];
+                scriptArguments = objArray20[0x11];
+                returnValue = objArray20[0x12];
                 object[] objArray21 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray21[0] = edvClient;
                 objArray21[1] = edvSender;
@@ -384,9 +382,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray21[13] = function10;
                 objArray21[14] = function11;
                 objArray21[15] = function12;
-                objArray21[0x10] = obj3;
-                objArray21[0x11] = obj4;
-                objArray21[0x12] = obj2;
+                objArray21[0x10] = session;
+                objArray21[0x11] = scriptArguments;
+                objArray21[0x12] = returnValue;
                 // Fixed header block. It closes head, opens body and leaves the main div open for
                 // the body content.
                 LateBinding.CallValue(((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), function, new object[] { "\r\n\t<title>EDV</title>\r\n</head>\r\n<body class=\"EDV\">\r\n<div id=\"MainHeader\"><!-- Zone d'en-tête d'application-->\r\n\t\t<span align=\"right\" style=\"font-size:10px;float:right;position:relative;top:-12\"><a href=\"mailto:webmaster@mail.example\"><img src=\"Images/EDV.ico\" border=\"0\" width=\"8\"></a>&nbsp<b>EDV</b><small>ariables</small></span>\r\n</div>\r\n<div id=\"MainInner\" style=\"\"><!-- Corps principal -->\r\n\t" }, false, false, ((INeedEngine) this).GetEngine());
@@ -395,9 +393,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvSender = (Variable) objArray22[1];
                 edvJSData = (EDVJSData) objArray22[2];
                 builder = (StringBuilder) objArray22[3];
-                obj3 = objArray22[0x10];
-                obj4 = objArray22[0x11];
-                obj2 = objArray22[0x12];
+                session = objArray22[0x10];
+                scriptArguments = objArray22[0x11];
+                returnValue = objArray22[0x12];
                 object[] objArray23 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray23[0] = edvClient;
                 objArray23[1] = edvSender;
@@ -415,9 +413,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray23[13] = function10;
                 objArray23[14] = function11;
                 objArray23[15] = function12;
-                objArray23[0x10] = obj3;
-                objArray23[0x11] = obj4;
-                objArray23[0x12] = obj2;
+                objArray23[0x10] = session;
+                objArray23[0x11] = scriptArguments;
+                objArray23[0x12] = returnValue;
                 // Body content. No args are passed, so the current edvJSData flows on to the
                 // rendered variable. Its output is appended by echo, not returned here.
                 LateBinding.CallValue(((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), function2, new object[] { ".{VELDETEC}.SYSTEM.RESTORE.VISUAL.PRINT" }, false, false, ((INeedEngine) this).GetEngine());
@@ -426,9 +424,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvSender = (Variable) objArray24[1];
                 edvJSData = (EDVJSData) objArray24[2];
                 builder = (StringBuilder) objArray24[3];
-                obj3 = objArray24[0x10];
-                obj4 = objArray24[0x11];
-                obj2 = objArray24[0x12];
+                session = objArray24[0x10];
+                scriptArguments = objArray24[0x11];
+                returnValue = objArray24[0x12];
                 object[] objArray25 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray25[0] = edvClient;
                 objArray25[1] = edvSender;
@@ -446,9 +444,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray25[13] = function10;
                 objArray25[14] = function11;
                 objArray25[15] = function12;
-                objArray25[0x10] = obj3;
-                objArray25[0x11] = obj4;
-                objArray25[0x12] = obj2;
+                objArray25[0x10] = session;
+                objArray25[0x11] = scriptArguments;
+                objArray25[0x12] = returnValue;
                 // Closing block: ends the main div, adds the footer div, and closes body and html.
                 LateBinding.CallValue(((IActivationObject) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), function, new object[] { "\r\n</div>\r\n<div id=\"MainFooter\" align=\"right\"><!-- Fin de document-->\r\n</div>\r\n</body>\r\n</html>\r\n" }, false, false, ((INeedEngine) this).GetEngine());
                 object[] objArray26 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
@@ -456,9 +454,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvSender = (Variable) objArray26[1];
                 edvJSData = (EDVJSData) objArray26[2];
                 builder = (StringBuilder) objArray26[3];
-                obj3 = objArray26[0x10];
-                obj4 = objArray26[0x11];
-                obj2 = objArray26[0x12];
+                session = objArray26[0x10];
+                scriptArguments = objArray26[0x11];
+                returnValue = objArray26[0x12];
                 // The result is the collected text. DBNull.Value is returned only when slot 3
                 // still holds no builder after all the echo calls.
                 if (!Equality.JScriptEquals(builder, DBNull.Value))
@@ -480,25 +478,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     objArray27[13] = function10;
                     objArray27[14] = function11;
                     objArray27[15] = function12;
-                    objArray27[0x10] = obj3;
-                    objArray27[0x11] = obj4;
-                    objArray27[0x12] = obj2;
-                    string str2 = builder.ToString();
+                    objArray27[0x10] = session;
+                    objArray27[0x11] = scriptArguments;
+                    objArray27[0x12] = returnValue;
+                    string text = builder.ToString();
                     object[] objArray28 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                     edvClient = (Client) objArray28[0];
                     edvSender = (Variable) objArray28[1];
                     edvJSData = (EDVJSData) objArray28[2];
                     builder = (StringBuilder) objArray28[3];
-                    obj3 = objArray28[0x10];
-                    obj4 = objArray28[0x11];
-                    obj2 = objArray28[0x12];
-                    obj2 = str2;
+                    session = objArray28[0x10];
+                    scriptArguments = objArray28[0x11];
+                    returnValue = objArray28[0x12];
+                    returnValue = text;
                 }
                 else
                 {
-                    obj2 = DBNull.Value;
+                    returnValue = DBNull.Value;
                 }
-                // Final publish so the frame's return value slot matches obj2.
+                // Final publish so the frame's return value slot matches returnValue.
                 object[] objArray29 = ((StackFrame) ((INeedEngine) this).GetEngine().ScriptObjectStackTop()).localVars;
                 objArray29[0] = edvClient;
                 objArray29[1] = edvSender;
@@ -516,9 +514,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 objArray29[13] = function10;
                 objArray29[14] = function11;
                 objArray29[15] = function12;
-                objArray29[0x10] = obj3;
-                objArray29[0x11] = obj4;
-                objArray29[0x12] = obj2;
+                objArray29[0x10] = session;
+                objArray29[0x11] = scriptArguments;
+                objArray29[0x12] = returnValue;
             }
             finally
             {
@@ -527,7 +525,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // PopScriptObject in the finally block pairs with PushStackFrameForMethod at the top.
             // This keeps the engine stack balanced even when a sibling or rendered variable
             // throws.
-            return obj2;
+            return returnValue;
         }
 
         /// <summary>
@@ -540,23 +538,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             StringBuilder builder = (StringBuilder) ((StackFrame) parent).localVars[3];
             parent.GetParent();
-            LateBinding binding = new LateBinding("ToString");
-            LateBinding binding2 = new LateBinding("ToString");
+            LateBinding dateToString = new LateBinding("ToString");
+            LateBinding valueToString = new LateBinding("ToString");
             // Conversion by script type: "string" passes through, "boolean" becomes
             // "true"/"false", "datetime" and other objects use ToString, "undefined" becomes "".
-            string a = Typeof.JScriptTypeof(expr);
-            if (!string.Equals(a, "string"))
+            string type = Typeof.JScriptTypeof(expr);
+            if (!string.Equals(type, "string"))
             {
-                if (string.Equals(a, "boolean"))
+                if (string.Equals(type, "boolean"))
                 {
                     expr = Convert.ToBoolean(expr, true) ? "true" : "false";
                 }
-                else if (string.Equals(a, "datetime"))
+                else if (string.Equals(type, "datetime"))
                 {
-                    binding.obj = Convert.ToObject(expr, v);
-                    expr = binding.Call(new object[0], false, false, v);
+                    dateToString.obj = Convert.ToObject(expr, v);
+                    expr = dateToString.Call(new object[0], false, false, v);
                 }
-                else if (string.Equals(a, "undefined"))
+                else if (string.Equals(type, "undefined"))
                 {
                     expr = "";
                 }
@@ -571,8 +569,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     }
                     else
                     {
-                        binding2.obj = Convert.ToObject(expr, v);
-                        text = binding2.Call(new object[0], false, false, v);
+                        valueToString.obj = Convert.ToObject(expr, v);
+                        text = valueToString.Call(new object[0], false, false, v);
                     }
                     expr = text;
                 }
@@ -592,9 +590,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 builder.Append(expr);
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            ((StackFrame) obj3).localVars[3] = builder;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame) parentAtEnd).localVars[3] = builder;
+            parentAtEnd.GetParent();
         }
 
         /// <summary>
@@ -612,28 +610,28 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDVJSData edvJSData = (EDVJSData) localVars[2];
             ScriptFunction func = (ScriptFunction) Convert.ToObject2(localVars[4], v);
             parent.GetParent();
-            ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) parent2).localVars;
+            ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+            object[] slotsBefore = ((StackFrame) parentBefore).localVars;
             // Publish client, data and echo before calling echo, because echo reads and writes the
             // same frame.
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            objArray2[4] = func;
-            parent2.GetParent();
+            slotsBefore[0] = edvClient;
+            slotsBefore[2] = edvJSData;
+            slotsBefore[4] = func;
+            parentBefore.GetParent();
             LateBinding.CallValue(((IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), func, new object[] { edvServer.edvcode(pvar, edvClient, (args != null) ? new EDVJSData(args) : edvJSData) }, false, false, v);
             // Read back whatever echo left in the frame, then publish it again.
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((StackFrame) obj3).localVars;
-            edvClient = (Client) objArray3[0];
-            edvJSData = (EDVJSData) objArray3[2];
-            func = (ScriptFunction) Convert.ToObject2(objArray3[4], v);
-            obj3.GetParent();
-            ScriptObject obj4 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray4 = ((StackFrame) obj4).localVars;
-            objArray4[0] = edvClient;
-            objArray4[2] = edvJSData;
-            objArray4[4] = func;
-            obj4.GetParent();
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((StackFrame) parentAfter).localVars;
+            edvClient = (Client) slotsAfter[0];
+            edvJSData = (EDVJSData) slotsAfter[2];
+            func = (ScriptFunction) Convert.ToObject2(slotsAfter[4], v);
+            parentAfter.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            slotsAtEnd[4] = func;
+            parentAtEnd.GetParent();
             return str;
         }
 
@@ -646,45 +644,45 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame) parent).localVars;
-            object obj2;
+            object varName;
             Client edvClient = (Client) localVars[0];
             EDVJSData edvJSData = (EDVJSData) localVars[2];
             ScriptFunction func = (ScriptFunction) Convert.ToObject2(localVars[4], v);
             parent.GetParent();
-            LateBinding binding = new LateBinding("ToString");
-            LateBinding binding2 = new LateBinding("EndsWith");
-            binding.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            obj2 = binding.Call(new object[0], false, false, v);
+            LateBinding valueToString = new LateBinding("ToString");
+            LateBinding endsWith = new LateBinding("EndsWith");
+            valueToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            varName = valueToString.Call(new object[0], false, false, v);
             if (Convert.ToBoolean(Convert.Coerce2(psubvar, TypeCode.Boolean, true), true))
             {
-                binding2.obj = Convert.ToObject(obj2, v);
+                endsWith.obj = Convert.ToObject(varName, v);
                 // The suffix is appended only when the name does not already end with psubvar.
                 // This avoids doubling it, for example "A.B.C" with ".C".
-                if (!Convert.ToBoolean(binding2.Call(new object[] { psubvar }, false, false, v), true))
+                if (!Convert.ToBoolean(endsWith.Call(new object[] { psubvar }, false, false, v), true))
                 {
-                    obj2 = Plus.DoOp(Convert.ToString(obj2, true), psubvar);
+                    varName = Plus.DoOp(Convert.ToString(varName, true), psubvar);
                 }
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            objArray2[4] = func;
-            obj3.GetParent();
+            ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+            object[] slotsBefore = ((StackFrame) parentBefore).localVars;
+            slotsBefore[0] = edvClient;
+            slotsBefore[2] = edvJSData;
+            slotsBefore[4] = func;
+            parentBefore.GetParent();
             // The render result is sent through echo (slot 4), not returned.
-            LateBinding.CallValue(((IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), func, new object[] { edvServer.edvcode(obj2, edvClient, edvJSData) }, false, false, v);
-            ScriptObject obj4 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray3 = ((StackFrame) obj4).localVars;
-            edvClient = (Client) objArray3[0];
-            edvJSData = (EDVJSData) objArray3[2];
-            func = (ScriptFunction) Convert.ToObject2(objArray3[4], v);
-            obj4.GetParent();
-            ScriptObject obj5 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray4 = ((StackFrame) obj5).localVars;
-            objArray4[0] = edvClient;
-            objArray4[2] = edvJSData;
-            objArray4[4] = func;
-            obj5.GetParent();
+            LateBinding.CallValue(((IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), func, new object[] { edvServer.edvcode(varName, edvClient, edvJSData) }, false, false, v);
+            ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAfter = ((StackFrame) parentAfter).localVars;
+            edvClient = (Client) slotsAfter[0];
+            edvJSData = (EDVJSData) slotsAfter[2];
+            func = (ScriptFunction) Convert.ToObject2(slotsAfter[4], v);
+            parentAfter.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            slotsAtEnd[4] = func;
+            parentAtEnd.GetParent();
         }
 
         /// <summary>
@@ -695,21 +693,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame) parent).localVars;
-            object obj2;
+            object result;
             Client edvClient = (Client) localVars[0];
             EDVJSData edvJSData = (EDVJSData) localVars[2];
             parent.GetParent();
-            LateBinding binding = new LateBinding("ToString");
-            binding.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            LateBinding valueToString = new LateBinding("ToString");
+            valueToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
             // string.Concat treats a null psubvar as empty, so the link value alone is used in
             // that case. Example: value "A.B" with ".C" renders "A.B.C".
-            obj2 = edvServer.edvcode(string.Concat(Convert.ToString(binding.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
-            return obj2;
+            result = edvServer.edvcode(string.Concat(Convert.ToString(valueToString.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
+            return result;
         }
 
         /// <summary>
@@ -733,11 +731,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 variable = edvServer.edvar(varName, edvClient, edvJSData);
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return variable;
         }
 
@@ -754,14 +752,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client edvClient = (Client) localVars[0];
             EDVJSData edvJSData = (EDVJSData) localVars[2];
             parent.GetParent();
-            LateBinding binding = new LateBinding("ToString");
-            binding.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            variable = edvServer.edvar(Convert.ToString(binding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
+            LateBinding valueToString = new LateBinding("ToString");
+            valueToString.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            variable = edvServer.edvar(Convert.ToString(valueToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return variable;
         }
 
@@ -773,17 +771,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame) parent).localVars;
-            object obj2;
+            object result;
             Client edvClient = (Client) localVars[0];
             EDVJSData edvJSData = (EDVJSData) localVars[2];
             parent.GetParent();
-            obj2 = edvServer.edvar(varName, edvClient, edvJSData).Value;
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
-            return obj2;
+            result = edvServer.edvar(varName, edvClient, edvJSData).Value;
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
+            return result;
         }
 
         /// <summary>
@@ -793,34 +791,30 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName)
         {
-            object obj2, result;
+            object value, result;
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame) parent).localVars;
             Client edvClient = (Client) localVars[0];
             EDVJSData edvJSData = (EDVJSData) localVars[2];
             parent.GetParent();
-            LateBinding binding = new LateBinding("GetType");
-            LateBinding binding2 = new LateBinding("IsArray");
-            obj2 = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            // binding3 and binding4 are the same IsArray binding. Its object is set on the next
-            // line and then read through binding3.
-            LateBinding binding3 = binding2;
-            LateBinding binding4 = binding2;
-            binding.obj = Convert.ToObject(obj2, v);
-            binding4.obj = Convert.ToObject(binding.Call(new object[0], false, false, v), v);
-            if (Convert.ToBoolean(binding3.GetNonMissingValue(), true))
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
+            value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+            getType.obj = Convert.ToObject(value, v);
+            isArray.obj = Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+            if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
             {
                 result = DBNull.Value;
             }
             else
             {
-                result = obj2;
+                result = value;
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return result;
         }
 
@@ -846,11 +840,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 str = edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return str;
         }
 
@@ -873,9 +867,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 variable = edvClient.Clone((IVariable) Variable.FromModel(source), newName);
             }
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            ((StackFrame) obj3).localVars[0] = edvClient;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame) parentAtEnd).localVars[0] = edvClient;
+            parentAtEnd.GetParent();
             return variable;
         }
 
@@ -888,17 +882,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame) parent).localVars;
-            object obj2;
+            object result;
             Client edvClient = (Client) localVars[0];
             EDVJSData edvJSData = (EDVJSData) localVars[2];
             parent.GetParent();
-            obj2 = edvServer.edvcode(pvar, edvClient, (args != null) ? new EDVJSData(args) : edvJSData);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((StackFrame) obj3).localVars;
-            objArray2[0] = edvClient;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
-            return obj2;
+            result = edvServer.edvcode(pvar, edvClient, (args != null) ? new EDVJSData(args) : edvJSData);
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
+            return result;
         }
 
         /// <summary>
@@ -909,72 +903,72 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
         public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject)
         {
-            object obj2 = null;
-            object obj3 = null;
-            string str;
+            object msg = null;
+            object returnValue = null;
+            string toEval;
             ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             EDVJSData edvJSData = (EDVJSData) ((StackFrame) parent).localVars[2];
             parent.GetParent();
             // The debug id is 0 when there is no edvJSData. When thisObject is null or
             // DBNull.Value, the caller's this is shown instead. The loop ends only when
             // EDVDebug.Pause returns null.
-            while ((str = EDVDebug.Pause(!Equality.JScriptEquals(edvJSData, DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this)) != null)
+            while ((toEval = EDVDebug.Pause(!Equality.JScriptEquals(edvJSData, DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, !(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject : @this)) != null)
             {
                 try
                 {
                     // Write the parent's edvJSData back and sync the own slots before evaluating,
                     // so the evaluated text can read line, localValues, thisObject and the other
                     // locals by name.
-                    ScriptObject obj5 = v.ScriptObjectStackTop().GetParent();
-                    ((StackFrame) obj5).localVars[2] = edvJSData;
-                    obj5.GetParent();
+                    ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+                    ((StackFrame) parentBefore).localVars[2] = edvJSData;
+                    parentBefore.GetParent();
                     object[] localVars = ((StackFrame) v.ScriptObjectStackTop()).localVars;
                     localVars[0] = line;
                     localVars[1] = localValues;
                     localVars[2] = thisObject;
-                    localVars[3] = str;
-                    localVars[4] = obj2;
-                    localVars[5] = obj3;
+                    localVars[3] = toEval;
+                    localVars[4] = msg;
+                    localVars[5] = returnValue;
                     localVars[6] = edvJSData;
                     // Evaluated in this method's frame. Assignments made by the text land in the
                     // slots and are read back below.
-                    object obj6 = Eval.JScriptEvaluate(str, v);
-                    ScriptObject obj7 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = (EDVJSData) ((StackFrame) obj7).localVars[2];
-                    obj7.GetParent();
-                    object[] objArray3 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
-                    line = (int) Convert.Coerce2(objArray3[0], TypeCode.Int32, false);
-                    localValues = objArray3[1];
-                    thisObject = objArray3[2];
-                    str = Convert.ToString(objArray3[3], true);
-                    obj2 = objArray3[4];
-                    obj3 = objArray3[5];
-                    edvJSData = (EDVJSData) objArray3[6];
+                    object evalResult = Eval.JScriptEvaluate(toEval, v);
+                    ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = (EDVJSData) ((StackFrame) parentAfter).localVars[2];
+                    parentAfter.GetParent();
+                    object[] localVarsAfter = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+                    line = (int) Convert.Coerce2(localVarsAfter[0], TypeCode.Int32, false);
+                    localValues = localVarsAfter[1];
+                    thisObject = localVarsAfter[2];
+                    toEval = Convert.ToString(localVarsAfter[3], true);
+                    msg = localVarsAfter[4];
+                    returnValue = localVarsAfter[5];
+                    edvJSData = (EDVJSData) localVarsAfter[6];
                     // The evaluation result replaces localValues, which overrides any assignment
                     // to localValues made inside the evaluated text. That result is what the next
                     // pause shows.
-                    localValues = obj6;
+                    localValues = evalResult;
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     // A failed evaluation does not end the loop. The error text becomes
                     // localValues, and the debugger is paused again.
-                    obj2 = Try.JScriptExceptionValue(exception2, v);
-                    localValues = string.Concat("Error : ", Convert.ToString(obj2, true));
+                    msg = Try.JScriptExceptionValue(exception, v);
+                    localValues = string.Concat("Error : ", Convert.ToString(msg, true));
                 }
             }
             // Final sync of the parent's edvJSData and the own slots after the debugger releases.
-            ScriptObject obj9 = v.ScriptObjectStackTop().GetParent();
-            ((StackFrame) obj9).localVars[2] = edvJSData;
-            obj9.GetParent();
-            object[] objArray4 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
-            objArray4[0] = line;
-            objArray4[1] = localValues;
-            objArray4[2] = thisObject;
-            objArray4[3] = str;
-            objArray4[4] = obj2;
-            objArray4[5] = obj3;
-            objArray4[6] = edvJSData;
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame) parentAtEnd).localVars[2] = edvJSData;
+            parentAtEnd.GetParent();
+            object[] localVarsAtEnd = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+            localVarsAtEnd[0] = line;
+            localVarsAtEnd[1] = localValues;
+            localVarsAtEnd[2] = thisObject;
+            localVarsAtEnd[3] = toEval;
+            localVarsAtEnd[4] = msg;
+            localVarsAtEnd[5] = returnValue;
+            localVarsAtEnd[6] = edvJSData;
         }
     }
 }
