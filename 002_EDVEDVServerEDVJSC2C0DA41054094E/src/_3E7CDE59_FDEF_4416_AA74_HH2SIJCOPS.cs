@@ -179,8 +179,8 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_PRINT__WHERE : JSCVariable
 		Microsoft.JScript.ScriptObject _js_indirect_frame = v.ScriptObjectStackTop().GetParent();
 		System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)_js_indirect_frame).localVars[3];
 		_js_indirect_frame.GetParent();
-		Microsoft.JScript.LateBinding _lateBinding8 = new Microsoft.JScript.LateBinding("ToString", null);
-		Microsoft.JScript.LateBinding _lateBinding7 = new Microsoft.JScript.LateBinding("ToString", null);
+		Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString", null);
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString", null);
 		string tag = Microsoft.JScript.Typeof.JScriptTypeof(expr);
 		if (string.Equals(tag, "string"))
 		{
@@ -191,8 +191,8 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_PRINT__WHERE : JSCVariable
 		}
 		else if (string.Equals(tag, "datetime"))
 		{
-			_lateBinding8.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-			expr = _lateBinding8.Call(new object[] { }, false, false, v);
+			dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+			expr = dateToString.Call(new object[] { }, false, false, v);
 		}
 		else if (string.Equals(tag, "undefined"))
 		{
@@ -204,8 +204,8 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_PRINT__WHERE : JSCVariable
 		}
 		else
 		{
-			_lateBinding7.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-			expr = _lateBinding7.Call(new object[] { }, false, false, v);
+			valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+			expr = valueToString.Call(new object[] { }, false, false, v);
 		}
 		if (Microsoft.JScript.Equality.JScriptEquals(_echocode, System.DBNull.Value))
 		{
@@ -262,14 +262,14 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_PRINT__WHERE : JSCVariable
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 		Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localVars[4], v));
 		_js_indirect_frame.GetParent();
-		Microsoft.JScript.LateBinding _lateBinding11 = new Microsoft.JScript.LateBinding("ToString", null);
-		Microsoft.JScript.LateBinding _lateBinding12 = new Microsoft.JScript.LateBinding("EndsWith", null);
-		_lateBinding11.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-		varName = _lateBinding11.Call(new object[] { }, false, false, v);
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString", null);
+		Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith", null);
+		valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+		varName = valueToString.Call(new object[] { }, false, false, v);
 		if ((((bool)Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))))
 		{
-			_lateBinding12.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-			if (!Microsoft.JScript.Convert.ToBoolean(_lateBinding12.Call(new object[] {
+			endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+			if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[] {
 			psubvar}, false, false, v), true)) varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 		}
 		Microsoft.JScript.ScriptObject _js_indirect_frame6 = v.ScriptObjectStackTop().GetParent();
@@ -302,9 +302,9 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_PRINT__WHERE : JSCVariable
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 		_js_indirect_frame.GetParent();
-		Microsoft.JScript.LateBinding _lateBinding10 = new Microsoft.JScript.LateBinding("ToString", null);
-		_lateBinding10.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-		_edvjsc_returnValue = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(_lateBinding10.Call(new object[] { }, false, false, v), true), psubvar), edvClient, edvJSData);
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString", null);
+		valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+		_edvjsc_returnValue = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[] { }, false, false, v), true), psubvar), edvClient, edvJSData);
 		Microsoft.JScript.ScriptObject _js_indirect_frame9 = v.ScriptObjectStackTop().GetParent();
 		Object[] localVars9 = ((Microsoft.JScript.StackFrame)_js_indirect_frame9).localVars;
 		localVars9[0] = edvClient;
@@ -341,9 +341,9 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_PRINT__WHERE : JSCVariable
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 		_js_indirect_frame.GetParent();
-		Microsoft.JScript.LateBinding _lateBinding9 = new Microsoft.JScript.LateBinding("ToString", null);
-		_lateBinding9.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-		_edvjsc_returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(_lateBinding9.Call(new object[] { }, false, false, v), true), edvClient, edvJSData);
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString", null);
+		valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+		_edvjsc_returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[] { }, false, false, v), true), edvClient, edvJSData);
 		Microsoft.JScript.ScriptObject _js_indirect_frame8 = v.ScriptObjectStackTop().GetParent();
 		Object[] localVars8 = ((Microsoft.JScript.StackFrame)_js_indirect_frame8).localVars;
 		localVars8[0] = edvClient;
@@ -377,12 +377,12 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_PRINT__WHERE : JSCVariable
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 		_js_indirect_frame.GetParent();
-		Microsoft.JScript.LateBinding _lateBinding12 = new Microsoft.JScript.LateBinding("GetType", null);
-		Microsoft.JScript.LateBinding _lateBinding13 = new Microsoft.JScript.LateBinding("IsArray", null);
+		Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType", null);
+		Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray", null);
 		value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-		_lateBinding12.obj = Microsoft.JScript.Convert.ToObject(value, v);
-		_lateBinding13.obj = Microsoft.JScript.Convert.ToObject(_lateBinding12.Call(new object[] { }, false, false, v), v);
-		if (Microsoft.JScript.Convert.ToBoolean(_lateBinding13.GetNonMissingValue(), true))
+		getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+		isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[] { }, false, false, v), v);
+		if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 			_edvjsc_returnValue = System.DBNull.Value;
 		else
 			_edvjsc_returnValue = value;
