@@ -37,22 +37,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
          EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)stackFrame[2];
          {}
          scope.GetParent();
-         Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
+         Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
          // Two steps. The value of the link setting is converted with ToString, psubvar is
          // appended, and the joined text is evaluated as code. For example, a link value "Mail."
          // with psubvar "Host" evaluates "Mail.Host". A null Value fails before edvcode runs.
-         lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((System.String)pvarlink,edvClient,edvJSData).Value,v);
-         @return = EDV.EDVServer.edvServer.edvcode((System.Object)(Microsoft.JScript.Convert.ToString(lateBinding.Call(new System.Object[]{},false,false,v),true) + (System.String)psubvar),edvClient,edvJSData);
+         valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((System.String)pvarlink,edvClient,edvJSData).Value,v);
+         @return = EDV.EDVServer.edvServer.edvcode((System.Object)(Microsoft.JScript.Convert.ToString(valueToString.Call(new System.Object[]{},false,false,v),true) + (System.String)psubvar),edvClient,edvJSData);
          {}
          // After the call, the client and data are written back into the enclosing frame slots, so
          // a change made to them during the nested call persists into the surrounding script.
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
-         stackFrame_1[2] = edvJSData;
+         stackFrameAtEnd[0] = edvClient;
+         stackFrameAtEnd[2] = edvJSData;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -76,13 +76,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             @return = EDV.EDVServer.edvServer.edvar((System.String)varName,edvClient,edvJSData);
          }
          {}
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
-         stackFrame_1[2] = edvJSData;
+         stackFrameAtEnd[0] = edvClient;
+         stackFrameAtEnd[2] = edvJSData;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -96,19 +96,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
          EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)stackFrame[2];
          {}
          scope.GetParent();
-         Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
+         Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
          // This is an indirection. The first setting's value, as a string, names the setting that
          // is returned. For example, a link whose value is "X" returns the setting named "X".
-         lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((System.String)varLinkName,edvClient,edvJSData).Value,v);
-         @return = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding.Call(new System.Object[]{},false,false,v),true),edvClient,edvJSData);
+         valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar((System.String)varLinkName,edvClient,edvJSData).Value,v);
+         @return = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new System.Object[]{},false,false,v),true),edvClient,edvJSData);
          {}
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
-         stackFrame_1[2] = edvJSData;
+         stackFrameAtEnd[0] = edvClient;
+         stackFrameAtEnd[2] = edvJSData;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -124,13 +124,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
          scope.GetParent();
          @return = EDV.EDVServer.edvServer.edvar((System.String)varName,edvClient,edvJSData).Value;
          {}
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
-         stackFrame_1[2] = edvJSData;
+         stackFrameAtEnd[0] = edvClient;
+         stackFrameAtEnd[2] = edvJSData;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -139,37 +139,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.Object[] stackFrame = ((Microsoft.JScript.StackFrame)scope).localVars;
          {}
-         System.Object @add;
+         System.Object value;
          System.Object @return;
          EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)stackFrame[0];
          EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)stackFrame[2];
          {}
          scope.GetParent();
-         Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("GetType");
-         Microsoft.JScript.LateBinding lateBinding_1 = new Microsoft.JScript.LateBinding("IsArray");
-         // The serialized value is read once and kept in @add, so GetType, IsArray and the
+         Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+         Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
+         // The serialized value is read once and kept in value, so GetType, IsArray and the
          // returned value all refer to the same object.
-         @add = EDV.EDVServer.edvServer.edvar((System.String)varName,edvClient,edvJSData).ValueSerialized;
-         Microsoft.JScript.LateBinding lateBinding_2 = lateBinding_1;
-         Microsoft.JScript.LateBinding lateBinding_3 = lateBinding_1;
-         lateBinding.obj = Microsoft.JScript.Convert.ToObject(((System.Object)(@add)),v);
-         lateBinding_3.obj = Microsoft.JScript.Convert.ToObject(lateBinding.Call(new System.Object[]{},false,false,v),v);
+         value = EDV.EDVServer.edvServer.edvar((System.String)varName,edvClient,edvJSData).ValueSerialized;
+         getType.obj = Microsoft.JScript.Convert.ToObject(value,v);
+         isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new System.Object[]{},false,false,v),v);
          // Array-valued serializations are never returned. DBNull is returned in their place, and
          // any other value is returned as it is. A null serialized value would fail on GetType.
-         if (Microsoft.JScript.Convert.ToBoolean(lateBinding_2.GetNonMissingValue(),true)) {
+         if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(),true)) {
             @return = System.DBNull.Value;
          }
          else {
-            @return = ((System.Object)(@add));
+            @return = value;
          }
          {}
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
-         stackFrame_1[2] = edvJSData;
+         stackFrameAtEnd[0] = edvClient;
+         stackFrameAtEnd[2] = edvJSData;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -190,13 +188,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             @return = EDV.EDVServer.edvServer.edvar((System.String)varName,edvClient,edvJSData).Name;
          }
          {}
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
-         stackFrame_1[2] = edvJSData;
+         stackFrameAtEnd[0] = edvClient;
+         stackFrameAtEnd[2] = edvJSData;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -218,12 +216,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             @return = edvClient.Clone((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel((System.Object)(source))),(System.String)newName);
          }
          {}
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
+         stackFrameAtEnd[0] = edvClient;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -242,13 +240,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
          // current data.
          @return = EDV.EDVServer.edvServer.edvcode((System.Object)(pvar),edvClient,((args != null) ? new EDV.EDVServer.EDVJSData((System.Object)(args)) : edvJSData));
          {}
-         Microsoft.JScript.ScriptObject scope_1 = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
-         System.Object[] stackFrame_1 = ((Microsoft.JScript.StackFrame)scope_1).localVars;
+         Microsoft.JScript.ScriptObject scopeAtEnd = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
+         System.Object[] stackFrameAtEnd = ((Microsoft.JScript.StackFrame)scopeAtEnd).localVars;
          {}
-         stackFrame_1[0] = edvClient;
-         stackFrame_1[2] = edvJSData;
+         stackFrameAtEnd[0] = edvClient;
+         stackFrameAtEnd[2] = edvJSData;
          {}
-         scope_1.GetParent();
+         scopeAtEnd.GetParent();
          return @return;
       }
 
@@ -267,34 +265,34 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // Before the eval, the outer frame's slot 2 and this method's own frame slots 0 to 6
             // are written from the C# locals, so the evaluated text sees the current values of
             // line, localValues, thisObject, toEval, msg, returnValue and edvJSData.
-            Microsoft.JScript.StackFrame scope_2 = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent();
-            scope_2.localVars[2] = edvJSData;
-            scope_2.GetParent();
-            Microsoft.JScript.StackFrame scope_1 = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
-            scope_1.localVars[0] = line;
-            scope_1.localVars[1] = localValues;
-            scope_1.localVars[2] = thisObject;
-            scope_1.localVars[3] = toEval;
-            scope_1.localVars[4] = msg;
-            scope_1.localVars[5] = returnValue;
-            scope_1.localVars[6] = edvJSData;
+            Microsoft.JScript.StackFrame scopeBefore = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent();
+            scopeBefore.localVars[2] = edvJSData;
+            scopeBefore.GetParent();
+            Microsoft.JScript.StackFrame frameBefore = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
+            frameBefore.localVars[0] = line;
+            frameBefore.localVars[1] = localValues;
+            frameBefore.localVars[2] = thisObject;
+            frameBefore.localVars[3] = toEval;
+            frameBefore.localVars[4] = msg;
+            frameBefore.localVars[5] = returnValue;
+            frameBefore.localVars[6] = edvJSData;
             // The evaluated string may assign to any of these names, so every slot is read back
             // into the C# locals right after it returns. Skipping the read-back would drop those
             // assignments.
             System.Object result = Microsoft.JScript.Eval.JScriptEvaluate((System.Object)toEval,v);
-            Microsoft.JScript.StackFrame scope_3 = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame scopeAfter = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent();
             // edvJSData is read back from the outer frame first and then again from slot 6 of this
             // frame, so the value in slot 6 wins when both were changed.
-            edvJSData = (EDV.EDVServer.EDVJSData)scope_3.localVars[2];
-            scope_3.GetParent();
-            Microsoft.JScript.StackFrame scope_4 = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
-            line = (int)Microsoft.JScript.Convert.Coerce2(scope_4.localVars[0], TypeCode.Int32, false);
-            localValues = scope_4.localVars[1];
-            thisObject = scope_4.localVars[2];
-            toEval = Microsoft.JScript.Convert.ToString(scope_4.localVars[3], true);
-            msg = scope_4.localVars[4];
-            returnValue = scope_4.localVars[5];
-            edvJSData = (EDV.EDVServer.EDVJSData)scope_4.localVars[6];
+            edvJSData = (EDV.EDVServer.EDVJSData)scopeAfter.localVars[2];
+            scopeAfter.GetParent();
+            Microsoft.JScript.StackFrame frameAfter = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
+            line = (int)Microsoft.JScript.Convert.Coerce2(frameAfter.localVars[0], TypeCode.Int32, false);
+            localValues = frameAfter.localVars[1];
+            thisObject = frameAfter.localVars[2];
+            toEval = Microsoft.JScript.Convert.ToString(frameAfter.localVars[3], true);
+            msg = frameAfter.localVars[4];
+            returnValue = frameAfter.localVars[5];
+            edvJSData = (EDV.EDVServer.EDVJSData)frameAfter.localVars[6];
             // The eval result replaces localValues last, overriding any value the evaluated text
             // wrote to slot 1, so the next Pause call always shows the last result.
             localValues = result;
@@ -309,17 +307,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
          {}
          // After the loop the locals are written to the frames once more, so the outer edvJSData
          // and this method's frame end in the state the debug session left them in.
-         Microsoft.JScript.StackFrame scope_5 = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent();
-         scope_5.localVars[2] = edvJSData;
-         scope_5.GetParent();
-         Microsoft.JScript.StackFrame scope_6 = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
-         scope_6.localVars[0] = line;
-         scope_6.localVars[1] = localValues;
-         scope_6.localVars[2] = thisObject;
-         scope_6.localVars[3] = toEval;
-         scope_6.localVars[4] = msg;
-         scope_6.localVars[5] = returnValue;
-         scope_6.localVars[6] = edvJSData;
+         Microsoft.JScript.StackFrame scopeAtEnd = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent();
+         scopeAtEnd.localVars[2] = edvJSData;
+         scopeAtEnd.GetParent();
+         Microsoft.JScript.StackFrame frameAtEnd = (Microsoft.JScript.StackFrame)v.ScriptObjectStackTop();
+         frameAtEnd.localVars[0] = line;
+         frameAtEnd.localVars[1] = localValues;
+         frameAtEnd.localVars[2] = thisObject;
+         frameAtEnd.localVars[3] = toEval;
+         frameAtEnd.localVars[4] = msg;
+         frameAtEnd.localVars[5] = returnValue;
+         frameAtEnd.localVars[6] = edvJSData;
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
@@ -349,7 +347,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
          ((Microsoft.JScript.INeedEngine)this).GetEngine());
          Microsoft.JScript.ScriptFunction edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, 
             edvarname, edvnew, edvcode, edvDebugPause;
-         System.Object @this, @arguments, @return = null;
+         System.Object session, @arguments, @return = null;
          {}
          try {
             // Each JScriptFunctionDeclaration builds a script function object from its source text
@@ -473,7 +471,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             // The script's this is the client's jsObject and arguments come from the data. Either
             // becomes null when the source equals DBNull.
-            @this = (!Microsoft.JScript.Equality.JScriptEquals((System.Object)edvClient, (System.Object)System.DBNull.Value)) ? (System.Object)edvClient.jsObject : null;
+            session = (!Microsoft.JScript.Equality.JScriptEquals((System.Object)edvClient, (System.Object)System.DBNull.Value)) ? (System.Object)edvClient.jsObject : null;
             @arguments = (!Microsoft.JScript.Equality.JScriptEquals((System.Object)edvJSData, (System.Object)System.DBNull.Value)) ? (System.Object)edvJSData.Arguments : null;
             // The slots are filled only after all helpers exist, so no helper can be called
             // against a half-filled frame.
@@ -490,7 +488,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             stackFrame.localVars[9] = edvnew;
             stackFrame.localVars[10] = edvcode;
             stackFrame.localVars[11] = edvDebugPause;
-            stackFrame.localVars[12] = @this;
+            stackFrame.localVars[12] = session;
             stackFrame.localVars[13] = @arguments;
             stackFrame.localVars[14] = @return;
          }
