@@ -167,20 +167,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), 
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", 
                     null, ((INeedEngine)(this)).GetEngine());
-                LateBinding obj0 = new LateBinding("Changing");
-                LateBinding obj1 = new LateBinding("Value");
-                LateBinding obj2 = new LateBinding("Value");
+                LateBinding runChanging = new LateBinding("Changing");
+                LateBinding destinationValue = new LateBinding("Value");
+                LateBinding fileNameRootValue = new LateBinding("Value");
                 session = edvClient != null ? edvClient.jsObject : null;
                 arguments = edvJSData != null ? edvJSData.Arguments : null;
 #line 7
 
-                // edvif and condition are the same binding object. Setting condition.obj below is
-                // what makes edvif read the Changing property of the RUN variable, so they must
-                // keep sharing obj0.
-                LateBinding edvif = obj0;
 #line 7
 
-                LateBinding condition = obj0;
 #line 7
                 // Before each late-bound call, every local is copied into the pushed frame so that
                 // a helper called from the script sees the current client and script data.
@@ -218,7 +213,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 #line 7
                 arguments0[14] = return_value;
 #line 7
-                Object result0 = LateBinding.CallValue(((IActivationObject)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[] {".{VELDETEC}.SYSTEM.RELEASE.UPLOAD.ZIP.RUN"}, false, false, ((INeedEngine)(this)).GetEngine());
+                Object runVariable = LateBinding.CallValue(((IActivationObject)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[] {".{VELDETEC}.SYSTEM.RELEASE.UPLOAD.ZIP.RUN"}, false, false, ((INeedEngine)(this)).GetEngine());
 #line 7
                 // After the call, the values are read back from the frame because helpers write
                 // slots 0 and 2 back, and code run through edvDebugPause can change any slot. The
@@ -237,18 +232,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 arguments = arguments1[13];
 #line 7
                 return_value = arguments1[14];
-                condition.obj = Microsoft.JScript.Convert.ToObject(result0, ((INeedEngine)(this)).GetEngine());
+                runChanging.obj = Microsoft.JScript.Convert.ToObject(runVariable, ((INeedEngine)(this)).GetEngine());
                 // Changing is converted with JScript truthiness, so a missing or null value counts
                 // as false and the destination is left untouched.
-                if (Microsoft.JScript.Convert.ToBoolean(edvif.GetNonMissingValue(), true)) {
+                if (Microsoft.JScript.Convert.ToBoolean(runChanging.GetNonMissingValue(), true)) {
 #line 8
-                    // obj3 and edvthis both alias obj1. The target object is bound through
-                    // edvthis, and the final SetValue goes through obj3, so both must stay the
-                    // same instance or the write would hit an unbound reference.
-                    LateBinding obj3 = obj1;
 #line 8
 
-                    LateBinding edvthis = obj1;
 #line 8
                     Object[] arguments2 = ((StackFrame)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).localVars;
 #line 8
@@ -285,7 +275,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // The destination variable is looked up before the file-name root and the
                     // timestamp are read. This keeps the left-to-right order of the script, in
                     // which the assignment target is resolved first.
-                    Object result1 = LateBinding.CallValue(((IActivationObject)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[] {".{VELDETEC}.SYSTEM.RELEASE.UPLOAD.ZIP.DESTINATION"}, false, false, ((INeedEngine)(this)).GetEngine());
+                    Object destinationVariable = LateBinding.CallValue(((IActivationObject)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[] {".{VELDETEC}.SYSTEM.RELEASE.UPLOAD.ZIP.DESTINATION"}, false, false, ((INeedEngine)(this)).GetEngine());
 #line 8
                     Object[] arguments3 = ((StackFrame)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).localVars;
 #line 8
@@ -300,14 +290,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     arguments = arguments3[13];
 #line 8
                     return_value = arguments3[14];
-                    edvthis.obj = Microsoft.JScript.Convert.ToObject(result1, ((INeedEngine)(this)).GetEngine());
+                    destinationValue.obj = Microsoft.JScript.Convert.ToObject(destinationVariable, ((INeedEngine)(this)).GetEngine());
 #line 8
-                    String left = "c:\\temp\\";
+                    String folder = "c:\\temp\\";
 #line 8
-                    LateBinding obj4 = obj2;
 #line 8
 
-                    LateBinding edvthis0 = obj2;
 #line 8
                     Object[] arguments4 = ((StackFrame)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).localVars;
 #line 8
@@ -341,7 +329,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 #line 8
                     arguments4[14] = return_value;
 #line 8
-                    Object result2 = LateBinding.CallValue(((IActivationObject)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[] {".{VELDETEC}.SYSTEM.RELEASE.FILENAMEROOT"}, false, false, ((INeedEngine)(this)).GetEngine());
+                    Object fileNameRootVariable = LateBinding.CallValue(((IActivationObject)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[] {".{VELDETEC}.SYSTEM.RELEASE.FILENAMEROOT"}, false, false, ((INeedEngine)(this)).GetEngine());
 #line 8
                     Object[] arguments5 = ((StackFrame)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).localVars;
 #line 8
@@ -356,10 +344,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     arguments = arguments5[13];
 #line 8
                     return_value = arguments5[14];
-                    edvthis0.obj = Microsoft.JScript.Convert.ToObject(result2, ((INeedEngine)(this)).GetEngine());
-                    // The root is read through obj4, which aliases obj2, the binding just pointed
-                    // at the FILENAMEROOT variable.
-                    String right = Microsoft.JScript.Convert.ToString(obj4.GetNonMissingValue(), true);
+                    fileNameRootValue.obj = Microsoft.JScript.Convert.ToObject(fileNameRootVariable, ((INeedEngine)(this)).GetEngine());
+                    // The root is read through fileNameRootValue, the binding just pointed at the
+                    // FILENAMEROOT variable.
+                    String fileNameRoot = Microsoft.JScript.Convert.ToString(fileNameRootValue.GetNonMissingValue(), true);
 #line 8
                     Object[] arguments6 = ((StackFrame)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).localVars;
 #line 8
@@ -397,7 +385,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     // with a two-digit year and a 24-hour clock. With a root of "R", the path is
                     // c:\temp\ followed by R, the 12 digits and .zip, which is 17 characters after
                     // the folder. Two runs within the same second produce the same name.
-                    String right0 = System.DateTime.Now.ToString("yyMMddHHmmss");
+                    String timestamp = System.DateTime.Now.ToString("yyMMddHHmmss");
 #line 8
                     Object[] arguments7 = ((StackFrame)((INeedEngine)(this)).GetEngine().ScriptObjectStackTop()).localVars;
 #line 8
@@ -415,7 +403,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 #line 8
                     // The write only happens while RUN is changing. Otherwise DESTINATION keeps
                     // whatever value it held before.
-                    obj3.SetValue(left + right + right0 + ".zip");
+                    destinationValue.SetValue(folder + fileNameRoot + timestamp + ".zip");
                 }
                 // The frame is refreshed once more before returning, so a caller holding the frame
                 // sees the final values. return_value is only ever filled from slot 14, which
@@ -587,12 +575,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Object value = EDV.EDVServer.edvServer.edvar(varName, ((EDV.EDVServer.Client)(edvClient)), ((EDV.EDVServer.EDVJSData)(edvJSData))).ValueSerialized;
 #line 29
 
-            LateBinding obj = new LateBinding("GetType");
+            LateBinding getType = new LateBinding("GetType");
 #line 30
 
             LateBinding isArray = new LateBinding("IsArray");
-            obj.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            isArray.obj = Microsoft.JScript.Convert.ToObject(obj.Call(new System.Object[0], false, false, v), v);
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new System.Object[0], false, false, v), v);
 #line 32
             Object result = Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? DBNull.Value : value;
 #line 28
