@@ -164,13 +164,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // The linked variable's value is turned into a string, and psubvar is appended to that
             // string to form the name passed to edvcode.
             toStringBinding.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, v);
-            object obj2 = EDV.EDVServer.edvServer.edvcode(Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true) + psubvar, client, data);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray2[0] = client;
-            objArray2[2] = data;
-            obj3.GetParent();
-            return obj2;
+            object result = EDV.EDVServer.edvServer.edvcode(Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true) + psubvar, client, data);
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((Microsoft.JScript.StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = data;
+            parentAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -186,11 +186,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             IVariable variable = !Equality.JScriptEquals(edvSender, null) ? edvSender[varName] : EDV.EDVServer.edvServer.edvar(varName, client, data);
             // Writes client and data back to the enclosing frame so CallEdvar reads unchanged
             // values after the call.
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray2[0] = client;
-            objArray2[2] = data;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((Microsoft.JScript.StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = data;
+            parentAtEnd.GetParent();
             return variable;
         }
 
@@ -207,11 +207,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // is returned.
             toStringBinding.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, client, data).Value, v);
             IVariable variable = EDV.EDVServer.edvServer.edvar(Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true), client, data);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray2[0] = client;
-            objArray2[2] = data;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((Microsoft.JScript.StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = data;
+            parentAtEnd.GetParent();
             return variable;
         }
 
@@ -223,13 +223,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.Client client = (EDV.EDVServer.Client) localVars[0];
             EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
-            object obj2 = EDV.EDVServer.edvServer.edvar(varName, client, data).Value;
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray2[0] = client;
-            objArray2[2] = data;
-            obj3.GetParent();
-            return obj2;
+            object result = EDV.EDVServer.edvServer.edvar(varName, client, data).Value;
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((Microsoft.JScript.StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = data;
+            parentAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -242,18 +242,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             parent.GetParent();
             LateBinding getTypeBinding = new LateBinding("GetType");
             LateBinding isArrayBinding = new LateBinding("IsArray");
-            object obj2 = EDV.EDVServer.edvServer.edvar(varName, client, data).ValueSerialized;
-            getTypeBinding.obj = Convert.ToObject(obj2, v);
+            object value = EDV.EDVServer.edvServer.edvar(varName, client, data).ValueSerialized;
+            getTypeBinding.obj = Convert.ToObject(value, v);
             isArrayBinding.obj = Convert.ToObject(getTypeBinding.Call(new object[0], false, false, v), v);
             // Array-valued serialized content is replaced by DBNull, so callers get either a
             // non-array value or null.
-            object obj3 = Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true) ? DBNull.Value : obj2;
-            ScriptObject obj4 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((Microsoft.JScript.StackFrame) obj4).localVars;
-            objArray2[0] = client;
-            objArray2[2] = data;
-            obj4.GetParent();
-            return obj3;
+            object result = Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true) ? DBNull.Value : value;
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((Microsoft.JScript.StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = data;
+            parentAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
@@ -265,11 +265,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.EDVJSData data = (EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
             string str = !Equality.JScriptEquals(edvSender, null) ? edvSender[varName].Name : EDV.EDVServer.edvServer.edvar(varName, client, data).Name;
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray2[0] = client;
-            objArray2[2] = data;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((Microsoft.JScript.StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = data;
+            parentAtEnd.GetParent();
             return str;
         }
 
@@ -282,9 +282,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // Without a new name the model variable is returned directly; with one, the client
             // clones it under that name.
             IVariable variable = (newName == null) ? EDV.EDVServer.Variable.FromModel(source) : client.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame) obj3).localVars[0] = client;
-            obj3.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame) parentAtEnd).localVars[0] = client;
+            parentAtEnd.GetParent();
             return variable;
         }
 
@@ -297,13 +297,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
             parent.GetParent();
             // Explicit args get a fresh EDVJSData; null args reuse the caller's script data.
-            object obj2 = EDV.EDVServer.edvServer.edvcode(pvar, client, (args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-            ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-            object[] objArray2 = ((Microsoft.JScript.StackFrame) obj3).localVars;
-            objArray2[0] = client;
-            objArray2[2] = edvJSData;
-            obj3.GetParent();
-            return obj2;
+            object result = EDV.EDVServer.edvServer.edvcode(pvar, client, (args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((Microsoft.JScript.StackFrame) parentAtEnd).localVars;
+            slotsAtEnd[0] = client;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
+            return result;
         }
 
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
@@ -357,9 +357,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             // Final state is stored back into both frames so the enclosing script sees any edits
             // made during the pause.
-            ScriptObject obj5 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame) obj5).localVars[2] = edvJSData;
-            obj5.GetParent();
+            ScriptObject finalOuter = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame) finalOuter).localVars[2] = edvJSData;
+            finalOuter.GetParent();
             object[] finalVars = ((Microsoft.JScript.StackFrame) v.ScriptObjectStackTop()).localVars;
             finalVars[0] = line;
             finalVars[1] = localValues;
