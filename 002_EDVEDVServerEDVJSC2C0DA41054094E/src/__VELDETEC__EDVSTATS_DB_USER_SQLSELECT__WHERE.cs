@@ -35,8 +35,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
       ScriptObject so = v.ScriptObjectStackTop().GetParent();
       StringBuilder sb = (StringBuilder) ((StackFrame) so).localVars[3];
       so.GetParent();
-      LateBinding lateBinding1 = new LateBinding("ToString");
-      LateBinding lateBinding2 = new LateBinding("ToString");
+      LateBinding dateToString = new LateBinding("ToString");
+      LateBinding valueToString = new LateBinding("ToString");
       // The type names follow JScript typeof, which here includes "datetime". Booleans become
       // lowercase "true" or "false" rather than .NET's "True" or "False". Undefined and null print
       // as empty text, so a missing value adds nothing to the query.
@@ -48,8 +48,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           expr = Convert.ToBoolean(expr, true) ? "true" : "false";
           break;
         case "datetime":
-          lateBinding1.obj = Convert.ToObject(expr, v);
-          expr = lateBinding1.Call(new object[0], false, false, v);
+          dateToString.obj = Convert.ToObject(expr, v);
+          expr = dateToString.Call(new object[0], false, false, v);
           break;
         case "undefined":
           expr = "";
@@ -61,8 +61,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           }
           else
           {
-            lateBinding2.obj = Convert.ToObject(expr, v);
-            expr = lateBinding2.Call(new object[0], false, false, v);
+            valueToString.obj = Convert.ToObject(expr, v);
+            expr = valueToString.Call(new object[0], false, false, v);
           }
           break;
       }
@@ -279,22 +279,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
       ScriptObject scriptObject1 = v.ScriptObjectStackTop().GetParent();
       object[] localVars1 = ((StackFrame) scriptObject1).localVars;
-      object obj1;
+      object result;
       Client client = (Client) localVars1[0];
       EDVJSData edvjsData = (EDVJSData) localVars1[2];
       scriptObject1.GetParent();
-      LateBinding lateBinding1 = new LateBinding("GetType");
-      LateBinding lateBinding2 = new LateBinding("IsArray");
-      object obj2 = edvServer.edvar(varName, client, edvjsData).ValueSerialized;
-      lateBinding1.obj = Convert.ToObject(obj2, v);
-      lateBinding2.obj = Convert.ToObject(lateBinding1.Call(new object[0], false, false, v), v);
-      obj1 = Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true) ? DBNull.Value : obj2;
+      LateBinding getType = new LateBinding("GetType");
+      LateBinding isArray = new LateBinding("IsArray");
+      object value = edvServer.edvar(varName, client, edvjsData).ValueSerialized;
+      getType.obj = Convert.ToObject(value, v);
+      isArray.obj = Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+      result = Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? DBNull.Value : value;
       ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
       object[] localVars2 = ((StackFrame) scriptObject2).localVars;
       localVars2[0] = client;
       localVars2[2] = edvjsData;
       scriptObject2.GetParent();
-      return obj1;
+      return result;
     }
 
     /// <summary>
