@@ -125,113 +125,105 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // This binding reads the Scripting member of whatever object is later assigned to
                 // its obj field.
-                Microsoft.JScript.LateBinding session = new Microsoft.JScript.LateBinding("Scripting", null);
+                Microsoft.JScript.LateBinding scripting = new Microsoft.JScript.LateBinding("Scripting", null);
                 // This binding writes the Value member of whatever object is later assigned to its
                 // obj field.
-                Microsoft.JScript.LateBinding variable = new Microsoft.JScript.LateBinding("Value", null);
+                Microsoft.JScript.LateBinding runningValue = new Microsoft.JScript.LateBinding("Value", null);
                 // The JScript-equality test against DBNull also matches a null client, so a
                 // missing client leaves session as null instead of throwing.
-                System.Object tranookScript = (Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : edvClient.jsObject);
+                System.Object session = (Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : edvClient.jsObject);
                 // When edvJSData is absent, the script sees arguments as null.
                 System.Object arguments = (Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? null : edvJSData.Arguments);
-                // lateBinding1 and lateBinding2 are the same object, so setting obj on one decides
-                // what the other reads.
-                Microsoft.JScript.LateBinding lateBinding1 = session;
-                Microsoft.JScript.LateBinding lateBinding2 = session;
-                Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
+                Microsoft.JScript.StackFrame frame = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
                 // Locals are written into the frame before any script call, because the nested
                 // helpers read edvClient and edvJSData from slots 0 and 2 of this frame and not
                 // from C# locals.
-                tranookArgs.localVars[0] = edvClient;
-                tranookArgs.localVars[1] = edvSender;
-                tranookArgs.localVars[2] = edvJSData;
-                tranookArgs.localVars[3] = edvcodelinked;
-                tranookArgs.localVars[4] = edvar;
-                tranookArgs.localVars[5] = edvarlinked;
-                tranookArgs.localVars[6] = edvarvalue;
-                tranookArgs.localVars[7] = edvarvalueserialized;
-                tranookArgs.localVars[8] = edvarname;
-                tranookArgs.localVars[9] = edvnew;
-                tranookArgs.localVars[10] = edvcode;
-                tranookArgs.localVars[11] = edvDebugPause;
-                tranookArgs.localVars[12] = tranookScript;
-                tranookArgs.localVars[13] = arguments;
-                tranookArgs.localVars[14] = returnValue;
+                frame.localVars[0] = edvClient;
+                frame.localVars[1] = edvSender;
+                frame.localVars[2] = edvJSData;
+                frame.localVars[3] = edvcodelinked;
+                frame.localVars[4] = edvar;
+                frame.localVars[5] = edvarlinked;
+                frame.localVars[6] = edvarvalue;
+                frame.localVars[7] = edvarvalueserialized;
+                frame.localVars[8] = edvarname;
+                frame.localVars[9] = edvnew;
+                frame.localVars[10] = edvcode;
+                frame.localVars[11] = edvDebugPause;
+                frame.localVars[12] = session;
+                frame.localVars[13] = arguments;
+                frame.localVars[14] = returnValue;
                 // This runs the script's first lookup: edvar on the flag variable that marks
                 // scripting mode.
-                System.Object defaultThisObject = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new System.Object[] {
+                System.Object onScriptingVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new System.Object[] {
                             ".{VELDETEC}.SYSTEM.RESTORE.RUNNING.ONSCRIPTING"}, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // The locals are read back after the call because a helper or an evaluated debug
                 // string may have replaced values in the frame.
-                tranookArgs = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
-                edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-                edvSender = ((EDV.EDVServer.Variable)(tranookArgs.localVars[1]));
-                edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-                tranookScript = tranookArgs.localVars[12];
-                arguments = tranookArgs.localVars[13];
-                returnValue = tranookArgs.localVars[14];
+                frame = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
+                edvClient = ((EDV.EDVServer.Client)(frame.localVars[0]));
+                edvSender = ((EDV.EDVServer.Variable)(frame.localVars[1]));
+                edvJSData = ((EDV.EDVServer.EDVJSData)(frame.localVars[2]));
+                session = frame.localVars[12];
+                arguments = frame.localVars[13];
+                returnValue = frame.localVars[14];
                 // The result is converted to an object so that the late-bound Scripting read can
                 // resolve a member on it.
-                lateBinding2.obj = Microsoft.JScript.Convert.ToObject(defaultThisObject, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                scripting.obj = Microsoft.JScript.Convert.ToObject(onScriptingVariable, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Only a truthy Scripting value on the ONSCRIPTING variable lets the script clear
                 // the restore flag. A false, null or missing value skips the whole block.
-                if (Microsoft.JScript.Convert.ToBoolean(lateBinding1.GetNonMissingValue(), true)) {
-                    // lateBinding3 and lateBinding4 are both the Value binding: lateBinding4 sets
-                    // the target and lateBinding3 performs the write.
-                    Microsoft.JScript.LateBinding lateBinding3 = variable;
-                    Microsoft.JScript.LateBinding lateBinding4 = variable;
+                if (Microsoft.JScript.Convert.ToBoolean(scripting.GetNonMissingValue(), true)) {
                     // The same sync happens before the second lookup, for the same reason as
                     // before the first.
-                    tranookArgs = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
-                    tranookArgs.localVars[0] = edvClient;
-                    tranookArgs.localVars[1] = edvSender;
-                    tranookArgs.localVars[2] = edvJSData;
-                    tranookArgs.localVars[3] = edvcodelinked;
-                    tranookArgs.localVars[4] = edvar;
-                    tranookArgs.localVars[5] = edvarlinked;
-                    tranookArgs.localVars[6] = edvarvalue;
-                    tranookArgs.localVars[7] = edvarvalueserialized;
-                    tranookArgs.localVars[8] = edvarname;
-                    tranookArgs.localVars[9] = edvnew;
-                    tranookArgs.localVars[10] = edvcode;
-                    tranookArgs.localVars[11] = edvDebugPause;
-                    tranookArgs.localVars[12] = tranookScript;
-                    tranookArgs.localVars[13] = arguments;
-                    tranookArgs.localVars[14] = returnValue;
+                    frame = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
+                    frame.localVars[0] = edvClient;
+                    frame.localVars[1] = edvSender;
+                    frame.localVars[2] = edvJSData;
+                    frame.localVars[3] = edvcodelinked;
+                    frame.localVars[4] = edvar;
+                    frame.localVars[5] = edvarlinked;
+                    frame.localVars[6] = edvarvalue;
+                    frame.localVars[7] = edvarvalueserialized;
+                    frame.localVars[8] = edvarname;
+                    frame.localVars[9] = edvnew;
+                    frame.localVars[10] = edvcode;
+                    frame.localVars[11] = edvDebugPause;
+                    frame.localVars[12] = session;
+                    frame.localVars[13] = arguments;
+                    frame.localVars[14] = returnValue;
                     // This looks up the restore-running variable itself through the script's edvar
                     // helper.
-                    System.Object defaultThisObject2 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new System.Object[] {
+                    System.Object runningVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new System.Object[] {
                                 ".{VELDETEC}.SYSTEM.RESTORE.RUNNING"}, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                    tranookArgs = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
-                    edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-                    edvSender = ((EDV.EDVServer.Variable)(tranookArgs.localVars[1]));
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-                    tranookScript = tranookArgs.localVars[12];
-                    arguments = tranookArgs.localVars[13];
-                    returnValue = tranookArgs.localVars[14];
-                    lateBinding4.obj = Microsoft.JScript.Convert.ToObject(defaultThisObject2, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                    frame = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
+                    edvClient = ((EDV.EDVServer.Client)(frame.localVars[0]));
+                    edvSender = ((EDV.EDVServer.Variable)(frame.localVars[1]));
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(frame.localVars[2]));
+                    session = frame.localVars[12];
+                    arguments = frame.localVars[13];
+                    returnValue = frame.localVars[14];
+                    runningValue.obj = Microsoft.JScript.Convert.ToObject(runningVariable, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                     // This assigns false to Value on the restore-running variable, which is the
                     // only side effect of this script.
-                    lateBinding3.SetValue(false);
+                    runningValue.SetValue(false);
                 }
                 // Locals are written back into the frame once more so the frame matches the C#
                 // state before it is popped.
-                tranookArgs = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
-                tranookArgs.localVars[0] = edvClient;
-                tranookArgs.localVars[1] = edvSender;
-                tranookArgs.localVars[2] = edvJSData;
-                tranookArgs.localVars[3] = edvcodelinked;
-                tranookArgs.localVars[4] = edvar;
-                tranookArgs.localVars[5] = edvarlinked;
-                tranookArgs.localVars[6] = edvarvalue;
-                tranookArgs.localVars[7] = edvarvalueserialized;
-                tranookArgs.localVars[8] = edvarname;
-                tranookArgs.localVars[9] = edvnew;
-                tranookArgs.localVars[10] = edvcode;
-                tranookArgs.localVars[11] = edvDebugPause;
-                tranookArgs.localVars[12] = tranookScript;
-                tranookArgs.localVars[13] = arguments;
-                tranookArgs.localVars[14] = returnValue;
+                frame = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop()));
+                frame.localVars[0] = edvClient;
+                frame.localVars[1] = edvSender;
+                frame.localVars[2] = edvJSData;
+                frame.localVars[3] = edvcodelinked;
+                frame.localVars[4] = edvar;
+                frame.localVars[5] = edvarlinked;
+                frame.localVars[6] = edvarvalue;
+                frame.localVars[7] = edvarvalueserialized;
+                frame.localVars[8] = edvarname;
+                frame.localVars[9] = edvnew;
+                frame.localVars[10] = edvcode;
+                frame.localVars[11] = edvDebugPause;
+                frame.localVars[12] = session;
+                frame.localVars[13] = arguments;
+                frame.localVars[14] = returnValue;
             }
             finally {
                 ((Microsoft.JScript.INeedEngine)(this)).GetEngine().PopScriptObject();
@@ -245,37 +237,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static System.Object edvcodelinked(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar) {
             // Nested helpers reach the calling method's frame as the parent of the current stack
             // top. They are valid only while that frame is pushed.
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
-            Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("ToString", null);
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentFrame.localVars[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
+            Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString", null);
             // The link variable's Value is turned into a string through a late-bound ToString
             // call.
-            lateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
             // This concatenates two strings into the name of the code to run. For example, a link
             // value of ".A" and psubvar ".B" run ".A.B".
-            System.Object returnValue = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(lateBinding1.Call(new System.Object[0], false, false, engine), true) + psubvar), edvClient, edvJSData);
+            System.Object returnValue = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(valueToString.Call(new System.Object[0], false, false, engine), true) + psubvar), edvClient, edvJSData);
             Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-            tranookArgs = ((Microsoft.JScript.StackFrame)(scriptObject));
+            parentFrame = ((Microsoft.JScript.StackFrame)(scriptObject));
             // The client and data are written back to the parent frame in case it expects the
             // helper to publish them.
-            tranookArgs.localVars[0] = edvClient;
-            tranookArgs.localVars[2] = edvJSData;
+            parentFrame.localVars[0] = edvClient;
+            parentFrame.localVars[2] = edvJSData;
             Microsoft.JScript.ScriptObject _scriptObject2 = scriptObject.GetParent();
             return returnValue;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable edvar(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentFrame.localVars[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
             EDV.EDVInterfaces.IVariable returnValue = null;
             // With a sender, the name is resolved through the sender's indexer. Without one, it
             // goes to a server-wide lookup for this client.
@@ -284,86 +274,82 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else
                 returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-            tranookArgs = ((Microsoft.JScript.StackFrame)(scriptObject));
-            tranookArgs.localVars[0] = edvClient;
-            tranookArgs.localVars[2] = edvJSData;
+            parentFrame = ((Microsoft.JScript.StackFrame)(scriptObject));
+            parentFrame.localVars[0] = edvClient;
+            parentFrame.localVars[2] = edvJSData;
             Microsoft.JScript.ScriptObject _scriptObject2 = scriptObject.GetParent();
             return returnValue;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable edvarlinked(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.String varLinkName) {
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
-            Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("ToString", null);
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentFrame.localVars[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
+            Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString", null);
             // This is an indirection: the named variable holds the name of the target. If ".L" has
             // the value ".T", the result is the variable ".T".
-            lateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
-            EDV.EDVInterfaces.IVariable returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding1.Call(new System.Object[0], false, false, engine), true), edvClient, edvJSData);
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
+            EDV.EDVInterfaces.IVariable returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new System.Object[0], false, false, engine), true), edvClient, edvJSData);
             Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-            tranookArgs = ((Microsoft.JScript.StackFrame)(scriptObject));
-            tranookArgs.localVars[0] = edvClient;
-            tranookArgs.localVars[2] = edvJSData;
+            parentFrame = ((Microsoft.JScript.StackFrame)(scriptObject));
+            parentFrame.localVars[0] = edvClient;
+            parentFrame.localVars[2] = edvJSData;
             Microsoft.JScript.ScriptObject _scriptObject2 = scriptObject.GetParent();
             return returnValue;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static System.Object edvarvalue(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName) {
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentFrame.localVars[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
             // The value is returned as stored, with no conversion.
             System.Object returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
             Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-            tranookArgs = ((Microsoft.JScript.StackFrame)(scriptObject));
-            tranookArgs.localVars[0] = edvClient;
-            tranookArgs.localVars[2] = edvJSData;
+            parentFrame = ((Microsoft.JScript.StackFrame)(scriptObject));
+            parentFrame.localVars[0] = edvClient;
+            parentFrame.localVars[2] = edvJSData;
             Microsoft.JScript.ScriptObject _scriptObject2 = scriptObject.GetParent();
             return returnValue;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static System.Object edvarvalueserialized(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName) {
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentFrame.localVars[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
             // ValueSerialized is read once and then tested. Calling GetType on it requires it to
             // be non-null.
             System.Object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("GetType", null);
-            Microsoft.JScript.LateBinding lateBinding2 = new Microsoft.JScript.LateBinding("IsArray", null);
-            lateBinding1.obj = Microsoft.JScript.Convert.ToObject(value, engine);
-            lateBinding2.obj = Microsoft.JScript.Convert.ToObject(lateBinding1.Call(new System.Object[0], false, false, engine), engine);
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType", null);
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray", null);
+            getType.obj = Microsoft.JScript.Convert.ToObject(value, engine);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new System.Object[0], false, false, engine), engine);
             // Array values are withheld and come back as DBNull, which the script sees as null.
             // All other values pass through unchanged.
-            System.Object returnValue = ((Microsoft.JScript.Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true) == false) ? value : System.DBNull.Value);
+            System.Object returnValue = ((Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) == false) ? value : System.DBNull.Value);
             Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-            tranookArgs = ((Microsoft.JScript.StackFrame)(scriptObject));
-            tranookArgs.localVars[0] = edvClient;
-            tranookArgs.localVars[2] = edvJSData;
+            parentFrame = ((Microsoft.JScript.StackFrame)(scriptObject));
+            parentFrame.localVars[0] = edvClient;
+            parentFrame.localVars[2] = edvJSData;
             Microsoft.JScript.ScriptObject _scriptObject2 = scriptObject.GetParent();
             return returnValue;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static System.String edvarname(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentFrame.localVars[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
             System.String returnValue = null;
             // This matches edvar: the sender-relative lookup is used when a sender is given, and
             // the server lookup otherwise.
@@ -372,47 +358,46 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else
                 returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-            tranookArgs = ((Microsoft.JScript.StackFrame)(scriptObject));
-            tranookArgs.localVars[0] = edvClient;
-            tranookArgs.localVars[2] = edvJSData;
+            parentFrame = ((Microsoft.JScript.StackFrame)(scriptObject));
+            parentFrame.localVars[0] = edvClient;
+            parentFrame.localVars[2] = edvJSData;
             Microsoft.JScript.ScriptObject _scriptObject2 = scriptObject.GetParent();
             return returnValue;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static EDV.EDVInterfaces.IVariable edvnew(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.Object source, System.String newName) {
-            Microsoft.JScript.ScriptObject tranookObj = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable returnValue = null;
             // edvnew reads only the client from slot 0. It never reads or writes edvJSData.
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(tranookObj)).localVars[0]));
-            Microsoft.JScript.ScriptObject tranookParent = tranookObj.GetParent();
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(parent)).localVars[0]));
+            Microsoft.JScript.ScriptObject outerScope = parent.GetParent();
             // Without a new name, the model is turned into a variable and not cloned. With a name,
             // the client clones that variable under newName.
             if (((object)newName != null))
                 returnValue = edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName);
             else
                 returnValue = EDV.EDVServer.Variable.FromModel(source);
-            Microsoft.JScript.ScriptObject tranookParent2 = engine.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(tranookParent2)).localVars[0] = edvClient;
-            Microsoft.JScript.ScriptObject _scriptObject2 = tranookParent2.GetParent();
+            Microsoft.JScript.ScriptObject parentAtEnd = engine.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars[0] = edvClient;
+            Microsoft.JScript.ScriptObject _scriptObject2 = parentAtEnd.GetParent();
             return returnValue;
         }
         
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static System.Object edvcode(System.Object this_, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args) {
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(tranookArgs.localVars[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentFrame.localVars[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
             // Omitting args reuses the caller's edvJSData. Passing anything, even an empty value,
             // wraps it in a fresh EDVJSData, so the called code gets new arguments.
             System.Object returnValue = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args)));
             Microsoft.JScript.ScriptObject scriptObject = engine.ScriptObjectStackTop().GetParent();
-            tranookArgs = ((Microsoft.JScript.StackFrame)(scriptObject));
-            tranookArgs.localVars[0] = edvClient;
-            tranookArgs.localVars[2] = edvJSData;
+            parentFrame = ((Microsoft.JScript.StackFrame)(scriptObject));
+            parentFrame.localVars[0] = edvClient;
+            parentFrame.localVars[2] = edvJSData;
             Microsoft.JScript.ScriptObject _scriptObject2 = scriptObject.GetParent();
             return returnValue;
         }
@@ -424,11 +409,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             System.Object msg = null;
             System.Object toEval = null;
             System.Object returnValue = null;
-            Microsoft.JScript.ScriptObject thisEngine = engine.ScriptObjectStackTop().GetParent();
-            Microsoft.JScript.StackFrame tranookArgs = ((Microsoft.JScript.StackFrame)(thisEngine));
-            System.Object _this = this_;
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(tranookArgs.localVars[2]));
-            Microsoft.JScript.ScriptObject _scriptObject = thisEngine.GetParent();
+            Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
+            Microsoft.JScript.StackFrame parentFrame = ((Microsoft.JScript.StackFrame)(parent));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentFrame.localVars[2]));
+            Microsoft.JScript.ScriptObject _scriptObject = parent.GetParent();
             // The loop continues while Pause returns a string to evaluate, and a null return ends
             // the pause. The debug id falls back to 0 when there is no edvJSData, and the context
             // object falls back to this_ when thisObject is null or undefined.
@@ -443,14 +427,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         Microsoft.JScript.ScriptObject _scriptObject2 = engine.ScriptObjectStackTop().GetParent();
                         ((Microsoft.JScript.StackFrame)(_scriptObject2)).localVars[2] = edvJSData;
                         Microsoft.JScript.ScriptObject scriptObject = _scriptObject2.GetParent();
-                        Microsoft.JScript.StackFrame thisObject3 = (Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop();
-                        thisObject3.localVars[0] = line;
-                        thisObject3.localVars[1] = localValues;
-                        thisObject3.localVars[2] = thisObject;
-                        thisObject3.localVars[3] = toEval;
-                        thisObject3.localVars[4] = msg;
-                        thisObject3.localVars[5] = returnValue;
-                        thisObject3.localVars[6] = edvJSData;
+                        Microsoft.JScript.StackFrame frameBefore = (Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop();
+                        frameBefore.localVars[0] = line;
+                        frameBefore.localVars[1] = localValues;
+                        frameBefore.localVars[2] = thisObject;
+                        frameBefore.localVars[3] = toEval;
+                        frameBefore.localVars[4] = msg;
+                        frameBefore.localVars[5] = returnValue;
+                        frameBefore.localVars[6] = edvJSData;
                         // The string is evaluated in the current engine scope. Its result becomes
                         // localValues, which Pause receives on the next pass.
                         System.Object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, engine);
@@ -459,14 +443,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         // evaluated text may have assigned to them.
                         edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(_scriptObject3)).localVars[2]));
                         Microsoft.JScript.ScriptObject _scriptObject4 = _scriptObject3.GetParent();
-                        Microsoft.JScript.StackFrame thisObject4 = (Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop();
-                        line = ((int)(Microsoft.JScript.Convert.Coerce2(thisObject4.localVars[0], System.TypeCode.Int32, false)));
-                        localValues = thisObject4.localVars[1];
-                        thisObject = thisObject4.localVars[2];
-                        toEval = Microsoft.JScript.Convert.ToString(thisObject4.localVars[3], true);
-                        msg = thisObject4.localVars[4];
-                        returnValue = thisObject4.localVars[5];
-                        edvJSData = ((EDV.EDVServer.EDVJSData)(thisObject4.localVars[6]));
+                        Microsoft.JScript.StackFrame frameAfter = (Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop();
+                        line = ((int)(Microsoft.JScript.Convert.Coerce2(frameAfter.localVars[0], System.TypeCode.Int32, false)));
+                        localValues = frameAfter.localVars[1];
+                        thisObject = frameAfter.localVars[2];
+                        toEval = Microsoft.JScript.Convert.ToString(frameAfter.localVars[3], true);
+                        msg = frameAfter.localVars[4];
+                        returnValue = frameAfter.localVars[5];
+                        edvJSData = ((EDV.EDVServer.EDVJSData)(frameAfter.localVars[6]));
                         // This is assigned after the reload, so the eval result wins even if the
                         // evaluated text assigned to localValues.
                         localValues = evalResult;
@@ -484,14 +468,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.ScriptObject _scriptObject5 = engine.ScriptObjectStackTop().GetParent();
                 ((Microsoft.JScript.StackFrame)(_scriptObject5)).localVars[2] = edvJSData;
                 Microsoft.JScript.ScriptObject scriptObject5 = _scriptObject5.GetParent();
-                Microsoft.JScript.StackFrame thisObject7 = (Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop();
-                thisObject7.localVars[0] = line;
-                thisObject7.localVars[1] = localValues;
-                thisObject7.localVars[2] = thisObject;
-                thisObject7.localVars[3] = toEval;
-                thisObject7.localVars[4] = msg;
-                thisObject7.localVars[5] = returnValue;
-                thisObject7.localVars[6] = edvJSData;
+                Microsoft.JScript.StackFrame frameAtEnd = (Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop();
+                frameAtEnd.localVars[0] = line;
+                frameAtEnd.localVars[1] = localValues;
+                frameAtEnd.localVars[2] = thisObject;
+                frameAtEnd.localVars[3] = toEval;
+                frameAtEnd.localVars[4] = msg;
+                frameAtEnd.localVars[5] = returnValue;
+                frameAtEnd.localVars[6] = edvJSData;
             }
         }
     }
