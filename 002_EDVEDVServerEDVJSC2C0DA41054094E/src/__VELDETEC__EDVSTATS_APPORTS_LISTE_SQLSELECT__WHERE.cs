@@ -432,8 +432,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             // The builder is written back to the frame so that the caller and later echo calls
             // share the same instance.
-            Microsoft.JScript.ScriptObject scope_1 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)scope_1).localVars[3] = _echocode;
+            Microsoft.JScript.ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)finalScope).localVars[3] = _echocode;
         }
         
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -451,15 +451,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args)))}, false, false, v);
             Microsoft.JScript.ScriptObject afterScope = v.ScriptObjectStackTop().GetParent();
-            object[] stackFrames_1 = ((Microsoft.JScript.StackFrame)afterScope).localVars;
-            edvClient = ((EDV.EDVServer.Client)(stackFrames_1[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(stackFrames_1[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(stackFrames_1[4], v)));
+            object[] afterLocals = ((Microsoft.JScript.StackFrame)afterScope).localVars;
+            edvClient = ((EDV.EDVServer.Client)(afterLocals[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(afterLocals[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(afterLocals[4], v)));
             Microsoft.JScript.ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] stackFrames_2 = ((Microsoft.JScript.StackFrame)finalScope).localVars;
-            stackFrames_2[0] = edvClient;
-            stackFrames_2[2] = edvJSData;
-            stackFrames_2[4] = echo;
+            object[] finalLocals = ((Microsoft.JScript.StackFrame)finalScope).localVars;
+            finalLocals[0] = edvClient;
+            finalLocals[2] = edvJSData;
+            finalLocals[4] = echo;
             return null;
         }
         
@@ -485,10 +485,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 }
             }
             Microsoft.JScript.ScriptObject beforeScope = v.ScriptObjectStackTop().GetParent();
-            object[] locals_1 = ((Microsoft.JScript.StackFrame)beforeScope).localVars;
-            locals_1[0] = edvClient;
-            locals_1[2] = edvJSData;
-            locals_1[4] = echo;
+            object[] beforeLocals = ((Microsoft.JScript.StackFrame)beforeScope).localVars;
+            beforeLocals[0] = edvClient;
+            beforeLocals[2] = edvJSData;
+            beforeLocals[4] = echo;
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
             Microsoft.JScript.ScriptObject afterScope = v.ScriptObjectStackTop().GetParent();
@@ -497,10 +497,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             edvJSData = ((EDV.EDVServer.EDVJSData)(stackFrames[2]));
             echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(stackFrames[4], v)));
             Microsoft.JScript.ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
-            object[] stackFrames_1 = ((Microsoft.JScript.StackFrame)finalScope).localVars;
-            stackFrames_1[0] = edvClient;
-            stackFrames_1[2] = edvJSData;
-            stackFrames_1[4] = echo;
+            object[] finalLocals = ((Microsoft.JScript.StackFrame)finalScope).localVars;
+            finalLocals[0] = edvClient;
+            finalLocals[2] = edvJSData;
+            finalLocals[4] = echo;
         }
         
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -533,9 +533,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] stackFrames_1 = ((Microsoft.JScript.StackFrame)outerScope).localVars;
-            stackFrames_1[0] = edvClient;
-            stackFrames_1[2] = edvJSData;
+            object[] localVars = ((Microsoft.JScript.StackFrame)outerScope).localVars;
+            localVars[0] = edvClient;
+            localVars[2] = edvJSData;
             return returnValue;
         }
         
@@ -582,9 +582,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
             object returnValue = (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? System.DBNull.Value : value);
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] locals_1 = ((Microsoft.JScript.StackFrame)outerScope).localVars;
-            locals_1[0] = edvClient;
-            locals_1[2] = edvJSData;
+            object[] localVars = ((Microsoft.JScript.StackFrame)outerScope).localVars;
+            localVars[0] = edvClient;
+            localVars[2] = edvJSData;
             return returnValue;
         }
         
@@ -621,8 +621,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 returnValue = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
             }
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] stackFrames_1 = ((Microsoft.JScript.StackFrame)outerScope).localVars;
-            stackFrames_1[0] = edvClient;
+            object[] localVars = ((Microsoft.JScript.StackFrame)outerScope).localVars;
+            localVars[0] = edvClient;
             return returnValue;
         }
         
@@ -634,9 +634,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(stackFrames[2]));
             object returnValue = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args == null) ? edvJSData : new EDV.EDVServer.EDVJSData(args)));
             Microsoft.JScript.ScriptObject outerScope = v.ScriptObjectStackTop().GetParent();
-            object[] locals_1 = ((Microsoft.JScript.StackFrame)outerScope).localVars;
-            locals_1[0] = edvClient;
-            locals_1[2] = edvJSData;
+            object[] localVars = ((Microsoft.JScript.StackFrame)outerScope).localVars;
+            localVars[0] = edvClient;
+            localVars[2] = edvJSData;
             return returnValue;
         }
         
@@ -654,14 +654,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     ((Microsoft.JScript.StackFrame)outerScope).localVars[2] = edvJSData;
                     // The locals are stored in the frame before evaluating, so that evaluated code
                     // can read and change them, and they are reloaded afterwards.
-                    object[] locals_1 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-                    locals_1[0] = line;
-                    locals_1[1] = localValues;
-                    locals_1[2] = thisObject;
-                    locals_1[3] = toEval;
-                    locals_1[4] = msg;
-                    locals_1[5] = returnValue;
-                    locals_1[6] = edvJSData;
+                    object[] locals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+                    locals[0] = line;
+                    locals[1] = localValues;
+                    locals[2] = thisObject;
+                    locals[3] = toEval;
+                    locals[4] = msg;
+                    locals[5] = returnValue;
+                    locals[6] = edvJSData;
                     object result = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
                     Microsoft.JScript.ScriptObject evalScope = v.ScriptObjectStackTop().GetParent();
                     edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)evalScope).localVars[2]));
@@ -682,14 +682,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             }
             Microsoft.JScript.ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
             ((Microsoft.JScript.StackFrame)finalScope).localVars[2] = edvJSData;
-            object[] locals_2 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-            locals_2[0] = line;
-            locals_2[1] = localValues;
-            locals_2[2] = thisObject;
-            locals_2[3] = toEval;
-            locals_2[4] = msg;
-            locals_2[5] = returnValue;
-            locals_2[6] = edvJSData;
+            object[] finalLocals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+            finalLocals[0] = line;
+            finalLocals[1] = localValues;
+            finalLocals[2] = thisObject;
+            finalLocals[3] = toEval;
+            finalLocals[4] = msg;
+            finalLocals[5] = returnValue;
+            finalLocals[6] = edvJSData;
         }
     }
 }
