@@ -29,57 +29,57 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object Closure(System.Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, System.Object varRef, System.Object reset)
 		{
-			object tmp0; object tmp1 = null; object tmp2;
-			var lateBinding48 = new Microsoft.JScript.LateBinding("Value");
-			var lateBinding50 = new Microsoft.JScript.LateBinding("Select");
-			var equality52 = new Microsoft.JScript.Equality(53);
-			var lateBinding74 = new Microsoft.JScript.LateBinding("Value");
+			object varLast; object last = null; object scriptRow;
+			var varLastRead = new Microsoft.JScript.LateBinding("Value");
+			var dataSelect = new Microsoft.JScript.LateBinding("Select");
+			var keyEquality = new Microsoft.JScript.Equality(53);
+			var varLastWrite = new Microsoft.JScript.LateBinding("Value");
 			// A null varRef falls back to the this object the closure is called on.
 			if(Microsoft.JScript.Equality.JScriptEquals(varRef, System.DBNull.Value)) varRef = _this;
 			// The cache lives in the "..jso.last" variable. If it is absent, the error is set and
 			// its message string is returned in place of a settings object, so callers can get a
 			// string back.
-			if(Microsoft.JScript.Equality.JScriptEquals((tmp0 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), varRef, new System.Object[] {"..jso.last"}, false, true, _engine)), System.DBNull.Value))
+			if(Microsoft.JScript.Equality.JScriptEquals((varLast = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), varRef, new System.Object[] {"..jso.last"}, false, true, _engine)), System.DBNull.Value))
 				return EDV.EDVServer.edvServer.Error = "varLast == null";
 			// Any truthy reset forces a rebuild without reading the cached Value first.
 			bool rebuild = Microsoft.JScript.Convert.ToBoolean(reset, true);
 			if(!rebuild){
-				lateBinding48.obj = Microsoft.JScript.Convert.ToObject(tmp0, _engine);
-				tmp1 = lateBinding48.GetNonMissingValue();
+				varLastRead.obj = Microsoft.JScript.Convert.ToObject(varLast, _engine);
+				last = varLastRead.GetNonMissingValue();
 				// A null cached Value also triggers a rebuild, so an empty cache fills itself on
 				// first use.
-				rebuild = Microsoft.JScript.Equality.JScriptEquals(tmp1, System.DBNull.Value);
+				rebuild = Microsoft.JScript.Equality.JScriptEquals(last, System.DBNull.Value);
 			}
 			if(rebuild){
 				// A new object is built rather than clearing the old one, so callers holding an
 				// earlier result keep their old map.
-				tmp1 = (_engine.GetOriginalObjectConstructor().ConstructObject());
-				tmp2 = null;
-				lateBinding50.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), varRef, new System.Object[] {"..Data"}, false, true, _engine), _engine);
+				last = (_engine.GetOriginalObjectConstructor().ConstructObject());
+				scriptRow = null;
+				dataSelect.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), varRef, new System.Object[] {"..Data"}, false, true, _engine), _engine);
                                 // Rows are visited in SortIndex order. A later row with the same
                                 // Section and Key overwrites the earlier one, so the last row in
                                 // that order wins.
-                                for(System.Collections.IEnumerator rowEnumerator = Microsoft.JScript.ForIn.JScriptGetEnumerator(Microsoft.JScript.Convert.ToForInObject(lateBinding50.Call(new System.Object[] {"", "SortIndex"}, false, false, _engine), _engine)); rowEnumerator.MoveNext(); ){
+                                for(System.Collections.IEnumerator rowEnumerator = Microsoft.JScript.ForIn.JScriptGetEnumerator(Microsoft.JScript.Convert.ToForInObject(dataSelect.Call(new System.Object[] {"", "SortIndex"}, false, false, _engine), _engine)); rowEnumerator.MoveNext(); ){
 					System.Object row = rowEnumerator.Current;
-					tmp2 = row;
-					var local72 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), tmp1, new System.Object[] {Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), tmp2, new System.Object[] {"Section"}, false, true, _engine)}, false, true, _engine);
+					scriptRow = row;
+					var section = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), last, new System.Object[] {Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), scriptRow, new System.Object[] {"Section"}, false, true, _engine)}, false, true, _engine);
 					// Each section object is created on that section's first row. For example,
 					// rows (A,x), (A,y), (B,x) give {A:{x,y}, B:{x}}.
-					if(local72 == null)
-						Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(tmp1, new System.Object[] {Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), tmp2, new System.Object[] {"Section"}, false, true, _engine)}, local72 = (_engine.GetOriginalObjectConstructor().ConstructObject()));
+					if(section == null)
+						Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(last, new System.Object[] {Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), scriptRow, new System.Object[] {"Section"}, false, true, _engine)}, section = (_engine.GetOriginalObjectConstructor().ConstructObject()));
 					// The whole row is stored, not just its Value column.
-					Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(local72, new System.Object[] {Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), tmp2, new System.Object[] {"Key"}, false, true, _engine)}, tmp2);
+					Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(section, new System.Object[] {Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), scriptRow, new System.Object[] {"Key"}, false, true, _engine)}, scriptRow);
 					// This is loose JScript equality. The value is logged once per matching row on
 					// every rebuild.
-					if(equality52.EvaluateEquality(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), tmp2, new System.Object[] {"Key"}, false, true, _engine), "TypeInfoChargnt3"))
-						EDV.EDVServer.edvServer.Info = "TypeInfoChargnt3 = " + Microsoft.JScript.Convert.ToString(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), tmp2, new System.Object[] {"Value"}, false, true, _engine), true);
+					if(keyEquality.EvaluateEquality(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), scriptRow, new System.Object[] {"Key"}, false, true, _engine), "TypeInfoChargnt3"))
+						EDV.EDVServer.edvServer.Info = "TypeInfoChargnt3 = " + Microsoft.JScript.Convert.ToString(Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)Microsoft.JScript.Convert.ToObject((_engine.ScriptObjectStackTop()), _engine)).GetDefaultThisObject(), scriptRow, new System.Object[] {"Value"}, false, true, _engine), true);
 				}
 				// The cache is written only after every row has been processed. If enumeration
 				// throws, the previous cached map stays in place.
-				lateBinding74.obj = Microsoft.JScript.Convert.ToObject(tmp0, _engine);
-				lateBinding74.SetValue(tmp1);
+				varLastWrite.obj = Microsoft.JScript.Convert.ToObject(varLast, _engine);
+				varLastWrite.SetValue(last);
 			}
-			return tmp1;
+			return last;
 		}
 	} // class __VELDETEC__ADMIN_PARAMETRAGE_INIFILE_DATA_JSO
 } // namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
