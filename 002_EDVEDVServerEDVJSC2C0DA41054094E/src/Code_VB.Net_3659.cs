@@ -278,35 +278,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			StringBuilder stringBuilder = ((StackFrame)scriptObject).localVars[3] as StringBuilder;
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
-			LateBinding lateBinding2 = new LateBinding("ToString");
-			string text = Typeof.JScriptTypeof(expr);
-			if (string.Equals(text, "boolean"))
+			LateBinding dateToString = new LateBinding("ToString");
+			LateBinding valueToString = new LateBinding("ToString");
+			string type = Typeof.JScriptTypeof(expr);
+			if (string.Equals(type, "boolean"))
 			{
 				expr = (Convert.ToBoolean(expr, true) ? "true" : "false");
 			}
-			else if (string.Equals(text, "datetime"))
+			else if (string.Equals(type, "datetime"))
 			{
-				lateBinding.obj = Convert.ToObject(expr, v);
-				expr = lateBinding.Call(new object[0], false, false, v);
+				dateToString.obj = Convert.ToObject(expr, v);
+				expr = dateToString.Call(new object[0], false, false, v);
 			}
-			else if (string.Equals(text, "undefined"))
+			else if (string.Equals(type, "undefined"))
 			{
 				expr = "";
 			}
-			else if (!string.Equals(text, "string"))
+			else if (!string.Equals(type, "string"))
 			{
-				object obj;
+				object text;
 				if (Equality.JScriptEquals(expr, DBNull.Value))
 				{
-					obj = "";
+					text = "";
 				}
 				else
 				{
-					lateBinding2.obj = Convert.ToObject(expr, v);
-					obj = lateBinding2.Call(new object[0], false, false, v);
+					valueToString.obj = Convert.ToObject(expr, v);
+					text = valueToString.Call(new object[0], false, false, v);
 				}
-				expr = obj;
+				expr = text;
 			}
 			if (Equality.JScriptEquals(stringBuilder, DBNull.Value))
 			{
@@ -370,14 +370,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			EDVJSData eDVJSData = localVars[2] as EDVJSData;
 			ScriptFunction scriptFunction = Convert.ToObject2(localVars[4], v) as ScriptFunction;
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
-			LateBinding lateBinding2 = new LateBinding("EndsWith");
-			lateBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, eDVJSData).Value, v);
-			value = lateBinding.Call(new object[0], false, false, v);
+			LateBinding valueToString = new LateBinding("ToString");
+			LateBinding endsWith = new LateBinding("EndsWith");
+			valueToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, eDVJSData).Value, v);
+			value = valueToString.Call(new object[0], false, false, v);
 			if ((bool)Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))
 			{
-				lateBinding2.obj = Convert.ToObject(value, v);
-				if (!Convert.ToBoolean(lateBinding2.Call(new object[]
+				endsWith.obj = Convert.ToObject(value, v);
+				if (!Convert.ToBoolean(endsWith.Call(new object[]
 				{
 					psubvar
 				}, false, false, v), true))
@@ -418,9 +418,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Client client = localVars[0] as Client;
 			EDVJSData eDVJSData = localVars[2] as EDVJSData;
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
-			lateBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, eDVJSData).Value, v);
-			result = edvServer.edvcode(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true) + psubvar, client, eDVJSData);
+			LateBinding valueToString = new LateBinding("ToString");
+			valueToString.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, eDVJSData).Value, v);
+			result = edvServer.edvcode(Convert.ToString(valueToString.Call(new object[0], false, false, v), true) + psubvar, client, eDVJSData);
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] localVars2 = ((StackFrame)scriptObject2).localVars;
 			localVars2[0] = client;
@@ -463,9 +463,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Client client = localVars[0] as Client;
 			EDVJSData eDVJSData = localVars[2] as EDVJSData;
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("ToString");
-			lateBinding.obj = Convert.ToObject(edvServer.edvar(varLinkName, client, eDVJSData).Value, v);
-			result = edvServer.edvar(Convert.ToString(lateBinding.Call(new object[0], false, false, v), true), client, eDVJSData);
+			LateBinding valueToString = new LateBinding("ToString");
+			valueToString.obj = Convert.ToObject(edvServer.edvar(varLinkName, client, eDVJSData).Value, v);
+			result = edvServer.edvar(Convert.ToString(valueToString.Call(new object[0], false, false, v), true), client, eDVJSData);
 			ScriptObject scriptObject2 = v.ScriptObjectStackTop().GetParent();
 			object[] localVars2 = ((StackFrame)scriptObject2).localVars;
 			localVars2[0] = client;
@@ -501,14 +501,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Client client = localVars[0] as Client;
 			EDVJSData eDVJSData = localVars[2] as EDVJSData;
 			scriptObject.GetParent();
-			LateBinding lateBinding = new LateBinding("GetType");
-			LateBinding lateBinding2 = new LateBinding("IsArray");
+			LateBinding getType = new LateBinding("GetType");
+			LateBinding isArray = new LateBinding("IsArray");
 			object value = edvServer.edvar(varName, client, eDVJSData).ValueSerialized;
-			LateBinding lateBinding3 = lateBinding2;
-			LateBinding lateBinding4 = lateBinding2;
-			lateBinding.obj = Convert.ToObject(value, v);
-			lateBinding4.obj = Convert.ToObject(lateBinding.Call(new object[0], false, false, v), v);
-			if (Convert.ToBoolean(lateBinding3.GetNonMissingValue(), true))
+			getType.obj = Convert.ToObject(value, v);
+			isArray.obj = Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+			if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 			{
 				newValue = DBNull.Value;
 			}
