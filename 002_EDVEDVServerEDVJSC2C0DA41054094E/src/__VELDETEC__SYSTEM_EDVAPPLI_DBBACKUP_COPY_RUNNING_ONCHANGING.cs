@@ -164,17 +164,17 @@ loadLocals();
 throw folderError;
 }
 storeLocals();
-string destFilePath = Microsoft.JScript.Convert.ToString(lsPath, true);
+string destFolder = Microsoft.JScript.Convert.ToString(lsPath, true);
 storeLocals();
 string fn = Path.GetFileName(Microsoft.JScript.Convert.ToString(srcFile, true));
 loadLocals();
 // Keeps the source file name inside the configured folder. For example, source "D:\bk\db.sql" with
 // PATH "E:\copy" gives "E:\copy\db.sql".
-string destFilePath2 = Path.Combine(destFilePath, fn);
+string destFile = Path.Combine(destFolder, fn);
 loadLocals();
 // lsPath is reused and now holds the full destination file, not the folder, for the rest of the
 // method.
-lsPath = destFilePath2;
+lsPath = destFile;
 edvInfo = "Copie de la sauvegarde vers " + Microsoft.JScript.Convert.ToString(lsPath, true);
 storeLocals();
 bool destExists = File.Exists(Microsoft.JScript.Convert.ToString(lsPath, true));
@@ -212,25 +212,25 @@ return returnValue;
 public static		Object		edvcodelinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar) {
 // Nested helpers get edvClient and edvJSData from the parent frame's slots 0 and 2, not from
 // parameters, so they only work while a ValueFromScript frame sits under them on the engine stack.
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-object[] __localVars = ((Microsoft.JScript.StackFrame)This).localVars;
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+object[] __localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__localVars[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__localVars[2];
-Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("ToString");
-lateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-Object	returnValue  = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(lateBinding1.Call(new Object[] { }, false, false, v), true) + psubvar, edvClient, edvJSData); 
+Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+Object	returnValue  = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(valueToString.Call(new Object[] { }, false, false, v), true) + psubvar, edvClient, edvJSData); 
 // Writes slots 0 and 2 back to the parent frame after the call. The callee may have pushed and
-// popped frames, so the parent is looked up again instead of reusing This.
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars2 = ((Microsoft.JScript.StackFrame)This2).localVars;
+// popped frames, so the parent is looked up again instead of reusing parent.
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] localVars2 = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
 localVars2[0] = edvClient;
 localVars2[2] = edvJSData;
 return returnValue;
 }
 [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 public static		EDV.EDVInterfaces.IVariable		edvar(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender) {
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-object[] __localVars = ((Microsoft.JScript.StackFrame)This).localVars;
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+object[] __localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__localVars[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__localVars[2];
 EDV.EDVInterfaces.IVariable	returnValue;
@@ -241,64 +241,64 @@ returnValue = edvSender[varName];
 } else {
 returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 } 
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars2 = ((Microsoft.JScript.StackFrame)This2).localVars;
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] localVars2 = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
 localVars2[0] = edvClient;
 localVars2[2] = edvJSData;
 return returnValue;
 }
 [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 public static		EDV.EDVInterfaces.IVariable		edvarlinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName) {
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-object[] __localVars = ((Microsoft.JScript.StackFrame)This).localVars;
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+object[] __localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__localVars[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__localVars[2];
-Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("ToString");
-lateBinding1.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-EDV.EDVInterfaces.IVariable	returnValue  = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding1.Call(new Object[] { }, false, false, v), true), edvClient, edvJSData); 
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars2 = ((Microsoft.JScript.StackFrame)This2).localVars;
+Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+EDV.EDVInterfaces.IVariable	returnValue  = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new Object[] { }, false, false, v), true), edvClient, edvJSData); 
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] localVars2 = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
 localVars2[0] = edvClient;
 localVars2[2] = edvJSData;
 return returnValue;
 }
 [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 public static		Object		edvarvalue(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-object[] __localVars = ((Microsoft.JScript.StackFrame)This).localVars;
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+object[] __localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__localVars[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__localVars[2];
 Object	returnValue  = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value; 
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars2 = ((Microsoft.JScript.StackFrame)This2).localVars;
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] localVars2 = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
 localVars2[0] = edvClient;
 localVars2[2] = edvJSData;
 return returnValue;
 }
 [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 public static		Object		edvarvalueserialized(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-object[] __localVars = ((Microsoft.JScript.StackFrame)This).localVars;
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+object[] __localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__localVars[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__localVars[2];
-Microsoft.JScript.LateBinding lateBinding1 = new Microsoft.JScript.LateBinding("GetType");
-Microsoft.JScript.LateBinding lateBinding2 = new Microsoft.JScript.LateBinding("IsArray");
+Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 Object	value  = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized; 
-lateBinding1.obj = Microsoft.JScript.Convert.ToObject(value, v);
-lateBinding2.obj = Microsoft.JScript.Convert.ToObject(lateBinding1.Call(new Object[] { }, false, false, v), v);
+getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new Object[] { }, false, false, v), v);
 // An array serialized value becomes DBNull, so callers receive either a scalar value or no value
 // at all.
-Object	returnValue  = Microsoft.JScript.Convert.ToBoolean(lateBinding2.GetNonMissingValue(), true) ? System.DBNull.Value : value; 
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars2 = ((Microsoft.JScript.StackFrame)This2).localVars;
+Object	returnValue  = Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true) ? System.DBNull.Value : value; 
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] localVars2 = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
 localVars2[0] = edvClient;
 localVars2[2] = edvJSData;
 return returnValue;
 }
 [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 public static		String		edvarname(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender) {
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-object[] __localVars = ((Microsoft.JScript.StackFrame)This).localVars;
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+object[] __localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__localVars[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__localVars[2];
 String	returnValue;
@@ -307,16 +307,16 @@ returnValue = edvSender[varName].Name;
 } else {
 returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 } 
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars2 = ((Microsoft.JScript.StackFrame)This2).localVars;
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] localVars2 = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
 localVars2[0] = edvClient;
 localVars2[2] = edvJSData;
 return returnValue;
 }
 [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 public static		EDV.EDVInterfaces.IVariable		edvnew(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName) {
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)This).localVars[0];
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)parent).localVars[0];
 EDV.EDVInterfaces.IVariable	returnValue;
 // Without a new name the model variable is returned as built. With a name, it is cloned through
 // the client under that name.
@@ -325,21 +325,21 @@ returnValue = EDV.EDVServer.Variable.FromModel(source);
 } else {
 returnValue = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
 } 
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)This2).localVars[0] = edvClient;
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)parentAtEnd).localVars[0] = edvClient;
 return returnValue;
 }
 [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 public static		Object		edvcode(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
-object[] __localVars = ((Microsoft.JScript.StackFrame)This).localVars;
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+object[] __localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__localVars[0];
 EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__localVars[2];
 // When args is supplied, a fresh EDVJSData wraps it for the called code. Otherwise the caller's
 // script data is passed on unchanged.
 Object	returnValue  = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData); 
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-object[] localVars2 = ((Microsoft.JScript.StackFrame)This2).localVars;
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] localVars2 = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
 localVars2[0] = edvClient;
 localVars2[2] = edvJSData;
 return returnValue;
@@ -348,25 +348,25 @@ return returnValue;
 public static		void		edvDebugPause(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject) {
 object returnValue = null;
 object msg = null;
-ScriptObject This = v.ScriptObjectStackTop().GetParent();
+ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 String toEval;
-EDV.EDVServer.EDVJSData		edvJSData								= ((EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)This).localVars[2]);
+EDV.EDVServer.EDVJSData		edvJSData								= ((EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)parent).localVars[2]);
 // Loops while the debugger returns an expression to evaluate, and stops when Pause returns null.
 // Each result, or an "Error : ..." string, is passed back as localValues on the next Pause. Debug
 // id 0 is used when there is no script data, and this function's own this is used when thisObject
 // is null.
 while(( toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value) ? @this : thisObject)  ) != null) try {
-ScriptObject This2 = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)This2).localVars[2] = edvJSData;
+ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)parentBefore).localVars[2] = edvJSData;
 object[] localVars2 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 // Before eval, local slots are written to the frame so the evaluated text can read and change
 // line, localValues and the other locals by name.
 localVars2[0] = line; localVars2[1] = localValues; localVars2[2] = thisObject; localVars2[3] = toEval; localVars2[4] = msg; localVars2[5] = returnValue; localVars2[6] = edvJSData;
 object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-ScriptObject This3 = v.ScriptObjectStackTop().GetParent();
+ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
 // Reloads edvJSData and the locals after eval, because evaluated code may have reassigned them
 // through the frame.
-edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)This3).localVars[2];
+edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)parentAfter).localVars[2];
 object[] localVars3 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 line = (int)Microsoft.JScript.Convert.Coerce2(localVars3[0], TypeCode.Int32, false);
 localValues = localVars3[1];
@@ -383,8 +383,8 @@ catch (System.Exception ex){
 msg = Microsoft.JScript.Try.JScriptExceptionValue(ex, v);
 localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
 }
-ScriptObject This4 = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)This4).localVars[2] = edvJSData;
+ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)parentAtEnd).localVars[2] = edvJSData;
 object[] localVars4 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 localVars4[0] = line; localVars4[1] = localValues; localVars4[2] = thisObject; localVars4[3] = toEval; localVars4[4] = msg; localVars4[5] = returnValue; localVars4[6] = edvJSData;
 }
