@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                   true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
                 LateBinding onCheckingValue = new LateBinding("Changing");
                 LateBinding Hour = new LateBinding("Hour");
-                Equality hourIsNot0 = new Equality(54);
+                Equality hourEquality = new Equality(54);
                 LateBinding valueHour = new LateBinding("Value");
                 LateBinding toString = new LateBinding("ToString");
                 LateBinding value = new LateBinding("Value");
@@ -244,7 +244,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // anything other than 0 (1 to 23). A value already at midnight is left
                     // untouched, which also keeps the later write of the day-only date from
                     // triggering this again.
-                    if ((!hourIsNot0.EvaluateEquality(Hour.GetNonMissingValue(), 0))) {
+                    if ((!hourEquality.EvaluateEquality(Hour.GetNonMissingValue(), 0))) {
                         saveFrame();
                         object dateFinHeure = CallScriptFunction(edvar, ".{VELDETEC}.EDVSTATS.CAVES.LU.EXPORT.CHARGEMENTS.SQLSELECT.DATE_FIN_HEURE");
                         restoreFrame();
@@ -299,11 +299,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             LateBinding toString = new LateBinding("ToString");
             toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
             object return_value = ((object)(EDV.EDVServer.edvServer.edvcode(((object)(Microsoft.JScript.Convert.ToString(toString.Call(new object[0], false, false, v), true) + psubvar)), edvClient, edvJSData)));
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars_0 = ((StackFrame)(parent_0)).localVars;
-            localVars_0[0] = edvClient;
-            localVars_0[2] = edvJSData;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)(parentAtEnd)).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -326,11 +326,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 return_value = ((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData)));
             }
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars_0 = ((StackFrame)(parent_0)).localVars;
-            localVars_0[0] = edvClient;
-            localVars_0[2] = edvJSData;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)(parentAtEnd)).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -348,11 +348,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // name of the variable that gets returned. For example, a link whose value is "X.Y"
             // returns the variable X.Y.
             EDV.EDVInterfaces.IVariable return_value = ((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toString.Call(new object[0], false, false, v), true), edvClient, edvJSData)));
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars_0 = ((StackFrame)(parent_0)).localVars;
-            localVars_0[0] = edvClient;
-            localVars_0[2] = edvJSData;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)(parentAtEnd)).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -365,11 +365,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
             parent.GetParent();
             object return_value = ((object)(EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value));
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars_0 = ((StackFrame)(parent_0)).localVars;
-            localVars_0[0] = edvClient;
-            localVars_0[2] = edvJSData;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)(parentAtEnd)).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -398,11 +398,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 return_value = value;
             }
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars_0 = ((StackFrame)(parent_0)).localVars;
-            localVars_0[0] = edvClient;
-            localVars_0[2] = edvJSData;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)(parentAtEnd)).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -423,11 +423,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 return_value = ((string)(EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name));
             }
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars_0 = ((StackFrame)(parent_0)).localVars;
-            localVars_0[0] = edvClient;
-            localVars_0[2] = edvJSData;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)(parentAtEnd)).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -448,9 +448,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 return_value = ((EDV.EDVInterfaces.IVariable)(edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName)));
             }
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            ((StackFrame)(parent_0)).localVars[0] = edvClient;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            ((StackFrame)(parentAtEnd)).localVars[0] = edvClient;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -465,11 +465,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // If args is null, the caller's own edvJSData is passed on. Otherwise a new EDVJSData
             // is built from args, so the called code sees only those arguments.
             object return_value = ((object)(EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)));
-            ScriptObject parent_0 = v.ScriptObjectStackTop().GetParent();
-            object[] localVars_0 = ((StackFrame)(parent_0)).localVars;
-            localVars_0[0] = edvClient;
-            localVars_0[2] = edvJSData;
-            parent_0.GetParent();
+            ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+            object[] slotsAtEnd = ((StackFrame)(parentAtEnd)).localVars;
+            slotsAtEnd[0] = edvClient;
+            slotsAtEnd[2] = edvJSData;
+            parentAtEnd.GetParent();
             return return_value;
         }
         
@@ -512,25 +512,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // The text is evaluated against the live engine frame, so it may change
                     // locals. Those locals are read back from the slots right after the eval.
                     object evaluated = Eval.JScriptEvaluate(toEval, v);
-                    ScriptObject parent_2 = v.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)(parent_2)).localVars[2]));
-                    parent_2.GetParent();
-                    object[] localVars_1 = ((StackFrame)(v.ScriptObjectStackTop())).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(localVars_1[0], System.TypeCode.Int32, false)));
-                    localValues = localVars_1[1];
-                    thisObject = localVars_1[2];
-                    toEval = Microsoft.JScript.Convert.ToString(localVars_1[3], true);
-                    msg = localVars_1[4];
-                    return_value = localVars_1[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(localVars_1[6]));
+                    ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((StackFrame)(parentAfter)).localVars[2]));
+                    parentAfter.GetParent();
+                    object[] localVarsAfter = ((StackFrame)(v.ScriptObjectStackTop())).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(localVarsAfter[0], System.TypeCode.Int32, false)));
+                    localValues = localVarsAfter[1];
+                    thisObject = localVarsAfter[2];
+                    toEval = Microsoft.JScript.Convert.ToString(localVarsAfter[3], true);
+                    msg = localVarsAfter[4];
+                    return_value = localVarsAfter[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(localVarsAfter[6]));
                     // The result of the evaluation becomes localValues, which is shown at the next
                     // pause. If the eval throws, "Error : " followed by the message is shown there
                     // instead.
                     localValues = evaluated;
                 }
-                catch (System.Exception msg707)
+                catch (System.Exception exception)
                 {
-                    msg = Try.JScriptExceptionValue(msg707, v);
+                    msg = Try.JScriptExceptionValue(exception, v);
                     localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
                 }
             }
