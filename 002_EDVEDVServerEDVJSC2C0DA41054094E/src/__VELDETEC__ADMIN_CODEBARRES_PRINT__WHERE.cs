@@ -386,8 +386,8 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
             LateBinding valueToString = new LateBinding("ToString");
             // Converts the value to text in the way the script's echo does. Strings pass through
             // unchanged, booleans become "true" or "false", and undefined becomes an empty string.
-            string _normalized_type_0 = Microsoft.JScript.Typeof.JScriptTypeof(expr);
-            switch (_normalized_type_0) {
+            string type = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+            switch (type) {
                 case "string":
                     break;
                 case "boolean":
@@ -438,21 +438,21 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
  /// null.
  /// </summary>
  [Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]public static string edvechocode(object @this, VsaEngine v, object pvar, object args) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             string edvechocode = default(string);
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
-            ScriptFunction echo = (ScriptFunction)(Microsoft.JScript.Convert.ToObject2(_ltvars[4], v));
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
+            ScriptFunction echo = (ScriptFunction)(Microsoft.JScript.Convert.ToObject2(parentLocals[4], v));
             LateBinding.CallValue(DefaultThisObject(v), echo, new object[] {
                     (EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null) ? new EDVJSData(args) : edvJSData))}, false, false, v);
             return edvechocode;
         }
 		
  [Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]public static void edvechocodelinked(object @this, VsaEngine v, string pvarlink, string psubvar) {
-            object[] _ltvars = ParentFrameLocals(v);
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
-            ScriptFunction echo = (ScriptFunction)(Microsoft.JScript.Convert.ToObject2(_ltvars[4], v));
+            object[] parentLocals = ParentFrameLocals(v);
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
+            ScriptFunction echo = (ScriptFunction)(Microsoft.JScript.Convert.ToObject2(parentLocals[4], v));
             LateBinding valueToString = new LateBinding("ToString");
             LateBinding endsWith = new LateBinding("EndsWith");
             valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
@@ -472,10 +472,10 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 		
 		[Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static object edvcodelinked(object @this, VsaEngine v, string pvarlink, string psubvar) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             object edvcodelinked = null;
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
             LateBinding valueToString = new LateBinding("ToString");
             valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
             // Unlike edvechocodelinked, this always concatenates psubvar, even when the name
@@ -487,10 +487,10 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 		}
 		
  [Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]public static IVariable edvar(object @this, VsaEngine v, string varName, Variable edvSender) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             IVariable edvar = default(IVariable);
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
             // When a sender is given, the name is looked up relative to that variable. Otherwise
             // it is resolved through edvServer with the current client and call data.
             if (Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false) {
@@ -503,10 +503,10 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 		
 		[Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static IVariable edvarlinked(object @this, VsaEngine v, string varLinkName) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             IVariable edvarlinked = default(IVariable);
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
             LateBinding valueToString = new LateBinding("ToString");
             valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
             // Follows one level of indirection: the value of varLinkName is read as text and used
@@ -518,20 +518,20 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 		
 		[Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static object edvarvalue(object @this, VsaEngine v, string varName) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             object edvarvalue = null;
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
             edvarvalue = (EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value);
             return edvarvalue;
 		}
 		
  [Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]public static object edvarvalueserialized(object @this, VsaEngine v, string varName) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             object edvarvalueserialized = default(Object);
             object value = default(Object);
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
             LateBinding getType = new LateBinding("GetType");
             LateBinding isArray = new LateBinding("IsArray");
             value = (EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized);
@@ -549,10 +549,10 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
         }
 		
  [Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]public static string edvarname(object @this, VsaEngine v, string varName, Variable edvSender) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             string edvarname = default(string);
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
             if (Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false) {
                 edvarname = ((edvSender[varName]).Name);
             } else {
@@ -564,9 +564,9 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 		
 		
  [Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]public static IVariable edvnew(object @this, VsaEngine v, object source, string newName) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             IVariable edvnew = default(IVariable);
-            Client edvClient = (Client)_ltvars[0];
+            Client edvClient = (Client)parentLocals[0];
             // With no new name, the result is the variable built from the model. With a name, the
             // client clones that variable under the new name, which requires edvClient to be
             // non-null.
@@ -580,10 +580,10 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
 		
 		[Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static object edvcode(object @this, VsaEngine v, object pvar, object args) {
-            object[] _ltvars = ParentFrameLocals(v);
+            object[] parentLocals = ParentFrameLocals(v);
             object edvcode = null;
-            Client edvClient = (Client)_ltvars[0];
-            EDVJSData edvJSData = (EDVJSData)_ltvars[2];
+            Client edvClient = (Client)parentLocals[0];
+            EDVJSData edvJSData = (EDVJSData)parentLocals[2];
             edvcode = (EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null) ? new EDVJSData(args) : edvJSData));
             return edvcode;
 		}
@@ -605,24 +605,24 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
                     // evaluated expression can read and change line, localValues and the shared
                     // call data in slot 2 of the parent frame.
                     ParentFrameLocals(v)[2] = edvJSData;
-                    object[] _ltvars = FrameLocals(v);
-                    _ltvars[0] = line;
-                    _ltvars[1] = localValues;
-                    _ltvars[2] = thisObject;
-                    _ltvars[3] = toEval;
-                    _ltvars[4] = exceptionValue;
-                    _ltvars[5] = catchFunction;
-                    _ltvars[6] = edvJSData;
+                    object[] locals = FrameLocals(v);
+                    locals[0] = line;
+                    locals[1] = localValues;
+                    locals[2] = thisObject;
+                    locals[3] = toEval;
+                    locals[4] = exceptionValue;
+                    locals[5] = catchFunction;
+                    locals[6] = edvJSData;
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
                     edvJSData = (EDVJSData)ParentFrameLocals(v)[2];
-                    object[] _ltvars_1 = FrameLocals(v);
-                    line = (int)(Microsoft.JScript.Convert.Coerce2(_ltvars_1[0], TypeCode.Int32, false));
-                    localValues = _ltvars_1[1];
-                    thisObject = _ltvars_1[2];
-                    toEval = Microsoft.JScript.Convert.ToString(_ltvars_1[3], true);
-                    exceptionValue = _ltvars_1[4];
-                    catchFunction = _ltvars_1[5];
-                    edvJSData = (EDVJSData)_ltvars_1[6];
+                    object[] localsAfter = FrameLocals(v);
+                    line = (int)(Microsoft.JScript.Convert.Coerce2(localsAfter[0], TypeCode.Int32, false));
+                    localValues = localsAfter[1];
+                    thisObject = localsAfter[2];
+                    toEval = Microsoft.JScript.Convert.ToString(localsAfter[3], true);
+                    exceptionValue = localsAfter[4];
+                    catchFunction = localsAfter[5];
+                    edvJSData = (EDVJSData)localsAfter[6];
                     // The eval result replaces any localValues the expression assigned, because it
                     // is what the next Pause call reports.
                     localValues = evaluated;
@@ -636,14 +636,14 @@ public __VELDETEC__ADMIN_CODEBARRES_PRINT__WHERE(Variable v, Client edvClient) {
             // Writes the final values back into both frames after the loop, including the parent's
             // call data, which eval may have changed.
             ParentFrameLocals(v)[2] = edvJSData;
-            object[] _ltvars_2 = FrameLocals(v);
-            _ltvars_2[0] = line;
-            _ltvars_2[1] = localValues;
-            _ltvars_2[2] = thisObject;
-            _ltvars_2[3] = toEval;
-            _ltvars_2[4] = exceptionValue;
-            _ltvars_2[5] = catchFunction;
-            _ltvars_2[6] = edvJSData;
+            object[] localsAtEnd = FrameLocals(v);
+            localsAtEnd[0] = line;
+            localsAtEnd[1] = localValues;
+            localsAtEnd[2] = thisObject;
+            localsAtEnd[3] = toEval;
+            localsAtEnd[4] = exceptionValue;
+            localsAtEnd[5] = catchFunction;
+            localsAtEnd[6] = edvJSData;
         }
 		
 	    }
