@@ -208,13 +208,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         object return_value = null;
         // One binding per member access in the script: the first reads Changing, the rest read or
         // write Value.
-        LateBinding edvanon1__JavaScript = new LateBinding("Changing");
-        LateBinding edvanon2__JavaScript = new LateBinding("Value");
-        LateBinding edvanon3__JavaScript = new LateBinding("Value");
-        LateBinding edvanon4__JavaScript = new LateBinding("Value");
-        LateBinding edvanon5__JavaScript = new LateBinding("Value");
-        LateBinding edvanon6__JavaScript = new LateBinding("Value");
-        LateBinding edvanon7__JavaScript = new LateBinding("Value");
+        LateBinding updateAndSaveChanging = new LateBinding("Changing");
+        LateBinding updateAndSaveValue = new LateBinding("Value");
+        LateBinding rowIdValue = new LateBinding("Value");
+        LateBinding updateValue = new LateBinding("Value");
+        LateBinding openValue = new LateBinding("Value");
+        LateBinding restoredRowIdValue = new LateBinding("Value");
+        LateBinding searchValue = new LateBinding("Value");
         // Locals are copied into the frame before each edvar call and read back after it, because
         // code run through the frame (nested helpers or an eval in the debug pause) can change
         // them. The pattern repeats around every call below.
@@ -237,23 +237,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         localVars[15] = return_value;
         // edvar is called with one argument, so edvSender is undefined inside it and the
         // lookup goes through the server by name.
-        object obj1 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
+        object updateAndSaveChangingTarget = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
         // The read-back picks up any change made to the frame during the call. lKey and the other
         // locals must come from here, not from the copies taken before the call.
-        object[] obj2 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-        edvClient = (EDV.EDVServer.Client)obj2[0];
-        edvSender = (EDV.EDVServer.Variable)obj2[1];
-        edvJSData = (EDV.EDVServer.EDVJSData)obj2[2];
-        session = obj2[12];
-        arguments = obj2[13];
-        lKey = Convert.ToString(obj2[14], true);
-        return_value = obj2[15];
-        edvanon1__JavaScript.obj = Convert.ToObject(obj1, ((INeedEngine)this).GetEngine());
+        object[] localVarsAfter = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+        edvClient = (EDV.EDVServer.Client)localVarsAfter[0];
+        edvSender = (EDV.EDVServer.Variable)localVarsAfter[1];
+        edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfter[2];
+        session = localVarsAfter[12];
+        arguments = localVarsAfter[13];
+        lKey = Convert.ToString(localVarsAfter[14], true);
+        return_value = localVarsAfter[15];
+        updateAndSaveChanging.obj = Convert.ToObject(updateAndSaveChangingTarget, ((INeedEngine)this).GetEngine());
         // Outer condition: the update-and-save variable must be in the middle of a change. The
         // value is tested separately below, so a change that sets the flag to false does nothing.
-        if (Convert.ToBoolean(edvanon1__JavaScript.GetNonMissingValue(), true)) {
-          LateBinding edvanon8__JavaScript = edvanon2__JavaScript;
-          LateBinding edvanon9__JavaScript = edvanon2__JavaScript;
+        if (Convert.ToBoolean(updateAndSaveChanging.GetNonMissingValue(), true)) {
           object[] localVars__01 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
           localVars__01[0] = edvClient;
           localVars__01[1] = edvSender;
@@ -273,20 +271,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
           localVars__01[15] = return_value;
           // The variable is looked up a second time to read its Value; the Changing result above
           // is not reused.
-          object obj1__0001 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
-          object[] obj2__01 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-          edvClient = (EDV.EDVServer.Client)obj2__01[0];
-          edvSender = (EDV.EDVServer.Variable)obj2__01[1];
-          edvJSData = (EDV.EDVServer.EDVJSData)obj2__01[2];
-          session = obj2__01[12];
-          arguments = obj2__01[13];
-          lKey = Convert.ToString(obj2__01[14], true);
-          return_value = obj2__01[15];
-          edvanon9__JavaScript.obj = Convert.ToObject(obj1__0001, ((INeedEngine)this).GetEngine());
+          object updateAndSaveValueTarget = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATEANDSAVE" }, false, false, ((INeedEngine)this).GetEngine());
+          object[] localVarsAfter__01 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+          edvClient = (EDV.EDVServer.Client)localVarsAfter__01[0];
+          edvSender = (EDV.EDVServer.Variable)localVarsAfter__01[1];
+          edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfter__01[2];
+          session = localVarsAfter__01[12];
+          arguments = localVarsAfter__01[13];
+          lKey = Convert.ToString(localVarsAfter__01[14], true);
+          return_value = localVarsAfter__01[15];
+          updateAndSaveValue.obj = Convert.ToObject(updateAndSaveValueTarget, ((INeedEngine)this).GetEngine());
           // Runs only when the flag is being switched on, which matches the && in the script.
-          if (Convert.ToBoolean(edvanon8__JavaScript.GetNonMissingValue(), true)) {
-            LateBinding edvanon10__JavaScript = edvanon3__JavaScript;
-            LateBinding edvanon11__JavaScript = edvanon3__JavaScript;
+          if (Convert.ToBoolean(updateAndSaveValue.GetNonMissingValue(), true)) {
             object[] localVars__02 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
             localVars__02[0] = edvClient;
             localVars__02[1] = edvSender;
@@ -305,21 +301,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__02[14] = lKey;
             localVars__02[15] = return_value;
             // Reads the current row key before UPDATE and OPEN, which may change it.
-            object obj1__0002 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
-            object[] obj2__02 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            edvClient = (EDV.EDVServer.Client)obj2__02[0];
-            edvSender = (EDV.EDVServer.Variable)obj2__02[1];
-            edvJSData = (EDV.EDVServer.EDVJSData)obj2__02[2];
-            session = obj2__02[12];
-            arguments = obj2__02[13];
-            lKey = Convert.ToString(obj2__02[14], true);
-            return_value = obj2__02[15];
-            edvanon11__JavaScript.obj = Convert.ToObject(obj1__0002, ((INeedEngine)this).GetEngine());
+            object rowIdValueTarget = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] localVarsAfter__02 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            edvClient = (EDV.EDVServer.Client)localVarsAfter__02[0];
+            edvSender = (EDV.EDVServer.Variable)localVarsAfter__02[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfter__02[2];
+            session = localVarsAfter__02[12];
+            arguments = localVarsAfter__02[13];
+            lKey = Convert.ToString(localVarsAfter__02[14], true);
+            return_value = localVarsAfter__02[15];
+            rowIdValue.obj = Convert.ToObject(rowIdValueTarget, ((INeedEngine)this).GetEngine());
             // lKey keeps the key as a string. If the row id is null or missing, lKey holds
             // whatever string Convert makes of it, and that string is written back later.
-            lKey = Convert.ToString(edvanon10__JavaScript.GetNonMissingValue(), true);
-            LateBinding edvanon12__JavaScript = edvanon4__JavaScript;
-            LateBinding edvanon13__JavaScript = edvanon4__JavaScript;
+            lKey = Convert.ToString(rowIdValue.GetNonMissingValue(), true);
             object[] localVars__03 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
             localVars__03[0] = edvClient;
             localVars__03[1] = edvSender;
@@ -339,21 +333,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__03[15] = return_value;
             // Step order matters: the save (UPDATE) comes before the reopen (OPEN), so pending
             // changes are written before the table is reloaded.
-            object obj1__0003 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATE" }, false, false, ((INeedEngine)this).GetEngine());
-            object[] obj2__03 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            edvClient = (EDV.EDVServer.Client)obj2__03[0];
-            edvSender = (EDV.EDVServer.Variable)obj2__03[1];
-            edvJSData = (EDV.EDVServer.EDVJSData)obj2__03[2];
-            session = obj2__03[12];
-            arguments = obj2__03[13];
-            lKey = Convert.ToString(obj2__03[14], true);
-            return_value = obj2__03[15];
-            edvanon13__JavaScript.obj = Convert.ToObject(obj1__0003, ((INeedEngine)this).GetEngine());
+            object updateValueTarget = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.UPDATE" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] localVarsAfter__03 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            edvClient = (EDV.EDVServer.Client)localVarsAfter__03[0];
+            edvSender = (EDV.EDVServer.Variable)localVarsAfter__03[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfter__03[2];
+            session = localVarsAfter__03[12];
+            arguments = localVarsAfter__03[13];
+            lKey = Convert.ToString(localVarsAfter__03[14], true);
+            return_value = localVarsAfter__03[15];
+            updateValue.obj = Convert.ToObject(updateValueTarget, ((INeedEngine)this).GetEngine());
             // Setting Value to true is the action itself; the variable's own change handling does
             // the save.
-            edvanon12__JavaScript.SetValue(true);
-            LateBinding edvanon14__JavaScript = edvanon5__JavaScript;
-            LateBinding edvanon15__JavaScript = edvanon5__JavaScript;
+            updateValue.SetValue(true);
             object[] localVars__04 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
             localVars__04[0] = edvClient;
             localVars__04[1] = edvSender;
@@ -372,21 +364,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__04[14] = lKey;
             localVars__04[15] = return_value;
             // Reopen after the save, so the reloaded table shows the saved data.
-            object obj1__0004 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.OPEN" }, false, false, ((INeedEngine)this).GetEngine());
-            object[] obj2__04 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            edvClient = (EDV.EDVServer.Client)obj2__04[0];
-            edvSender = (EDV.EDVServer.Variable)obj2__04[1];
-            edvJSData = (EDV.EDVServer.EDVJSData)obj2__04[2];
-            session = obj2__04[12];
-            arguments = obj2__04[13];
-            lKey = Convert.ToString(obj2__04[14], true);
-            return_value = obj2__04[15];
-            edvanon15__JavaScript.obj = Convert.ToObject(obj1__0004, ((INeedEngine)this).GetEngine());
+            object openValueTarget = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.OPEN" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] localVarsAfter__04 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            edvClient = (EDV.EDVServer.Client)localVarsAfter__04[0];
+            edvSender = (EDV.EDVServer.Variable)localVarsAfter__04[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfter__04[2];
+            session = localVarsAfter__04[12];
+            arguments = localVarsAfter__04[13];
+            lKey = Convert.ToString(localVarsAfter__04[14], true);
+            return_value = localVarsAfter__04[15];
+            openValue.obj = Convert.ToObject(openValueTarget, ((INeedEngine)this).GetEngine());
             // After this step the row position may have moved, which is why the key was taken
             // earlier.
-            edvanon14__JavaScript.SetValue(true);
-            LateBinding edvanon16__JavaScript = edvanon6__JavaScript;
-            LateBinding edvanon17__JavaScript = edvanon6__JavaScript;
+            openValue.SetValue(true);
             object[] localVars__05 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
             localVars__05[0] = edvClient;
             localVars__05[1] = edvSender;
@@ -406,20 +396,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__05[15] = return_value;
             // Restore the row key only after the reopen; if it were set before OPEN, the reopen
             // would overwrite it.
-            object obj1__0005 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
-            object[] obj2__05 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            edvClient = (EDV.EDVServer.Client)obj2__05[0];
-            edvSender = (EDV.EDVServer.Variable)obj2__05[1];
-            edvJSData = (EDV.EDVServer.EDVJSData)obj2__05[2];
-            session = obj2__05[12];
-            arguments = obj2__05[13];
-            lKey = Convert.ToString(obj2__05[14], true);
-            return_value = obj2__05[15];
-            edvanon17__JavaScript.obj = Convert.ToObject(obj1__0005, ((INeedEngine)this).GetEngine());
+            object restoredRowIdValueTarget = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.ROW.ID" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] localVarsAfter__05 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            edvClient = (EDV.EDVServer.Client)localVarsAfter__05[0];
+            edvSender = (EDV.EDVServer.Variable)localVarsAfter__05[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfter__05[2];
+            session = localVarsAfter__05[12];
+            arguments = localVarsAfter__05[13];
+            lKey = Convert.ToString(localVarsAfter__05[14], true);
+            return_value = localVarsAfter__05[15];
+            restoredRowIdValue.obj = Convert.ToObject(restoredRowIdValueTarget, ((INeedEngine)this).GetEngine());
             // Writes back the key saved before the save and reopen.
-            edvanon16__JavaScript.SetValue(lKey);
-            LateBinding edvanon18__JavaScript = edvanon7__JavaScript;
-            LateBinding edvanon19__JavaScript = edvanon7__JavaScript;
+            restoredRowIdValue.SetValue(lKey);
             object[] localVars__06 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
             localVars__06[0] = edvClient;
             localVars__06[1] = edvSender;
@@ -438,18 +426,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             localVars__06[14] = lKey;
             localVars__06[15] = return_value;
             // The search runs last, with the restored key already in place.
-            object obj1__0006 = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.SEARCH" }, false, false, ((INeedEngine)this).GetEngine());
-            object[] obj2__06 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-            edvClient = (EDV.EDVServer.Client)obj2__06[0];
-            edvSender = (EDV.EDVServer.Variable)obj2__06[1];
-            edvJSData = (EDV.EDVServer.EDVJSData)obj2__06[2];
-            session = obj2__06[12];
-            arguments = obj2__06[13];
-            lKey = Convert.ToString(obj2__06[14], true);
-            return_value = obj2__06[15];
-            edvanon19__JavaScript.obj = Convert.ToObject(obj1__0006, ((INeedEngine)this).GetEngine());
+            object searchValueTarget = LateBinding.CallValue(((IActivationObject)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[1] { ".{VELDETEC}.ADMIN.SAISIE.RAMASSAGE.DATATABLE.SEARCH" }, false, false, ((INeedEngine)this).GetEngine());
+            object[] localVarsAfter__06 = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
+            edvClient = (EDV.EDVServer.Client)localVarsAfter__06[0];
+            edvSender = (EDV.EDVServer.Variable)localVarsAfter__06[1];
+            edvJSData = (EDV.EDVServer.EDVJSData)localVarsAfter__06[2];
+            session = localVarsAfter__06[12];
+            arguments = localVarsAfter__06[13];
+            lKey = Convert.ToString(localVarsAfter__06[14], true);
+            return_value = localVarsAfter__06[15];
+            searchValue.obj = Convert.ToObject(searchValueTarget, ((INeedEngine)this).GetEngine());
             // Triggers the search on the reopened table.
-            edvanon18__JavaScript.SetValue(true);
+            searchValue.SetValue(true);
           }
         }
         // Final copy of the locals into the frame, so the frame holds the end state before it is
@@ -491,15 +479,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       object return_value;
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
-      ScriptObject locals = enclosingScope.GetParent();
-      LateBinding edvanon20__JavaScript = new LateBinding("ToString");
+      ScriptObject scope = enclosingScope.GetParent();
+      LateBinding valueToString = new LateBinding("ToString");
       // The linked variable's Value is used as text: a null Value fails at ToString.
-      edvanon20__JavaScript.obj = Convert.ToObject(
+      valueToString.obj = Convert.ToObject(
         ((IVariable) edvServer.edvar(pvarlink, edvClient, edvJSData)).Value, v);
       // The code name is the linked variable's value followed by psubvar. For example, a value
       // "X.Y" and psubvar ".Z" run code "X.Y.Z"; no separator is added.
       return_value = edvServer.edvcode(
-        (object) (Convert.ToString(edvanon20__JavaScript.Call(new Object[ 0 ], 
+        (object) (Convert.ToString(valueToString.Call(new Object[ 0 ], 
                                                               false, 
                                                               false, v), true) + psubvar), 
                                                               edvClient, edvJSData);
@@ -509,7 +497,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       localVars = ((StackFrame) enclosingScope).localVars;
       localVars[0] = edvClient;
       localVars[2] = edvJSData;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -519,12 +507,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static IVariable dcr(object @this, VsaEngine v, String varName, Variable edvSender) {
-      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) locals).localVars;
+      ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) scope).localVars;
       IVariable return_value;
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
-      locals = locals.GetParent();
+      scope = scope.GetParent();
       // A sender equal to null or undefined falls through to the server lookup.
       if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
         return_value = ((IVariable) edvSender[ varName ]);
@@ -534,7 +522,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       localVars = ((StackFrame) enclosingScope).localVars;
       localVars[0] = edvClient;
       localVars[2] = edvJSData;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -549,19 +537,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       IVariable return_value;
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
-      ScriptObject locals = enclosingScope.GetParent();
-      LateBinding edvanon21__JavaScript = new LateBinding("ToString");
-      edvanon21__JavaScript.obj = Convert.ToObject(
+      ScriptObject scope = enclosingScope.GetParent();
+      LateBinding valueToString = new LateBinding("ToString");
+      valueToString.obj = Convert.ToObject(
         ((IVariable) edvServer.edvar(varLinkName, edvClient, edvJSData)).Value, v);
       // If the first variable's Value is null, ToString fails before the second lookup.
       return_value = ((IVariable) edvServer.edvar(Convert.ToString(
-        edvanon21__JavaScript.Call(new Object[ 0 ], false, false, v), true), 
+        valueToString.Call(new Object[ 0 ], false, false, v), true), 
                                       edvClient, edvJSData));
       enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
       localVars[0] = edvClient;
       localVars[2] = edvJSData;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -570,18 +558,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static object dct(object @this, VsaEngine v, String varName) {
-      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) locals).localVars;
+      ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) scope).localVars;
       object return_value;
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
-      locals = locals.GetParent();
+      scope = scope.GetParent();
       return_value = ((IVariable) edvServer.edvar(varName, edvClient, edvJSData)).Value;
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
       localVars[0] = edvClient;
       localVars[2] = edvJSData;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -595,19 +583,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       object varValue, return_value;
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
-      ScriptObject locals = enclosingScope.GetParent();
-      LateBinding edvanon22__JavaScript = new LateBinding("GetType");
-      LateBinding edvanon23__JavaScript = new LateBinding("IsArray");
+      ScriptObject scope = enclosingScope.GetParent();
+      LateBinding getType = new LateBinding("GetType");
+      LateBinding isArray = new LateBinding("IsArray");
       // A null serialized value fails at GetType.
       varValue = ((IVariable) edvServer.edvar(varName, edvClient, edvJSData)).ValueSerialized;
-      LateBinding edvanon24__JavaScript = edvanon23__JavaScript;
-      LateBinding edvanon25__JavaScript = edvanon23__JavaScript;
-      edvanon22__JavaScript.obj = Convert.ToObject(varValue, v);
-      edvanon25__JavaScript.obj = Convert.ToObject(edvanon22__JavaScript.Call(
+      getType.obj = Convert.ToObject(varValue, v);
+      isArray.obj = Convert.ToObject(getType.Call(
         new Object[ 0 ], false, false, v), v);
       // Any array type yields DBNull, which the script side sees as null; every other value is
       // returned as it is.
-      if (Convert.ToBoolean(edvanon24__JavaScript.GetNonMissingValue(), true))
+      if (Convert.ToBoolean(isArray.GetNonMissingValue(), true))
         return_value = System.DBNull.Value;
       else
         return_value = varValue;
@@ -615,7 +601,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       localVars = ((StackFrame) enclosingScope).localVars;
       localVars[0] = edvClient;
       localVars[2] = edvJSData;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -624,12 +610,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static String dcv(object @this, VsaEngine v, String varName, Variable edvSender) {
-      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) locals).localVars;
+      ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) scope).localVars;
       string return_value;
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
-      locals = locals.GetParent();
+      scope = scope.GetParent();
       if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
         return_value = ((IVariable) edvSender[ varName ]).Name;
       } else
@@ -639,7 +625,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       localVars = ((StackFrame) enclosingScope).localVars;
       localVars[0] = edvClient;
       localVars[2] = edvJSData;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -649,10 +635,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static IVariable dcw(object @this, VsaEngine v, object source, String newName) {
-      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
+      ScriptObject scope = v.ScriptObjectStackTop().GetParent();
       IVariable return_value;
-      Client edvClient = (Client) ((StackFrame) locals).localVars[0];
-      locals = locals.GetParent();
+      Client edvClient = (Client) ((StackFrame) scope).localVars[0];
+      scope = scope.GetParent();
       // With no new name, the model variable is returned as built from source, with no clone.
       if (((object) newName) == null) {
         return_value = Variable.FromModel(source);
@@ -661,7 +647,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                                       FromModel(source), newName));
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       ((StackFrame) enclosingScope).localVars[0] = edvClient;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -671,19 +657,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static object dcx(object @this, VsaEngine v, object pvar, object args) {
-      ScriptObject locals = v.ScriptObjectStackTop().GetParent();
-      object[] localVars = ((StackFrame) locals).localVars;
+      ScriptObject scope = v.ScriptObjectStackTop().GetParent();
+      object[] localVars = ((StackFrame) scope).localVars;
       object return_value;
       Client edvClient = (Client) localVars[0];
       EDVJSData edvJSData = (EDVJSData) localVars[2];
-      locals = locals.GetParent();
+      scope = scope.GetParent();
       return_value = edvServer.edvcode(pvar, edvClient, (((object) args) == null ? edvJSData : new EDVJSData(
                                          args)));
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       localVars = ((StackFrame) enclosingScope).localVars;
       localVars[0] = edvClient;
       localVars[2] = edvJSData;
-      locals = enclosingScope.GetParent();
+      scope = enclosingScope.GetParent();
       return return_value;
     }
 
@@ -706,9 +692,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       try {
         // Script data is written to the caller's frame before the eval, so evaluated code sees the
         // current value.
-        ScriptObject locals__01 = v.ScriptObjectStackTop().GetParent();
-        ((StackFrame) locals__01).localVars[2] = edvJSData;
-        locals__01 = locals__01.GetParent();
+        ScriptObject scopeBefore = v.ScriptObjectStackTop().GetParent();
+        ((StackFrame) scopeBefore).localVars[2] = edvJSData;
+        scopeBefore = scopeBefore.GetParent();
         // The locals are copied into this function's frame so the evaluated text can read and
         // assign them by name.
         object[] localVars = ((StackFrame) v.ScriptObjectStackTop()).localVars;
@@ -721,13 +707,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         localVars[6] = edvJSData;
         // Evaluation runs in this function's frame, so the evaluated text can change line,
         // localValues and the other locals.
-        object return_value = Microsoft.JScript.Eval.JScriptEvaluate(
+        object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(
                                 toEval, v);
         // Reads back whatever the evaluated text changed, in both the caller's frame and this
         // function's frame.
-        ScriptObject locals = v.ScriptObjectStackTop().GetParent();
-        edvJSData = (EDVJSData) ((StackFrame) locals).localVars[2];
-        locals = locals.GetParent();
+        ScriptObject scopeAfter = v.ScriptObjectStackTop().GetParent();
+        edvJSData = (EDVJSData) ((StackFrame) scopeAfter).localVars[2];
+        scopeAfter = scopeAfter.GetParent();
         localVars = ((StackFrame) v.ScriptObjectStackTop()).localVars;
         line = (int) Convert.Coerce2(localVars[0], TypeCode.Int32, false);
         localValues = localVars[1];
@@ -737,7 +723,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         frameReturnValue = localVars[5];
         edvJSData = (EDVJSData) localVars[6];
         // The eval result replaces localValues, so the next Pause call receives it.
-        localValues = return_value;
+        localValues = evalResult;
       } catch (System.Exception exception) {
         // A failed eval is passed to the next Pause as "Error : " plus the message, and the loop
         // keeps going.
@@ -746,17 +732,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
       }
       // Final sync of the locals into both frames after the debugger ends the pause.
-      ScriptObject enclosingScope__01 = v.ScriptObjectStackTop().GetParent();
-      ((StackFrame) enclosingScope__01).localVars[2] = edvJSData;
-      enclosingScope = enclosingScope__01.GetParent();
-      object[] localVars__01 = ((StackFrame) v.ScriptObjectStackTop()).localVars;
-      localVars__01[0] = line;
-      localVars__01[1] = localValues;
-      localVars__01[2] = thisObject;
-      localVars__01[3] = toEval;
-      localVars__01[4] = msg;
-      localVars__01[5] = frameReturnValue;
-      localVars__01[6] = edvJSData;
+      ScriptObject scopeAtEnd = v.ScriptObjectStackTop().GetParent();
+      ((StackFrame) scopeAtEnd).localVars[2] = edvJSData;
+      enclosingScope = scopeAtEnd.GetParent();
+      object[] localVarsAtEnd = ((StackFrame) v.ScriptObjectStackTop()).localVars;
+      localVarsAtEnd[0] = line;
+      localVarsAtEnd[1] = localValues;
+      localVarsAtEnd[2] = thisObject;
+      localVarsAtEnd[3] = toEval;
+      localVarsAtEnd[4] = msg;
+      localVarsAtEnd[5] = frameReturnValue;
+      localVarsAtEnd[6] = edvJSData;
     }
   }
 }
