@@ -211,7 +211,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 _localVars19[13] = arguments;
                 _localVars19[14] = lKey;
                 _localVars19[15] = return_value;
-                object _ref56 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                object insertAndSaveChangingTarget = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                             ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.INSERTANDSAVE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Locals are read back after the call because a nested function may have written
                 // slots 0 and 2. The script variables must keep whatever value it left there.
@@ -223,7 +223,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 arguments = _localVars20[13];
                 lKey = Microsoft.JScript.Convert.ToString(_localVars20[14], true);
                 return_value = _localVars20[15];
-                insertAndSaveChanging.obj = Microsoft.JScript.Convert.ToObject(_ref56, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                insertAndSaveChanging.obj = Microsoft.JScript.Convert.ToObject(insertAndSaveChangingTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 // Changing is tested first, and Value is read only when it is true, following
                 // JScript && short-circuiting. A plain value read outside a change does nothing.
                 if (Microsoft.JScript.Convert.ToBoolean(insertAndSaveChanging.GetNonMissingValue(), true)) {
@@ -244,7 +244,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     _localVars27[13] = arguments;
                     _localVars27[14] = lKey;
                     _localVars27[15] = return_value;
-                    object _ref57 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                    object insertAndSaveValueTarget = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                 ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.INSERTANDSAVE"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                     object[] _localVars28 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                     edvClient = ((EDV.EDVServer.Client)(_localVars28[0]));
@@ -254,7 +254,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     arguments = _localVars28[13];
                     lKey = Microsoft.JScript.Convert.ToString(_localVars28[14], true);
                     return_value = _localVars28[15];
-                    insertAndSaveValue.obj = Microsoft.JScript.Convert.ToObject(_ref57, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    insertAndSaveValue.obj = Microsoft.JScript.Convert.ToObject(insertAndSaveValueTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                     // Only a change to a truthy value runs the sequence. Switching the flag off
                     // falls through with no side effects.
                     if (Microsoft.JScript.Convert.ToBoolean(insertAndSaveValue.GetNonMissingValue(), true)) {
@@ -275,7 +275,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         _localVars32[13] = arguments;
                         _localVars32[14] = lKey;
                         _localVars32[15] = return_value;
-                        object _ref58 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                        object rowIdValueTarget = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.ROW.ID"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         object[] _localVars33 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         edvClient = ((EDV.EDVServer.Client)(_localVars33[0]));
@@ -285,7 +285,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars33[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars33[14], true);
                         return_value = _localVars33[15];
-                        rowIdValue.obj = Microsoft.JScript.Convert.ToObject(_ref58, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        rowIdValue.obj = Microsoft.JScript.Convert.ToObject(rowIdValueTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // The current row key is captured before INSERT and OPEN, because
                         // reopening the table may move the current row. The saved key is written
                         // back at the restore step. If ROW.ID gives no value, the converted string
@@ -308,7 +308,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         _localVars37[13] = arguments;
                         _localVars37[14] = lKey;
                         _localVars37[15] = return_value;
-                        object _ref59 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                        object insertValueTarget = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.INSERT"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         object[] _localVars38 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         edvClient = ((EDV.EDVServer.Client)(_localVars38[0]));
@@ -318,7 +318,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars38[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars38[14], true);
                         return_value = _localVars38[15];
-                        insertValue.obj = Microsoft.JScript.Convert.ToObject(_ref59, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        insertValue.obj = Microsoft.JScript.Convert.ToObject(insertValueTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // INSERT must be set before OPEN, so that the reopened table contains the
                         // inserted row when the saved key is looked up again.
                         insertValue.SetValue(true);
@@ -339,7 +339,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         _localVars45[13] = arguments;
                         _localVars45[14] = lKey;
                         _localVars45[15] = return_value;
-                        object _ref60 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                        object openValueTarget = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.OPEN"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         object[] _localVars46 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         edvClient = ((EDV.EDVServer.Client)(_localVars46[0]));
@@ -349,7 +349,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars46[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars46[14], true);
                         return_value = _localVars46[15];
-                        openValue.obj = Microsoft.JScript.Convert.ToObject(_ref60, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        openValue.obj = Microsoft.JScript.Convert.ToObject(openValueTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // Reopening comes after the insert and before the key is restored. Setting
                         // ROW.ID before OPEN would have its effect replaced by the reopen.
                         openValue.SetValue(true);
@@ -370,7 +370,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         _localVars50[13] = arguments;
                         _localVars50[14] = lKey;
                         _localVars50[15] = return_value;
-                        object _ref61 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                        object restoredRowIdValueTarget = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.ROW.ID"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         object[] _localVars51 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         edvClient = ((EDV.EDVServer.Client)(_localVars51[0]));
@@ -383,7 +383,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         // it.
                         lKey = Microsoft.JScript.Convert.ToString(_localVars51[14], true);
                         return_value = _localVars51[15];
-                        restoredRowIdValue.obj = Microsoft.JScript.Convert.ToObject(_ref61, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        restoredRowIdValue.obj = Microsoft.JScript.Convert.ToObject(restoredRowIdValueTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // Restores the row that was current before the insert, so the user stays
                         // on the same record after saving.
                         restoredRowIdValue.SetValue(lKey);
@@ -404,7 +404,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         _localVars55[13] = arguments;
                         _localVars55[14] = lKey;
                         _localVars55[15] = return_value;
-                        object _ref62 = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
+                        object searchValueTarget = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), edvar, new object[] {
                                     ".{VELDETEC}.ADMIN.SAISIE.CEPAGE.DATATABLE.SEARCH"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         object[] _localVars56 = ((Microsoft.JScript.StackFrame)(((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
                         edvClient = ((EDV.EDVServer.Client)(_localVars56[0]));
@@ -414,7 +414,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         arguments = _localVars56[13];
                         lKey = Microsoft.JScript.Convert.ToString(_localVars56[14], true);
                         return_value = _localVars56[15];
-                        searchValue.obj = Microsoft.JScript.Convert.ToObject(_ref62, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                        searchValue.obj = Microsoft.JScript.Convert.ToObject(searchValueTarget, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                         // The search runs last, once the key is restored, so it starts from the
                         // restored row.
                         searchValue.SetValue(true);
@@ -657,7 +657,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     _localVars2[4] = msg;
                     _localVars2[5] = return_value;
                     _localVars2[6] = edvJSData;
-                    object _ref1 = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
+                    object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
                     Microsoft.JScript.ScriptObject enclosingScope9 = v.ScriptObjectStackTop().GetParent();
                     edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope9)).localVars[2]));
                     Microsoft.JScript.ScriptObject enclosingScope11 = enclosingScope9.GetParent();
@@ -671,7 +671,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     edvJSData = ((EDV.EDVServer.EDVJSData)(_localVars30[6]));
                     // The eval result replaces localValues after the read back, so it wins over
                     // any assignment the text made to localValues.
-                    localValues = _ref1;
+                    localValues = evalResult;
                 }
                 catch (System.Exception eval_x_ex) {
                     // A failing expression does not end the pause. Its message is sent back as
