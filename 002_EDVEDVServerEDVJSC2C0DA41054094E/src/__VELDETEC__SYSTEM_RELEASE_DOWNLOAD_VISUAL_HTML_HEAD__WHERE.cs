@@ -276,8 +276,8 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 		// buffer.
 		Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 		StringBuilder stringBuilder = (StringBuilder)((Microsoft.JScript.StackFrame)parent).localVars[3];
-		Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("ToString");
-		Microsoft.JScript.LateBinding obj2 = new Microsoft.JScript.LateBinding("ToString");
+		Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
 		// Strings pass through unchanged. Booleans become "true"/"false", and undefined and null
 		// become "". Everything else uses its own ToString, so a number 3 echoes as "3".
 		string text = Microsoft.JScript.Typeof.JScriptTypeof(expr);
@@ -289,8 +289,8 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 			}
 			else if (string.Equals(text, "datetime"))
 			{
-				obj.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-				expr = obj.Call(new object[0], false, false, v);
+				dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+				expr = dateToString.Call(new object[0], false, false, v);
 			}
 			else if (string.Equals(text, "undefined"))
 			{
@@ -302,8 +302,8 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 			}
 			else
 			{
-				obj2.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-				expr = obj2.Call(new object[0], false, false, v);
+				valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+				expr = valueToString.Call(new object[0], false, false, v);
 			}
 		}
 		// The buffer is created on first use and written back to the parent slot at the end, so
@@ -369,19 +369,19 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)array[0];
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)array[2];
 		Microsoft.JScript.ScriptFunction scriptFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(array[4], v);
-		Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("ToString");
-		Microsoft.JScript.LateBinding obj2 = new Microsoft.JScript.LateBinding("EndsWith");
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+		Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
 		// The variable named by pvarlink holds the name of another variable. Its value, as text,
 		// becomes the name to run.
-		obj.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-		varName = obj.Call(new object[0], false, false, v);
+		valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+		varName = valueToString.Call(new object[0], false, false, v);
 		// The suffix is only added when psubvar is non-empty and not already at the end. For
 		// example, with a link value of "Page" and psubvar ".Body" the result is "Page.Body",
 		// while a link value of "Page.Body" stays unchanged.
 		if (Microsoft.JScript.Convert.ToBoolean(Microsoft.JScript.Convert.Coerce2(psubvar, TypeCode.Boolean, true), true))
 		{
-			obj2.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-			if (!Microsoft.JScript.Convert.ToBoolean(obj2.Call(new object[1] { psubvar }, false, false, v), true))
+			endsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+			if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[1] { psubvar }, false, false, v), true))
 			{
 				varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 			}
@@ -414,12 +414,12 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 		object result;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)array[0];
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)array[2];
-		Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("ToString");
-		obj.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+		valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 		// Unlike the echoing variant, the suffix is always appended, with no check. For example, a
 		// link value of "Page" and psubvar ".Body" runs "Page.Body", and "Page.Body" with ".Body"
 		// runs "Page.Body.Body".
-		result = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(obj.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
+		result = EDV.EDVServer.edvServer.edvcode((object)(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
 		Microsoft.JScript.ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
 		object[] array2 = ((Microsoft.JScript.StackFrame)parent2).localVars;
 		array2[0] = edvClient;
@@ -453,11 +453,11 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 		EDV.EDVInterfaces.IVariable result;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)array[0];
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)array[2];
-		Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("ToString");
+		Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
 		// Two lookups: the first variable's value, as text, is the name of the variable returned.
 		// For example, if "Link" holds "Target", the result is the variable "Target".
-		obj.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-		result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(obj.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+		valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+		result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
 		Microsoft.JScript.ScriptObject parent2 = v.ScriptObjectStackTop().GetParent();
 		object[] array2 = ((Microsoft.JScript.StackFrame)parent2).localVars;
 		array2[0] = edvClient;
@@ -489,14 +489,14 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 		object result;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)array[0];
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)array[2];
-		Microsoft.JScript.LateBinding obj = new Microsoft.JScript.LateBinding("GetType");
-		Microsoft.JScript.LateBinding obj2 = new Microsoft.JScript.LateBinding("IsArray");
+		Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+		Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
 		// ToString on the type object is avoided; only IsArray decides. Array-shaped serialized
 		// values are returned as null, and anything else is returned unchanged.
 		object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-		obj.obj = Microsoft.JScript.Convert.ToObject(value, v);
-		obj2.obj = Microsoft.JScript.Convert.ToObject(obj.Call(new object[0], false, false, v), v);
-		if (Microsoft.JScript.Convert.ToBoolean(obj2.GetNonMissingValue(), true))
+		getType.obj = Microsoft.JScript.Convert.ToObject(value, v);
+		isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+		if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))
 		{
 			result = DBNull.Value;
 		}
@@ -588,7 +588,7 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				array[4] = msg;
 				array[5] = returnValue;
 				array[6] = edvJSData;
-				object localValues2 = Microsoft.JScript.Eval.JScriptEvaluate(text, v);
+				object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(text, v);
 				Microsoft.JScript.ScriptObject parent3 = v.ScriptObjectStackTop().GetParent();
 				edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)parent3).localVars[2];
 				object[] array2 = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
@@ -601,7 +601,7 @@ public class __VELDETEC__SYSTEM_RELEASE_DOWNLOAD_VISUAL_HTML_HEAD__WHERE : JSCVa
 				edvJSData = (EDV.EDVServer.EDVJSData)array2[6];
 				// The evaluation result replaces localValues after the reload, so it wins over any
 				// assignment to localValues made by the evaluated code.
-				localValues = localValues2;
+				localValues = evalResult;
 			}
 			catch (Exception exception)
 			{
