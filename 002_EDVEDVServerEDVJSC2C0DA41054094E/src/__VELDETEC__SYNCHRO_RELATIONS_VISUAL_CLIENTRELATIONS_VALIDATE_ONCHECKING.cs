@@ -339,33 +339,33 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Nested functions read edvClient and edvJSData from the enclosing frame's slots 0 and
 			// 2; they are copied back to the same slots afterwards so the enclosing frame sees the
 			// same values after the call.
-			Microsoft.JScript.ScriptObject stk1 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] l1 = ((Microsoft.JScript.StackFrame)stk1).localVars;
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) l1[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) l1[2];
-			stk1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			parent.GetParent();
 			
 			LateBinding toString = new LateBinding("ToString");
 			toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 			result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(toString.Call(new System.Object[0], false, false, v), true), psubvar), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			System.Object[] loc = ((Microsoft.JScript.StackFrame)par).localVars;
-			loc[0] = edvClient;
-			loc[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable edvar(System.Object This, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] l1 = ((Microsoft.JScript.StackFrame)parent1).localVars;
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			EDV.EDVInterfaces.IVariable result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) l1[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) l1[2];
-			parent1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			parent.GetParent();
 			
 			// When a sender variable is given, the name is resolved relative to it; otherwise it
 			// is looked up through the server for this client and data.
@@ -375,63 +375,63 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 else {
 			result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			System.Object[] loc = ((Microsoft.JScript.StackFrame)par).localVars;
-			loc[0] = edvClient;
-			loc[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable edvarlinked(System.Object This, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
 		{
-			Microsoft.JScript.ScriptObject stk1 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] l1 = ((Microsoft.JScript.StackFrame)stk1).localVars;
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			EDV.EDVInterfaces.IVariable result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) l1[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) l1[2];
-			stk1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			parent.GetParent();
 			
 			LateBinding toString = new LateBinding("ToString");
 			toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
 			result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toString.Call(new System.Object[0], false, false, v), true), edvClient, edvJSData);
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			System.Object[] loc = ((Microsoft.JScript.StackFrame)par).localVars;
-			loc[0] = edvClient;
-			loc[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object edvarvalue(System.Object This, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject parent1 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] l1 = ((Microsoft.JScript.StackFrame)parent1).localVars;
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) l1[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) l1[2];
-			parent1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			parent.GetParent();
 			
 			result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			System.Object[] loc = ((Microsoft.JScript.StackFrame)par).localVars;
-			loc[0] = edvClient;
-			loc[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object edvarvalueserialized(System.Object This, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
-			Microsoft.JScript.ScriptObject stk1 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] l1 = ((Microsoft.JScript.StackFrame)stk1).localVars;
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) l1[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) l1[2];
-			stk1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			parent.GetParent();
 			
 			LateBinding getType = new LateBinding("GetType");
 			LateBinding isArray = new LateBinding("IsArray");
@@ -441,23 +441,23 @@ else {
 			// Array-typed serialized values are returned as DBNull; anything else is returned
 			// unchanged.
 			if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) result = System.DBNull.Value; else result = value;
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			System.Object[] loc = ((Microsoft.JScript.StackFrame)par).localVars;
-			loc[0] = edvClient;
-			loc[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static System.String edvarname(System.Object This, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject stk1 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] l1 = ((Microsoft.JScript.StackFrame)stk1).localVars;
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.String result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) l1[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) l1[2];
-			stk1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			parent.GetParent();
 			
 			if (!Equality.JScriptEquals((System.Object)edvSender, (System.Object)null)) {
 			result = edvSender[varName].Name;
@@ -465,21 +465,21 @@ else {
 else {
 			result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			System.Object[] loc = ((Microsoft.JScript.StackFrame)par).localVars;
-			loc[0] = edvClient;
-			loc[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable edvnew(System.Object This, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
 		{
-			Microsoft.JScript.ScriptObject stk1 = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame)stk1).localVars[0];
-			stk1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame)parent).localVars[0];
+			parent.GetParent();
 			// Without a new name the model variable is returned as built; with one it is cloned
 			// under that name for this client.
 			if ((System.Object)newName == null) {
@@ -487,30 +487,30 @@ else {
 			} else {
 				result = edvClient.Clone((EDV.EDVInterfaces.IVariable) EDV.EDVServer.Variable.FromModel(source), newName);
 			}
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)par).localVars[0] = edvClient;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)parentAtEnd).localVars[0] = edvClient;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object edvcode(System.Object This, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
 		{
-			Microsoft.JScript.ScriptObject stk1 = v.ScriptObjectStackTop().GetParent();
-			System.Object[] l1 = ((Microsoft.JScript.StackFrame)stk1).localVars;
+			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
+			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) l1[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) l1[2];
-			stk1.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			parent.GetParent();
 			
 			// Fresh call data is built from args when given; otherwise the caller's edvJSData is
 			// passed on.
 			result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			System.Object[] loc = ((Microsoft.JScript.StackFrame)par).localVars;
-			loc[0] = edvClient;
-			loc[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
+			parentAtEnd.GetParent();
 			return result;
 		}
 		
@@ -535,26 +535,26 @@ else {
 					caller.GetParent();
 					// Locals are written to the frame before eval and read back after, so
 					// evaluated code can see and change them.
-					System.Object[] l = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-					l[0] = line;
-					l[1] = localValues;
-					l[2] = thisObject;
-					l[3] = toEval;
-					l[4] = msg;
-					l[5] = returnValue;
-					l[6] = edvJSData;
+					System.Object[] locals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+					locals[0] = line;
+					locals[1] = localValues;
+					locals[2] = thisObject;
+					locals[3] = toEval;
+					locals[4] = msg;
+					locals[5] = returnValue;
+					locals[6] = edvJSData;
 					System.Object evaluated = Eval.JScriptEvaluate(toEval, v);
 					caller = v.ScriptObjectStackTop().GetParent();
 					edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame)caller).localVars[2];
 					caller.GetParent();
-					l = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-					line = (int)Microsoft.JScript.Convert.Coerce2(l[0], TypeCode.Int32, false);
-					localValues = l[1];
-					thisObject = l[2];
-					toEval = Microsoft.JScript.Convert.ToString(l[3], true);
-					msg = l[4];
-					returnValue = l[5];
-					edvJSData = (EDV.EDVServer.EDVJSData) l[6];
+					locals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+					line = (int)Microsoft.JScript.Convert.Coerce2(locals[0], TypeCode.Int32, false);
+					localValues = locals[1];
+					thisObject = locals[2];
+					toEval = Microsoft.JScript.Convert.ToString(locals[3], true);
+					msg = locals[4];
+					returnValue = locals[5];
+					edvJSData = (EDV.EDVServer.EDVJSData) locals[6];
 					// The evaluation result becomes the values shown at the next pause.
 					localValues = evaluated;
 				} catch (System.Exception e) {
@@ -567,9 +567,9 @@ else {
 			
 			// On exit, edvJSData and the locals are written back so both frames hold the final
 			// values.
-			Microsoft.JScript.ScriptObject par = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)par).localVars[2] = edvJSData;
-			par.GetParent();
+			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)parentAtEnd).localVars[2] = edvJSData;
+			parentAtEnd.GetParent();
 			System.Object[] own = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 			own[0] = line;
 			own[1] = localValues;
