@@ -212,9 +212,9 @@ if (newLine) {
 else {
     _echocode.Append(expr);
 }
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)(_parent_)).localVars[3] = _echocode;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars[3] = _echocode;
+parentAtEnd.GetParent();
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
@@ -227,25 +227,25 @@ EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
 echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localVars[4], v)));
 Microsoft.JScript.ScriptObject _parent1 = _parent.GetParent();
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-localVars_[4] = echo;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+object[] slotsBefore = ((Microsoft.JScript.StackFrame)(parentBefore)).localVars;
+slotsBefore[0] = edvClient;
+slotsBefore[2] = edvJSData;
+slotsBefore[4] = echo;
+parentBefore.GetParent();
 Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object [] {EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData))}, false, false, v);
-Microsoft.JScript.ScriptObject _parent__ = v.ScriptObjectStackTop().GetParent();
-object[] localVars__ = ((Microsoft.JScript.StackFrame)(_parent__)).localVars;
-edvClient = ((EDV.EDVServer.Client)(localVars__[0]));
-edvJSData = ((EDV.EDVServer.EDVJSData)(localVars__[2]));
-echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localVars__[4], v)));
-_parent__.GetParent();
-Microsoft.JScript.ScriptObject _parent___ = v.ScriptObjectStackTop().GetParent();
-object[] localVars___ = ((Microsoft.JScript.StackFrame)(_parent___)).localVars;
-localVars___[0] = edvClient;
-localVars___[2] = edvJSData;
-localVars___[4] = echo;
-_parent___.GetParent();
+Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+edvClient = ((EDV.EDVServer.Client)(slotsAfter[0]));
+edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfter[2]));
+echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(slotsAfter[4], v)));
+parentAfter.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+slotsAtEnd[4] = echo;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -268,25 +268,25 @@ if (((bool)(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, 
         varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
     }
 }
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-localVars_[4] = echo;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+object[] slotsBefore = ((Microsoft.JScript.StackFrame)(parentBefore)).localVars;
+slotsBefore[0] = edvClient;
+slotsBefore[2] = edvJSData;
+slotsBefore[4] = echo;
+parentBefore.GetParent();
 Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object [] {EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
-Microsoft.JScript.ScriptObject _parent__ = v.ScriptObjectStackTop().GetParent();
-object[] localVars__ = ((Microsoft.JScript.StackFrame)(_parent__)).localVars;
-edvClient = ((EDV.EDVServer.Client)(localVars__[0]));
-edvJSData = ((EDV.EDVServer.EDVJSData)(localVars__[2]));
-echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localVars__[4], v)));
-_parent__.GetParent();
-Microsoft.JScript.ScriptObject _parent___ = v.ScriptObjectStackTop().GetParent();
-object[] localVars___ = ((Microsoft.JScript.StackFrame)(_parent___)).localVars;
-localVars___[0] = edvClient;
-localVars___[2] = edvJSData;
-localVars___[4] = echo;
-_parent___.GetParent();
+Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+object[] slotsAfter = ((Microsoft.JScript.StackFrame)(parentAfter)).localVars;
+edvClient = ((EDV.EDVServer.Client)(slotsAfter[0]));
+edvJSData = ((EDV.EDVServer.EDVJSData)(slotsAfter[2]));
+echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(slotsAfter[4], v)));
+parentAfter.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+slotsAtEnd[4] = echo;
+parentAtEnd.GetParent();
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
@@ -300,11 +300,11 @@ Microsoft.JScript.ScriptObject _parent1 = _parent.GetParent();
 Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
 toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 result = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true) + psubvar), edvClient, edvJSData);
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -322,11 +322,11 @@ if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
 else {
     result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 }
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -341,11 +341,11 @@ Microsoft.JScript.ScriptObject _parent1 = _parent.GetParent();
 Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
 toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
 result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -358,11 +358,11 @@ EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
 Microsoft.JScript.ScriptObject _parent1 = _parent.GetParent();
 result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -386,11 +386,11 @@ if (Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), tru
 else {
     result = value;
 }
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -408,11 +408,11 @@ if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
 else {
     result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 }
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -428,10 +428,10 @@ if (newName == null) {
 else {
     result = edvClient.Clone(((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source))), newName);
 }
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+parentAtEnd.GetParent();
             return result;
         }
         
@@ -444,17 +444,17 @@ EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
 Microsoft.JScript.ScriptObject _parent1 = _parent.GetParent();
 result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
-Microsoft.JScript.ScriptObject _parent_ = v.ScriptObjectStackTop().GetParent();
-object[] localVars_ = ((Microsoft.JScript.StackFrame)(_parent_)).localVars;
-localVars_[0] = edvClient;
-localVars_[2] = edvJSData;
-_parent_.GetParent();
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars;
+slotsAtEnd[0] = edvClient;
+slotsAtEnd[2] = edvJSData;
+parentAtEnd.GetParent();
             return result;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | (Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
         public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
-            object msg_224 = null;
+            object msg = null;
 object returnValue = null;
 string toEval;
 Microsoft.JScript.ScriptObject _parent = v.ScriptObjectStackTop().GetParent();
@@ -462,47 +462,47 @@ Microsoft.JScript.ScriptObject _parent1 = _parent.GetParent();
 EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(_parent)).localVars[2]));
 while ((toEval = EDV.EDVServer.EDVDebug.Pause((Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? 0 : edvJSData.edvDebugId), line, localValues, (!(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this))) != null) {
     try {
-        Microsoft.JScript.ScriptObject _parent__ = v.ScriptObjectStackTop().GetParent();
-        ((Microsoft.JScript.StackFrame)(_parent__)).localVars[2] = edvJSData;
-        _parent__.GetParent();
+        Microsoft.JScript.ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+        ((Microsoft.JScript.StackFrame)(parentBefore)).localVars[2] = edvJSData;
+        parentBefore.GetParent();
         object[] localVars = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
         localVars[0] = line;
         localVars[1] = localValues;
         localVars[2] = thisObject;
         localVars[3] = toEval;
-        localVars[4] = msg_224;
+        localVars[4] = msg;
         localVars[5] = returnValue;
         localVars[6] = edvJSData;
         object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-        Microsoft.JScript.ScriptObject _parent___ = v.ScriptObjectStackTop().GetParent();
-        edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(_parent___)).localVars[2]));
-        _parent___.GetParent();
-        object[] localVars_ = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-        line = ((int)(Microsoft.JScript.Convert.Coerce2(localVars_[0], System.TypeCode.Int32, false)));
-        localValues = localVars_[1];
-        thisObject = localVars_[2];
-        toEval = Microsoft.JScript.Convert.ToString(localVars_[3], true);
-        msg_224 = localVars_[4];
-        returnValue = localVars_[5];
-        edvJSData = ((EDV.EDVServer.EDVJSData)(localVars_[6]));
+        Microsoft.JScript.ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
+        edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(parentAfter)).localVars[2]));
+        parentAfter.GetParent();
+        object[] localVarsAfter = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+        line = ((int)(Microsoft.JScript.Convert.Coerce2(localVarsAfter[0], System.TypeCode.Int32, false)));
+        localValues = localVarsAfter[1];
+        thisObject = localVarsAfter[2];
+        toEval = Microsoft.JScript.Convert.ToString(localVarsAfter[3], true);
+        msg = localVarsAfter[4];
+        returnValue = localVarsAfter[5];
+        edvJSData = ((EDV.EDVServer.EDVJSData)(localVarsAfter[6]));
         localValues = evaluated;
     }
-    catch (System.Exception msg) {
-        msg_224 = Microsoft.JScript.Try.JScriptExceptionValue(msg, v);
-        localValues = ("Error : " + Microsoft.JScript.Convert.ToString(msg_224, true));
+    catch (System.Exception exception) {
+        msg = Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
+        localValues = ("Error : " + Microsoft.JScript.Convert.ToString(msg, true));
     }
 }
-Microsoft.JScript.ScriptObject _parent____ = v.ScriptObjectStackTop().GetParent();
-((Microsoft.JScript.StackFrame)(_parent____)).localVars[2] = edvJSData;
-_parent____.GetParent();
-object[] localVars__ = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
-localVars__[0] = line;
-localVars__[1] = localValues;
-localVars__[2] = thisObject;
-localVars__[3] = toEval;
-localVars__[4] = msg_224;
-localVars__[5] = returnValue;
-localVars__[6] = edvJSData;
+Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+((Microsoft.JScript.StackFrame)(parentAtEnd)).localVars[2] = edvJSData;
+parentAtEnd.GetParent();
+object[] localVarsAtEnd = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
+localVarsAtEnd[0] = line;
+localVarsAtEnd[1] = localValues;
+localVarsAtEnd[2] = thisObject;
+localVarsAtEnd[3] = toEval;
+localVarsAtEnd[4] = msg;
+localVarsAtEnd[5] = returnValue;
+localVarsAtEnd[6] = edvJSData;
         }
     }
 }
