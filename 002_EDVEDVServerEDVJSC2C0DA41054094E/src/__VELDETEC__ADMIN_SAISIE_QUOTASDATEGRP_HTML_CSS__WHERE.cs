@@ -294,12 +294,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Output builder. It stays null until echo creates one in frame slot 3, and it
                 // only reaches this local through LoadLocals.
-                System.Text.StringBuilder v;
+                System.Text.StringBuilder builder;
                 object session;
                 object arguments;
-                Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("Where");
-                Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("CSS");
-                v = null;
+                Microsoft.JScript.LateBinding where = new Microsoft.JScript.LateBinding("Where");
+                Microsoft.JScript.LateBinding css = new Microsoft.JScript.LateBinding("CSS");
+                builder = null;
                 // session and arguments fall back to null when there is no client or no call data.
                 session = ((!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value)) ? edvClient.jsObject : null);
                 arguments = ((!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)) ? edvJSData.Arguments : null);
@@ -319,54 +319,54 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             edvDebugPause};
                 // Stores the locals so the nested helpers find client, data and functions in the
                 // frame before any script code runs.
-                this.StoreLocals(edvClient, edvSender, edvJSData, v, functions, session, arguments, result);
+                this.StoreLocals(edvClient, edvSender, edvJSData, builder, functions, session, arguments, result);
                 object thisObj = ((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject();
                 Microsoft.JScript.ScriptFunction curFunc = echo;
                 // Single-argument array for the echo call. Its only element is filled with the
                 // output of CSS.Where below.
                 object[] args = new object[] {            null};
-                this.StoreLocals(edvClient, edvSender, edvJSData, v, functions, session, arguments, result);
-                this.StoreLocals(edvClient, edvSender, edvJSData, v, functions, session, arguments, result);
+                this.StoreLocals(edvClient, edvSender, edvJSData, builder, functions, session, arguments, result);
+                this.StoreLocals(edvClient, edvSender, edvJSData, builder, functions, session, arguments, result);
                 // Looks up edv["{WEB}"] through late binding, with the page's default this object.
-                object prop = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), EDV.EDVServer.EDVJSC.JSCVariable.edv, new object[] {    
+                object web = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), EDV.EDVServer.EDVJSC.JSCVariable.edv, new object[] {    
                                 "{WEB}"}, false, true, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Reloads the locals in case the lookup changed frame slots.
-                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref v, ref session, ref arguments, ref result);
-                lateBinding0.obj = Microsoft.JScript.Convert.ToObject(prop, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref builder, ref session, ref arguments, ref result);
+                css.obj = Microsoft.JScript.Convert.ToObject(web, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Resolves the CSS member of the web module. Where is then called on that object
                 // with (edvSender, arguments, edvClient), the same order the script source uses.
-                lateBinding.obj = Microsoft.JScript.Convert.ToObject(lateBinding0.GetNonMissingValue(), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                object otmp = lateBinding.Call(new object[] {        edvSender, arguments, edvClient}, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref v, ref session, ref arguments, ref result);
-                args[0] = otmp;
+                where.obj = Microsoft.JScript.Convert.ToObject(css.GetNonMissingValue(), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                object cssOutput = where.Call(new object[] {        edvSender, arguments, edvClient}, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref builder, ref session, ref arguments, ref result);
+                args[0] = cssOutput;
                 // Echoes the shared filter styling first, so the table rules echoed next come
                 // after it in the output.
                 Microsoft.JScript.LateBinding.CallValue(thisObj, curFunc, args, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 // Picks up the builder that echo may have just created in slot 3.
-                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref v, ref session, ref arguments, ref result);
-                // Stores v back so the second echo appends to the same builder instead of starting
+                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref builder, ref session, ref arguments, ref result);
+                // Stores builder back so the second echo appends to that builder instead of starting
                 // a new one.
-                this.StoreLocals(edvClient, edvSender, edvJSData, v, functions, session, arguments, result);
+                this.StoreLocals(edvClient, edvSender, edvJSData, builder, functions, session, arguments, result);
                 Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(((Microsoft.JScript.INeedEngine)(this)).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                             "\r\n<style>\r\ntable.EDVDataTable > tbody > tr > th {\r\n    background-colo" +
                             "r: #D7D7C8;\r\n    font-weight: bold;\r\n}\r\ntable.EDVDataTable > tbody > " +
                             "tr > th > ul {\r\n    font-weight: normal;\r\n\tlist-style: none;\r\n\tmargi" +
                             "n:0;\r\n\tpadding:0;\r\n}\r\n</style>"}, false, false, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                // Loads the builder after the last echo; without this, v would still be null when
-                // echo created the builder.
-                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref v, ref session, ref arguments, ref result);
+                // Loads the builder after the last echo; without this, builder would still be null
+                // when echo created the builder.
+                this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref builder, ref session, ref arguments, ref result);
                 // Null and DBNull.Value compare equal under JScriptEquals. So when nothing was
                 // echoed, the result is DBNull.Value rather than an empty string.
-                if ((!Microsoft.JScript.Equality.JScriptEquals(v, System.DBNull.Value))) {
-                    this.StoreLocals(edvClient, edvSender, edvJSData, v, functions, session, arguments, result);
-                    string tmp = v.ToString();
-                    this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref v, ref session, ref arguments, ref result);
-                    result = tmp;
+                if ((!Microsoft.JScript.Equality.JScriptEquals(builder, System.DBNull.Value))) {
+                    this.StoreLocals(edvClient, edvSender, edvJSData, builder, functions, session, arguments, result);
+                    string text = builder.ToString();
+                    this.LoadLocals(ref edvClient, ref edvSender, ref edvJSData, ref builder, ref session, ref arguments, ref result);
+                    result = text;
                 } else {
                     result = System.DBNull.Value;
                 }
                 // Keeps the return-value slot in step with result before the frame is popped.
-                this.StoreLocals(edvClient, edvSender, edvJSData, v, functions, session, arguments, result);
+                this.StoreLocals(edvClient, edvSender, edvJSData, builder, functions, session, arguments, result);
             }
             finally {
                 ((Microsoft.JScript.INeedEngine)(this)).GetEngine().PopScriptObject();
@@ -385,10 +385,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject activation = _engine.ScriptObjectStackTop().GetParent();
             System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(activation)).localVars[3]));
             activation.GetParent();
-            Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("ToString");
-            string tmp = Microsoft.JScript.Typeof.JScriptTypeof(expr);
-            switch (tmp) {
+            Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+            string type = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+            switch (type) {
                 case "string":
                     break;
                 case "boolean":
@@ -396,22 +396,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     expr = (Microsoft.JScript.Convert.ToBoolean(expr, true) ? "true" : "false");
                     break;
                 case "datetime":
-                    lateBinding.obj = Microsoft.JScript.Convert.ToObject(expr, _engine);
-                    expr = lateBinding.Call(new object[0], false, false, _engine);
+                    dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, _engine);
+                    expr = dateToString.Call(new object[0], false, false, _engine);
                     break;
                 case "undefined":
                     expr = "";
                     break;
                 default:
-                    object tmp0;
+                    object text;
                     // Null or DBNull values become an empty string rather than the text "null".
                     if (Microsoft.JScript.Equality.JScriptEquals(expr, System.DBNull.Value)) {
-                        tmp0 = "";
+                        text = "";
                     } else {
-                        lateBinding0.obj = Microsoft.JScript.Convert.ToObject(expr, _engine);
-                        tmp0 = lateBinding0.Call(new object[0], false, false, _engine);
+                        valueToString.obj = Microsoft.JScript.Convert.ToObject(expr, _engine);
+                        text = valueToString.Call(new object[0], false, false, _engine);
                     }
-                    expr = tmp0;
+                    expr = text;
                     break;
             }
             // Creates the builder on first echo. Every later echo appends to the builder stored
@@ -448,28 +448,28 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(temp[2]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(temp[4], _engine)));
             activation.GetParent();
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            temp0[4] = echo;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerSlots[4] = echo;
+            callerScope.GetParent();
             // The code is evaluated before echo is called, so any output the code itself echoes
             // comes before its returned value.
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(_engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData))}, false, false, _engine);
-            activation0 = _engine.ScriptObjectStackTop().GetParent();
-            temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            edvClient = ((EDV.EDVServer.Client)(temp0[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(temp0[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(temp0[4], _engine)));
-            activation0.GetParent();
-            activation0 = _engine.ScriptObjectStackTop().GetParent();
-            temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            temp0[4] = echo;
-            activation0.GetParent();
+            callerScope = _engine.ScriptObjectStackTop().GetParent();
+            callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(callerSlots[4], _engine)));
+            callerScope.GetParent();
+            callerScope = _engine.ScriptObjectStackTop().GetParent();
+            callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerSlots[4] = echo;
+            callerScope.GetParent();
             return result;
         }
         
@@ -486,40 +486,40 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(temp[2]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(temp[4], _engine)));
             activation.GetParent();
-            Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("EndsWith");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, _engine);
-            object result = lateBinding.Call(new object[0], false, false, _engine);
+            Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding endsWith = new Microsoft.JScript.LateBinding("EndsWith");
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, _engine);
+            object result = valueToString.Call(new object[0], false, false, _engine);
             // An empty or null psubvar is falsy, so the name is used as read.
             if (((bool)(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)))) {
-                lateBinding0.obj = Microsoft.JScript.Convert.ToObject(result, _engine);
-                if ((!Microsoft.JScript.Convert.ToBoolean(lateBinding0.Call(new object[] {
+                endsWith.obj = Microsoft.JScript.Convert.ToObject(result, _engine);
+                if ((!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[] {
                                     psubvar}, false, false, _engine), true))) {
                     result = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(result, true), psubvar);
                 }
             }
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            temp0[4] = echo;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerSlots[4] = echo;
+            callerScope.GetParent();
             // Frame slots are refreshed first, because echo and the evaluated code read client,
             // data and echo from the enclosing frame.
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(_engine.ScriptObjectStackTop())).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(result, edvClient, edvJSData)}, false, false, _engine);
-            activation0 = _engine.ScriptObjectStackTop().GetParent();
-            temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            edvClient = ((EDV.EDVServer.Client)(temp0[0]));
-            edvJSData = ((EDV.EDVServer.EDVJSData)(temp0[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(temp0[4], _engine)));
-            activation0.GetParent();
-            activation0 = _engine.ScriptObjectStackTop().GetParent();
-            temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            temp0[4] = echo;
-            activation0.GetParent();
+            callerScope = _engine.ScriptObjectStackTop().GetParent();
+            callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            edvClient = ((EDV.EDVServer.Client)(callerSlots[0]));
+            edvJSData = ((EDV.EDVServer.EDVJSData)(callerSlots[2]));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(callerSlots[4], _engine)));
+            callerScope.GetParent();
+            callerScope = _engine.ScriptObjectStackTop().GetParent();
+            callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerSlots[4] = echo;
+            callerScope.GetParent();
         }
         
         /// <summary>
@@ -535,14 +535,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(temp[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(temp[2]));
             activation.GetParent();
-            Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, _engine);
-            result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0], false, false, _engine), true), psubvar), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            activation0.GetParent();
+            Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, _engine);
+            result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[0], false, false, _engine), true), psubvar), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerScope.GetParent();
             return result;
         }
         
@@ -564,11 +564,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             } else {
                 result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerScope.GetParent();
             return result;
         }
         
@@ -585,14 +585,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(temp[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(temp[2]));
             activation.GetParent();
-            Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("ToString");
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, _engine);
-            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(lateBinding.Call(new object[0], false, false, _engine), true), edvClient, edvJSData);
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            activation0.GetParent();
+            Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
+            valueToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, _engine);
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(valueToString.Call(new object[0], false, false, _engine), true), edvClient, edvJSData);
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerScope.GetParent();
             return result;
         }
         
@@ -606,11 +606,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(temp[2]));
             activation.GetParent();
             result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerScope.GetParent();
             return result;
         }
         
@@ -627,22 +627,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(temp[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(temp[2]));
             activation.GetParent();
-            Microsoft.JScript.LateBinding lateBinding = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding lateBinding0 = new Microsoft.JScript.LateBinding("IsArray");
+            Microsoft.JScript.LateBinding getType = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArray = new Microsoft.JScript.LateBinding("IsArray");
             result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            lateBinding.obj = Microsoft.JScript.Convert.ToObject(result, _engine);
-            lateBinding0.obj = Microsoft.JScript.Convert.ToObject(lateBinding.Call(new object[0], false, false, _engine), _engine);
+            getType.obj = Microsoft.JScript.Convert.ToObject(result, _engine);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, _engine), _engine);
             object value;
-            if (Microsoft.JScript.Convert.ToBoolean(lateBinding0.GetNonMissingValue(), true)) {
+            if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) {
                 value = System.DBNull.Value;
             } else {
                 value = result;
             }
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerScope.GetParent();
             return value;
         }
         
@@ -660,11 +660,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             } else {
                 result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerScope.GetParent();
             return result;
         }
         
@@ -684,9 +684,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             } else {
                 result = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
             }
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(activation0)).localVars[0] = edvClient;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(callerScope)).localVars[0] = edvClient;
+            callerScope.GetParent();
             return result;
         }
         
@@ -704,11 +704,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(temp[2]));
             activation.GetParent();
             result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
-            Microsoft.JScript.ScriptObject activation0 = _engine.ScriptObjectStackTop().GetParent();
-            object[] temp0 = ((Microsoft.JScript.StackFrame)(activation0)).localVars;
-            temp0[0] = edvClient;
-            temp0[2] = edvJSData;
-            activation0.GetParent();
+            Microsoft.JScript.ScriptObject callerScope = _engine.ScriptObjectStackTop().GetParent();
+            object[] callerSlots = ((Microsoft.JScript.StackFrame)(callerScope)).localVars;
+            callerSlots[0] = edvClient;
+            callerSlots[2] = edvJSData;
+            callerScope.GetParent();
             return result;
         }
         
@@ -726,42 +726,42 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             string toEval = null;
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(activation)).localVars[2]));
             activation.GetParent();
-            Microsoft.JScript.ScriptObject activation0;
-            object[] temp0;
+            Microsoft.JScript.ScriptObject callerScope;
+            object[] locals;
             for (; ((toEval = EDV.EDVServer.EDVDebug.Pause(((!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)) ? edvJSData.edvDebugId : 0L), line, localValues, ((Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? _fscriptFunctionThis : thisObject))) != null); ) {
                 try {
-                    activation0 = _engine.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)(activation0)).localVars[2] = edvJSData;
-                    activation0.GetParent();
+                    callerScope = _engine.ScriptObjectStackTop().GetParent();
+                    ((Microsoft.JScript.StackFrame)(callerScope)).localVars[2] = edvJSData;
+                    callerScope.GetParent();
                     // All locals are copied into this function's frame before eval, so the
                     // evaluated text can read and change them.
-                    temp0 = ((Microsoft.JScript.StackFrame)(_engine.ScriptObjectStackTop())).localVars;
-                    temp0[0] = line;
-                    temp0[1] = localValues;
-                    temp0[2] = thisObject;
-                    temp0[3] = toEval;
-                    temp0[4] = msg;
-                    temp0[5] = result;
-                    temp0[6] = edvJSData;
+                    locals = ((Microsoft.JScript.StackFrame)(_engine.ScriptObjectStackTop())).localVars;
+                    locals[0] = line;
+                    locals[1] = localValues;
+                    locals[2] = thisObject;
+                    locals[3] = toEval;
+                    locals[4] = msg;
+                    locals[5] = result;
+                    locals[6] = edvJSData;
                     // Evaluates the debugger text in the current scope. A throw jumps to the catch
                     // block, leaving the locals as they were before the eval.
-                    object obj = Microsoft.JScript.Eval.JScriptEvaluate(toEval, _engine);
-                    activation0 = _engine.ScriptObjectStackTop().GetParent();
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(activation0)).localVars[2]));
-                    activation0.GetParent();
+                    object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, _engine);
+                    callerScope = _engine.ScriptObjectStackTop().GetParent();
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(callerScope)).localVars[2]));
+                    callerScope.GetParent();
                     // Reloads the locals from the frame, so assignments made by the evaluated text
                     // stay in effect for the next pause.
-                    temp0 = ((Microsoft.JScript.StackFrame)(_engine.ScriptObjectStackTop())).localVars;
-                    line = ((int)(Microsoft.JScript.Convert.Coerce2(temp0[0], System.TypeCode.Int32, false)));
-                    localValues = temp0[1];
-                    thisObject = temp0[2];
-                    toEval = Microsoft.JScript.Convert.ToString(temp0[3], true);
-                    msg = temp0[4];
-                    result = temp0[5];
-                    edvJSData = ((EDV.EDVServer.EDVJSData)(temp0[6]));
+                    locals = ((Microsoft.JScript.StackFrame)(_engine.ScriptObjectStackTop())).localVars;
+                    line = ((int)(Microsoft.JScript.Convert.Coerce2(locals[0], System.TypeCode.Int32, false)));
+                    localValues = locals[1];
+                    thisObject = locals[2];
+                    toEval = Microsoft.JScript.Convert.ToString(locals[3], true);
+                    msg = locals[4];
+                    result = locals[5];
+                    edvJSData = ((EDV.EDVServer.EDVJSData)(locals[6]));
                     // The evaluation result replaces localValues and is handed to the next Pause
                     // call.
-                    localValues = obj;
+                    localValues = evalResult;
                 } catch (System.Exception e) {
                     // A failed evaluation does not end the loop; its message is sent back as
                     // "Error : " plus the message text.
@@ -770,17 +770,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 }
             }
             // On exit, the final locals are written back to both frames.
-            activation0 = _engine.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(activation0)).localVars[2] = edvJSData;
-            activation0.GetParent();
-            temp0 = ((Microsoft.JScript.StackFrame)(_engine.ScriptObjectStackTop())).localVars;
-            temp0[0] = line;
-            temp0[1] = localValues;
-            temp0[2] = thisObject;
-            temp0[3] = toEval;
-            temp0[4] = msg;
-            temp0[5] = result;
-            temp0[6] = edvJSData;
+            callerScope = _engine.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame)(callerScope)).localVars[2] = edvJSData;
+            callerScope.GetParent();
+            locals = ((Microsoft.JScript.StackFrame)(_engine.ScriptObjectStackTop())).localVars;
+            locals[0] = line;
+            locals[1] = localValues;
+            locals[2] = thisObject;
+            locals[3] = toEval;
+            locals[4] = msg;
+            locals[5] = result;
+            locals[6] = edvJSData;
         }
     }
 }
