@@ -386,9 +386,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static void EdvDebugPause(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, System.Object localValues, System.Object thisObject)
         {
-            // msg_366 stands for the script's catch variable msg; it and the other locals are kept
+            // msg is the script's catch variable; it and the other locals are kept
             // in frame slots 0 to 6 so eval'd text can reach them by name.
-            Object msg_366 = null;
+            Object msg = null;
             Object return_value = null;
             Microsoft.JScript.ScriptObject enclosing_scope = v.ScriptObjectStackTop().GetParent();
             EDVJSData edvJSData = (EDVJSData)((Microsoft.JScript.StackFrame)enclosing_scope).localVars[2];
@@ -410,7 +410,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     var_loc_closure_scope[1] = localValues;
                     var_loc_closure_scope[2] = thisObject;
                     var_loc_closure_scope[3] = toEval;
-                    var_loc_closure_scope[4] = msg_366;
+                    var_loc_closure_scope[4] = msg;
                     var_loc_closure_scope[5] = return_value;
                     var_loc_closure_scope[6] = edvJSData;
                     Object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
@@ -424,7 +424,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     localValues = var_loc_closure_scope0[1];
                     thisObject = var_loc_closure_scope0[2];
                     toEval = Microsoft.JScript.Convert.ToString(var_loc_closure_scope0[3], true);
-                    msg_366 = var_loc_closure_scope0[4];
+                    msg = var_loc_closure_scope0[4];
                     return_value = var_loc_closure_scope0[5];
                     edvJSData = (EDVJSData)var_loc_closure_scope0[6];
                     // The eval result replaces localValues, so the next Pause call shows the
@@ -436,8 +436,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // A failing expression does not leave the loop: its message becomes
                     // localValues as "Error : " plus the text, and the pause asks for the next
                     // expression.
-                    msg_366 = Microsoft.JScript.Try.JScriptExceptionValue(__exception_var, v);
-                    localValues = System.String.Concat("Error : ", Microsoft.JScript.Convert.ToString(msg_366, true));
+                    msg = Microsoft.JScript.Try.JScriptExceptionValue(__exception_var, v);
+                    localValues = System.String.Concat("Error : ", Microsoft.JScript.Convert.ToString(msg, true));
                 }
             }
             // When the loop ends, the final local values are written back to both frames, the same
@@ -449,7 +449,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             var_loc_closure_scope2[1] = localValues;
             var_loc_closure_scope2[2] = thisObject;
             var_loc_closure_scope2[3] = toEval;
-            var_loc_closure_scope2[4] = msg_366;
+            var_loc_closure_scope2[4] = msg;
             var_loc_closure_scope2[5] = return_value;
             var_loc_closure_scope2[6] = edvJSData;
         }
