@@ -250,9 +250,9 @@ public class __VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT_TABLENAME_VALUES__WHE
         {
             _echocode.Append(expr);
         }
-        ScriptObject obj3 = v.ScriptObjectStackTop().GetParent();
-        ((StackFrame) obj3).localVars[3] = _echocode;
-        obj3.GetParent();
+        ScriptObject finalFrame = v.ScriptObjectStackTop().GetParent();
+        ((StackFrame) finalFrame).localVars[3] = _echocode;
+        finalFrame.GetParent();
     }
 
     /// <summary>
