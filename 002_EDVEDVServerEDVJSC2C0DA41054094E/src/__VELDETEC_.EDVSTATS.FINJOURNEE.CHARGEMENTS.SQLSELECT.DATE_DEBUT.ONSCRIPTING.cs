@@ -168,18 +168,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n				var toEval : String;\r\n				while(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n					try {	localValues = eval(toEval, \"unsafe\"); } \r\n					catch (msg) { localValues = \"Error : \" + msg; }\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				LateBinding _edvcoderef1000 = new LateBinding("Scripting");
-				LateBinding _edvcoderef1001 = new LateBinding("Value");
-				LateBinding _edvcoderef1002 = new LateBinding("Value");
+				LateBinding scripting = new LateBinding("Scripting");
+				LateBinding dateDebutValue = new LateBinding("Value");
+				LateBinding dateFinValue = new LateBinding("Value");
 				// When the client is DBNull, session is null. The call data is still stored in
 				// slot 2 as it is.
 				System.Object session = Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : ((EDV.EDVServer.Client) edvClient).jsObject;
 				System.Object arguments = Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? null : ((EDV.EDVServer.EDVJSData) edvJSData).Arguments;
 				System.Object return_value = null;
-				// binding and binding1 are the same object. Setting obj through one and reading
-				// through the other evaluates "Scripting" on the variable that edvar returned.
-				LateBinding binding = _edvcoderef1000;
-				LateBinding binding1 = _edvcoderef1000;
 				// Locals are copied into the frame before each script-function call, because the
 				// helpers read them from there. They are read back afterwards because a helper may
 				// overwrite them.
@@ -199,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				localVars[12] = session;
 				localVars[13] = arguments;
 				localVars[14] = return_value;
-				System.Object lhsValue = LateBinding.CallValue(
+				System.Object onScriptingVariable = LateBinding.CallValue(
 				((IActivationObject) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), // this object
 				((ScriptFunction) edvar), // Function
 				new System.Object[] { 
@@ -216,14 +212,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				session = localVars1[12];
 				arguments = localVars1[13];
 				return_value = localVars1[14];
-				binding1.obj = Convert.ToObject(lhsValue, ((INeedEngine)this).GetEngine());
+				scripting.obj = Convert.ToObject(onScriptingVariable, ((INeedEngine)this).GetEngine());
 				// Both dates are set only when Scripting converts to true. Otherwise nothing is
 				// written and the method returns null.
-				if (Convert.ToBoolean(binding.GetNonMissingValue(), true)) {
-					// Both names refer to one "Value" binding. The first one targets the
-					// DATE_DEBUT variable and the second one assigns to it.
-					LateBinding _edvcoderef1003 = _edvcoderef1001;
-					LateBinding _edvcoderef1004 = _edvcoderef1001;
+				if (Convert.ToBoolean(scripting.GetNonMissingValue(), true)) {
 					System.Object[] localVars2 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 					localVars2[0] = edvClient;
 					localVars2[1] = edvSender;
@@ -240,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					localVars2[12] = session;
 					localVars2[13] = arguments;
 					localVars2[14] = return_value;
-					System.Object lhsValue1 = LateBinding.CallValue(
+					System.Object dateDebutVariable = LateBinding.CallValue(
 					((IActivationObject) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), // this object
 					((ScriptFunction) edvar), // Function
 					new System.Object[] { 
@@ -255,14 +247,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					session = localVars3[12];
 					arguments = localVars3[13];
 					return_value = localVars3[14];
-					_edvcoderef1004.obj = Convert.ToObject(lhsValue1, ((INeedEngine)this).GetEngine());
+					dateDebutValue.obj = Convert.ToObject(dateDebutVariable, ((INeedEngine)this).GetEngine());
 					// Only the date part is stored, so the time is midnight. For example, a run at
 					// 14:37 on a given day stores that day at 00:00.
-					_edvcoderef1003.SetValue(DateTime.Now.Date);
+					dateDebutValue.SetValue(DateTime.Now.Date);
 					// DATE_FIN gets its own binding and its own fresh read of DateTime.Now.Date.
 					// The value is not copied from DATE_DEBUT.
-					LateBinding _edvcoderef1005 = _edvcoderef1002;
-					LateBinding _edvcoderef1006 = _edvcoderef1002;
 					System.Object[] localVars4 = ((StackFrame) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
 					localVars4[0] = edvClient;
 					localVars4[1] = edvSender;
@@ -279,7 +269,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					localVars4[12] = session;
 					localVars4[13] = arguments;
 					localVars4[14] = return_value;
-					System.Object lhsValue2 = LateBinding.CallValue(
+					System.Object dateFinVariable = LateBinding.CallValue(
 					((IActivationObject) ((INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), // this object
 					((ScriptFunction) edvar), // Function
 					new System.Object[] { 
@@ -294,8 +284,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					session = localVars5[12];
 					arguments = localVars5[13];
 					return_value = localVars5[14];
-					_edvcoderef1006.obj = Convert.ToObject(lhsValue2, ((INeedEngine)this).GetEngine());
-					_edvcoderef1005.SetValue(DateTime.Now.Date);
+					dateFinValue.obj = Convert.ToObject(dateFinVariable, ((INeedEngine)this).GetEngine());
+					dateFinValue.SetValue(DateTime.Now.Date);
 				}
 	
 				// The frame is synced one last time so anything still reading it after return sees
@@ -338,20 +328,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			Object return_value;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) vars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData = parentObj.GetParent();
-			LateBinding binding = new LateBinding("ToString");
-			binding.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-			return_value = EDV.EDVServer.edvServer.edvcode((System.String.Concat(Microsoft.JScript.Convert.ToString(binding.Call(new System.Object[]{}
+			LateBinding valueToString = new LateBinding("ToString");
+			valueToString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+			return_value = EDV.EDVServer.edvServer.edvcode((System.String.Concat(Microsoft.JScript.Convert.ToString(valueToString.Call(new System.Object[]{}
 			, 
 			false /*brackets*/, 
 			false /*inBrowser*/, v), true), psubvar)), edvClient, edvJSData);
 			// Write the client and call data back so the parent frame stays consistent after this
 			// call.
-			ScriptObject temp_edvJSData1 = v.ScriptObjectStackTop().GetParent();
-			Object[] temp_vars = ((StackFrame)temp_edvJSData1).localVars;
-			temp_vars[0] = edvClient;
-			temp_vars[2] = edvJSData;
-			ScriptObject re_temp_edvJSData = temp_edvJSData1.GetParent();
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			Object[] slotsAtEnd = ((StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
 			return return_value;
 		}
 		
@@ -367,7 +355,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			EDV.EDVInterfaces.IVariable edvar;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) vars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData2 = parentObj.GetParent();
 			// JScript equality also treats DBNull as equal to null here, so a DBNull sender takes
 			// the server path.
 			if (!(Microsoft.JScript.Equality.JScriptEquals((edvSender), null))) {
@@ -376,11 +363,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			else {
 				edvar = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			ScriptObject temp_edvJSData3 = v.ScriptObjectStackTop().GetParent();
-			Object[] temp_vars1 = ((StackFrame)temp_edvJSData3).localVars;
-			temp_vars1[0] = edvClient;
-			temp_vars1[2] = edvJSData;
-			ScriptObject re_temp_edvJSData1 = temp_edvJSData3.GetParent();
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			Object[] slotsAtEnd = ((StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
 			return edvar;
 		}
 		
@@ -395,18 +381,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			EDV.EDVInterfaces.IVariable return_value;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) vars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData = parentObj.GetParent();
-			LateBinding binding = new LateBinding("ToString");
-			binding.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-			return_value = EDV.EDVServer.edvServer.edvar((Microsoft.JScript.Convert.ToString(binding.Call(new System.Object[]{}
+			LateBinding valueToString = new LateBinding("ToString");
+			valueToString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+			return_value = EDV.EDVServer.edvServer.edvar((Microsoft.JScript.Convert.ToString(valueToString.Call(new System.Object[]{}
 			, 
 			false /*brackets*/, 
 			false /*inBrowser*/, v), true)), edvClient, edvJSData);
-			ScriptObject temp_edvJSData1 = v.ScriptObjectStackTop().GetParent();
-			Object[] temp_vars = ((StackFrame)temp_edvJSData1).localVars;
-			temp_vars[0] = edvClient;
-			temp_vars[2] = edvJSData;
-			ScriptObject re_temp_edvJSData = temp_edvJSData1.GetParent();
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			Object[] slotsAtEnd = ((StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
 			return return_value;
 		}
 		
@@ -420,13 +404,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			Object return_value;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) vars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData2 = parentObj.GetParent();
 			return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			ScriptObject temp_edvJSData3 = v.ScriptObjectStackTop().GetParent();
-			Object[] temp_vars1 = ((StackFrame)temp_edvJSData3).localVars;
-			temp_vars1[0] = edvClient;
-			temp_vars1[2] = edvJSData;
-			ScriptObject re_temp_edvJSData1 = temp_edvJSData3.GetParent();
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			Object[] slotsAtEnd = ((StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
 			return return_value;
 		}
 		
@@ -440,29 +422,25 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			Object return_value;
 			Object value;
-			EDV.EDVServer.Client edvClient1 = (EDV.EDVServer.Client) vars[0];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) vars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData4 = parentObj.GetParent();
 			// GetType and IsArray are late-bound, so the check runs on whatever runtime type
 			// ValueSerialized has.
-			LateBinding binding = new LateBinding("GetType");
-			LateBinding binding1 = new LateBinding("IsArray");
-			value = EDV.EDVServer.edvServer.edvar(varName, edvClient1, edvJSData).ValueSerialized;
-			LateBinding _edvcoderef1009 = binding1;
-			LateBinding _edvcoderef1010 = binding1;
-			binding.obj = Convert.ToObject(value, v);
-			_edvcoderef1010.obj = Convert.ToObject(binding.Call(new System.Object[]{}
+			LateBinding getType = new LateBinding("GetType");
+			LateBinding isArray = new LateBinding("IsArray");
+			value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+			getType.obj = Convert.ToObject(value, v);
+			isArray.obj = Convert.ToObject(getType.Call(new System.Object[]{}
 			, 
 			false /*brackets*/, 
 			false /*inBrowser*/, v), v);
 			// An array result always maps to DBNull, so callers can never tell an array value from
 			// a missing one.
-			if (Convert.ToBoolean(_edvcoderef1009.GetNonMissingValue(), true)) return_value = (System.DBNull.Value); else return_value = (value);
-			ScriptObject temp_edvJSData5 = v.ScriptObjectStackTop().GetParent();
-			Object[] temp_vars1 = ((StackFrame)temp_edvJSData5).localVars;
-			temp_vars1[0] = edvClient1;
-			temp_vars1[2] = edvJSData;
-			ScriptObject re_temp_edvJSData1 = temp_edvJSData5.GetParent();
+			if (Convert.ToBoolean(isArray.GetNonMissingValue(), true)) return_value = (System.DBNull.Value); else return_value = (value);
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			Object[] slotsAtEnd = ((StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
 			return return_value;
 		}
 		
@@ -477,18 +455,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			System.String return_value;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) vars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData = parentObj.GetParent();
 			if (!(Microsoft.JScript.Equality.JScriptEquals((edvSender), null))) {
 				return_value = edvSender[(varName)].Name;
 			}
 			else {
 				return_value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			ScriptObject temp_edvJSData1 = v.ScriptObjectStackTop().GetParent();
-			Object[] temp_vars2 = ((StackFrame)temp_edvJSData1).localVars;
-			temp_vars2[0] = edvClient;
-			temp_vars2[2] = edvJSData;
-			ScriptObject re_temp_edvJSData2 = temp_edvJSData1.GetParent();
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			Object[] slotsAtEnd = ((StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
 			return return_value;
 		}
 		
@@ -498,10 +474,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable enq(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, Object source, System.String newName) {
-			ScriptObject gflocal = v.ScriptObjectStackTop().GetParent();
+			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable return_value;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((StackFrame)gflocal).localVars[0];
-			gflocal.GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((StackFrame)parent).localVars[0];
+			parent.GetParent();
 			// Without a new name, a variable is built from the model only. With one, the client
 			// also clones it under that name.
 			if (null == (newName)) {
@@ -511,9 +487,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				return_value = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), (newName));
 			}
 			// Only slot 0 is written back, matching the single local this helper reads.
-			ScriptObject temp_edvJSData = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)temp_edvJSData).localVars[0] = edvClient;
-			ScriptObject re_temp_edvJSData = temp_edvJSData.GetParent();
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)parentAtEnd).localVars[0] = edvClient;
 			return return_value;
 		}
 		
@@ -528,13 +503,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			Object return_value;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) vars[0];
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData = parentObj.GetParent();
 			return_value = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null ? new EDVJSData(args) : edvJSData));
-			ScriptObject temp_edvJSData1 = v.ScriptObjectStackTop().GetParent();
-			Object[] temp_vars1 = ((StackFrame)temp_edvJSData1).localVars;
-			temp_vars1[0] = edvClient;
-			temp_vars1[2] = edvJSData;
-			ScriptObject re_temp_edvJSData1 = temp_edvJSData1.GetParent();
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			Object[] slotsAtEnd = ((StackFrame)parentAtEnd).localVars;
+			slotsAtEnd[0] = edvClient;
+			slotsAtEnd[2] = edvJSData;
 			return return_value;
 		}
 		
@@ -549,7 +522,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) vars[2];
-			ScriptObject temp_edvJSData = parentObj.GetParent();
 			// When the call data is DBNull, debug id 0 is used. A null or DBNull thisObject falls
 			// back to this function's own this.
 			while ((toEval = EDV.EDVServer.EDVDebug.Pause((Microsoft.JScript.Equality.JScriptEquals((edvJSData), System.DBNull.Value) ? 0L : edvJSData.edvDebugId), line, localValues, (Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value) ? this_1 : thisObject))) != null) {
@@ -557,57 +529,54 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					// Before eval, the parent's slot 2 and this frame's slots are filled from the
 					// C# locals, because evaluated text reads and writes variables through the
 					// frames, not through these locals.
-					ScriptObject parentObj1 = v.ScriptObjectStackTop().GetParent();
-					((StackFrame)parentObj1).localVars[2] = edvJSData;
-					ScriptObject re_temp_edvJSData = parentObj1.GetParent();
-					Object[] vars1 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-					vars1[0] = line;
-					vars1[1] = localValues;
-					vars1[2] = thisObject;
-					vars1[3] = toEval;
-					vars1[4] = msg;
-					vars1[5] = return_value;
-					vars1[6] = edvJSData;
+					ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
+					((StackFrame)parentBefore).localVars[2] = edvJSData;
+					Object[] locals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+					locals[0] = line;
+					locals[1] = localValues;
+					locals[2] = thisObject;
+					locals[3] = toEval;
+					locals[4] = msg;
+					locals[5] = return_value;
+					locals[6] = edvJSData;
 					// Eval runs with the engine's current scope, so the evaluated text can reach
 					// this function's locals and the parent's call data.
 					Object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-					ScriptObject parentObj2 = v.ScriptObjectStackTop().GetParent();
+					ScriptObject parentAfter = v.ScriptObjectStackTop().GetParent();
 					// Reload everything after eval, because the evaluated text may have reassigned
 					// line, localValues, thisObject or the call data.
-					edvJSData = (EDV.EDVServer.EDVJSData) ((StackFrame)parentObj2).localVars[2];
-					ScriptObject temp_edvJSData1 = parentObj2.GetParent();
-					Object[] vars2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-					line = (int) Microsoft.JScript.Convert.Coerce2(vars2[0], System.TypeCode.Int32, false);
-					localValues = vars2[1];
-					thisObject = vars2[2];
-					toEval = Microsoft.JScript.Convert.ToString(vars2[3], true);
-					msg = vars2[4];
-					return_value = vars2[5];
-					edvJSData = (EDV.EDVServer.EDVJSData) vars2[6];
+					edvJSData = (EDV.EDVServer.EDVJSData) ((StackFrame)parentAfter).localVars[2];
+					Object[] localsAfter = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+					line = (int) Microsoft.JScript.Convert.Coerce2(localsAfter[0], System.TypeCode.Int32, false);
+					localValues = localsAfter[1];
+					thisObject = localsAfter[2];
+					toEval = Microsoft.JScript.Convert.ToString(localsAfter[3], true);
+					msg = localsAfter[4];
+					return_value = localsAfter[5];
+					edvJSData = (EDV.EDVServer.EDVJSData) localsAfter[6];
 					// The eval result replaces localValues, so the next Pause receives the result
 					// of the previous expression.
 					localValues = evalResult;
-				} catch (System.Exception e1) {
+				} catch (System.Exception exception) {
 					// Any exception becomes an "Error : " string in localValues, so the loop
 					// continues and the message is shown at the next pause. An exception is never
 					// thrown out of here.
-					msg = (Microsoft.JScript.Try.JScriptExceptionValue(e1, v));
+					msg = (Microsoft.JScript.Try.JScriptExceptionValue(exception, v));
 					localValues = ("Error : " + Microsoft.JScript.Convert.ToString(msg, true));
 				}
 			}
 			// After the loop, the final locals are stored back into both frames so the caller sees
 			// any changes made by evaluated text.
-			ScriptObject parentObj3 = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)parentObj3).localVars[2] = edvJSData;
-			ScriptObject re_temp_edvJSData2 = parentObj3.GetParent();
-			Object[] vars3 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-			vars3[0] = line;
-			vars3[1] = localValues;
-			vars3[2] = thisObject;
-			vars3[3] = toEval;
-			vars3[4] = msg;
-			vars3[5] = return_value;
-			vars3[6] = edvJSData;
+			ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)parentAtEnd).localVars[2] = edvJSData;
+			Object[] localsAtEnd = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+			localsAtEnd[0] = line;
+			localsAtEnd[1] = localValues;
+			localsAtEnd[2] = thisObject;
+			localsAtEnd[3] = toEval;
+			localsAtEnd[4] = msg;
+			localsAtEnd[5] = return_value;
+			localsAtEnd[6] = edvJSData;
 		}
 	}
 }
