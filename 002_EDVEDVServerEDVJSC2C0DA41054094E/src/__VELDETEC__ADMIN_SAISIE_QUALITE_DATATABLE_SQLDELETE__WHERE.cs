@@ -66,8 +66,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Object session;
 				Object arguments;
 				Object lsTableName = null;
-				Microsoft.JScript.LateBinding __hotObject1 = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.LateBinding __hotObject2 = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding tableNameValue = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value");
 				session = !Microsoft.JScript.Equality.JScriptEquals((object)edvClient, (object)System.DBNull.Value) ? (object)edvClient.jsObject : null;
 				arguments = !Microsoft.JScript.Equality.JScriptEquals((object)edvJSData, (object)System.DBNull.Value) ? (object)edvJSData.Arguments : null;
 				Object[] __localVars = ((Microsoft.JScript.StackFrame)(object)engine.ScriptObjectStackTop()).localVars;
@@ -92,16 +92,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				__localVars[18] = lsTableName;
 				__localVars[19] = __jsRet19;
 				Object __thisObject = ((Microsoft.JScript.IActivationObject)(object)engine.ScriptObjectStackTop()).GetDefaultThisObject();
-				__hotObject1.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(__thisObject, edvar, new Object[] { ".{VELDETEC}.ADMIN.SAISIE.QUALITE.TABLENAME" }, false, false, engine), engine);
-				lsTableName = __hotObject1.GetNonMissingValue();
+				tableNameValue.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(__thisObject, edvar, new Object[] { ".{VELDETEC}.ADMIN.SAISIE.QUALITE.TABLENAME" }, false, false, engine), engine);
+				lsTableName = tableNameValue.GetNonMissingValue();
 				__localVars[18] = lsTableName;
 				Microsoft.JScript.LateBinding.CallValue(__thisObject, echo, new Object[] { "DELETE FROM " }, false, false, engine);
 				Microsoft.JScript.LateBinding.CallValue(__thisObject, echo, new Object[] { lsTableName }, false, false, engine);
 				Microsoft.JScript.LateBinding.CallValue(__thisObject, echo, new Object[] { "\r\nWHERE Id" }, false, false, engine);
 				Microsoft.JScript.LateBinding.CallValue(__thisObject, echo, new Object[] { lsTableName }, false, false, engine);
 				Microsoft.JScript.LateBinding.CallValue(__thisObject, echo, new Object[] { " = '" }, false, false, engine);
-				__hotObject2.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(__thisObject, edvar, new Object[] { ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE.ROW.ID" }, false, false, engine), engine);
-				Object __rowId = __hotObject2.GetNonMissingValue();
+				rowIdValue.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(__thisObject, edvar, new Object[] { ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE.ROW.ID" }, false, false, engine), engine);
+				Object __rowId = rowIdValue.GetNonMissingValue();
 				if (__rowId is String)
 					__rowId = ((String)__rowId).Replace("'", "''");
 				Microsoft.JScript.LateBinding.CallValue(__thisObject, echo, new Object[] { __rowId }, false, false, engine);
@@ -123,14 +123,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			__SO.GetParent();
 			Microsoft.JScript.LateBinding __LB1 = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding __LB2 = new Microsoft.JScript.LateBinding("ToString");
-			String __jsVar1 = Microsoft.JScript.Typeof.JScriptTypeof(expr);
-			if (String.Equals(__jsVar1, "string")) {
-			} else if (String.Equals(__jsVar1, "boolean")) {
+			String exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+			if (String.Equals(exprType, "string")) {
+			} else if (String.Equals(exprType, "boolean")) {
 				expr = Microsoft.JScript.Convert.ToBoolean(expr, true) ? "true" : "false";
-			} else if (String.Equals(__jsVar1, "datetime")) {
+			} else if (String.Equals(exprType, "datetime")) {
 				__LB1.obj = Microsoft.JScript.Convert.ToObject(expr, v);
 				expr = __LB1.Call(new System.Object[0], false, false, v);
-			} else if (String.Equals(__jsVar1, "undefined")) {
+			} else if (String.Equals(exprType, "undefined")) {
 				expr = "";
 			} else {
 				object __jsRet0;
