@@ -107,12 +107,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Slot names and indices must match StoreLocals and LoadLocals and the OuterLocals
 			// indices used by the nested functions. Renumbering one side alone breaks every
 			// helper.
-			JSLocalField[] __jsevlt_localfields = { new JSLocalField("edvClient", typeof(Client).TypeHandle, 0), new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 2), new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 4), new JSLocalField("edvechocode", typeof(ScriptFunction).TypeHandle, 5), new JSLocalField("edvechocodelinked", typeof(ScriptFunction).TypeHandle, 6), new JSLocalField("edvcodelinked", typeof(ScriptFunction).TypeHandle, 7), new JSLocalField("edvar", typeof(ScriptFunction).TypeHandle, 8), new JSLocalField("edvarlinked", typeof(ScriptFunction).TypeHandle, 9), new JSLocalField("edvarvalue", typeof(ScriptFunction).TypeHandle, 10), new JSLocalField("edvarvalueserialized", typeof(ScriptFunction).TypeHandle, 11), new JSLocalField("edvarname", typeof(ScriptFunction).TypeHandle, 12), new JSLocalField("edvnew", typeof(ScriptFunction).TypeHandle, 13), new JSLocalField("edvcode", typeof(ScriptFunction).TypeHandle, 14), new JSLocalField("edvDebugPause", typeof(ScriptFunction).TypeHandle, 15), new JSLocalField("session", typeof(System.Object).TypeHandle, 16), new JSLocalField("arguments", typeof(System.Object).TypeHandle, 17), new JSLocalField("return value", typeof(System.Object).TypeHandle, 18)};
+			JSLocalField[] localFields = { new JSLocalField("edvClient", typeof(Client).TypeHandle, 0), new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1), new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 2), new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 4), new JSLocalField("edvechocode", typeof(ScriptFunction).TypeHandle, 5), new JSLocalField("edvechocodelinked", typeof(ScriptFunction).TypeHandle, 6), new JSLocalField("edvcodelinked", typeof(ScriptFunction).TypeHandle, 7), new JSLocalField("edvar", typeof(ScriptFunction).TypeHandle, 8), new JSLocalField("edvarlinked", typeof(ScriptFunction).TypeHandle, 9), new JSLocalField("edvarvalue", typeof(ScriptFunction).TypeHandle, 10), new JSLocalField("edvarvalueserialized", typeof(ScriptFunction).TypeHandle, 11), new JSLocalField("edvarname", typeof(ScriptFunction).TypeHandle, 12), new JSLocalField("edvnew", typeof(ScriptFunction).TypeHandle, 13), new JSLocalField("edvcode", typeof(ScriptFunction).TypeHandle, 14), new JSLocalField("edvDebugPause", typeof(ScriptFunction).TypeHandle, 15), new JSLocalField("session", typeof(System.Object).TypeHandle, 16), new JSLocalField("arguments", typeof(System.Object).TypeHandle, 17), new JSLocalField("return value", typeof(System.Object).TypeHandle, 18)};
 			// Pushes the frame that OwnLocals reads. The finally block pops it, so the script
 			// stack stays balanced even when a call throws.
 			Microsoft.JScript.StackFrame.PushStackFrameForMethod(
 				this,
-				__jsevlt_localfields,
+				localFields,
 				((Microsoft.JScript.INeedEngine)(this)).GetEngine()
 			);
 			try
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
 				object session;
 				object arguments;
-				Microsoft.JScript.LateBinding key = new Microsoft.JScript.LateBinding("Where");
+				Microsoft.JScript.LateBinding whereBinding = new Microsoft.JScript.LateBinding("Where");
 				// Starts as null, so echo creates the buffer on first use. If nothing is ever
 				// echoed, it stays null and Where returns DBNull.
 				_echocode = null;
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				LoadLocals(OwnLocals(engine), out edvClient, out edvSender, out edvJSData, out _echocode, out session, out arguments, out _ReturnValue);
 				// The late binding named Where is aimed at the resolved variable, so the later
 				// call runs that variable's own Where.
-				key.obj = Microsoft.JScript.Convert.ToObject(cssVariable, engine);
+				whereBinding.obj = Microsoft.JScript.Convert.ToObject(cssVariable, engine);
 
 				StoreLocals(OwnLocals(engine), edvClient, edvSender, edvJSData, _echocode, functions, session, arguments, _ReturnValue);
 				// Builds { miniJS: true } and merges it with the caller's arguments, so the shared
@@ -181,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 				// Passes the merged arguments, then the sender, then the client, in the order the
 				// script source uses.
-				object filtered = key.Call(new object[]{ extendedArguments, edvSender, edvClient }, false, false, engine);
+				object filtered = whereBinding.Call(new object[]{ extendedArguments, edvSender, edvClient }, false, false, engine);
 				LoadLocals(OwnLocals(engine), out edvClient, out edvSender, out edvJSData, out _echocode, out session, out arguments, out _ReturnValue);
 
 				// The echo helper writes the buffer into slot 3 of this frame. The LoadLocals that
@@ -231,21 +231,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			System.Text.StringBuilder _echocode = (System.Text.StringBuilder)OuterLocals(_Engine)[3];
 			Microsoft.JScript.LateBinding toString = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding toString2 = new Microsoft.JScript.LateBinding("ToString");
-			System.String switch0 = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+			System.String exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
 			// Strings pass through unchanged. Booleans become "true" or "false". Undefined and
 			// null become an empty string. Everything else goes through its ToString.
-			if (!System.String.Equals(switch0, "string"))
+			if (!System.String.Equals(exprType, "string"))
 			{
-				if (System.String.Equals(switch0, "boolean"))
+				if (System.String.Equals(exprType, "boolean"))
 				{
 					expr = !Microsoft.JScript.Convert.ToBoolean(expr, true) ? "false" : "true";
 				}
-				else if (System.String.Equals(switch0, "datetime"))
+				else if (System.String.Equals(exprType, "datetime"))
 				{
 					toString.obj = Microsoft.JScript.Convert.ToObject(expr, _Engine);
 					expr = toString.Call(new System.Object[0], false, false, _Engine);
 				}
-				else if (System.String.Equals(switch0, "undefined"))
+				else if (System.String.Equals(exprType, "undefined"))
 				{
 					expr = "";
 				}
