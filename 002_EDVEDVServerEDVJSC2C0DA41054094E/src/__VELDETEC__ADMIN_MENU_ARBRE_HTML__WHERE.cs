@@ -12,7 +12,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             // All helpers share one pattern. The caller's frame is the parent of the engine's
             // current scope, and its localVars slots hold shared state: 0 is the client, 2 the
-            // data object, 3 the output buffer and 4 the syslog function. These indices must match
+            // data object, 3 the output buffer and 4 the echo function. These indices must match
             // the enclosing script's variable layout. The trailing GetParent() calls discard their
             // result.
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
@@ -21,8 +21,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             System.Text.StringBuilder output = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)enclosingScope).localVars[3];
             enclosingScope.GetParent();
 
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_ToString_ = new LateBinding("ToString");
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_ToString__ = new LateBinding("ToString");
+            LateBinding toString = new LateBinding("ToString");
+            LateBinding toString2 = new LateBinding("ToString");
             // Normalise expr to text by its JScript typeof. Strings pass through unchanged,
             // booleans become "true"/"false", dates and other objects use their ToString, and
             // undefined becomes the empty string.
@@ -39,8 +39,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 break;
             case "datetime" : 
                 
-                __VELDETEC__DS_EDVSQLSERVER_ToString_.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                expr = __VELDETEC__DS_EDVSQLSERVER_ToString_.Call(new object[]{
+                toString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                expr = toString.Call(new object[]{
                     
                 }, false, false, v);
                 
@@ -60,8 +60,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }
                 else
                 {
-                    __VELDETEC__DS_EDVSQLSERVER_ToString__.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = __VELDETEC__DS_EDVSQLSERVER_ToString__.Call(new object[0], false, false, v);
+                    toString2.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = toString2.Call(new object[0], false, false, v);
                 }
                 
                 
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         /// <summary>
-        /// Evaluates pvar through edvServer.edvcode and sends its result to the script's syslog
+        /// Evaluates pvar through edvServer.edvcode and sends its result to the script's echo
         /// function. When args is given, it is wrapped in a new EDVJSData that replaces the frame's
         /// data for this call only.
         /// </summary>
@@ -102,45 +102,45 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             string result = null;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
-            Microsoft.JScript.ScriptFunction __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
+            Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
             enclosingScope.GetParent();
 
-            // Push client, data and syslog back before calling out, so code run by syslog sees the
+            // Push client, data and echo back before calling out, so code run by echo sees the
             // current values.
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
-            writtenback_[4] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
+            writtenback_[4] = echo;
             writtenbackEnclosingScope.GetParent();
 
-            Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG, new object[]{
-                    EDV.EDVServer.edvServer.edvcode(pvar, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, args!=null?new EDV.EDVServer.EDVJSData(args):__VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA)
+            Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{
+                    EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args!=null?new EDV.EDVServer.EDVJSData(args):edvJSData)
                 }, false, false, v);
 
-            // Re-read the slots after the call, since the logged code may have reassigned them.
+            // Re-read the slots after the call, since the evaluated code may have reassigned them.
             // Then write them back again so both sides agree.
             enclosingScope = v.ScriptObjectStackTop().GetParent();
             frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
-            __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
-            __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
+            edvClient = (EDV.EDVServer.Client)frameVars [0];
+            edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
+            echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
             enclosingScope.GetParent();
 
             writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
-            writtenback_[4] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
+            writtenback_[4] = echo;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
         
         /// <summary>
         /// Takes the value of the variable named by pvarlink as a string, optionally suffixes it,
-        /// evaluates it with edvcode and logs the outcome through syslog.
+        /// evaluates it with edvcode and echoes the outcome.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static void hsd (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
@@ -148,23 +148,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             object resultValue;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
-            Microsoft.JScript.ScriptFunction __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
+            Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
             enclosingScope.GetParent();
             
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_toString = new LateBinding("ToString");
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_endsWith = new LateBinding("EndsWith");
-            __VELDETEC__DS_EDVSQLSERVER_toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA).Value, v);
-            resultValue = __VELDETEC__DS_EDVSQLSERVER_toString.Call(new object[0], false, false, v);
+            LateBinding toString = new LateBinding("ToString");
+            LateBinding endsWith = new LateBinding("EndsWith");
+            toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            resultValue = toString.Call(new object[0], false, false, v);
             // The suffix is added only when psubvar is truthy, which excludes null and the empty
             // string. It is not added when the text already ends with it, so the suffix is never
             // doubled. For example, "menu.items" with ".id" gives "menu.items.id", and
             // "menu.items.id" with ".id" is unchanged.
             if ((bool)Microsoft.JScript.Convert.Coerce2(psubvar, TypeCode.Boolean, true))
             {
-                __VELDETEC__DS_EDVSQLSERVER_endsWith.obj = Microsoft.JScript.Convert.ToObject(resultValue, v);
-                if (!Microsoft.JScript.Convert.ToBoolean(__VELDETEC__DS_EDVSQLSERVER_endsWith.Call(new object[]{
+                endsWith.obj = Microsoft.JScript.Convert.ToObject(resultValue, v);
+                if (!Microsoft.JScript.Convert.ToBoolean(endsWith.Call(new object[]{
                             psubvar
                         }, false, false, v), true))
                 {
@@ -175,32 +175,32 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
-            writtenback_[4] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
+            writtenback_[4] = echo;
             writtenbackEnclosingScope.GetParent();
             
-            Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG, new object[]{
-                    EDV.EDVServer.edvServer.edvcode(resultValue, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA)
+            Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject) v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[]{
+                    EDV.EDVServer.edvServer.edvcode(resultValue, edvClient, edvJSData)
                 }, false, false, v);
 
             enclosingScope = v.ScriptObjectStackTop().GetParent();
             frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
-            __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
-            __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
+            edvClient = (EDV.EDVServer.Client)frameVars [0];
+            edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
+            echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(frameVars [4], v);
             enclosingScope.GetParent();
 
             writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
-            writtenback_[4] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_SYSLOG;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
+            writtenback_[4] = echo;
             writtenbackEnclosingScope.GetParent();
         }
         
         /// <summary>
-        /// Like hsd but without logging. It returns edvcode's result, and psubvar is always
+        /// Like hsd but without echoing. It returns edvcode's result, and psubvar is always
         /// appended with no ends-with check, so "a.b" with ".b" gives "a.b.b". A null psubvar
         /// appends nothing.
         /// </summary>
@@ -210,18 +210,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             object result;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
             enclosingScope.GetParent();
             
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_toString = new LateBinding("ToString");
-            __VELDETEC__DS_EDVSQLSERVER_toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA).Value, v);
-            result = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(__VELDETEC__DS_EDVSQLSERVER_toString.Call(new object[0], false, false, v), true)+psubvar), __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA);
+            LateBinding toString = new LateBinding("ToString");
+            toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvcode((Microsoft.JScript.Convert.ToString(toString.Call(new object[0], false, false, v), true)+psubvar), edvClient, edvJSData);
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
@@ -237,8 +237,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             EDV.EDVInterfaces.IVariable result;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
             enclosingScope.GetParent();
             if(!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
@@ -246,13 +246,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             else
             {
-                result = EDV.EDVServer.edvServer.edvar(varName, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA);
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
@@ -268,17 +268,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             EDV.EDVInterfaces.IVariable result;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
             enclosingScope.GetParent();
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_toString = new LateBinding("ToString");
-            __VELDETEC__DS_EDVSQLSERVER_toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA).Value, v);
-            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(__VELDETEC__DS_EDVSQLSERVER_toString.Call(new object[0], false, false, v), true), __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA);
+            LateBinding toString = new LateBinding("ToString");
+            toString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
@@ -292,15 +292,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             object result;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
             enclosingScope.GetParent();
-            result = EDV.EDVServer.edvServer.edvar(varName, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA).Value;
+            result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
@@ -316,23 +316,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             object result;
             object resultValue;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
             enclosingScope.GetParent();
             
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_getType_ = new LateBinding("GetType");
-            LateBinding __VELDETEC__DS_EDVSQLSERVER_isArray_ = new LateBinding("IsArray");
-            result = EDV.EDVServer.edvServer.edvar(varName, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA).ValueSerialized;
-            __VELDETEC__DS_EDVSQLSERVER_getType_.obj = Microsoft.JScript.Convert.ToObject(result, v);
+            LateBinding getType = new LateBinding("GetType");
+            LateBinding isArray = new LateBinding("IsArray");
+            result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+            getType.obj = Microsoft.JScript.Convert.ToObject(result, v);
             // IsArray is read as a property of the Type returned by GetType, not called as a
             // method.
-            __VELDETEC__DS_EDVSQLSERVER_isArray_.obj = Microsoft.JScript.Convert.ToObject(__VELDETEC__DS_EDVSQLSERVER_getType_.Call(new object[0], false, false, v), v);
-            resultValue = ((Microsoft.JScript.Convert.ToBoolean(__VELDETEC__DS_EDVSQLSERVER_isArray_.GetNonMissingValue(), true))?System.DBNull.Value:result);
+            isArray.obj = Microsoft.JScript.Convert.ToObject(getType.Call(new object[0], false, false, v), v);
+            resultValue = ((Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true))?System.DBNull.Value:result);
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             return resultValue;
         }
@@ -347,8 +347,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             string result;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
             enclosingScope.GetParent();
             if(!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
@@ -356,13 +356,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             else
             {
-                result = EDV.EDVServer.edvServer.edvar(varName, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA).Name;
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
@@ -377,7 +377,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable result;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)enclosingScope).localVars[0];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)enclosingScope).localVars[0];
             enclosingScope.GetParent();
             if (newName == null)
             {
@@ -385,18 +385,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             else
             {
-                result = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT.Clone((IVariable)(EDV.EDVServer.Variable.FromModel(source)), newName);
+                result = edvClient.Clone((IVariable)(EDV.EDVServer.Variable.FromModel(source)), newName);
             }
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
+            ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[0] = edvClient;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
         
         /// <summary>
         /// Same evaluation as hsc, but the result is returned to the caller instead of being
-        /// logged. Non-null args replace the frame's data for this evaluation only.
+        /// echoed. Non-null args replace the frame's data for this evaluation only.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
         public static object hsl (Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
@@ -404,15 +404,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
             object result;
-            EDV.EDVServer.Client __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT = (EDV.EDVServer.Client)frameVars [0];
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA = (EDV.EDVServer.EDVJSData)frameVars [2];
+            EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)frameVars [0];
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)frameVars [2];
             enclosingScope.GetParent();
-            result = EDV.EDVServer.edvServer.edvcode(pvar, __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT, args!=null?new EDV.EDVServer.EDVJSData(args):__VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA);
+            result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args!=null?new EDV.EDVServer.EDVJSData(args):edvJSData);
 
             ScriptObject writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] writtenback_ = ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars;
-            writtenback_[0] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_CLIENT;
-            writtenback_[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA;
+            writtenback_[0] = edvClient;
+            writtenback_[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             return result;
         }
@@ -423,8 +423,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object result = null;
             object resultValue = null;
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
-            string __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_VSAENGINE_ScriptEngine;
-            EDV.EDVServer.EDVJSData __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_ = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)enclosingScope).localVars[2];
+            string toEval;
+            EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)enclosingScope).localVars[2];
             enclosingScope.GetParent();
             ScriptObject writtenbackEnclosingScope;
             
@@ -432,35 +432,35 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // ends only when it returns null. Each non-null string is treated as a JScript
             // expression to evaluate in this frame. The value (or error text) of one evaluation is
             // passed back to Pause as localValues on the next call.
-            while((__VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_VSAENGINE_ScriptEngine = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(__VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_, System.DBNull.Value)?__VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_.edvDebugId:0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null)||Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value))?thisObject:@this)
+            while((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)?edvJSData.edvDebugId:0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null)||Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value))?thisObject:@this)
                 ) != null)
             {
                 try
                 {
                     writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
-                    ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_;
+                    ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[2] = edvJSData;
                     writtenbackEnclosingScope.GetParent();
                     // Copy every C# local into this frame's seven slots before evaluating. The
                     // evaluated text can then read and assign line, localValues, thisObject, the
                     // expression, result, resultValue and the data object by name. The slot order
                     // here must match the order used for the read-back below and for the final
                     // write-back.
-                    object[] tmpVsaEngineArguments = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
-                    tmpVsaEngineArguments[0] = line;
-                    tmpVsaEngineArguments[1] = localValues;
-                    tmpVsaEngineArguments[2] = thisObject;
-                    tmpVsaEngineArguments[3] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_VSAENGINE_ScriptEngine;
-                    tmpVsaEngineArguments[4] = result;
-                    tmpVsaEngineArguments[5] = resultValue;
-                    tmpVsaEngineArguments[6] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_;
+                    object[] ownLocals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
+                    ownLocals[0] = line;
+                    ownLocals[1] = localValues;
+                    ownLocals[2] = thisObject;
+                    ownLocals[3] = toEval;
+                    ownLocals[4] = result;
+                    ownLocals[5] = resultValue;
+                    ownLocals[6] = edvJSData;
                     // Eval runs against engine v in the current scope, so it sees and may change
                     // the slots just written and the enclosing frame's data slot.
-                    object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(__VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_VSAENGINE_ScriptEngine, v);
+                    object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
                     
                     // Read the enclosing data slot back after evaluating, because the evaluated
                     // code may have replaced it.
                     writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
-                    __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_ = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[2];
+                    edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[2];
                     writtenbackEnclosingScope.GetParent();
                     // Read all seven slots back so assignments made by the evaluated code persist
                     // into the next loop iteration. Slot 0 is coerced to Int32, and slot 3 to a
@@ -469,10 +469,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     line = (int)Microsoft.JScript.Convert.Coerce2(writtenback_[0], TypeCode.Int32, false);
                     localValues = writtenback_[1];
                     thisObject = writtenback_[2];
-                    __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_VSAENGINE_ScriptEngine = Microsoft.JScript.Convert.ToString(writtenback_[3], true);
+                    toEval = Microsoft.JScript.Convert.ToString(writtenback_[3], true);
                     result = writtenback_[4];
                     resultValue = writtenback_[5];
-                    __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_ = (EDV.EDVServer.EDVJSData)writtenback_[6];
+                    edvJSData = (EDV.EDVServer.EDVJSData)writtenback_[6];
                     
                     // The evaluation result overrides whatever localValues was read back, so it
                     // always becomes the payload of the next Pause call.
@@ -492,16 +492,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             // After the loop, publish the final data object and the seven locals to the frames, so
             // the script reflects any changes made while paused.
             writtenbackEnclosingScope = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[2] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_;
+            ((Microsoft.JScript.StackFrame)writtenbackEnclosingScope).localVars[2] = edvJSData;
             writtenbackEnclosingScope.GetParent();
             object[] finalArguments = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
             finalArguments[0] = line;
             finalArguments[1] = localValues;
             finalArguments[2] = thisObject;
-            finalArguments[3] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_VSAENGINE_ScriptEngine;
+            finalArguments[3] = toEval;
             finalArguments[4] = result;
             finalArguments[5] = resultValue;
-            finalArguments[6] = __VELDETEC__SERVERS_WWW_EDVAPPFACTORYENG_PROJECT_DATA_;
+            finalArguments[6] = edvJSData;
         }
     }
 }
