@@ -347,8 +347,8 @@ return    edvReturn;
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivp(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivp(System.Object @this,
+VsaEngine engine,
 String pvarlink,
 String psubvar
 )
@@ -357,33 +357,33 @@ String psubvar
     System.Object          edvReturn = null;
     // Nested helpers take edvClient and edvJSData from the frame of the enclosing ValueFromScript
     // call.
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 LateBinding toString_1 = new LateBinding("ToString");
 
 //__EDV_JS_HEADER: function edvcodelinked(pvarlink : String, psubvar : String) : Object
 
-    toString_1.obj=Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink,edvClient,edvJSData).Value, __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa);
+    toString_1.obj=Microsoft.JScript.Convert.ToObject(edvServer.edvar(pvarlink,edvClient,edvJSData).Value, engine);
     
     // Return
 
     edvReturn = 
-        edvServer.edvcode(Microsoft.JScript.Convert.ToString(toString_1.Call(new Object [] {}, false, false, __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa), true)+psubvar,edvClient,edvJSData);
+        edvServer.edvcode(Microsoft.JScript.Convert.ToString(toString_1.Call(new Object [] {}, false, false, engine), true)+psubvar,edvClient,edvJSData);
 
 // The values are written back so that changes made here are seen by the enclosing frame.
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                                 =edvJSData// edvJSData
+((StackFrame)writeBackScope).localVars[2]                                 =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return (System.Object
 )edvReturn;
@@ -391,21 +391,21 @@ __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable
-ivq(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivq(System.Object @this,
+VsaEngine engine,
 String varName,
 EDV.EDVServer.Variable edvSender
 )
 {
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
     EDV.EDVInterfaces.IVariable edvReturn;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 
 //__EDV_JS_HEADER: function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable
 
@@ -424,72 +424,72 @@ EDV.EDVServer.Variable edvSender
         edvReturn = edvServer.edvar(varName,edvClient,edvJSData);
         } // endif
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                                 =edvJSData// edvJSData
+((StackFrame)writeBackScope).localVars[2]                                 =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return edvReturn;
 }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable
-ivr(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivr(System.Object @this,
+VsaEngine engine,
 String varLinkName
 )
 {
 
     EDV.EDVInterfaces.IVariable edvReturn;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 LateBinding toString_1 = new LateBinding("ToString");
 
 //__EDV_JS_HEADER: function edvarlinked(varLinkName : String) : IVariable
 
-    toString_1.obj=Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName,edvClient,edvJSData).Value, __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa);
+    toString_1.obj=Microsoft.JScript.Convert.ToObject(edvServer.edvar(varLinkName,edvClient,edvJSData).Value, engine);
     
     // Return
 
     edvReturn = 
-        edvServer.edvar(Microsoft.JScript.Convert.ToString(toString_1.Call(new Object [] {}, false, false, __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa), true),edvClient,edvJSData);
+        edvServer.edvar(Microsoft.JScript.Convert.ToString(toString_1.Call(new Object [] {}, false, false, engine), true),edvClient,edvJSData);
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                                 =edvJSData// edvJSData
+((StackFrame)writeBackScope).localVars[2]                                 =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return edvReturn;
 }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivs(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivs(System.Object @this,
+VsaEngine engine,
 String varName
 )
 {
     System.Object          edvReturn = null;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 
 //__EDV_JS_HEADER: function edvarvalue(varName : String) {
 
@@ -497,35 +497,35 @@ String varName
 
     edvReturn = edvServer.edvar(varName,edvClient,edvJSData).Value;
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                                 =edvJSData// edvJSData
+((StackFrame)writeBackScope).localVars[2]                                 =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return edvReturn;
 }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivt(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivt(System.Object @this,
+VsaEngine engine,
 String varName
 )
 {
 
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
     System.Object          edvReturn = null;
     System.Object          value=null;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 LateBinding getType_1 = new LateBinding("GetType");
 LateBinding isArray_1 = new LateBinding("IsArray");
 
@@ -535,8 +535,8 @@ LateBinding isArray_1 = new LateBinding("IsArray");
     
     // if
 
-    getType_1.obj=Microsoft.JScript.Convert.ToObject(value, __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa);
-    isArray_1.obj=Microsoft.JScript.Convert.ToObject(getType_1.Call(new Object [] {}, false, false, __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa), __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa);
+    getType_1.obj=Microsoft.JScript.Convert.ToObject(value, engine);
+    isArray_1.obj=Microsoft.JScript.Convert.ToObject(getType_1.Call(new Object [] {}, false, false, engine), engine);
     // A serialized value that is an array yields DBNull instead of the array.
     if (Microsoft.JScript.Convert.ToBoolean(isArray_1.GetNonMissingValue(), true))
         {
@@ -551,34 +551,34 @@ LateBinding isArray_1 = new LateBinding("IsArray");
         edvReturn = value;
         } // endif
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                                 =edvJSData// edvJSData
+((StackFrame)writeBackScope).localVars[2]                                 =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return edvReturn;
 }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static String
-ivu(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivu(System.Object @this,
+VsaEngine engine,
 String varName,
 EDV.EDVServer.Variable edvSender
 )
 {
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
     String          edvReturn;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 
 //__EDV_JS_HEADER: function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
 
@@ -597,33 +597,33 @@ EDV.EDVServer.Variable edvSender
         edvReturn = edvServer.edvar(varName,edvClient,edvJSData).Name;
         } // endif
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                                 =edvJSData// edvJSData
+((StackFrame)writeBackScope).localVars[2]                                 =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return edvReturn;
 }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable
-ivv(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivv(System.Object @this,
+VsaEngine engine,
 System.Object source,
 String newName
 )
 {
 
     EDV.EDVInterfaces.IVariable edvReturn;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
 
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 
 //__EDV_JS_HEADER: function edvnew(source, newName : String) : IVariable
 
@@ -643,33 +643,33 @@ String newName
 )(EDV.EDVServer.Variable.FromModel(source)),newName);
         } // endif
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return edvReturn;
 }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivw(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivw(System.Object @this,
+VsaEngine engine,
 System.Object pvar,
 System.Object args
 )
 {
 
     System.Object          edvReturn = null;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[0] // edvClient
+    EDV.EDVServer.Client edvClient=                        ((EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0] // edvClient
 );
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 
 //__EDV_JS_HEADER: function edvcode(pvar : Object, args) : Object {
 
@@ -679,21 +679,21 @@ System.Object args
 edvServer.edvcode(pvar,edvClient,((args!=null)? new EDVJSData(args)
 : edvJSData));
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[0]                                 =edvClient// edvClient
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[0]                                 =edvClient// edvClient
 ;
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                                 =edvJSData// edvJSData
+((StackFrame)writeBackScope).localVars[2]                                 =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
     return edvReturn;
 }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
     public static void
-ivx(System.Object __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this,
-VsaEngine __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa,
+ivx(System.Object @this,
+VsaEngine engine,
 int line,
 System.Object localValues,
 System.Object thisObject
@@ -702,28 +702,28 @@ System.Object thisObject
 
     System.Object          edvReturn=null;
     String toEval=null;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+    ScriptObject enclosingScope = engine.ScriptObjectStackTop().GetParent();
 
-    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo).localVars[2] // edvJSData
+    EDV.EDVServer.EDVJSData edvJSData=                        ((EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2] // edvJSData
 );
 
     System.Object          msg//:590
 =null;
-    ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_ffo.GetParent();
+    ScriptObject enclosingParent = enclosingScope.GetParent();
 
 //__EDV_JS_HEADER: function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
 
         while ((toEval=EDV.EDVServer.EDVDebug.Pause((!Equality.JScriptEquals(edvJSData, DBNull.Value) ? edvJSData.edvDebugId : 0L),line,localValues,(!(Equality.JScriptEquals(thisObject, null) || Equality.JScriptEquals(thisObject, DBNull.Value)) ? thisObject
-: __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_this))) != null)
+: @this))) != null)
 		{
 		try {
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_MOD_1 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_MOD_1).localVars[2]           =edvJSData// edvJSData
+ScriptObject enclosingBeforeEval = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)enclosingBeforeEval).localVars[2]           =edvJSData// edvJSData
 ;
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_MOD_1.GetParent();
+enclosingBeforeEval.GetParent();
 
 //__EDV_JS_LOCALVARS:
-System.Object[] frame=((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop()).localVars;
+System.Object[] frame=((StackFrame)engine.ScriptObjectStackTop()).localVars;
 // The parameters are written into the frame before evaluation so the evaluated text can read and
 // change them by name.
 frame[0]           =line;
@@ -735,15 +735,15 @@ frame[4]           =msg//:590
 frame[5]           =edvReturn;
 frame[6]           =edvJSData;
 
-    System.Object evalResult=Eval.JScriptEvaluate(toEval,__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa);
+    System.Object evalResult=Eval.JScriptEvaluate(toEval,engine);
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_MOD_2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
+ScriptObject enclosingAfterEval = engine.ScriptObjectStackTop().GetParent();
 edvJSData=(EDVJSData
-)(((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_MOD_2).localVars[2]);
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_MOD_2.GetParent();
+)(((StackFrame)enclosingAfterEval).localVars[2]);
+enclosingAfterEval.GetParent();
 
 //__EDV_JS_LOCALVARS:
-System.Object[] frameAfter=((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop()).localVars;
+System.Object[] frameAfter=((StackFrame)engine.ScriptObjectStackTop()).localVars;
 // Values the evaluated text changed are read back from the frame after evaluation.
 line=(int)Microsoft.JScript.Convert.Coerce2(frameAfter[0],TypeCode.Int32,false);
 localValues=frameAfter[1];
@@ -761,30 +761,30 @@ edvJSData=(EDVJSData
 }
 catch (Exception e) {
     msg//:590
-=Try.JScriptExceptionValue(e,__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa);
+=Try.JScriptExceptionValue(e,engine);
     // A failing evaluation does not end the loop; its message is reported as "Error : " followed
     // by the exception text.
     localValues=String.Concat("Error : ",Microsoft.JScript.Convert.ToString(msg,true));
 }
 		}
 
-ScriptObject __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2 = __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop().GetParent();
-((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2).localVars[2]                       =edvJSData// edvJSData
+ScriptObject writeBackScope = engine.ScriptObjectStackTop().GetParent();
+((StackFrame)writeBackScope).localVars[2]                       =edvJSData// edvJSData
 ;
 
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so2.GetParent();
+writeBackScope.GetParent();
 
 //__EDV_JS_LOCALVARS:
-System.Object[] __VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3=((StackFrame)__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_vsa.ScriptObjectStackTop()).localVars;
+System.Object[] finalFrame=((StackFrame)engine.ScriptObjectStackTop()).localVars;
 // The final values are stored back into the frame before returning.
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3[0]                       =line;
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3[1]                       =localValues;
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3[2]                       =thisObject;
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3[3]                       =toEval;
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3[4]                       =msg//:590
+finalFrame[0]                       =line;
+finalFrame[1]                       =localValues;
+finalFrame[2]                       =thisObject;
+finalFrame[3]                       =toEval;
+finalFrame[4]                       =msg//:590
 ;
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3[5]                       =edvReturn;
-__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING_so3[6]                       =edvJSData;
+finalFrame[5]                       =edvReturn;
+finalFrame[6]                       =edvJSData;
     return;
     }
 
