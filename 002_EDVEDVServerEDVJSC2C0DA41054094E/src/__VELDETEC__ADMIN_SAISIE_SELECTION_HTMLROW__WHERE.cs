@@ -256,18 +256,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 this.CallScript(_echo, "pour que le pupitre contrôle<br>le dépassement de quota, mettre au moins 1.</span>\r\n\t<tr><td>Gestion des quotas</td><td>");
                 // edv.HTML.SELECT is resolved late on the static edv object, and each property
                 // access fails if a link in that chain is missing.
-                Microsoft.JScript.LateBinding __HTML = new Microsoft.JScript.LateBinding("HTML");
-                Microsoft.JScript.LateBinding __SELECT = new Microsoft.JScript.LateBinding("SELECT");
-                __HTML.obj = Microsoft.JScript.Convert.ToObject(((object) (EDV.EDVServer.EDVJSC.JSCVariable.edv)), engine);
-                __SELECT.obj = Microsoft.JScript.Convert.ToObject(__HTML.GetNonMissingValue(), engine);
-                object[] HTMLParams = new object[3];
+                Microsoft.JScript.LateBinding htmlBinding = new Microsoft.JScript.LateBinding("HTML");
+                Microsoft.JScript.LateBinding selectBinding = new Microsoft.JScript.LateBinding("SELECT");
+                htmlBinding.obj = Microsoft.JScript.Convert.ToObject(((object) (EDV.EDVServer.EDVJSC.JSCVariable.edv)), engine);
+                selectBinding.obj = Microsoft.JScript.Convert.ToObject(htmlBinding.GetNonMissingValue(), engine);
+                object[] selectArguments = new object[3];
                 // The first argument is a fresh empty script object, matching the {} literal in
                 // the script. The second is the variable itself, not its value, so SELECT can read
                 // its options. The third is the client from slot 0.
-                HTMLParams[0] = engine.GetOriginalObjectConstructor().ConstructObject();
-                HTMLParams[1] = this.CallScript(edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.GESTIONQUOTAS");
-                HTMLParams[2] = this.FrameLocals()[SlotClient];
-                this.CallScript(_echo, __SELECT.Call(HTMLParams, false, false, engine));
+                selectArguments[0] = engine.GetOriginalObjectConstructor().ConstructObject();
+                selectArguments[1] = this.CallScript(edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.GESTIONQUOTAS");
+                selectArguments[2] = this.FrameLocals()[SlotClient];
+                this.CallScript(_echo, selectBinding.Call(selectArguments, false, false, engine));
                 // The validate link submits only when CheckAndValidate returns true on the page.
                 this.CallScript(_echo, "</td>\r\n\t</td>\r\n\t\r\n\t<tr><td align=\"right\" colspan=\"2\">\r\n\t\t<a href=\"#\" title=\"Validation des modifications\">\r\n\t\t\t\t<img src=\"Veldetec/Images/Valider.png\" border=\"0\" \r\n\t\t\t\t\tonclick=\"if(edv.Veldetec.saisie.Selection.CheckAndValidate()) edv.Veldetec.saisie.submitRow.onclick();\"></a>\r\n&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;\r\n");
                 // The delete link exists only for stored rows. A new row has nothing to delete.
@@ -320,17 +320,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
             // Same conversion rules as the script echo: strings as-is, booleans as "true"/"false",
             // dates and other values via ToString, undefined and null as "".
-            string __typeof = Microsoft.JScript.Typeof.JScriptTypeof(expr);
-            if (string.Equals(__typeof, "string")) {
+            string exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+            if (string.Equals(exprType, "string")) {
             }
-            else if (string.Equals(__typeof, "boolean")) {
+            else if (string.Equals(exprType, "boolean")) {
                 expr = ((Microsoft.JScript.Convert.ToBoolean(expr, true)) ? "true" : "false");
             }
-            else if (string.Equals(__typeof, "datetime")) {
+            else if (string.Equals(exprType, "datetime")) {
                 dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
                 expr = dateToString.Call(new object[0], false, false, v);
             }
-            else if (string.Equals(__typeof, "undefined")) {
+            else if (string.Equals(exprType, "undefined")) {
                 expr = "";
             }
             else if (Microsoft.JScript.Equality.JScriptEquals(expr, ((object) (System.DBNull.Value)))) {
@@ -353,8 +353,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else {
                 _echocode.Append(expr);
             }
-            Microsoft.JScript.ScriptObject tParent = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame) (tParent)).localVars[3] = _echocode;
+            Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+            ((Microsoft.JScript.StackFrame) (writeBackScope)).localVars[3] = _echocode;
         }
         
         /// <summary>
@@ -388,16 +388,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction) (Microsoft.JScript.Convert.ToObject2(((Microsoft.JScript.StackFrame) (stackFrame)).localVars[4], v)));
-            Microsoft.JScript.LateBinding __ToString = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding __EndsWith = new Microsoft.JScript.LateBinding("EndsWith");
-            __ToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            varName = __ToString.Call(new object[0], false, false, v);
+            Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
+            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            varName = toStringBinding.Call(new object[0], false, false, v);
             // An empty or null psubvar coerces to false and adds nothing. Otherwise the suffix is
             // added only when missing. With a value of "A.B" and a suffix of ".C", the name
             // becomes "A.B.C", and "A.B.C" stays "A.B.C".
             if (((bool) (Microsoft.JScript.Convert.Coerce2(((object) (psubvar)), System.TypeCode.Boolean, true)))) {
-                __EndsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-                if ((false == Microsoft.JScript.Convert.ToBoolean(__EndsWith.Call(new object[] {
+                endsWithBinding.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+                if ((false == Microsoft.JScript.Convert.ToBoolean(endsWithBinding.Call(new object[] {
                                             psubvar}, false, false, v), true))) {
                     varName = ((object) (Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), ((object) (psubvar)))));
                 }
@@ -418,11 +418,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             object varName;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
-            Microsoft.JScript.LateBinding __ToString = new Microsoft.JScript.LateBinding("ToString");
-            __ToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
             // In C#, a null psubvar concatenates as an empty string, leaving the linked name
             // unchanged.
-            varName = EDV.EDVServer.edvServer.edvcode(((object) ((Microsoft.JScript.Convert.ToString(__ToString.Call(new object[0], false, false, v), true) + psubvar))), edvClient, edvJSData);
+            varName = EDV.EDVServer.edvServer.edvcode(((object) ((Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true) + psubvar))), edvClient, edvJSData);
             return varName;
         }
         
@@ -456,9 +456,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVInterfaces.IVariable retObj;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
-            Microsoft.JScript.LateBinding __ToString = new Microsoft.JScript.LateBinding("ToString");
-            __ToString.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            retObj = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(__ToString.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            retObj = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
             return retObj;
         }
         
@@ -485,12 +485,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             object retObj;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
-            Microsoft.JScript.LateBinding __GetType = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding __IsArray = new Microsoft.JScript.LateBinding("IsArray");
+            Microsoft.JScript.LateBinding getTypeBinding = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArrayBinding = new Microsoft.JScript.LateBinding("IsArray");
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            __GetType.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            __IsArray.obj = Microsoft.JScript.Convert.ToObject(__GetType.Call(new object[0], false, false, v), v);
-            if (Microsoft.JScript.Convert.ToBoolean(__IsArray.GetNonMissingValue(), true)) {
+            getTypeBinding.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArrayBinding.obj = Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new object[0], false, false, v), v);
+            if (Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true)) {
                 retObj = System.DBNull.Value;
             }
             else {
