@@ -49,9 +49,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         public __VELDETEC__ADMIN_SAISIE_QUALITE_HTMLOPTIONS__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient) {
             this.InitializeFields();
-            IVariable tmpIVariable;
-            this.me = (EDV.EDVServer.Variable)(tmpIVariable = v.Parent);
-            if (Microsoft.JScript.Equality.JScriptEquals(tmpIVariable, System.DBNull.Value)) {
+            IVariable parent;
+            this.me = (EDV.EDVServer.Variable)(parent = v.Parent);
+            if (Microsoft.JScript.Equality.JScriptEquals(parent, System.DBNull.Value)) {
                 return;
             }
             this.me.jscObject = this;
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
         public override object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData) {
-            VsaEngine uScope = ((VsaEngine)(((Microsoft.JScript.INeedEngine)(this)).GetEngine()));
+            VsaEngine engine = ((Microsoft.JScript.INeedEngine)(this)).GetEngine();
             // The state array mirrors the frame pushed just below. Each index equals the position
             // given to the matching JSLocalField.
             object[] state = new object[LocalCount];
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new Microsoft.JScript.JSLocalField("session", typeof(object).TypeHandle, 16),
                         new Microsoft.JScript.JSLocalField("arguments", typeof(object).TypeHandle, 17),
                         new Microsoft.JScript.JSLocalField("lRow", typeof(object).TypeHandle, 18),
-                        new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 19)}, uScope);
+                        new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 19)}, engine);
             // The pop in the finally block must pair with the push above so that an exception
             // inside the script does not leave this frame on the engine stack for the next
             // variable evaluated on it.
@@ -272,9 +272,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // The table is opened only when its status compares equal to 0 under JScript loose
                 // equality. A status of "0", false or null-like values that convert to 0 therefore
                 // also trigger the open, while any other status leaves the table as it is.
-                statusValue.obj = Microsoft.JScript.Convert.ToObject(this.CallInFrame(state, edvar, ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE.STATUS", false), uScope);
+                statusValue.obj = Microsoft.JScript.Convert.ToObject(this.CallInFrame(state, edvar, ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE.STATUS", false), engine);
                 if (equality.EvaluateEquality(statusValue.GetNonMissingValue(), 0)) {
-                    openValue.obj = Microsoft.JScript.Convert.ToObject(this.CallInFrame(state, edvar, ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE.OPEN", false), uScope);
+                    openValue.obj = Microsoft.JScript.Convert.ToObject(this.CallInFrame(state, edvar, ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE.OPEN", false), engine);
                     // Setting OPEN to true must happen before Rows is read below. Otherwise a
                     // closed table would be enumerated in its closed state.
                     openValue.SetValue(true);
@@ -282,13 +282,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // The row slot is cleared so that the edvar call below cannot see a stale row from
                 // an earlier frame copy.
                 state[LRowSlot] = null;
-                rows.obj = Microsoft.JScript.Convert.ToObject(this.CallInFrame(state, edvar, ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE", false), uScope);
+                rows.obj = Microsoft.JScript.Convert.ToObject(this.CallInFrame(state, edvar, ".{VELDETEC}.ADMIN.SAISIE.QUALITE.DATATABLE", false), engine);
                 // Rows are walked with JScript for-in semantics. What is yielded as the current
                 // element depends on the Rows object's enumerator, and each yielded element is
                 // then indexed by position.
-                System.Collections.IEnumerator tmpForIn2 = Microsoft.JScript.ForIn.JScriptGetEnumerator(Microsoft.JScript.Convert.ToForInObject(rows.GetNonMissingValue(), uScope));
-                while (tmpForIn2.MoveNext()) {
-                    state[LRowSlot] = tmpForIn2.Current;
+                System.Collections.IEnumerator rowEnumerator = Microsoft.JScript.ForIn.JScriptGetEnumerator(Microsoft.JScript.Convert.ToForInObject(rows.GetNonMissingValue(), engine));
+                while (rowEnumerator.MoveNext()) {
+                    state[LRowSlot] = rowEnumerator.Current;
                     this.CallInFrame(state, echo, "<option value=\"", false);
                     // Cell 0 is read twice, once for the value attribute and once for the visible
                     // text, so each row costs two indexed calls into the row for the code. A row
@@ -310,9 +310,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // DBNull rather than an empty string.
                 if (Microsoft.JScript.Equality.JScriptEquals(_echocode, System.DBNull.Value) == false) {
                     this.StoreLocals(state);
-                    string tmpToString2 = _echocode.ToString();
+                    string echoText = _echocode.ToString();
                     this.LoadLocals(state);
-                    state[ResultSlot] = tmpToString2;
+                    state[ResultSlot] = echoText;
                 }
                 else {
                     state[ResultSlot] = System.DBNull.Value;
@@ -332,8 +332,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             ScriptObject __LocalParent__ = v.ScriptObjectStackTop().GetParent();
             System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(__LocalParent__)).localVars[3]));
             __LocalParent__ = ((Microsoft.JScript.ScriptObject)(__LocalParent__.GetParent()));
-            Microsoft.JScript.LateBinding tmpLateBinding = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding tmpLateBinding0 = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
             switch (Microsoft.JScript.Typeof.JScriptTypeof(expr)) {
                 case "string": 
                     break;
@@ -343,8 +343,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     break;
 
                 case "datetime": 
-                    tmpLateBinding.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                    expr = tmpLateBinding.Call(new object[0], false, false, v);
+                    dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                    expr = dateToString.Call(new object[0], false, false, v);
                     break;
 
                 case "undefined": 
@@ -356,8 +356,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         expr = "";
                     }
                     else {
-                        tmpLateBinding0.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-                        expr = tmpLateBinding0.Call(new object[0], false, false, v);
+                        defaultToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+                        expr = defaultToString.Call(new object[0], false, false, v);
                     }
                     break;
             }
@@ -426,13 +426,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__StackFrame[2]));
             ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(__StackFrame[4], v)));
             __LocalParent__ = ((Microsoft.JScript.ScriptObject)(__LocalParent__.GetParent()));
-            Microsoft.JScript.LateBinding tmpLateBinding = new Microsoft.JScript.LateBinding("ToString");
-            Microsoft.JScript.LateBinding tmpLateBinding0 = new Microsoft.JScript.LateBinding("EndsWith");
-            tmpLateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            varName = tmpLateBinding.Call(new object[0], false, false, v);
+            Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+            Microsoft.JScript.LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
+            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            varName = toStringBinding.Call(new object[0], false, false, v);
             if ((((bool)(Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))) != false)) {
-                tmpLateBinding0.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-                if ((Microsoft.JScript.Convert.ToBoolean(tmpLateBinding0.Call(new object[] {
+                endsWithBinding.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+                if ((Microsoft.JScript.Convert.ToBoolean(endsWithBinding.Call(new object[] {
                                     psubvar}, false, false, v), true) == false)) {
                     varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
                 }
@@ -467,9 +467,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Client edvClient = ((EDV.EDVServer.Client)(__StackFrame[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__StackFrame[2]));
             __LocalParent__ = ((Microsoft.JScript.ScriptObject)(__LocalParent__.GetParent()));
-            Microsoft.JScript.LateBinding tmpLateBinding = new Microsoft.JScript.LateBinding("ToString");
-            tmpLateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-            result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(tmpLateBinding.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+            Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
             ScriptObject __LocalParent0__ = v.ScriptObjectStackTop().GetParent();
             __StackFrame = ((Microsoft.JScript.StackFrame)(__LocalParent0__)).localVars;
             __StackFrame[0] = edvClient;
@@ -507,9 +507,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Client edvClient = ((EDV.EDVServer.Client)(__StackFrame[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__StackFrame[2]));
             __LocalParent__ = ((Microsoft.JScript.ScriptObject)(__LocalParent__.GetParent()));
-            Microsoft.JScript.LateBinding tmpLateBinding = new Microsoft.JScript.LateBinding("ToString");
-            tmpLateBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
-            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(tmpLateBinding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+            toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true), edvClient, edvJSData);
             ScriptObject __LocalParent0__ = v.ScriptObjectStackTop().GetParent();
             __StackFrame = ((Microsoft.JScript.StackFrame)(__LocalParent0__)).localVars;
             __StackFrame[0] = edvClient;
@@ -542,12 +542,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__StackFrame[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__StackFrame[2]));
             __LocalParent__ = ((Microsoft.JScript.ScriptObject)(__LocalParent__.GetParent()));
-            Microsoft.JScript.LateBinding tmpLateBinding = new Microsoft.JScript.LateBinding("GetType");
-            Microsoft.JScript.LateBinding tmpLateBinding0 = new Microsoft.JScript.LateBinding("IsArray");
+            Microsoft.JScript.LateBinding getTypeBinding = new Microsoft.JScript.LateBinding("GetType");
+            Microsoft.JScript.LateBinding isArrayBinding = new Microsoft.JScript.LateBinding("IsArray");
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-            tmpLateBinding.obj = Microsoft.JScript.Convert.ToObject(value, v);
-            tmpLateBinding0.obj = Microsoft.JScript.Convert.ToObject(tmpLateBinding.Call(new object[0], false, false, v), v);
-            if ((Microsoft.JScript.Convert.ToBoolean(tmpLateBinding0.GetNonMissingValue(), true) != false)) {
+            getTypeBinding.obj = Microsoft.JScript.Convert.ToObject(value, v);
+            isArrayBinding.obj = Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new object[0], false, false, v), v);
+            if ((Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true) != false)) {
                 result = System.DBNull.Value;
             }
             else {
