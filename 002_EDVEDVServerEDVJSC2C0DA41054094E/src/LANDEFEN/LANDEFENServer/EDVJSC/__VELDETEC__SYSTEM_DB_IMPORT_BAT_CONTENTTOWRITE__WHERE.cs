@@ -245,8 +245,8 @@ namespace EDV.EDVServer.EDVJSC
 				// It has no builder of its own, so every call appends to the same text.
 				_echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)stackFrameHelper).localVars[3];
 				stackFrameHelper.GetParent();
-				Microsoft.JScript.LateBinding __toStringCA_35 = new Microsoft.JScript.LateBinding("ToString");
-				Microsoft.JScript.LateBinding __toStringCA_36 = new Microsoft.JScript.LateBinding("ToString");
+				Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+				Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
 				// This normalises the value before appending. Booleans become "true" or "false",
 				// undefined and null become "", and datetimes and other values use ToString.
 				// Strings pass through unchanged.
@@ -265,8 +265,8 @@ namespace EDV.EDVServer.EDVJSC
 				
 					case "datetime":
 					{
-						__toStringCA_35.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-						expr = __toStringCA_35.Call(new object[]{}, false, false, v);
+						dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+						expr = dateToString.Call(new object[]{}, false, false, v);
 						break;
 					}
 				
@@ -284,8 +284,8 @@ namespace EDV.EDVServer.EDVJSC
 						}
 						else
 						{
-							__toStringCA_36.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-							exprString = __toStringCA_36.Call(new object[]{}, false, false, v);
+							defaultToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+							exprString = defaultToString.Call(new object[]{}, false, false, v);
 						}
 					
 						expr = exprString;
@@ -369,17 +369,17 @@ namespace EDV.EDVServer.EDVJSC
 				Microsoft.JScript.ScriptFunction echo;
 				echo = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(localVars[4], v);
 				stackFrameHelper.GetParent();
-				Microsoft.JScript.LateBinding __toStringCA_184 = new Microsoft.JScript.LateBinding("ToString");
-				Microsoft.JScript.LateBinding __EndsWithCA_193 = new Microsoft.JScript.LateBinding("EndsWith");
-				__toStringCA_184.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-				varName = __toStringCA_184.Call(new object[]{}, false, false, v);
+				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+				Microsoft.JScript.LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
+				toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+				varName = toStringBinding.Call(new object[]{}, false, false, v);
 				// The suffix is added only when psubvar is non-empty and the linked name does not
 				// already end with it. For example, "A.B" with ".C" gives "A.B.C", and "A.B.C"
 				// with ".C" stays "A.B.C".
 				if (Microsoft.JScript.Convert.ToBoolean(psubvar, true))
 				{
-					__EndsWithCA_193.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-					if (!(Microsoft.JScript.Convert.ToBoolean(__EndsWithCA_193.Call(new object[]{psubvar}, false, false, v), true)))
+					endsWithBinding.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+					if (!(Microsoft.JScript.Convert.ToBoolean(endsWithBinding.Call(new object[]{psubvar}, false, false, v), true)))
 						varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 				}
 			
@@ -413,11 +413,11 @@ namespace EDV.EDVServer.EDVJSC
 				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
-				Microsoft.JScript.LateBinding __toStringCA_229 = new Microsoft.JScript.LateBinding("ToString");
-				__toStringCA_229.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+				toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
 				// Unlike the echo variant, this always appends psubvar. "A.B" with ".C" gives
 				// "A.B.C", and "A.B.C" with ".C" gives "A.B.C.C".
-				__retObj = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(__toStringCA_229.Call(new object[]{}, false, false, v), true) + psubvar, edvClient, edvJSData);
+				__retObj = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[]{}, false, false, v), true) + psubvar, edvClient, edvJSData);
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
 				localVars2[0] = edvClient;
@@ -464,11 +464,11 @@ namespace EDV.EDVServer.EDVJSC
 				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
-				Microsoft.JScript.LateBinding __toStringCA_249 = new Microsoft.JScript.LateBinding("ToString");
-				__toStringCA_249.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+				toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
 				// This makes two lookups. The first variable's value, as a string, is the name of
 				// the variable that is returned.
-				__retObj = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(__toStringCA_249.Call(new object[]{}, false, false, v), true), edvClient, edvJSData);
+				__retObj = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[]{}, false, false, v), true), edvClient, edvJSData);
 				Microsoft.JScript.ScriptObject stackFrameHelper2 = v.ScriptObjectStackTop().GetParent();
 				object[] localVars2 = ((Microsoft.JScript.StackFrame)stackFrameHelper2).localVars;
 				localVars2[0] = edvClient;
@@ -504,15 +504,14 @@ namespace EDV.EDVServer.EDVJSC
 				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)localVars[0];
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)localVars[2];
 				stackFrameHelper.GetParent();
-				Microsoft.JScript.LateBinding __GetTypeCA_283 = new Microsoft.JScript.LateBinding("GetType");
-				Microsoft.JScript.LateBinding __IsArrayCA_287 = new Microsoft.JScript.LateBinding("IsArray");
+				Microsoft.JScript.LateBinding getTypeBinding = new Microsoft.JScript.LateBinding("GetType");
+				Microsoft.JScript.LateBinding isArrayBinding = new Microsoft.JScript.LateBinding("IsArray");
 				serializedValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-				Microsoft.JScript.LateBinding __IsArrayCA_294 = __IsArrayCA_287;
-				__GetTypeCA_283.obj = Microsoft.JScript.Convert.ToObject(serializedValue, v);
-				__IsArrayCA_294.obj = Microsoft.JScript.Convert.ToObject(__GetTypeCA_283.Call(new object[]{}, false, false, v), v);
+				getTypeBinding.obj = Microsoft.JScript.Convert.ToObject(serializedValue, v);
+				isArrayBinding.obj = Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new object[]{}, false, false, v), v);
 				// Array values return DBNull instead of the serialized value, so callers get null
 				// for arrays.
-				if (Microsoft.JScript.Convert.ToBoolean(__IsArrayCA_294.GetNonMissingValue(), true))
+				if (Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true))
 					__retObj = System.DBNull.Value;
 				else
 					__retObj = serializedValue;
@@ -599,7 +598,7 @@ namespace EDV.EDVServer.EDVJSC
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static void LandefenDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 			{
-				object __local1 = null, __local2 = null;
+				object msg = null, returnValue = null;
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				string toEval;
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)stackFrameHelper).localVars[2];
@@ -624,10 +623,10 @@ namespace EDV.EDVServer.EDVJSC
 						localVars[1] = localValues;
 						localVars[2] = thisObject;
 						localVars[3] = toEval;
-						localVars[4] = __local1;
-						localVars[5] = __local2;
+						localVars[4] = msg;
+						localVars[5] = returnValue;
 						localVars[6] = edvJSData;
-						object __local3 = (Microsoft.JScript.Eval.JScriptEvaluate(toEval, v));
+						object evalResult = (Microsoft.JScript.Eval.JScriptEvaluate(toEval, v));
 						Microsoft.JScript.ScriptObject stackFrameHelper4 = v.ScriptObjectStackTop().GetParent();
 						edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)stackFrameHelper4).localVars[2];
 						stackFrameHelper4.GetParent();
@@ -637,18 +636,18 @@ namespace EDV.EDVServer.EDVJSC
 						localValues = localVars2[1];
 						thisObject = localVars2[2];
 						toEval = Microsoft.JScript.Convert.ToString(localVars2[3], true);
-						__local1 = localVars2[4];
-						__local2 = localVars2[5];
+						msg = localVars2[4];
+						returnValue = localVars2[5];
 						edvJSData = (EDV.EDVServer.EDVJSData)localVars2[6];
 						// The eval result becomes localValues and is passed to the next Pause
 						// call. An evaluation error instead passes a string starting with "Error :
 						// ", and the loop continues.
-						localValues = __local3;
+						localValues = evalResult;
 					}
 					catch (System.Exception __exception)
 					{
-						__local1 = Microsoft.JScript.Try.JScriptExceptionValue(__exception, v);
-						localValues = "Error : " + Microsoft.JScript.Convert.ToString(__local1, true);
+						msg = Microsoft.JScript.Try.JScriptExceptionValue(__exception, v);
+						localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
 					}
 				}
 			
@@ -663,8 +662,8 @@ namespace EDV.EDVServer.EDVJSC
 				localVars3[1] = localValues;
 				localVars3[2] = thisObject;
 				localVars3[3] = toEval;
-				localVars3[4] = __local1;
-				localVars3[5] = __local2;
+				localVars3[4] = msg;
+				localVars3[5] = returnValue;
 				localVars3[6] = edvJSData;
 			}
 		
