@@ -78,8 +78,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new String[]{"source", "newName"}, new JSLocalField[]{new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(global::System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new String[]{"pvar", "args"}, new JSLocalField[]{new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(global::System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(global::System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[]{"line", "localValues", "thisObject"}, new JSLocalField[]{new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(global::System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(global::System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(global::System.String).TypeHandle, 3), new JSLocalField("msg:171", typeof(global::System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(global::System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
-				Microsoft.JScript.LateBinding Where = new Microsoft.JScript.LateBinding("Where");
-				Microsoft.JScript.LateBinding Veldetec = new Microsoft.JScript.LateBinding("Veldetec");
+				Microsoft.JScript.LateBinding whereMember = new Microsoft.JScript.LateBinding("Where");
+				Microsoft.JScript.LateBinding veldetecMember = new Microsoft.JScript.LateBinding("Veldetec");
 				Microsoft.JScript.LateBinding systemMember = new Microsoft.JScript.LateBinding("System");
 				Microsoft.JScript.LateBinding versionMember = new Microsoft.JScript.LateBinding("version");
 				// When no client is given, session is null; the same holds for arguments when no
@@ -127,16 +127,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				frame[17] = EDV.EDVServer.edvjs.Extend(extendArguments);
 
 				global::System.Object headVariable = Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]{".{APPLICATIONS}.EDVSTATS.VISUAL.HTML.HEAD"}, false, false, engine);
-				Where.obj = Microsoft.JScript.Convert.ToObject(headVariable, engine);
+				whereMember.obj = Microsoft.JScript.Convert.ToObject(headVariable, engine);
 				// The head variable's Where runs with the merged arguments, this call's sender and
 				// its client, in that order; it must come after the merge so the shared head sees
 				// the defaults.
-				global::System.Object headCode = Where.Call(new System.Object[]{frame[17], frame[1], frame[0]}, false, false, engine);
+				global::System.Object headCode = whereMember.Call(new System.Object[]{frame[17], frame[1], frame[0]}, false, false, engine);
 				CallEcho(engine, echo, headCode);
 				CallEcho(engine, echo, "\r\n");
 
-				Veldetec.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.EDVJSC.JSCVariable.edv, engine);
-				systemMember.obj = Microsoft.JScript.Convert.ToObject(Veldetec.GetNonMissingValue(), engine);
+				veldetecMember.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.EDVJSC.JSCVariable.edv, engine);
+				systemMember.obj = Microsoft.JScript.Convert.ToObject(veldetecMember.GetNonMissingValue(), engine);
 				versionMember.obj = Microsoft.JScript.Convert.ToObject(systemMember.GetNonMissingValue(), engine);
 				// The version is read once into the frame and reused for all four script URLs, so
 				// every tag in one response carries the same cache key.
@@ -182,26 +182,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		{
 			// Echo runs nested inside Where, so the buffer lives in the parent frame's slot 3, not
 			// in this method's own frame.
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Text.StringBuilder _echocode = ((global::System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)psob).localVars[3]));
-			psob.GetParent();
-			Microsoft.JScript.LateBinding __ToString__ = new Microsoft.JScript.LateBinding("ToString");
-			Microsoft.JScript.LateBinding __ToString___ = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Text.StringBuilder _echocode = ((global::System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)enclosingScope).localVars[3]));
+			enclosingScope.GetParent();
+			Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
 			// Strings pass through unchanged; booleans become "true" or "false"; undefined and
 			// null become an empty string; anything else is converted with its ToString.
-			String __JScriptSwitchExpr__ = Microsoft.JScript.Typeof.JScriptTypeof(expr);
-			if (!string.Equals(__JScriptSwitchExpr__, "string"))
+			String exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
+			if (!string.Equals(exprType, "string"))
 			{
-				if (((string.Equals(__JScriptSwitchExpr__, "boolean"))))
+				if (((string.Equals(exprType, "boolean"))))
 				{
 					expr = ((Microsoft.JScript.Convert.ToBoolean(expr, true) != false) ? ("true") : ("false"));
 				}
-				else if (((string.Equals(__JScriptSwitchExpr__, "datetime"))))
+				else if (((string.Equals(exprType, "datetime"))))
 				{
-					__ToString__.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-					expr = __ToString__.Call(new System.Object[0], false, false, v);
+					dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+					expr = dateToString.Call(new System.Object[0], false, false, v);
 				}
-				else if (((string.Equals(__JScriptSwitchExpr__, "undefined"))))
+				else if (((string.Equals(exprType, "undefined"))))
 				{
 					expr = "";
 				}
@@ -213,8 +213,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					}
 					else
 					{
-						__ToString___.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-						expr = __ToString___.Call(new System.Object[0], false, false, v);
+						defaultToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+						expr = defaultToString.Call(new System.Object[0], false, false, v);
 					}
 				}
 			}
@@ -249,13 +249,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// Each nested helper copies the client, data and echo it needs out of the parent
 			// frame, and writes them back after its call so changes made by code it runs stay
 			// visible.
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			global::System.String returnValue = null;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
 			global::Microsoft.JScript.ScriptFunction echo = ((global::Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localVars[4], v)));
-			psob.GetParent();
+			enclosingScope.GetParent();
 			{
 				Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 				global::System.Object[] scopeVars = ((Microsoft.JScript.StackFrame)scope).localVars;
@@ -287,24 +287,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static void EdvEchoCodeLinked (Object  objthis, VsaEngine v, System.String  pvarlink, System.String  psubvar)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			global::System.Object varName;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
 			global::Microsoft.JScript.ScriptFunction echo = ((global::Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localVars[4], v)));
-			psob.GetParent();
-			Microsoft.JScript.LateBinding __ToString__ = new Microsoft.JScript.LateBinding("ToString");
-			Microsoft.JScript.LateBinding EndsWith = new Microsoft.JScript.LateBinding("EndsWith");
-			__ToString__.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData)).Value, v);
-			varName = __ToString__.Call(new System.Object[0], false, false, v);
+			enclosingScope.GetParent();
+			Microsoft.JScript.LateBinding toStringMember = new Microsoft.JScript.LateBinding("ToString");
+			Microsoft.JScript.LateBinding endsWithMember = new Microsoft.JScript.LateBinding("EndsWith");
+			toStringMember.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData)).Value, v);
+			varName = toStringMember.Call(new System.Object[0], false, false, v);
 			// A non-empty suffix is appended only if the resolved name does not already end with
 			// it; for example name "A.B" with suffix ".B" stays "A.B", while suffix ".C" gives
 			// "A.B.C".
 			if ((((Boolean)(Microsoft.JScript.Convert.Coerce2(psubvar, TypeCode.Boolean, true))) != false))
 			{
-				EndsWith.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-				if ((Microsoft.JScript.Convert.ToBoolean(EndsWith.Call(new System.Object[]{psubvar}, false, false, v), true) == false))
+				endsWithMember.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+				if ((Microsoft.JScript.Convert.ToBoolean(endsWithMember.Call(new System.Object[]{psubvar}, false, false, v), true) == false))
 				{
 					varName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(varName, true), psubvar);
 				}
@@ -337,16 +337,16 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvCodeLinked (Object  objthis, VsaEngine v, System.String  pvarlink, System.String  psubvar)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			global::System.Object returnValue;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
-			psob.GetParent();
-			Microsoft.JScript.LateBinding __ToString__ = new Microsoft.JScript.LateBinding("ToString");
-			__ToString__.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData)).Value, v);
+			enclosingScope.GetParent();
+			Microsoft.JScript.LateBinding toStringMember = new Microsoft.JScript.LateBinding("ToString");
+			toStringMember.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData)).Value, v);
 			// The suffix is always appended here, with no check for an existing ending.
-			returnValue = (EDV.EDVServer.edvServer.edvcode(((System.Object)((Microsoft.JScript.Convert.ToString(__ToString__.Call(new System.Object[0], false, false, v), true) + psubvar))), edvClient, edvJSData));
+			returnValue = (EDV.EDVServer.edvServer.edvcode(((System.Object)((Microsoft.JScript.Convert.ToString(toStringMember.Call(new System.Object[0], false, false, v), true) + psubvar))), edvClient, edvJSData));
 			{
 				Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 				global::System.Object[] scopeVars = ((Microsoft.JScript.StackFrame)scope).localVars;
@@ -360,12 +360,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvAr (Object  objthis, VsaEngine v, System.String  varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			EDV.EDVInterfaces.IVariable returnValue;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
-			psob.GetParent();
+			enclosingScope.GetParent();
 			// With a sender, the name is looked up as a member of that sender; without one it is
 			// resolved through the server for this client.
 			if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false))
@@ -389,17 +389,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvArLinked (Object  objthis, VsaEngine v, System.String  varLinkName)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			EDV.EDVInterfaces.IVariable returnValue;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
-			psob.GetParent();
-			Microsoft.JScript.LateBinding __ToString__ = new Microsoft.JScript.LateBinding("ToString");
+			enclosingScope.GetParent();
+			Microsoft.JScript.LateBinding toStringMember = new Microsoft.JScript.LateBinding("ToString");
 			// The first lookup's value is the name of the variable actually returned, so this
 			// follows one level of link.
-			__ToString__.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData)).Value, v);
-			returnValue = (EDV.EDVServer.edvServer.edvar(((System.String)(Microsoft.JScript.Convert.ToString(__ToString__.Call(new System.Object[0], false, false, v), true))), edvClient, edvJSData));
+			toStringMember.obj = Microsoft.JScript.Convert.ToObject((EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData)).Value, v);
+			returnValue = (EDV.EDVServer.edvServer.edvar(((System.String)(Microsoft.JScript.Convert.ToString(toStringMember.Call(new System.Object[0], false, false, v), true))), edvClient, edvJSData));
 			{
 				Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 				global::System.Object[] scopeVars = ((Microsoft.JScript.StackFrame)scope).localVars;
@@ -413,12 +413,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvArValue (Object  objthis, VsaEngine v, System.String  varName)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			global::System.Object returnValue;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
-			psob.GetParent();
+			enclosingScope.GetParent();
 			returnValue = ((EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData)).Value);
 			{
 				Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -433,13 +433,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvArValueSerialized (Object  objthis, VsaEngine v, System.String  varName)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			global::System.Object value;
 			System.Object returnValue;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
-			psob.GetParent();
+			enclosingScope.GetParent();
 			Microsoft.JScript.LateBinding getTypeMember = new Microsoft.JScript.LateBinding("GetType");
 			Microsoft.JScript.LateBinding isArrayMember = new Microsoft.JScript.LateBinding("IsArray");
 			value = (EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized);
@@ -460,12 +460,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static System.String EdvArName (Object  objthis, VsaEngine v, System.String  varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			global::System.String returnValue;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
-			psob.GetParent();
+			enclosingScope.GetParent();
 			if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false))
 			{
 				returnValue = (edvSender[varName].Name);
@@ -487,10 +487,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvNew (Object  objthis, VsaEngine v, System.Object  source, global::System.String newName)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable returnValue;
-			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)psob).localVars[0]));
-			psob.GetParent();
+			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)enclosingScope).localVars[0]));
+			enclosingScope.GetParent();
 			// Without a new name the variable is built from the model alone; with one, it is
 			// cloned under that name for this client.
 			if ((Microsoft.JScript.Equality.JScriptEquals(newName, null) != false))
@@ -512,12 +512,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object EdvCode (Object  objthis, VsaEngine v, System.Object  pvar, System.Object  args)
 		{
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)psob).localVars;
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			global::System.Object[] localVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
 			global::System.Object returnValue;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
 			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
-			psob.GetParent();
+			enclosingScope.GetParent();
 			// A null args reuses the current script data, the same rule the echoing variant
 			// follows.
 			returnValue = (EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
@@ -537,9 +537,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			global::System.String toEval;
 			global::System.Object msg = null;
 			global::System.Object frameReturnValue = null;
-			Microsoft.JScript.ScriptObject psob = v.ScriptObjectStackTop().GetParent();
-			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)psob).localVars[2]));
-			psob.GetParent();
+			Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)enclosingScope).localVars[2]));
+			enclosingScope.GetParent();
 			// The loop repeats while the debugger supplies text to evaluate; each result, or an
 			// "Error : " message when evaluation throws, is passed back as the next local values.
 			// A missing script data uses debug id 0, and a null or DBNull thisObject falls back to
