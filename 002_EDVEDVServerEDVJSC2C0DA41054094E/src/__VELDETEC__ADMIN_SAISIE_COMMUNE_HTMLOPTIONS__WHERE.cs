@@ -11,14 +11,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public const double _edvjsc_time = 1.8331867016656692e+21;
 		public static int _edvjsc_line = 27071;
 		
-		void __StartRegion__hidden_methods__() { }
+		void InitializeMembers() { }
 		
 		/// <summary>
 		/// The variable's parent becomes the owner. If that parent is DBNull, the constructor
 		/// returns without attaching this script object to it.
 		/// </summary>
 		public __VELDETEC__ADMIN_SAISIE_COMMUNE_HTMLOPTIONS__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient) {
-			__StartRegion__hidden_methods__();
+			InitializeMembers();
 			EDV.EDVInterfaces.IVariable parent;
 			me = (EDV.EDVServer.Variable)(parent = v.Parent);
 			if (Equality.JScriptEquals(parent, System.DBNull.Value))
