@@ -23,12 +23,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 #pragma warning disable 109
 		public __VELDETEC__ADMIN_SAISIE_CHARGEMENT_DATATABLE_SQLSELECT_CODESITE_VALUES__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
 		{
-			EDV.EDVInterfaces.IVariable value;
-			(this).me=(EDV.EDVServer.Variable)(value=v.Parent);
+			EDV.EDVInterfaces.IVariable parent;
+			(this).me=(EDV.EDVServer.Variable)(parent=v.Parent);
 			
 			// If the parent compares equal to DBNull, the constructor stops and this instance is
 			// not registered as the parent's script object.
-			if(Equality.JScriptEquals(value, global::System.DBNull.Value))
+			if(Equality.JScriptEquals(parent, global::System.DBNull.Value))
 			    return;
 			
 			((this).me).jscObject=((EDV.EDVServer.EDVJSC.JSCVariable)this);
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			    count.obj=Convert.ToObject(rows.GetNonMissingValue(), engine);
 			    // An empty table asks for loading by setting the OPEN variable to true; a table
 			    // that already has rows is left alone.
-			    if (new Equality(53).EvaluateEquality(count.GetNonMissingValue(), 0))
+			    if (new Equality((int)JSToken.Equal).EvaluateEquality(count.GetNonMissingValue(), 0))
 			    {
 			        LateBinding open=new LateBinding("Value");
 			        open.obj=Convert.ToObject(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.OPEN"), engine);
@@ -202,9 +202,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			
 			// Two separate binders are kept so the datetime and default branches each bind
 			// ToString on their own value.
-			LateBinding __jpp_expr=(new LateBinding("ToString"));
+			LateBinding dateToString=(new LateBinding("ToString"));
 			
-			LateBinding __jpp_expr0=(new LateBinding("ToString"));
+			LateBinding defaultToString=(new LateBinding("ToString"));
 			
 			// Normalises the value to text: booleans become lowercase "true"/"false", undefined
 			// and null become "", and other values use their own ToString.
@@ -216,8 +216,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			        expr=Convert.ToBoolean(expr, true) ? "true" : "false";
 			        break;
 			    case "datetime" :
-			        __jpp_expr.obj=Convert.ToObject(expr, engine);
-			        expr=__jpp_expr.Call(new Object[0], false, false, engine);
+			        dateToString.obj=Convert.ToObject(expr, engine);
+			        expr=dateToString.Call(new Object[0], false, false, engine);
 			        break;
 			    case "undefined" :
 			        expr="";
@@ -227,8 +227,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			            expr="";
 			        else
 			        {
-			            __jpp_expr0.obj=Convert.ToObject(expr, engine);
-			            expr=__jpp_expr0.Call(new Object[0], false, false, engine);
+			            defaultToString.obj=Convert.ToObject(expr, engine);
+			            expr=defaultToString.Call(new Object[0], false, false, engine);
 			        }
 			        break;
 			}
@@ -282,21 +282,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			
 			ScriptFunction echo=(ScriptFunction)(Convert.ToObject2(locals[4], engine));
 			
-			LateBinding __jpp_expr=(new LateBinding("ToString"));
+			LateBinding toStringBinding=(new LateBinding("ToString"));
 			
-			LateBinding __jpp_expr1=(new LateBinding("EndsWith"));
+			LateBinding endsWithBinding=(new LateBinding("EndsWith"));
 			
-			__jpp_expr.obj=(Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine));
+			toStringBinding.obj=(Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine));
 			
-			varName=(__jpp_expr.Call(new Object[0], false, false, engine));
+			varName=(toStringBinding.Call(new Object[0], false, false, engine));
 			
 			// An empty or null suffix is falsy and is skipped; otherwise it is added only when
 			// missing, so "A.B" with ".C" becomes "A.B.C", and "A.B.C" is left unchanged.
 			if ((bool)Convert.Coerce2(psubvar, System.TypeCode.Boolean, true))
 			{
-			    __jpp_expr1.obj=(Convert.ToObject(varName, engine));
+			    endsWithBinding.obj=(Convert.ToObject(varName, engine));
 			    
-			    if (!Convert.ToBoolean(__jpp_expr1.Call(new Object[] {psubvar}, false, false, engine), true))
+			    if (!Convert.ToBoolean(endsWithBinding.Call(new Object[] {psubvar}, false, false, engine), true))
 			    {
 			        varName=(Plus.DoOp(Convert.ToString(varName, true), psubvar));
 			    }
@@ -314,13 +314,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			
 			EDV.EDVServer.EDVJSData edvJSData=(EDV.EDVServer.EDVJSData)locals[2];
 			
-			LateBinding __jpp_expr=(new LateBinding("ToString"));
+			LateBinding toStringBinding=(new LateBinding("ToString"));
 			
-			__jpp_expr.obj=(Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine));
+			toStringBinding.obj=(Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine));
 			
 			// Unlike the echo variant, the suffix is always appended without an EndsWith check; a
 			// null suffix adds nothing.
-			return EDV.EDVServer.edvServer.edvcode(String.Concat(Convert.ToString(__jpp_expr.Call(new Object[0], false, false, engine), true), psubvar), edvClient, edvJSData);
+			return EDV.EDVServer.edvServer.edvcode(String.Concat(Convert.ToString(toStringBinding.Call(new Object[0], false, false, engine), true), psubvar), edvClient, edvJSData);
 		}
 
 		[Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
@@ -349,12 +349,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			
 			EDV.EDVServer.EDVJSData edvJSData=(EDV.EDVServer.EDVJSData)locals[2];
 			
-			LateBinding __jpp_expr=(new LateBinding("ToString"));
+			LateBinding toStringBinding=(new LateBinding("ToString"));
 			
-			__jpp_expr.obj=(Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine));
+			toStringBinding.obj=(Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine));
 			
 			// Two lookups: the first variable's value is read as the name of the second one.
-			return EDV.EDVServer.edvServer.edvar(Convert.ToString(__jpp_expr.Call(new Object[0], false, false, engine), true), edvClient, edvJSData);
+			return EDV.EDVServer.edvServer.edvar(Convert.ToString(toStringBinding.Call(new Object[0], false, false, engine), true), edvClient, edvJSData);
 		}
 
 		[Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
@@ -380,19 +380,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			
 			EDV.EDVServer.EDVJSData edvJSData=(EDV.EDVServer.EDVJSData)locals[2];
 			
-			LateBinding __jpp_expr=(new LateBinding("GetType"));
+			LateBinding getTypeBinding=(new LateBinding("GetType"));
 			
-			LateBinding __jpp_expr0=(new LateBinding("IsArray"));
+			LateBinding isArrayBinding=(new LateBinding("IsArray"));
 			
 			value=(EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized);
 			
-			__jpp_expr.obj=(Convert.ToObject(value, engine));
+			getTypeBinding.obj=(Convert.ToObject(value, engine));
 			
-			__jpp_expr0.obj=(Convert.ToObject(__jpp_expr.Call(new Object[0], false, false, engine), engine));
+			isArrayBinding.obj=(Convert.ToObject(getTypeBinding.Call(new Object[0], false, false, engine), engine));
 			
 			// Array values are replaced by DBNull, so callers receive only non-array serialized
 			// values.
-			return (Convert.ToBoolean(__jpp_expr0.GetNonMissingValue(), true)) ? (Object)global::System.DBNull.Value : value;
+			return (Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true)) ? (Object)global::System.DBNull.Value : value;
 		}
 
 		[Microsoft.JScript.JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
