@@ -264,11 +264,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     scriptArguments = Microsoft.JScript.Equality.JScriptEquals(edvJSData,
                       System.DBNull.Value) ?
                       (Object) null : edvJSData.Arguments;
-                    // Both names refer to the same binding object. Setting obj through
-                    // changingTarget is what lets changingRead fetch Changing from the site code
-                    // variable, so the two must never be split into separate bindings.
-                    LateBinding changingRead = changingBinding;
-                    LateBinding changingTarget = changingBinding;
                     // Every local is pushed into the current stack frame before the edvar call,
                     // because the nested helpers read the client from slot 0 and the data from
                     // slot 2 of this frame. Changing the order of the JSLocalField list in
@@ -304,18 +299,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     session = localsAfter[12];
                     scriptArguments = localsAfter[13];
                     returnValue = localsAfter[14];
-                    changingTarget.obj = Microsoft.JScript.Convert.ToObject(siteCodeVariable, ((INeedEngine)this).GetEngine());
+                    changingBinding.obj = Microsoft.JScript.Convert.ToObject(siteCodeVariable, ((INeedEngine)this).GetEngine());
                     // The copy happens only when Changing converts to true under JScript rules. If
                     // Changing is missing, GetNonMissingValue is used, so a missing member does
                     // not silently count as false.
-                    if (Microsoft.JScript.Convert.ToBoolean(changingRead.GetNonMissingValue(),
+                    if (Microsoft.JScript.Convert.ToBoolean(changingBinding.GetNonMissingValue(),
                           true)) {
                         {
-                            // The same sharing applies here: targetObject sets the object, and
-                            // targetWrite writes Value onto it. If these become two bindings, the
-                            // write goes to an unset target.
-                            LateBinding targetWrite = targetValueBinding;
-                            LateBinding targetObject = targetValueBinding;
                             object[] targetLocalsBefore = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
                             targetLocalsBefore[0] = edvClient;
                             targetLocalsBefore[1] = edvSender;
@@ -348,11 +338,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             session = targetLocalsAfter[12];
                             scriptArguments = targetLocalsAfter[13];
                             returnValue = targetLocalsAfter[14];
-                            targetObject.obj = Microsoft.JScript.Convert.ToObject(targetVariable, ((INeedEngine)this).GetEngine());
-                            // The source binding uses the same shared pattern. sourceObject fixes
-                            // the object, and sourceRead then reads its Value.
-                            LateBinding sourceRead = sourceValueBinding;
-                            LateBinding sourceObject = sourceValueBinding;
+                            targetValueBinding.obj = Microsoft.JScript.Convert.ToObject(targetVariable, ((INeedEngine)this).GetEngine());
                             object[] sourceLocalsBefore = ((StackFrame)((INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
                             sourceLocalsBefore[0] = edvClient;
                             sourceLocalsBefore[1] = edvSender;
@@ -384,11 +370,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             session = sourceLocalsAfter[12];
                             scriptArguments = sourceLocalsAfter[13];
                             returnValue = sourceLocalsAfter[14];
-                            sourceObject.obj = Microsoft.JScript.Convert.ToObject(sourceVariable, ((INeedEngine)this).GetEngine());
+                            sourceValueBinding.obj = Microsoft.JScript.Convert.ToObject(sourceVariable, ((INeedEngine)this).GetEngine());
                             // The sole effect of the script is to assign the workstation site code
                             // Value to the query's site filter Value. Nothing is returned, so
                             // returnValue stays at its default unless the frame changed slot 14.
-                            targetWrite.SetValue(sourceRead.GetNonMissingValue());
+                            targetValueBinding.SetValue(sourceValueBinding.GetNonMissingValue());
                         }
                     }
                     {
