@@ -82,13 +82,13 @@ public static int _edvjsc_line = 38548;
 				/// </summary>
 				public __VELDETEC__ADMIN_MENU_HTML__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
 				{__CtorForInit();
-				EDV.EDVInterfaces.IVariable p;
+				EDV.EDVInterfaces.IVariable parent;
 				// The parent is stored in me before the check below. That way me is set even when
 				// the constructor returns early.
-				this.me = (EDV.EDVServer.Variable)(object)(p = v.Parent);
+				this.me = (EDV.EDVServer.Variable)(object)(parent = v.Parent);
 				// JScript equality treats null and DBNull alike here. With no parent the object is
 				// not registered as the parent's jscObject.
-				if (Microsoft.JScript.Equality.JScriptEquals((object)p, (object)System.DBNull.Value)) return;
+				if (Microsoft.JScript.Equality.JScriptEquals((object)parent, (object)System.DBNull.Value)) return;
 				this.me.jscObject = (EDV.EDVServer.EDVJSC.JSCVariable)this;
 				}
 
@@ -293,8 +293,8 @@ public static int _edvjsc_line = 38548;
 				Microsoft.JScript.ScriptObject _parent = v.ScriptObjectStackTop().GetParent();
 				System.Text.StringBuilder _echocode = (System.Text.StringBuilder )((Microsoft.JScript.StackFrame)(object)_parent).localVars[3];
 				_parent.GetParent();
-				Microsoft.JScript.LateBinding ExprExpression = new Microsoft.JScript.LateBinding("ToString");
-				Microsoft.JScript.LateBinding ExprExpression0 = new Microsoft.JScript.LateBinding("ToString");
+				Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+				Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
 				
 				switch(Microsoft.JScript.Typeof.JScriptTypeof(expr))
 				{
@@ -303,8 +303,8 @@ public static int _edvjsc_line = 38548;
 				case "boolean":
 					expr = Microsoft.JScript.Convert.ToBoolean(expr, true) ? "true" : "false"; break;
 				case "datetime":
-					ExprExpression.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-					expr = ExprExpression.Call(new System.Object[0], false, false, v);
+					dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+					expr = dateToString.Call(new System.Object[0], false, false, v);
 					break;
 				case "undefined":
 					expr = ""; break;
@@ -313,8 +313,8 @@ public static int _edvjsc_line = 38548;
 						expr = "";
 					else
 					{
-						ExprExpression0.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-						expr = ExprExpression0.Call(new System.Object[0], false, false, v);
+						defaultToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+						expr = defaultToString.Call(new System.Object[0], false, false, v);
 					}
 					break;
 				}
@@ -344,7 +344,7 @@ public static int _edvjsc_line = 38548;
 				System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent).localVars;
 				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client )(localVars[0]);
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData )(localVars[2]);
-				Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars[4]), (Microsoft.JScript.Vsa.VsaEngine )v));
+				Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars[4]), v));
 				_parent.GetParent();
 				// Slots 0, 2 and 4 of the frame are written back before and after the echo call,
 				// so values changed during the call are kept on both sides.
@@ -359,7 +359,7 @@ public static int _edvjsc_line = 38548;
 				System.Object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)_parent1).localVars;
 				edvClient = (EDV.EDVServer.Client )(localVars1[0]);
 				edvJSData = (EDV.EDVServer.EDVJSData )(localVars1[2]);
-				echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars1[4]), (Microsoft.JScript.Vsa.VsaEngine )v));
+				echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars1[4]), v));
 				_parent1.GetParent();
 				Microsoft.JScript.ScriptObject _parent2 = v.ScriptObjectStackTop().GetParent();
 				System.Object[] localVars2 = ((Microsoft.JScript.StackFrame)(object)_parent2).localVars;
@@ -383,17 +383,17 @@ public static int _edvjsc_line = 38548;
 				System.Object[] localVars = ((Microsoft.JScript.StackFrame)(object)_parent).localVars;
 				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client )(localVars[0]);
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData )(localVars[2]);
-				Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars[4]), (Microsoft.JScript.Vsa.VsaEngine )v));
+				Microsoft.JScript.ScriptFunction echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars[4]), v));
 				_parent.GetParent();
 				System.Object varName;
-				Microsoft.JScript.LateBinding expr1 = new Microsoft.JScript.LateBinding("ToString");
-				Microsoft.JScript.LateBinding expr2 = new Microsoft.JScript.LateBinding("EndsWith");
-				expr1.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-				varName = expr1.Call(new System.Object[0], false, false, v);
+				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+				Microsoft.JScript.LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
+				toStringBinding.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+				varName = toStringBinding.Call(new System.Object[0], false, false, v);
 				if ((bool) Microsoft.JScript.Convert.Coerce2((object)psubvar, System.TypeCode.Boolean, true))
 				{
-					expr2.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-					if (!Microsoft.JScript.Convert.ToBoolean(expr2.Call(new System.Object[]{psubvar}, false, false, v), true))
+					endsWithBinding.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+					if (!Microsoft.JScript.Convert.ToBoolean(endsWithBinding.Call(new System.Object[]{psubvar}, false, false, v), true))
 						varName = Microsoft.JScript.Plus.DoOp((object)Microsoft.JScript.Convert.ToString(varName, true), (object)psubvar);
 				}
 				Microsoft.JScript.ScriptObject _parent0 = v.ScriptObjectStackTop().GetParent();
@@ -407,7 +407,7 @@ public static int _edvjsc_line = 38548;
 				System.Object[] localVars1 = ((Microsoft.JScript.StackFrame)(object)_parent1).localVars;
 				edvClient = (EDV.EDVServer.Client )(localVars1[0]);
 				edvJSData = (EDV.EDVServer.EDVJSData )(localVars1[2]);
-				echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars1[4]), (Microsoft.JScript.Vsa.VsaEngine )v));
+				echo = (Microsoft.JScript.ScriptFunction )(Microsoft.JScript.Convert.ToObject2((localVars1[4]), v));
 				_parent1.GetParent();
 				Microsoft.JScript.ScriptObject _parent2 = v.ScriptObjectStackTop().GetParent();
 				System.Object[] localVars2 = ((Microsoft.JScript.StackFrame)(object)_parent2).localVars;
@@ -430,9 +430,9 @@ public static int _edvjsc_line = 38548;
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData )(localVars[2]);
 				_parent.GetParent();
 				System.Object JScriptReturnValue;
-				Microsoft.JScript.LateBinding expr1 = new Microsoft.JScript.LateBinding("ToString");
-				expr1.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
-				JScriptReturnValue = EDV.EDVServer.edvServer.edvcode((object)System.String.Concat(Microsoft.JScript.Convert.ToString(expr1.Call(new System.Object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+				toStringBinding.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
+				JScriptReturnValue = EDV.EDVServer.edvServer.edvcode((object)System.String.Concat(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new System.Object[0], false, false, v), true), psubvar), edvClient, edvJSData);
 				Microsoft.JScript.ScriptObject _parent0 = v.ScriptObjectStackTop().GetParent();
 				System.Object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
 				localVars0[0] = (System.Object )(edvClient);
@@ -480,10 +480,10 @@ public static int _edvjsc_line = 38548;
 				EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client )(localVars[0]);
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData )(localVars[2]);
 				_parent.GetParent();
-				Microsoft.JScript.LateBinding expr1 = new Microsoft.JScript.LateBinding("ToString");
-				expr1.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
+				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+				toStringBinding.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
 				EDV.EDVInterfaces.IVariable JScriptReturnValue;
-				JScriptReturnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(expr1.Call(new System.Object[0], false, false, v), true), edvClient, edvJSData);
+				JScriptReturnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new System.Object[0], false, false, v), true), edvClient, edvJSData);
 				Microsoft.JScript.ScriptObject _parent0 = v.ScriptObjectStackTop().GetParent();
 				System.Object[] localVars0 = ((Microsoft.JScript.StackFrame)(object)_parent0).localVars;
 				localVars0[0] = (System.Object )(edvClient);
@@ -524,15 +524,15 @@ public static int _edvjsc_line = 38548;
 				EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData )(localVars[2]);
 				_parent.GetParent();
 				System.Object value;
-				Microsoft.JScript.LateBinding expr1 = new Microsoft.JScript.LateBinding("GetType");
-				Microsoft.JScript.LateBinding expr2 = new Microsoft.JScript.LateBinding("IsArray");
+				Microsoft.JScript.LateBinding getTypeBinding = new Microsoft.JScript.LateBinding("GetType");
+				Microsoft.JScript.LateBinding isArrayBinding = new Microsoft.JScript.LateBinding("IsArray");
 				value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				// A null ValueSerialized fails here on the GetType call, since there is no check
 				// for null before it.
-				expr1.obj = Microsoft.JScript.Convert.ToObject(value, v);
-				expr2.obj = Microsoft.JScript.Convert.ToObject(expr1.Call(new System.Object[0], false, false, v), v);
+				getTypeBinding.obj = Microsoft.JScript.Convert.ToObject(value, v);
+				isArrayBinding.obj = Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new System.Object[0], false, false, v), v);
 				System.Object JScriptReturnValue;
-				if (Microsoft.JScript.Convert.ToBoolean(expr2.GetNonMissingValue(), true))
+				if (Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true))
 					JScriptReturnValue = System.DBNull.Value;
 				else
 					JScriptReturnValue = value;
