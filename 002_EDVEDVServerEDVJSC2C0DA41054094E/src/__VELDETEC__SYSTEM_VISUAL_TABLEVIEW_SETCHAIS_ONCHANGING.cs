@@ -127,91 +127,91 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // The nested helpers find the caller's frame as the parent of the top of the engine
             // stack; slot 0 holds the client and slot 2 the script data, as laid out by
             // ValueFromScript.
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            object[] __jLocal = ((Microsoft.JScript.StackFrame)(object)__jObj).localVars;
-            object __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__jLocal[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__jLocal[2]));
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             Microsoft.JScript.LateBinding toStringCall = new Microsoft.JScript.LateBinding("ToString");
             toStringCall.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
             // The linked variable's value is turned to text and psubvar is appended to form the
             // code reference, for example a value "A.B" with psubvar ".RUN" calls code "A.B.RUN".
-            __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = EDV.EDVServer.edvServer.edvcode((object)string.Concat(Microsoft.JScript.Convert.ToString(toStringCall.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
+            result = EDV.EDVServer.edvServer.edvcode((object)string.Concat(Microsoft.JScript.Convert.ToString(toStringCall.Call(new object[0], false, false, v), true), psubvar), edvClient, edvJSData);
             // Client and data are written back to the parent frame so any replacement made during
             // the call is visible to the caller.
-            object[] __jParentLocal = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
-            __jParentLocal[0] = edvClient;
-            __jParentLocal[2] = edvJSData;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            object[] writeBackLocals = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
+            writeBackLocals[0] = edvClient;
+            writeBackLocals[2] = edvJSData;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            object[] __jLocal = ((Microsoft.JScript.StackFrame)(object)__jObj).localVars;
-            EDV.EDVInterfaces.IVariable __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__jLocal[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__jLocal[2]));
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             // When a sender variable is given, the name is resolved as a member of that sender;
             // otherwise it is resolved globally for the current client.
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = edvSender[varName];
+                result = edvSender[varName];
             }
             else
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
             }
-            object[] __jParentLocal = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
-            __jParentLocal[0] = edvClient;
-            __jParentLocal[2] = edvJSData;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            object[] writeBackLocals = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
+            writeBackLocals[0] = edvClient;
+            writeBackLocals[2] = edvJSData;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            object[] __jLocal = ((Microsoft.JScript.StackFrame)(object)__jObj).localVars;
-            EDV.EDVInterfaces.IVariable __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__jLocal[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__jLocal[2]));
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars;
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             Microsoft.JScript.LateBinding toStringCall = new Microsoft.JScript.LateBinding("ToString");
             toStringCall.obj = Microsoft.JScript.Convert.ToObject((object)EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
             // Two lookups: the first variable's value, as text, is the name of the variable
             // actually returned.
-            __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringCall.Call(new object[0], false, false, v), true), edvClient, edvJSData);
-            object[] __jParentLocal = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
-            __jParentLocal[0] = edvClient;
-            __jParentLocal[2] = edvJSData;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringCall.Call(new object[0], false, false, v), true), edvClient, edvJSData);
+            object[] writeBackLocals = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
+            writeBackLocals[0] = edvClient;
+            writeBackLocals[2] = edvJSData;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            object[] __jLocal = ((Microsoft.JScript.StackFrame)(object)__jObj).localVars;
-            object __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__jLocal[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__jLocal[2]));
-            __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-            object[] __jParentLocal = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
-            __jParentLocal[0] = edvClient;
-            __jParentLocal[2] = edvJSData;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
+            result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+            object[] writeBackLocals = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
+            writeBackLocals[0] = edvClient;
+            writeBackLocals[2] = edvJSData;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            object[] __jLocal = ((Microsoft.JScript.StackFrame)(object)__jObj).localVars;
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars;
             object value;
-            object __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__jLocal[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__jLocal[2]));
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             Microsoft.JScript.LateBinding getTypeCall = new Microsoft.JScript.LateBinding("GetType");
             Microsoft.JScript.LateBinding isArrayProperty = new Microsoft.JScript.LateBinding("IsArray");
             value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
@@ -221,68 +221,68 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // other value is returned as is.
             if (Microsoft.JScript.Convert.ToBoolean(isArrayProperty.GetNonMissingValue(), true))
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = global::System.DBNull.Value;
+                result = global::System.DBNull.Value;
             }
             else
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = value;
+                result = value;
             }
-            object[] __jParentLocal = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
-            __jParentLocal[0] = edvClient;
-            __jParentLocal[2] = edvJSData;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            object[] writeBackLocals = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
+            writeBackLocals[0] = edvClient;
+            writeBackLocals[2] = edvJSData;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            object[] __jLocal = ((Microsoft.JScript.StackFrame)(object)__jObj).localVars;
-            string __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__jLocal[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__jLocal[2]));
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars;
+            string result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = edvSender[varName].Name;
+                result = edvSender[varName].Name;
             }
             else
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
+                result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
             }
-            object[] __jParentLocal = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
-            __jParentLocal[0] = edvClient;
-            __jParentLocal[2] = edvJSData;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            object[] writeBackLocals = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
+            writeBackLocals[0] = edvClient;
+            writeBackLocals[2] = edvJSData;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVInterfaces.IVariable __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(object)__jObj).localVars[0]));
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVInterfaces.IVariable result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars[0]));
             // Without a new name the model is returned as built; with one, the client clones it
             // under that name.
             if ((newName == null))
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = EDV.EDVServer.Variable.FromModel(source);
+                result = EDV.EDVServer.Variable.FromModel(source);
             }
             else
             {
-                __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = edvClient.Clone((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source)), newName);
+                result = edvClient.Clone((EDV.EDVInterfaces.IVariable)(EDV.EDVServer.Variable.FromModel(source)), newName);
             }
             ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars[0] = edvClient;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
         public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            object[] __jLocal = ((Microsoft.JScript.StackFrame)(object)__jObj).localVars;
-            object __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__jLocal[0]));
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(__jLocal[2]));
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars;
+            object result;
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             EDV.EDVServer.EDVJSData ArgumentsObject;
             // With no args the caller's own script data is passed on; any args, even an empty set,
             // are wrapped in a fresh EDVJSData, so the called code sees only those arguments.
@@ -295,11 +295,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 ArgumentsObject = new EDV.EDVServer.EDVJSData(args);
             }
 
-            __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ArgumentsObject);
-            object[] __jParentLocal = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
-            __jParentLocal[0] = edvClient;
-            __jParentLocal[2] = edvJSData;
-            return __VELDETEC__SYSTEM_VISUAL_TABLEVIEW_SETCHAIS_ONCHANGING__FUNCTION_RESULT;
+            result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ArgumentsObject);
+            object[] writeBackLocals = ((Microsoft.JScript.StackFrame)(object)v.ScriptObjectStackTop().GetParent()).localVars;
+            writeBackLocals[0] = edvClient;
+            writeBackLocals[2] = edvJSData;
+            return result;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
@@ -308,8 +308,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             string toEval;
             object msg = null;
             object returnValue = null;
-            Microsoft.JScript.ScriptObject __jObj = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(object)__jObj).localVars[2]));
+            Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+            EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(object)enclosingScope).localVars[2]));
             object[] frameLocals;
             // The loop repeats as long as EDVDebug.Pause hands back a non-null string; each string
             // is evaluated and its result becomes localValues for the next Pause call, so a null
