@@ -17,14 +17,14 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public const double _edvjsc_time = 1.833186701668642e+21;
     public static int _edvjsc_line = 35260;
     
-    private void class_constructor()
+    private void InitializeMembers()
     {
     }
     
     public
     __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
     {
-        class_constructor();
+        InitializeMembers();
         
         // A null variable leaves the instance unattached. Otherwise the variable keeps a link back
         // to this script object through jscObject.
@@ -150,8 +150,8 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)
                 }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}"
                  , null, engine);
-            LateBinding Scripting = new LateBinding("Scripting");
-            LateBinding Value = new LateBinding("Value");
+            LateBinding scriptingBinding = new LateBinding("Scripting");
+            LateBinding valueBinding = new LateBinding("Value");
             
             // edvClient is compared with DBNull using JScript equality, so a null client leaves
             // session null instead of dereferencing it.
@@ -177,10 +177,10 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
             session = frameLocals[12];
             arguments = frameLocals[13];
             return_value = frameLocals[14];
-            Scripting.obj = Convert.ToObject(scriptingVariable, engine);
+            scriptingBinding.obj = Convert.ToObject(scriptingVariable, engine);
             // Convert.ToBoolean with JScript rules: a missing, null or undefined Scripting value
             // counts as false, so the login key is left untouched.
-            if (Convert.ToBoolean(Scripting.GetNonMissingValue(), true))
+            if (Convert.ToBoolean(scriptingBinding.GetNonMissingValue(), true))
             {
                 StoreLocals(engine, edvClient, edvSender, edvJSData, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause, session, arguments, return_value);
                 object userKeyVariable = LateBinding.CallValue(((IActivationObject)engine.ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new System.Object[]{".{VELDETEC}.SYSTEM.EDVAPPLI.USER.LOGIN.USERKEY"}, false, false, engine);
@@ -191,11 +191,11 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
                 session = frameLocals[12];
                 arguments = frameLocals[13];
                 return_value = frameLocals[14];
-                Value.obj = Convert.ToObject(userKeyVariable, engine);
+                valueBinding.obj = Convert.ToObject(userKeyVariable, engine);
                 // Setting Value to the empty string is the whole effect of the rule: the stored
                 // login key is emptied only while the ONSCRIPTING variable reports Scripting as
                 // true.
-                Value.SetValue("");
+                valueBinding.SetValue("");
             }
             // The final store keeps the frame consistent with the C# locals before the frame is
             // popped.
@@ -218,23 +218,23 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     {
         // Nested helpers reach the calling frame through the parent of the stack top. Only slot 0
         // (client) and slot 2 (script data) are used.
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__locals[2];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+        enclosingScope.GetParent();
         LateBinding toStringBinding = new LateBinding("ToString");
         toStringBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
         // The linked variable's value is turned into a string and psubvar is appended to build the
         // target name. For example, a value of ".A" with psubvar ".B" runs the code of ".A.B".
         System.Object return_value = edvServer.edvcode(Convert.ToString(toStringBinding.Call(new System.Object[0], false, false, v), true) + psubvar, edvClient, edvJSData);
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __parentLocals = ((StackFrame)__parent).localVars;
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] writeBackLocals = ((StackFrame)writeBackScope).localVars;
         // The client and script data are written back so that the calling frame sees the same slot
         // contents after the call.
-        __parentLocals[0] = edvClient;
-        __parentLocals[2] = edvJSData;
-        __parent.GetParent();
+        writeBackLocals[0] = edvClient;
+        writeBackLocals[2] = edvJSData;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -242,11 +242,11 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public static EDV.EDVInterfaces.IVariable
     edvar(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
     {
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__locals[2];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+        enclosingScope.GetParent();
         EDV.EDVInterfaces.IVariable return_value;
         // When a sender variable is given, the name is resolved relative to that sender through
         // its indexer. Otherwise it is resolved globally for this client and script data.
@@ -254,11 +254,11 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
             return_value = edvSender[varName];
         else
             return_value = edvServer.edvar(varName, edvClient, edvJSData);
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __parentLocals = ((StackFrame)__parent).localVars;
-        __parentLocals[0] = edvClient;
-        __parentLocals[2] = edvJSData;
-        __parent.GetParent();
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] writeBackLocals = ((StackFrame)writeBackScope).localVars;
+        writeBackLocals[0] = edvClient;
+        writeBackLocals[2] = edvJSData;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -266,21 +266,21 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public static EDV.EDVInterfaces.IVariable
     edvarlinked(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
     {
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__locals[2];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+        enclosingScope.GetParent();
         LateBinding toStringBinding = new LateBinding("ToString");
         toStringBinding.obj = Convert.ToObject(edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
         // This is a two-step lookup: the first variable's value, as a string, is the name of the
         // variable returned.
         EDV.EDVInterfaces.IVariable return_value = edvServer.edvar(Convert.ToString(toStringBinding.Call(new System.Object[0], false, false, v), true), edvClient, edvJSData);
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __parentLocals = ((StackFrame)__parent).localVars;
-        __parentLocals[0] = edvClient;
-        __parentLocals[2] = edvJSData;
-        __parent.GetParent();
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] writeBackLocals = ((StackFrame)writeBackScope).localVars;
+        writeBackLocals[0] = edvClient;
+        writeBackLocals[2] = edvJSData;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -288,17 +288,17 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public static System.Object
     edvarvalue(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
     {
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__locals[2];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+        enclosingScope.GetParent();
         System.Object return_value = edvServer.edvar(varName, edvClient, edvJSData).Value;
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __parentLocals = ((StackFrame)__parent).localVars;
-        __parentLocals[0] = edvClient;
-        __parentLocals[2] = edvJSData;
-        __parent.GetParent();
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] writeBackLocals = ((StackFrame)writeBackScope).localVars;
+        writeBackLocals[0] = edvClient;
+        writeBackLocals[2] = edvJSData;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -306,27 +306,27 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public static System.Object
     edvarvalueserialized(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
     {
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__locals[2];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+        enclosingScope.GetParent();
         object value;
-        LateBinding GetType = new LateBinding("GetType");
-        LateBinding IsArray = new LateBinding("IsArray");
+        LateBinding getTypeBinding = new LateBinding("GetType");
+        LateBinding isArrayBinding = new LateBinding("IsArray");
         
         value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-        GetType.obj = Convert.ToObject(value, v);
-        IsArray.obj = Convert.ToObject(GetType.Call(new System.Object[0], false, false, v), v);
+        getTypeBinding.obj = Convert.ToObject(value, v);
+        isArrayBinding.obj = Convert.ToObject(getTypeBinding.Call(new System.Object[0], false, false, v), v);
         
         // Array-valued serialized values are never returned. DBNull stands in for the script's
         // null.
-        System.Object return_value = Convert.ToBoolean(IsArray.GetNonMissingValue(), true) ? System.DBNull.Value : value;
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __parentLocals = ((StackFrame)__parent).localVars;
-        __parentLocals[0] = edvClient;
-        __parentLocals[2] = edvJSData;
-        __parent.GetParent();
+        System.Object return_value = Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true) ? System.DBNull.Value : value;
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] writeBackLocals = ((StackFrame)writeBackScope).localVars;
+        writeBackLocals[0] = edvClient;
+        writeBackLocals[2] = edvJSData;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -334,21 +334,21 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public static System.String
     edvarname(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
     {
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__locals[2];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+        enclosingScope.GetParent();
         System.String return_value;
         if (edvSender != null)
             return_value = edvSender[varName].Name;
         else
             return_value = edvServer.edvar(varName, edvClient, edvJSData).Name;
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __parentLocals = ((StackFrame)__parent).localVars;
-        __parentLocals[0] = edvClient;
-        __parentLocals[2] = edvJSData;
-        __parent.GetParent();
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] writeBackLocals = ((StackFrame)writeBackScope).localVars;
+        writeBackLocals[0] = edvClient;
+        writeBackLocals[2] = edvJSData;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -356,10 +356,10 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public static EDV.EDVInterfaces.IVariable
     edvnew(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
     {
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        enclosingScope.GetParent();
         EDV.EDVInterfaces.IVariable return_value;
         // A null newName means the model is only materialised. With a name, the client clones it
         // under that name.
@@ -367,9 +367,9 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
             return_value = EDV.EDVServer.Variable.FromModel(source);
         else
             return_value = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        ((StackFrame)__parent).localVars[0] = edvClient;
-        __parent.GetParent();
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        ((StackFrame)writeBackScope).localVars[0] = edvClient;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -377,19 +377,19 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     public static System.Object
     edvcode(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
     {
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __locals = ((StackFrame)__func).localVars;
-        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__locals[0];
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__locals[2];
-        __func.GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
+        EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+        enclosingScope.GetParent();
         // A non-null args value starts the called code with fresh EDVJSData built from args. A
         // null args value passes on the caller's script data unchanged.
         System.Object return_value = edvServer.edvcode(pvar, edvClient, args != null ? new EDVJSData(args) : edvJSData);
-        Microsoft.JScript.ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        System.Object[] __parentLocals = ((StackFrame)__parent).localVars;
-        __parentLocals[0] = edvClient;
-        __parentLocals[2] = edvJSData;
-        __parent.GetParent();
+        Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+        System.Object[] writeBackLocals = ((StackFrame)writeBackScope).localVars;
+        writeBackLocals[0] = edvClient;
+        writeBackLocals[2] = edvJSData;
+        writeBackScope.GetParent();
         return return_value;
     }
     
@@ -398,10 +398,10 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
     edvDebugPause(object this_in, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, System.Object localValues, System.Object thisObject)
     {
         System.Object msg = null, return_value = null;
-        Microsoft.JScript.ScriptObject __func = v.ScriptObjectStackTop().GetParent();
+        Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
         System.String toEval;
-        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__func).localVars[2];
-        __func.GetParent();
+        EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
+        enclosingScope.GetParent();
         // The loop keeps pausing until EDVDebug.Pause returns null. Each non-null string is
         // evaluated, and its result (or error text) is handed to the next pause as localValues. A
         // missing edvJSData uses debug id 0, and a null or DBNull thisObject falls back to
@@ -412,33 +412,33 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
             {
                 // Before eval, the frame slots are filled from the C# locals so that the evaluated
                 // text can see and change line, localValues, thisObject and the script data.
-                ScriptObject __func1 = v.ScriptObjectStackTop().GetParent();
-                ((StackFrame)__func1).localVars[2] = edvJSData;
-                __func1.GetParent();
-                System.Object[] __locals1 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-                __locals1[0] = line;
-                __locals1[1] = localValues;
-                __locals1[2] = thisObject;
-                __locals1[3] = toEval;
-                __locals1[4] = msg;
-                __locals1[5] = return_value;
-                __locals1[6] = edvJSData;
+                ScriptObject scopeBeforeEval = v.ScriptObjectStackTop().GetParent();
+                ((StackFrame)scopeBeforeEval).localVars[2] = edvJSData;
+                scopeBeforeEval.GetParent();
+                System.Object[] ownLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                ownLocals[0] = line;
+                ownLocals[1] = localValues;
+                ownLocals[2] = thisObject;
+                ownLocals[3] = toEval;
+                ownLocals[4] = msg;
+                ownLocals[5] = return_value;
+                ownLocals[6] = edvJSData;
                 // The text is evaluated against the current engine stack, so it can reach the
                 // helper's frame and, through the parent, the rule's locals.
                 System.Object evaluated = Eval.JScriptEvaluate(toEval, v);
                 // After eval, every local is read back, because the evaluated text may have
                 // reassigned any of them.
-                ScriptObject __func2 = v.ScriptObjectStackTop().GetParent();
-                edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__func2).localVars[2];
-                __func2.GetParent();
-                System.Object[] __locals2 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-                line = (System.Int32)Convert.Coerce2(__locals2[0], System.TypeCode.Int32, false);
-                localValues = __locals2[1];
-                thisObject = __locals2[2];
-                toEval = Convert.ToString(__locals2[3], true);
-                msg = __locals2[4];
-                return_value = __locals2[5];
-                edvJSData = (EDV.EDVServer.EDVJSData)__locals2[6];
+                ScriptObject scopeAfterEval = v.ScriptObjectStackTop().GetParent();
+                edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)scopeAfterEval).localVars[2];
+                scopeAfterEval.GetParent();
+                System.Object[] localsAfterEval = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+                line = (System.Int32)Convert.Coerce2(localsAfterEval[0], System.TypeCode.Int32, false);
+                localValues = localsAfterEval[1];
+                thisObject = localsAfterEval[2];
+                toEval = Convert.ToString(localsAfterEval[3], true);
+                msg = localsAfterEval[4];
+                return_value = localsAfterEval[5];
+                edvJSData = (EDV.EDVServer.EDVJSData)localsAfterEval[6];
                 // The eval result replaces whatever the frame held for localValues, so the next
                 // pause always shows the last result.
                 localValues = evaluated;
@@ -453,17 +453,17 @@ __VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_USERKEY_ONSCRIPTING
         }
         // On exit, the final script data and locals are written back to both frames, matching the
         // write-back done by the other helpers.
-        ScriptObject __parent = v.ScriptObjectStackTop().GetParent();
-        ((StackFrame)__parent).localVars[2] = edvJSData;
-        __parent.GetParent();
-        System.Object[] __frameLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-        __frameLocals[0] = line;
-        __frameLocals[1] = localValues;
-        __frameLocals[2] = thisObject;
-        __frameLocals[3] = toEval;
-        __frameLocals[4] = msg;
-        __frameLocals[5] = return_value;
-        __frameLocals[6] = edvJSData;
+        ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
+        ((StackFrame)finalScope).localVars[2] = edvJSData;
+        finalScope.GetParent();
+        System.Object[] finalLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+        finalLocals[0] = line;
+        finalLocals[1] = localValues;
+        finalLocals[2] = thisObject;
+        finalLocals[3] = toEval;
+        finalLocals[4] = msg;
+        finalLocals[5] = return_value;
+        finalLocals[6] = edvJSData;
     }
 }
 }
