@@ -16,7 +16,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		public static object _edvjsc_source = "if(edvar(\".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.OPEN\").Changing) {\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW\").Value = -1;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW.ID\").Value = edvar(\".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.SEARCH.ID\").Value;\r\n\tedvar(\".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.SEARCH\").Value = true;\r\n\tif(edvar(\".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW\").Value == -1) edvar(\".{VELDETEC}.ADMIN.SAISIE.SITE.DATATABLE.ROW\").Value = 0;\r\n}\r\n";
 		public new const double _edvjsc_time = 1.8331867016659515e+21;
 	    public static int _edvjsc_line = 15100;
-		private void cne()
+		private void InitializeMembers()
 		{}
 		/// <summary>
 		/// Binds this script object to the variable it handles. With a null variable the
@@ -24,7 +24,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// </summary>
 		public __VELDETEC__ADMIN_SAISIE_SITE_DATATABLE_OPEN_ONCHANGED(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
 		{
-			cne();
+			InitializeMembers();
 			// The assignment and the null test happen in one step. Only a non-null variable gets
 			// jscObject pointed back at this instance.
 			if((this.me = v) == null)return;
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Each property access gets its own LateBinding, because a binding holds its
 				// target in obj. Sharing one binding between two variables would let the later
 				// assignment overwrite the earlier target.
-				Microsoft.JScript.LateBinding openChanging = new Microsoft.JScript.LateBinding("Changing"); Microsoft.JScript.LateBinding rowValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding searchIdValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding searchValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding rowCheckValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.Equality rowEquality = new Microsoft.JScript.Equality(53); Microsoft.JScript.LateBinding rowResetValue = new Microsoft.JScript.LateBinding("Value");
+				Microsoft.JScript.LateBinding openChanging = new Microsoft.JScript.LateBinding("Changing"); Microsoft.JScript.LateBinding rowValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding searchIdValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding searchValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.LateBinding rowCheckValue = new Microsoft.JScript.LateBinding("Value"); Microsoft.JScript.Equality rowEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal); Microsoft.JScript.LateBinding rowResetValue = new Microsoft.JScript.LateBinding("Value");
 				// Session and arguments stay null when there is no client or no script data,
 				// rather than throwing.
 				session = ((edvClient == null) ? ((System.Object)(null)) : edvClient.jsObject);
@@ -146,23 +146,23 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object cnf(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			System.Object returnValue;
 			EDV.EDVServer.Client edvClient;
 			EDV.EDVServer.EDVJSData edvJSData;
 			// Client and JSData come from the parent frame, slots 0 and 2. The parent frame must
 			// already be filled, as CallEdvar does.
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
 			returnValue = EDV.EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(new LateBinding("ToString", Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v)).Call(new Object[] {}, false, false, v), true) + psubvar, edvClient, edvJSData);
 			// Writes the same client and JSData back to the parent frame, so nested calls leave
 			// those slots as they found them.
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -172,14 +172,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable cng(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			EDV.EDVInterfaces.IVariable returnValue;
 			EDV.EDVServer.Client edvClient;
 			EDV.EDVServer.EDVJSData edvJSData;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
 			if(edvSender != null)
 			{
 				returnValue = edvSender[varName];
@@ -188,10 +188,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);
 			}
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -201,19 +201,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable cnh(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			EDV.EDVInterfaces.IVariable returnValue;
 			EDV.EDVServer.Client edvClient;
 			EDV.EDVServer.EDVJSData edvJSData;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
 			returnValue = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(new LateBinding("ToString", Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v)).Call(new Object[] {}, false, false, v), true), edvClient, edvJSData);
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -223,19 +223,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object cni(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			System.Object returnValue;
 			EDV.EDVServer.Client edvClient;
 			EDV.EDVServer.EDVJSData edvJSData;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
 			returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -245,26 +245,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object cnj(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 		{
-			Microsoft.JScript.ScriptObject binding;
-			System.Object tempObj;
+			Microsoft.JScript.ScriptObject enclosingScope;
+			System.Object serializedValue;
 			System.Object returnValue;
 			EDV.EDVServer.Client edvClient;
 			EDV.EDVServer.EDVJSData edvJSData;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
-			tempObj = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
+			serializedValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 			// The type check goes through late-bound GetType().IsArray, so tempObj must not be
 			// null here, or the call fails.
-			if(Microsoft.JScript.Convert.ToBoolean(new LateBinding("IsArray", Microsoft.JScript.Convert.ToObject(new LateBinding("GetType", Microsoft.JScript.Convert.ToObject(tempObj, v)).Call(new Object[] {}, false, false, v), v)).GetNonMissingValue(), true))
+			if(Microsoft.JScript.Convert.ToBoolean(new LateBinding("IsArray", Microsoft.JScript.Convert.ToObject(new LateBinding("GetType", Microsoft.JScript.Convert.ToObject(serializedValue, v)).Call(new Object[] {}, false, false, v), v)).GetNonMissingValue(), true))
 				returnValue = System.DBNull.Value;
 			else
-				returnValue = tempObj;
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+				returnValue = serializedValue;
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -274,14 +274,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static string cnk(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			string returnValue;
 			EDV.EDVServer.Client edvClient;
 			EDV.EDVServer.EDVJSData edvJSData;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
 			if(edvSender != null)
 			{
 				returnValue = edvSender[varName].Name;
@@ -290,10 +290,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				returnValue = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -304,12 +304,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable cnl(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, string newName)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			EDV.EDVInterfaces.IVariable returnValue;
 			EDV.EDVServer.Client edvClient;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			enclosingScope.GetParent();
 			if(newName == null)
 			{
 				returnValue = EDV.EDVServer.Variable.FromModel(source);
@@ -318,9 +318,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				returnValue = edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 			}
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -330,19 +330,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static System.Object cnm(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			System.Object returnValue;
 			EDV.EDVServer.Client edvClient;
 			EDV.EDVServer.EDVJSData edvJSData;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(binding)).localVars[0]);
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvClient = (EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0]);
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
 			returnValue = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, (args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData));
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[0] = edvClient;
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			return returnValue;
 		}
 		/// <summary>
@@ -353,24 +353,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 		public static void cnn(System.Object environmentObject, Microsoft.JScript.Vsa.VsaEngine v, int line, System.Object localValues, System.Object thisObject)
 		{
-			Microsoft.JScript.ScriptObject binding;
+			Microsoft.JScript.ScriptObject enclosingScope;
 			string toEval;
 			System.Object msg = null;
 			System.Object returnValue = null;
 			System.Object[] frame;
 			EDV.EDVServer.EDVJSData edvJSData;
-			binding = v.ScriptObjectStackTop().GetParent();
-			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+			enclosingScope.GetParent();
 			// A missing JSData is reported as debug id 0. A null or DBNull thisObject is replaced
 			// by the environment object.
 			while(( toEval = EDV.EDVServer.EDVDebug.Pause((edvJSData == null) ? ((long)0) : edvJSData.edvDebugId, line, localValues, (thisObject == null || thisObject is System.DBNull) ? environmentObject : thisObject) ) != null)
 			{
 				try
 				{
-					binding = v.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-					binding.GetParent();
+					enclosingScope = v.ScriptObjectStackTop().GetParent();
+					((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+					enclosingScope.GetParent();
 					// The locals are written into the frame before the eval, so the evaluated text
 					// can read and assign them by name.
 					frame = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
@@ -384,9 +384,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					// The eval runs in the current engine scope, so it can change frame slots and
 					// the parent JSData. These are read back below.
 					System.Object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
-					binding = v.ScriptObjectStackTop().GetParent();
-					edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(binding)).localVars[2]);
-					binding.GetParent();
+					enclosingScope = v.ScriptObjectStackTop().GetParent();
+					edvJSData = (EDV.EDVServer.EDVJSData)(((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2]);
+					enclosingScope.GetParent();
 					frame = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 					line = (int)Microsoft.JScript.Convert.Coerce2(frame[0], System.TypeCode.Int32, false);
 					localValues = frame[1];
@@ -409,9 +409,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 			// After the loop ends, the final state is written back to the parent and local frames,
 			// so it stays in step with the C# variables.
-			binding = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)(binding)).localVars[2] = edvJSData;
-			binding.GetParent();
+			enclosingScope = v.ScriptObjectStackTop().GetParent();
+			((Microsoft.JScript.StackFrame)(enclosingScope)).localVars[2] = edvJSData;
+			enclosingScope.GetParent();
 			frame = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 			frame[0] = line;
 			frame[1] = localValues;
