@@ -33,22 +33,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// <summary>
         /// This method has an empty body. It is still called first by the constructor.
         /// </summary>
-        private void OnRESDeserialization()
+        private void InitializeMembers()
         {
             }
         public __VELDETEC__TRIGGERS_CUVE_UPDATED__WHERE(EDV.EDVServer.Variable v,EDV.EDVServer.Client edvClient)
         {
-            this.OnRESDeserialization();
-            System.Object obj=default(System.Object);
+            this.InitializeMembers();
             // JScriptEquals treats null and DBNull as equal. If the variable's parent is missing,
             // the constructor returns before it links this object to me.jscObject.
-            if(Microsoft.JScript.Equality.JScriptEquals(this.me=(EDV.EDVServer.Variable)(EDV.EDVInterfaces.IVariable)(obj=v.Parent),System.DBNull.Value))return;
+            if(Microsoft.JScript.Equality.JScriptEquals(this.me=(EDV.EDVServer.Variable)v.Parent,System.DBNull.Value))return;
             this.me.jscObject=this;
         }    	
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame)]
 		public override System.Object Where(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData)
 		{
-			System.Object __EDV__jscResult = default(System.Object);
+			System.Object result = default(System.Object);
 			// The script frame is pushed with 19 local slots. The slot indexes given here are the
 			// same ones that every nested helper below uses to reach the caller's state. The frame
 			// is popped in the finally block, so it is removed on both the throw and the return
@@ -71,7 +70,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvcode=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CUVE_UPDATED__WHERE).TypeHandle, "edvcode", "edvcode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new Microsoft.JScript.JSLocalField("args", typeof(System.Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 				Microsoft.JScript.ScriptFunction edvDebugPause=Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__TRIGGERS_CUVE_UPDATED__WHERE).TypeHandle, "edvDebugPause", "edvDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0), new Microsoft.JScript.JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new Microsoft.JScript.JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new Microsoft.JScript.JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new Microsoft.JScript.JSLocalField("msg:5", typeof(System.Object).TypeHandle, 4), new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 				System.Object session=default(System.Object), arguments=default(System.Object);
-				Microsoft.JScript.LateBinding W5=new Microsoft.JScript.LateBinding("Name", null);
+				Microsoft.JScript.LateBinding nameBinding=new Microsoft.JScript.LateBinding("Name", null);
 				// session and arguments come out as null when the client or the data is missing,
 				// instead of raising an exception.
 				session=!Microsoft.JScript.Equality.JScriptEquals(edvClient,System.DBNull.Value)?(System.Object)edvClient.jsObject:null;
@@ -86,17 +85,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					// must follow the order declared when the frame was pushed: 0 is the client, 2
 					// is the data, 3 is the echo buffer and 4 is echo.
 					object[] localVars=((Microsoft.JScript.StackFrame)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-					localVars[0]=edvClient;localVars[1]=edvSender;localVars[2]=edvJSData;localVars[3]=_echocode;localVars[4]=echo;localVars[5]=edvechocode;localVars[6]=edvechocodelinked;localVars[7]=edvcodelinked;localVars[8]=edvar;localVars[9]=edvarlinked;localVars[10]=edvarvalue;localVars[11]=edvarvalueserialized;localVars[12]=edvarname;localVars[13]=edvnew;localVars[14]=edvcode;localVars[15]=edvDebugPause;localVars[16]=session;localVars[17]=arguments;localVars[18]=__EDV__jscResult;
+					localVars[0]=edvClient;localVars[1]=edvSender;localVars[2]=edvJSData;localVars[3]=_echocode;localVars[4]=echo;localVars[5]=edvechocode;localVars[6]=edvechocodelinked;localVars[7]=edvcodelinked;localVars[8]=edvar;localVars[9]=edvarlinked;localVars[10]=edvarvalue;localVars[11]=edvarvalueserialized;localVars[12]=edvarname;localVars[13]=edvnew;localVars[14]=edvcode;localVars[15]=edvDebugPause;localVars[16]=session;localVars[17]=arguments;localVars[18]=result;
 					object edvarResult=Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).GetDefaultThisObject(), edvar, new object[]{".{VELDETEC}.TRIGGERS.CUVE.UPDATED"}, false, false, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 					// The called helper may have written new values into the frame slots. Those
 					// values are copied back into the C# locals before they are used again.
 					localVars=((Microsoft.JScript.StackFrame)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
-					edvClient=(EDV.EDVServer.Client)localVars[0];edvSender=(EDV.EDVServer.Variable)localVars[1];edvJSData=(EDV.EDVServer.EDVJSData)localVars[2];_echocode=(System.Text.StringBuilder)localVars[3];session=localVars[16];arguments=localVars[17];__EDV__jscResult=localVars[18];
-					W5.obj=Microsoft.JScript.Convert.ToObject(edvarResult, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+					edvClient=(EDV.EDVServer.Client)localVars[0];edvSender=(EDV.EDVServer.Variable)localVars[1];edvJSData=(EDV.EDVServer.EDVJSData)localVars[2];_echocode=(System.Text.StringBuilder)localVars[3];session=localVars[16];arguments=localVars[17];result=localVars[18];
+					nameBinding.obj=Microsoft.JScript.Convert.ToObject(edvarResult, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 					// The message is the trigger variable's Name followed by " : Arguments
 					// inconnus". Name is read late-bound, so a lookup that returns no variable
 					// fails at this point instead of producing the message.
-					throw new EDV.EDVException(Microsoft.JScript.Convert.ToString(W5.GetNonMissingValue(), true)+" : Arguments inconnus");
+					throw new EDV.EDVException(Microsoft.JScript.Convert.ToString(nameBinding.GetNonMissingValue(), true)+" : Arguments inconnus");
 				}
 				// If echo was never called, _echocode stays null and the method returns
 				// DBNull.Value instead of a string.
@@ -119,8 +118,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// written back at the end of the method, because the StringBuilder is created lazily.
 			System.Text.StringBuilder _echocode = ((Microsoft.JScript.StackFrame)_varscope).localVars[3] as System.Text.StringBuilder;
 			_varscope.GetParent();
-				Microsoft.JScript.LateBinding W6=new Microsoft.JScript.LateBinding("ToString", null);
-				Microsoft.JScript.LateBinding W7=new Microsoft.JScript.LateBinding("ToString", null);
+				Microsoft.JScript.LateBinding dateToString=new Microsoft.JScript.LateBinding("ToString", null);
+				Microsoft.JScript.LateBinding defaultToString=new Microsoft.JScript.LateBinding("ToString", null);
 				// Each value is turned into text before it is appended. For example, true becomes
 				// "true", undefined and null become "", a datetime uses its ToString(), and any
 				// other value goes through a late-bound ToString.
@@ -132,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				expr=Microsoft.JScript.Convert.ToBoolean(expr, true)?"true":"false";
 				break;
 				case "datetime" :
-				{W6.obj=Microsoft.JScript.Convert.ToObject(expr, engine);expr=W6.Call(new object[]{}, false, false, engine);}
+				{dateToString.obj=Microsoft.JScript.Convert.ToObject(expr, engine);expr=dateToString.Call(new object[]{}, false, false, engine);}
 				break;
 				case "undefined" :
 				expr="";
@@ -141,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if(Microsoft.JScript.Equality.JScriptEquals(expr,System.DBNull.Value))
 				{expr="";}
 				else
-				{W7.obj=Microsoft.JScript.Convert.ToObject(expr, engine);expr=W7.Call(new object[]{}, false, false, engine);}
+				{defaultToString.obj=Microsoft.JScript.Convert.ToObject(expr, engine);expr=defaultToString.Call(new object[]{}, false, false, engine);}
 				break;
 				}
 				// The first echo call creates the buffer. Later calls append to the same builder
@@ -161,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			public static string edvechocode(object This, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			string __EDV__jscResult = default(string);
+			string result = default(string);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;Microsoft.JScript.ScriptFunction echo=(Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(((Microsoft.JScript.StackFrame)_varscope).localVars[4], engine);
 			_varscope.GetParent();
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;((Microsoft.JScript.StackFrame)newScope).localVars[4]=echo;newScope.GetParent();
@@ -173,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Microsoft.JScript.ScriptObject newScope2=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope2).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope2).localVars[2]=edvJSData;((Microsoft.JScript.StackFrame)newScope2).localVars[4]=echo;newScope2.GetParent();
 			// Nothing sets the result, so the method always returns null. The text produced goes
 			// into the echo buffer instead.
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
@@ -183,15 +182,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object varName=default(object);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;Microsoft.JScript.ScriptFunction echo=(Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(((Microsoft.JScript.StackFrame)_varscope).localVars[4], engine);
 			_varscope.GetParent();
-				Microsoft.JScript.LateBinding W8=new Microsoft.JScript.LateBinding("ToString", null);
-				Microsoft.JScript.LateBinding W9=new Microsoft.JScript.LateBinding("EndsWith", null);
-				{W8.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);varName=W8.Call(new object[]{}, false, false, engine);}
+				Microsoft.JScript.LateBinding toStringBinding=new Microsoft.JScript.LateBinding("ToString", null);
+				Microsoft.JScript.LateBinding endsWithBinding=new Microsoft.JScript.LateBinding("EndsWith", null);
+				{toStringBinding.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);varName=toStringBinding.Call(new object[]{}, false, false, engine);}
 				// psubvar is appended only when it is non-empty and is not already the suffix. For
 				// example, a link value "A.B" with psubvar ".C" gives "A.B.C", while "A.B.C" with
 				// ".C" stays unchanged.
 				if(Microsoft.JScript.Convert.ToBoolean(psubvar))
 				{
-				{W9.obj=Microsoft.JScript.Convert.ToObject(varName, engine);if(!Microsoft.JScript.Convert.ToBoolean(W9.Call(new object[]{psubvar}, false, false, engine)))varName=varName+psubvar;}
+				{endsWithBinding.obj=Microsoft.JScript.Convert.ToObject(varName, engine);if(!Microsoft.JScript.Convert.ToBoolean(endsWithBinding.Call(new object[]{psubvar}, false, false, engine)))varName=varName+psubvar;}
 				
 				}
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;((Microsoft.JScript.StackFrame)newScope).localVars[4]=echo;newScope.GetParent();
@@ -204,130 +203,130 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			public static object edvcodelinked(object This, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			object __EDV__jscResult = null;
+			object result = null;
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;
 			_varscope.GetParent();
-				Microsoft.JScript.LateBinding W10=new Microsoft.JScript.LateBinding("ToString", null);
-				W10.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
+				Microsoft.JScript.LateBinding toStringBinding=new Microsoft.JScript.LateBinding("ToString", null);
+				toStringBinding.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
 				// Unlike edvechocodelinked, this always concatenates psubvar without checking for
 				// an existing suffix. A null psubvar adds nothing, since string.Concat treats null
 				// as an empty string.
-				__EDV__jscResult=EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(W10.Call(new object[]{}, false, false, engine), true), psubvar), edvClient, edvJSData);
+				result=EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[]{}, false, false, engine), true), psubvar), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static EDV.EDVInterfaces.IVariable edvar(object This, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			EDV.EDVInterfaces.IVariable __EDV__jscResult = default(EDV.EDVInterfaces.IVariable);
+			EDV.EDVInterfaces.IVariable result = default(EDV.EDVInterfaces.IVariable);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;
 			_varscope.GetParent();
 				// When a sender variable is given, the name is resolved relative to that sender
 				// through its indexer. Otherwise it is looked up on the server with the current
 				// client and data.
 				if (!Microsoft.JScript.Equality.JScriptEquals(edvSender,null)) 
-				{__EDV__jscResult=edvSender[varName];}
+				{result=edvSender[varName];}
 				else
-				{__EDV__jscResult=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);}
+				{result=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);}
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static EDV.EDVInterfaces.IVariable edvarlinked(object This, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			EDV.EDVInterfaces.IVariable __EDV__jscResult = default(EDV.EDVInterfaces.IVariable);
+			EDV.EDVInterfaces.IVariable result = default(EDV.EDVInterfaces.IVariable);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;
 			_varscope.GetParent();
-				Microsoft.JScript.LateBinding W11=new Microsoft.JScript.LateBinding("ToString", null);
-				W11.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
+				Microsoft.JScript.LateBinding toStringBinding=new Microsoft.JScript.LateBinding("ToString", null);
+				toStringBinding.obj=Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
 				// The lookup is two-step: the value of the link variable, converted to text, is
 				// used as the name of the variable that is actually returned.
-				__EDV__jscResult=EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(W11.Call(new object[]{}, false, false, engine), true), edvClient, edvJSData);
+				result=EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new object[]{}, false, false, engine), true), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static object edvarvalue(object This, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			object __EDV__jscResult = default(object);
+			object result = default(object);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;
 			_varscope.GetParent();
-				__EDV__jscResult=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
+				result=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static object edvarvalueserialized(object This, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			object __EDV__jscResult = null;
+			object result = null;
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;
 			_varscope.GetParent();
-				Microsoft.JScript.LateBinding W12=new Microsoft.JScript.LateBinding("GetType", null);
-				Microsoft.JScript.LateBinding W13=new Microsoft.JScript.LateBinding("IsArray", null);
+				Microsoft.JScript.LateBinding getTypeBinding=new Microsoft.JScript.LateBinding("GetType", null);
+				Microsoft.JScript.LateBinding isArrayBinding=new Microsoft.JScript.LateBinding("IsArray", null);
 				System.Object value=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-				W12.obj=Microsoft.JScript.Convert.ToObject(value, engine);
-				W13.obj=Microsoft.JScript.Convert.ToObject(W12.Call(new object[]{}, false, false, engine), engine);
+				getTypeBinding.obj=Microsoft.JScript.Convert.ToObject(value, engine);
+				isArrayBinding.obj=Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new object[]{}, false, false, engine), engine);
 				// An array-typed serialized value is returned as DBNull, which is null to the
 				// script. Every other value is returned unchanged.
-				if(Microsoft.JScript.Convert.ToBoolean(W13.GetNonMissingValue(), true))__EDV__jscResult=System.DBNull.Value;
-				else __EDV__jscResult=value;
+				if(Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true))result=System.DBNull.Value;
+				else result=value;
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static string edvarname(object This, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			string __EDV__jscResult = default(string);
+			string result = default(string);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;
 			_varscope.GetParent();
 				// This resolves the name the same way edvar does, then returns only its Name.
 				if (!Microsoft.JScript.Equality.JScriptEquals(edvSender,null)) 
-				{__EDV__jscResult=edvSender[varName].Name;}
+				{result=edvSender[varName].Name;}
 				else
-				{__EDV__jscResult=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;}
+				{result=EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;}
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static EDV.EDVInterfaces.IVariable edvnew(object This, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			EDV.EDVInterfaces.IVariable __EDV__jscResult = default(EDV.EDVInterfaces.IVariable);
+			EDV.EDVInterfaces.IVariable result = default(EDV.EDVInterfaces.IVariable);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;
 			_varscope.GetParent();
 				// Without newName the model is converted directly. With newName the converted
 				// variable is cloned under that name through the client.
 				if (newName==null)
-				__EDV__jscResult=EDV.EDVServer.Variable.FromModel(source);
+				result=EDV.EDVServer.Variable.FromModel(source);
 				else
-				__EDV__jscResult=edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
+				result=edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName);
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
 			public static object edvcode(object This, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
 			{
 			Microsoft.JScript.ScriptObject _varscope = engine.ScriptObjectStackTop().GetParent();
-			object __EDV__jscResult = default(object);
+			object result = default(object);
 			EDV.EDVServer.Client edvClient=((Microsoft.JScript.StackFrame)_varscope).localVars[0] as EDV.EDVServer.Client;EDV.EDVServer.EDVJSData edvJSData=((Microsoft.JScript.StackFrame)_varscope).localVars[2] as EDV.EDVServer.EDVJSData;
 			_varscope.GetParent();
 				// The args handling is the same as in edvechocode: missing args reuse the caller's
 				// data, and anything else becomes a new EDVJSData.
-				__EDV__jscResult=EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args==null?edvJSData:new EDV.EDVServer.EDVJSData(args));
+				result=EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args==null?edvJSData:new EDV.EDVServer.EDVJSData(args));
 			Microsoft.JScript.ScriptObject newScope=engine.ScriptObjectStackTop().GetParent();((Microsoft.JScript.StackFrame)newScope).localVars[0]=edvClient;((Microsoft.JScript.StackFrame)newScope).localVars[2]=edvJSData;newScope.GetParent();
-			return __EDV__jscResult;
+			return result;
 		}
 
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
