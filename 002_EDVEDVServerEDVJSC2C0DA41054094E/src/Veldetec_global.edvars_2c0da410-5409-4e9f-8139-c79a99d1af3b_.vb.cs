@@ -179,8 +179,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // false value skips the block, because the result is converted to boolean.
                 changingBinding.@obj = Microsoft.JScript.Convert.ToObject(indexVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 if (Microsoft.JScript.Convert.ToBoolean(changingBinding.GetNonMissingValue(), true)) {
-                    Microsoft.JScript.LateBinding valueSetter = valueBinding;
-                    Microsoft.JScript.LateBinding valueOwner = valueBinding;
                     // The same copy in, call and copy back sequence surrounds the second edvar
                     // call. Leaving it out would let the callee see stale values.
                     frameVars = ((Microsoft.JScript.StackFrame)(object)((Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop()).localVars;
@@ -210,8 +208,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     returnValue = frameVars[14];
                     // Value on the close variable is set to true. This happens only while the
                     // index variable reports Changing.
-                    valueOwner.@obj = Microsoft.JScript.Convert.ToObject(closeVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                    valueSetter.SetValue(true);
+                    valueBinding.@obj = Microsoft.JScript.Convert.ToObject(closeVariable, ((Microsoft.JScript.INeedEngine)this).GetEngine());
+                    valueBinding.SetValue(true);
                 }
                 // The final copy leaves the frame holding the handler's last values before the
                 // frame is popped.
@@ -320,11 +318,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // An array-typed serialized value is reported as DBNull instead of being returned.
             // Callers get either a scalar or DBNull, never an array.
             object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).@ValueSerialized;
-            Microsoft.JScript.LateBinding isArrayReader = isArrayBinding;
-            Microsoft.JScript.LateBinding isArrayOwner = isArrayBinding;
             getTypeBinding.@obj = Microsoft.JScript.Convert.ToObject(value, v);
-            isArrayOwner.@obj = Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new object[0], false, false, v), v);
-            if (Microsoft.JScript.Convert.ToBoolean(isArrayReader.GetNonMissingValue(), true)) {
+            isArrayBinding.@obj = Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new object[0], false, false, v), v);
+            if (Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true)) {
                 result = System.DBNull.Value;
             }
             else {
