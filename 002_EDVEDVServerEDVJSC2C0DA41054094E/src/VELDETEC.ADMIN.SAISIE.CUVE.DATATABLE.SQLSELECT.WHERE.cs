@@ -23,7 +23,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         public static int _edvjsc_line = 25471;
         
-        private void exi(){
+        private void InitializeMembers(){
 		}
 		
 		/// <summary>
@@ -32,7 +32,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// </summary>
 		public __VELDETEC__ADMIN_SAISIE_CUVE_DATATABLE_SQLSELECT__WHERE(EDV.EDVServer.Variable v,EDV.EDVServer.Client edvClient) 
 		{
-			exi();
+			InitializeMembers();
 			
 			this.me = (EDV.EDVServer.Variable)v.Parent;
 			if(Equality.JScriptEquals(this.me, DBNull.Value)) return;
@@ -178,22 +178,22 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			// during one Where call appends to the same buffer.
 			System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)((StackFrame)enclosingScriptObject).localVars[3]);
 			enclosingScriptObject.GetParent();
-			LateBinding lbTemp0 = new Microsoft.JScript.LateBinding("ToString");
-			LateBinding lbTemp1 = new Microsoft.JScript.LateBinding("ToString");
+			LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
+			LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
 			String exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
 			if (!string.Equals(exprType, "string")){
 				if (string.Equals(exprType, "boolean")){
 					expr = !Microsoft.JScript.Convert.ToBoolean(expr, true) ? "false" : "true";
 				} else if (string.Equals(exprType, "datetime")){
-					lbTemp0.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-					expr = lbTemp0.Call(new Object[]{}, false, false, v);
+					dateToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+					expr = dateToString.Call(new Object[]{}, false, false, v);
 				} else if (string.Equals(exprType, "undefined")){
 					expr = "";
 				} else if (Equality.JScriptEquals(expr, DBNull.Value)){
 					expr = "";
 				} else {
-					lbTemp1.obj = Microsoft.JScript.Convert.ToObject(expr, v);
-					expr = lbTemp1.Call(new Object[]{}, false, false, v);
+					defaultToString.obj = Microsoft.JScript.Convert.ToObject(expr, v);
+					expr = defaultToString.Call(new Object[]{}, false, false, v);
 				}
 			}
 			// The builder is created on first use. That is why Where can find slot 3 still null
@@ -206,110 +206,110 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				_echocode.AppendLine(Microsoft.JScript.Convert.ToString(expr, true));
 			} else {	
 				_echocode.Append(expr);
-			}ScriptObject final0_3 = v.ScriptObjectStackTop().GetParent();
-			((StackFrame)final0_3).localVars[3] = _echocode;
-			final0_3.GetParent();
+			}ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
+			((StackFrame)writeBackScope).localVars[3] = _echocode;
+			writeBackScope.GetParent();
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static String exk(Object @this,VsaEngine v,Object pvar,Object args) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			String edvechocode_RtnValue = default(String);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
-			ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(__stack[4], v);
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+			ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(parentLocals[4], v);
 			enclosingScriptObject.GetParent();
 			ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
 			// The frame slots are refreshed before echo runs, because echo reads its state from
 			// the frame and not from these locals.
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;
-			__stack_2[4] = echo;enclosingScriptObject_2.GetParent();
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;
+			writeBackLocals[4] = echo;enclosingScriptObject_2.GetParent();
 			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new Object[]{(edvServer.edvcode(pvar, edvClient, args != null ? new EDVJSData(args) : edvJSData))}, false, false, v);
-			ScriptObject enclosing_3ScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_3 = ((StackFrame)enclosing_3ScriptObject).localVars;
+			ScriptObject enclosingScriptObjectAfterEcho = v.ScriptObjectStackTop().GetParent();
+			Object[] localsAfterEcho = ((StackFrame)enclosingScriptObjectAfterEcho).localVars;
 			// The locals are reloaded after echo, in case code run by the called script changed
 			// the frame.
-			edvClient = (EDV.EDVServer.Client)__stack_3[0];
-			edvJSData = (EDV.EDVServer.EDVJSData)__stack_3[2];
-			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(__stack_3[4], v);
-			enclosing_3ScriptObject.GetParent();
+			edvClient = (EDV.EDVServer.Client)localsAfterEcho[0];
+			edvJSData = (EDV.EDVServer.EDVJSData)localsAfterEcho[2];
+			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v);
+			enclosingScriptObjectAfterEcho.GetParent();
 			ScriptObject enclosingScriptObject_3 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_4 = ((StackFrame)enclosingScriptObject_3).localVars;
-			__stack_4[0] = edvClient;
-			__stack_4[2] = edvJSData;
-			__stack_4[4] = echo;enclosingScriptObject_3.GetParent();
+			Object[] finalLocals = ((StackFrame)enclosingScriptObject_3).localVars;
+			finalLocals[0] = edvClient;
+			finalLocals[2] = edvJSData;
+			finalLocals[4] = echo;enclosingScriptObject_3.GetParent();
 				return edvechocode_RtnValue;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static void exl(Object @this,VsaEngine v,String pvarlink,String psubvar) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			Object varName = default(Object);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
-			ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(__stack[4], v);
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
+			ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(parentLocals[4], v);
 			enclosingScriptObject.GetParent();
-			LateBinding lbTemp0 = new Microsoft.JScript.LateBinding("ToString");
-			LateBinding lbTemp1 = new Microsoft.JScript.LateBinding("EndsWith");
-			lbTemp0.obj = Microsoft.JScript.Convert.ToObject((edvServer.edvar(pvarlink, edvClient, edvJSData).Value), v);
-			varName = lbTemp0.Call(new Object[]{}, false, false, v);
+			LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+			LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
+			toStringBinding.obj = Microsoft.JScript.Convert.ToObject((edvServer.edvar(pvarlink, edvClient, edvJSData).Value), v);
+			varName = toStringBinding.Call(new Object[]{}, false, false, v);
 			// An empty or null psubvar converts to false here, so no suffix is added.
 			if((bool)Microsoft.JScript.Convert.Coerce2(psubvar, System.TypeCode.Boolean, true)){	
-				lbTemp1.obj = Microsoft.JScript.Convert.ToObject(varName, v);
-				if (!Microsoft.JScript.Convert.ToBoolean(lbTemp1.Call(new Object[]{psubvar}, false, false, v), true))	
+				endsWithBinding.obj = Microsoft.JScript.Convert.ToObject(varName, v);
+				if (!Microsoft.JScript.Convert.ToBoolean(endsWithBinding.Call(new Object[]{psubvar}, false, false, v), true))	
 					varName = Microsoft.JScript.Convert.ToString(varName, true) + psubvar;
 			}ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;
-			__stack_2[4] = echo;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;
+			writeBackLocals[4] = echo;enclosingScriptObject_2.GetParent();
 			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new Object[]{(edvServer.edvcode(varName, edvClient, edvJSData))}, false, false, v);
-			ScriptObject enclosing_3ScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_3 = ((StackFrame)enclosing_3ScriptObject).localVars;
-			edvClient = (EDV.EDVServer.Client)__stack_3[0];
-			edvJSData = (EDV.EDVServer.EDVJSData)__stack_3[2];
-			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(__stack_3[4], v);
-			enclosing_3ScriptObject.GetParent();
+			ScriptObject enclosingScriptObjectAfterEcho = v.ScriptObjectStackTop().GetParent();
+			Object[] localsAfterEcho = ((StackFrame)enclosingScriptObjectAfterEcho).localVars;
+			edvClient = (EDV.EDVServer.Client)localsAfterEcho[0];
+			edvJSData = (EDV.EDVServer.EDVJSData)localsAfterEcho[2];
+			echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(localsAfterEcho[4], v);
+			enclosingScriptObjectAfterEcho.GetParent();
 			ScriptObject enclosingScriptObject_3 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_4 = ((StackFrame)enclosingScriptObject_3).localVars;
-			__stack_4[0] = edvClient;
-			__stack_4[2] = edvJSData;
-			__stack_4[4] = echo;enclosingScriptObject_3.GetParent();
+			Object[] finalLocals = ((StackFrame)enclosingScriptObject_3).localVars;
+			finalLocals[0] = edvClient;
+			finalLocals[2] = edvJSData;
+			finalLocals[4] = echo;enclosingScriptObject_3.GetParent();
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object exm(Object @this,VsaEngine v,String pvarlink,String psubvar) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			Object varName = default(Object);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
 			enclosingScriptObject.GetParent();
-			LateBinding lbTemp0 = new Microsoft.JScript.LateBinding("ToString");
-			lbTemp0.obj = Microsoft.JScript.Convert.ToObject((edvServer.edvar(pvarlink, edvClient, edvJSData).Value), v);
-			varName = edvServer.edvcode((Microsoft.JScript.Convert.ToString(lbTemp0.Call(new Object[]{}, false, false, v), true) + psubvar), edvClient, edvJSData);
+			LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+			toStringBinding.obj = Microsoft.JScript.Convert.ToObject((edvServer.edvar(pvarlink, edvClient, edvJSData).Value), v);
+			varName = edvServer.edvcode((Microsoft.JScript.Convert.ToString(toStringBinding.Call(new Object[]{}, false, false, v), true) + psubvar), edvClient, edvJSData);
 			ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;enclosingScriptObject_2.GetParent();
 				return varName;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable exn(Object @this,VsaEngine v,String varName,EDV.EDVServer.Variable edvSender) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			EDV.EDVInterfaces.IVariable edvar_RtnValue = default(EDV.EDVInterfaces.IVariable);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
 			enclosingScriptObject.GetParent();
 			{
 				
@@ -319,82 +319,82 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					edvar_RtnValue = edvServer.edvar(varName, edvClient, edvJSData);
 				}
 			}ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;enclosingScriptObject_2.GetParent();
 				return edvar_RtnValue;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable exo(Object @this,VsaEngine v,String varLinkName) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			EDV.EDVInterfaces.IVariable edvarlinked_RtnValue = default(EDV.EDVInterfaces.IVariable);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
 			enclosingScriptObject.GetParent();
-			LateBinding lbTemp0 = new Microsoft.JScript.LateBinding("ToString");
-			lbTemp0.obj = Microsoft.JScript.Convert.ToObject((edvServer.edvar(varLinkName, edvClient, edvJSData).Value), v);
-			edvarlinked_RtnValue = edvServer.edvar(Microsoft.JScript.Convert.ToString(lbTemp0.Call(new Object[]{}, false, false, v), true), edvClient, edvJSData);
+			LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
+			toStringBinding.obj = Microsoft.JScript.Convert.ToObject((edvServer.edvar(varLinkName, edvClient, edvJSData).Value), v);
+			edvarlinked_RtnValue = edvServer.edvar(Microsoft.JScript.Convert.ToString(toStringBinding.Call(new Object[]{}, false, false, v), true), edvClient, edvJSData);
 			ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;enclosingScriptObject_2.GetParent();
 				return edvarlinked_RtnValue;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object exp(Object @this,VsaEngine v,String varName) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			Object edvarvalue_RtnValue = default(Object);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
 			enclosingScriptObject.GetParent();
 			edvarvalue_RtnValue = edvServer.edvar(varName, edvClient, edvJSData).Value;
 			ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;enclosingScriptObject_2.GetParent();
 				return edvarvalue_RtnValue;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object exq(Object @this,VsaEngine v,String varName) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			Object edvarvalueserialized_RtnValue = default(Object);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
 			enclosingScriptObject.GetParent();
 			Object value = default(Object);
-			LateBinding lbTemp0 = new Microsoft.JScript.LateBinding("GetType");
-			LateBinding lbTemp1 = new Microsoft.JScript.LateBinding("IsArray");
+			LateBinding getTypeBinding = new Microsoft.JScript.LateBinding("GetType");
+			LateBinding isArrayBinding = new Microsoft.JScript.LateBinding("IsArray");
 			value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
-			lbTemp0.obj = Microsoft.JScript.Convert.ToObject(value, v);
-			lbTemp1.obj = Microsoft.JScript.Convert.ToObject(lbTemp0.Call(new Object[]{}, false, false, v), v);
-			if(Microsoft.JScript.Convert.ToBoolean(lbTemp1.GetNonMissingValue(), true)) {
+			getTypeBinding.obj = Microsoft.JScript.Convert.ToObject(value, v);
+			isArrayBinding.obj = Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new Object[]{}, false, false, v), v);
+			if(Microsoft.JScript.Convert.ToBoolean(isArrayBinding.GetNonMissingValue(), true)) {
 				edvarvalueserialized_RtnValue = DBNull.Value;
 			} else {
 				edvarvalueserialized_RtnValue = value;
 			}ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;enclosingScriptObject_2.GetParent();
 				return edvarvalueserialized_RtnValue;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static String exr(Object @this,VsaEngine v,String varName,EDV.EDVServer.Variable edvSender) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			String edvarname_RtnValue = default(String);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
 			enclosingScriptObject.GetParent();
 			{
 				
@@ -404,19 +404,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					edvarname_RtnValue = edvServer.edvar(varName, edvClient, edvJSData).Name;
 				}
 			}ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;enclosingScriptObject_2.GetParent();
 				return edvarname_RtnValue;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable exs(Object @this,VsaEngine v,Object source,String newName) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			EDV.EDVInterfaces.IVariable edvnew_RtnValue = default(EDV.EDVInterfaces.IVariable);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
 			enclosingScriptObject.GetParent();
 			if(newName == null) {
 				edvnew_RtnValue = EDV.EDVServer.Variable.FromModel(source);
@@ -424,27 +424,27 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				edvnew_RtnValue = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
 			}
 			ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;enclosingScriptObject_2.GetParent();
 				return edvnew_RtnValue;
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static Object ext(Object @this,VsaEngine v,Object pvar,Object args) {
 			ScriptObject enclosingScriptObject = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack = ((StackFrame)enclosingScriptObject).localVars;
+			Object[] parentLocals = ((StackFrame)enclosingScriptObject).localVars;
 			
 			Object edvcode_RtnValue = default(Object);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)__stack[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__stack[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)parentLocals[2];
 			enclosingScriptObject.GetParent();
 			// A null args keeps the caller's data. Any other value, including an empty array,
 			// creates fresh EDVJSData.
 			edvcode_RtnValue = edvServer.edvcode(pvar, edvClient, args != null ? new EDVJSData(args) : edvJSData);
 			ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-			__stack_2[0] = edvClient;
-			__stack_2[2] = edvJSData;enclosingScriptObject_2.GetParent();
+			Object[] writeBackLocals = ((StackFrame)enclosingScriptObject_2).localVars;
+			writeBackLocals[0] = edvClient;
+			writeBackLocals[2] = edvJSData;enclosingScriptObject_2.GetParent();
 				return edvcode_RtnValue;
 		}
 		
@@ -461,53 +461,53 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			while ((toEval = EDVDebug.Pause(!Equality.JScriptEquals(edvJSData, DBNull.Value) ? edvJSData.edvDebugId : 0L, line, localValues, (thisObject == null || Equality.JScriptEquals(thisObject, DBNull.Value)) ? @this : thisObject)) != null) {
 				try {
 					ScriptObject enclosingScriptObject_2 = v.ScriptObjectStackTop().GetParent();
-					Object[] __stack_2 = ((StackFrame)enclosingScriptObject_2).localVars;
-					__stack_2[2] = edvJSData;
+					Object[] parentLocalsBeforeEval = ((StackFrame)enclosingScriptObject_2).localVars;
+					parentLocalsBeforeEval[2] = edvJSData;
 					enclosingScriptObject_2.GetParent();
 					// The frame is written before eval so the evaluated expression can read line,
 					// localValues and the other locals by name. It is read back afterwards so that
 					// changes made by the expression are kept.
-					Object[] __stack_3 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-					__stack_3[0] = line;
-					__stack_3[1] = localValues;
-					__stack_3[2] = thisObject;
-					__stack_3[3] = toEval;
-					__stack_3[4] = msg;
-					__stack_3[5] = returnValue;
-					__stack_3[6] = edvJSData;
-					Object eval = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
+					Object[] ownLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+					ownLocals[0] = line;
+					ownLocals[1] = localValues;
+					ownLocals[2] = thisObject;
+					ownLocals[3] = toEval;
+					ownLocals[4] = msg;
+					ownLocals[5] = returnValue;
+					ownLocals[6] = edvJSData;
+					Object evalResult = Microsoft.JScript.Eval.JScriptEvaluate(toEval, v);
 					ScriptObject enclosingScriptObject_3 = v.ScriptObjectStackTop().GetParent();
-					Object[] __stack_4 = ((StackFrame)enclosingScriptObject_3).localVars;
-					edvJSData = (EDV.EDVServer.EDVJSData)__stack_4[2];
+					Object[] parentLocalsAfterEval = ((StackFrame)enclosingScriptObject_3).localVars;
+					edvJSData = (EDV.EDVServer.EDVJSData)parentLocalsAfterEval[2];
 					enclosingScriptObject_3.GetParent();
-					Object[] __stack_5 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-					line = (int)Microsoft.JScript.Convert.Coerce2(__stack_5[0], System.TypeCode.Int32, false);
-					localValues = __stack_5[1];
-					thisObject = __stack_5[2];
-					toEval = Microsoft.JScript.Convert.ToString(__stack_5[3], true);
-					msg = __stack_5[4];
-					returnValue = __stack_5[5];
-					edvJSData = (EDV.EDVServer.EDVJSData)__stack_5[6];
+					Object[] localsAfterEval = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+					line = (int)Microsoft.JScript.Convert.Coerce2(localsAfterEval[0], System.TypeCode.Int32, false);
+					localValues = localsAfterEval[1];
+					thisObject = localsAfterEval[2];
+					toEval = Microsoft.JScript.Convert.ToString(localsAfterEval[3], true);
+					msg = localsAfterEval[4];
+					returnValue = localsAfterEval[5];
+					edvJSData = (EDV.EDVServer.EDVJSData)localsAfterEval[6];
 					// The eval result replaces localValues only after the reload, so an expression
 					// that assigns localValues is overridden by its own result.
-					localValues = eval;
+					localValues = evalResult;
 				} catch(Exception __exception) {
 					msg = Microsoft.JScript.Try.JScriptExceptionValue(__exception, v);
 					localValues = "Error : " + Microsoft.JScript.Convert.ToString(msg, true);
 				}
 			}
 			ScriptObject enclosingScriptObject_4 = v.ScriptObjectStackTop().GetParent();
-			Object[] __stack_6 = ((StackFrame)enclosingScriptObject_4).localVars;
-			__stack_6[2] = edvJSData;
+			Object[] finalParentLocals = ((StackFrame)enclosingScriptObject_4).localVars;
+			finalParentLocals[2] = edvJSData;
 			enclosingScriptObject_4.GetParent();
-			Object[] __stack_7 = ((StackFrame)v.ScriptObjectStackTop()).localVars;
-			__stack_7[0] = line;
-			__stack_7[1] = localValues;
-			__stack_7[2] = thisObject;
-			__stack_7[3] = toEval;
-			__stack_7[4] = msg;
-			__stack_7[5] = returnValue;
-			__stack_7[6] = edvJSData;
+			Object[] finalLocals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
+			finalLocals[0] = line;
+			finalLocals[1] = localValues;
+			finalLocals[2] = thisObject;
+			finalLocals[3] = toEval;
+			finalLocals[4] = msg;
+			finalLocals[5] = returnValue;
+			finalLocals[6] = edvJSData;
 		}
 	}
 }
