@@ -130,9 +130,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// object.
 				if (!"object".Equals(Typeof.JScriptTypeof(arguments)))
 				{
-					JSObject _temp_object_for_id426 = ((INeedEngine)this).GetEngine().GetOriginalObjectConstructor().ConstructObject();
-					_temp_object_for_id426.SetMemberValue2("idChai", arguments);
-					arguments = _temp_object_for_id426;
+					JSObject idChaiArguments = ((INeedEngine)this).GetEngine().GetOriginalObjectConstructor().ConstructObject();
+					idChaiArguments.SetMemberValue2("idChai", arguments);
+					arguments = idChaiArguments;
 				}
 				// Every slot is written before the script body runs, because the helpers reach
 				// these values through the parent frame and not through the C# locals.
@@ -203,7 +203,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static void iwq(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			switch(Typeof.JScriptTypeof(expr)){
 				case "string" : break;
 				case "boolean" : expr = Convert.ToBoolean(expr, true) ? "true" : "false"; break;
@@ -213,13 +213,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 			// The buffer is created only on the first write. An entry that never echoes therefore
 			// leaves the slot unset.
-			if (Equality.JScriptEquals(((StackFrame)__pso).localVars[3], DBNull.Value)){
-				((StackFrame)__pso).localVars[3] = (object)new System.Text.StringBuilder();
+			if (Equality.JScriptEquals(((StackFrame)enclosingScope).localVars[3], DBNull.Value)){
+				((StackFrame)enclosingScope).localVars[3] = (object)new System.Text.StringBuilder();
 			}
 			// newLine adds the platform line ending after the text. Otherwise pieces are joined
 			// with no separator.
-			if (newLine) ((System.Text.StringBuilder)((StackFrame)__pso).localVars[3]).AppendLine(Convert.ToString(expr, true));
-			else ((System.Text.StringBuilder)((StackFrame)__pso).localVars[3]).Append(expr);
+			if (newLine) ((System.Text.StringBuilder)((StackFrame)enclosingScope).localVars[3]).AppendLine(Convert.ToString(expr, true));
+			else ((System.Text.StringBuilder)((StackFrame)enclosingScope).localVars[3]).Append(expr);
 		}
 
 		/// <summary>
@@ -230,11 +230,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static string iwr(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			string __retval = (string)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
-			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(((StackFrame)__pso).localVars[4], v);
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			string __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
+			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(((StackFrame)enclosingScope).localVars[4], v);
 			LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object [] {edvServer.edvcode(pvar, edvClient, args != null ? new EDVJSData(args) : edvJSData)}, false, false, v);
 			return __retval;
 		}
@@ -246,10 +246,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static void iws(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
-			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(((StackFrame)__pso).localVars[4], v);
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
+			ScriptFunction echo = (ScriptFunction)Convert.ToObject2(((StackFrame)enclosingScope).localVars[4], v);
 			object varName;
 			varName = new LateBinding("ToString", Convert.ToObject((object)edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v)).Call(new object [] {}, false, false, v);
 			// An empty or null psubvar is skipped.
@@ -270,10 +270,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static object iwt(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			object __retval = (object)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			object __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
 			__retval = edvServer.edvcode(Convert.ToString(new LateBinding("ToString", Convert.ToObject((object)edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v)).Call(new object [] {}, false, false, v), true) + psubvar, edvClient, edvJSData);
 			return __retval;
 		}
@@ -285,10 +285,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static EDV.EDVInterfaces.IVariable iwu(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			EDV.EDVInterfaces.IVariable __retval = (EDV.EDVInterfaces.IVariable)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			EDV.EDVInterfaces.IVariable __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
 			if (!Equality.JScriptEquals(edvSender, null))
 			{
 				__retval = edvSender[varName];
@@ -307,10 +307,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static EDV.EDVInterfaces.IVariable iwv(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			EDV.EDVInterfaces.IVariable __retval = (EDV.EDVInterfaces.IVariable)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			EDV.EDVInterfaces.IVariable __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
 			__retval = edvServer.edvar(Convert.ToString(new LateBinding("ToString", Convert.ToObject((object)edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v)).Call(new object [] {}, false, false, v), true), edvClient, edvJSData);
 			return __retval;
 		}
@@ -321,10 +321,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static object iww(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			object __retval = (object)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			object __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
 			__retval = edvServer.edvar(varName, edvClient, edvJSData).Value;
 			return __retval;
 		}
@@ -336,10 +336,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static object iwx(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			object __retval = (object)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			object __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
 			object value;
 			value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 			// Calling GetType on the serialized value assumes it is not null.
@@ -354,10 +354,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static string iwy(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			string __retval = (string)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			string __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
 			if (!Equality.JScriptEquals(edvSender, null))
 			{
 				__retval = edvSender[varName].Name;
@@ -376,9 +376,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static EDV.EDVInterfaces.IVariable iwz(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			EDV.EDVInterfaces.IVariable __retval = (EDV.EDVInterfaces.IVariable)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			EDV.EDVInterfaces.IVariable __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
 			if (newName == null)
 			{
 				__retval = EDV.EDVServer.Variable.FromModel(source);
@@ -397,10 +397,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
 		public static object ixa(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 		{
-			ScriptObject __pso = v.ScriptObjectStackTop().GetParent();
-			object __retval = (object)null;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)__pso).localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)__pso).localVars[2];
+			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
+			object __retval = null;
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((StackFrame)enclosingScope).localVars[2];
 			__retval = edvServer.edvcode(pvar, edvClient, args != null ? new EDVJSData(args) : edvJSData);
 			return __retval;
 		}
@@ -412,8 +412,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]	
 		public static void ixb(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 		{
-			StackFrame __pso = (StackFrame)v.ScriptObjectStackTop().GetParent();
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)__pso.localVars[2];
+			StackFrame enclosingScope = (StackFrame)v.ScriptObjectStackTop().GetParent();
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)enclosingScope.localVars[2];
 			object msg = null, __retval = null;
 			string toEval;
 			// When thisObject is null or DBNull, the calling this is shown. The debug id is 0 when
@@ -423,7 +423,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					// The locals are copied into this frame before evaluation so the expression
 					// can read and change them. They are read back afterwards, so changes made by
 					// the expression take effect.
-					__pso.localVars[2] = edvJSData;
+					enclosingScope.localVars[2] = edvJSData;
 					object[] locals = ((StackFrame)v.ScriptObjectStackTop()).localVars;
 					locals[0] = line;
 					locals[1] = localValues;
@@ -433,7 +433,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					locals[5] = __retval;
 					locals[6] = edvJSData;
 					object evaluated = Eval.JScriptEvaluate(toEval, v);
-					edvJSData = (EDV.EDVServer.EDVJSData)__pso.localVars[2];
+					edvJSData = (EDV.EDVServer.EDVJSData)enclosingScope.localVars[2];
 					line = (int)Convert.Coerce2(locals[0], TypeCode.Int32, false);
 					localValues = locals[1];
 					thisObject = locals[2];
@@ -448,7 +448,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				catch (Exception e) { msg = Try.JScriptExceptionValue(e, v); localValues = "Error : " + Convert.ToString(msg, true); }
 			// This writes the script data back to the parent frame, so a change made while paused
 			// reaches the entry after it resumes.
-			__pso.localVars[2] = edvJSData;
+			enclosingScope.localVars[2] = edvJSData;
 		}
 	}
 }
