@@ -76,14 +76,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// Each helper below is declared against this class type, and its source text is
 				// kept beside it. The field list names the outer variables it reads, for example
 				// _echocode in slot 3 of the echo declaration.
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "hao", new String[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "Echo", new String[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
 				new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}
 				, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "hap", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("args", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}
 				, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "haq", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), 
 				new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), 
@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}
 				, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "har", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "has", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "EdvVar", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
@@ -117,21 +117,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "hat", new String[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new String[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}
 				, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "hau", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), 
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}
 				, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "hav", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[]{"varName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "haw", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "EdvVarName", new String[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.String).TypeHandle, 2), 
@@ -147,14 +147,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}
 				, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "hax", new String[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "EdvNew", new String[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("newName", typeof(System.String).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), 
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}
 				, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine
 				);
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "hay", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "EdvCode", new String[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
 				new JSLocalField("args", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), 
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				);
 				// This is the only helper declared with its own stack frame (the first flag is
 				// true), because the text it evaluates needs local variables to read and write.
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "haz", new String[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_EDVAPPLI_USER_LOGIN_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
 				new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), 
 				new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), 
 				new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), 
@@ -369,7 +369,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void hao(Object _hao_block_this, Microsoft.JScript.Vsa.VsaEngine _hao_block_engine, System.Object expr, System.Boolean newLine)
+		public static void Echo(Object _hao_block_this, Microsoft.JScript.Vsa.VsaEngine _hao_block_engine, System.Object expr, System.Boolean newLine)
 		{
 			Microsoft.JScript.ScriptObject _hao_env = _hao_block_engine.ScriptObjectStackTop().GetParent();
 			// Slot 3 of the enclosing frame holds the shared output buffer. It is read here and
@@ -427,7 +427,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static System.String hap(Object _hap_block_this, Microsoft.JScript.Vsa.VsaEngine _hap_block_engine, System.Object pvar, System.Object args)
+		public static System.String EdvEchoCode(Object _hap_block_this, Microsoft.JScript.Vsa.VsaEngine _hap_block_engine, System.Object pvar, System.Object args)
 		{
 			Microsoft.JScript.ScriptObject _hap_env = _hap_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_hap_env).localVars;
@@ -466,7 +466,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void haq(Object _haq_block_this, Microsoft.JScript.Vsa.VsaEngine _haq_block_engine, System.String pvarlink, System.String psubvar)
+		public static void EdvEchoCodeLinked(Object _haq_block_this, Microsoft.JScript.Vsa.VsaEngine _haq_block_engine, System.String pvarlink, System.String psubvar)
 		{
 			Microsoft.JScript.ScriptObject _haq_env = _haq_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_haq_env).localVars;
@@ -512,7 +512,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object har(Object _har_block_this, Microsoft.JScript.Vsa.VsaEngine _har_block_engine, System.String pvarlink, System.String psubvar)
+		public static System.Object EdvCodeLinked(Object _har_block_this, Microsoft.JScript.Vsa.VsaEngine _har_block_engine, System.String pvarlink, System.String psubvar)
 		{
 			Microsoft.JScript.ScriptObject _har_env = _har_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_har_env).localVars;
@@ -534,7 +534,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable has(Object _has_block_this, Microsoft.JScript.Vsa.VsaEngine _has_block_engine, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(Object _has_block_this, Microsoft.JScript.Vsa.VsaEngine _has_block_engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			Microsoft.JScript.ScriptObject _has_env = _has_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_has_env).localVars;
@@ -557,7 +557,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable hat(Object _hat_block_this, Microsoft.JScript.Vsa.VsaEngine _hat_block_engine, System.String varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(Object _hat_block_this, Microsoft.JScript.Vsa.VsaEngine _hat_block_engine, System.String varLinkName)
 		{
 			Microsoft.JScript.ScriptObject _hat_env = _hat_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_hat_env).localVars;
@@ -579,7 +579,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object hau(Object _hau_block_this, Microsoft.JScript.Vsa.VsaEngine _hau_block_engine, System.String varName)
+		public static System.Object EdvVarValue(Object _hau_block_this, Microsoft.JScript.Vsa.VsaEngine _hau_block_engine, System.String varName)
 		{
 			Microsoft.JScript.ScriptObject _hau_env = _hau_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_hau_env).localVars;
@@ -597,7 +597,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object hav(Object _hav_block_this, Microsoft.JScript.Vsa.VsaEngine _hav_block_engine, System.String varName)
+		public static System.Object EdvVarValueSerialized(Object _hav_block_this, Microsoft.JScript.Vsa.VsaEngine _hav_block_engine, System.String varName)
 		{
 			Microsoft.JScript.ScriptObject _hav_env = _hav_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_hav_env).localVars;
@@ -625,7 +625,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static System.String haw(Object _haw_block_this, Microsoft.JScript.Vsa.VsaEngine _haw_block_engine, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static System.String EdvVarName(Object _haw_block_this, Microsoft.JScript.Vsa.VsaEngine _haw_block_engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			Microsoft.JScript.ScriptObject _haw_env = _haw_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_haw_env).localVars;
@@ -648,7 +648,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable hax(Object _hax_block_this, Microsoft.JScript.Vsa.VsaEngine _hax_block_engine, System.Object source, System.String newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(Object _hax_block_this, Microsoft.JScript.Vsa.VsaEngine _hax_block_engine, System.Object source, System.String newName)
 		{
 			Microsoft.JScript.ScriptObject _hax_env = _hax_block_engine.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable result;
@@ -667,7 +667,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object hay(Object _hay_block_this, Microsoft.JScript.Vsa.VsaEngine _hay_block_engine, System.Object pvar, System.Object args)
+		public static System.Object EdvCode(Object _hay_block_this, Microsoft.JScript.Vsa.VsaEngine _hay_block_engine, System.Object pvar, System.Object args)
 		{
 			Microsoft.JScript.ScriptObject _hay_env = _hay_block_engine.ScriptObjectStackTop().GetParent();
 			System.Object[] scVars = ((Microsoft.JScript.StackFrame)_hay_env).localVars;
@@ -686,7 +686,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		}
 
 		[JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void haz(Object _haz_block_this, Microsoft.JScript.Vsa.VsaEngine _haz_block_engine, System.Int32 line, System.Object localValues, System.Object thisObject)
+		public static void EdvDebugPause(Object _haz_block_this, Microsoft.JScript.Vsa.VsaEngine _haz_block_engine, System.Int32 line, System.Object localValues, System.Object thisObject)
 		{
 			System.Object exceptionValue = null;
 			System.Object returnValue = null;

@@ -63,7 +63,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			StackFrame.PushStackFrameForMethod(this, new JSLocalField []{new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 4), new JSLocalField("edvechocode", typeof(ScriptFunction).TypeHandle, 5), new JSLocalField("edvechocodelinked", typeof(ScriptFunction).TypeHandle, 6), new JSLocalField("edvcodelinked", typeof(ScriptFunction).TypeHandle, 7), new JSLocalField("edvar", typeof(ScriptFunction).TypeHandle, 8), new JSLocalField("edvarlinked", typeof(ScriptFunction).TypeHandle, 9), new JSLocalField("edvarvalue", typeof(ScriptFunction).TypeHandle, 10), new JSLocalField("edvarvalueserialized", typeof(ScriptFunction).TypeHandle, 11), new JSLocalField("edvarname", typeof(ScriptFunction).TypeHandle, 12), new JSLocalField("edvnew", typeof(ScriptFunction).TypeHandle, 13), new JSLocalField("edvcode", typeof(ScriptFunction).TypeHandle, 14), new JSLocalField("edvDebugPause", typeof(ScriptFunction).TypeHandle, 15), new JSLocalField("session", typeof(object).TypeHandle, 16), new JSLocalField("arguments", typeof(object).TypeHandle, 17), new JSLocalField("return value", typeof(object).TypeHandle, 18)}, ((INeedEngine)this).GetEngine());
 			try{
 				System.Text.StringBuilder _echocode = null;
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "echo", "iwq", new string [] {"expr", "newLine"}, new JSLocalField [] {new JSLocalField("expr", typeof(object).TypeHandle, 0), new JSLocalField("newLine", typeof(bool).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, @"function echo(expr, newLine : Boolean) : void {
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "echo", "Echo", new string [] {"expr", "newLine"}, new JSLocalField [] {new JSLocalField("expr", typeof(object).TypeHandle, 0), new JSLocalField("newLine", typeof(bool).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, @"function echo(expr, newLine : Boolean) : void {
 				switch(typeof(expr)){
 					case ""string"" : break;
 					case ""boolean"" : expr = expr ? ""true"" : ""false""; break;
@@ -76,45 +76,45 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvechocode", "iwr", new string [] {"pvar", "args"}, new JSLocalField [] {new JSLocalField("pvar", typeof(object).TypeHandle, 0), new JSLocalField("args", typeof(object).TypeHandle, 1), new JSLocalField("return value", typeof(string).TypeHandle, 2), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string [] {"pvar", "args"}, new JSLocalField [] {new JSLocalField("pvar", typeof(object).TypeHandle, 0), new JSLocalField("args", typeof(object).TypeHandle, 1), new JSLocalField("return value", typeof(string).TypeHandle, 2), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvechocodelinked", "iws", new string [] {"pvarlink", "psubvar"}, new JSLocalField [] {new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new JSLocalField("psubvar", typeof(string).TypeHandle, 1), new JSLocalField("varName", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)}, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string [] {"pvarlink", "psubvar"}, new JSLocalField [] {new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new JSLocalField("psubvar", typeof(string).TypeHandle, 1), new JSLocalField("varName", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)}, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
 				var varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvcodelinked", "iwt", new string [] {"pvarlink", "psubvar"}, new JSLocalField [] {new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new JSLocalField("psubvar", typeof(string).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string [] {"pvarlink", "psubvar"}, new JSLocalField [] {new JSLocalField("pvarlink", typeof(string).TypeHandle, 0), new JSLocalField("psubvar", typeof(string).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvar", "iwu", new string [] {"varName", "edvSender"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvar", "EdvVar", new string [] {"varName", "edvSender"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarlinked", "iwv", new string [] {"varLinkName"}, new JSLocalField [] {new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string [] {"varLinkName"}, new JSLocalField [] {new JSLocalField("varLinkName", typeof(string).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarvalue", "iww", new string [] {"varName"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("return value", typeof(object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string [] {"varName"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("return value", typeof(object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarvalueserialized", "iwx", new string [] {"varName"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("value", typeof(object).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarvalueserialized(varName : String)	{
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string [] {"varName"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("value", typeof(object).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarvalueserialized(varName : String)	{
 				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				if (value.GetType().IsArray)
 					return null;
 				return value;
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarname", "iwy", new string [] {"varName", "edvSender"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(string).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvarname", "EdvVarName", new string [] {"varName", "edvSender"}, new JSLocalField [] {new JSLocalField("varName", typeof(string).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(string).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvnew", "iwz", new string [] {"source", "newName"}, new JSLocalField [] {new JSLocalField("source", typeof(object).TypeHandle, 0), new JSLocalField("newName", typeof(string).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, @"function edvnew(source, newName : String) : IVariable {
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvnew", "EdvNew", new string [] {"source", "newName"}, new JSLocalField [] {new JSLocalField("source", typeof(object).TypeHandle, 0), new JSLocalField("newName", typeof(string).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, @"function edvnew(source, newName : String) : IVariable {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvcode", "ixa", new string [] {"pvar", "args"}, new JSLocalField [] {new JSLocalField("pvar", typeof(object).TypeHandle, 0), new JSLocalField("args", typeof(object).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvcode", "EdvCode", new string [] {"pvar", "args"}, new JSLocalField [] {new JSLocalField("pvar", typeof(object).TypeHandle, 0), new JSLocalField("args", typeof(object).TypeHandle, 1), new JSLocalField("return value", typeof(object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine)this).GetEngine());
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvDebugPause", "ixb", new string [] {"line", "localValues", "thisObject"}, new JSLocalField [] {new JSLocalField("line", typeof(int).TypeHandle, 0), new JSLocalField("localValues", typeof(object).TypeHandle, 1), new JSLocalField("thisObject", typeof(object).TypeHandle, 2), new JSLocalField("toEval", typeof(string).TypeHandle, 3), new JSLocalField("msg:592", typeof(object).TypeHandle, 4), new JSLocalField("return value", typeof(object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CHAIS_GETNOMLONG__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string [] {"line", "localValues", "thisObject"}, new JSLocalField [] {new JSLocalField("line", typeof(int).TypeHandle, 0), new JSLocalField("localValues", typeof(object).TypeHandle, 1), new JSLocalField("thisObject", typeof(object).TypeHandle, 2), new JSLocalField("toEval", typeof(string).TypeHandle, 3), new JSLocalField("msg:592", typeof(object).TypeHandle, 4), new JSLocalField("return value", typeof(object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
 				var toEval : String;
 				while(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)
 					try {	localValues = eval(toEval, ""unsafe""); } 
@@ -201,7 +201,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// else uses ToString.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static void iwq(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
+		public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			switch(Typeof.JScriptTypeof(expr)){
@@ -228,7 +228,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// buffer, and the return value stays null.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static string iwr(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+		public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			string __retval = null;
@@ -244,7 +244,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// that variable's code and echoes the result.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static void iws(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+		public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((StackFrame)enclosingScope).localVars[0];
@@ -264,11 +264,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		/// <summary>
-		/// This is like iws, but it returns the result instead of echoing it. It always appends
+		/// This is like EdvEchoCodeLinked, but it returns the result instead of echoing it. It always appends
 		/// psubvar with no check, so "X.S" with ".S" gives "X.S.S".
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static object iwt(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+		public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			object __retval = null;
@@ -283,7 +283,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// through the server for the current client and script data.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static EDV.EDVInterfaces.IVariable iwu(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable __retval = null;
@@ -305,7 +305,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// variable. That value is converted with ToString before the second lookup.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static EDV.EDVInterfaces.IVariable iwv(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable __retval = null;
@@ -319,7 +319,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// This returns only the variable's Value, resolved for the current client.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static object iww(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+		public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			object __retval = null;
@@ -334,7 +334,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// is.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static object iwx(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+		public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			object __retval = null;
@@ -349,10 +349,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		/// <summary>
-		/// Like iwu, this returns only the Name of the variable it finds.
+		/// Like EdvVar, this returns only the Name of the variable it finds.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static string iwy(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+		public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			string __retval = null;
@@ -374,7 +374,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// newName, the built variable is cloned under that name through the current client.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static EDV.EDVInterfaces.IVariable iwz(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable __retval = null;
@@ -391,11 +391,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		/// <summary>
-		/// The args rule matches iwr: null reuses the caller's script data, and anything else is
+		/// The args rule matches EdvEchoCode: null reuses the caller's script data, and anything else is
 		/// wrapped in a new EDVJSData.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]	
-		public static object ixa(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+		public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 		{
 			ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
 			object __retval = null;
@@ -410,7 +410,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// resume, and each result is passed back as localValues on the next pause.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]	
-		public static void ixb(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+		public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 		{
 			StackFrame enclosingScope = (StackFrame)v.ScriptObjectStackTop().GetParent();
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)enclosingScope.localVars[2];

@@ -38,7 +38,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object khf(System.Object This, VsaEngine vsaEngine, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(System.Object This, VsaEngine vsaEngine, string pvarlink, string psubvar) {
             // Nested helpers read the caller's frame from the engine's script object stack: slot 0
             // holds the client and slot 2 the EDVJSData. This layout follows the JSLocalField list
             // pushed in ValueFromScript. If that list is reordered, these casts read the wrong
@@ -70,7 +70,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable khg(System.Object This, VsaEngine vsaEngine, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(System.Object This, VsaEngine vsaEngine, string varName, EDV.EDVServer.Variable edvSender) {
             ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame)scope).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable khh(System.Object This, VsaEngine vsaEngine, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(System.Object This, VsaEngine vsaEngine, string varLinkName) {
             ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame)scope).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object khi(System.Object This, VsaEngine vsaEngine, string varName) {
+        public static object EdvVarValue(System.Object This, VsaEngine vsaEngine, string varName) {
             ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame)scope).localVars;
             object result;
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object khj(System.Object This, VsaEngine vsaEngine, string varName) {
+        public static object EdvVarValueSerialized(System.Object This, VsaEngine vsaEngine, string varName) {
             ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame)scope).localVars;
             object value;
@@ -172,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static string khk(System.Object This, VsaEngine vsaEngine, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(System.Object This, VsaEngine vsaEngine, string varName, EDV.EDVServer.Variable edvSender) {
             ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame)scope).localVars;
             string result;
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData eDVJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
             scope.GetParent();
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
-                // Same lookup rule as khg, but it returns only the Name.
+                // Same lookup rule as EdvVar, but it returns only the Name.
                 result = edvSender[varName].Name;
             }
             else {
@@ -197,7 +197,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable khl(System.Object This, VsaEngine vsaEngine, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(System.Object This, VsaEngine vsaEngine, object source, string newName) {
             ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable result;
             // Only the client slot is read and written back here, because this helper's frame has
@@ -222,7 +222,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object khm(System.Object This, VsaEngine vsaEngine, object pvar, object args) {
+        public static object EdvCode(System.Object This, VsaEngine vsaEngine, object pvar, object args) {
             ScriptObject scope = vsaEngine.ScriptObjectStackTop().GetParent();
             object[] localVars = ((StackFrame)scope).localVars;
             object result;
@@ -243,7 +243,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested)
                     | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine))]
-        public static void khn(System.Object This, VsaEngine vsaEngine, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(System.Object This, VsaEngine vsaEngine, int line, object localValues, object thisObject) {
             string toEval;
             object msg = null;
             object retVal = null;
@@ -342,8 +342,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             object resultado = null;
             try {
                 // Each declaration carries its JScript source text, which shows the intended
-                // behaviour of the matching static method (khf through khn).
-                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcodelinked", "khf", new string[] {
+                // behaviour of the matching static method (EdvCodeLinked through EdvDebugPause).
+                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                                 "pvarlink",
                                 "psubvar"}, new JSLocalField[] {
                                 new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -351,7 +351,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvar", "khg", new string[] {
+                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvar", "EdvVar", new string[] {
                                 "varName",
                                 "edvSender"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -359,26 +359,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarlinked", "khh", new string[] {
+                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                                 "varLinkName"}, new JSLocalField[] {
                                 new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalue", "khi", new string[] {
+                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                                 "varName"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("return value", typeof(object).TypeHandle, 1),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "khj", new string[] {
+                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                                 "varName"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
                                 new JSLocalField("value", typeof(object).TypeHandle, 1),
                                 new JSLocalField("return value", typeof(object).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarname", "khk", new string[] {
+                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                                 "varName",
                                 "edvSender"}, new JSLocalField[] {
                                 new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -386,14 +386,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("return value", typeof(string).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvnew", "khl", new string[] {
+                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvnew", "EdvNew", new string[] {
                                 "source",
                                 "newName"}, new JSLocalField[] {
                                 new JSLocalField("source", typeof(object).TypeHandle, 0),
                                 new JSLocalField("newName", typeof(string).TypeHandle, 1),
                                 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                                 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
-                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcode", "khm", new string[] {
+                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvcode", "EdvCode", new string[] {
                                 "pvar",
                                 "args"}, new JSLocalField[] {
                                 new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -403,7 +403,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((VsaEngine)(((INeedEngine)this).GetEngine())));
                 // This is the only declaration passed true for its own stack frame, because eval
                 // needs real locals to work on.
-                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvDebugPause", "khn", new string[] {
+                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DESTTABLE_ONSCRIPTING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                                 "line",
                                 "localValues",
                                 "thisObject"}, new JSLocalField[] {

@@ -8,7 +8,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 public partial class __VELDETEC__SYNCHRO_EXPORT_ONCHANGING 
 {
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object kvp(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string pvarlink, string psubvar)
+public static object EdvCodeLinked(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string pvarlink, string psubvar)
 {
     // Client and data object live in slots 0 and 2 of the calling frame; every helper reads them
     // there and writes them back before returning, so the caller keeps the same references even if
@@ -32,7 +32,7 @@ public static object kvp(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, s
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable kvq(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName, EDV.EDVServer.Variable edvSender)
+public static EDV.EDVInterfaces.IVariable EdvVar(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName, EDV.EDVServer.Variable edvSender)
 {
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
     object[] _locals = ((StackFrame)_result).localVars;
@@ -57,7 +57,7 @@ public static EDV.EDVInterfaces.IVariable kvq(object _var, Microsoft.JScript.Vsa
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable kvr(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varLinkName)
+public static EDV.EDVInterfaces.IVariable EdvVarLinked(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varLinkName)
 {
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
     object[] _locals = ((StackFrame)_result).localVars;
@@ -65,7 +65,7 @@ public static EDV.EDVInterfaces.IVariable kvr(object _var, Microsoft.JScript.Vsa
     EDV.EDVServer.Client _edvca = (EDV.EDVServer.Client)_locals[0];
     EDV.EDVServer.EDVJSData _edvod = (EDV.EDVServer.EDVJSData)_locals[2];
     _result.GetParent();
-    // Same indirection as kvp without a suffix: the linked variable's value names the variable
+    // Same indirection as EdvCodeLinked without a suffix: the linked variable's value names the variable
     // that is returned.
     result = (EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(new LateBinding("ToString", Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(varLinkName, _edvca, _edvod).Value, _engine)).Call(new object[0], false, false, _engine), true), _edvca, _edvod));
     ScriptObject _result1 = _engine.ScriptObjectStackTop().GetParent();
@@ -77,7 +77,7 @@ public static EDV.EDVInterfaces.IVariable kvr(object _var, Microsoft.JScript.Vsa
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object kvs(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName)
+public static object EdvVarValue(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName)
 {
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
     object[] _locals = ((StackFrame)_result).localVars;
@@ -95,7 +95,7 @@ public static object kvs(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, s
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object kvt(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName)
+public static object EdvVarValueSerialized(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName)
 {
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
     object[] _locals = ((StackFrame)_result).localVars;
@@ -118,7 +118,7 @@ public static object kvt(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, s
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static string kvu(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName, EDV.EDVServer.Variable edvSender)
+public static string EdvVarName(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, string varName, EDV.EDVServer.Variable edvSender)
 {
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
     object[] _locals = ((StackFrame)_result).localVars;
@@ -141,7 +141,7 @@ public static string kvu(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, s
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable kvv(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object source, string newName)
+public static EDV.EDVInterfaces.IVariable EdvNew(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object source, string newName)
 {
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
     object[] _locals = ((StackFrame)_result).localVars;
@@ -163,7 +163,7 @@ public static EDV.EDVInterfaces.IVariable kvv(object _var, Microsoft.JScript.Vsa
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object kvw(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object pvar, object args)
+public static object EdvCode(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object pvar, object args)
 {
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
     object[] _locals = ((StackFrame)_result).localVars;
@@ -183,7 +183,7 @@ public static object kvw(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, o
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-public static void kvx(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, int line, object localValues, object thisObject)
+public static void EdvDebugPause(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, int line, object localValues, object thisObject)
 {
     object error = null, spare = null;
     ScriptObject _result = _engine.ScriptObjectStackTop().GetParent();
@@ -251,7 +251,7 @@ public static void kvx(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, int
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static void kvy(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object dest, object src)
+public static void ArrConcat(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object dest, object src)
 {
     int i = 0;
     while (true)
@@ -269,7 +269,7 @@ public static void kvy(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, obj
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object kvz(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object dest, object src)
+public static object CopyRows(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object dest, object src)
 {
     object rw = null;
     System.Data.DataRow dr;
@@ -301,7 +301,7 @@ public static object kvz(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, o
 }
 
 [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static Microsoft.JScript.ArrayObject kwa(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object dt)
+public static Microsoft.JScript.ArrayObject DataTableArray(object _var, Microsoft.JScript.Vsa.VsaEngine _engine, object dt)
 {
     // Builds an array of row arrays, one entry per column in column order, so the result can be
     // used without System.Data types.

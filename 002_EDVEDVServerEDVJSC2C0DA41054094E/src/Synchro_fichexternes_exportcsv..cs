@@ -18,7 +18,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// strings are kept as they are.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static void hhd(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
 
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             // Nested JScript functions see the enclosing function's locals only through its stack
@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// The return value is always null.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static string hhe(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
 
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// unchanged.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static void hhf(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
@@ -173,12 +173,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         /// <summary>
-        /// Like hhf, but psubvar is always appended, even when the code already ends with it, so
+        /// Like EdvEchoCodeLinked, but psubvar is always appended, even when the code already ends with it, so
         /// "a.x" with ".x" runs "a.x.x". A null psubvar appends nothing. The outcome of edvcode is
         /// returned here instead of being handed to the exception handler.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object hhg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
@@ -207,7 +207,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// resolved through the server in the current client and EDVJSData context.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable hhh(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
             EDV.EDVInterfaces.IVariable r;
@@ -236,7 +236,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// variable "Target" is returned.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable hhi(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
 
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
@@ -259,7 +259,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object hhj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
             object r;
@@ -282,7 +282,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// Returns the serialized value of varName, except that arrays come back as DBNull.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object hhk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
@@ -319,10 +319,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         /// <summary>
         /// Returns only the Name of the variable found, using the same sender-or-server rule as
-        /// hhh.
+        /// EdvVar.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static string hhl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
             string r;
@@ -350,7 +350,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// client clones it under newName, and the clone is returned.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable hhm(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable r;
             EDV.EDVServer.Client client;
@@ -369,11 +369,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         /// <summary>
-        /// Same evaluation as hhe, but the result of edvcode is returned directly instead of being
+        /// Same evaluation as EdvEchoCode, but the result of edvcode is returned directly instead of being
         /// sent to the exception handler.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object hhn(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(frame)).localVars;
             object r;
@@ -398,7 +398,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// next Pause shows. The loop repeats until a null command arrives.
         /// </summary>
         [Microsoft.JScript.JSFunction((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | (Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static void hho(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object errorJ = null;
             object newValue = null;
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();

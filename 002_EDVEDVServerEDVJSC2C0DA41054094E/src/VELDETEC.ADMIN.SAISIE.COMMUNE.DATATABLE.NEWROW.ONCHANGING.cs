@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Object[] locals = new Object[LocalCount];
 			try
 			{
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "fmd", new string[]{
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{
 																	"pvarlink",
 																	"psubvar"
 																}, new JSLocalField[]{
@@ -110,7 +110,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "fme", new string[]{
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[]{
 																	"varName",
 																	"edvSender"
 																}, new JSLocalField[]{
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "fmf", new string[]{
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[]{
 																	"varLinkName"
 																}, new JSLocalField[]{
 																	new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 																}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "fmg", new string[]{
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[]{
 																	"varName"
 																}, new JSLocalField[]{
 																	new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 																}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "fmh", new string[]{
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[]{
 																	"varName"
 																}, new JSLocalField[]{
 																	new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -145,7 +145,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "fmi", new string[]{
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[]{
 																	"varName",
 																	"edvSender"
 																}, new JSLocalField[]{
@@ -155,7 +155,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "fmj", new string[]{
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[]{
 																	"source",
 																	"newName"
 																}, new JSLocalField[]{
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 																}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "fmk", new string[]{
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[]{
 																	"pvar",
 																	"args"
 																}, new JSLocalField[]{
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 																	new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 																	new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 																}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "fml", new string[]{
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_COMMUNE_DATATABLE_NEWROW_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{
 																	"line",
 																	"localValues",
 																	"thisObject"
@@ -318,7 +318,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return locals[ReturnValueSlot];
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static Object fmd(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String pvarlink, String psubvar)
+		public static Object EdvCodeLinked(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String pvarlink, String psubvar)
 		{
 			// Like the other helpers, this reads the client from slot 0 and the data from slot 2
 			// of the calling frame. It writes them back before returning, so that frame keeps both
@@ -342,7 +342,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable fme(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName, EDV.EDVServer.Variable edvSender)
 		{
 			Microsoft.JScript.ScriptObject current = _engine.ScriptObjectStackTop().GetParent();
 			Object[] __localVars__ = ((Microsoft.JScript.StackFrame)current).localVars;
@@ -368,7 +368,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable fmf(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varLinkName)
 		{
 			Microsoft.JScript.ScriptObject current = _engine.ScriptObjectStackTop().GetParent();
 			Object[] __localVars__ = ((Microsoft.JScript.StackFrame)current).localVars;
@@ -389,7 +389,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static Object fmg(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName)
+		public static Object EdvVarValue(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName)
 		{
 			Microsoft.JScript.ScriptObject current = _engine.ScriptObjectStackTop().GetParent();
 			Object[] __localVars__ = ((Microsoft.JScript.StackFrame)current).localVars;
@@ -406,7 +406,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static Object fmh(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName)
+		public static Object EdvVarValueSerialized(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName)
 		{
 			Microsoft.JScript.ScriptObject current = _engine.ScriptObjectStackTop().GetParent();
 			Object[] __localVars__ = ((Microsoft.JScript.StackFrame)current).localVars;
@@ -434,7 +434,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static String fmi(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName, EDV.EDVServer.Variable edvSender)
+		public static String EdvVarName(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, String varName, EDV.EDVServer.Variable edvSender)
 		{
 			Microsoft.JScript.ScriptObject current = _engine.ScriptObjectStackTop().GetParent();
 			Object[] __localVars__ = ((Microsoft.JScript.StackFrame)current).localVars;
@@ -458,7 +458,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable fmj(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, Object source, String newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, Object source, String newName)
 		{
 			Microsoft.JScript.ScriptObject caller = _engine.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable return_value;
@@ -480,7 +480,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static Object fmk(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, Object pvar, Object args)
+		public static Object EdvCode(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, Object pvar, Object args)
 		{
 			Microsoft.JScript.ScriptObject current = _engine.ScriptObjectStackTop().GetParent();
 			Object[] __localVars__ = ((Microsoft.JScript.StackFrame)current).localVars;
@@ -498,7 +498,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void fml(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, int line, Object localValues, Object thisObject)
+		public static void EdvDebugPause(Object _this, Microsoft.JScript.Vsa.VsaEngine _engine, int line, Object localValues, Object thisObject)
 		{
 			Object msg = null;
 			Object returnValue = null;

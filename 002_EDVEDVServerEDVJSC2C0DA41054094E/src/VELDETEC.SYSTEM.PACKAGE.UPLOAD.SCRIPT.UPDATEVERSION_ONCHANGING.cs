@@ -76,52 +76,52 @@ object scriptArguments, text = default, returnValue = default;
 object[] frameLocals;
 object variable;
 try{
-edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvcodelinked", "bmq", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
+edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvar", "bmr", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
+edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarlinked", "bms", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
+edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarvalue", "bmt", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
+edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarvalueserialized", "bmu", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
+edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarname", "bmv", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
+edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvnew", "bmw", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
+edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvcode", "bmx", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
+edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}"
 , (object)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvDebugPause", "bmy", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
+edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_PACKAGE_UPLOAD_SCRIPT_UPDATEVERSION_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
 new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),
 new Microsoft.JScript.JSLocalField("toEval", typeof(string).TypeHandle, 3),
@@ -483,7 +483,7 @@ return returnValue;
 /// appends psubvar, and runs the code stored under the resulting name.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static object bmq(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 // The client and data come from the caller's frame slots 0 and 2, which is why the caller fills
 // those slots before each call.
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
@@ -508,7 +508,7 @@ outerLocals[2] = jsData;outerFrame.GetParent();return result;
 /// through the server for this client and data.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable bmr(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)parentFrame).localVars;
 EDV.EDVInterfaces.IVariable result;
@@ -529,7 +529,7 @@ outerLocals[2] = jsData;outerFrame.GetParent();return result;
 /// second variable is returned.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable bms(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)parentFrame).localVars;
 EDV.EDVInterfaces.IVariable result;
@@ -547,7 +547,7 @@ outerLocals[2] = jsData;outerFrame.GetParent();return result;
 /// Runs "edvarvalue". It returns the variable's Value as is, with no conversion.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static object bmt(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)parentFrame).localVars;
 object result;
@@ -564,7 +564,7 @@ outerLocals[2] = jsData;outerFrame.GetParent();return result;
 /// everything else is returned unchanged.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static object bmu(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)parentFrame).localVars;
 object value, result;
@@ -586,7 +586,7 @@ outerLocals[2] = jsData;outerFrame.GetParent();return result;
 /// Runs "edvarname". It returns the Name of the variable, resolved the same way as edvar.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static string bmv(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)parentFrame).localVars;
 string result;
@@ -606,7 +606,7 @@ outerLocals[2] = jsData;outerFrame.GetParent();return result;
 /// clone made by the client under that name.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable bmw(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 EDV.EDVInterfaces.IVariable result;
 // Only slot 0 is read and written here, because this function has no script-data local.
@@ -623,7 +623,7 @@ result = client.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromMo
 /// data is passed through.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static object bmx(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 object[] parentLocals = ((Microsoft.JScript.StackFrame)(object)parentFrame).localVars;
 object result;
@@ -640,7 +640,7 @@ outerLocals[2] = jsData;outerFrame.GetParent();return result;
 /// until Pause returns null.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static void bmy(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
 object message = default, returnValue = default;
 Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
 string toEval;

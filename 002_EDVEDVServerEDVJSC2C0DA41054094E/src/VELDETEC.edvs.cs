@@ -59,7 +59,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvcodelinked;
 				edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvcodelinked",
-						"gta",
+						"EdvCodeLinked",
 						new System.String[] {"pvarlink" , "psubvar"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0)
@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvar;
 				edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvar",
-						"gtb",
+						"EdvVar",
 						new System.String[] {"varName" , "edvSender"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarlinked;
 				edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarlinked",
-						"gtc",
+						"EdvVarLinked",
 						new System.String[] {"varLinkName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0)
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarvalue;
 				edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarvalue",
-						"gtd",
+						"EdvVarValue",
 						new System.String[] {"varName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -154,7 +154,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarvalueserialized;
 				edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarvalueserialized",
-						"gte",
+						"EdvVarValueSerialized",
 						new System.String[] {"varName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -181,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvarname;
 				edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvarname",
-						"gtf",
+						"EdvVarName",
 						new System.String[] {"varName" , "edvSender"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0)
@@ -206,7 +206,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvnew;
 				edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvnew",
-						"gtg",
+						"EdvNew",
 						new System.String[] {"source" , "newName"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("source", typeof(Object).TypeHandle, 0)
@@ -230,7 +230,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvcode;
 				edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvcode",
-						"gth",
+						"EdvCode",
 						new System.String[] {"pvar" , "args"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0)
@@ -254,7 +254,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.ScriptFunction edvDebugPause;
 				edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__EDVSTATS_EDVAPPLI_UPDATE_ONCHANGING).TypeHandle,
 						"edvDebugPause",
-						"gti",
+						"EdvDebugPause",
 						new System.String[] {"line" , "localValues" , "thisObject"},
 						new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("line", typeof(System.Int32).TypeHandle, 0)
@@ -316,7 +316,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}return null;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object gta(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
+		public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			object retObj;
@@ -352,7 +352,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable gtb(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			EDV.EDVInterfaces.IVariable retObj;
@@ -384,7 +384,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable gtc(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			EDV.EDVInterfaces.IVariable retObj;
@@ -412,7 +412,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object gtd(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
+		public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			object retObj;
@@ -435,7 +435,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object gte(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
+		public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			object retObj;
@@ -477,7 +477,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static System.String gtf(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static System.String EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			System.String retObj;
@@ -507,7 +507,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable gtg(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, System.String newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, System.String newName)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			EDV.EDVInterfaces.IVariable retObj;
@@ -534,7 +534,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object gth(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+		public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			object retObj;
@@ -560,7 +560,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return retObj;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void gti(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+		public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 		{
 			Microsoft.JScript.ScriptObject scriptForeignParent;
 			EDV.EDVServer.EDVJSData edvJSData;

@@ -137,7 +137,7 @@ VsaEngine engine = ((INeedEngine)this).GetEngine();
 
 // The helpers are declared on every call so that script code and edvDebugPause can reach them as
 // frame locals.
-ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcodelinked","ivp",new String[]{"pvarlink", "psubvar"},
+ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcodelinked","EdvCodeLinked",new String[]{"pvarlink", "psubvar"},
 new JSLocalField[]{
 new JSLocalField("pvarlink" ,typeof(String).TypeHandle,0),new JSLocalField("psubvar" ,typeof(String).TypeHandle,1),
 new JSLocalField("return value" ,typeof(Object).TypeHandle,2),
@@ -148,7 +148,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvar","ivq",new String[]{"varName", "edvSender"},
+ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvar","EdvVar",new String[]{"varName", "edvSender"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),new JSLocalField("edvSender" ,typeof(EDV.EDVServer.Variable).TypeHandle,1),
 new JSLocalField("return value" ,typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -159,7 +159,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarlinked","ivr",new String[]{"varLinkName"},
+ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarlinked","EdvVarLinked",new String[]{"varLinkName"},
 new JSLocalField[]{
 new JSLocalField("varLinkName" ,typeof(String).TypeHandle,0),
 new JSLocalField("return value" ,typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1),
@@ -170,7 +170,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalue","ivs",new String[]{"varName"},
+ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalue","EdvVarValue",new String[]{"varName"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),
 new JSLocalField("return value" ,typeof(Object).TypeHandle,1),
@@ -181,7 +181,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalueserialized","ivt",new String[]{"varName"},
+ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarvalueserialized","EdvVarValueSerialized",new String[]{"varName"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),
 new JSLocalField("value" ,typeof(System.Object).TypeHandle,1),
@@ -193,7 +193,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarname","ivu",new String[]{"varName", "edvSender"},
+ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvarname","EdvVarName",new String[]{"varName", "edvSender"},
 new JSLocalField[]{
 new JSLocalField("varName" ,typeof(String).TypeHandle,0),new JSLocalField("edvSender" ,typeof(EDV.EDVServer.Variable).TypeHandle,1),
 new JSLocalField("return value" ,typeof(String).TypeHandle,2),
@@ -204,7 +204,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvnew","ivv",new String[]{"source", "newName"},
+ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvnew","EdvNew",new String[]{"source", "newName"},
 new JSLocalField[]{
 new JSLocalField("source" ,typeof(System.Object).TypeHandle,0),new JSLocalField("newName" ,typeof(String).TypeHandle,1),
 new JSLocalField("return value" ,typeof(EDV.EDVInterfaces.IVariable).TypeHandle,2),
@@ -214,7 +214,7 @@ false,false,
 null,
 ((INeedEngine)this).GetEngine());
 
-ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcode","ivw",new String[]{"pvar", "args"},
+ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvcode","EdvCode",new String[]{"pvar", "args"},
 new JSLocalField[]{
 new JSLocalField("pvar" ,typeof(System.Object).TypeHandle,0),new JSLocalField("args" ,typeof(System.Object).TypeHandle,1),
 new JSLocalField("return value" ,typeof(Object).TypeHandle,2),
@@ -227,7 +227,7 @@ null,
 
 // Only this helper is declared with true as its first flag; it evaluates debugger input against
 // the frame.
-ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvDebugPause","ivx",new String[]{"line", "localValues", "thisObject"},
+ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_DB_CONVERT_ACCESS_PURGE_ONCHANGING).TypeHandle, "edvDebugPause","EdvDebugPause",new String[]{"line", "localValues", "thisObject"},
 new JSLocalField[]{
 new JSLocalField("line" ,typeof(int).TypeHandle,0),new JSLocalField("localValues" ,typeof(System.Object).TypeHandle,1),new JSLocalField("thisObject" ,typeof(System.Object).TypeHandle,2),
 new JSLocalField("toEval" ,typeof(String).TypeHandle,3),
@@ -347,7 +347,7 @@ return    edvReturn;
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivp(System.Object @this,
+EdvCodeLinked(System.Object @this,
 VsaEngine engine,
 String pvarlink,
 String psubvar
@@ -391,7 +391,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable
-ivq(System.Object @this,
+EdvVar(System.Object @this,
 VsaEngine engine,
 String varName,
 EDV.EDVServer.Variable edvSender
@@ -437,7 +437,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable
-ivr(System.Object @this,
+EdvVarLinked(System.Object @this,
 VsaEngine engine,
 String varLinkName
 )
@@ -476,7 +476,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivs(System.Object @this,
+EdvVarValue(System.Object @this,
 VsaEngine engine,
 String varName
 )
@@ -510,7 +510,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivt(System.Object @this,
+EdvVarValueSerialized(System.Object @this,
 VsaEngine engine,
 String varName
 )
@@ -564,7 +564,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static String
-ivu(System.Object @this,
+EdvVarName(System.Object @this,
 VsaEngine engine,
 String varName,
 EDV.EDVServer.Variable edvSender
@@ -610,7 +610,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static EDV.EDVInterfaces.IVariable
-ivv(System.Object @this,
+EdvNew(System.Object @this,
 VsaEngine engine,
 System.Object source,
 String newName
@@ -654,7 +654,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
     public static System.Object
-ivw(System.Object @this,
+EdvCode(System.Object @this,
 VsaEngine engine,
 System.Object pvar,
 System.Object args
@@ -692,7 +692,7 @@ writeBackScope.GetParent();
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
     public static void
-ivx(System.Object @this,
+EdvDebugPause(System.Object @this,
 VsaEngine engine,
 int line,
 System.Object localValues,

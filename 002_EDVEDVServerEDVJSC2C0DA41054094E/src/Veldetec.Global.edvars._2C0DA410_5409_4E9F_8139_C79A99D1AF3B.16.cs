@@ -71,7 +71,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each helper is declared as a script function bound to the nested static method
                 // of the same shape below, so script code can call edvar, edvcode and the others
                 // by name.
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "irb", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -79,7 +79,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "irc", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -87,26 +87,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "ird", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                             "varLinkName"}, new JSLocalField[] {
                             new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "ire", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "irf", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new JSLocalField("value", typeof(object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "irg", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -114,14 +114,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "irh", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(object).TypeHandle, 0),
                             new JSLocalField("newName", typeof(string).TypeHandle, 1),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "iri", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -129,7 +129,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "irj", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_CAVES_DUB_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new JSLocalField[] {
@@ -338,7 +338,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object irb(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject _edvjsc_parent0 = v.ScriptObjectStackTop().GetParent();
             object[] _edvjsc_locals0 = ((Microsoft.JScript.StackFrame)(_edvjsc_parent0)).localVars;
             object _edvjsc_return;
@@ -359,7 +359,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable irc(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject _edvjsc_popextra1 = v.ScriptObjectStackTop().GetParent();
             object[] _edvjsc_relocals1 = ((Microsoft.JScript.StackFrame)(_edvjsc_popextra1)).localVars;
             EDV.EDVInterfaces.IVariable _edvjsc_return0;
@@ -383,7 +383,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable ird(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject _edvjsc_parent1 = v.ScriptObjectStackTop().GetParent();
             object[] _edvjsc_locals1 = ((Microsoft.JScript.StackFrame)(_edvjsc_parent1)).localVars;
             EDV.EDVInterfaces.IVariable _edvjsc_return1;
@@ -404,7 +404,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object ire(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject _edvjsc_parent2 = v.ScriptObjectStackTop().GetParent();
             object[] _edvjsc_locals2 = ((Microsoft.JScript.StackFrame)(_edvjsc_parent2)).localVars;
             object _edvjsc_return2;
@@ -423,7 +423,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object irf(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject _edvjsc_parent3 = v.ScriptObjectStackTop().GetParent();
             object[] _edvjsc_locals3 = ((Microsoft.JScript.StackFrame)(_edvjsc_parent3)).localVars;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(_edvjsc_locals3[0]));
@@ -447,7 +447,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static string irg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject _edvjsc_parent4 = v.ScriptObjectStackTop().GetParent();
             object[] _edvjsc_locals4 = ((Microsoft.JScript.StackFrame)(_edvjsc_parent4)).localVars;
             string _edvjsc_return3;
@@ -471,7 +471,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable irh(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject _edvjsc_parent5 = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable _edvjsc_return4;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(_edvjsc_parent5)).localVars[0]));
@@ -492,7 +492,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object iri(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject _edvjsc_parent6 = v.ScriptObjectStackTop().GetParent();
             object[] _edvjsc_locals5 = ((Microsoft.JScript.StackFrame)(_edvjsc_parent6)).localVars;
             object _edvjsc_return5;
@@ -512,7 +512,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [JSFunctionAttribute((JSFunctionAttributeEnum.HasThisObject | 
                         (JSFunctionAttributeEnum.HasStackFrame | 
                         (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))))]
-        public static void irj(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object msg = null;
             object returnValue = null;
             Microsoft.JScript.ScriptObject _edvjsc_parent7 = v.ScriptObjectStackTop().GetParent();

@@ -35,7 +35,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		/// <summary>
 		/// The localVars of the frame on top of the engine's script object stack. Slot indices must
-		/// match the JSLocalField order declared in ValueFromScript or jvl.
+		/// match the JSLocalField order declared in ValueFromScript or EdvDebugPause.
 		/// </summary>
 		private static object[] OwnLocals(Microsoft.JScript.Vsa.VsaEngine engine)
 		{
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object ex = null, returnValue = null;
 			try
 			{
-				edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvcodelinked", "jvd", new string[] {
+				edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -102,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvar", "jve", new string[] {
+				edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarlinked", "jvf", new string[] {
+				edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 						"varLinkName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 					}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarvalue", "jvg", new string[] {
+				edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 					}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarvalueserialized", "jvh", new string[] {
+				edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 						"varName"
 					}, new Microsoft.JScript.JSLocalField[] {
 						new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarname", "jvi", new string[] {
+				edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {
 						"varName",
 						"edvSender"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvnew", "jvj", new string[] {
+				edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
 						"source",
 						"newName"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvcode", "jvk", new string[] {
+				edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
 						"pvar",
 						"args"
 					}, new Microsoft.JScript.JSLocalField[] {
@@ -167,8 +167,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
 				// This is the only declaration flagged with a stack frame of its own, which is why
-				// jvl writes into OwnLocals.
-				edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvDebugPause", "jvl", new string[] {
+				// EdvDebugPause writes into OwnLocals.
+				edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_CODEBARRES_FORMAT_OPEN_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 						"line",
 						"localValues",
 						"thisObject"
@@ -309,7 +309,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jvd(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
+		public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
 		{
 			object[] outer = OuterLocals(engine);
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)outer[0];
@@ -325,7 +325,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jve(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
 		{
 			object[] outer = OuterLocals(engine);
 			EDV.EDVInterfaces.IVariable result;
@@ -345,7 +345,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jvf(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
 		{
 			object[] outer = OuterLocals(engine);
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)outer[0];
@@ -359,7 +359,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jvg(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
+		public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
 		{
 			object[] outer = OuterLocals(engine);
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)outer[0];
@@ -371,7 +371,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jvh(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
+		public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
 		{
 			object[] outer = OuterLocals(engine);
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)outer[0];
@@ -388,7 +388,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static string jvi(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
+		public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
 		{
 			object[] outer = OuterLocals(engine);
 			string result;
@@ -408,7 +408,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jvj(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
 		{
 			EDV.EDVInterfaces.IVariable result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)OuterLocals(engine)[0];
@@ -424,7 +424,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jvk(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
+		public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
 		{
 			object[] outer = OuterLocals(engine);
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)outer[0];
@@ -436,7 +436,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			return result;
 		}
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void jvl(object @this, Microsoft.JScript.Vsa.VsaEngine engine, int line, object localValues, object thisObject)
+		public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine engine, int line, object localValues, object thisObject)
 		{
 			object msg = null, returnValue = null;
 			string toEval;

@@ -8,7 +8,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static void hgq(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             // The enclosing script function's frame sits just under the stack top. Its local slots
             // are shared by every helper here: 0 holds the client, 2 the call data, 3 the output
             // buffer and 4 the writer function.
@@ -67,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static string hgr(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             // This helper evaluates pvar and passes the result to the writer function from slot 4.
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static void hgs(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             object linkedName;
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     linkedName = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(linkedName, true), psubvar);
                 }
             }
-            // The same save, call, reload and store sequence as in hgr keeps the shared frame in
+            // The same save, call, reload and store sequence as in EdvEchoCode keeps the shared frame in
             // step with any changes made during edvcode or the writer.
             Microsoft.JScript.ScriptObject saveFrame = v.ScriptObjectStackTop().GetParent();
             object[] saveLocals = ((StackFrame)(saveFrame)).localVars;
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object hgt(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             object result;
@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parentFrame.GetParent();
             Microsoft.JScript.LateBinding toStringCall = new Microsoft.JScript.LateBinding("ToString");
-            // Unlike hgs, psubvar is always appended here, even if the name already ends with it.
+            // Unlike EdvEchoCodeLinked, psubvar is always appended here, even if the name already ends with it.
             // Link value "A_X" with "_X" gives "A_X_X".
             toStringCall.obj = Microsoft.JScript.Convert.ToObject(((object)(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value)), v);
             result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(toStringCall.Call(new object[0], false, false, v), true), psubvar), client, data);
@@ -182,7 +182,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable hgu(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -205,7 +205,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable hgv(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -227,7 +227,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object hgw(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             object result;
@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object hgx(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             object serialized;
@@ -279,14 +279,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static string hgy(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             string result;
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
             EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parentFrame.GetParent();
-            // Same precedence as hgu: the sender's entry first, then the server lookup. Only the
+            // Same precedence as EdvVar: the sender's entry first, then the server lookup. Only the
             // name is returned.
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null)) {
                 result = edvSender[varName].Name;
@@ -302,7 +302,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable hgz(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(((StackFrame)(parentFrame)).localVars[0]));
@@ -323,14 +323,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine))]
-        public static object hha(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((StackFrame)(parentFrame)).localVars;
             object result;
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(parentLocals[0]));
             EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
             parentFrame.GetParent();
-            // Like hgr, but returns the evaluated value instead of writing it.
+            // Like EdvEchoCode, but returns the evaluated value instead of writing it.
             result = EDV.EDVServer.edvServer.edvcode(pvar, client, ((args != null) ? new EDV.EDVServer.EDVJSData(args) : data));
             Microsoft.JScript.ScriptObject storeFrame = v.ScriptObjectStackTop().GetParent();
             object[] storeLocals = ((StackFrame)(storeFrame)).localVars;
@@ -342,7 +342,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunctionAttribute(((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | (JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)))]
-        public static void hhb(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object error = null;
             object localSlot5 = null;
             Microsoft.JScript.ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();

@@ -69,12 +69,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 14)}, ((Microsoft.JScript.INeedEngine)this).GetEngine());
             try {
                 // Each helper declaration below carries its JScript source and names a static
-                // method (lei to leq) that implements it. Declaring a helper only creates a
+                // method (EdvCodeLinked to EdvDebugPause) that implements it. Declaring a helper only creates a
                 // function object and does not run it.
                 edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvcodelinked",
-                    "lei",
+                    "EdvCodeLinked",
                     new string[] {
                         "pvarlink",
                         "psubvar"},
@@ -96,7 +96,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvar",
-                    "lej",
+                    "EdvVar",
                     new string[] {
                         "varName",
                         "edvSender"},
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarlinked",
-                    "lek",
+                    "EdvVarLinked",
                     new string[] {
                         "varLinkName"},
                     new Microsoft.JScript.JSLocalField[] {
@@ -137,7 +137,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarvalue",
-                    "lel",
+                    "EdvVarValue",
                     new string[] {
                         "varName"},
                     new Microsoft.JScript.JSLocalField[] {
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarvalueserialized",
-                    "lem",
+                    "EdvVarValueSerialized",
                     new string[] {
                         "varName"},
                     new Microsoft.JScript.JSLocalField[] {
@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvarname",
-                    "len",
+                    "EdvVarName",
                     new string[] {
                         "varName",
                         "edvSender"},
@@ -202,7 +202,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvnew",
-                    "leo",
+                    "EdvNew",
                     new string[] {
                         "source",
                         "newName"},
@@ -224,7 +224,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvcode",
-                    "lep",
+                    "EdvCode",
                     new string[] {
                         "pvar",
                         "args"},
@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                     typeof(__VELDETEC__GLOBAL_TERMINOLOGIE_JSO_ONSCRIPTING).TypeHandle,
                     "edvDebugPause",
-                    "leq",
+                    "EdvDebugPause",
                     new string[] {
                         "line",
                         "localValues",
@@ -386,7 +386,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object lei(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             // The caller's frame is one level up from the nested function's own frame. Slot 0 is
             // the client and slot 2 is the data, as laid out in ValueFromScript.
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
@@ -412,7 +412,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDVInterfaces.IVariable lej(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDVServer.Variable edvSender) {
+        public static EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
             EDVInterfaces.IVariable variable;
@@ -436,7 +436,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDVInterfaces.IVariable lek(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
             EDVInterfaces.IVariable variable;
@@ -457,7 +457,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object lel(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
             object result;
@@ -474,7 +474,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object lem(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
             object serialized;
@@ -506,7 +506,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string len(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
             string str;
@@ -530,7 +530,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDVInterfaces.IVariable leo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             EDVInterfaces.IVariable variable;
             EDVServer.Client client;
@@ -552,7 +552,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object lep(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
             object result;
@@ -571,7 +571,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void leq(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             string toEval;
             object msg = null;
             object returnValue = null;

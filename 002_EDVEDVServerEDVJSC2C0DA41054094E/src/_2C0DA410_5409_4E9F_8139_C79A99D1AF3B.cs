@@ -25,7 +25,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static System.Object hyz(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String pvarlink,System.String psubvar) {
+      public static System.Object EdvCodeLinked(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String pvarlink,System.String psubvar) {
          // Every helper below reads its context from the enclosing ValueFromScript frame. Slot 0
          // holds the Client and slot 2 holds the EDVJSData, matching the JSLocalField order
          // declared there. Reordering those fields would break every helper.
@@ -57,7 +57,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static EDV.EDVInterfaces.IVariable hza(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName,EDV.EDVServer.Variable edvSender) {
+      public static EDV.EDVInterfaces.IVariable EdvVar(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName,EDV.EDVServer.Variable edvSender) {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.Object[] stackFrame = ((Microsoft.JScript.StackFrame)scope).localVars;
          {}
@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static EDV.EDVInterfaces.IVariable hzb(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varLinkName) {
+      public static EDV.EDVInterfaces.IVariable EdvVarLinked(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varLinkName) {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.Object[] stackFrame = ((Microsoft.JScript.StackFrame)scope).localVars;
          {}
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static System.Object hzc(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName) {
+      public static System.Object EdvVarValue(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName) {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.Object[] stackFrame = ((Microsoft.JScript.StackFrame)scope).localVars;
          {}
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static System.Object hzd(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName) {
+      public static System.Object EdvVarValueSerialized(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName) {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.Object[] stackFrame = ((Microsoft.JScript.StackFrame)scope).localVars;
          {}
@@ -172,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static System.String hze(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName,EDV.EDVServer.Variable edvSender) {
+      public static System.String EdvVarName(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.String varName,EDV.EDVServer.Variable edvSender) {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.Object[] stackFrame = ((Microsoft.JScript.StackFrame)scope).localVars;
          {}
@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static EDV.EDVInterfaces.IVariable hzf(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.Object source,System.String newName) {
+      public static EDV.EDVInterfaces.IVariable EdvNew(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.Object source,System.String newName) {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          EDV.EDVInterfaces.IVariable @return;
          // Only the client is taken from the frame and restored afterwards. This helper does not
@@ -226,7 +226,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static System.Object hzg(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.Object pvar,System.Object args) {
+      public static System.Object EdvCode(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.Object pvar,System.Object args) {
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.Object[] stackFrame = ((Microsoft.JScript.StackFrame)scope).localVars;
          {}
@@ -251,7 +251,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
       }
 
       [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-      public static void hzh(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.Int32 line,System.Object localValues,System.Object thisObject) {
+      public static void EdvDebugPause(System.Object @this,Microsoft.JScript.Vsa.VsaEngine v,System.Int32 line,System.Object localValues,System.Object thisObject) {
          System.Object msg = null, returnValue = null;
          Microsoft.JScript.ScriptObject scope = (Microsoft.JScript.ScriptObject)v.ScriptObjectStackTop().GetParent();
          System.String toEval;
@@ -354,7 +354,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // and local layout. The JSLocalField indexes must match the order the matching static
             // method expects.
             edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvcodelinked","hyz",new System.String[] {
+               "edvcodelinked","EdvCodeLinked",new System.String[] {
                "pvarlink",
                "psubvar"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("pvarlink",typeof(System.String).TypeHandle,0),
@@ -366,7 +366,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvar","hza",new System.String[] {
+               "edvar","EdvVar",new System.String[] {
                "varName",
                "edvSender"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
@@ -379,7 +379,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarlinked","hzb",new System.String[] {
+               "edvarlinked","EdvVarLinked",new System.String[] {
                "varLinkName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varLinkName",typeof(System.String).TypeHandle,0),
                new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle,1),
@@ -389,7 +389,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarvalue","hzc",new System.String[] {
+               "edvarvalue","EdvVarValue",new System.String[] {
                "varName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
                new Microsoft.JScript.JSLocalField("return value",typeof(System.Object).TypeHandle,1),
@@ -399,7 +399,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarvalueserialized","hzd",new System.String[] {
+               "edvarvalueserialized","EdvVarValueSerialized",new System.String[] {
                "varName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
                new Microsoft.JScript.JSLocalField("value",typeof(System.Object).TypeHandle,1),
@@ -413,7 +413,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn value;\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvarname","hze",new System.String[] {
+               "edvarname","EdvVarName",new System.String[] {
                "varName",
                "edvSender"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("varName",typeof(System.String).TypeHandle,0),
@@ -426,7 +426,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvnew","hzf",new System.String[] {
+               "edvnew","EdvNew",new System.String[] {
                "source",
                "newName"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("source",typeof(System.Object).TypeHandle,0),
@@ -438,7 +438,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" + 
                "\t\t\t}",null,((Microsoft.JScript.INeedEngine)this).GetEngine());
             edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvcode","hzg",new System.String[] {
+               "edvcode","EdvCode",new System.String[] {
                "pvar",
                "args"},new Microsoft.JScript.JSLocalField[] {
                new Microsoft.JScript.JSLocalField("pvar",typeof(System.Object).TypeHandle,0),
@@ -452,7 +452,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // This is the only declaration passed true for the stack-frame flag, because the debug
             // pause evaluates arbitrary text that needs its own frame of named locals.
             edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_EMAIL_SMTP_PASSWORD_ONSCRIPTING).TypeHandle,
-               "edvDebugPause","hzh",new System.String[] {
+               "edvDebugPause","EdvDebugPause",new System.String[] {
                "line",
                "localValues",
                "thisObject"},new Microsoft.JScript.JSLocalField[] {

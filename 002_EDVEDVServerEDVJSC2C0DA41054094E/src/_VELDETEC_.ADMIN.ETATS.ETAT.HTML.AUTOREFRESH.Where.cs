@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// echo turns booleans into "true"/"false", and undefined or null into an empty string,
 			// then appends; newLine adds a line break. The StringBuilder is created on first use
 			// only.
-			echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "echo", "afv", new String[] {"expr", "newLine"}, 
+			echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "echo", "Echo", new String[] {"expr", "newLine"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("expr", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1)
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// When no args are given the current call data is passed on unchanged; otherwise a new
 			// EDVJSData is built from args.
-			edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocode", "afw", new String[] {"pvar", "args"}, 
+			edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new String[] {"pvar", "args"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("args", typeof(Object).TypeHandle, 1)
@@ -104,7 +104,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// The name read from pvarlink gets psubvar appended only when it does not already end
 			// with it, so calling twice with the same suffix does not double it.
-			edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocodelinked", "afx", new String[] {"pvarlink", "psubvar"}, 
+			edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String[] {"pvarlink", "psubvar"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvarlink", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("psubvar", typeof(String).TypeHandle, 1)
@@ -121,7 +121,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Unlike edvechocodelinked, this always appends psubvar, even when the name already
 			// ends with it.
-			edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcodelinked", "afy", new String[] {"pvarlink", "psubvar"}, 
+			edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] {"pvarlink", "psubvar"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvarlink", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("psubvar", typeof(String).TypeHandle, 1)
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// With a sender, the name is looked up on the sender; otherwise it is resolved through
 			// the server for this client.
-			edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvar", "afz", new String[] {"varName", "edvSender"}, 
+			edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvar", "EdvVar", new String[] {"varName", "edvSender"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1)
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarlinked", "aga", new String[] {"varLinkName"}, 
+			edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new String[] {"varLinkName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varLinkName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1)
@@ -159,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalue", "agb", new String[] {"varName"}, 
+			edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new String[] {"varName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1)
@@ -171,7 +171,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Array values are reported as null rather than returned.
-			edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "agc", new String[] {"varName"}, 
+			edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[] {"varName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("value", typeof(Object).TypeHandle, 1)
@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return value;
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarname", "agd", new String[] {"varName", "edvSender"}, 
+			edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName", new String[] {"varName", "edvSender"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("varName", typeof(String).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1)
@@ -201,7 +201,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Without newName the model is returned as is; with it, the result is a clone under
 			// that name.
-			edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvnew", "age", new String[] {"source", "newName"}, 
+			edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new String[] {"source", "newName"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("source", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("newName", typeof(String).TypeHandle, 1)
@@ -213,7 +213,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}"
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
-			edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcode", "agf", new String[] {"pvar", "args"}, 
+			edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new String[] {"pvar", "args"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("pvar", typeof(Object).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("args", typeof(Object).TypeHandle, 1)
@@ -227,7 +227,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				, null,((Microsoft.JScript.INeedEngine)this).GetEngine());
 			// Loops while the debugger returns something to evaluate, feeding each result or error
 			// text back as the next localValues. Debug id 0 is used when there is no call data.
-			edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvDebugPause", "agg", new String[] {"line", "localValues", "thisObject"}, 
+			edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_ETATS_ETAT_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] {"line", "localValues", "thisObject"}, 
 				new Microsoft.JScript.JSLocalField [] {
 				 new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0)
 				,new Microsoft.JScript.JSLocalField("localValues", typeof(Object).TypeHandle, 1)

@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // and null become an empty string, and anything else goes through ToString. The
                 // text is appended to _echocode, with a line break when newLine is true. The
                 // buffer is created on the first call only.
-                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "echo", "ade", new string[] {
+                Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "echo", "Echo", new string[] {
                             "expr",
                             "newLine"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "ppend(expr);\r\n\t\t\t}", null, this.GetEngine());
                 // With args undefined, the current edvJSData is passed on unchanged. Otherwise a
                 // new EDVJSData is built from args, so the called code sees only those arguments.
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocode", "adf", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Appends psubvar only when it is non-empty and the linked name does not already
                 // end with it. For example, "A.B" with ".C" gives "A.B.C", and "A.B.C" with ".C"
                 // stays "A.B.C".
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocodelinked", "adg", new string[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // Unlike edvechocodelinked, this appends psubvar without checking whether the name
                 // already ends with it. "A.B.C" with ".C" gives "A.B.C.C".
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcodelinked", "adh", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // When a sender is given, the name is resolved through that sender's indexer.
                 // Otherwise it is resolved through the server for the current client and data.
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvar", "adi", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, this.GetEngine());
                 // Two-step lookup: the value of the first variable is taken as the name of the
                 // variable that is returned.
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarlinked", "adj", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -164,7 +164,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, this.GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalue", "adk", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // Array-valued serialized values are reported as null, so callers get either a
                 // scalar or nothing.
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalueserialized", "adl", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, this.GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarname", "adm", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t}", null, this.GetEngine());
                 // Without newName, a variable is built from the model alone. With newName, the
                 // client clones that variable under the new name.
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvnew", "adn", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -209,7 +209,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, this.GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcode", "ado", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -221,7 +221,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, this.GetEngine());
                 // Repeats while the debugger keeps supplying code to evaluate. Each result, or an
                 // "Error : " message, becomes the local values shown at the next pause.
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvDebugPause", "adp", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_EXPORT_DATA_FILE_CONTENTTOWRITE__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField [] {
@@ -391,7 +391,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static void ade(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(stackFrame)).localVars[3]));
             Microsoft.JScript.ScriptObject parentScriptObject = stackFrame.GetParent();
@@ -449,7 +449,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static string adf(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             string _return_value = default(string);
@@ -484,7 +484,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static void adg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             Microsoft.JScript.LateBinding LB0 = new Microsoft.JScript.LateBinding("ToString");
@@ -529,7 +529,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object adh(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             object _return_value;
@@ -549,7 +549,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable adi(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             EDV.EDVInterfaces.IVariable _return_value;
@@ -572,7 +572,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable adj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             EDV.EDVInterfaces.IVariable _return_value;
@@ -592,7 +592,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object adk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             object _return_value;
@@ -610,7 +610,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object adl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             object varValue;
@@ -643,7 +643,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static string adm(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             string _return_value;
@@ -666,7 +666,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static EDV.EDVInterfaces.IVariable adn(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable _return_value;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(stackFrame)).localVars[0]));
@@ -685,7 +685,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static object ado(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(stackFrame)).localVars;
             object _return_value;
@@ -704,7 +704,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void adp(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object msg = null;
             object returnValue = null;
             string toEval;

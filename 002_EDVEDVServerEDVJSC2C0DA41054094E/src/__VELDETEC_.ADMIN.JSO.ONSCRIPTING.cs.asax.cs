@@ -59,7 +59,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			object returnValue = null;
 			try {
 				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcodelinked", "hti", new string[] {"pvarlink", "psubvar"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"},
 					new JSLocalField[] {
 						new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvar", "htj", new string[] {"varName", "edvSender"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvar", "EdvVar", new string[] {"varName", "edvSender"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
@@ -85,7 +85,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarlinked", "htk", new string[] {"varLinkName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {"varLinkName"},
 					new JSLocalField[] {
 						new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 						new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalue", "htl", new string[] {"varName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {"varName"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "htm", new string[] {"varName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -122,7 +122,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarname", "htn", new string[] {"varName", "edvSender"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvarname", "EdvVarName", new string[] {"varName", "edvSender"},
 					new JSLocalField[] {
 						new JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new JSLocalField("edvSender", typeof(Variable).TypeHandle, 1),
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvnew", "hto", new string[] {"source", "newName"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"},
 					new JSLocalField[] {
 						new JSLocalField("source", typeof(object).TypeHandle, 0),
 						new JSLocalField("newName", typeof(string).TypeHandle, 1),
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcode", "htp", new string[] {"pvar", "args"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"},
 					new JSLocalField[] {
 						new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 						new JSLocalField("args", typeof(object).TypeHandle, 1),
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					null,
 					((INeedEngine)this).GetEngine());
 				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
-					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvDebugPause", "htq", new string[] {"line", "localValues", "thisObject"},
+					typeof(__VELDETEC__ADMIN_JSO_ONSCRIPTING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"},
 					new JSLocalField[] {
 						new JSLocalField("line", typeof(int).TypeHandle, 0),
 						new JSLocalField("localValues", typeof(object).TypeHandle, 1),
@@ -255,7 +255,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static object hti(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+		public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 			// Nested helpers read the caller's closure from the parent frame. Slot 0 is edvClient
 			// and slot 2 is edvJSData, the same layout StoreLocals writes.
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
@@ -285,7 +285,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static EDV.EDVInterfaces.IVariable htj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_parentStackFrame[0];
@@ -312,7 +312,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static EDV.EDVInterfaces.IVariable htk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_parentStackFrame[0];
@@ -337,7 +337,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static object htl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+		public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_parentStackFrame[0];
@@ -359,7 +359,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static object htm(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+		public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_parentStackFrame[0];
@@ -389,7 +389,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static string htn(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+		public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_parentStackFrame[0];
@@ -414,7 +414,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static EDV.EDVInterfaces.IVariable hto(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_parentStackFrame[0];
@@ -441,7 +441,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static object htp(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+		public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)_parentStackFrame[0];
@@ -463,7 +463,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		
 		[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-		public static void htq(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+		public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
 			Microsoft.JScript.ScriptObject _sc = v.ScriptObjectStackTop().GetParent();
 			object[] _parentStackFrame = ((Microsoft.JScript.StackFrame)_sc).localVars;
 			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)_parentStackFrame[2];

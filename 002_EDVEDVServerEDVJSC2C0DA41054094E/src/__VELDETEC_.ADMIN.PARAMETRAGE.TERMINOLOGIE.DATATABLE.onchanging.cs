@@ -44,7 +44,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static object hez(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             // The parent of the top script object is the enclosing function's StackFrame; slot 0
             // holds the Client and slot 2 the EDVJSData shared by these nested helpers.
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
@@ -70,7 +70,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static EDV.EDVInterfaces.IVariable hfa(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static EDV.EDVInterfaces.IVariable hfb(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static object hfc(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static object hfd(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();
@@ -160,14 +160,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static string hfe(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(localVars[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(localVars[2]));
             string localReturnValue;
-            // Same sender-or-global lookup as hfa, but only the variable's Name is returned.
+            // Same sender-or-global lookup as EdvVar, but only the variable's Name is returned.
             if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false)) {
                 localReturnValue = edvSender[varName].Name;
             }
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static EDV.EDVInterfaces.IVariable hff(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();
@@ -206,7 +206,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static object hfg(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();
@@ -229,7 +229,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// the parameters and locals below in declaration order.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested)]
-        public static void hfh(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             Microsoft.JScript.ScriptObject local0 = v.ScriptObjectStackTop().GetParent();
             object[] localVars = ((Microsoft.JScript.StackFrame)(local0)).localVars;
             object funcScope = local0.GetParent();

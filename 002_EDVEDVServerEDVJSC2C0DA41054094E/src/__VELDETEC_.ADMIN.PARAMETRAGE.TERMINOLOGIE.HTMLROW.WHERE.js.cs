@@ -120,7 +120,7 @@ StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField[]{
 // The finally block pops the frame even when rendering throws; otherwise later code would read the
 // wrong frame's locals.
 try {
-Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "echo", "gmd", new string[]{
+Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "echo", "Echo", new string[]{
     "expr", 
     "newLine"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -128,7 +128,7 @@ Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JS
     new Microsoft.JScript.JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocode", "gme", new string[]{
+Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[]{
     "pvar", 
     "args"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -138,7 +138,7 @@ Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclara
     new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "gmf", new string[]{
+Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[]{
     "pvarlink", 
     "psubvar"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -148,7 +148,7 @@ Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionD
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
     new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "gmg", new string[]{
+Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{
     "pvarlink", 
     "psubvar"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -157,7 +157,7 @@ Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDecla
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvar", "gmh", new string[]{
+Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvar", "EdvVar", new string[]{
     "varName", 
     "edvSender"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -166,21 +166,21 @@ Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.J
     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "gmi", new string[]{
+Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[]{
     "varLinkName"
 }, new Microsoft.JScript.JSLocalField[]{
     new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "gmj", new string[]{
+Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[]{
     "varName"
 }, new Microsoft.JScript.JSLocalField[]{
     new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "gmk", new string[]{
+Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[]{
     "varName"
 }, new Microsoft.JScript.JSLocalField[]{
     new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -188,7 +188,7 @@ Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.Functi
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarname", "gml", new string[]{
+Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[]{
     "varName", 
     "edvSender"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -197,7 +197,7 @@ Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclarati
     new Microsoft.JScript.JSLocalField("return value", typeof(System.String).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvnew", "gmm", new string[]{
+Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvnew", "EdvNew", new string[]{
     "source", 
     "newName"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -205,7 +205,7 @@ Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.
     new Microsoft.JScript.JSLocalField("newName", typeof(System.String).TypeHandle, 1),
     new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcode", "gmn", new string[]{
+Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvcode", "EdvCode", new string[]{
     "pvar", 
     "args"
 }, new Microsoft.JScript.JSLocalField[]{
@@ -214,7 +214,7 @@ Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration
     new Microsoft.JScript.JSLocalField("return value", typeof(Object).TypeHandle, 2),
     new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
     new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "gmo", new string[]{
+Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_TERMINOLOGIE_HTMLROW__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{
     "line", 
     "localValues", 
     "thisObject"
@@ -345,7 +345,7 @@ return returnValue;
 /// ToString. With newLine a line break follows.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static void gmd(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object expr, System.Boolean newLine) {
+public static void Echo(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object expr, System.Boolean newLine) {
     System.Text.StringBuilder _echocode = (System.Text.StringBuilder)ParentLocalVars(v)[3];
     System.String exprType = Microsoft.JScript.Typeof.JScriptTypeof(expr);
     if (System.String.Equals(exprType, "string")) {
@@ -380,7 +380,7 @@ public static void gmd(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, O
 /// caller's data is reused, otherwise new data is built from args. It always returns null.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static String gme(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
+public static String EdvEchoCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
     System.Object[] __localvars = ParentLocalVars(v);
     System.String result = null;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -395,7 +395,7 @@ public static String gme(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v,
 /// with ".C" stays "A.B.C".
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static void gmf(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
+public static void EdvEchoCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
     System.Object[] __localvars = ParentLocalVars(v);
     System.Object @varName;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -410,11 +410,11 @@ public static void gmf(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, S
     Call(v, echo, edvServer.edvcode(varName, edvClient, edvJSData));
 }
 /// <summary>
-/// Unlike gmf, this always appends psubvar with no end check and returns the result instead of
+/// Unlike EdvEchoCodeLinked, this always appends psubvar with no end check and returns the result instead of
 /// echoing it. So "A.B" with ".C" gives "A.B.C", but "A.B.C" with ".C" gives "A.B.C.C".
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static Object gmg(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
+public static Object EdvCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
     System.Object[] __localvars = ParentLocalVars(v);
     Object __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -428,7 +428,7 @@ public static Object gmg(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v,
 /// the server with the current client and data.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable gmh(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
+public static EDV.EDVInterfaces.IVariable EdvVar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
     System.Object[] __localvars = ParentLocalVars(v);
     EDV.EDVInterfaces.IVariable __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -446,7 +446,7 @@ public static EDV.EDVInterfaces.IVariable gmh(System.Object @this, Microsoft.JSc
 /// to return.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable gmi(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName) {
+public static EDV.EDVInterfaces.IVariable EdvVarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName) {
     System.Object[] __localvars = ParentLocalVars(v);
     EDV.EDVInterfaces.IVariable __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -456,7 +456,7 @@ public static EDV.EDVInterfaces.IVariable gmi(System.Object @this, Microsoft.JSc
     return  ((EDV.EDVInterfaces.IVariable)(__ret0));
 }
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static Object gmj(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
+public static Object EdvVarValue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
     System.Object[] __localvars = ParentLocalVars(v);
     Object __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -469,7 +469,7 @@ public static Object gmj(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v,
 /// values. A null ValueSerialized throws at GetType.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static Object gmk(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
+public static Object EdvVarValueSerialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
     System.Object[] __localvars = ParentLocalVars(v);
     Object value, __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -480,10 +480,10 @@ public static Object gmk(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v,
     return  ((Object)(__ret0));
 }
 /// <summary>
-/// Same lookup rules as gmh, but returns only the variable's Name.
+/// Same lookup rules as EdvVar, but returns only the variable's Name.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static System.String gml(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
+public static System.String EdvVarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
     System.Object[] __localvars = ParentLocalVars(v);
     System.String __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -501,7 +501,7 @@ public static System.String gml(System.Object @this, Microsoft.JScript.Vsa.VsaEn
 /// under that name.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable gmm(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, System.String newName) {
+public static EDV.EDVInterfaces.IVariable EdvNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, System.String newName) {
     EDV.EDVInterfaces.IVariable __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(ParentLocalVars(v)[0]));
     if ((Microsoft.JScript.Equality.JScriptEquals(newName, null))) {
@@ -513,10 +513,10 @@ public static EDV.EDVInterfaces.IVariable gmm(System.Object @this, Microsoft.JSc
     return  ((EDV.EDVInterfaces.IVariable)(__ret0));
 }
 /// <summary>
-/// Same argument rule as gme, but returns the edvcode result instead of echoing it.
+/// Same argument rule as EdvEchoCode, but returns the edvcode result instead of echoing it.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static Object gmn(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
+public static Object EdvCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
     System.Object[] __localvars = ParentLocalVars(v);
     Object __ret0;
     EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(__localvars[0]));
@@ -529,7 +529,7 @@ public static Object gmn(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v,
 /// plus the message, becomes localValues for the next pause. A null from Pause ends the loop.
 /// </summary>
 [JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-public static void gmo(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, Object localValues, Object thisObject) {
+public static void EdvDebugPause(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, Object localValues, Object thisObject) {
     object msg = null, returnValue = null;
     System.String toEval;
     EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(ParentLocalVars(v)[2]));

@@ -61,60 +61,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		object[] locals;
 		try
 		{
-			edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "lhw", new string[] {"pvarlink", "psubvar"}, new JSLocalField[]{
+			edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"}, new JSLocalField[]{
 				new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 				new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 				new JSLocalField("return value", typeof(object).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
 				"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "lhx", new string[] {"varName", "edvSender"}, new JSLocalField[]{
+			edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvar", "EdvVar", new string[] {"varName", "edvSender"}, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
 				"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "lhy", new string[] {"varLinkName"}, new JSLocalField[]{
+			edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {"varLinkName"}, new JSLocalField[]{
 				new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false,
 				"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-			edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "lhz", new string[] {"varName"}, new JSLocalField[]{
+			edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {"varName"}, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new JSLocalField("return value", typeof(object).TypeHandle, 1),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false,
 				"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-			edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "lia", new string[] {"varName"}, new JSLocalField[]{
+			edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"}, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new JSLocalField("value", typeof(object).TypeHandle, 1),
 				new JSLocalField("return value", typeof(object).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
 				"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-			edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "lib", new string[] {"varName", "edvSender"}, new JSLocalField[]{
+			edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvarname", "EdvVarName", new string[] {"varName", "edvSender"}, new JSLocalField[]{
 				new JSLocalField("varName", typeof(string).TypeHandle, 0),
 				new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 				new JSLocalField("return value", typeof(string).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
 				"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-			edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "lic", new string[] {"source", "newName"}, new JSLocalField[]{
+			edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"}, new JSLocalField[]{
 				new JSLocalField("source", typeof(object).TypeHandle, 0),
 				new JSLocalField("newName", typeof(string).TypeHandle, 1),
 				new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false,
 				"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-			edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "lid", new string[] {"pvar", "args"}, new JSLocalField[]{
+			edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"}, new JSLocalField[]{
 				new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 				new JSLocalField("args", typeof(object).TypeHandle, 1),
 				new JSLocalField("return value", typeof(object).TypeHandle, 2),
 				new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 				new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
 				"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-			edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "lie", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[]{
+			edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_CAVES_WELNORO_EXPORT_CHARGEMENTS_SQLSELECT_DATE_FIN_ONCHECKING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[]{
 				new JSLocalField("line", typeof(int).TypeHandle, 0),
 				new JSLocalField("localValues", typeof(object).TypeHandle, 1),
 				new JSLocalField("thisObject", typeof(object).TypeHandle, 2),
@@ -335,7 +335,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	/// frame ends with the same values it lent.
 	/// </summary>
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static object lhw(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+	public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		object[] fieldValuesOfCaller = ((StackFrame)thisOfCallee).localVars;
@@ -359,7 +359,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static IVariable lhx(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+	public static IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		object[] fieldValuesOfCaller = ((StackFrame)thisOfCallee).localVars;
@@ -382,7 +382,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static IVariable lhy(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+	public static IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		object[] fieldValuesOfCaller = ((StackFrame)thisOfCallee).localVars;
@@ -406,7 +406,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static object lhz(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+	public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		object[] fieldValuesOfCaller = ((StackFrame)thisOfCallee).localVars;
@@ -425,7 +425,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static object lia(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+	public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		object[] fieldValuesOfCaller = ((StackFrame)thisOfCallee).localVars;
@@ -456,7 +456,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static string lib(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+	public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		object[] fieldValuesOfCaller = ((StackFrame)thisOfCallee).localVars;
@@ -479,7 +479,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static IVariable lic(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+	public static IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		IVariable result;
@@ -499,7 +499,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static object lid(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+	public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 	{
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();
 		object[] fieldValuesOfCaller = ((StackFrame)thisOfCallee).localVars;
@@ -520,7 +520,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	}
 
 	[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-	public static void lie(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+	public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 	{
 		object msg = null, returnValue = null;
 		ScriptObject thisOfCallee = v.ScriptObjectStackTop().GetParent();

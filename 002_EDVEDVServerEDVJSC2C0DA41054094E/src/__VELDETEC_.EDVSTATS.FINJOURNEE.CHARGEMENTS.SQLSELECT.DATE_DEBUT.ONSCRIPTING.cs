@@ -31,7 +31,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasStackFrame)]
 		public override Object ValueFromScript(EDV.EDVServer.Client edvClient, EDV.EDVServer.Variable edvSender, EDV.EDVServer.EDVJSData edvJSData) {
-			// The slot order in this frame is a fixed contract. The nested helpers (enk to ens)
+			// The slot order in this frame is a fixed contract. The nested helpers (EdvCodeLinked to EdvDebugPause)
 			// read the client from slot 0 and the call data from slot 2 of their parent frame.
 			// Reordering these entries breaks every helper.
 			StackFrame.PushStackFrameForMethod(this, new Microsoft.JScript.JSLocalField[] {
@@ -54,7 +54,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			// later script calls on this engine would read the wrong frame.
 			try {
 				ScriptFunction edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause;
-				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcodelinked", "enk", new String[] {
+				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] {
 					"pvarlink", 
 					"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), 
@@ -67,7 +67,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvar", "enl", new String[] {
+				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvar", "EdvVar", new String[] {
 					"varName", 
 					"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n				if (edvSender != undefined) return edvSender[varName];\r\n				return edvServer.edvar(varName, edvClient, edvJSData);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarlinked", "enm", new String[] {
+				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarlinked", "EdvVarLinked", new String[] {
 					"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -91,7 +91,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarlinked(varLinkName : String) : IVariable {				\r\n				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalue", "enn", new String[] {
+				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalue", "EdvVarValue", new String[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1), 
@@ -102,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarvalue(varName : String) {\r\n				return edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "eno", new String[] {
+				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[] {
 					"varName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
 					new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1), 
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarvalueserialized(varName : String)	{\r\n				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n				if (value.GetType().IsArray)\r\n					return null;\r\n				return value;\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarname", "enp", new String[] {
+				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvarname", "EdvVarName", new String[] {
 					"varName", 
 					"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0), 
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n				if (edvSender != undefined) return edvSender[varName].Name;\r\n				return edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvnew", "enq", new String[] {
+				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvnew", "EdvNew", new String[] {
 					"source", 
 					"newName"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0), 
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvnew(source, newName : String) : IVariable {\r\n				if (newName == undefined) return Variable.FromModel(source);\r\n				return edvClient.Clone(Variable.FromModel(source), newName);\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcode", "enr", new String[] {
+				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvcode", "EdvCode", new String[] {
 					"pvar", 
 					"args"}, new Microsoft.JScript.JSLocalField[] {
 					new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), 
@@ -152,7 +152,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				"function edvcode(pvar : Object, args) : Object {\r\n				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n			}", 
 				null, 
 				((INeedEngine)this).GetEngine());
-				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvDebugPause", "ens", new String[] {
+				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_CHARGEMENTS_SQLSELECT_DATE_DEBUT_ONSCRIPTING).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] {
 					"line", 
 					"localValues", 
 					"thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -320,7 +320,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// example, if the link holds "A.B" and psubvar is ".C", the code "A.B.C" is run.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object enk(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
+		public static System.Object EdvCodeLinked(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
 			// The parent frame is the one ValueFromScript pushed. Slot 0 holds the client and slot
 			// 2 holds the call data.
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
@@ -349,7 +349,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// client and call data.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable enl(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
+		public static EDV.EDVInterfaces.IVariable EdvVar(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			EDV.EDVInterfaces.IVariable edvar;
@@ -375,7 +375,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// is the name of the variable that is returned.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable enm(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName) {
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName) {
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			EDV.EDVInterfaces.IVariable return_value;
@@ -398,7 +398,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// Backs edvarvalue, which returns the variable's Value as it is, without any conversion.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static Object enn(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
+		public static Object EdvVarValue(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			Object return_value;
@@ -417,7 +417,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// which case it returns DBNull, which the script sees as null.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static Object eno(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
+		public static Object EdvVarValueSerialized(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			Object return_value;
@@ -449,7 +449,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// Name.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static System.String enp(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
+		public static System.String EdvVarName(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			System.String return_value;
@@ -473,7 +473,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// uses the call data.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable enq(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, Object source, System.String newName) {
+		public static EDV.EDVInterfaces.IVariable EdvNew(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, Object source, System.String newName) {
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable return_value;
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((StackFrame)parent).localVars[0];
@@ -497,7 +497,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// EDVJSData wraps args, so the called code sees those arguments instead of the caller's.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static Object enr(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
+		public static Object EdvCode(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();
 			Object[] vars = ((StackFrame)parentObj).localVars;
 			Object return_value;
@@ -516,7 +516,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// returns, until Pause returns null.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-		public static void ens(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, Object localValues, Object thisObject) {
+		public static void EdvDebugPause(Object this_1, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, Object localValues, Object thisObject) {
 			Object msg = null, return_value = null;
 			System.String toEval;
 			ScriptObject parentObj = v.ScriptObjectStackTop().GetParent();

@@ -57,7 +57,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 18)}, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 			try {
 				System.Text.StringBuilder _echocode = null;
-				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "kjm", new string[] {
+				Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Echo", new string[] {
 								"expr",
 								"newLine"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -77,7 +77,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "kjn", new string[] {
+				Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
 								"pvar",
 								"args"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "kjo", new string[] {
+				Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 								"pvarlink",
 								"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "kjp", new string[] {
+				Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 								"pvarlink",
 								"psubvar"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "kjq", new string[] {
+				Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
 								"varName",
 								"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -126,7 +126,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "kjr", new string[] {
+				Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 								"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -135,7 +135,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "kjs", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 								"varName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "kjt", new string[] {
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 								"varName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 								new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					return null;
 				return value;
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "kju", new string[] {
+				Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
 								"varName",
 								"edvSender"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "kjv", new string[] {
+				Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
 								"source",
 								"newName"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "kjw", new string[] {
+				Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
 								"pvar",
 								"args"}, new Microsoft.JScript.JSLocalField[] {
 								new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -191,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 							@"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "kjx", new string[] {
+				Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_ACCUEIL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 								"line",
 								"localValues",
 								"thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -404,7 +404,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void kjm(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+		public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
 			// The caller's frame sits just above this helper's frame on the stack. Slot 3 there
 			// holds the shared builder, which is null until the first echo.
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
@@ -462,7 +462,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			return ;
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static string kjn(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+		public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			string return_value = null;
@@ -495,7 +495,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void kjo(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+		public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			object varName;
@@ -539,7 +539,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			return ;
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object kjp(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+		public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			object return_value;
@@ -562,7 +562,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable kjq(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			EDV.EDVInterfaces.IVariable return_value;
@@ -584,7 +584,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable kjr(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			EDV.EDVInterfaces.IVariable return_value;
@@ -605,7 +605,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object kjs(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+		public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			object return_value;
@@ -623,7 +623,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object kjt(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+		public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			object obj;
@@ -655,7 +655,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static string kju(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+		public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			string return_value;
@@ -677,7 +677,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable kjv(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			EDV.EDVInterfaces.IVariable return_value;
 			EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)parentFrame).localVars[0]);
@@ -694,7 +694,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			return return_value;
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object kjw(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+		public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			object[] parentLocals = ((Microsoft.JScript.StackFrame)parentFrame).localVars;
 			object return_value;
@@ -712,7 +712,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}
 		}
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void kjx(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+		public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
 			object msg = default(object), return_value = default(object);
 			Microsoft.JScript.ScriptObject parentFrame = (v.ScriptObjectStackTop().GetParent());
 			string toEval;

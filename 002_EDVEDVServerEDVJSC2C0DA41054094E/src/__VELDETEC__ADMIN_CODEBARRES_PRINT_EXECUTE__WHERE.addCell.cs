@@ -3,7 +3,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void jpu(object @this, Microsoft.JScript.Vsa.VsaEngine v, object dtRow) {
+        public static void AddCell(object @this, Microsoft.JScript.Vsa.VsaEngine v, object dtRow) {
             Microsoft.JScript.ScriptObject closure0_0_0_0_0 = v.ScriptObjectStackTop().GetParent();
             object[] closureContext0_0_0_0_0 = ((Microsoft.JScript.StackFrame)(closure0_0_0_0_0)).localVars;
             Microsoft.JScript.ScriptFunction writeFunction = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(closureContext0_0_0_0_0[4], v)));

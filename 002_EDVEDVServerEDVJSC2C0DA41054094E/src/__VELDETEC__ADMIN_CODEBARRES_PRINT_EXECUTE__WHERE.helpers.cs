@@ -9,7 +9,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void jpi(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
+        public static void Echo(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
         {
             // Enclosing-frame slot layout used by every helper here: 0 is the Client, 2 the
             // EDVJSData debug values, 3 the print buffer and 4 the callback function. Each helper
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string jpj(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+        public static string EdvEchoCode(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] pprevLocals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void jpk(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+        public static void EdvEchoCodeLinked(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -200,7 +200,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object jpl(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+        public static object EdvCodeLinked(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -227,7 +227,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static global::EDV.EDVInterfaces.IVariable jpm(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender)
+        public static global::EDV.EDVInterfaces.IVariable EdvVar(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -260,7 +260,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static global::EDV.EDVInterfaces.IVariable jpn(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+        public static global::EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -287,7 +287,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object jpo(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValue(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -312,7 +312,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object jpp(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValueSerialized(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -347,7 +347,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string jpq(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender)
+        public static string EdvVarName(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -379,7 +379,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static global::EDV.EDVInterfaces.IVariable jpr(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+        public static global::EDV.EDVInterfaces.IVariable EdvNew(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             global::EDV.EDVInterfaces.IVariable var;
@@ -406,7 +406,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object jps(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+        public static object EdvCode(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             global::Microsoft.JScript.ScriptObject act = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((global::Microsoft.JScript.StackFrame)(act)).localVars;
@@ -431,7 +431,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame) | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void jpt(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+        public static void EdvDebugPause(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
         {
             object exceptionValue = null;
             object extraLocal = null;

@@ -19,7 +19,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// keep them in step.
         /// </summary>
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static void kim(object @this, VsaEngine v, object expr, bool newLine)
+        public static void Echo(object @this, VsaEngine v, object expr, bool newLine)
         {
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();
             // Slot 3 of the enclosing frame holds the page output buffer collected by this
@@ -69,7 +69,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static string kin(object @this, VsaEngine v, object pvar, object args)
+        public static string EdvEchoCode(object @this, VsaEngine v, object pvar, object args)
         {
             ScriptObject sfthis = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)sfthis).localVars;
@@ -108,7 +108,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static void kio(object @this, VsaEngine v, string pvarlink, string psubvar)
+        public static void EdvEchoCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar)
         {
             ScriptObject sfthis = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)sfthis).localVars;
@@ -151,7 +151,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object kip(object @this, VsaEngine v, string pvarlink, string psubvar)
+        public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar)
         {
             ScriptObject sfthis = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)sfthis).localVars;
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             sfthis.GetParent();
             LateBinding linkToString = new LateBinding("ToString");
             linkToString.obj = Microsoft.JScript.Convert.ToObject(EDVServer.edvServer.edvar(pvarlink, client, edvdata).Value, v);
-            // Unlike kio, psubvar is always concatenated, even when the name already ends with it,
+            // Unlike EdvEchoCodeLinked, psubvar is always concatenated, even when the name already ends with it,
             // and the evaluated value is returned instead of passed to a callback.
             result = EDVServer.edvServer.edvcode(Microsoft.JScript.Convert.ToString(linkToString.Call(new object[0x0], false, false, v), true) + psubvar, client, edvdata);
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();
@@ -173,7 +173,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static IVariable kiq(object @this, VsaEngine v, string varName, Variable edvSender)
+        public static IVariable EdvVar(object @this, VsaEngine v, string varName, Variable edvSender)
         {
             ScriptObject sfthis = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)sfthis).localVars;
@@ -202,7 +202,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static IVariable kir(object @this, VsaEngine v, string varLinkName)
+        public static IVariable EdvVarLinked(object @this, VsaEngine v, string varLinkName)
         {
             ScriptObject sfthis = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)sfthis).localVars;
@@ -224,7 +224,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object kis(object @this, VsaEngine v, string varName)
+        public static object EdvVarValue(object @this, VsaEngine v, string varName)
         {
             ScriptObject sfthis = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)sfthis).localVars;
@@ -232,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client client = ((Client)localVariables[0x0]);
             EDVJSData edvdata = ((EDVJSData)localVariables[0x2]);
             sfthis.GetParent();
-            // Returns the raw value, not the variable object; kiq returns the variable itself.
+            // Returns the raw value, not the variable object; EdvVar returns the variable itself.
             result = EDVServer.edvServer.edvar(varName, client, edvdata).Value;
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
             object[] finalLocals = ((StackFrame)finalScope).localVars;
@@ -243,7 +243,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object kit(object @this, VsaEngine v, string varName)
+        public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName)
         {
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)scriptObjectParent).localVars;
@@ -270,7 +270,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static string kiu(object @this, VsaEngine v, string varName, Variable edvSender)
+        public static string EdvVarName(object @this, VsaEngine v, string varName, Variable edvSender)
         {
             ScriptObject sfthis = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)sfthis).localVars;
@@ -297,7 +297,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static IVariable kiv(object @this, VsaEngine v, object source, string newName)
+        public static IVariable EdvNew(object @this, VsaEngine v, object source, string newName)
         {
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();
             IVariable result = default(IVariable);
@@ -320,7 +320,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object kiw(object @this, VsaEngine v, object pvar, object args)
+        public static object EdvCode(object @this, VsaEngine v, object pvar, object args)
         {
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();
             object[] localVariables = ((StackFrame)scriptObjectParent).localVars;
@@ -328,7 +328,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             Client client = ((Client)localVariables[0x0]);
             EDVJSData edvdata = ((EDVJSData)localVariables[0x2]);
             scriptObjectParent.GetParent();
-            // Same argument handling as kin, but the evaluated result is returned directly and no
+            // Same argument handling as EdvEchoCode, but the evaluated result is returned directly and no
             // callback is invoked.
             result = EDVServer.edvServer.edvcode(pvar, client, (args is null) ? edvdata : new EDVJSData(args));
             ScriptObject finalScope = v.ScriptObjectStackTop().GetParent();
@@ -340,7 +340,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | (JSFunctionAttributeEnum.IsNested | (JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine))))]
-        public static void kix(object @this, VsaEngine v, int line, object localValues, object thisObject)
+        public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject)
         {
             object errorValue = null, otherLocal = null;
             ScriptObject scriptObjectParent = v.ScriptObjectStackTop().GetParent();

@@ -7,7 +7,7 @@ using StackFrame = Microsoft.JScript.StackFrame;
 namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
   public partial class __VELDETEC__ADMIN_IMPORT_ALL_IMPORTATION_DOWORK_ONCHANGING:JSCVariable {
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static object joy(object @this,Microsoft.JScript.Vsa.VsaEngine v,string pvarlink,string psubvar) {
+    public static object EdvCodeLinked(object @this,Microsoft.JScript.Vsa.VsaEngine v,string pvarlink,string psubvar) {
       // The caller's frame holds the shared context: slot 0 is the Client and slot 2 is the
       // EDVJSData. Every helper in this class reads them from there, and the casts throw if those
       // slots hold anything else.
@@ -36,7 +36,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static IVariable joz(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName,Variable edvSender) {
+    public static IVariable EdvVar(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName,Variable edvSender) {
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
       object[] localVars=((StackFrame)stackFrame).localVars;
       IVariable result;
@@ -59,7 +59,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static IVariable jpa(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varLinkName) {
+    public static IVariable EdvVarLinked(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varLinkName) {
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
       object[] localVars=((StackFrame)stackFrame).localVars;
       IVariable result;
@@ -82,7 +82,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static object jpb(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName) {
+    public static object EdvVarValue(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName) {
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
       object[] localVars=((StackFrame)stackFrame).localVars;
       object result;
@@ -102,7 +102,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static object jpc(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName) {
+    public static object EdvVarValueSerialized(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName) {
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
       object[] localVars=((StackFrame)stackFrame).localVars;
       object result;
@@ -129,7 +129,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static string jpd(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName,Variable edvSender) {
+    public static string EdvVarName(object @this,Microsoft.JScript.Vsa.VsaEngine v,string varName,Variable edvSender) {
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
       object[] localVars=((StackFrame)stackFrame).localVars;
       string result;
@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static IVariable jpe(object @this,Microsoft.JScript.Vsa.VsaEngine v,object source,string newName) {
+    public static IVariable EdvNew(object @this,Microsoft.JScript.Vsa.VsaEngine v,object source,string newName) {
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
       IVariable result;
       // Only the Client is needed here, so only slot 0 is read and restored.
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     }
 
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-    public static object jpf(object @this,Microsoft.JScript.Vsa.VsaEngine v,object pvar,object args) {
+    public static object EdvCode(object @this,Microsoft.JScript.Vsa.VsaEngine v,object pvar,object args) {
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();
       object[] localVars=((StackFrame)stackFrame).localVars;
       object result;
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
     /// expressions sent by the debugger in the script's scope.
     /// </summary>
     [JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]
-    public static void jpg(object @this,Microsoft.JScript.Vsa.VsaEngine v,int line,object localValues,object thisObject) {
+    public static void EdvDebugPause(object @this,Microsoft.JScript.Vsa.VsaEngine v,int line,object localValues,object thisObject) {
       object returnValue=null;
       object exceptionToReport=null;
       ScriptObject stackFrame=v.ScriptObjectStackTop().GetParent();

@@ -117,13 +117,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			try{
 		
 			System.Text.StringBuilder echoCode = null;
-			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "echo", "jfi", new string[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{		
+			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "echo", "Echo", new string[]{"expr", "newLine"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("expr",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("newLine",typeof(bool).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("_echocode",typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, 
 		"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocode", "jfj", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("args",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(string).TypeHandle, 2),
@@ -131,7 +131,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 4),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, 
 		"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocodelinked", "jfk", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("psubvar",typeof(string).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("varName",typeof(object).TypeHandle, 2),
@@ -139,60 +139,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 		new Microsoft.JScript.JSLocalField("echo",typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, 
 		"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcodelinked", "jfl", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvarlink",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("psubvar",typeof(string).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvar", "jfm", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvar", "EdvVar", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarlinked", "jfn", new string[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[]{"varLinkName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varLinkName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, 
 		"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalue", "jfo", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, 
 		"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalueserialized", "jfp", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[]{"varName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("value",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarname", "jfq", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[]{"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("varName",typeof(string).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("edvSender",typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(string).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvnew", "jfr", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvnew", "EdvNew", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("source",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("newName",typeof(string).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, 
 		"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcode", "jfs", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvcode", "EdvCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("pvar",typeof(object).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("args",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("return value",typeof(object).TypeHandle, 2),
 		new Microsoft.JScript.JSLocalField("edvClient",typeof(EDV.EDVServer.Client).TypeHandle, 3),
 		new Microsoft.JScript.JSLocalField("edvJSData",typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, 
 		"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
-		ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvDebugPause", "jft", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{		
+		ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_IMPORT_ASSISTANT_STEPS_IMPORT_LIEUDIT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{		
 		new Microsoft.JScript.JSLocalField("line",typeof(int).TypeHandle, 0),
 		new Microsoft.JScript.JSLocalField("localValues",typeof(object).TypeHandle, 1),
 		new Microsoft.JScript.JSLocalField("thisObject",typeof(object).TypeHandle, 2),
@@ -349,7 +349,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}finally{engine.PopScriptObject();}return returnValue;}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void jfi(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine){
+		public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine){
 		// Slot 3 of the parent frame is _echocode of Where; the builder is created on first use
 		// and written back at the end, so several echo calls append to one buffer.
 		System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3];
@@ -370,7 +370,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3]=_echocode;}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static string jfj(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
+		public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(session[4], v);
 		// args set to null falls back to the caller's edvJSData; anything else is wrapped in a new
@@ -379,7 +379,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		return null;}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void jfk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
+		public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];ScriptFunction echo = (ScriptFunction)Microsoft.JScript.Convert.ToObject2(session[4], v);
 		object varName = CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", v);
@@ -389,14 +389,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		CallFunction(echo, v, EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData));}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jfl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
+		public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];
-		// Unlike jfk, psubvar is always appended, even when the name already ends with it.
+		// Unlike EdvEchoCodeLinked, psubvar is always appended, even when the name already ends with it.
 		return(EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(CallMember(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", v),true), psubvar), edvClient, edvJSData));}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jfm(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];
 		// With a sender the name is resolved relative to that variable; without one it goes
@@ -405,19 +405,19 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		return(EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData));}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jfn(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName){
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];
 		return(EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(CallMember(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, "ToString", v),true), edvClient, edvJSData));}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jfo(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
+		public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];
 		return(EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value);}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jfp(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
+		public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];
 		object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
@@ -425,14 +425,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		return(Microsoft.JScript.Convert.ToBoolean(GetMember(CallMember(value, "GetType", v), "IsArray", v), true) ? System.DBNull.Value : value);}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static string jfq(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
+		public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];
 		if (edvSender != null) return(edvSender[varName].Name);
 		return(EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name);}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jfr(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName){
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName){
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0];
 		// With no newName the model variable itself is returned; with a name the client gets a
 		// clone under that name.
@@ -440,13 +440,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		return(edvClient.Clone(EDV.EDVServer.Variable.FromModel(source), newName));}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static object jfs(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
+		public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
 		object[] session=((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars;
 		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)session[0];EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)session[2];
 		return(EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData));}
 
 	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void jft(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject){
+		public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject){
 		object error = null, returnValue = null;
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2];
 		string toEval;

@@ -11,7 +11,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     {
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void hyc(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
         {
             // Writes text into the enclosing frame's StringBuilder held in local slot 3; the
             // enclosing function's slot layout must not change without updating every helper here.
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// enclosing form data is used. The declared string result is always null.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string hyd(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             string result = default(string);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// "a.b.c", and "a.b.c" stays unchanged.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void hye(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] vars = ((Microsoft.JScript.StackFrame)(scope)).localVars;
@@ -175,7 +175,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// since string concatenation treats null as empty.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object hyf(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             object result = default(object);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -200,7 +200,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// lookup using the enclosing client and form data.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable hyg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             EDV.EDVInterfaces.IVariable result = default(EDV.EDVInterfaces.IVariable);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -229,7 +229,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// variable to return.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable hyh(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
         {
             EDV.EDVInterfaces.IVariable result = default(EDV.EDVInterfaces.IVariable);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -254,7 +254,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// from the enclosing frame's slots 0 and 2.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object hyi(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             object result = default(object);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -276,7 +276,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// only scalar values.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object hyj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             object result = default(object);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -313,7 +313,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// resolved variable's Name.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string hyk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             string result = default(string);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -342,7 +342,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// as-is; otherwise the client clones it under newName.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable hyl(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
         {
             EDV.EDVInterfaces.IVariable result = default(EDV.EDVInterfaces.IVariable);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -367,7 +367,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// result directly and does not use the after-action callback.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object hym(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             object result = default(object);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -389,7 +389,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// whose debug id tells the pause which session it belongs to.
         /// </summary>
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void hyn(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
         {
             object ex = null;
             object logBites = null;

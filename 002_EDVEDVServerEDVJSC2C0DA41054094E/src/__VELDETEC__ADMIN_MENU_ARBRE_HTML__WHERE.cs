@@ -8,7 +8,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     public partial class __VELDETEC__ADMIN_MENU_ARBRE_HTML__WHERE: JSCVariable
     {
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-        public static void hsb (Object @this,  Microsoft.JScript.Vsa.VsaEngine v, Object expr, bool newLine)
+        public static void Echo (Object @this,  Microsoft.JScript.Vsa.VsaEngine v, Object expr, bool newLine)
         {
             // All helpers share one pattern. The caller's frame is the parent of the engine's
             // current scope, and its localVars slots hold shared state: 0 is the client, 2 the
@@ -97,7 +97,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// data for this call only.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static string hsc (Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
+        public static string EdvEchoCode (Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -143,7 +143,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// evaluates it with edvcode and echoes the outcome.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static void hsd (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+        public static void EdvEchoCodeLinked (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -200,12 +200,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         /// <summary>
-        /// Like hsd but without echoing. It returns edvcode's result, and psubvar is always
+        /// Like EdvEchoCodeLinked but without echoing. It returns edvcode's result, and psubvar is always
         /// appended with no ends-with check, so "a.b" with ".b" gives "a.b.b". A null psubvar
         /// appends nothing.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static object hse (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+        public static object EdvCodeLinked (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -232,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// the frame's client and data.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable hsf (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+        public static EDV.EDVInterfaces.IVariable EdvVar (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -263,7 +263,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// menuRoot is returned.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable hsg (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -287,7 +287,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// Returns only the raw Value of the named variable, not the variable object.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static object hsh (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValue (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -310,7 +310,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// runtime type is an array. Callers therefore get either a non-array value or DBNull.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static object hsi (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValueSerialized (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -338,11 +338,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         /// <summary>
-        /// Same lookup rule as hsf, but returns the resolved variable's Name. A name passed through
+        /// Same lookup rule as EdvVar, but returns the resolved variable's Name. A name passed through
         /// a link can thus be turned back into the canonical name.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static string hsj (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+        public static string EdvVarName (Object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -373,7 +373,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// is read and written back.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable hsk (Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, string newName)
+        public static EDV.EDVInterfaces.IVariable EdvNew (Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, string newName)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable result;
@@ -395,11 +395,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         /// <summary>
-        /// Same evaluation as hsc, but the result is returned to the caller instead of being
+        /// Same evaluation as EdvEchoCode, but the result is returned to the caller instead of being
         /// echoed. Non-null args replace the frame's data for this evaluation only.
         /// </summary>
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static object hsl (Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
+        public static object EdvCode (Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
         {
             ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)enclosingScope).localVars;
@@ -418,7 +418,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-        public static void hsm (Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject)
+        public static void EdvDebugPause (Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject)
         {
             object result = null;
             object resultValue = null;

@@ -86,18 +86,18 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new JSLocalField[] {Local("edvClient", typeof(Client), 0), Local("edvSender", typeof(Variable), 1), Local("edvJSData", typeof(EDVJSData), 2), Local("_echocode", typeof(StringBuilder), 3), Local("echo", typeof(ScriptFunction), 4), Local("edvechocode", typeof(ScriptFunction), 5), Local("edvechocodelinked", typeof(ScriptFunction), 6), Local("edvcodelinked", typeof(ScriptFunction), 7), Local("edvar", typeof(ScriptFunction), 8), Local("edvarlinked", typeof(ScriptFunction), 9), Local("edvarvalue", typeof(ScriptFunction), 10), Local("edvarvalueserialized", typeof(ScriptFunction), 11), Local("edvarname", typeof(ScriptFunction), 12), Local("edvnew", typeof(ScriptFunction), 13), Local("edvcode", typeof(ScriptFunction), 14), Local("edvDebugPause", typeof(ScriptFunction), 15), Local("session", typeof(Object), 16), Local("arguments", typeof(Object), 17), Local("return value", typeof(Object), 18)}, engine);
 			try
 			{
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "echo", "hlh", new String[] {"expr", "newLine"}, new JSLocalField[] {Local("expr", typeof(Object), 0), Local("newLine", typeof(bool), 1), Local("return value", typeof(Object), 2), Local("_echocode", typeof(StringBuilder), 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "hli", new String[] {"pvar", "args"}, new JSLocalField[] {Local("pvar", typeof(Object), 0), Local("args", typeof(Object), 1), Local("return value", typeof(String), 2), Local("echo", typeof(ScriptFunction), 3), Local("edvClient", typeof(Client), 4), Local("edvJSData", typeof(EDVJSData), 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "hlj", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {Local("pvarlink", typeof(String), 0), Local("psubvar", typeof(String), 1), Local("varName", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4), Local("echo", typeof(ScriptFunction), 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "hlk", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {Local("pvarlink", typeof(String), 0), Local("psubvar", typeof(String), 1), Local("return value", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvar", "hll", new String[] {"varName", "edvSender"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("edvSender", typeof(Variable), 1), Local("return value", typeof(IVariable), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "hlm", new String[] {"varLinkName"}, new JSLocalField[] {Local("varLinkName", typeof(String), 0), Local("return value", typeof(IVariable), 1), Local("edvClient", typeof(Client), 2), Local("edvJSData", typeof(EDVJSData), 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "hln", new String[] {"varName"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("return value", typeof(Object), 1), Local("edvClient", typeof(Client), 2), Local("edvJSData", typeof(EDVJSData), 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "hlo", new String[] {"varName"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("value", typeof(Object), 1), Local("return value", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarname", "hlp", new String[] {"varName", "edvSender"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("edvSender", typeof(Variable), 1), Local("return value", typeof(String), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvnew", "hlq", new String[] {"source", "newName"}, new JSLocalField[] {Local("source", typeof(Object), 0), Local("newName", typeof(String), 1), Local("return value", typeof(IVariable), 2), Local("edvClient", typeof(Client), 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvcode", "hlr", new String[] {"pvar", "args"}, new JSLocalField[] {Local("pvar", typeof(Object), 0), Local("args", typeof(Object), 1), Local("return value", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "hls", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {Local("line", typeof(int), 0), Local("localValues", typeof(Object), 1), Local("thisObject", typeof(Object), 2), Local("toEval", typeof(String), 3), Local("msg:499", typeof(Object), 4), Local("return value", typeof(Object), 5), Local("edvJSData", typeof(EDVJSData), 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "echo", "Echo", new String[] {"expr", "newLine"}, new JSLocalField[] {Local("expr", typeof(Object), 0), Local("newLine", typeof(bool), 1), Local("return value", typeof(Object), 2), Local("_echocode", typeof(StringBuilder), 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new String[] {"pvar", "args"}, new JSLocalField[] {Local("pvar", typeof(Object), 0), Local("args", typeof(Object), 1), Local("return value", typeof(String), 2), Local("echo", typeof(ScriptFunction), 3), Local("edvClient", typeof(Client), 4), Local("edvJSData", typeof(EDVJSData), 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {Local("pvarlink", typeof(String), 0), Local("psubvar", typeof(String), 1), Local("varName", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4), Local("echo", typeof(ScriptFunction), 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] {"pvarlink", "psubvar"}, new JSLocalField[] {Local("pvarlink", typeof(String), 0), Local("psubvar", typeof(String), 1), Local("return value", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvar", "EdvVar", new String[] {"varName", "edvSender"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("edvSender", typeof(Variable), 1), Local("return value", typeof(IVariable), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new String[] {"varLinkName"}, new JSLocalField[] {Local("varLinkName", typeof(String), 0), Local("return value", typeof(IVariable), 1), Local("edvClient", typeof(Client), 2), Local("edvJSData", typeof(EDVJSData), 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new String[] {"varName"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("return value", typeof(Object), 1), Local("edvClient", typeof(Client), 2), Local("edvJSData", typeof(EDVJSData), 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[] {"varName"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("value", typeof(Object), 1), Local("return value", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvarname", "EdvVarName", new String[] {"varName", "edvSender"}, new JSLocalField[] {Local("varName", typeof(String), 0), Local("edvSender", typeof(Variable), 1), Local("return value", typeof(String), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new String[] {"source", "newName"}, new JSLocalField[] {Local("source", typeof(Object), 0), Local("newName", typeof(String), 1), Local("return value", typeof(IVariable), 2), Local("edvClient", typeof(Client), 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new String[] {"pvar", "args"}, new JSLocalField[] {Local("pvar", typeof(Object), 0), Local("args", typeof(Object), 1), Local("return value", typeof(Object), 2), Local("edvClient", typeof(Client), 3), Local("edvJSData", typeof(EDVJSData), 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] {"line", "localValues", "thisObject"}, new JSLocalField[] {Local("line", typeof(int), 0), Local("localValues", typeof(Object), 1), Local("thisObject", typeof(Object), 2), Local("toEval", typeof(String), 3), Local("msg:499", typeof(Object), 4), Local("return value", typeof(Object), 5), Local("edvJSData", typeof(EDVJSData), 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
 				ScriptFunction[] functions = new ScriptFunction[] {echo, edvechocode, edvechocodelinked, edvcodelinked, edvar, edvarlinked, edvarvalue, edvarvalueserialized, edvarname, edvnew, edvcode, edvDebugPause};
 				LateBinding whereCall = new LateBinding("Where");
 				// Stays null until echo creates a builder and stores it in slot 3; the LoadLocals
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void hlh(Object This, VsaEngine _engine, Object expr, bool newLine)
+		public static void Echo(Object This, VsaEngine _engine, Object expr, bool newLine)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			StringBuilder _echocode = (StringBuilder)((Microsoft.JScript.StackFrame)parent).localVars[3];
@@ -252,7 +252,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static String hli(Object This, VsaEngine _engine, Object pvar, Object args)
+		public static String EdvEchoCode(Object This, VsaEngine _engine, Object pvar, Object args)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -284,7 +284,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void hlj(Object This, VsaEngine _engine, String pvarlink, String psubvar)
+		public static void EdvEchoCodeLinked(Object This, VsaEngine _engine, String pvarlink, String psubvar)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -332,7 +332,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static Object hlk(Object This, VsaEngine _engine, String pvarlink, String psubvar)
+		public static Object EdvCodeLinked(Object This, VsaEngine _engine, String pvarlink, String psubvar)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -352,7 +352,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static IVariable hll(Object This, VsaEngine _engine, String varName, Variable edvSender)
+		public static IVariable EdvVar(Object This, VsaEngine _engine, String varName, Variable edvSender)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -377,7 +377,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static IVariable hlm(Object This, VsaEngine _engine, String varLinkName)
+		public static IVariable EdvVarLinked(Object This, VsaEngine _engine, String varLinkName)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -397,7 +397,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static Object hln(Object This, VsaEngine _engine, String varName)
+		public static Object EdvVarValue(Object This, VsaEngine _engine, String varName)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -415,7 +415,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static Object hlo(Object This, VsaEngine _engine, String varName)
+		public static Object EdvVarValueSerialized(Object This, VsaEngine _engine, String varName)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -450,7 +450,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static String hlp(Object This, VsaEngine _engine, String varName, Variable edvSender)
+		public static String EdvVarName(Object This, VsaEngine _engine, String varName, Variable edvSender)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -475,7 +475,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static IVariable hlq(Object This, VsaEngine _engine, Object source, String newName)
+		public static IVariable EdvNew(Object This, VsaEngine _engine, Object source, String newName)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Client edvClient1 = ((Client)((Microsoft.JScript.StackFrame)parent).localVars[0]);
@@ -496,7 +496,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static Object hlr(Object This, VsaEngine _engine, Object pvar, Object args)
+		public static Object EdvCode(Object This, VsaEngine _engine, Object pvar, Object args)
 		{
 			ScriptObject parent = _engine.ScriptObjectStackTop().GetParent();
 			Object[] _frameLocals = ((Microsoft.JScript.StackFrame)parent).localVars;
@@ -514,7 +514,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-		public static void hls(Object This, VsaEngine _engine, int line, Object localValues, Object thisObject)
+		public static void EdvDebugPause(Object This, VsaEngine _engine, int line, Object localValues, Object thisObject)
 		{
 			Object msg = null;
 			Object returnValue = null;

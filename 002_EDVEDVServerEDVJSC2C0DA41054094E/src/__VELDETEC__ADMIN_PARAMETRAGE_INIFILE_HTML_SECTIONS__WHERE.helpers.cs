@@ -9,9 +9,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	public partial class __VELDETEC__ADMIN_PARAMETRAGE_INIFILE_HTML_SECTIONS__WHERE
 	{
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static void hid(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
+public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
 {
-	// The buffer starts as DBNull and is created on first output, so every call to hid can append
+	// The buffer starts as DBNull and is created on first output, so every call to Echo can append
 	// without checking first.
 	if (Equality.JScriptEquals(((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[3], DBNull.Value))
 	{
@@ -72,15 +72,15 @@ public static void hid(object @this, Microsoft.JScript.Vsa.VsaEngine v, object e
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static string hie(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 {
 	// When args is given it replaces the current EDVJSData for this render only. Always returns
 	// null because the output goes to the buffer.
-	hid(@this, v, S.edvcode(pvar, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), (args != null) ? new EDVJSData(args) : ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])), false);
+	Echo(@this, v, S.edvcode(pvar, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), (args != null) ? new EDVJSData(args) : ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])), false);
 	return null;
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static void hif(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 {
 	string expr;
 	expr = Microsoft.JScript.Convert.ToObject(S.edvar(pvarlink, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value, v).ToString();
@@ -96,16 +96,16 @@ public static void hif(object @this, Microsoft.JScript.Vsa.VsaEngine v, string p
 		}
 	}
 
-	hid(@this, v, S.edvcode(expr, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])), false);
+	Echo(@this, v, S.edvcode(expr, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])), false);
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object hig(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 {
-	// Unlike hif, the suffix is always appended, even if the resolved name already ends with it.
+	// Unlike EdvEchoCodeLinked, the suffix is always appended, even if the resolved name already ends with it.
 	return S.edvcode(Microsoft.JScript.Convert.ToObject(S.edvar(pvarlink, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value, v).ToString() + psubvar, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable hih(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 {
 	// A non-null edvSender is looked up directly; otherwise the name is resolved in the caller's
 	// scope.
@@ -119,19 +119,19 @@ public static EDV.EDVInterfaces.IVariable hih(object @this, Microsoft.JScript.Vs
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable hii(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
 {
 	// Follows one level of indirection: the value of varLinkName is taken as the name of the
 	// variable to return.
 	return S.edvar(Microsoft.JScript.Convert.ToObject(S.edvar(varLinkName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value, v).ToString(), ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object hij(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 {
 	return S.edvar(varName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).Value;
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object hik(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
 {
 	// Array-valued serializations are reported as DBNull rather than returned.
 	if (S.edvar(varName, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2])).ValueSerialized.GetType().IsArray)
@@ -144,7 +144,7 @@ public static object hik(object @this, Microsoft.JScript.Vsa.VsaEngine v, string
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static string hil(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 {
 	if (!Equality.JScriptEquals(edvSender, null))
 	{
@@ -156,7 +156,7 @@ public static string hil(object @this, Microsoft.JScript.Vsa.VsaEngine v, string
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static EDV.EDVInterfaces.IVariable him(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
 {
 	// Without a new name the model-built variable is returned as is, with no clone.
 	if (newName == null)
@@ -169,12 +169,12 @@ public static EDV.EDVInterfaces.IVariable him(object @this, Microsoft.JScript.Vs
 	}
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-public static object hin(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 {
 	return S.edvcode(pvar, ((Client)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[0]), (args != null) ? new EDVJSData(args) : ((EDVJSData)((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2]));
 }
 [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-public static void hio(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 {
 string codeToEval;
 

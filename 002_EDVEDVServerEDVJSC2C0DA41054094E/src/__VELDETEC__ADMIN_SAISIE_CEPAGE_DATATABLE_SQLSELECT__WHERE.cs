@@ -93,7 +93,7 @@ echo(lsTableName);";
                         new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 19)}, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             try {
                 System.Text.StringBuilder echoCode;
-                Microsoft.JScript.ScriptFunction echoFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "echo", "gdi", new string[] {
+                Microsoft.JScript.ScriptFunction echoFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "echo", "Echo", new string[] {
                             "expr",
                             "newLine"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("expr", typeof(System.Object).TypeHandle, 0),
@@ -112,7 +112,7 @@ echo(lsTableName);";
 				if (newLine) _echocode.AppendLine(expr);
 				else _echocode.Append(expr);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction echoCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvechocode", "gdj", new string[] {
+                Microsoft.JScript.ScriptFunction echoCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
@@ -123,7 +123,7 @@ echo(lsTableName);";
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction echoCodeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "gdk", new string[] {
+                Microsoft.JScript.ScriptFunction echoCodeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
@@ -136,7 +136,7 @@ echo(lsTableName);";
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction codeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "gdl", new string[] {
+                Microsoft.JScript.ScriptFunction codeLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
@@ -146,7 +146,7 @@ echo(lsTableName);";
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvar", "gdm", new string[] {
+                Microsoft.JScript.ScriptFunction edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -157,7 +157,7 @@ echo(lsTableName);";
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "gdn", new string[] {
+                Microsoft.JScript.ScriptFunction edvarLinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -165,7 +165,7 @@ echo(lsTableName);";
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarValueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "gdo", new string[] {
+                Microsoft.JScript.ScriptFunction edvarValueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
@@ -173,7 +173,7 @@ echo(lsTableName);";
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarValueSerializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "gdp", new string[] {
+                Microsoft.JScript.ScriptFunction edvarValueSerializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(System.Object).TypeHandle, 1),
@@ -185,7 +185,7 @@ echo(lsTableName);";
 					return null;
 				return value;
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarNameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarname", "gdq", new string[] {
+                Microsoft.JScript.ScriptFunction edvarNameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(System.String).TypeHandle, 0),
@@ -196,7 +196,7 @@ echo(lsTableName);";
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvNewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvnew", "gdr", new string[] {
+                Microsoft.JScript.ScriptFunction edvNewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(System.Object).TypeHandle, 0),
@@ -206,7 +206,7 @@ echo(lsTableName);";
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvcode", "gds", new string[] {
+                Microsoft.JScript.ScriptFunction edvCodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
@@ -216,7 +216,7 @@ echo(lsTableName);";
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction debugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "gdt", new string[] {
+                Microsoft.JScript.ScriptFunction debugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_CEPAGE_DATATABLE_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -285,7 +285,7 @@ echo(lsTableName);";
                 this.CallScriptFunction(echoFunction, tableName);
                 this.CallScriptFunction(echoFunction, " ORDER BY Id");
                 this.CallScriptFunction(echoFunction, tableName);
-                // The builder is read back from frame slot 3, not from the local echoCode. gdi
+                // The builder is read back from frame slot 3, not from the local echoCode. Echo
                 // creates the builder lazily and stores it in the frame, so the local stays null.
                 echoCode = ((System.Text.StringBuilder)(this.CurrentLocals()[3]));
                 // JScript equality treats null as equal to DBNull. If echo never ran, slot 3 is
@@ -312,7 +312,7 @@ echo(lsTableName);";
         /// else uses its own ToString.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void gdi(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object expr, bool newLine) {
+        public static void Echo(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object expr, bool newLine) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             // The builder lives in slot 3 of the enclosing Where frame, not in this function. That
             // lets several echo calls add to one shared buffer.
@@ -367,7 +367,7 @@ echo(lsTableName);";
         /// reused.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.String gdj(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args) {
+        public static System.String EdvEchoCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.String result = null;
@@ -405,7 +405,7 @@ echo(lsTableName);";
         /// echo.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void gdk(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
+        public static void EdvEchoCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object varName;
@@ -450,12 +450,12 @@ echo(lsTableName);";
         }
         
         /// <summary>
-        /// Body of edvcodelinked: like gdk, but the suffix is always appended, even if the name
+        /// Body of edvcodelinked: like EdvEchoCodeLinked, but the suffix is always appended, even if the name
         /// already ends with it, and the result is returned instead of echoed. A null psubvar adds
         /// nothing, because C# string concatenation treats null as empty.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object gdl(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
+        public static System.Object EdvCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object result;
@@ -478,7 +478,7 @@ echo(lsTableName);";
         /// one, through the server lookup using the caller's client and call data.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable gdm(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -506,7 +506,7 @@ echo(lsTableName);";
         /// of the variable returned.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable gdn(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -529,7 +529,7 @@ echo(lsTableName);";
         /// lookup.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object gdo(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
+        public static System.Object EdvVarValue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object result;
@@ -550,7 +550,7 @@ echo(lsTableName);";
         /// replaced by DBNull, so callers never receive an array.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object gdp(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
+        public static System.Object EdvVarValueSerialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object value;
@@ -578,11 +578,11 @@ echo(lsTableName);";
         }
         
         /// <summary>
-        /// Body of edvarname: same resolution rule as gdm, but it returns the Name of the resolved
+        /// Body of edvarname: same resolution rule as EdvVar, but it returns the Name of the resolved
         /// variable.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.String gdq(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
+        public static System.String EdvVarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.String result;
@@ -608,7 +608,7 @@ echo(lsTableName);";
         /// newName, the client clones that variable under the new name.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable gdr(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(scope)).localVars[0]));
@@ -630,7 +630,7 @@ echo(lsTableName);";
         /// built from args.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object gds(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args) {
+        public static System.Object EdvCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] scopeLocals = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object result;
@@ -652,7 +652,7 @@ echo(lsTableName);";
         /// to the next Pause call.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void gdt(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, System.Object localValues, System.Object thisObject) {
+        public static void EdvDebugPause(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, System.Object localValues, System.Object thisObject) {
             System.Object message = default(System.Object);
             System.Object returnValue = default(System.Object);
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();

@@ -51,7 +51,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				codeLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvcodelinked",
-"eti",
+"EdvCodeLinked",
 new String[] {"pvarlink","psubvar"},
 new JSLocalField[] {new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,
@@ -61,7 +61,7 @@ false,
 				varFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvar",
-"etj",
+"EdvVar",
 new String[] {"varName","edvSender"},
 new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,
@@ -71,7 +71,7 @@ false,
 				varLinkedFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvarlinked",
-"etk",
+"EdvVarLinked",
 new String[] {"varLinkName"},
 new JSLocalField[] {new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
 false,
@@ -81,7 +81,7 @@ false,
 				varValueFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvarvalue",
-"etl",
+"EdvVarValue",
 new String[] {"varName"},
 new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),new JSLocalField("return value", typeof(object).TypeHandle, 1),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
 false,
@@ -91,7 +91,7 @@ false,
 				varValueSerializedFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvarvalueserialized",
-"etm",
+"EdvVarValueSerialized",
 new String[] {"varName"},
 new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),new JSLocalField("value", typeof(object).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,
@@ -101,7 +101,7 @@ false,
 				varNameFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvarname",
-"etn",
+"EdvVarName",
 new String[] {"varName","edvSender"},
 new JSLocalField[] {new JSLocalField("varName", typeof(System.String).TypeHandle, 0),new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),new JSLocalField("return value", typeof(System.String).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,
@@ -111,7 +111,7 @@ false,
 				newFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvnew",
-"eto",
+"EdvNew",
 new String[] {"source","newName"},
 new JSLocalField[] {new JSLocalField("source", typeof(object).TypeHandle, 0),new JSLocalField("newName", typeof(System.String).TypeHandle, 1),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)},
 false,
@@ -121,7 +121,7 @@ false,
 				codeFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvcode",
-"etp",
+"EdvCode",
 new String[] {"pvar","args"},
 new JSLocalField[] {new JSLocalField("pvar", typeof(object).TypeHandle, 0),new JSLocalField("args", typeof(object).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 false,
@@ -131,7 +131,7 @@ false,
 				debugPauseFunction = FunctionDeclaration.JScriptFunctionDeclaration(
 typeof(__VELDETEC__ADMIN_SAISIE_GROUPEMENT_DATATABLE_OPEN_ONCHANGED).TypeHandle,
 "edvDebugPause",
-"etq",
+"EdvDebugPause",
 new String[] {"line","localValues","thisObject"},
 new JSLocalField[] {new JSLocalField("line", typeof(System.Int32).TypeHandle, 0),new JSLocalField("localValues", typeof(object).TypeHandle, 1),new JSLocalField("thisObject", typeof(object).TypeHandle, 2),new JSLocalField("toEval", typeof(System.String).TypeHandle, 3),new JSLocalField("msg:336", typeof(object).TypeHandle, 4),new JSLocalField("return value", typeof(object).TypeHandle, 5),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)},
 true,
@@ -403,7 +403,7 @@ false,
 		}
 		
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static Object eti(Object @this, VsaEngine v, System.String pvarlink, System.String psubvar)
+		public static Object EdvCodeLinked(Object @this, VsaEngine v, System.String pvarlink, System.String psubvar)
 		{
 			// Nested helpers find their client and script data in the parent stack frame at slots
 			// 0 and 2, which follows the layout declared in ValueFromScript.
@@ -426,7 +426,7 @@ false,
 		}
 		
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable etj(Object @this, VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(Object @this, VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			object[] availableVars = ((StackFrame)parent).localVars;
@@ -451,7 +451,7 @@ false,
 		}
 
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable etk(Object @this, VsaEngine v, System.String varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(Object @this, VsaEngine v, System.String varLinkName)
 		{
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			object[] availableVars = ((StackFrame)parent).localVars;
@@ -471,7 +471,7 @@ false,
 		}
 
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static Object etl(Object @this, VsaEngine v, System.String varName)
+		public static Object EdvVarValue(Object @this, VsaEngine v, System.String varName)
 		{
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			object[] availableVars = ((StackFrame)parent).localVars;
@@ -489,7 +489,7 @@ false,
 		}
 
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static Object etm(Object @this, VsaEngine v, System.String varName)
+		public static Object EdvVarValueSerialized(Object @this, VsaEngine v, System.String varName)
 		{
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			object[] availableVars = ((StackFrame)parent).localVars;
@@ -517,7 +517,7 @@ false,
 		}
 
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static System.String etn(Object @this, VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static System.String EdvVarName(Object @this, VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			object[] availableVars = ((StackFrame)parent).localVars;
@@ -542,7 +542,7 @@ false,
 		}
 		
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable eto(Object @this, VsaEngine v, Object source, System.String newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(Object @this, VsaEngine v, Object source, System.String newName)
 		{
 			EDV.EDVInterfaces.IVariable result;
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
@@ -563,7 +563,7 @@ false,
 		}
 
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static Object etp(Object @this, VsaEngine v, Object pvar, Object args)
+		public static Object EdvCode(Object @this, VsaEngine v, Object pvar, Object args)
 		{
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			object[] availableVars = ((StackFrame)parent).localVars;
@@ -581,7 +581,7 @@ false,
 		}
 		
 		[JSFunction (JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]
-		public static void etq(Object @this, VsaEngine v, System.Int32 line, Object localValues, Object thisObject)
+		public static void EdvDebugPause(Object @this, VsaEngine v, System.Int32 line, Object localValues, Object thisObject)
 		{
 			object message = null, returnValue = null;
 			ScriptObject parent = v.ScriptObjectStackTop().GetParent();

@@ -66,53 +66,53 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				// Each helper is declared again on every call and stored in slots 3 to 11. The
 				// script text resolves edvar and the other helpers by name from this frame.
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcodelinked","eee",new string[]{"pvarlink","psubvar"},new JSLocalField[]{new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),new JSLocalField("psubvar", typeof(string).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcodelinked","EdvCodeLinked",new string[]{"pvarlink","psubvar"},new JSLocalField[]{new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),new JSLocalField("psubvar", typeof(string).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 				false,false,
 				"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
 				// When a sender variable is given, the name is looked up relative to that sender.
 				// Otherwise it is resolved globally for the current client and data.
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvar","eef",new string[]{"varName","edvSender"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvar","EdvVar",new string[]{"varName","edvSender"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 				false,false,
 				"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
 				// This is a double lookup. The first variable's value, turned into a string, is
 				// the name of the variable returned. For example, if A holds "B", the call returns
 				// variable B.
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarlinked","eeg",new string[]{"varLinkName"},new JSLocalField[]{new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarlinked","EdvVarLinked",new string[]{"varLinkName"},new JSLocalField[]{new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
 				false,false,
 				"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalue","eeh",new string[]{"varName"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("return value", typeof(object).TypeHandle, 1),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalue","EdvVarValue",new string[]{"varName"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("return value", typeof(object).TypeHandle, 1),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)},
 				false,false,
 				"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
 				// Array-valued serialized values come back as null, so callers never receive an
 				// array here.
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalueserialized","eei",new string[]{"varName"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("value", typeof(object).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarvalueserialized","EdvVarValueSerialized",new string[]{"varName"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("value", typeof(object).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 				false,false,
 				"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarname","eej",new string[]{"varName","edvSender"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),new JSLocalField("return value", typeof(string).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvarname","EdvVarName",new string[]{"varName","edvSender"},new JSLocalField[]{new JSLocalField("varName", typeof(string).TypeHandle, 0),new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),new JSLocalField("return value", typeof(string).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 				false,false,
 				"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
 				// When newName is missing, this returns the model-built variable itself. Otherwise
 				// it returns a clone under the new name, owned by the client.
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvnew","eek",new string[]{"source","newName"},new JSLocalField[]{new JSLocalField("source", typeof(object).TypeHandle, 0),new JSLocalField("newName", typeof(string).TypeHandle, 1),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)},
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvnew","EdvNew",new string[]{"source","newName"},new JSLocalField[]{new JSLocalField("source", typeof(object).TypeHandle, 0),new JSLocalField("newName", typeof(string).TypeHandle, 1),new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)},
 				false,false,
 				"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
 				// If args is missing, the caller's data is passed through. Otherwise a fresh
 				// EDVJSData is built from args.
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcode","eel",new string[]{"pvar","args"},new JSLocalField[]{new JSLocalField("pvar", typeof(object).TypeHandle, 0),new JSLocalField("args", typeof(object).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvcode","EdvCode",new string[]{"pvar","args"},new JSLocalField[]{new JSLocalField("pvar", typeof(object).TypeHandle, 0),new JSLocalField("args", typeof(object).TypeHandle, 1),new JSLocalField("return value", typeof(object).TypeHandle, 2),new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)},
 				false,false,
 				"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
 				// This loops for as long as the debugger keeps returning text to evaluate. Each
 				// result, or an "Error : " message, becomes the new localValues sent back on the
 				// next pause. When no data is present, debug id 0 is used.
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvDebugPause","eem",new string[]{"line","localValues","thisObject"},new JSLocalField[]{new JSLocalField("line", typeof(int).TypeHandle, 0),new JSLocalField("localValues", typeof(object).TypeHandle, 1),new JSLocalField("thisObject", typeof(object).TypeHandle, 2),new JSLocalField("toEval", typeof(string).TypeHandle, 3),new JSLocalField("msg:302", typeof(object).TypeHandle, 4),new JSLocalField("return value", typeof(object).TypeHandle, 5),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)},
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_LIEUDIT_DATATABLE_OPEN_ONCHECKING).TypeHandle,"edvDebugPause","EdvDebugPause",new string[]{"line","localValues","thisObject"},new JSLocalField[]{new JSLocalField("line", typeof(int).TypeHandle, 0),new JSLocalField("localValues", typeof(object).TypeHandle, 1),new JSLocalField("thisObject", typeof(object).TypeHandle, 2),new JSLocalField("toEval", typeof(string).TypeHandle, 3),new JSLocalField("msg:302", typeof(object).TypeHandle, 4),new JSLocalField("return value", typeof(object).TypeHandle, 5),new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)},
 				true,false,
 				"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}",
 				null,((INeedEngine)this).GetEngine());
@@ -242,7 +242,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object eee(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar) {
+		public static Object EdvCodeLinked(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar) {
 			// The nested functions have no closure of their own. They take the enclosing
 			// ValueFromScript frame from the parent of the top scope and read the client from slot
 			// 0 and the data from slot 2.
@@ -268,7 +268,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static EDV.EDVInterfaces.IVariable eef(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender) {
+		public static EDV.EDVInterfaces.IVariable EdvVar(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender) {
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			Object[] scopeVars = ((StackFrame)scope).localVars;
 			EDV.EDVInterfaces.IVariable result;
@@ -292,7 +292,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static EDV.EDVInterfaces.IVariable eeg(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName) {
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName) {
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			Object[] scopeVars = ((StackFrame)scope).localVars;
 			EDV.EDVInterfaces.IVariable result;
@@ -313,7 +313,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object eeh(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
+		public static Object EdvVarValue(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			Object[] scopeVars = ((StackFrame)scope).localVars;
 			Object result;
@@ -330,7 +330,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object eei(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
+		public static Object EdvVarValueSerialized(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			Object[] scopeVars = ((StackFrame)scope).localVars;
 			Object serializedValue;
@@ -358,14 +358,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static String eej(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender) {
+		public static String EdvVarName(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender) {
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			Object[] scopeVars = ((StackFrame)scope).localVars;
 			String result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)scopeVars[0];
 			EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)scopeVars[2];
 			scope.GetParent();
-			// This mirrors the lookup in eef, but returns only the variable's Name.
+			// This mirrors the lookup in EdvVar, but returns only the variable's Name.
 			if (!Microsoft.JScript.Equality.JScriptEquals((object)edvSender, (object)null)) {
 				result = edvSender[varName].Name;
 			}
@@ -381,7 +381,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static EDV.EDVInterfaces.IVariable eek(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName) {
+		public static EDV.EDVInterfaces.IVariable EdvNew(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName) {
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable result;
 			EDV.EDVServer.Client client = (EDV.EDVServer.Client)((StackFrame)scope).localVars[0];
@@ -399,7 +399,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object eel(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
+		public static Object EdvCode(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			Object[] scopeVars = ((StackFrame)scope).localVars;
 			Object result;
@@ -418,7 +418,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine )]
-		public static void eem(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject) {
+		public static void EdvDebugPause(Object jsthis, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject) {
 			Object errorValue = null;
 			Object returnValue = null;
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();

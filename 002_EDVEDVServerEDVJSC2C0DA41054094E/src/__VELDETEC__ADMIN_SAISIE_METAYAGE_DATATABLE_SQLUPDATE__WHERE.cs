@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Script-level echo. It turns booleans into "true" or "false", and undefined or
 				// null into "". It creates the shared builder on first use, so nothing is
 				// allocated until something is echoed.
-				echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "echo", "dvp", new string[]{"expr", "newLine"}, new JSLocalField[]{
+				echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "echo", "Echo", new string[]{"expr", "newLine"}, new JSLocalField[]{
 					new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), new JSLocalField("newLine", typeof(bool).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, @"function echo(expr, newLine : Boolean) : void {
 				switch(typeof(expr)){
 					case ""string"" : break;
@@ -96,13 +96,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}", null, ((INeedEngine) this).GetEngine());
 				// With args omitted the current edvJSData is passed on; otherwise a new EDVJSData
 				// is built from args.
-				edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocode", "dvq", new string[]{"pvar", "args"}, new JSLocalField[]{
+				edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[]{"pvar", "args"}, new JSLocalField[]{
 					new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null, ((INeedEngine) this).GetEngine());
 				// Resolves pvarlink to a variable name held in its value, then echoes that
 				// variable's code.
-				edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocodelinked", "dvr", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
+				edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 					new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
 				var varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
@@ -110,55 +110,55 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}", null, ((INeedEngine) this).GetEngine());
 				// Unlike edvechocodelinked, psubvar is always appended, even when the name already
 				// ends with it.
-				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcodelinked", "dvs", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
+				edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[]{"pvarlink", "psubvar"}, new JSLocalField[]{
 					new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null, ((INeedEngine) this).GetEngine());
 				// With a sender, the name is looked up relative to that variable; without one, it
 				// is resolved through the server.
-				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvar", "dvt", new string[]{"varName", "edvSender"}, new JSLocalField[]{
+				edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvar", "EdvVar", new string[]{"varName", "edvSender"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null, ((INeedEngine) this).GetEngine());
 				// Two-step lookup: the value of varLinkName is itself the name of the variable
 				// returned.
-				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarlinked", "dvu", new string[]{"varLinkName"}, new JSLocalField[]{
+				edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[]{"varLinkName"}, new JSLocalField[]{
 					new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null, ((INeedEngine) this).GetEngine());
-				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalue", "dvv", new string[]{"varName"}, new JSLocalField[]{
+				edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[]{"varName"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null, ((INeedEngine) this).GetEngine());
 				// Array-typed serialized values are reported as null, not returned.
-				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalueserialized", "dvw", new string[]{"varName"}, new JSLocalField[]{
+				edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[]{"varName"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarvalueserialized(varName : String)	{
 				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				if (value.GetType().IsArray)
 					return null;
 				return value;
 			}", null, ((INeedEngine) this).GetEngine());
-				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarname", "dvx", new string[]{"varName", "edvSender"}, new JSLocalField[]{
+				edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[]{"varName", "edvSender"}, new JSLocalField[]{
 					new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null, ((INeedEngine) this).GetEngine());
 				// Without newName the model variable is returned as is; with one, the client
 				// clones it under that name.
-				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvnew", "dvy", new string[]{"source", "newName"}, new JSLocalField[]{
+				edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvnew", "EdvNew", new string[]{"source", "newName"}, new JSLocalField[]{
 					new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, @"function edvnew(source, newName : String) : IVariable {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null, ((INeedEngine) this).GetEngine());
-				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcode", "dvz", new string[]{"pvar", "args"}, new JSLocalField[]{
+				edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvcode", "EdvCode", new string[]{"pvar", "args"}, new JSLocalField[]{
 					new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null, ((INeedEngine) this).GetEngine());
 				// Debug hook. It blocks in EDVDebug.Pause and evaluates each expression returned,
 				// until Pause returns null. The result, or "Error : " plus the message, is fed
 				// back as localValues on the next pause.
-				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvDebugPause", "dwa", new string[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
+				edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_METAYAGE_DATATABLE_SQLUPDATE__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[]{"line", "localValues", "thisObject"}, new JSLocalField[]{
 					new JSLocalField("line", typeof(int).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:284", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
 				var toEval : String;
 				while(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)
@@ -451,7 +451,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// or extends is the one Where returns.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static void dvp(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object expr, bool newLine)
+		public static void Echo(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object expr, bool newLine)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Text.StringBuilder _echocode;
@@ -516,7 +516,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// and it returns null because the code is echoed, not returned.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static System.String dvq(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args)
+		public static System.String EdvEchoCode(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -556,7 +556,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// "A.B.C", while "A.B.C" is left unchanged.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static void dvr(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar)
+		public static void EdvEchoCodeLinked(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -609,7 +609,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// suffix already present.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object dvs(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar)
+		public static System.Object EdvCodeLinked(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -634,7 +634,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Backing code of edvar. A non-null sender wins over a server-wide lookup.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable dvt(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -664,7 +664,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// used by the second.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable dvu(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varLinkName)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -689,7 +689,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Backing code of edvarvalue.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object dvv(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
+		public static System.Object EdvVarValue(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -712,7 +712,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// returned in its place.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object dvw(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
+		public static System.Object EdvVarValueSerialized(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -739,11 +739,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 		
 		/// <summary>
-		/// Backing code of edvarname; it takes the same sender-or-server choice as dvt and returns
+		/// Backing code of edvarname; it takes the same sender-or-server choice as EdvVar and returns
 		/// only the name.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static System.String dvx(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
+		public static System.String EdvVarName(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -772,7 +772,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Backing code of edvnew. A null newName returns the model variable without cloning it.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable dvy(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object source, System.String newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object source, System.String newName)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((StackFrame) parentScope).localVars[0];
@@ -797,7 +797,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Backing code of edvcode.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object dvz(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args)
+		public static System.Object EdvCode(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.Object[] parentLocals = ((StackFrame) parentScope).localVars;
@@ -820,7 +820,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// thisObject is null or DBNull, the caller's this is passed instead.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasStackFrame|JSFunctionAttributeEnum.HasEngine)]
-		public static void dwa(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, int line, System.Object localValues, System.Object thisObject)
+		public static void EdvDebugPause(System.Object _this, Microsoft.JScript.Vsa.VsaEngine engine, int line, System.Object localValues, System.Object thisObject)
 		{
 			ScriptObject parentScope = engine.ScriptObjectStackTop().GetParent();
 			System.String toEval;

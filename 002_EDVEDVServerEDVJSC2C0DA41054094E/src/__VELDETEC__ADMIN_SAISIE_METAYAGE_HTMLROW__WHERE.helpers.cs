@@ -10,7 +10,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     public partial class __VELDETEC__ADMIN_SAISIE_METAYAGE_HTMLROW__WHERE {
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static void dti(object @this, VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, VsaEngine v, object expr, bool newLine) {
             ScriptObject activationObjectParent1 = v.ScriptObjectStackTop().GetParent();
             // Slot 3 of the parent frame holds the page output buffer that this method appends to.
             // It is written back at the end, which matters when a new buffer is created below.
@@ -55,7 +55,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static string dtj(object @this, VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, VsaEngine v, object pvar, object args) {
             ScriptObject activationObjectParent3 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar1 = ((StackFrame)(activationObjectParent3)).localVars;
             string result = null;
@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static void dtk(object @this, VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar) {
             ScriptObject activationObjectParent7 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar5 = ((StackFrame)(activationObjectParent7)).localVars;
             object linkedCode;
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static object dtl(object @this, VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar) {
             ScriptObject activationObjectParent11 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar9 = ((StackFrame)(activationObjectParent11)).localVars;
             object result;
@@ -147,7 +147,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             activationObjectParent11.GetParent();
             LateBinding toStringBinding = new LateBinding("ToString");
             toStringBinding.obj = Convert.ToObject(edvServer.edvar(pvarlink, client, data).Value, v);
-            // Unlike dtk, psubvar is always appended here, even when the name already ends with
+            // Unlike EdvEchoCodeLinked, psubvar is always appended here, even when the name already ends with
             // it. For example, "A_x" with "_x" gives "A_x_x".
             result = edvServer.edvcode(
                         Convert.ToString(toStringBinding.Call(new object[0], false, false, v), true) + psubvar, client, data);
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static IVariable dtm(object @this, VsaEngine v, string varName, Variable edvSender) {
+        public static IVariable EdvVar(object @this, VsaEngine v, string varName, Variable edvSender) {
             ScriptObject activationObjectParent13 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar11 = ((StackFrame)(activationObjectParent13)).localVars;
             IVariable variable;
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static IVariable dtn(object @this, VsaEngine v, string varLinkName) {
+        public static IVariable EdvVarLinked(object @this, VsaEngine v, string varLinkName) {
             ScriptObject activationObjectParent15 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar13 = ((StackFrame)(activationObjectParent15)).localVars;
             IVariable variable;
@@ -204,7 +204,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static object dto(object @this, VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, VsaEngine v, string varName) {
             ScriptObject activationObjectParent17 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar15 = ((StackFrame)(activationObjectParent17)).localVars;
             object value;
@@ -221,7 +221,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static object dtp(object @this, VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName) {
             ScriptObject activationObjectParent19 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar17 = ((StackFrame)(activationObjectParent19)).localVars;
             object serialized;
@@ -252,7 +252,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static string dtq(object @this, VsaEngine v, string varName, Variable edvSender) {
+        public static string EdvVarName(object @this, VsaEngine v, string varName, Variable edvSender) {
             ScriptObject activationObjectParent21 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar19 = ((StackFrame)(activationObjectParent21)).localVars;
             string name;
@@ -273,7 +273,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static IVariable dtr(object @this, VsaEngine v, object source, string newName) {
+        public static IVariable EdvNew(object @this, VsaEngine v, object source, string newName) {
             ScriptObject activationObjectParent23 = v.ScriptObjectStackTop().GetParent();
             IVariable variable;
             Client client = ((Client)(((StackFrame)(activationObjectParent23)).localVars[0]));
@@ -292,14 +292,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine))]
-        public static object dts(object @this, VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, VsaEngine v, object pvar, object args) {
             ScriptObject activationObjectParent25 = v.ScriptObjectStackTop().GetParent();
             object[] activationObjectVar21 = ((StackFrame)(activationObjectParent25)).localVars;
             object result;
             Client client = ((Client)(activationObjectVar21[0]));
             EDVJSData data = ((EDVJSData)(activationObjectVar21[2]));
             activationObjectParent25.GetParent();
-            // Same as dtj but returns the snippet's result directly instead of passing it to a
+            // Same as EdvEchoCode but returns the snippet's result directly instead of passing it to a
             // callback. A null args reuses the current data.
             result = edvServer.edvcode(pvar, client,
                         ((args == null) ? (data) : new EDVJSData(args)));
@@ -312,7 +312,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine))]
-        public static void dtt(object @this, VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject) {
             object errorValue = null;
             object currentValue = null;
             ScriptObject activationObjectParent27 = v.ScriptObjectStackTop().GetParent();

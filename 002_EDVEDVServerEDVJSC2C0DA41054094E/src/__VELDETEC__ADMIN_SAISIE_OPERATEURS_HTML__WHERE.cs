@@ -73,14 +73,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	
 				// Each helper declares, after its parameters, the captured outer locals it reads
 				// through the parent frame.
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "echo", "dsv", new string[] {"expr", "newLine"}, new JSLocalField[] {
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "echo", "Echo", new string[] {"expr", "newLine"}, new JSLocalField[] {
 					new JSLocalField("expr", typeof(object).TypeHandle, 0),
 					new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
 					new JSLocalField("_echocode", typeof(StringBuilder).TypeHandle, 3)
 				}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvechocode", "dsw", new string[] {"pvar", "args"}, new JSLocalField[] {
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {"pvar", "args"}, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)
 				}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvechocodelinked", "dsx", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("varName", typeof(object).TypeHandle, 2),
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("echo", typeof(ScriptFunction).TypeHandle, 5)
 				}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvcodelinked", "dsy", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] {
 					new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 					new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -106,7 +106,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvar", "dsz", new string[] {"varName", "edvSender"}, new JSLocalField[] {
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {"varName", "edvSender"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -114,21 +114,21 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarlinked", "dta", new string[] {"varLinkName"}, new JSLocalField[] {
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {"varLinkName"}, new JSLocalField[] {
 					new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarvalue", "dtb", new string[] {"varName"}, new JSLocalField[] {
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {"varName"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("return value", typeof(object).TypeHandle, 1),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
 				}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarvalueserialized", "dtc", new string[] {"varName"}, new JSLocalField[] {
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("value", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarname", "dtd", new string[] {"varName", "edvSender"}, new JSLocalField[] {
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {"varName", "edvSender"}, new JSLocalField[] {
 					new JSLocalField("varName", typeof(string).TypeHandle, 0),
 					new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 					new JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -144,14 +144,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 				}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvnew", "dte", new string[] {"source", "newName"}, new JSLocalField[] {
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"}, new JSLocalField[] {
 					new JSLocalField("source", typeof(object).TypeHandle, 0),
 					new JSLocalField("newName", typeof(string).TypeHandle, 1),
 					new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 					new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 				}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
 				
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvcode", "dtf", new string[] {"pvar", "args"}, new JSLocalField[] {
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"}, new JSLocalField[] {
 					new JSLocalField("pvar", typeof(object).TypeHandle, 0),
 					new JSLocalField("args", typeof(object).TypeHandle, 1),
 					new JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				
 				// Unlike the other helpers, this one has its own stack frame, which the eval
 				// statements inside it use.
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvDebugPause", "dtg", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_OPERATEURS_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
 					new JSLocalField("line", typeof(int).TypeHandle, 0),
 					new JSLocalField("localValues", typeof(object).TypeHandle, 1),
 					new JSLocalField("thisObject", typeof(object).TypeHandle, 2),
@@ -269,7 +269,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region void echo(expr : Object, newLine : bool)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void dsv(object me, VsaEngine thisEngine, object expr, bool newLine) {
+		public static void Echo(object me, VsaEngine thisEngine, object expr, bool newLine) {
 					// The helper's own frame is on top of the stack, so its parent is the Where
 					// frame. Slot 3 of that frame holds the shared output buffer.
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
@@ -316,7 +316,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region string edvechocode(pvar : Object, args)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static string dsw(object me, VsaEngine thisEngine, object pvar, object args) {
+		public static string EdvEchoCode(object me, VsaEngine thisEngine, object pvar, object args) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -346,7 +346,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region void edvechocodelinked(pvarlink : String, psubvar : String)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void dsx(object me, VsaEngine thisEngine, string pvarlink, string psubvar) {
+		public static void EdvEchoCodeLinked(object me, VsaEngine thisEngine, string pvarlink, string psubvar) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -382,7 +382,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region Object edvcodelinked(pvarlink : String, psubvar : String)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object dsy(object me, VsaEngine thisEngine, string pvarlink, string psubvar) {
+		public static object EdvCodeLinked(object me, VsaEngine thisEngine, string pvarlink, string psubvar) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -406,7 +406,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region IVariable edvar(varName : String, edvSender : EDV.EDVServer.Variable)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable dsz(object me, VsaEngine thisEngine, string varName, EDV.EDVServer.Variable edvSender) {
+		public static EDV.EDVInterfaces.IVariable EdvVar(object me, VsaEngine thisEngine, string varName, EDV.EDVServer.Variable edvSender) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -432,7 +432,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region IVariable edvarlinked(varLinkName : String)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable dta(object me, VsaEngine thisEngine, string varLinkName) {
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object me, VsaEngine thisEngine, string varLinkName) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -456,7 +456,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region Object edvarvalue(varName : String)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object dtb(object me, VsaEngine thisEngine, string varName) {
+		public static object EdvVarValue(object me, VsaEngine thisEngine, string varName) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -476,7 +476,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region Object edvarvalueserialized(varName : String)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object dtc(object me, VsaEngine thisEngine, string varName) {
+		public static object EdvVarValueSerialized(object me, VsaEngine thisEngine, string varName) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -507,7 +507,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region String edvarname(varName : String, edvSender : EDV.EDVServer.Variable)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static string dtd(object me, VsaEngine thisEngine, string varName, EDV.EDVServer.Variable edvSender) {
+		public static string EdvVarName(object me, VsaEngine thisEngine, string varName, EDV.EDVServer.Variable edvSender) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -531,7 +531,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region IVariable edvnew(source, newName : String)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable dte(object me, VsaEngine thisEngine, object source, string newName) {
+		public static EDV.EDVInterfaces.IVariable EdvNew(object me, VsaEngine thisEngine, object source, string newName) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -555,7 +555,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region Object edvcode(pvar : Object, args)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object dtf(object me, VsaEngine thisEngine, object pvar, object args) {
+		public static object EdvCode(object me, VsaEngine thisEngine, object pvar, object args) {
 					ScriptObject activationObject = thisEngine.ScriptObjectStackTop().GetParent();
 					object[] localVars = ((StackFrame) activationObject).localVars;
 					EDV.EDVServer.Client edvClient_local = (EDV.EDVServer.Client) localVars[0];
@@ -575,7 +575,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		
 		#region void edvDebugPause(line : int, localValues : Object, thisObject : Object)
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-		public static void dtg(object me, VsaEngine thisEngine, int line, object localValues, object thisObject) {
+		public static void EdvDebugPause(object me, VsaEngine thisEngine, int line, object localValues, object thisObject) {
 					// On empile les variables locales car il faut que les instructions eval y aient accès.
 					
 					object msg = null, returnValue = null;

@@ -55,7 +55,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 // The nested script helpers are declared inside this call's frame so that script
                 // code can reach them by name through slots 3 to 11.
-                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "cfu", new String[]
+                ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[]
                 {
                     "pvarlink",
                     "psubvar"
@@ -68,7 +68,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
                 }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer" +
 ".edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() " + "+ psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "cfv", new String[]
+                ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvar", "EdvVar", new String[]
                 {
                     "varName",
                     "edvSender"
@@ -82,7 +82,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSe" +
 "nder != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.ed" +
 "var(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "cfw", new String[]
+                ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarlinked", "EdvVarLinked", new String[]
                 {
                     "varLinkName"
                 }, new JSLocalField[]
@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.ed" +
 "var(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), e" +
 "dvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "cfx", new String[]
+                ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalue", "EdvVarValue", new String[]
                 {
                     "varName"
                 }, new JSLocalField[]
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)
                 }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClie" +
 "nt, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "cfy", new String[]
+                ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new String[]
                 {
                     "varName"
                 }, new JSLocalField[]
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 ".edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value" +
 ".GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t" +
 "\t\t}", null, engine);
-                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "cfz", new String[]
+                ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvarname", "EdvVarName", new String[]
                 {
                     "varName",
                     "edvSender"
@@ -133,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edv" +
 "Sender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edv" +
 "Server.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "cga", new String[]
+                ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvnew", "EdvNew", new String[]
                 {
                     "source",
                     "newName"
@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == unde" +
 "fined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone" +
 "(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "cgb", new String[]
+                ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvcode", "EdvCode", new String[]
                 {
                     "pvar",
                     "args"
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(" +
 "pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n" +
 "\t\t\t}", null, engine);
-                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "cgc", new String[]
+                ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_SAISIE_TARE_DATATABLE_OPEN_ONCHANGED).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[]
                 {
                     "line",
                     "localValues",
@@ -446,7 +446,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// for client and script data instead of taking them as parameters.
         /// </summary>
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static Object cfu(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar)
+        public static Object EdvCodeLinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar)
         {
             // The caller's frame is one level up from the top of the stack. Client and script data
             // are read from its slots 0 and 2, so this depends on the slot layout set in
@@ -473,10 +473,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             @localVars[2] = edvjsdata;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cfu
+        } //EdvCodeLinked
         
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable cfv(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
+        public static EDV.EDVInterfaces.IVariable EdvVar(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] @localVars = ((StackFrame)scriptObject).localVars;
@@ -501,10 +501,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             @localVars[2] = edvjsdata;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cfv
+        } //EdvVar
         
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable cfw(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName)
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName)
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] @localVars = ((StackFrame)scriptObject).localVars;
@@ -525,10 +525,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             @localVars[2] = edvjsdata;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cfw
+        } //EdvVarLinked
         
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static Object cfx(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
+        public static Object EdvVarValue(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] @localVars = ((StackFrame)scriptObject).localVars;
@@ -543,10 +543,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             @localVars[2] = edvjsdata;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cfx
+        } //EdvVarValue
         
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static Object cfy(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
+        public static Object EdvVarValueSerialized(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] @localVars = ((StackFrame)scriptObject).localVars;
@@ -578,10 +578,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             @localVars[2] = edvjsdata;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cfy
+        } //EdvVarValueSerialized
         
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static String cfz(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
+        public static String EdvVarName(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] @localVars = ((StackFrame)scriptObject).localVars;
@@ -603,10 +603,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             @localVars[2] = edvjsdata;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cfz
+        } //EdvVarName
         
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable cga(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName)
+        public static EDV.EDVInterfaces.IVariable EdvNew(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName)
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable @return;
@@ -626,10 +626,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             ((StackFrame)scriptObject).localVars[0] = client;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cga
+        } //EdvNew
         
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-        public static Object cgb(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
+        public static Object EdvCode(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
         {
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
             Object[] @localVars = ((StackFrame)scriptObject).localVars;
@@ -646,14 +646,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             @localVars[2] = edvjsdata;
             scriptObject = scriptObject.GetParent();
             return @return;
-        } //cgb
+        } //EdvCode
         
         /// <summary>
         /// Debug pause helper: it blocks in the debugger and evaluates expressions sent back until
         /// told to resume.
         /// </summary>
         [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-        public static void cgc(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject)
+        public static void EdvDebugPause(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject)
         {
             Object msg = null, returnValue = null;
             ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
@@ -720,6 +720,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             localVars3[4] = msg;
             localVars3[5] = returnValue;
             localVars3[6] = edvjsdata;
-        } //cgc
+        } //EdvDebugPause
     }
 }

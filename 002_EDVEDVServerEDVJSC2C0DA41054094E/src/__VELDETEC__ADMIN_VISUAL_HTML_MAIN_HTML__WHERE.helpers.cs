@@ -17,7 +17,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void buj(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             // Every helper in this class reaches into the calling page's frame by slot: 0 holds
             // the Client, 2 the EDVJSData, 3 the output StringBuilder and 4 the output callback
             // function. Reordering the page's locals breaks all of them.
@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string buk(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             string __retval = default(string);
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void bul(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             object value = default(object);
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
@@ -119,12 +119,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         /// <summary>
-        /// Like bul, but psubvar is always concatenated, with no EndsWith check, and the result is
+        /// Like EdvEchoCodeLinked, EdvCode psubvar is always concatenated, with no EndsWith check, and the result is
         /// returned instead of being sent to the callback.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object bum(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
             global::EDV.EDVServer.EDVJSData data = ((global::EDV.EDVServer.EDVJSData)(parentVars[2]));
@@ -139,7 +139,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static global::EDV.EDVInterfaces.IVariable bun(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender) {
+        public static global::EDV.EDVInterfaces.IVariable EdvVar(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
             global::EDV.EDVServer.EDVJSData data = ((global::EDV.EDVServer.EDVJSData)(parentVars[2]));
@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static global::EDV.EDVInterfaces.IVariable buo(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static global::EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
             global::EDV.EDVServer.EDVJSData data = ((global::EDV.EDVServer.EDVJSData)(parentVars[2]));
@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object bup(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
             global::EDV.EDVServer.EDVJSData data = ((global::EDV.EDVServer.EDVJSData)(parentVars[2]));
@@ -176,12 +176,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         }
         
         /// <summary>
-        /// Returns the serialized value of the variable, but DBNull when that value's runtime type
+        /// Returns the serialized value of the variable, EdvCode DBNull when that value's runtime type
         /// is an array.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object buq(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             object __retval = default(object);
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
@@ -202,11 +202,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         /// <summary>
         /// Returns the Name of the resolved variable, using the same edvSender-or-page lookup as
-        /// bun.
+        /// EdvVar.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string bur(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
             global::EDV.EDVServer.EDVJSData data = ((global::EDV.EDVServer.EDVJSData)(parentVars[2]));
@@ -224,7 +224,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static global::EDV.EDVInterfaces.IVariable bus(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static global::EDV.EDVInterfaces.IVariable EdvNew(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars[0]));
             if ((newName == null)) {
                 return global::EDV.EDVServer.Variable.FromModel(source);
@@ -236,11 +236,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         /// <summary>
         /// Returns the result of running pvar as variable code. A non-null args replaces the page
-        /// data, as in buk.
+        /// data, as in EdvEchoCode.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object but(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             object[] parentVars = ((global::Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop().GetParent())).localVars;
             global::EDV.EDVServer.Client client = ((global::EDV.EDVServer.Client)(parentVars[0]));
             global::EDV.EDVServer.EDVJSData data = ((global::EDV.EDVServer.EDVJSData)(parentVars[2]));
@@ -249,12 +249,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         /// <summary>
         /// Unlike the other helpers this one also has its own stack frame (HasStackFrame), which
-        /// buu uses to let evaluated debugger code see its locals.
+        /// EdvDebugPause uses to let evaluated debugger code see its locals.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(((((global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame) 
                     | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static void buu(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object error = default(object);
             object spareLocal = default(object);
             string newLocalValues;

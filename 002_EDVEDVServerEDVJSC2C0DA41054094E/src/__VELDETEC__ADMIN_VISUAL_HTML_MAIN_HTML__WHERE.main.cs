@@ -40,7 +40,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             System.Text.StringBuilder _echocode = null;
             Microsoft.JScript.ScriptFunction echo = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "echo", 
-                    "buj", 
+                    "Echo", 
                     new string[] {
                         "expr", 
                         "newLine"}, new Microsoft.JScript.JSLocalField[] {
@@ -62,7 +62,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvechocode", 
-                    "buk", 
+                    "EdvEchoCode", 
                     new string[] {
                         "pvar", 
                         "args"}, new Microsoft.JScript.JSLocalField[] {
@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvechocodelinked", 
-                    "bul", 
+                    "EdvEchoCodeLinked", 
                     new string[] {
                         "pvarlink", 
                         "psubvar"}, new Microsoft.JScript.JSLocalField[] {
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvcodelinked", 
-                    "bum", 
+                    "EdvCodeLinked", 
                     new string[] {
                         "pvarlink", 
                         "psubvar"}, new Microsoft.JScript.JSLocalField[] {
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvar", 
-                    "bun", 
+                    "EdvVar", 
                     new string[] {
                         "varName", 
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
@@ -119,7 +119,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarlinked", 
-                    "buo", 
+                    "EdvVarLinked", 
                     new string[] {
                         "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarvalue", 
-                    "bup", 
+                    "EdvVarValue", 
                     new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarvalueserialized", 
-                    "buq", 
+                    "EdvVarValueSerialized", 
                     new string[] {
                         "varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -156,7 +156,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvarname", 
-                    "bur", 
+                    "EdvVarName", 
                     new string[] {
                         "varName", 
                         "edvSender"}, new Microsoft.JScript.JSLocalField[] {
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvnew", 
-                    "bus", 
+                    "EdvNew", 
                     new string[] {
                         "source", 
                         "newName"}, new Microsoft.JScript.JSLocalField[] {
@@ -183,7 +183,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvcode", 
-                    "but", 
+                    "EdvCode", 
                     new string[] {
                         "pvar", 
                         "args"}, new Microsoft.JScript.JSLocalField[] {
@@ -196,7 +196,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, 
                     "edvDebugPause", 
-                    "buu", 
+                    "EdvDebugPause", 
                     new string[] {
                         "line", 
                         "localValues", 

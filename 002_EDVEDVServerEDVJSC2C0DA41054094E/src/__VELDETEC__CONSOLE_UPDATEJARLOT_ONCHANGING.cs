@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // Each helper is declared with its script text and the static method it maps to.
                 // The parameter and local slot order here must match the bs* method that
                 // implements it.
-                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcodelinked", "bsf", new string[] {
+                edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(String).TypeHandle, 0),
@@ -89,7 +89,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvar", "bsg", new string[] {
+                edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -97,26 +97,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarlinked", "bsh", new string[] {
+                edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                             "varLinkName"}, new JSLocalField[] {
                             new JSLocalField("varLinkName", typeof(String).TypeHandle, 0),
                             new JSLocalField("return value", typeof(IVariable).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalue", "bsi", new string[] {
+                edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 1),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 2),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalueserialized", "bsj", new string[] {
+                edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                             "varName"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
                             new JSLocalField("value", typeof(Object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarname", "bsk", new string[] {
+                edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                             "varName",
                             "edvSender"}, new JSLocalField[] {
                             new JSLocalField("varName", typeof(String).TypeHandle, 0),
@@ -124,14 +124,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(String).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvnew", "bsl", new string[] {
+                edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(Object).TypeHandle, 0),
                             new JSLocalField("newName", typeof(String).TypeHandle, 1),
                             new JSLocalField("return value", typeof(IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcode", "bsm", new string[] {
+                edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
@@ -139,9 +139,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
-                // The true flag gives this helper its own stack frame. bsn relies on that frame
+                // The true flag gives this helper its own stack frame. EdvDebugPause relies on that frame
                 // for eval, unlike the other helpers.
-                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvDebugPause", "bsn", new string[] {
+                edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__CONSOLE_UPDATEJARLOT_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new JSLocalField[] {
@@ -351,7 +351,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object bsf(object @this, VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar) {
             // Each nested helper reads the client and data from the enclosing ValueFromScript
             // frame, not from parameters. It must run while that frame is on the engine stack.
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -378,7 +378,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static IVariable bsg(object @this, VsaEngine v, string varName, Variable edvSender) {
+        public static IVariable EdvVar(object @this, VsaEngine v, string varName, Variable edvSender) {
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] scopeVars = ((StackFrame)(scope)).localVars;
             IVariable edvar;
@@ -403,7 +403,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static IVariable bsh(object @this, VsaEngine v, string varLinkName) {
+        public static IVariable EdvVarLinked(object @this, VsaEngine v, string varLinkName) {
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] scopeVars = ((StackFrame)(scope)).localVars;
             IVariable edvar;
@@ -425,7 +425,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object bsi(object @this, VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, VsaEngine v, string varName) {
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] scopeVars = ((StackFrame)(scope)).localVars;
             object edvarvalue;
@@ -443,7 +443,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object bsj(object @this, VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName) {
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] scopeVars = ((StackFrame)(scope)).localVars;
             object value;
@@ -476,14 +476,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static string bsk(object @this, VsaEngine v, string varName, Variable edvSender) {
+        public static string EdvVarName(object @this, VsaEngine v, string varName, Variable edvSender) {
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] scopeVars = ((StackFrame)(scope)).localVars;
             string edvarname;
             Client edvClient = ((Client)(scopeVars[0]));
             EDVJSData edvJSData = ((EDVJSData)(scopeVars[2]));
             scope.GetParent();
-            // This is the same sender rule as in bsg, but it returns only the resolved variable's
+            // This is the same sender rule as in EdvVar, but it returns only the resolved variable's
             // Name.
             if (!Equality.JScriptEquals(edvSender, null)) {
                 edvarname = edvSender[varName].Name;
@@ -501,7 +501,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static IVariable bsl(object @this, VsaEngine v, object source, string newName) {
+        public static IVariable EdvNew(object @this, VsaEngine v, object source, string newName) {
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             IVariable edvnew;
             Client edvClient = ((Client)(((StackFrame)(scope)).localVars[0]));
@@ -522,7 +522,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     (JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)))]
-        public static object bsm(object @this, VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, VsaEngine v, object pvar, object args) {
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] scopeVars = ((StackFrame)(scope)).localVars;
             object edvcode;
@@ -543,7 +543,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | 
                     ((JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame) 
                         | JSFunctionAttributeEnum.HasEngine)))]
-        public static void bsn(object @this, VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject) {
             object msg = default(object);
             object returnValue = default(object);
             ScriptObject scope = v.ScriptObjectStackTop().GetParent();

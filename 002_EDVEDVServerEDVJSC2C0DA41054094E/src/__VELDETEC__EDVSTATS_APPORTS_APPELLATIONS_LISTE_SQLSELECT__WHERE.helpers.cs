@@ -15,7 +15,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// enclosing frame, then stores the buffer back so later calls append to the same text.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static void hft(Object @this, VsaEngine v, Object expr, bool newLine)
+		public static void Echo(Object @this, VsaEngine v, Object expr, bool newLine)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -72,7 +72,7 @@ __jsThis1.GetParent();
 		/// used. The return value is always null.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static String hfu(Object @this, VsaEngine v, Object pvar, Object args)
+		public static String EdvEchoCode(Object @this, VsaEngine v, Object pvar, Object args)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -121,7 +121,7 @@ return __result;
 		/// function in slot 4.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static void hfv(Object @this, VsaEngine v, String pvarlink, String psubvar)
+		public static void EdvEchoCodeLinked(Object @this, VsaEngine v, String pvarlink, String psubvar)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -179,11 +179,11 @@ __jsThis3.GetParent();
 	
 	
 		/// <summary>
-		/// Like hfv but always appends psubvar to the text without checking its ending, and returns
+		/// Like EdvEchoCodeLinked but always appends psubvar to the text without checking its ending, and returns
 		/// the evaluation result instead of passing it to a script function.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object hfw(Object @this, VsaEngine v, String pvarlink, String psubvar)
+		public static Object EdvCodeLinked(Object @this, VsaEngine v, String pvarlink, String psubvar)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -210,7 +210,7 @@ return __edvJSComplete;
 		/// with the current client and script data.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static IVariable hfx(Object @this, VsaEngine v, String varName, Variable edvSender)
+		public static IVariable EdvVar(Object @this, VsaEngine v, String varName, Variable edvSender)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -243,7 +243,7 @@ return __result;
 		/// the variable that is returned.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static IVariable hfy(Object @this, VsaEngine v, String varLinkName)
+		public static IVariable EdvVarLinked(Object @this, VsaEngine v, String varLinkName)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -269,7 +269,7 @@ return __result;
 		/// Returns only the value of the named variable, not the variable itself.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object hfz(Object @this, VsaEngine v, String varName)
+		public static Object EdvVarValue(Object @this, VsaEngine v, String varName)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -294,7 +294,7 @@ return __result;
 		/// array.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object hga(Object @this, VsaEngine v, String varName)
+		public static Object EdvVarValueSerialized(Object @this, VsaEngine v, String varName)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -328,7 +328,7 @@ return __result;
 		/// otherwise through edvar.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static String hgb(Object @this, VsaEngine v, String varName, Variable edvSender)
+		public static String EdvVarName(Object @this, VsaEngine v, String varName, Variable edvSender)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -361,7 +361,7 @@ return __result;
 		/// is cloned under that name through the client.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static IVariable hgc(Object @this, VsaEngine v, Object source, String newName)
+		public static IVariable EdvNew(Object @this, VsaEngine v, Object source, String newName)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -388,7 +388,7 @@ return __result;
 		
 		// Eval the given JS code
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine )]
-		public static Object hgd(Object @this, VsaEngine v, Object pvar, Object args)
+		public static Object EdvCode(Object @this, VsaEngine v, Object pvar, Object args)
 		{
 ScriptObject stackFrame = v.ScriptObjectStackTop();
 ScriptObject __jsThis = stackFrame.GetParent();
@@ -415,7 +415,7 @@ return __result;
 		/// next pause. A null query ends the loop and resumes the script.
 		/// </summary>
 		[JSFunction( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine )]
-		public static void hge(Object @this, VsaEngine v, int line, Object localValues, Object thisObject)
+		public static void EdvDebugPause(Object @this, VsaEngine v, int line, Object localValues, Object thisObject)
 		{
 Object __obj = null, __err = null;
 ScriptObject __jsThis = v.ScriptObjectStackTop().GetParent();

@@ -50,14 +50,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     new JSLocalField("return value", typeof(object).TypeHandle, 25)}, engine);
             try {
                 System.Text.StringBuilder _echocode = null;
-                Microsoft.JScript.ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "echo", "cvx", new System.String[] {
+                Microsoft.JScript.ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "echo", "Echo", new System.String[] {
                         "expr",
                         "newLine"}, new JSLocalField[] {
                         new JSLocalField("expr", typeof(Object).TypeHandle, 0),
                         new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
                         new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                         new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvechocode", "cvy", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new System.String[] {
                         "pvar",
                         "args"}, new JSLocalField[] {
                         new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "cvz", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new System.String[] {
                         "pvarlink",
                         "psubvar"}, new JSLocalField[] {
                         new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -75,7 +75,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                         new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "cwa", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new System.String[] {
                         "pvarlink",
                         "psubvar"}, new JSLocalField[] {
                         new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvar", "cwb", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvar", "EdvVar", new System.String[] {
                         "varName",
                         "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -91,26 +91,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "cwc", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new System.String[] {
                         "varLinkName"}, new JSLocalField[] {
                         new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "cwd", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new System.String[] {
                         "varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new JSLocalField("return value", typeof(Object).TypeHandle, 1),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "cwe", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new System.String[] {
                         "varName"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new JSLocalField("value", typeof(Object).TypeHandle, 1),
                         new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarname", "cwf", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvarname", "EdvVarName", new System.String[] {
                         "varName",
                         "edvSender"}, new JSLocalField[] {
                         new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -118,14 +118,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(string).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvnew", "cwg", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvnew", "EdvNew", new System.String[] {
                         "source",
                         "newName"}, new JSLocalField[] {
                         new JSLocalField("source", typeof(Object).TypeHandle, 0),
                         new JSLocalField("newName", typeof(string).TypeHandle, 1),
                         new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvcode", "cwh", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvcode", "EdvCode", new System.String[] {
                         "pvar",
                         "args"}, new JSLocalField[] {
                         new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
@@ -133,7 +133,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                         new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "cwi", new System.String[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new System.String[] {
                         "line",
                         "localValues",
                         "thisObject"}, new JSLocalField[] {

@@ -10,7 +10,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 	public partial class __VELDETEC__EDVSTATS_FINJOURNEE_LISTE_SQLSELECT__WHERE
 	{
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static void cvx(object @this, VsaEngine v, object expr, bool newLine)
+		public static void Echo(object @this, VsaEngine v, object expr, bool newLine)
 		{
 			// The output buffer lives in slot 3 of the enclosing script frame, not in this
 			// helper's own frame.
@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static string cvy(object @this, VsaEngine v, object pvar, object args)
+		public static string EdvEchoCode(object @this, VsaEngine v, object pvar, object args)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -114,7 +114,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static void cvz(object @this, VsaEngine v, string pvarlink, string psubvar)
+		public static void EdvEchoCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -158,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static object cwa(object @this, VsaEngine v, string pvarlink, string psubvar)
+		public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static EDV.EDVInterfaces.IVariable cwb(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -204,7 +204,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static EDV.EDVInterfaces.IVariable cwc(object @this, VsaEngine v, string varLinkName)
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, VsaEngine v, string varLinkName)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -224,7 +224,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static object cwd(object @this, VsaEngine v, string varName)
+		public static object EdvVarValue(object @this, VsaEngine v, string varName)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -240,7 +240,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static object cwe(object @this, VsaEngine v, string varName)
+		public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -271,7 +271,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static string cwf(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+		public static string EdvVarName(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -294,7 +294,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static EDV.EDVInterfaces.IVariable cwg(object @this, VsaEngine v, object source, string newName)
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, VsaEngine v, object source, string newName)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -316,7 +316,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static object cwh(object @this, VsaEngine v, object pvar, object args)
+		public static object EdvCode(object @this, VsaEngine v, object pvar, object args)
 		{
 			ScriptObject Here=v.ScriptObjectStackTop().GetParent();
 			object[] locals=((StackFrame)Here).localVars;
@@ -334,7 +334,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		}
 
 		[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject|Microsoft.JScript.JSFunctionAttributeEnum.IsNested|Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame|Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)] 
-		public static void cwi(object @this, VsaEngine v, int line, object localValues, object thisObject)
+		public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject)
 		{
 			object @__ob = null;
 			object @__ob0 = null;

@@ -5,7 +5,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     public partial class __VELDETEC__EDVSTATS_FINJOURNEE_VISUAL_HTML__WHERE {
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void csa(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             // Slot 3 of the enclosing frame holds the page's StringBuilder. It is read at the
             // start and stored back at the end, because a new builder may be created when the slot
             // holds DBNull.
@@ -61,7 +61,7 @@ __stackFrame127.GetParent();
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string csb(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject __stackFrame111 = v.ScriptObjectStackTop().GetParent();
 object[] __locals112 = ((Microsoft.JScript.StackFrame)(object)__stackFrame111).localVars;
 string __ret113 = default(string);
@@ -98,7 +98,7 @@ return __ret113;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void csc(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject __stackFrame63 = v.ScriptObjectStackTop().GetParent();
 object[] __locals64 = ((Microsoft.JScript.StackFrame)(object)__stackFrame63).localVars;
 object __cse5;
@@ -145,7 +145,7 @@ __stackFrame138.GetParent();
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object csd(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject __stackFrame57 = v.ScriptObjectStackTop().GetParent();
 object[] __locals58 = ((Microsoft.JScript.StackFrame)(object)__stackFrame57).localVars;
 object __ret59;
@@ -165,7 +165,7 @@ return __ret59;
         }
 
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable cse(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject __stackFrame20 = v.ScriptObjectStackTop().GetParent();
 object[] __locals21 = ((Microsoft.JScript.StackFrame)(object)__stackFrame20).localVars;
 EDV.EDVInterfaces.IVariable __ret22;
@@ -190,7 +190,7 @@ return __ret22;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable csf(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject __stackFrame37 = v.ScriptObjectStackTop().GetParent();
 object[] __locals38 = ((Microsoft.JScript.StackFrame)(object)__stackFrame37).localVars;
 EDV.EDVInterfaces.IVariable __ret39;
@@ -209,7 +209,7 @@ __stackFrame144.GetParent();
 return __ret39;
         }
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object csg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject __stackFrame19 = v.ScriptObjectStackTop().GetParent();
 object[] __locals175 = ((Microsoft.JScript.StackFrame)(object)__stackFrame19).localVars;
 object __ret176 = default(object);
@@ -227,7 +227,7 @@ return __ret176;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object csh(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject __stackFrame200 = v.ScriptObjectStackTop().GetParent();
 object[] __locals201 = ((Microsoft.JScript.StackFrame)(object)__stackFrame200).localVars;
 object value;
@@ -251,7 +251,7 @@ return __ret202;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string csi(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject __stackFrame60 = v.ScriptObjectStackTop().GetParent();
 object[] __locals61 = ((Microsoft.JScript.StackFrame)(object)__stackFrame60).localVars;
 string __ret62 = default(string);
@@ -273,7 +273,7 @@ __stackFrame150.GetParent();
 return __ret62;
         }
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable csj(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject __stackFrame23 = v.ScriptObjectStackTop().GetParent();
 object[] __locals24 = ((Microsoft.JScript.StackFrame)(object)__stackFrame23).localVars;
 EDV.EDVInterfaces.IVariable __ret25;
@@ -293,7 +293,7 @@ return __ret25;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object csk(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject __stackFrame121 = v.ScriptObjectStackTop().GetParent();
 object[] __locals122 = ((Microsoft.JScript.StackFrame)(object)__stackFrame121).localVars;
 object __ret123;
@@ -311,7 +311,7 @@ return __ret123;
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | (Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void csl(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object thisZ = null;
 object undefThis = null;
 Microsoft.JScript.ScriptObject __stackFrame0 = v.ScriptObjectStackTop().GetParent();

@@ -95,7 +95,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "echo",
-                        "bgy",
+                        "Echo",
                         new string[]
                             {
                                 "expr",
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvechocode",
-                        "bgz",
+                        "EdvEchoCode",
                         new string[]
                             {
                                 "pvar",
@@ -158,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvechocodelinked",
-                        "bha",
+                        "EdvEchoCodeLinked",
                         new string[]
                             {
                                 "pvarlink",
@@ -188,7 +188,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvcodelinked",
-                        "bhb",
+                        "EdvCodeLinked",
                         new string[]
                             {
                                 "pvarlink",
@@ -215,7 +215,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvar",
-                        "bhc",
+                        "EdvVar",
                         new string[]
                             {
                                 "varName",
@@ -245,7 +245,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarlinked",
-                        "bhd",
+                        "EdvVarLinked",
                         new string[]
                             {
                                 "varLinkName"
@@ -271,7 +271,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarvalue",
-                        "bhe",
+                        "EdvVarValue",
                         new string[]
                             {
                                 "varName"
@@ -296,7 +296,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarvalueserialized",
-                        "bhf",
+                        "EdvVarValueSerialized",
                         new string[]
                             {
                                 "varName"
@@ -325,7 +325,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvarname",
-                        "bhg",
+                        "EdvVarName",
                         new string[]
                             {
                                 "varName",
@@ -353,7 +353,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvnew",
-                        "bhh",
+                        "EdvNew",
                         new string[]
                             {
                                 "source",
@@ -380,7 +380,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvcode",
-                        "bhi",
+                        "EdvCode",
                         new string[]
                             {
                                 "pvar",
@@ -407,7 +407,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(
                         typeof(__VELDETEC__EDVSTATS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle,
                         "edvDebugPause",
-                        "bhj",
+                        "EdvDebugPause",
                         new string[]
                             {
                                 "line",
@@ -735,7 +735,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static void bgy(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
         {
             // echo keeps its buffer in slot 3 of the enclosing Where frame, not in a local. That
             // lets every call append to the same StringBuilder.
@@ -816,7 +816,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static string bgz(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             string return_ln_0 = null;
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
@@ -875,7 +875,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static void bha(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
             object[] vars_ln_0 = ((Microsoft.JScript.StackFrame)(object)parent_ln_0).localVars;
@@ -950,7 +950,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static object bhb(
+        public static object EdvCodeLinked(
             object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
         {
             object return_ln_0;
@@ -985,7 +985,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable bhc(
+        public static EDV.EDVInterfaces.IVariable EdvVar(
             object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             EDV.EDVInterfaces.IVariable return_ln_0;
@@ -1020,7 +1020,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable bhd(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName)
         {
             EDV.EDVInterfaces.IVariable return_ln_0;
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
@@ -1058,7 +1058,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static object bhe(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             object return_ln_0;
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
@@ -1082,7 +1082,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static object bhf(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName)
         {
             object return_ln_0;
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
@@ -1122,7 +1122,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static string bhg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             string return_ln_0;
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
@@ -1153,7 +1153,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable bhh(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
         {
             EDV.EDVInterfaces.IVariable return_ln_0;
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
@@ -1182,7 +1182,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
             JSFunctionAttributeEnum.HasEngine)]
-        public static object bhi(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
         {
             object return_ln_0;
             ScriptObject parent_ln_0 = v.ScriptObjectStackTop().GetParent();
@@ -1208,7 +1208,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [JSFunctionAttribute(
             JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame |
             JSFunctionAttributeEnum.HasEngine)]
-        public static void bhj(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
         {
             object msg = null;
             object returnValue = null;

@@ -61,7 +61,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new Microsoft.JScript.JSLocalField("lVar", typeof(object).TypeHandle, 16),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 17)}, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
             try {
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcodelinked", "lby", new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServ" +
                                 "er.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Va" +
                                 "lue.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvar", "lbz", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -83,7 +83,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "riable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[v" +
                                 "arName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, ed" +
                                 "vJSData);\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarlinked", "lca", new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -92,14 +92,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvC" +
                                 "lient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t" +
                                 "\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalue", "lcb", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edv" +
                                 "ar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalueserialized", "lcc", new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "dvServer.edvar(varName, edvClient, edvJSData).ValueSerialized" +
                                 ";\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;" +
                                 "\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarname", "lcd", new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[va" +
                                 "rName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, ed" +
                                 "vJSData).Name;\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvnew", "lce", new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 "Name == undefined) return Variable.FromModel(source);\r\n\t\t\t\tre" +
                                 "turn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t" +
                                 "\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcode", "lcf", new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -140,7 +140,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.e" +
                                 "dvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJ" +
                                 "SData(args));\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvDebugPause", "lcg", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__GLOBAL_VISUAL_WIN_CTRLPOSTE_REPOSITION_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -378,7 +378,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static System.Object lby(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static System.Object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             // Shared shape of the nested helpers below: take edvClient from slot 0 and edvJSData
             // from slot 2 of the enclosing ValueFromScript frame, do the work, then store both
             // back into that frame.
@@ -404,7 +404,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static EDV.EDVInterfaces.IVariable lbz(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] field = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             EDV.EDVInterfaces.IVariable return_value_of_this_function;
@@ -427,7 +427,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static EDV.EDVInterfaces.IVariable lca(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] field = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             EDV.EDVInterfaces.IVariable return_value_of_this_function;
@@ -448,7 +448,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static System.Object lcb(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static System.Object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] field = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object return_value_of_this_function;
@@ -466,7 +466,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static System.Object lcc(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static System.Object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] field = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object return_value_of_this_function;
@@ -499,7 +499,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static string lcd(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] field = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             string return_value_of_this_function;
@@ -522,7 +522,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static EDV.EDVInterfaces.IVariable lce(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, string newName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable return_value_of_this_function;
             // Only the client slot is read and written back, since this helper never uses
@@ -543,7 +543,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static System.Object lcf(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args) {
+        public static System.Object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             System.Object[] field = ((Microsoft.JScript.StackFrame)(scope)).localVars;
             System.Object return_value_of_this_function;
@@ -564,7 +564,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunctionAttribute((((Microsoft.JScript.JSFunctionAttributeEnum.HasEngine | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.IsNested))]
-        public static void lcg(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, System.Object localValues, System.Object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, System.Object localValues, System.Object thisObject) {
             System.Object msg = null;
             System.Object return_value_of_this_function = null;
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();

@@ -80,7 +80,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // local fields (edvClient, edvJSData) are bound to the enclosing frame, not to
                 // call arguments, so the helpers always act for the current client and script
                 // data.
-                edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcodelinked", "kxt", new string [] {
+                edvcodelinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string [] {
                             "pvarlink", 
                             "psubvar"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0), 
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "e.ToString() + psubvar, edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarFunction;
-                edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvar", "kxu", new string [] {
+                edvarFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string [] {
                             "varName", 
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarlinkedFunction;
-                edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarlinked", "kxv", new string [] {
+                edvarlinkedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string [] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), 
@@ -115,7 +115,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "ta).Value.ToString(), edvClient, edvJSData);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueFunction;
-                edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalue", "kxw", new string [] {
+                edvarvalueFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1), 
@@ -124,7 +124,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarvalueserializedFunction;
-                edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalueserialized", "kxx", new string [] {
+                edvarvalueserializedFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string [] {
                             "varName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1), 
@@ -138,7 +138,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn value;\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvarnameFunction;
-                edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarname", "kxy", new string [] {
+                edvarnameFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string [] {
                             "varName", 
                             "edvSender"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0), 
@@ -151,7 +151,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvnewFunction;
-                edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvnew", "kxz", new string [] {
+                edvnewFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string [] {
                             "source", 
                             "newName"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0), 
@@ -162,7 +162,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvcodeFunction;
-                edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcode", "kya", new string [] {
+                edvcodeFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string [] {
                             "pvar", 
                             "args"}, new Microsoft.JScript.JSLocalField [] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0), 
@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             " : new EDVJSData(args));\r\n" +
                             "\t\t\t}", null, engine);
                 Microsoft.JScript.ScriptFunction edvDebugPauseFunction;
-                edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvDebugPause", "kyb", new string [] {
+                edvDebugPauseFunction = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_DATASOURCE_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string [] {
                             "line", 
                             "localValues", 
                             "thisObject"}, new Microsoft.JScript.JSLocalField [] {
@@ -435,7 +435,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// parent frame.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object kxt(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject scope;
             object result;
             EDV.EDVServer.Client edvClient;
@@ -467,7 +467,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// Otherwise it is resolved through the server for the current client and script data.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable kxu(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope;
             EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client edvClient;
@@ -498,7 +498,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// the name of the variable to return.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable kxv(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName) {
             Microsoft.JScript.ScriptObject scope;
             EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client edvClient;
@@ -525,7 +525,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// only, never through a sender.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object kxw(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
             Microsoft.JScript.ScriptObject scope;
             object result;
             EDV.EDVServer.Client edvClient;
@@ -549,7 +549,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// is replaced by DBNull, which stands for the script's null.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object kxx(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName) {
             Microsoft.JScript.ScriptObject scope;
             object value = default(object);
             object result;
@@ -584,7 +584,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// sender-or-server rule as edvar.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string kxy(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope;
             string result;
             EDV.EDVServer.Client edvClient;
@@ -614,7 +614,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// client, so only slot 0 is read and written back.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable kxz(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName) {
             Microsoft.JScript.ScriptObject scope;
             EDV.EDVInterfaces.IVariable result;
             EDV.EDVServer.Client edvClient;
@@ -639,7 +639,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// EDVJSData wrapping them.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object kya(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args) {
             Microsoft.JScript.ScriptObject scope;
             object result;
             EDV.EDVServer.Client edvClient;
@@ -665,7 +665,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// scope, passing the result back as localValues, until Pause returns null.
         /// </summary>
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void kyb(object @this, Microsoft.JScript.Vsa.VsaEngine engine, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine engine, int line, object localValues, object thisObject) {
             string toEval;
             object msg = default(object);
             object result = default(object);

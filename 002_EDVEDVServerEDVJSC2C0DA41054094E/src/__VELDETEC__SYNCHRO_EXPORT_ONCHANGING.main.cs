@@ -54,60 +54,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 40)}, engine);
             try {
                 object[] locals = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvcodelinked", "kvp", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvar", "kvq", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarlinked", "kvr", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false,
                         "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarvalue", "kvs", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false,
                         "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarvalueserialized", "kvt", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarname", "kvu", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvnew", "kvv", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false,
                         "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvcode", "kvw", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvDebugPause", "kvx", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),
@@ -138,20 +138,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 System.DateTime maxUIDDate = default(System.DateTime);
                 System.Text.StringBuilder sql = null, sqlColumns = null;
                 // The script's inner functions: arrConcat(dest, src), copyRows(dest, src) and dataTableArray(dt).
-                Microsoft.JScript.ScriptFunction arrConcat = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "arrConcat", "kvy", new string[] {"dest", "src"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction arrConcat = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "arrConcat", "ArrConcat", new string[] {"dest", "src"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("dest", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("src", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("i", typeof(int).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 3)}, false, false,
                         "function arrConcat(dest, src){\r\n\t\t\tfor(var i : int = 0; i < src.length; ++i)\r\n\t\t\t\tdest.push(src[i]);\r\n\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction copyRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "copyRows", "kvz", new string[] {"dest", "src"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction copyRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "copyRows", "CopyRows", new string[] {"dest", "src"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("dest", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("src", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("row", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("newRow", typeof(System.Data.DataRow).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 4)}, false, false,
                         "function copyRows(dest, src){\r\n\t\t\tif(!(src instanceof DataTable)) {\r\n\t\t\t\tedvServer.Error = src;\r\n\t\t\t\treturn dest;\r\n\t\t\t}\r\n\t\t\tif(!dest) return src;\r\n\t\t\tfor(var row in src.Rows){\r\n\t\t\t\tvar newRow : DataRow = dest.NewRow();\r\n\t\t\t\tnewRow.ItemArray = row.ItemArray;\r\n\t\t\t\tdest.Rows.Add(newRow);\r\n\t\t\t}\r\n\t\t\treturn dest;\r\n\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction dataTableArray = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "dataTableArray", "kwa", new string[] {"dt"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction dataTableArray = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_ONCHANGING).TypeHandle, "dataTableArray", "DataTableArray", new string[] {"dt"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("dt", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("jso", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("row", typeof(object).TypeHandle, 2),

@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				StringBuilder _echocode = (StringBuilder)null;
 
-				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "jzc", new string[2]
+				ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "echo", "Echo", new string[2]
 				{
 					"expr",
 					"newLine"
@@ -100,7 +100,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				else _echocode.Append(expr);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "jzd", new string[2]
+				ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[2]
 				{
 					"pvar",
 					"args"
@@ -116,7 +116,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "jze", new string[2]
+				ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[2]
 				{
 					"pvarlink",
 					"psubvar"
@@ -134,7 +134,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "jzf", new string[2]
+				ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[2]
 				{
 					"pvarlink",
 					"psubvar"
@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "jzg", new string[2]
+				ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvar", "EdvVar", new string[2]
 				{
 					"varName",
 					"edvSender"
@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "jzh", new string[1]
+				ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[1]
 				{
 					"varLinkName"
 				}, new JSLocalField[4]
@@ -178,7 +178,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "jzi", new string[1]
+				ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[1]
 				{
 					"varName"
 				}, new JSLocalField[4]
@@ -191,7 +191,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "jzj", new string[1]
+				ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[1]
 				{
 					"varName"
 				}, new JSLocalField[5]
@@ -208,7 +208,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return value;
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "jzk", new string[2]
+				ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[2]
 				{
 					"varName",
 					"edvSender"
@@ -224,7 +224,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "jzl", new string[2]
+				ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvnew", "EdvNew", new string[2]
 				{
 					"source",
 					"newName"
@@ -239,7 +239,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "jzm", new string[2]
+				ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvcode", "EdvCode", new string[2]
 				{
 					"pvar",
 					"args"
@@ -254,7 +254,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", (VsaEngine)null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 
-				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "jzn", new string[3]
+				ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_RELATIONS_VISUAL_CLIENTRELATIONS_VISUAL_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[3]
 				{
 					"line",
 					"localValues",
@@ -497,7 +497,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// "". Example: echo(true) appends "true"; echo(null, true) appends only a line break.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void jzc(object @this, VsaEngine v, object expr, bool newLine){
+		public static void Echo(object @this, VsaEngine v, object expr, bool newLine){
 			// The enclosing Where frame sits one level above this helper's own scope. That is
 			// where the shared builder lives.
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
@@ -568,7 +568,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// EDVJSData. The returned string is always null because the output goes through echo.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static string jzd(object @this, VsaEngine v, object pvar, object args){
+		public static string EdvEchoCode(object @this, VsaEngine v, object pvar, object args){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			object[] locals = ((StackFrame)scope).localVars;
 			string result = null;
@@ -613,7 +613,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// ".List" gives "Orders.List"; value "Orders.List" stays unchanged.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void jze(object @this, VsaEngine v, string pvarlink, string psubvar){
+		public static void EdvEchoCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			object[] locals = ((StackFrame)scope).localVars;
 			object varName;
@@ -680,7 +680,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// null psubvar adds nothing under C# string concatenation.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object jzf(object @this, VsaEngine v, string pvarlink, string psubvar){
+		public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			object result;
 			object[] locals = ((StackFrame)scope).localVars;
@@ -705,7 +705,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// indexer. Otherwise it is resolved through the server using the current client and data.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jzg(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable result;
 			object[] locals = ((StackFrame)scope).localVars;
@@ -737,7 +737,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// item B.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jzh(object @this, VsaEngine v, string varLinkName){
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, VsaEngine v, string varLinkName){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable result;
 			object[] locals = ((StackFrame)scope).localVars;
@@ -762,7 +762,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Body of edvarvalue. It returns the raw Value of the named item with no conversion.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object jzi(object @this, VsaEngine v, string varName){
+		public static object EdvVarValue(object @this, VsaEngine v, string varName){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			object result;
 			object[] locals = ((StackFrame)scope).localVars;
@@ -785,7 +785,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// DBNull (script null). Any other value is returned as is.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object jzj(object @this, VsaEngine v, string varName){
+		public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			object[] locals = ((StackFrame)scope).localVars;
 			Client edvClient;
@@ -818,7 +818,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Name.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static string jzk(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
+		public static string EdvVarName(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 
 			string result;
@@ -851,7 +851,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// through the client.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable jzl(object @this, VsaEngine v, object source, string newName){
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, VsaEngine v, object source, string newName){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable result;
 			Client edvClient;
@@ -879,7 +879,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// the caller's data; anything else is wrapped in a new EDVJSData.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static object jzm(object @this, VsaEngine v, object pvar, object args){
+		public static object EdvCode(object @this, VsaEngine v, object pvar, object args){
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();
 			object result;
 			object[] locals = ((StackFrame)scope).localVars;
@@ -904,7 +904,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// its last expression.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-		public static void jzn(object @this, VsaEngine v, int line, object localValues, object thisObject){
+		public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject){
 			object msg = null;
 			object returnValue = null;
 			ScriptObject scope = v.ScriptObjectStackTop().GetParent();

@@ -49,7 +49,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 			// Declares the script-level echo. Each call appends text to the buffer in slot 3 and
 			// creates the buffer on first use. A nested function writes that slot, never this
 			// method's local, so the local has to be reloaded from the frame after each call.
-			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "imi", new System.String [] { "expr", "newLine" }, new JSLocalField [] { new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3) }, false, false, @"function echo(expr, newLine : Boolean) : void {
+			ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "echo", "Echo", new System.String [] { "expr", "newLine" }, new JSLocalField [] { new JSLocalField("expr", typeof(System.Object).TypeHandle, 0), new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3) }, false, false, @"function echo(expr, newLine : Boolean) : void {
 				switch(typeof(expr)){
 					case ""string"" : break;
 					case ""boolean"" : expr = expr ? ""true"" : ""false""; break;
@@ -64,59 +64,59 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 			}", null,((INeedEngine) this).GetEngine());
 			// Runs a variable's code and echoes the result. If no args are passed, the caller's
 			// own data object is reused; otherwise a new data object is built from args.
-			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "imj", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5) }, false, false, @"function edvechocode(pvar : Object, args) : String {
+			ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5) }, false, false, @"function edvechocode(pvar : Object, args) : String {
 				echo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));
 			}", null,((INeedEngine) this).GetEngine());
 			// Echoes the code of a variable whose name is stored in another variable. psubvar is
 			// appended only when it is given and the name does not already end with it.
-			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "imk", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5) }, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
+			ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("varName", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4), new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5) }, false, false, @"function edvechocodelinked(pvarlink : String, psubvar : String){
 				var varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();
 				if(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;
 				echo(edvServer.edvcode(varName, edvClient, edvJSData));
 			}", null,((INeedEngine) this).GetEngine());
 			// Unlike the echoing variant, this always appends psubvar to the linked name and
 			// returns the code result instead of echoing it.
-			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "iml", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
+			ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new System.String [] { "pvarlink", "psubvar" }, new JSLocalField [] { new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0), new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcodelinked(pvarlink : String, psubvar : String) : Object {
 				return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 			}", null,((INeedEngine) this).GetEngine());
 			// When a sender is given, the name is resolved relative to that sender. Otherwise it
 			// goes through the server lookup with the current client and data.
-			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "imm", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
+			ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvar", "EdvVar", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {
 				if (edvSender != undefined) return edvSender[varName];
 				return edvServer.edvar(varName, edvClient, edvJSData);
 			}", null,((INeedEngine) this).GetEngine());
 			// Resolves the variable in two hops. The first lookup's value, as a string, is the
 			// name used for the second lookup.
-			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "imn", new System.String [] { "varLinkName" }, new JSLocalField [] { new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
+			ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new System.String [] { "varLinkName" }, new JSLocalField [] { new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarlinked(varLinkName : String) : IVariable {				
 				return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 			}", null,((INeedEngine) this).GetEngine());
-			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "imo", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarvalue(varName : String) {
+			ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("return value", typeof(System.Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, @"function edvarvalue(varName : String) {
 				return edvServer.edvar(varName, edvClient, edvJSData).Value;
 			}", null,((INeedEngine) this).GetEngine());
 			// Array-valued serialized values come back as null, so callers only ever get scalar
 			// serialized values.
-			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "imp", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarvalueserialized(varName : String)	{
+			ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new System.String [] { "varName" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("value", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarvalueserialized(varName : String)	{
 				var value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
 				if (value.GetType().IsArray)
 					return null;
 				return value;
 			}", null,((INeedEngine) this).GetEngine());
-			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "imq", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
+			ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvarname", "EdvVarName", new System.String [] { "varName", "edvSender" }, new JSLocalField [] { new JSLocalField("varName", typeof(System.String).TypeHandle, 0), new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(System.String).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {
 				if (edvSender != undefined) return edvSender[varName].Name;
 				return edvServer.edvar(varName, edvClient, edvJSData).Name;
 			}", null,((INeedEngine) this).GetEngine());
 			// Without newName the model is returned as is. With a name, it is cloned under that
 			// name through the client.
-			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "imr", new System.String [] { "source", "newName" }, new JSLocalField [] { new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, false, @"function edvnew(source, newName : String) : IVariable {
+			ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new System.String [] { "source", "newName" }, new JSLocalField [] { new JSLocalField("source", typeof(System.Object).TypeHandle, 0), new JSLocalField("newName", typeof(System.String).TypeHandle, 1), new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3) }, false, false, @"function edvnew(source, newName : String) : IVariable {
 				if (newName == undefined) return Variable.FromModel(source);
 				return edvClient.Clone(Variable.FromModel(source), newName);
 			}", null,((INeedEngine) this).GetEngine());
-			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "ims", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcode(pvar : Object, args) : Object {
+			ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new System.String [] { "pvar", "args" }, new JSLocalField [] { new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0), new JSLocalField("args", typeof(System.Object).TypeHandle, 1), new JSLocalField("return value", typeof(System.Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, @"function edvcode(pvar : Object, args) : Object {
 				return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 			}", null,((INeedEngine) this).GetEngine());
 			// The debug pause loops for as long as the debugger keeps sending expressions. Each
 			// result, or an error text, becomes the localValues shown at the next pause.
-			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "imt", new System.String [] { "line", "localValues", "thisObject" }, new JSLocalField [] { new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:569", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6) }, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
+			ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new System.String [] { "line", "localValues", "thisObject" }, new JSLocalField [] { new JSLocalField("line", typeof(System.Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2), new JSLocalField("toEval", typeof(System.String).TypeHandle, 3), new JSLocalField("msg:569", typeof(System.Object).TypeHandle, 4), new JSLocalField("return value", typeof(System.Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6) }, true, false, @"function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {
 				var toEval : String;
 				while(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)
 					try {	localValues = eval(toEval, ""unsafe""); } 
@@ -310,7 +310,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 	// BEGIN NESTED FUNCTIONS
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static void imi(Object this1, VsaEngine v, Object expr, bool newLine)
+	public static void Echo(Object this1, VsaEngine v, Object expr, bool newLine)
 	{
 		// The buffer lives in the caller's frame, one level up, in slot 3. It is read here and
 		// written back at the end of this method.
@@ -379,7 +379,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static String imj(Object this1, VsaEngine v, Object pvar, Object args)
+	public static String EdvEchoCode(Object this1, VsaEngine v, Object pvar, Object args)
 	{
 		// Client, data and the echo function are taken from the caller's frame, slots 0, 2 and 4.
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
@@ -418,7 +418,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static void imk(Object this1, VsaEngine v, String pvarlink, String psubvar)
+	public static void EdvEchoCodeLinked(Object this1, VsaEngine v, String pvarlink, String psubvar)
 	{
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars3 = ((StackFrame)((ScriptObject) localvarso2)).localVars;
@@ -468,7 +468,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static Object iml(Object this1, VsaEngine v, String pvarlink, String psubvar)
+	public static Object EdvCodeLinked(Object this1, VsaEngine v, String pvarlink, String psubvar)
 	{
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		Object [] localvars3 = ((StackFrame)((ScriptObject) localvarso2)).localVars;
@@ -490,7 +490,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static EDV.EDVInterfaces.IVariable imm(Object this1, VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
+	public static EDV.EDVInterfaces.IVariable EdvVar(Object this1, VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
 	{
 		EDV.EDVInterfaces.IVariable return_value;
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
@@ -517,7 +517,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static EDV.EDVInterfaces.IVariable imn(Object this1, VsaEngine v, String varLinkName)
+	public static EDV.EDVInterfaces.IVariable EdvVarLinked(Object this1, VsaEngine v, String varLinkName)
 	{
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
@@ -539,7 +539,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static Object imo(Object this1, VsaEngine v, String varName)
+	public static Object EdvVarValue(Object this1, VsaEngine v, String varName)
 	{
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
@@ -559,7 +559,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static Object imp(Object this1, VsaEngine v, String varName)
+	public static Object EdvVarValueSerialized(Object this1, VsaEngine v, String varName)
 	{
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
@@ -588,7 +588,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static String imq(Object this1, VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
+	public static String EdvVarName(Object this1, VsaEngine v, String varName, EDV.EDVServer.Variable edvSender)
 	{
 		ScriptObject localvarso1 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars2 = ((StackFrame) ((ScriptObject)localvarso1)).localVars;
@@ -614,7 +614,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static EDV.EDVInterfaces.IVariable imr(Object this1, VsaEngine v, Object source, String newName)
+	public static EDV.EDVInterfaces.IVariable EdvNew(Object this1, VsaEngine v, Object source, String newName)
 	{
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		EDV.EDVInterfaces.IVariable return_value;
@@ -637,7 +637,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-	public static Object ims(Object this1, VsaEngine v, Object pvar, Object args)
+	public static Object EdvCode(Object this1, VsaEngine v, Object pvar, Object args)
 	{
 		ScriptObject localvarso2 = v.ScriptObjectStackTop().GetParent();
 		Object[] localvars3 = ((StackFrame) ((ScriptObject)localvarso2)).localVars;
@@ -655,7 +655,7 @@ public class __VELDETEC__SYSTEM_DB_IMPORT_VISUAL_HTML_HEAD__WHERE: JSCVariable
 	}
 
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-	public static void imt(Object this1, VsaEngine v, int line, Object localValues, Object thisObject)
+	public static void EdvDebugPause(Object this1, VsaEngine v, int line, Object localValues, Object thisObject)
 	{
 		Object msg = null, returnValue = null;
 		ScriptObject localvarso7 = v.ScriptObjectStackTop().GetParent();

@@ -181,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.FunctionDeclaration
 						.JScriptFunctionDeclaration(
 							typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-							"edvcodelinked", "ifp",
+							"edvcodelinked", "EdvCodeLinked",
 							new string[2] { "pvarlink", "psubvar" },
 							new JSLocalField[5]
 							{
@@ -198,7 +198,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvar =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvar", "ifq",
+						"edvar", "EdvVar",
 						new string[2] { "varName", "edvSender" }, new JSLocalField[5]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -216,7 +216,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarlinked =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarlinked", "ifr",
+						"edvarlinked", "EdvVarLinked",
 						new string[1] { "varLinkName" }, new JSLocalField[4]
 						{
 							new JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
@@ -232,7 +232,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarvalue =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarvalue", "ifs", new string[1] { "varName" },
+						"edvarvalue", "EdvVarValue", new string[1] { "varName" },
 						new JSLocalField[4]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -246,7 +246,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarvalueserialized =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarvalueserialized", "ift",
+						"edvarvalueserialized", "EdvVarValueSerialized",
 						new string[1] { "varName" }, new JSLocalField[5]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -261,7 +261,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvarname =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvarname", "ifu",
+						"edvarname", "EdvVarName",
 						new string[2] { "varName", "edvSender" }, new JSLocalField[5]
 						{
 							new JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -278,7 +278,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvnew =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvnew", "ifv", new string[2] { "source", "newName" },
+						"edvnew", "EdvNew", new string[2] { "source", "newName" },
 						new JSLocalField[4]
 						{
 							new JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -292,7 +292,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvcode =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvcode", "ifw", new string[2] { "pvar", "args" },
+						"edvcode", "EdvCode", new string[2] { "pvar", "args" },
 						new JSLocalField[5]
 						{
 							new JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -307,7 +307,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				ScriptFunction edvDebugPause =
 					FunctionDeclaration.JScriptFunctionDeclaration(
 						typeof(__VELDETEC__SYSTEM_EDVAPPLI_DATA_SAVE_ONCHANGING).TypeHandle,
-						"edvDebugPause", "ifx",
+						"edvDebugPause", "EdvDebugPause",
 						new string[3] { "line", "localValues", "thisObject" }, new JSLocalField[7]
 						{
 							new JSLocalField("line", typeof(int).TypeHandle, 0),
@@ -496,7 +496,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static object ifp(object @this, VsaEngine v, string pvarlink,
+		public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink,
 			string psubvar)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
@@ -524,7 +524,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable ifq(object @this, VsaEngine v,
+		public static EDV.EDVInterfaces.IVariable EdvVar(object @this, VsaEngine v,
 			string varName, EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
@@ -553,7 +553,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable ifr(object @this, VsaEngine v,
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, VsaEngine v,
 			string varLinkName)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
@@ -580,7 +580,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static object ifs(object @this, VsaEngine v, string varName)
+		public static object EdvVarValue(object @this, VsaEngine v, string varName)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
@@ -599,7 +599,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static object ift(object @this, VsaEngine v, string varName)
+		public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
@@ -631,7 +631,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static string ifu(object @this, VsaEngine v, string varName,
+		public static string EdvVarName(object @this, VsaEngine v, string varName,
 			EDV.EDVServer.Variable edvSender)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
@@ -659,7 +659,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable ifv(object @this, VsaEngine v, object source,
+		public static EDV.EDVInterfaces.IVariable EdvNew(object @this, VsaEngine v, object source,
 			string newName)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
@@ -686,7 +686,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasEngine)]
-		public static object ifw(object @this, VsaEngine v, object pvar, object args)
+		public static object EdvCode(object @this, VsaEngine v, object pvar, object args)
 		{
 			ScriptObject scriptObject = v.ScriptObjectStackTop().GetParent();
 			object[] localVars = ((StackFrame)(object)scriptObject).localVars;
@@ -709,7 +709,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested |
 			JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-		public static void ifx(object @this, VsaEngine v, int line, object localValues,
+		public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues,
 			object thisObject)
 		{
 			object msg = default(object);

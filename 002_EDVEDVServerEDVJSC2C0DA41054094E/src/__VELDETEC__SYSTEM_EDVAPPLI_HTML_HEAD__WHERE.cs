@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}, ((INeedEngine)this).GetEngine());
 			
 			try {			
-				Microsoft.JScript.ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "echo", "hxd", new string[] {"expr", "newLine"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction echo = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "echo", "Echo", new string[] {"expr", "newLine"}, new JSLocalField[] 
 					{new JSLocalField("expr", typeof(System.Object).TypeHandle, 0),
 					 new JSLocalField("newLine", typeof(System.Boolean).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "hxe", new string[] {"pvar", "args"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvechocode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {"pvar", "args"}, new JSLocalField[] 
 					{new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
 					 new JSLocalField("args", typeof(System.Object).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(System.String).TypeHandle, 2),
@@ -92,7 +92,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "hxf", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvechocodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] 
 					{new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
 					 new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
 					 new JSLocalField("varName", typeof(System.Object).TypeHandle, 2),
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "hxg", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"}, new JSLocalField[] 
 					{new JSLocalField("pvarlink", typeof(System.String).TypeHandle, 0),
 					 new JSLocalField("psubvar", typeof(System.String).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -113,7 +113,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvar", "hxh", new string[] {"varName", "edvSender"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {"varName", "edvSender"}, new JSLocalField[] 
 					{new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 					 new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -123,7 +123,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "hxi", new string[] {"varLinkName"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {"varLinkName"}, new JSLocalField[] 
 					{new JSLocalField("varLinkName", typeof(System.String).TypeHandle, 0),
 					 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
 					 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
@@ -132,7 +132,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "hxj", new string[] {"varName"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {"varName"}, new JSLocalField[] 
 					{new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 					 new JSLocalField("return value", typeof(System.Object).TypeHandle, 1),
 					 new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "hxk", new string[] {"varName"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"}, new JSLocalField[] 
 					{new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 					 new JSLocalField("value", typeof(System.Object).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -151,7 +151,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarname", "hxl", new string[] {"varName", "edvSender"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {"varName", "edvSender"}, new JSLocalField[] 
 					{new JSLocalField("varName", typeof(System.String).TypeHandle, 0),
 					 new JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(System.String).TypeHandle, 2),
@@ -161,7 +161,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvnew", "hxm", new string[] {"source", "newName"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"}, new JSLocalField[] 
 					{new JSLocalField("source", typeof(System.Object).TypeHandle, 0),
 					 new JSLocalField("newName", typeof(System.String).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvcode", "hxn", new string[] {"pvar", "args"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"}, new JSLocalField[] 
 					{new JSLocalField("pvar", typeof(System.Object).TypeHandle, 0),
 					 new JSLocalField("args", typeof(System.Object).TypeHandle, 1),
 					 new JSLocalField("return value", typeof(System.Object).TypeHandle, 2),
@@ -180,7 +180,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					 false, 					
 				"function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", (EDV.EDVServer.Variable)null, ((INeedEngine)this).GetEngine());
 				
-				Microsoft.JScript.ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "hxo", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] 
+				Microsoft.JScript.ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_EDVAPPLI_HTML_HEAD__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] 
 					{new JSLocalField("line", typeof(System.Int32).TypeHandle, 0),
 					 new JSLocalField("localValues", typeof(System.Object).TypeHandle, 1),
 					 new JSLocalField("thisObject", typeof(System.Object).TypeHandle, 2),
@@ -477,7 +477,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// "true"; echo(null, true) appends only a line break.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void hxd (Object _edvjsc_this, VsaEngine _edvjsc_v, Object expr, Boolean newLine) {
+		public static void Echo (Object _edvjsc_this, VsaEngine _edvjsc_v, Object expr, Boolean newLine) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_vw.GetParent();
 		{
@@ -540,7 +540,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// so the declared string result is always null.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static string hxe (Object _edvjsc_this, VsaEngine _edvjsc_v, Object pvar, Object args) {
+		public static string EdvEchoCode (Object _edvjsc_this, VsaEngine _edvjsc_v, Object pvar, Object args) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -583,7 +583,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// code is rendered and echoed.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static void hxf (Object _edvjsc_this, VsaEngine _edvjsc_v, String pvarlink, String psubvar) {
+		public static void EdvEchoCodeLinked (Object _edvjsc_this, VsaEngine _edvjsc_v, String pvarlink, String psubvar) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -635,7 +635,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// echoed.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object hxg (Object _edvjsc_this, VsaEngine _edvjsc_v, String pvarlink, String psubvar) {
+		public static System.Object EdvCodeLinked (Object _edvjsc_this, VsaEngine _edvjsc_v, String pvarlink, String psubvar) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -661,7 +661,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// it is resolved on the server for this client and request.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable hxh (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName, EDV.EDVServer.Variable edvSender) {
+		public static EDV.EDVInterfaces.IVariable EdvVar (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName, EDV.EDVServer.Variable edvSender) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -693,7 +693,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// the name of the second.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable hxi (Object _edvjsc_this, VsaEngine _edvjsc_v, String varLinkName) {
+		public static EDV.EDVInterfaces.IVariable EdvVarLinked (Object _edvjsc_this, VsaEngine _edvjsc_v, String varLinkName) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -718,7 +718,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Compiled body of edvarvalue: returns only the Value of the resolved variable.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object hxj (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName) {
+		public static System.Object EdvVarValue (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -742,7 +742,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// array.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object hxk (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName) {
+		public static System.Object EdvVarValueSerialized (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -775,7 +775,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Compiled body of edvarname: same lookup rule as edvar, but returns only the Name.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static String hxl (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName, EDV.EDVServer.Variable edvSender) {
+		public static String EdvVarName (Object _edvjsc_this, VsaEngine _edvjsc_v, String varName, EDV.EDVServer.Variable edvSender) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -807,7 +807,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// one it returns a copy cloned under that name for this client.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static EDV.EDVInterfaces.IVariable hxm (Object _edvjsc_this, VsaEngine _edvjsc_v, System.Object source, String newName) {
+		public static EDV.EDVInterfaces.IVariable EdvNew (Object _edvjsc_this, VsaEngine _edvjsc_v, System.Object source, String newName) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -837,7 +837,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// echoing it.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-		public static System.Object hxn (Object _edvjsc_this, VsaEngine _edvjsc_v, System.Object pvar, System.Object args) {
+		public static System.Object EdvCode (Object _edvjsc_this, VsaEngine _edvjsc_v, System.Object pvar, System.Object args) {
 			ScriptObject _edvjsc_vw = _edvjsc_v.ScriptObjectStackTop();
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();
 		{
@@ -862,7 +862,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		/// Pause ends the pause.
 		/// </summary>
 		[JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-		public static void hxo (Object _edvjsc_this, VsaEngine _edvjsc_v, Int32 line, System.Object localValues, System.Object thisObject) {
+		public static void EdvDebugPause (Object _edvjsc_this, VsaEngine _edvjsc_v, Int32 line, System.Object localValues, System.Object thisObject) {
 			object _edvjsc_L_msg = null;
 			object _edvjsc_L_retval = null;
 		  ScriptObject _edvjsc_parent = _edvjsc_v.ScriptObjectStackTop().GetParent();

@@ -4,7 +4,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 
 public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static object gfg(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
+ public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar){
   // Every helper reads client from slot 0 and evtVar from slot 2 of the enclosing frame. The slot
   // layout of that frame must stay in this order.
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
@@ -26,7 +26,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static global::EDV.EDVInterfaces.IVariable gfh(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender){
+ public static global::EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender){
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsLocalScope=((Microsoft.JScript.StackFrame)__jsParentScope).localVars;
   global::EDV.EDVInterfaces.IVariable result;
@@ -48,7 +48,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static global::EDV.EDVInterfaces.IVariable gfi(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName){
+ public static global::EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName){
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsLocalScope=((Microsoft.JScript.StackFrame)__jsParentScope).localVars;
   global::EDV.EDVServer.Client client=(global::EDV.EDVServer.Client)l__jsLocalScope[0];
@@ -66,7 +66,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static object gfj(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
+ public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsLocalScope=((Microsoft.JScript.StackFrame)__jsParentScope).localVars;
   global::EDV.EDVServer.Client client=(global::EDV.EDVServer.Client)l__jsLocalScope[0];
@@ -82,7 +82,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static object gfk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
+ public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName){
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsLocalScope=((Microsoft.JScript.StackFrame)__jsParentScope).localVars;
   object result;
@@ -90,7 +90,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
   global::EDV.EDVServer.EDVJSData evtVar=(global::EDV.EDVServer.EDVJSData)l__jsLocalScope[2];
   object @this_=(__jsParentScope.GetParent());
   result=global::EDV.EDVServer.edvServer.edvar(varName,client,evtVar).ValueSerialized;
-  // Array results are returned as DBNull, so callers of gfk only get scalar serialized values.
+  // Array results are returned as DBNull, so callers of EdvVarValueSerialized only get scalar serialized values.
   // This test goes through late-bound GetType().IsArray on the value read from ValueSerialized.
   object output=(global::Microsoft.JScript.Convert.ToBoolean((new global::Microsoft.JScript.LateBinding("IsArray"){obj=global::Microsoft.JScript.Convert.ToObject((new global::Microsoft.JScript.LateBinding("GetType"){obj=global::Microsoft.JScript.Convert.ToObject(result,v)}).Call(new object[]{},false,false,v),v)}).GetNonMissingValue(),true)) ? (System.DBNull.Value) : (result);
   Microsoft.JScript.ScriptObject __jsExitScope=v.ScriptObjectStackTop().GetParent();
@@ -102,13 +102,13 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static string gfl(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender){
+ public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, global::EDV.EDVServer.Variable edvSender){
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsLocalScope=((Microsoft.JScript.StackFrame)__jsParentScope).localVars;
   global::EDV.EDVServer.Client client=(global::EDV.EDVServer.Client)l__jsLocalScope[0];
   global::EDV.EDVServer.EDVJSData evtVar=(global::EDV.EDVServer.EDVJSData)l__jsLocalScope[2];
   object @this_=(__jsParentScope.GetParent());
-  // Same sender fallback as gfh, but only the Name is returned.
+  // Same sender fallback as EdvVar, but only the Name is returned.
   string result=((!global::Microsoft.JScript.Equality.JScriptEquals(edvSender,null))?((edvSender[varName].Name)):((global::EDV.EDVServer.edvServer.edvar(varName,client,evtVar).Name)));
   Microsoft.JScript.ScriptObject __jsExitScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsExitLocals=((Microsoft.JScript.StackFrame)__jsExitScope).localVars;
@@ -119,7 +119,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static global::EDV.EDVInterfaces.IVariable gfm(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName){
+ public static global::EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName){
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsLocalScope=((Microsoft.JScript.StackFrame)__jsParentScope).localVars;
   global::EDV.EDVInterfaces.IVariable result;
@@ -138,7 +138,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine)]
- public static object gfn(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
+ public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args){
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();
   object[] l__jsLocalScope=((Microsoft.JScript.StackFrame)__jsParentScope).localVars;
   global::EDV.EDVServer.Client client=(global::EDV.EDVServer.Client)l__jsLocalScope[0];
@@ -156,7 +156,7 @@ public partial class __VELDETEC__SYSTEM_EDVAPPLI_WATCHDOG_ONCHANGING{
  }
  
  [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject|JSFunctionAttributeEnum.IsNested|JSFunctionAttributeEnum.HasEngine|JSFunctionAttributeEnum.HasStackFrame)]
- public static void gfo(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject){
+ public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject){
   string result;string js;object __jsException=null;object __jsResult=null;
   global::EDV.EDVServer.EDVJSData evtVar;
   Microsoft.JScript.ScriptObject __jsParentScope=v.ScriptObjectStackTop().GetParent();

@@ -11,7 +11,7 @@ using EDV.EDVServer;
 using EDV.EDVServer.EDVJSC;
     
 	/// <summary>
-	/// This class is the executable form of one engine script that prints the styling the web
+	/// This class is the executable form EdvVarName one engine script that prints the styling the web
 	/// variable's CSS helper chooses for the sending element. It inherits from JSCVariable and
 	/// attaches itself to the parent variable when constructed.
 	/// </summary>
@@ -21,7 +21,7 @@ using EDV.EDVServer.EDVJSC;
 		
 		
 		/// <summary>
-		/// This holds the script text this class executes. The body of Where must keep matching it,
+		/// This holds the script text this class executes. The body EdvVarName Where must keep matching it,
 		/// because the frame layout and the helper set are derived from it.
 		/// </summary>
 		public static object _edvjsc_source = @"echo(edv[""{WEB}""].CSS.Where(edvSender));";
@@ -45,7 +45,7 @@ using EDV.EDVServer.EDVJSC;
 		
 		
 		/// <summary>
-		/// The instance is bound to the parent of v, not to v itself. me is assigned before the
+		/// The instance is bound to the parent EdvVarName v, not to v itself. me is assigned before the
 		/// null-like check, so it is set even when there is no parent.
 		/// </summary>
 		public __VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE(EDV.EDVServer.Variable v, EDV.EDVServer.Client edvClient)
@@ -60,7 +60,7 @@ using EDV.EDVServer.EDVJSC;
 			{
 				return;
 			}
-			// Registering here makes this instance the script object of the parent variable. A
+			// Registering here makes this instance the script object EdvVarName the parent variable. A
 			// second construction for the same parent replaces the first one.
 			base.me.jscObject = ((EDV.EDVServer.EDVJSC.JSCVariable)(this));
 		}
@@ -71,9 +71,9 @@ using EDV.EDVServer.EDVJSC;
 		{
 			object returnValue = default(object);
 			// Every nested helper below reads and writes this frame by slot number, not by name.
-			// The order of these fields is a contract: slot 0 is edvClient, 2 is edvJSData, 3 is
+			// The order EdvVarName these fields is a contract: slot 0 is edvClient, 2 is edvJSData, 3 is
 			// _echocode and 4 is echo. Reordering or inserting a field would make the static
-			// helpers nx through oi cast the wrong objects.
+			// helpers Echo through EdvDebugPause cast the wrong objects.
 			global::Microsoft.JScript.StackFrame.PushStackFrameForMethod(this, new global::Microsoft.JScript.JSLocalField[] {
 					new global::Microsoft.JScript.JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 0),
 					new global::Microsoft.JScript.JSLocalField("edvSender", typeof(global::EDV.EDVServer.Variable).TypeHandle, 1),
@@ -100,7 +100,7 @@ using EDV.EDVServer.EDVJSC;
 				// Each helper is created as a nested script function over this method's frame. Its
 				// JSLocalField list names the outer slots it reaches, which is why echo lists
 				// _echocode and the lookup helpers list edvClient and edvJSData.
-				global::Microsoft.JScript.ScriptFunction echo = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "nx", new string[] {
+				global::Microsoft.JScript.ScriptFunction echo = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "echo", "Echo", new string[] {
 						"expr",
 						"newLine"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("expr", typeof(object).TypeHandle, 0),
@@ -116,7 +116,7 @@ using EDV.EDVServer.EDVJSC;
 					"\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n" +
 					"\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n" +
 					"\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvechocode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "ny", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvechocode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
 						"pvar",
 						"args"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -127,7 +127,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n" +
 					"\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n" +
 					"\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvechocodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "nz", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvechocodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -139,7 +139,7 @@ using EDV.EDVServer.EDVJSC;
 					"varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r" +
 					"\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t" +
 					"\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "oa", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvcodelinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
 						"pvarlink",
 						"psubvar"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -149,7 +149,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t" +
 					"\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Valu" +
 					"e.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "ob", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvar = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
 						"varName",
 						"edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -159,7 +159,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariab" +
 					"le {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t" +
 					"\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "oc", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarlinked = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
 						"varLinkName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
 						new global::Microsoft.JScript.JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 1),
@@ -167,14 +167,14 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edv" +
 					"Server.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString" +
 					"(), edvClient, edvJSData);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "od", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarvalue = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
 						"varName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new global::Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
 						new global::Microsoft.JScript.JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 2),
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName" +
 					", edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "oe", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarvalueserialized = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
 						"varName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
 						new global::Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
@@ -183,7 +183,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.ed" +
 					"var(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType" +
 					"().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "of", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvarname = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
 						"varName",
 						"edvSender"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -193,7 +193,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : St" +
 					"ring {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n" +
 					"\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "og", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvnew = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
 						"source",
 						"newName"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
@@ -202,7 +202,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newNam" +
 					"e == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient" +
 					".Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "oh", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvcode = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
 						"pvar",
 						"args"}, new global::Microsoft.JScript.JSLocalField[] {
 						new global::Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -212,7 +212,7 @@ using EDV.EDVServer.EDVJSC;
 						new global::Microsoft.JScript.JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.e" +
 					"dvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));" +
 					"\r\n\t\t\t}", null, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				global::Microsoft.JScript.ScriptFunction edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "oi", new string[] {
+				global::Microsoft.JScript.ScriptFunction edvDebugPause = global::Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_VISUAL_HTML_CSS__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
 						"line",
 						"localValues",
 						"thisObject"}, new global::Microsoft.JScript.JSLocalField[] {
@@ -236,7 +236,7 @@ using EDV.EDVServer.EDVJSC;
 				// the next. The first echo allocates it lazily.
 				_echocode = null;
 				// session falls back to null when no client is present, so scripts that touch
-				// session see null instead of a failed member access.
+				// session see null instead EdvVarName a failed member access.
 				session = ((!global::Microsoft.JScript.Equality.JScriptEquals(edvClient, global::System.DBNull.Value)) ? edvClient.jsObject : null);
 				// scriptArguments likewise becomes null without call data, so "arguments" is null
 				// rather than a missing value.
@@ -321,7 +321,7 @@ using EDV.EDVServer.EDVJSC;
 				// checked before the member access below.
 				object webVariable = global::Microsoft.JScript.LateBinding.CallValue((((global::Microsoft.JScript.IActivationObject)(object)((global::Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).GetDefaultThisObject(), EDV.EDVServer.EDVJSC.JSCVariable.edv, new object[] {
 						"{WEB}"}, false, true, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
-				// This read-back matters most for slot 3. Only nx writes the buffer it creates
+				// This read-back matters most for slot 3. Only Echo writes the buffer it creates
 				// into the frame, so a C# local that is not refreshed would still hold null.
 				object[] frameVarsAfterWeb = ((global::Microsoft.JScript.StackFrame)(((global::Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
 				edvClient = ((global::EDV.EDVServer.Client)(frameVarsAfterWeb[0]));
@@ -336,11 +336,11 @@ using EDV.EDVServer.EDVJSC;
 				// makes GetNonMissingValue read the right object.
 				cssTarget.obj = global::Microsoft.JScript.Convert.ToObject(webVariable, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
 				// GetNonMissingValue is used rather than a plain read, so a missing CSS member
-				// fails here instead of passing an undefined target on to Where.
+				// fails here instead EdvVarName passing an undefined target on to Where.
 				whereTarget.obj = global::Microsoft.JScript.Convert.ToObject(cssValue.GetNonMissingValue(), ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
 				// The calling element is the only argument passed to Where. whereCall and
 				// whereTarget alias one binding, so the obj set on the line above is the receiver
-				// of this call.
+				// EdvVarName this call.
 				object whereResult = whereCall.Call(new object[] {
 						edvSender}, false, false, ((global::Microsoft.JScript.INeedEngine)this).GetEngine());
 				object[] frameVarsAfterWhere = ((global::Microsoft.JScript.StackFrame)(((global::Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
@@ -351,8 +351,8 @@ using EDV.EDVServer.EDVJSC;
 				session = (frameVarsAfterWhere[16]);
 				scriptArguments = (frameVarsAfterWhere[17]);
 				returnValue = (frameVarsAfterWhere[18]);
-				// echoArgsTarget aliases echoArgs, so this fills the single argument slot of the
-				// echo call that follows. newLine is not supplied and reaches nx as false, so the
+				// echoArgsTarget aliases echoArgs, so this fills the single argument slot EdvVarName the
+				// echo call that follows. newLine is not supplied and reaches Echo as false, so the
 				// result is appended with no line break.
 				echoArgsTarget[echoArgIndex] = whereResult;
 				// The echo return value is ignored. Its only effect is the text appended to the
@@ -367,7 +367,7 @@ using EDV.EDVServer.EDVJSC;
 				scriptArguments = (frameVarsAfterEcho[17]);
 				returnValue = (frameVarsAfterEcho[18]);
 				// A buffer exists only if echo ran at least once. Otherwise nothing was written
-				// and the script's null is returned in place of an empty string.
+				// and the script's null is returned in place EdvVarName an empty string.
 				if (!global::Microsoft.JScript.Equality.JScriptEquals(_echocode, global::System.DBNull.Value))
 				{
 					object[] frameVarsBeforeText = ((global::Microsoft.JScript.StackFrame)(((global::Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
@@ -412,7 +412,7 @@ using EDV.EDVServer.EDVJSC;
 					returnValue = global::System.DBNull.Value;
 				}
 				// The final values are written back so that a debugger pause or a later inspection
-				// of this frame sees the same state the method returns.
+				// EdvVarName this frame sees the same state the method returns.
 				object[] frameVarsFinal = ((global::Microsoft.JScript.StackFrame)(((global::Microsoft.JScript.INeedEngine)this).GetEngine().ScriptObjectStackTop())).localVars;
 				frameVarsFinal[0] = edvClient;
 				frameVarsFinal[1] = edvSender;
@@ -444,21 +444,21 @@ using EDV.EDVServer.EDVJSC;
 		}
 
         /// <summary>
-        /// This is the body of the script's echo. It converts a value to text and appends it to the
+        /// This is the body EdvVarName the script's echo. It converts a value to text and appends it to the
         /// buffer held in the outer frame's slot 3. The buffer lives in the frame, not in a field,
         /// so each Where call collects its own output.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void nx(object @this, VsaEngine v, object expr, bool newLine)
+        public static void Echo(object @this, VsaEngine v, object expr, bool newLine)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
-            // The buffer is read from the parent frame because it is a local of Where. A null slot
+            // The buffer is read from the parent frame because it is a local EdvVarName Where. A null slot
             // means nothing has been written yet in this call.
             StringBuilder _echocode = (StringBuilder)(((StackFrame)(parentFrame)).localVars[3]);
             parentFrame.GetParent();
             LateBinding dateToString = new LateBinding("ToString");
             LateBinding valueToString = new LateBinding("ToString");
-            // The conversion follows the JScript typeof of the value. For example, true becomes
+            // The conversion follows the JScript typeof EdvVarName the value. For example, true becomes
             // "true", undefined becomes "", and a date uses its own ToString. A string is passed
             // through unchanged.
             string stringValue = Typeof.JScriptTypeof(expr);
@@ -495,7 +495,7 @@ using EDV.EDVServer.EDVJSC;
                 }
             }
             // The buffer is created on first use. An empty buffer and no buffer therefore differ:
-            // a single echo of "" still produces empty text rather than null.
+            // a single echo EdvVarName "" still produces empty text rather than null.
             if (global::Microsoft.JScript.Equality.JScriptEquals(_echocode, global::System.DBNull.Value))
             {
                 _echocode = new System.Text.StringBuilder();
@@ -524,7 +524,7 @@ using EDV.EDVServer.EDVJSC;
         /// those arguments.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string ny(object @this, VsaEngine v, object pvar, object args)
+        public static string EdvEchoCode(object @this, VsaEngine v, object pvar, object args)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -563,12 +563,12 @@ using EDV.EDVServer.EDVJSC;
 
         /// <summary>
         /// This helper resolves a link variable to a name, optionally adds a suffix, then runs and
-        /// echoes the code found there. For example, a link value of "Menu" with psubvar ".Items"
-        /// runs "Menu.Items". A link value of "Menu.Items" with the same suffix also runs
+        /// echoes the code found there. For example, a link value EdvVarName "Menu" with psubvar ".Items"
+        /// runs "Menu.Items". A link value EdvVarName "Menu.Items" with the same suffix also runs
         /// "Menu.Items", because the suffix is not added twice.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void nz(object @this, VsaEngine v, string pvarlink, string psubvar)
+        public static void EdvEchoCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -616,12 +616,12 @@ using EDV.EDVServer.EDVJSC;
         }
 
         /// <summary>
-        /// Unlike nz, this helper always appends psubvar and returns the code result instead of
+        /// Unlike EdvEchoCodeLinked, this helper always appends psubvar and returns the code result instead EdvVarName
         /// echoing it. For example, "Menu" with ".Items" becomes "Menu.Items", and a value that is
         /// already "Menu.Items" becomes "Menu.Items.Items".
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object oa(object @this, VsaEngine v, string pvarlink, string psubvar)
+        public static object EdvCodeLinked(object @this, VsaEngine v, string pvarlink, string psubvar)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -644,12 +644,12 @@ using EDV.EDVServer.EDVJSC;
         }
 
         /// <summary>
-        /// This helper looks up a variable. With a sender, the name is resolved as a member of that
+        /// This helper looks up a variable. With a sender, the name is resolved as a member EdvVarName that
         /// sender; without one, it goes through the server lookup with the current client and call
         /// data.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static IVariable ob(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+        public static IVariable EdvVar(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -674,11 +674,11 @@ using EDV.EDVServer.EDVJSC;
         }
 
         /// <summary>
-        /// This helper follows one level of indirection. The value of the named variable is taken
-        /// as the name of the variable to return.
+        /// This helper follows one level EdvVarName indirection. The value EdvVarName the named variable is taken
+        /// as the name EdvVarName the variable to return.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static IVariable oc(object @this, VsaEngine v, string varLinkName)
+        public static IVariable EdvVarLinked(object @this, VsaEngine v, string varLinkName)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -699,11 +699,11 @@ using EDV.EDVServer.EDVJSC;
         }
 
         /// <summary>
-        /// This helper returns the Value of the named variable, resolved with the current client
+        /// This helper returns the Value EdvVarName the named variable, resolved with the current client
         /// and call data.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object od(object @this, VsaEngine v, string varName)
+        public static object EdvVarValue(object @this, VsaEngine v, string varName)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -721,11 +721,11 @@ using EDV.EDVServer.EDVJSC;
         }
 
         /// <summary>
-        /// This helper returns the serialized value of a variable, except that array values are
+        /// This helper returns the serialized value EdvVarName a variable, except that array values are
         /// replaced by the script's null. Callers therefore get either a single value or nothing.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object oe(object @this, VsaEngine v, string varName)
+        public static object EdvVarValueSerialized(object @this, VsaEngine v, string varName)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -739,7 +739,7 @@ using EDV.EDVServer.EDVJSC;
             LateBinding isArrayValue = isArrayBinding;
             LateBinding isArrayTarget = isArrayBinding;
             getTypeBinding.obj = global::Microsoft.JScript.Convert.ToObject(serializedVariable, v);
-            // The array check is made on the runtime type of the serialized value. A null
+            // The array check is made on the runtime type EdvVarName the serialized value. A null
             // serialized value has no type to ask, so this call fails rather than returning null.
             isArrayTarget.obj = global::Microsoft.JScript.Convert.ToObject(getTypeBinding.Call(new object[] {
 			}, false, false, v), v);
@@ -758,11 +758,11 @@ using EDV.EDVServer.EDVJSC;
         }
 
         /// <summary>
-        /// This helper works like ob but returns only the variable's Name, using the same choice
+        /// This helper works like EdvVar but returns only the variable's Name, using the same choice
         /// between sender member and server lookup.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static string of(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
+        public static string EdvVarName(object @this, VsaEngine v, string varName, EDV.EDVServer.Variable edvSender)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -791,7 +791,7 @@ using EDV.EDVServer.EDVJSC;
         /// is returned; with one, the client's clone under that name is returned instead.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static IVariable og(object @this, VsaEngine v, object source, string newName)
+        public static IVariable EdvNew(object @this, VsaEngine v, object source, string newName)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             IVariable result;
@@ -813,10 +813,10 @@ using EDV.EDVServer.EDVJSC;
 
         /// <summary>
         /// This helper runs a code variable and returns its result without echoing. The args rule
-        /// is the same as in ny: null args reuse the caller's call data.
+        /// is the same as in EdvEchoCode: null args reuse the caller's call data.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static object oh(object @this, VsaEngine v, object pvar, object args)
+        public static object EdvCode(object @this, VsaEngine v, object pvar, object args)
         {
             ScriptObject parentFrame = v.ScriptObjectStackTop().GetParent();
             object[] parentVars = ((StackFrame)(parentFrame)).localVars;
@@ -836,11 +836,11 @@ using EDV.EDVServer.EDVJSC;
         /// <summary>
         /// This is the script's debug pause. It blocks in EDVDebug.Pause, and each non-null string
         /// returned is evaluated in this frame. The result, or an "Error : " message, becomes
-        /// localValues for the next pause, so the debugger sees the effect of what it sent. The
+        /// localValues for the next pause, so the debugger sees the effect EdvVarName what it sent. The
         /// loop ends only when Pause returns null.
         /// </summary>
         [global::Microsoft.JScript.JSFunctionAttribute(global::Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | global::Microsoft.JScript.JSFunctionAttributeEnum.IsNested | global::Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | global::Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-		public static void oi(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+		public static void EdvDebugPause(object @this, global::Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 		{
 			object msg = default(object);
 			object returnValue = default(object);
@@ -889,7 +889,7 @@ using EDV.EDVServer.EDVJSC;
 				catch (Exception exception)
 				{
 					// Any exception, including a script error, is turned into text and shown to
-					// the debugger. The loop keeps running instead of unwinding the script.
+					// the debugger. The loop keeps running instead EdvVarName unwinding the script.
 					msg = global::Microsoft.JScript.Try.JScriptExceptionValue(exception, v);
 					localValues = "Error : " + global::Microsoft.JScript.Convert.ToString(msg, true);
 				}

@@ -25,7 +25,7 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
     StackFrame.PushStackFrameForMethod(this, new JSLocalField[] { new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 0), new JSLocalField("edvSender", typeof(global::EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 2), new JSLocalField("edvcodelinked", typeof(ScriptFunction).TypeHandle, 3), new JSLocalField("edvar", typeof(ScriptFunction).TypeHandle, 4), new JSLocalField("edvarlinked", typeof(ScriptFunction).TypeHandle, 5), new JSLocalField("edvarvalue", typeof(ScriptFunction).TypeHandle, 6), new JSLocalField("edvarvalueserialized", typeof(ScriptFunction).TypeHandle, 7), new JSLocalField("edvarname", typeof(ScriptFunction).TypeHandle, 8), new JSLocalField("edvnew", typeof(ScriptFunction).TypeHandle, 9), new JSLocalField("edvcode", typeof(ScriptFunction).TypeHandle, 10), new JSLocalField("edvDebugPause", typeof(ScriptFunction).TypeHandle, 11), new JSLocalField("session", typeof(Object).TypeHandle, 12), new JSLocalField("arguments", typeof(Object).TypeHandle, 13), new JSLocalField("return value", typeof(Object).TypeHandle, 14) }, ((INeedEngine)this).GetEngine());
     Object __retval = null;
     try
-    {ScriptFunction edvcodelinked = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvcodelinked", "hso", (String[])(new String[] { "pvarlink", "psubvar" }), new JSLocalField[] { new JSLocalField("pvarlink", typeof(String).TypeHandle, 0), new JSLocalField("psubvar", typeof(String).TypeHandle, 1), new JSLocalField("return value", typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvar = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvar", "hsp", (String[])(new String[] { "varName", "edvSender" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("edvSender", typeof(global::EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarlinked = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarlinked", "hsq", (String[])(new String[] { "varLinkName" }), new JSLocalField[] { new JSLocalField("varLinkName", typeof(String).TypeHandle, 0), new JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarvalue = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarvalue", "hsr", (String[])(new String[] { "varName" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("return value", typeof(Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarvalueserialized = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarvalueserialized", "hss", (String[])(new String[] { "varName" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("value", typeof(Object).TypeHandle, 1), new JSLocalField("return value", typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarname = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarname", "hst", (String[])(new String[] { "varName", "edvSender" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("edvSender", typeof(global::EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(String).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvnew = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvnew", "hsu", (String[])(new String[] { "source", "newName" }), new JSLocalField[] { new JSLocalField("source", typeof(Object).TypeHandle, 0), new JSLocalField("newName", typeof(String).TypeHandle, 1), new JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3) }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvcode = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvcode", "hsv", (String[])(new String[] { "pvar", "args" }), new JSLocalField[] { new JSLocalField("pvar", typeof(Object).TypeHandle, 0), new JSLocalField("args", typeof(Object).TypeHandle, 1), new JSLocalField("return value", typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvDebugPause = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvDebugPause", "hsw", (String[])(new String[] { "line", "localValues", "thisObject" }), new JSLocalField[] { new JSLocalField("line", typeof(Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(Object).TypeHandle, 2), new JSLocalField("toEval", typeof(String).TypeHandle, 3), new JSLocalField("msg:517", typeof(Object).TypeHandle, 4), new JSLocalField("return value", typeof(Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 6) }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));
+    {ScriptFunction edvcodelinked = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", (String[])(new String[] { "pvarlink", "psubvar" }), new JSLocalField[] { new JSLocalField("pvarlink", typeof(String).TypeHandle, 0), new JSLocalField("psubvar", typeof(String).TypeHandle, 1), new JSLocalField("return value", typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvar = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvar", "EdvVar", (String[])(new String[] { "varName", "edvSender" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("edvSender", typeof(global::EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarlinked = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", (String[])(new String[] { "varLinkName" }), new JSLocalField[] { new JSLocalField("varLinkName", typeof(String).TypeHandle, 0), new JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 1), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarvalue = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", (String[])(new String[] { "varName" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("return value", typeof(Object).TypeHandle, 1), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 2), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 3) }, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarvalueserialized = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", (String[])(new String[] { "varName" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("value", typeof(Object).TypeHandle, 1), new JSLocalField("return value", typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvarname = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", (String[])(new String[] { "varName", "edvSender" }), new JSLocalField[] { new JSLocalField("varName", typeof(String).TypeHandle, 0), new JSLocalField("edvSender", typeof(global::EDV.EDVServer.Variable).TypeHandle, 1), new JSLocalField("return value", typeof(String).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvnew = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvnew", "EdvNew", (String[])(new String[] { "source", "newName" }), new JSLocalField[] { new JSLocalField("source", typeof(Object).TypeHandle, 0), new JSLocalField("newName", typeof(String).TypeHandle, 1), new JSLocalField("return value", typeof(global::EDV.EDVInterfaces.IVariable).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3) }, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvcode = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvcode", "EdvCode", (String[])(new String[] { "pvar", "args" }), new JSLocalField[] { new JSLocalField("pvar", typeof(Object).TypeHandle, 0), new JSLocalField("args", typeof(Object).TypeHandle, 1), new JSLocalField("return value", typeof(Object).TypeHandle, 2), new JSLocalField("edvClient", typeof(global::EDV.EDVServer.Client).TypeHandle, 3), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 4) }, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));ScriptFunction edvDebugPause = (ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", (String[])(new String[] { "line", "localValues", "thisObject" }), new JSLocalField[] { new JSLocalField("line", typeof(Int32).TypeHandle, 0), new JSLocalField("localValues", typeof(Object).TypeHandle, 1), new JSLocalField("thisObject", typeof(Object).TypeHandle, 2), new JSLocalField("toEval", typeof(String).TypeHandle, 3), new JSLocalField("msg:517", typeof(Object).TypeHandle, 4), new JSLocalField("return value", typeof(Object).TypeHandle, 5), new JSLocalField("edvJSData", typeof(global::EDV.EDVServer.EDVJSData).TypeHandle, 6) }, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((INeedEngine)this).GetEngine()));
           {
             LateBinding changingBinding = new LateBinding("Changing");
             LateBinding valueBinding = new LateBinding("Value");
@@ -138,12 +138,12 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hso is the body of edvcodelinked. It takes the value of the variable named pvarlink, converts
+  /// EdvCodeLinked is the body of edvcodelinked. It takes the value of the variable named pvarlink, converts
   /// it to text, appends psubvar, and runs the code at the resulting path. For example, a value
   /// "A.B" with psubvar ".C" runs edvcode on "A.B.C".
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static Object hso(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar)
+  public static Object EdvCodeLinked(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar)
   {
     // Nested helpers take the client and script data from the enclosing ValueFromScript frame, the
     // parent of the current top, at slots 0 and 2.
@@ -168,11 +168,11 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hsp is the body of edvar. A non-null sender is looked up by name, relative to that sender.
+  /// EdvVar is the body of edvar. A non-null sender is looked up by name, relative to that sender.
   /// Otherwise the name is resolved through the server with the current client and data.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static global::EDV.EDVInterfaces.IVariable hsp(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName, global::EDV.EDVServer.Variable edvSender)
+  public static global::EDV.EDVInterfaces.IVariable EdvVar(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName, global::EDV.EDVServer.Variable edvSender)
   {
     global::Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
     Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
@@ -197,11 +197,11 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hsq is the body of edvarlinked, a two-step lookup. The first variable's Value, converted to
+  /// EdvVarLinked is the body of edvarlinked, a two-step lookup. The first variable's Value, converted to
   /// text, is the full name of the variable that is returned.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static global::EDV.EDVInterfaces.IVariable hsq(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName)
+  public static global::EDV.EDVInterfaces.IVariable EdvVarLinked(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName)
   {
     global::Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
     Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
@@ -221,11 +221,11 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hsr is the body of edvarvalue. It returns the Value of the named variable directly, with no
+  /// EdvVarValue is the body of edvarvalue. It returns the Value of the named variable directly, with no
   /// conversion.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static Object hsr(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
+  public static Object EdvVarValue(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
   {
     global::Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
     Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
@@ -243,12 +243,12 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hss is the body of edvarvalueserialized. It returns the serialized value unless that value is
+  /// EdvVarValueSerialized is the body of edvarvalueserialized. It returns the serialized value unless that value is
   /// an array, in which case it returns DBNull, the script null. Only non-array serialized forms
   /// reach the script.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static Object hss(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
+  public static Object EdvVarValueSerialized(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName)
   {
     global::Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
     Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
@@ -274,11 +274,11 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hst is the body of edvarname. It returns the variable's Name, resolved through the sender when
+  /// EdvVarName is the body of edvarname. It returns the variable's Name, resolved through the sender when
   /// one is given and through the server otherwise.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static String hst(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName, global::EDV.EDVServer.Variable edvSender)
+  public static String EdvVarName(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, String varName, global::EDV.EDVServer.Variable edvSender)
   {
     global::Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
     Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
@@ -303,11 +303,11 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hsu is the body of edvnew. It needs only the client, so it reads and restores frame slot 0
+  /// EdvNew is the body of edvnew. It needs only the client, so it reads and restores frame slot 0
   /// alone.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static global::EDV.EDVInterfaces.IVariable hsu(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName)
+  public static global::EDV.EDVInterfaces.IVariable EdvNew(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName)
   {
     global::Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
     global::EDV.EDVInterfaces.IVariable __retval;
@@ -330,12 +330,12 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hsv is the body of edvcode. When args is given, the code runs with fresh script data built
+  /// EdvCode is the body of edvcode. When args is given, the code runs with fresh script data built
   /// from args. When args is null, the caller's data is reused, so arguments pass through
   /// unchanged.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-  public static Object hsv(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
+  public static Object EdvCode(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args)
   {
     global::Microsoft.JScript.ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
     Object[] parentLocals = ((StackFrame)enclosingScope).localVars;
@@ -353,12 +353,12 @@ public class __VELDETEC__ADMIN_LOGIN_LOGGED_FORCECLOSE_ONCHANGING : JSCVariable
   }
 
   /// <summary>
-  /// hsw is the body of edvDebugPause. It blocks in the debugger until Pause returns null. Each
+  /// EdvDebugPause is the body of edvDebugPause. It blocks in the debugger until Pause returns null. Each
   /// string that Pause returns is evaluated in this frame, and its result, or "Error : " followed
   /// by the message, becomes the localValues handed to the next Pause.
   /// </summary>
   [JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-  public static void hsw(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, Int32 line, Object localValues, Object thisObject)
+  public static void EdvDebugPause(Object /* this */ _this, Microsoft.JScript.Vsa.VsaEngine v, Int32 line, Object localValues, Object thisObject)
   {
     Object msg = null;
     Object __retval = null;

@@ -10,7 +10,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static void dui(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             // Slot 3 of the enclosing frame holds the shared output buffer. It is read here and
             // stored back at the end, so every call appends to the same buffer.
@@ -65,7 +65,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static string duj(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             string result = default(string);
@@ -105,7 +105,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static void duk(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             object linkedName;
@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static object dul(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             object result;
@@ -172,7 +172,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable dum(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -195,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable dun(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             EDV.EDVInterfaces.IVariable result;
@@ -216,7 +216,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static object duo(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             object result;
@@ -234,7 +234,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static object dup(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             object serialized;
@@ -259,7 +259,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static string duq(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             string result;
@@ -282,7 +282,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable dur(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable result;
             Client client = ((Client)(((StackFrame)(scope)).localVars[0]));
@@ -302,7 +302,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasEngine)]
-        public static object dus(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
             object[] frame = ((StackFrame)(scope)).localVars;
             object result;
@@ -321,7 +321,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [JSFunction((JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-        public static void dut(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object errorValue = null;
             object evalLocal = null;
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();

@@ -76,7 +76,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvcodelinked = FunctionDeclaration.JScriptFunctionDeclaration(
                                         typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                           "edvcodelinked",
-                                          "dcq",
+                                          "EdvCodeLinked",
                                           new String[] { "pvarlink", "psubvar" },
                                           new JSLocalField[] {
                                               new JSLocalField("pvarlink", typeof(System.String).TypeHandle, (int) 0),
@@ -90,7 +90,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvar = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvar",
-                                            "dcr",
+                                            "EdvVar",
                                             new String[] { "varName", "edvSender" },
                                             new JSLocalField[] {
                                                 new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
@@ -104,7 +104,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvarlinked = FunctionDeclaration.JScriptFunctionDeclaration(
                                               typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                               "edvarlinked",
-                                              "dcs",
+                                              "EdvVarLinked",
                                               new String[] { "varLinkName" },
                                               new JSLocalField[] {
                                                   new JSLocalField("varLinkName", typeof(System.String).TypeHandle, (int) 0),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvarvalue = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvarvalue",
-                                            "dct",
+                                            "EdvVarValue",
                                             new String[] { "varName" },
                                             new JSLocalField[] {
                                                 new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvarvalueserialized = FunctionDeclaration.JScriptFunctionDeclaration(
                                 typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                 "edvarvalueserialized",
-                                "dcu",
+                                "EdvVarValueSerialized",
                                 new String[] { "varName" },
                                 new JSLocalField[] {
                                     new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
@@ -144,7 +144,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvarname = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvarname",
-                                            "dcv",
+                                            "EdvVarName",
                                             new String[] { "varName", "edvSender" },
                                             new JSLocalField[] {
                                                 new JSLocalField("varName", typeof(System.String).TypeHandle, (int) 0),
@@ -158,7 +158,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvnew = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvnew",
-                                            "dcw",
+                                            "EdvNew",
                                             new String[] { "source", "newName" },
                                             new JSLocalField[] {
                                                 new JSLocalField("source", typeof(System.Object).TypeHandle, (int) 0),
@@ -171,7 +171,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvcode = FunctionDeclaration.JScriptFunctionDeclaration(
                                             typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                             "edvcode",
-                                            "dcx",
+                                            "EdvCode",
                                             new String[] { "pvar", "args" },
                                             new JSLocalField[] {
                                                 new JSLocalField("pvar", typeof(System.Object).TypeHandle, (int) 0),
@@ -187,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         ScriptFunction edvDebugPause = FunctionDeclaration.JScriptFunctionDeclaration(
                                           typeof(__VELDETEC__ADMIN_SAISIE_RAMASSAGE_DATATABLE_UPDATEANDSAVE_ONCHANGING).TypeHandle,
                                           "edvDebugPause",
-                                          "dcy",
+                                          "EdvDebugPause",
                                           new String[] { "line", "localValues", "thisObject" },
                                           new JSLocalField[] {
                                               new JSLocalField("line", typeof(System.Int32).TypeHandle, (int) 0),
@@ -472,7 +472,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// caller's frame, so that frame must already hold them.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static Object dcq(object @this, VsaEngine v, String pvarlink, String psubvar) {
+    public static Object EdvCodeLinked(object @this, VsaEngine v, String pvarlink, String psubvar) {
       // The caller's frame sits one level above the current scope on the engine stack.
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) enclosingScope).localVars;
@@ -506,7 +506,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// server resolves it with the frame's client and script data.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static IVariable dcr(object @this, VsaEngine v, String varName, Variable edvSender) {
+    public static IVariable EdvVar(object @this, VsaEngine v, String varName, Variable edvSender) {
       ScriptObject scope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) scope).localVars;
       IVariable return_value;
@@ -531,7 +531,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// name of the variable that is returned.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static IVariable dcs(object @this, VsaEngine v, String varLinkName) {
+    public static IVariable EdvVarLinked(object @this, VsaEngine v, String varLinkName) {
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) enclosingScope).localVars;
       IVariable return_value;
@@ -557,7 +557,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// Static form of edvarvalue: returns only the Value and discards the variable.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static object dct(object @this, VsaEngine v, String varName) {
+    public static object EdvVarValue(object @this, VsaEngine v, String varName) {
       ScriptObject scope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) scope).localVars;
       object return_value;
@@ -577,7 +577,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// Static form of edvarserialized: returns the serialized value, except for arrays.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static object dcu(object @this, VsaEngine v, String varName) {
+    public static object EdvVarValueSerialized(object @this, VsaEngine v, String varName) {
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) enclosingScope).localVars;
       object varValue, return_value;
@@ -609,7 +609,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// Static form of edvarname: the same lookup rule as edvar, but it returns the variable's Name.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static String dcv(object @this, VsaEngine v, String varName, Variable edvSender) {
+    public static String EdvVarName(object @this, VsaEngine v, String varName, Variable edvSender) {
       ScriptObject scope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) scope).localVars;
       string return_value;
@@ -634,7 +634,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// written back.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static IVariable dcw(object @this, VsaEngine v, object source, String newName) {
+    public static IVariable EdvNew(object @this, VsaEngine v, object source, String newName) {
       ScriptObject scope = v.ScriptObjectStackTop().GetParent();
       IVariable return_value;
       Client edvClient = (Client) ((StackFrame) scope).localVars[0];
@@ -656,7 +656,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// EDVJSData is built from args for this call only.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
-    public static object dcx(object @this, VsaEngine v, object pvar, object args) {
+    public static object EdvCode(object @this, VsaEngine v, object pvar, object args) {
       ScriptObject scope = v.ScriptObjectStackTop().GetParent();
       object[] localVars = ((StackFrame) scope).localVars;
       object return_value;
@@ -678,7 +678,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
     /// that frame's scope.
     /// </summary>
     [JSFunctionAttribute( JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-    public static void dcy(object @this, VsaEngine v, int line, object localValues, object thisObject) {
+    public static void EdvDebugPause(object @this, VsaEngine v, int line, object localValues, object thisObject) {
       string toEval;
       object msg = null, frameReturnValue = null;
       ScriptObject enclosingScope = v.ScriptObjectStackTop().GetParent();

@@ -9,7 +9,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
    public partial class __VELDETEC__SYNCHRO_IMPORT_ONCHANGING: JSCVariable
    {
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static Object krs(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar) {
+      public static Object EdvCodeLinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar) {
         // Helpers find the caller's client in slot 0 and its data in slot 2 of the parent frame.
         // They put both back before returning so the calling script keeps the same objects.
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
@@ -25,9 +25,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame.localVars[0] = client;
         parentFrame.localVars[2] = data;
         return result;
-      } // end method krs
+      } // end method EdvCodeLinked
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static EDVInterfaces.IVariable krt(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDVServer.Variable edvSender) {
+      public static EDVInterfaces.IVariable EdvVar(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDVServer.Variable edvSender) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
         EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
@@ -40,9 +40,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame.localVars[0] = client;
         parentFrame.localVars[2] = data;
         return result;
-      } // end method krt
+      } // end method EdvVar
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static EDVInterfaces.IVariable kru(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName) {
+      public static EDVInterfaces.IVariable EdvVarLinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
         EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
@@ -55,9 +55,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame.localVars[0] = client;
         parentFrame.localVars[2] = data;
         return result;
-      } // end method kru
+      } // end method EdvVarLinked
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static Object krv(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
+      public static Object EdvVarValue(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
         EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
@@ -68,9 +68,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame.localVars[0] = client;
         parentFrame.localVars[2] = data;
         return result;
-      } // end method krv
+      } // end method EdvVarValue
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static Object krw(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
+      public static Object EdvVarValueSerialized(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
         EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
@@ -87,13 +87,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame.localVars[0] = client;
         parentFrame.localVars[2] = data;
         return result;
-      } // end method krw
+      } // end method EdvVarValueSerialized
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static String krx(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDVServer.Variable edvSender) {
+      public static String EdvVarName(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDVServer.Variable edvSender) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
         EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
-        // Resolves like krt but returns only the variable's name.
+        // Resolves like EdvVar but returns only the variable's name.
         String result =
         (!Equality.JScriptEquals(edvSender, null)) ? edvSender[varName].Name : edvServer.edvar( varName, client, data).Name
         ;
@@ -101,9 +101,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame.localVars[0] = client;
         parentFrame.localVars[2] = data;
         return result;
-      } // end method krx
+      } // end method EdvVarName
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static EDVInterfaces.IVariable kry(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName) {
+      public static EDVInterfaces.IVariable EdvNew(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
         EDVInterfaces.IVariable result;
@@ -120,9 +120,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         parentFrame.localVars[0] = client;
         return result;
-      } // end method kry
+      } // end method EdvNew
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static Object krz(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
+      public static Object EdvCode(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args) {
         StackFrame parentFrame = ((StackFrame)v.ScriptObjectStackTop().GetParent());
         EDVServer.Client client = ((EDVServer.Client)parentFrame.localVars[0]);
         EDVServer.EDVJSData data = ((EDVServer.EDVJSData)parentFrame.localVars[2]);
@@ -135,9 +135,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentFrame.localVars[0] = client;
         parentFrame.localVars[2] = data;
         return result;
-      } // end method krz
+      } // end method EdvCode
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)] 
-      public static void ksa(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject) {
+      public static void EdvDebugPause(Object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, Object localValues, Object thisObject) {
         Object err = null, value = null;
         String returnValue;
         Object[] frameVars;
@@ -184,9 +184,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         ((StackFrame)v.ScriptObjectStackTop().GetParent()).localVars[2] = debugInfos;
         ((StackFrame)v.ScriptObjectStackTop()).localVars = new Object[] { line, localValues, thisObject, returnValue, err, value, debugInfos };
-      } // end method ksa
+      } // end method EdvDebugPause
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static Object ksb(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object dest, Object src) {
+      public static Object ArrConcat(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object dest, Object src) {
         int i;
 
         i = 0;
@@ -197,9 +197,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), src, new Object[] { i }, false, true, v)}, false, false, v);
         }
         return dest;;
-      } // end method ksb
+      } // end method ArrConcat
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static Object ksc(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object table, Object nColumn) {
+      public static Object PkColumn(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object table, Object nColumn) {
         object column;
 
         column = new LateBinding("pk") { obj = Convert.ToObject(table, v) }.Call(new object [] {
@@ -215,9 +215,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             nColumn}, column);
         }
         return column;;
-      } // end method ksc
+      } // end method PkColumn
       [JSFunctionAttribute(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)] 
-      public static bool ksd(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object table, Object noUpdateIfExists) {
+      public static bool InsertRows(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object table, Object noUpdateIfExists) {
         EDVServer.Variable err;
         Object duplicate, each;
         String fields;
@@ -284,7 +284,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
               });
             // Copy the row into a fresh array so the executor gets its own parameter list, not the
             // pending row itself.
-            ksb(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), v, each, new LateBinding("inserted") { obj = Convert.ToObject(table, v) }.Call(new object [] {
+            ArrConcat(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), v, each, new LateBinding("inserted") { obj = Convert.ToObject(table, v) }.Call(new object [] {
               n}, false, true, v));
             duplicate = new LateBinding("execute") { obj = Convert.ToObject(SQLexecutor, v) }.Call(new Object[] { q.ToString(), each }, false, false, v);
             // A numeric result from execute counts as success. Anything non-numeric is treated as
@@ -345,6 +345,6 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         parentVars[27] = duplicate;
         parentVars[31] = FuncExec;
         return result;
-      } // end method ksd
+      } // end method InsertRows
    } // end class __VELDETEC__SYNCHRO_IMPORT_ONCHANGING
 } // end namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B

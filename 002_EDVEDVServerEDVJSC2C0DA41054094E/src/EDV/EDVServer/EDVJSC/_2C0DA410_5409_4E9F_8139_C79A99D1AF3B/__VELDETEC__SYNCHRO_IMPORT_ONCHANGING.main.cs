@@ -282,60 +282,60 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 37)}, engine);
             try {
                 object[] locals = ((Microsoft.JScript.StackFrame)(engine.ScriptObjectStackTop())).localVars;
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvcodelinked", "krs", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvar", "krt", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvar", "EdvVar", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarlinked", "kru", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {"varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false,
                         "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarvalue", "krv", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false,
                         "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarvalueserialized", "krw", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {"varName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarname", "krx", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvarname", "EdvVarName", new string[] {"varName", "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("edvSender", typeof(EDV.EDVServer.Variable).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvnew", "kry", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvnew", "EdvNew", new string[] {"source", "newName"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false,
                         "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvcode", "krz", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvcode", "EdvCode", new string[] {"pvar", "args"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                         new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
                         "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvDebugPause", "ksa", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),
@@ -360,24 +360,24 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 locals[11] = edvDebugPause;
                 locals[12] = session;
                 locals[13] = arguments;
-                // Slots that the inner functions (ksb..ksf) share with this frame: log 14, step 19, cx 20, sql 21, nCol 22,
+                // Slots that the inner functions (ArrConcat..RequestRows) share with this frame: log 14, step 19, cx 20, sql 21, nCol 22,
                 // nRow 23, args 25, values 26, res 27, arrConcat 31, pkColumn 32.
                 const int logSlot = 14, rootPathSlot = 15, filesSlot = 16, fileSlot = 17, dataSlot = 18, stepSlot = 19, cxSlot = 20;
                 const int sqlSlot = 21, nColSlot = 22, nRowSlot = 23, tableSlot = 24, valuesSlot = 26, resSlot = 27, tableNameSlot = 28;
                 const int nFileSlot = 29, errorsSlot = 30, donePathSlot = 36;
-                Microsoft.JScript.ScriptFunction arrConcat = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "arrConcat", "ksb", new string[] {"dest", "src"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction arrConcat = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "arrConcat", "ArrConcat", new string[] {"dest", "src"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("dest", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("src", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("i", typeof(int).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 3)}, false, false,
                         "function arrConcat(dest, src){\r\n\t\tfor(var i : int = 0; i < src.length; i++)\r\n\t\t\tdest.push(src[i]);\r\n\t\treturn dest;\r\n\t}", null, engine);
-                Microsoft.JScript.ScriptFunction pkColumn = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "pkColumn", "ksc", new string[] {"table", "nColumn"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction pkColumn = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "pkColumn", "PkColumn", new string[] {"table", "nColumn"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("table", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("nColumn", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("column", typeof(object).TypeHandle, 2),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 3)}, false, false,
                         "function pkColumn(table, nColumn){\r\n\t\tvar column = table.pk[nColumn];\r\n\t\tif(isNaN(column))\r\n\t\t\treturn column;\r\n\t\ttable.pk[nColumn] = column = table.columns[nColumn];\r\n\t\treturn column;\r\n\t}", null, engine);
-                Microsoft.JScript.ScriptFunction insertRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "insertRows", "ksd", new string[] {"table", "noUpdateIfExists"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction insertRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "insertRows", "InsertRows", new string[] {"table", "noUpdateIfExists"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("table", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("noUpdateIfExists", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("columns", typeof(object).TypeHandle, 2),
@@ -386,7 +386,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new Microsoft.JScript.JSLocalField("message", typeof(object).TypeHandle, 5),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 6)}, false, false,
                         "function insertRows(table, noUpdateIfExists){\r\n\t\tif(!table.inserted)\r\n\t\t\treturn true;\r\n\t\tstep = \"table.inserted\";\r\n\t\tstep = \"table.inserted columns = \" + typeof(table.columns);\r\n\t\tsql = new StringBuilder(\"INSERT INTO `\" + table.name.Replace(\"`\", \"``\") + \"`\");\r\n\t\tvar columns = table.columnsArray ? table.columnsArray : table.columns;\r\n\t\tvar fields : String = columns.join(\"\\u0001\").Replace(\"`\", \"``\").Replace(\"\\u0001\", \"`,`\");\r\n\t\tsql.Append(\"(`\" + fields + \"`) VALUES\");\r\n\t\tvar placeholders : StringBuilder = new StringBuilder();\r\n\t\tstep = \"table.inserted columns.length = \" + columns.length;\r\n\t\tfor(nCol = 0; nCol < columns.length; nCol++)\r\n\t\t\tif(nCol) placeholders.Append(\",?\");\r\n\t\t\telse placeholders.Append(\"(?\");\r\n\t\tplaceholders.Append(\")\");\r\n\t\tsql.Append(placeholders.ToString());\r\n\t\tstep = \"table.inserted.length=\" + table.inserted.length;\r\n\t\tfor(nRow = 0; nRow < table.inserted.length; nRow++){\r\n\t\t\tvalues = [];\r\n\t\t\tarrConcat(values, table.inserted[nRow]);\r\n\t\t\tres = cx.execute(sql.ToString(), values);\r\n\t\t\tif(isNaN(res)){\r\n\t\t\t\tif(res.Contains(\"Duplicata du champ\") || res.Contains(\"Duplicate entry\")){\r\n\t\t\t\t\tif(noUpdateIfExists){\r\n\t\t\t\t\t\tvar message = \"INSERT INTO \" + table.name + \" :\\t\" + res + \"\\r\\n continue with UPDATE\";\r\n\t\t\t\t\t\tlog.Value = message;\r\n\t\t\t\t\t\tedvError = edvSender.Name + message;\r\n\t\t\t\t\t}\r\n\t\t\t\t\telse if(columns.length > table.pk.length){\r\n\t\t\t\t\t\tif(!table.updated)\r\n\t\t\t\t\t\t\ttable.updated = [];\r\n\t\t\t\t\t\ttable.updated.push(table.inserted[nRow]);\r\n\t\t\t\t\t}\r\n\t\t\t\t}\r\n\t\t\t\telse\r\n\t\t\t\t\tthrow new Exception(res);\r\n\t\t\t}\r\n\t\t}\r\n\t\tdelete table.inserted;\r\n\t\treturn true;\r\n\t}", null, engine);
-                Microsoft.JScript.ScriptFunction updateRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "updateRows", "kse", new string[] {"table"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction updateRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "updateRows", "UpdateRows", new string[] {"table"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("table", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("i", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("clé", typeof(object).TypeHandle, 2),
@@ -395,7 +395,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new Microsoft.JScript.JSLocalField("wher", typeof(object).TypeHandle, 5),
                         new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 6)}, false, false,
                         "function updateRows(table){\r\n\t\tif(!table.updated)\r\n\t\t\treturn true;\r\n\t\tif(table.pk.length == table.columns.length)\r\n\t\t\treturn false;\r\n\t\tstep = \"table.updated\";\r\n\t\targs = {};\r\n\t\tfor(var i = 0; i < table.pk.length; i++)\r\n\t\t\targs[pkColumn(table, i)] = true;\r\n\t\ttable.pk = args;\r\n\t\targs = {};\r\n\t\ttable.columnsArray = table.columns;\r\n\t\tfor(i = 0; i < table.columns.length; i++)\r\n\t\t\targs[table.columns[i]] = { \"index\" : i, \"pk\" : table.pk[table.columns[i]] != null };\r\n\t\ttable.columns = args;\r\n\t\tsql = new StringBuilder(\"UPDATE `\" + table.name + \"`\");\r\n\t\ti = 0;\r\n\t\tvar clé;\r\n\t\tfor(clé in table.columns)\r\n\t\t\tif(!table.columns[clé].pk){\r\n\t\t\t\tif(i++) sql.Append(\",\");\r\n\t\t\t\telse sql.Append(\" SET \");\r\n\t\t\t\tsql.Append(\"`\" + clé + \"` = ?\");\r\n\t\t\t}\r\n\t\ti = 0;\r\n\t\tfor(clé in table.columns)\r\n\t\t\tif(table.columns[clé].pk){\r\n\t\t\t\tif(i++) sql.Append(\" AND \");\r\n\t\t\t\telse sql.Append(\" WHERE \");\r\n\t\t\t\tsql.Append(\"`\" + clé + \"` = ?\");\r\n\t\t\t}\r\n\t\tfor(var l = 0; l < table.updated.length; l++){\r\n\t\t\tvar dbargs = table.updated[l];\r\n\t\t\tvalues = [];\r\n\t\t\tvar wher = [];\r\n\t\t\tfor(clé in table.columns)\r\n\t\t\t\tif(table.columns[clé].pk)\r\n\t\t\t\t\twher.push(dbargs[table.columns[clé].index]);\r\n\t\t\t\telse\r\n\t\t\t\t\tvalues.push(dbargs[table.columns[clé].index]);\r\n\t\t\tres = cx.execute(sql.ToString(), arrConcat(values, wher));\r\n\t\t\tif(isNaN(res))\r\n\t\t\t\tthrow new Exception(res + \"\\r\\n\" + l + \" = \" + edvjs.json(values));\r\n\t\t\tif(res == \"0\"){\r\n\t\t\t\tlog.Value = \"UPDATE\\tLigne introuvable. Table \" + table.name + \", \" + edvjs.json(wher)\r\n\t\t\t\t\t+ \"\\r\\nSQL : \" + sql.ToString() + \"\\r\\nExécution d'un INSERT à la place\";\r\n\t\t\t\tif(!table.inserted)\r\n\t\t\t\t\ttable.inserted = [];\r\n\t\t\t\ttable.inserted.push(table.updated[l]);\r\n\t\t\t}\r\n\t\t}\r\n\t\treturn true;\r\n\t}", null, engine);
-                Microsoft.JScript.ScriptFunction requestRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "requestRows", "ksf", new string[] {"table"}, new Microsoft.JScript.JSLocalField[] {
+                Microsoft.JScript.ScriptFunction requestRows = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_IMPORT_ONCHANGING).TypeHandle, "requestRows", "RequestRows", new string[] {"table"}, new Microsoft.JScript.JSLocalField[] {
                         new Microsoft.JScript.JSLocalField("table", typeof(object).TypeHandle, 0),
                         new Microsoft.JScript.JSLocalField("cx", typeof(object).TypeHandle, 1),
                         new Microsoft.JScript.JSLocalField("pk", typeof(object).TypeHandle, 2),

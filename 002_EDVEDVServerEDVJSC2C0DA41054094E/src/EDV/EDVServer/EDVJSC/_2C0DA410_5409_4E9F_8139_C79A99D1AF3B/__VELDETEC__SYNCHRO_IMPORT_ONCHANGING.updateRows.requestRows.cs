@@ -19,7 +19,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static bool kse(object @this, VsaEngine v, object table)
+        public static bool UpdateRows(object @this, VsaEngine v, object table)
         {
             // This nested function shares its enclosing function's variables through that
             // function's stack frame. The slot numbers 14 to 32 must match the enclosing frame's
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     // The enclosing frame receives this text through the upd slot on exit.
                     upd = "table.updated";
                     args = v.GetOriginalObjectConstructor().ConstructObject();
-                    // This loop rebuilds table.pk as an object whose properties are set from ksc
+                    // This loop rebuilds table.pk as an object whose properties are set from PkColumn
                     // for each index. Later steps test membership in it with a lookup by column
                     // name.
                     i = 0;
@@ -130,7 +130,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             break;
                         }
                         Microsoft.JScript.LateBinding.SetIndexedPropertyValueStatic(args, new object[] {
-                                    ksc(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), v, table, i)}, true);
+                                    PkColumn(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), v, table, i)}, true);
                         i = (i + 1);
                     }
                     tmp9.obj = Microsoft.JScript.Convert.ToObject(table, v);
@@ -345,9 +345,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         }
                         tmp39.obj = Microsoft.JScript.Convert.ToObject(sql, v);
                         // The sql slot holds the object whose execute method runs the statement.
-                        // The SQL text and the combined result from ksb are passed to it.
+                        // The SQL text and the combined result from ArrConcat are passed to it.
                         res = tmp39.Call(new object[] {
-                                    sql_upd.ToString(), ksb(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), v, updargs, wher)}, false, false, v);
+                                    sql_upd.ToString(), ArrConcat(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), v, updargs, wher)}, false, false, v);
                         // A result that is not a number is treated as an error. The message
                         // carries that result, the row index and the row's SET values in JSON.
                         if (Microsoft.JScript.GlobalObject.isNaN(res))
@@ -409,7 +409,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         /// </summary>
         [JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static bool ksf(object @this, VsaEngine v, object table)
+        public static bool RequestRows(object @this, VsaEngine v, object table)
         {
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
             object[] frameVars = ((Microsoft.JScript.StackFrame)(frame)).localVars;
@@ -494,7 +494,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                         // below must use this value and not the value reloaded from the frame.
                         object pkBefore = pk;
                         // The frame is saved before the row is called and reloaded afterwards, for
-                        // the same reason as in kse: the call can run script code that touches the
+                        // the same reason as in UpdateRows: the call can run script code that touches the
                         // shared variables.
                         Microsoft.JScript.ScriptObject saved = v.ScriptObjectStackTop().GetParent();
                         object[] savedVars = ((Microsoft.JScript.StackFrame)(saved)).localVars;

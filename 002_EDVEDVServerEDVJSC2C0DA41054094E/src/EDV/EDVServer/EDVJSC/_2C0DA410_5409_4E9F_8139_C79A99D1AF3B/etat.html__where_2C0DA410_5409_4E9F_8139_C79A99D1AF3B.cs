@@ -11,7 +11,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void afv(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
+        public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             // The enclosing script function's frame is the parent of the top scope; its localVars
             // slot 3 holds the output buffer that this helper appends to and writes back.
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
@@ -77,7 +77,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string afw(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             // Slots 0, 2 and 4 of the enclosing frame hold the client, the data context and the
             // result callback, in that order; every helper below reads and writes them by these
             // positions.
@@ -127,7 +127,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void afx(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object code;
@@ -150,14 +150,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     code = Microsoft.JScript.Plus.DoOp((Microsoft.JScript.Convert.ToString(code, true)), psubvar);
                 }
             }
-            // Frame slots are refreshed before the callback, for the same reason as in afw.
+            // Frame slots are refreshed before the callback, for the same reason as in EdvEchoCode.
             Microsoft.JScript.ScriptObject saveScope = v.ScriptObjectStackTop().GetParent();
             object[] saveLocals = ((Microsoft.JScript.StackFrame)(saveScope)).localVars;
             saveLocals[0] = client;
             saveLocals[2] = data;
             saveLocals[4] = callback;
             saveScope.GetParent();
-            // The linked code is run with the current data context; unlike afw, no separate args
+            // The linked code is run with the current data context; unlike EdvEchoCode, no separate args
             // context can be given.
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(v.ScriptObjectStackTop())).GetDefaultThisObject(), callback, new object[] {
                         EDV.EDVServer.edvServer.edvcode(code, client, data)}, false, false, v);
@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object afy(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object result;
@@ -187,7 +187,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
             Microsoft.JScript.LateBinding toString4 = new Microsoft.JScript.LateBinding("ToString");
-            // Unlike afx, the suffix is always concatenated, even when the linked text already
+            // Unlike EdvEchoCodeLinked, the suffix is always concatenated, even when the linked text already
             // ends with it; a null psubvar adds nothing under string concatenation.
             toString4.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, client, data).Value, v);
             // Example: a linked value "orders" with psubvar ".total" runs the code "orders.total".
@@ -205,7 +205,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable afz(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             EDV.EDVInterfaces.IVariable variable;
@@ -233,7 +233,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable aga(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             EDV.EDVInterfaces.IVariable variable;
@@ -256,7 +256,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object agb(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object value;
@@ -277,7 +277,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object agc(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
+        public static object EdvVarValueSerialized(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object serialized;
@@ -311,14 +311,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string agd(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
+        public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             string name;
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
             EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
-            // Same sender rule as afz: a non-null sender resolves varName through its indexer,
+            // Same sender rule as EdvVar: a non-null sender resolves varName through its indexer,
             // otherwise edvar is used.
             if ((Microsoft.JScript.Equality.JScriptEquals(edvSender, null) == false)) {
                 name = edvSender[varName].Name;
@@ -337,7 +337,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable age(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable variable;
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(((Microsoft.JScript.StackFrame)(parentScope)).localVars[0]));
@@ -360,14 +360,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         // <Function>
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object agf(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
             object[] locals = ((Microsoft.JScript.StackFrame)(parentScope)).localVars;
             object result;
             EDV.EDVServer.Client client = ((EDV.EDVServer.Client)(locals[0]));
             EDV.EDVServer.EDVJSData data = ((EDV.EDVServer.EDVJSData)(locals[2]));
             parentScope.GetParent();
-            // This is the direct form of afw: it returns the edvcode result instead of passing it
+            // This is the direct form of EdvEchoCode: it returns the edvcode result instead of passing it
             // to a callback.
             result = EDV.EDVServer.edvServer.edvcode(pvar, client, ((args != null) 
                             ? new EDV.EDVServer.EDVJSData(args) : data));
@@ -383,7 +383,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunctionAttribute(((((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame) 
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
-        public static void agg(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object error = null;
             object errorValue = null;
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
