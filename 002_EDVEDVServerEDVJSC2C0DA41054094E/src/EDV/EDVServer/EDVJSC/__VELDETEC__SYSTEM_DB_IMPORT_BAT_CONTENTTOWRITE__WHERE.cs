@@ -69,7 +69,7 @@ namespace EDV.EDVServer.EDVJSC
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)
 					}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvechocode", "LandefenEchoCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
+					Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvechocode", "EdvEchoCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
@@ -77,7 +77,7 @@ namespace EDV.EDVServer.EDVJSC
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)
 					}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvechocodelinked", "LandefenEchoCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
+					Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvechocodelinked", "EdvEchoCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("varName", typeof(object).TypeHandle, 2),
@@ -85,7 +85,7 @@ namespace EDV.EDVServer.EDVJSC
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
 						new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)
 					}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvcodelinked", "LandefenCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
+					Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvcodelinked", "EdvCodeLinked", new string[]{"pvarlink", "psubvar"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("psubvar", typeof(string).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
@@ -125,20 +125,20 @@ namespace EDV.EDVServer.EDVJSC
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvnew", "LandefenNew", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
+					Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvnew", "EdvNew", new string[]{"source", "newName"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)
 					}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvcode", "LandefenCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
+					Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvcode", "EdvCode", new string[]{"pvar", "args"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("args", typeof(object).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
 						new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
 						new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)
 					}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-					Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvDebugPause", "LandefenDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
+					Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(thisType, "edvDebugPause", "EdvDebugPause", new string[]{"line", "localValues", "thisObject"}, new Microsoft.JScript.JSLocalField[]{
 						new Microsoft.JScript.JSLocalField("line", typeof(int).TypeHandle, 0),
 						new Microsoft.JScript.JSLocalField("localValues", typeof(object).TypeHandle, 1),
 						new Microsoft.JScript.JSLocalField("thisObject", typeof(object).TypeHandle, 2),
@@ -320,7 +320,7 @@ namespace EDV.EDVServer.EDVJSC
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static string LandefenEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+			public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
@@ -359,7 +359,7 @@ namespace EDV.EDVServer.EDVJSC
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static void LandefenEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+			public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
@@ -405,7 +405,7 @@ namespace EDV.EDVServer.EDVJSC
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static object LandefenCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
+			public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
@@ -552,7 +552,7 @@ namespace EDV.EDVServer.EDVJSC
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static EDV.EDVInterfaces.IVariable LandefenNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
+			public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				EDV.EDVInterfaces.IVariable __retObj;
@@ -576,7 +576,7 @@ namespace EDV.EDVServer.EDVJSC
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static object LandefenCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
+			public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args)
 			{
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();
 				object[] localVars = ((Microsoft.JScript.StackFrame)stackFrameHelper).localVars;
@@ -596,7 +596,7 @@ namespace EDV.EDVServer.EDVJSC
 			}
 		
 			[Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-			public static void LandefenDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
+			public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject)
 			{
 				object msg = null, returnValue = null;
 				Microsoft.JScript.ScriptObject stackFrameHelper = v.ScriptObjectStackTop().GetParent();

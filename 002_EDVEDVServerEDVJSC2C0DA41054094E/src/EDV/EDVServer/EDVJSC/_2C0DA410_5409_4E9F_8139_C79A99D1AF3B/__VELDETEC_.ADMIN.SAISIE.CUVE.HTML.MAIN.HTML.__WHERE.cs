@@ -192,7 +192,7 @@ ScriptFunction edvcode = ((ScriptFunction)(FunctionDeclaration.JScriptFunctionDe
     new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false,
     "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}",
     null, engine)));
-ScriptFunction edvDebugPause = ((ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CUVE_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "landefenDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
+ScriptFunction edvDebugPause = ((ScriptFunction)(FunctionDeclaration.JScriptFunctionDeclaration(typeof(EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B.__VELDETEC__ADMIN_SAISIE_CUVE_HTML_MAIN_HTML__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {"line", "localValues", "thisObject"}, new JSLocalField[] {
     new JSLocalField("line", typeof(Int32).TypeHandle, 0),
     new JSLocalField("localValues", typeof(Object).TypeHandle, 1),
     new JSLocalField("thisObject", typeof(Object).TypeHandle, 2),
@@ -574,7 +574,7 @@ return result;
 		/// next Pause call. It returns when Pause returns null.
 		/// </summary>
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasStackFrame | JSFunctionAttributeEnum.HasEngine)]
-			 public static void landefenDebugPause(Object This, Microsoft.JScript.Vsa.VsaEngine engine, System.Int32 line, System.Object localValues, System.Object thisObject) {
+			 public static void EdvDebugPause(Object This, Microsoft.JScript.Vsa.VsaEngine engine, System.Int32 line, System.Object localValues, System.Object thisObject) {
 object _Msg = null;
 object result = null;
 ScriptObject stackFrame = engine.ScriptObjectStackTop().GetParent();

@@ -72,7 +72,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("newLine", typeof(bool).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new ntlex.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocode", "LandefenEchoCode", new string[] {
+                Microsoft.JScript.ScriptFunction edvEchoCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "LandefenEchoCodeLinked", new string[] {
+                Microsoft.JScript.ScriptFunction edvEchoCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -90,7 +90,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                             new ntlex.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "LandefenCodeLinked", new string[] {
+                Microsoft.JScript.ScriptFunction edvCodeLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -98,7 +98,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvar", "LandefenVar", new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvar", "EdvVar", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -106,26 +106,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "LandefenVarLinked", new string[] {
+                Microsoft.JScript.ScriptFunction edvarLinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarlinked", "EdvVarLinked", new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new ntlex.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "LandefenVarValue", new string[] {
+                Microsoft.JScript.ScriptFunction edvarValue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalue", "EdvVarValue", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "LandefenVarValueSerialized", new string[] {
+                Microsoft.JScript.ScriptFunction edvarValueSerialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarvalueserialized", "EdvVarValueSerialized", new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new ntlex.JSLocalField("value", typeof(object).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarname", "LandefenVarName", new string[] {
+                Microsoft.JScript.ScriptFunction edvarName = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvarname", "EdvVarName", new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -133,14 +133,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvnew", "LandefenNew", new string[] {
+                Microsoft.JScript.ScriptFunction edvNew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvnew", "EdvNew", new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("source", typeof(object).TypeHandle, 0),
                             new ntlex.JSLocalField("newName", typeof(string).TypeHandle, 1),
                             new ntlex.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcode", "LandefenCode", new string[] {
+                Microsoft.JScript.ScriptFunction edvCode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvcode", "EdvCode", new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new ntlex.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -148,7 +148,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new ntlex.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new ntlex.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new ntlex.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "LandefenDebugPause", new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__EDVSTATS_EXPORT_CHARGEMENT_DEFAULT_SQLSELECT__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -304,7 +304,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static string LandefenEchoCode(object self, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
+        public static string EdvEchoCode(object self, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -339,7 +339,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static void LandefenEchoCodeLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
+        public static void EdvEchoCodeLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -381,7 +381,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static object LandefenCodeLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
+        public static object EdvCodeLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -402,7 +402,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static EDV.EDVInterfaces.IVariable LandefenVar(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
+        public static EDV.EDVInterfaces.IVariable EdvVar(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -426,7 +426,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static EDV.EDVInterfaces.IVariable LandefenVarLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -447,7 +447,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static object LandefenVarValue(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
+        public static object EdvVarValue(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -466,7 +466,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static object LandefenVarValueSerialized(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
+        public static object EdvVarValueSerialized(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -491,7 +491,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static string LandefenVarName(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
+        public static string EdvVarName(object self, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -515,7 +515,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static EDV.EDVInterfaces.IVariable LandefenNew(object self, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
+        public static EDV.EDVInterfaces.IVariable EdvNew(object self, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable result;
@@ -535,7 +535,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static object LandefenCode(object self, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
+        public static object EdvCode(object self, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
         {
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
             object[] parentLocals = ((ntlex.StackFrame)(parent)).localVars;
@@ -554,7 +554,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         
         [Microsoft.JScript.JSFunction(((Microsoft.JScript.JSFunctionAttributeEnum)(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                             | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
-        public static void LandefenDebugPause(object self, Microsoft.JScript.Vsa.VsaEngine engine, int line, object localValues, object thisObject)
+        public static void EdvDebugPause(object self, Microsoft.JScript.Vsa.VsaEngine engine, int line, object localValues, object thisObject)
         {
             object message = default(object), returnValue = default(object);
             Microsoft.JScript.ScriptObject parent = engine.ScriptObjectStackTop().GetParent();

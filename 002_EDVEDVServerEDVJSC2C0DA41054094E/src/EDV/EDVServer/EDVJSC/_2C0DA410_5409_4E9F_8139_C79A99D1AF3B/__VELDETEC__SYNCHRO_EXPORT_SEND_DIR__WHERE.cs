@@ -94,7 +94,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("newLine", typeof(bool).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvechocode", nameof(LandefenEchoCode), new string[] {
+                Microsoft.JScript.ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvechocode", nameof(EdvEchoCode), new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -103,7 +103,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvechocodelinked", nameof(LandefenEchoCodeLinked), new string[] {
+                Microsoft.JScript.ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvechocodelinked", nameof(EdvEchoCodeLinked), new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -112,7 +112,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                             new Microsoft.JScript.JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvcodelinked", nameof(LandefenCodeLinked), new string[] {
+                Microsoft.JScript.ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvcodelinked", nameof(EdvCodeLinked), new string[] {
                             "pvarlink",
                             "psubvar"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvar", nameof(LandefenVar), new string[] {
+                Microsoft.JScript.ScriptFunction edvar = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvar", nameof(EdvVar), new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -128,26 +128,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvar(varName : String, edvSender : EDV.EDVServer.Variable) : IVariable {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName];\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarlinked", nameof(LandefenVarLinked), new string[] {
+                Microsoft.JScript.ScriptFunction edvarlinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarlinked", nameof(EdvVarLinked), new string[] {
                             "varLinkName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varLinkName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarlinked(varLinkName : String) : IVariable {\t\t\t\t\r\n\t\t\t\treturn edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarvalue", nameof(LandefenVarValue), new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalue = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarvalue", nameof(EdvVarValue), new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 3)}, false, false, "function edvarvalue(varName : String) {\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarvalueserialized", nameof(LandefenVarValueSerialized), new string[] {
+                Microsoft.JScript.ScriptFunction edvarvalueserialized = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarvalueserialized", nameof(EdvVarValueSerialized), new string[] {
                             "varName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("value", typeof(object).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarvalueserialized(varName : String)\t{\r\n\t\t\t\tvar value = edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;\r\n\t\t\t\tif (value.GetType().IsArray)\r\n\t\t\t\t\treturn null;\r\n\t\t\t\treturn value;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarname", nameof(LandefenVarName), new string[] {
+                Microsoft.JScript.ScriptFunction edvarname = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvarname", nameof(EdvVarName), new string[] {
                             "varName",
                             "edvSender"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("varName", typeof(string).TypeHandle, 0),
@@ -155,14 +155,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvnew", nameof(LandefenNew), new string[] {
+                Microsoft.JScript.ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvnew", nameof(EdvNew), new string[] {
                             "source",
                             "newName"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("source", typeof(object).TypeHandle, 0),
                             new Microsoft.JScript.JSLocalField("newName", typeof(string).TypeHandle, 1),
                             new Microsoft.JScript.JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvcode", nameof(LandefenCode), new string[] {
+                Microsoft.JScript.ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvcode", nameof(EdvCode), new string[] {
                             "pvar",
                             "args"}, new Microsoft.JScript.JSLocalField[] {
                             new Microsoft.JScript.JSLocalField("pvar", typeof(object).TypeHandle, 0),
@@ -170,7 +170,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                             new Microsoft.JScript.JSLocalField("return value", typeof(object).TypeHandle, 2),
                             new Microsoft.JScript.JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvDebugPause", nameof(LandefenDebugPause), new string[] {
+                Microsoft.JScript.ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYNCHRO_EXPORT_SEND_DIR__WHERE).TypeHandle, "edvDebugPause", nameof(EdvDebugPause), new string[] {
                             "line",
                             "localValues",
                             "thisObject"}, new Microsoft.JScript.JSLocalField[] {
@@ -483,7 +483,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.String LandefenEchoCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
+        public static System.String EdvEchoCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -497,7 +497,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void LandefenEchoCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
+        public static void EdvEchoCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -519,7 +519,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object LandefenCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
+        public static System.Object EdvCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String pvarlink, System.String psubvar)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -530,7 +530,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable LandefenVar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
+        public static EDV.EDVInterfaces.IVariable EdvVar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -545,7 +545,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable LandefenVarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
+        public static EDV.EDVInterfaces.IVariable EdvVarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varLinkName)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -557,7 +557,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object LandefenVarValue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
+        public static System.Object EdvVarValue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -566,7 +566,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object LandefenVarValueSerialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
+        public static System.Object EdvVarValueSerialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -582,7 +582,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.String LandefenVarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
+        public static System.String EdvVarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.String varName, EDV.EDVServer.Variable edvSender)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -595,7 +595,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static EDV.EDVInterfaces.IVariable LandefenNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
+        public static EDV.EDVInterfaces.IVariable EdvNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object source, System.String newName)
         {
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)ParentLocals(v)[0];
             // Without a new name the model-built variable is returned as it is; with one, the
@@ -608,7 +608,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static System.Object LandefenCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
+        public static System.Object EdvCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Object pvar, System.Object args)
         {
             object[] parentLocals = ParentLocals(v);
             EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)parentLocals[0];
@@ -617,7 +617,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         }
         
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void LandefenDebugPause(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, System.Object localValues, System.Object thisObject)
+        public static void EdvDebugPause(System.Object @this, Microsoft.JScript.Vsa.VsaEngine v, System.Int32 line, System.Object localValues, System.Object thisObject)
         {
             object msg = null;
             object returnValue = null;

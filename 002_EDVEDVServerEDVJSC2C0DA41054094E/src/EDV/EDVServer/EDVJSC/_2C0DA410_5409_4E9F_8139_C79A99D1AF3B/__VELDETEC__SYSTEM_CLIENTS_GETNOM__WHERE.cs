@@ -30,17 +30,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         private const int JSDataSlot = 2;
         private const int EchoCodeSlot = 3;
         private const int EchoSlot = 4;
-        private const int LandefenEchoCodeSlot = 5;
-        private const int LandefenEchoCodeLinkedSlot = 6;
-        private const int LandefenCodeLinkedSlot = 7;
+        private const int EdvEchoCodeSlot = 5;
+        private const int EdvEchoCodeLinkedSlot = 6;
+        private const int EdvCodeLinkedSlot = 7;
         private const int EdvarSlot = 8;
         private const int EdvarLinkedSlot = 9;
         private const int EdvarValueSlot = 10;
         private const int EdvarValueSerializedSlot = 11;
         private const int EdvarNameSlot = 12;
-        private const int LandefenNewSlot = 13;
-        private const int LandefenCodeSlot = 14;
-        private const int LandefenDebugPauseSlot = 15;
+        private const int EdvNewSlot = 13;
+        private const int EdvCodeSlot = 14;
+        private const int EdvDebugPauseSlot = 15;
         private const int SessionSlot = 16;
         private const int ArgumentsSlot = 17;
         private const int IdClientSlot = 18;
@@ -109,7 +109,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("newLine", typeof(bool).TypeHandle, 1),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                             new JSLocalField("_echocode", typeof(System.Text.StringBuilder).TypeHandle, 3)}, false, false, "function echo(expr, newLine : Boolean) : void {\r\n\t\t\t\tswitch(typeof(expr)){\r\n\t\t\t\t\tcase \"string\" : break;\r\n\t\t\t\t\tcase \"boolean\" : expr = expr ? \"true\" : \"false\"; break;\r\n\t\t\t\t\tcase \"datetime\" :\texpr = expr.ToString(); break;\r\n\t\t\t\t\tcase \"undefined\" : expr = \"\"; break;\r\n\t\t\t\t\tdefault : expr = expr == null ? \"\" : expr.ToString(); break;\r\n\t\t\t\t}\r\n\t\t\t\tif (_echocode == null)\r\n\t\t\t\t\t_echocode = new System.Text.StringBuilder(); \r\n\t\t\t\tif (newLine) _echocode.AppendLine(expr);\r\n\t\t\t\telse _echocode.Append(expr);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvechocode", "LandefenEchoCode", new String[] {
+                ScriptFunction edvechocode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvechocode", "EdvEchoCode", new String[] {
                             "pvar", "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
                             new JSLocalField("args", typeof(Object).TypeHandle, 1),
@@ -117,7 +117,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 3),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 4),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 5)}, false, false, "function edvechocode(pvar : Object, args) : String {\r\n\t\t\t\techo(edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args)));\r\n\t\t\t}", null, engine);
-                ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvechocodelinked", "LandefenEchoCodeLinked", new String[] {
+                ScriptFunction edvechocodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvechocodelinked", "EdvEchoCodeLinked", new String[] {
                             "pvarlink", "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -125,7 +125,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4),
                             new JSLocalField("echo", typeof(Microsoft.JScript.ScriptFunction).TypeHandle, 5)}, false, false, "function edvechocodelinked(pvarlink : String, psubvar : String){\r\n\t\t\t\tvar varName = edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString();\r\n\t\t\t\tif(psubvar && !varName.EndsWith(psubvar)) varName += psubvar;\r\n\t\t\t\techo(edvServer.edvcode(varName, edvClient, edvJSData));\r\n\t\t\t}", null, engine);
-                ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvcodelinked", "LandefenCodeLinked", new String[] {
+                ScriptFunction edvcodelinked = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvcodelinked", "EdvCodeLinked", new String[] {
                             "pvarlink", "psubvar"}, new JSLocalField[] {
                             new JSLocalField("pvarlink", typeof(string).TypeHandle, 0),
                             new JSLocalField("psubvar", typeof(string).TypeHandle, 1),
@@ -165,20 +165,20 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("return value", typeof(string).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvarname(varName : String, edvSender : EDV.EDVServer.Variable) : String {\r\n\t\t\t\tif (edvSender != undefined) return edvSender[varName].Name;\r\n\t\t\t\treturn edvServer.edvar(varName, edvClient, edvJSData).Name;\r\n\t\t\t}", null, engine);
-                ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvnew", "LandefenNew", new String[] {
+                ScriptFunction edvnew = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvnew", "EdvNew", new String[] {
                             "source", "newName"}, new JSLocalField[] {
                             new JSLocalField("source", typeof(Object).TypeHandle, 0),
                             new JSLocalField("newName", typeof(string).TypeHandle, 1),
                             new JSLocalField("return value", typeof(EDV.EDVInterfaces.IVariable).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3)}, false, false, "function edvnew(source, newName : String) : IVariable {\r\n\t\t\t\tif (newName == undefined) return Variable.FromModel(source);\r\n\t\t\t\treturn edvClient.Clone(Variable.FromModel(source), newName);\r\n\t\t\t}", null, engine);
-                ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvcode", "LandefenCode", new String[] {
+                ScriptFunction edvcode = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvcode", "EdvCode", new String[] {
                             "pvar", "args"}, new JSLocalField[] {
                             new JSLocalField("pvar", typeof(Object).TypeHandle, 0),
                             new JSLocalField("args", typeof(Object).TypeHandle, 1),
                             new JSLocalField("return value", typeof(Object).TypeHandle, 2),
                             new JSLocalField("edvClient", typeof(EDV.EDVServer.Client).TypeHandle, 3),
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 4)}, false, false, "function edvcode(pvar : Object, args) : Object {\r\n\t\t\t\treturn edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));\r\n\t\t\t}", null, engine);
-                ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvDebugPause", "LandefenDebugPause", new String[] {
+                ScriptFunction edvDebugPause = Microsoft.JScript.FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_CLIENTS_GETNOM__WHERE).TypeHandle, "edvDebugPause", "EdvDebugPause", new String[] {
                             "line", "localValues", "thisObject"}, new JSLocalField[] {
                             new JSLocalField("line", typeof(int).TypeHandle, 0),
                             new JSLocalField("localValues", typeof(Object).TypeHandle, 1),
@@ -197,17 +197,17 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 locals[JSDataSlot] = edvJSData;
                 locals[EchoCodeSlot] = null;
                 locals[EchoSlot] = echo;
-                locals[LandefenEchoCodeSlot] = edvechocode;
-                locals[LandefenEchoCodeLinkedSlot] = edvechocodelinked;
-                locals[LandefenCodeLinkedSlot] = edvcodelinked;
+                locals[EdvEchoCodeSlot] = edvechocode;
+                locals[EdvEchoCodeLinkedSlot] = edvechocodelinked;
+                locals[EdvCodeLinkedSlot] = edvcodelinked;
                 locals[EdvarSlot] = edvar;
                 locals[EdvarLinkedSlot] = edvarlinked;
                 locals[EdvarValueSlot] = edvarvalue;
                 locals[EdvarValueSerializedSlot] = edvarvalueserialized;
                 locals[EdvarNameSlot] = edvarname;
-                locals[LandefenNewSlot] = edvnew;
-                locals[LandefenCodeSlot] = edvcode;
-                locals[LandefenDebugPauseSlot] = edvDebugPause;
+                locals[EdvNewSlot] = edvnew;
+                locals[EdvCodeSlot] = edvcode;
+                locals[EdvDebugPauseSlot] = edvDebugPause;
                 // Exposes the client's JScript object to the script as session; without a client,
                 // session is null.
                 locals[SessionSlot] = ((null != edvClient) ? edvClient.jsObject : null);
@@ -377,7 +377,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static string LandefenEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             object[] locals = EnclosingLocals(v);
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
@@ -389,7 +389,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static void LandefenEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             object[] locals = EnclosingLocals(v);
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
@@ -406,7 +406,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object LandefenCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
+        public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             object[] locals = EnclosingLocals(v);
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
@@ -473,7 +473,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static EDV.EDVInterfaces.IVariable LandefenNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
+        public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(EnclosingLocals(v)[ClientSlot]));
             if ((newName == null)) {
                 return EDV.EDVServer.Variable.FromModel(source);
@@ -483,7 +483,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))]
-        public static object LandefenCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
+        public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             object[] locals = EnclosingLocals(v);
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(locals[ClientSlot]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(locals[JSDataSlot]));
@@ -493,7 +493,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunctionAttribute(((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasStackFrame) 
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
-        public static void LandefenDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
+        public static void EdvDebugPause(object @this, Microsoft.JScript.Vsa.VsaEngine v, int line, object localValues, object thisObject) {
             object[] enclosing = EnclosingLocals(v);
             object[] locals = ((Microsoft.JScript.StackFrame)(v.ScriptObjectStackTop())).localVars;
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(enclosing[JSDataSlot]));
