@@ -43,7 +43,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 
 		// Text that the row's column did not take (an untyped row) is read as the host reads a value of that
 		// type, "1250,5" as 1250.5 and "oui" as true; other text throws and is not written into the SQL.
-		private static object CheckSqlNumber(object value, EDV.EDVType type) {
+		private static object ParseSqlValue(object value, EDV.EDVType type) {
 			string text = value as string;
 			return (text != null && text.Trim().Length > 0) ? EDV.edvTools.Parse(text, type) : value;
 		}
@@ -226,13 +226,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				object escapedDesignation = CallMember(designation, "Replace", engine, "\'", "\'\'");
 				CallFunction(engine, echo, CallMember(escapedDesignation, "ToUpperInvariant", engine));
 				CallFunction(engine, echo, "\', ");
-				CallFunction(engine, echo, CheckSqlNumber(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.QUOTASSURFACE"), "Value", engine), EDV.EDVType.Double));
+				CallFunction(engine, echo, ParseSqlValue(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.QUOTASSURFACE"), "Value", engine), EDV.EDVType.Double));
 				CallFunction(engine, echo, ", ");
-				CallFunction(engine, echo, CheckSqlNumber(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.DEGRESREQUIS"), "Value", engine), EDV.EDVType.Boolean));
+				CallFunction(engine, echo, ParseSqlValue(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.DEGRESREQUIS"), "Value", engine), EDV.EDVType.Boolean));
 				CallFunction(engine, echo, ", ");
-				CallFunction(engine, echo, CheckSqlNumber(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.GESTIONQUOTAS"), "Value", engine), EDV.EDVType.Boolean));
+				CallFunction(engine, echo, ParseSqlValue(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.GESTIONQUOTAS"), "Value", engine), EDV.EDVType.Boolean));
 				CallFunction(engine, echo, ", ");
-				CallFunction(engine, echo, CheckSqlNumber(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.DEGRESMINI"), "Value", engine), EDV.EDVType.Double));
+				CallFunction(engine, echo, ParseSqlValue(GetMember(CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.SAISIE.SELECTION.DATATABLE.ROW.DEGRESMINI"), "Value", engine), EDV.EDVType.Double));
 				CallFunction(engine, echo, ")");
 				_echocode = (System.Text.StringBuilder)locals[3];
 				result = (_echocode != null) ? (object)_echocode.ToString() : System.DBNull.Value;
