@@ -135,7 +135,7 @@ echo(""</option>"");
 			}", null, engine);
 				object session, arguments;
 				Microsoft.JScript.LateBinding statusValue = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 				Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding rows = new Microsoft.JScript.LateBinding("Rows");
 				object[] frame;

@@ -107,12 +107,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// Relational operator used for the loop test i <= NBINFOCHARGNT. The value is
 				// compared with JScript semantics, so a string or missing value is converted
 				// rather than rejected.
-				Relational lessOrEqual = new Relational(59);
+				Relational lessOrEqual = new Relational((int)JSToken.LessThanEqual);
 				LateBinding veldetecInfoChargnt = new LateBinding("Veldetec");
 				LateBinding termeInfoChargnt = new LateBinding("terme");
 				// Equality operator used to compare the label with "?". It follows JScript loose
 				// equality, not string identity.
-				Equality titreEquality = new Equality(54);
+				Equality titreEquality = new Equality((int)JSToken.NotEqual);
 				LateBinding veldetecRamassage = new LateBinding("Veldetec");
 				LateBinding termeRamassage = new LateBinding("terme");
 				LateBinding veldetecTare = new LateBinding("Veldetec");

@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// ["Produits", "Clients"]. A bare comma without the space is not split, so "A,B" gives
 			// one entry named "A,B".
 			locals[18] = CallMethod(locals[18], "split", new System.Object[]{", "}, engine);
-			if (new Microsoft.JScript.Equality(53).EvaluateEquality(GetProperty(locals[18], "length", engine), (System.Object)0))
+			if (new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(GetProperty(locals[18], "length", engine), (System.Object)0))
 				return "";
 			Invoke(thisObject, echo, new System.Object[]{"\r\n<form class=\"EDVVisual\" enctype=\"multipart/form-data\" method=\"post\" action=\"\">\r\n<fieldset><legend>Synchronisation des données avec les sites</legend></fieldset>\r\n<input type=\"hidden\" name=\"edvcode\" value=\""}, engine);
 			System.Object synchroVariable = Invoke(thisObject, edvar, new System.Object[]{".{VELDETEC}.ADMIN.IMPORT.ASSISTANT.STEPS.SYNCHRO"}, engine);
@@ -159,7 +159,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			System.Boolean fromSteps = Microsoft.JScript.Convert.ToBoolean(arguments, true) && Microsoft.JScript.Convert.ToBoolean(GetProperty(arguments, "fromSteps", engine), true);
 			Invoke(thisObject, echo, new System.Object[]{fromSteps}, engine);
 			Invoke(thisObject, echo, new System.Object[]{"\"/>\r\n"}, engine);
-			Microsoft.JScript.Relational lessThan = new Microsoft.JScript.Relational(58);
+			Microsoft.JScript.Relational lessThan = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.LessThan);
 			int i = 0;
 			locals[20] = i;
 			// The length is read again on every pass instead of being cached. The loop always

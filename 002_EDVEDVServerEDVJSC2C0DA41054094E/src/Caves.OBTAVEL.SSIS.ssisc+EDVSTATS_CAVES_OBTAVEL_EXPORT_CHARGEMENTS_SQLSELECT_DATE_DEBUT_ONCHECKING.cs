@@ -153,7 +153,7 @@ new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).
 
                 Microsoft.JScript.LateBinding changing = new Microsoft.JScript.LateBinding("Changing");
                 Microsoft.JScript.LateBinding hour = new Microsoft.JScript.LateBinding("Hour");
-                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
                 Microsoft.JScript.LateBinding heureValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
                 Microsoft.JScript.LateBinding debutValue = new Microsoft.JScript.LateBinding("Value");

@@ -295,7 +295,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 locals[SlotReturnValue] = null;
                 // The Equality operator is made once and used for the row-count test, which
                 // compares the count with 0 using JScript equality rules.
-                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 
                 locals[SlotDtChrono] = Bind(engine, CallFunction(engine, edvar, ".{VELDETEC}.EDVSTATS.CUVERIE.CHRONO"), "Value").GetNonMissingValue();
                 // ------JAVASCRIPT CODE IF STMT

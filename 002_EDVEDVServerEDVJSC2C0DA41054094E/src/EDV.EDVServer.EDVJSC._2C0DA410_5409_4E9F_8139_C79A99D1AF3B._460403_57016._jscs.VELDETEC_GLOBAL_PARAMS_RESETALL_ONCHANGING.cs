@@ -509,7 +509,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			LateBinding dataCheck = new LateBinding("data");
 			LateBinding dataRead = new LateBinding("data");
 			LateBinding recurseDomain = new LateBinding("data");
-			Equality notEqual = new Equality(54);
+			Equality notEqual = new Equality((int)JSToken.NotEqual);
 			LateBinding recurseRoot = new LateBinding("data");
 			//			var jso = this[domain];
 			jso = ItemOf(GlobalScopeOf(engine), @this, domain, engine);
@@ -583,9 +583,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			LateBinding imageEntryRead = new LateBinding("IMAGE");
 			LateBinding entryValueRead = new LateBinding("Value");
 			LateBinding indexOfEdvImg = new LateBinding("indexOf");
-			Equality edvImgMissing = new Equality(53);
+			Equality edvImgMissing = new Equality((int)JSToken.Equal);
 			LateBinding indexOfEdvType = new LateBinding("indexOf");
-			Equality edvTypeMissing = new Equality(53);
+			Equality edvTypeMissing = new Equality((int)JSToken.Equal);
 			//			if(!idParam)
 			if (!Convert.ToBoolean(idParam, true))
 				//				img = domain == null ? domain = defaultValue : domain;

@@ -167,7 +167,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding _es_global_temporary7 = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding _es_global_temporary8 = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding _es_global_temporary9 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.Equality _es_global_temporary10 = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality _es_global_temporary10 = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
                 Microsoft.JScript.LateBinding _es_global_temporary11 = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding _es_global_temporary12 = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding _es_global_temporary13 = new Microsoft.JScript.LateBinding("Value");

@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     Microsoft.JScript.Vsa.VsaEngine engine = ((Microsoft.JScript.INeedEngine)(this)).GetEngine();
                     Microsoft.JScript.LateBinding changing = new Microsoft.JScript.LateBinding("Changing");
                     Microsoft.JScript.LateBinding clientValue = new Microsoft.JScript.LateBinding("Value");
-                    Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+                    Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
                     Microsoft.JScript.LateBinding chaiValue = new Microsoft.JScript.LateBinding("Value");
                     // When there is no client, session is null. When there is no edvJSData,
                     // arguments is null. Comparing with DBNull under JScript equality is true for

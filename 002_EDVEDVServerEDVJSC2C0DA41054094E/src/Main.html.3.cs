@@ -336,12 +336,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     
                     locals[SubVarSlot] = edvClient.GetVarLinked(edvSender["..."]);
                     if (!Microsoft.JScript.Equality.JScriptEquals(locals[SubVarSlot], System.DBNull.Value)
-                            && new Microsoft.JScript.Equality(53).EvaluateEquality(GetMember(engine, locals[SubVarSlot], "ValueType"), EDV.EDVType.Code)
-                            && new Microsoft.JScript.Equality(53).EvaluateEquality(GetMember(engine, locals[SubVarSlot], "ShortName"), "HTML"))
+                            && new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(GetMember(engine, locals[SubVarSlot], "ValueType"), EDV.EDVType.Code)
+                            && new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(GetMember(engine, locals[SubVarSlot], "ShortName"), "HTML"))
                         CallFunction(engine, edvechocode, locals[SubVarSlot]);
                     else if (edvSender.NameUpper.EndsWith(".MAIN.HTML"))
                         CallFunction(engine, edvechocode, edvSender.Parent.Parent);
-                    else if (!new Microsoft.JScript.Equality(54).EvaluateEquality(edvSender, me))
+                    else if (!new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual).EvaluateEquality(edvSender, me))
                         CallFunction(engine, edvechocode, edvSender);
                     else
                         CallFunction(engine, echo, "<div class=\"edvError\">Appel récursif de .{Web}.Main</div>");

@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					this.BindVariable(new Microsoft.JScript.LateBinding("Value"), edvar, locals, ".{VELDETEC}.SYSTEM.FTP.RUN").SetValue(true);
 					// Equality with operator code 53 is script loose equality (==), so a status
 					// that converts to the string "Ok" also matches.
-					Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+					Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 					// The LIST run acts as an existence check: RENAME is attempted only if listing
 					// the source path succeeded.
 					if (equality.EvaluateEquality(this.BindVariable(new Microsoft.JScript.LateBinding("Value"), edvar, locals, ".{VELDETEC}.SYSTEM.FTP.STATUS").GetNonMissingValue(), "Ok"))

@@ -195,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				LateBinding itemRef = new LateBinding("Item");
 				LateBinding toStringRef = new LateBinding("ToString");
 				LateBinding lengthRef = new LateBinding("Length");
-				Equality lengthEquality = new Equality(53);
+				Equality lengthEquality = new Equality((int)JSToken.Equal);
 				LateBinding idValueRef = new LateBinding("Value");
 				LateBinding nameValueRef = new LateBinding("Value");
 				LateBinding rowValueRef = new LateBinding("Value");

@@ -136,8 +136,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				// collection and is measured by Count; with a search, it is the array from Select
 				// and is measured by Length. An empty string coerces to false, so the two branches
 				// never both apply.
-				if ((!(bool)Microsoft.JScript.Convert.Coerce2(lsSearch, System.TypeCode.Boolean, true) && new Microsoft.JScript.Equality(53).EvaluateEquality(GetMember(engine, lRows, "Count"), 1))
-					|| ((bool)Microsoft.JScript.Convert.Coerce2(lsSearch, System.TypeCode.Boolean, true) && new Microsoft.JScript.Equality(53).EvaluateEquality(GetMember(engine, lRows, "Length"), 1))) {
+				if ((!(bool)Microsoft.JScript.Convert.Coerce2(lsSearch, System.TypeCode.Boolean, true) && new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(GetMember(engine, lRows, "Count"), 1))
+					|| ((bool)Microsoft.JScript.Convert.Coerce2(lsSearch, System.TypeCode.Boolean, true) && new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(GetMember(engine, lRows, "Length"), 1))) {
 					// The first row's Id becomes the current row, and the Search flag is raised.
 					// This happens before the list is rendered, so the "selected" test in the loop
 					// already sees the new Id.
@@ -189,7 +189,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					// This uses JScript loose equality, so a numeric Id and the same Id held as
 					// text still count as equal. For example, 7 and "7" both mark the row as
 					// selected.
-					CallFunction(engine, echo, new Microsoft.JScript.Equality(53).EvaluateEquality(rowId, selectedId) ? " selected" : "");
+					CallFunction(engine, echo, new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(rowId, selectedId) ? " selected" : "");
 					object contractCount = GetIndexed(engine, DefaultThis(engine), lRow, "NbMétayages");
 					// A row whose contract count converts to false is greyed out. That covers 0,
 					// null or a missing value.

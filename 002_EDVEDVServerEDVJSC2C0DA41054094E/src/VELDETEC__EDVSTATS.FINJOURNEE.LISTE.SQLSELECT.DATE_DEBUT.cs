@@ -149,7 +149,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             LateBinding hourBinding = new LateBinding("Hour");
             // This comparer implements JScript loose equality, so the hour is compared to 0 with
             // script conversion rules rather than by reference.
-            Equality hourComparison = new Equality(54);
+            Equality hourComparison = new Equality((int)JSToken.NotEqual);
             LateBinding heureValueBinding = new LateBinding("Value");
             LateBinding toStringBinding = new LateBinding("ToString");
             LateBinding dateValueBinding = new LateBinding("Value");

@@ -195,7 +195,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding miniJSTextBinding = new Microsoft.JScript.LateBinding("miniJS");
                 // Loose (==) equality. It lets both the string "false" and other values that
                 // loosely equal it turn minification off.
-                Microsoft.JScript.Equality miniJSEquality = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality miniJSEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
                 Microsoft.JScript.LateBinding jqueryValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding cssValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding uiBinding = new Microsoft.JScript.LateBinding("UI");

@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
                 Microsoft.JScript.LateBinding _edvjsc_ce0 = new Microsoft.JScript.LateBinding("Changing");
                 Microsoft.JScript.LateBinding _edvjsc_ce1 = new Microsoft.JScript.LateBinding("Hour");
-                Microsoft.JScript.Equality _edvjsc_ce2 = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality _edvjsc_ce2 = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
                 Microsoft.JScript.LateBinding _edvjsc_ce3 = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding _edvjsc_ce4 = new Microsoft.JScript.LateBinding("ToString");
                 Microsoft.JScript.LateBinding _edvjsc_ce5 = new Microsoft.JScript.LateBinding("Value");

@@ -146,7 +146,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding errorValueBinding = new Microsoft.JScript.LateBinding("Value");
                 // The Equality operator built here is used once, for the comparison with the empty
                 // string below.
-                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
                 Microsoft.JScript.LateBinding errorMessageBinding = new Microsoft.JScript.LateBinding("Value");
                 // A DBNull client or script data leaves session or arguments null instead of
                 // dereferencing them.

@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				// string "false". With no arguments at all, the output is always minimized.
 				if (!Microsoft.JScript.Convert.ToBoolean(arguments, true)
 					|| !(Microsoft.JScript.StrictEquality.JScriptStrictEquals(GetMember(arguments, "miniJS", engine), false)
-						|| new Microsoft.JScript.Equality(53).EvaluateEquality(GetMember(arguments, "miniJS", engine), "false")))
+						|| new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(GetMember(arguments, "miniJS", engine), "false")))
 				{
 					System.Object Code = GetMember(GetMember(EDV.EDVServer.EDVJSC.JSCVariable.edv, "Type", engine), "Code", engine);
 					// Minimize receives the shared builder from slot 3, so it works on everything

@@ -64,7 +64,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.LateBinding searchIdValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding searchValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding rowCheckValue = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.Equality rowEquality = new Microsoft.JScript.Equality(53);
+				Microsoft.JScript.Equality rowEquality = new Microsoft.JScript.Equality((int)JSToken.Equal);
 				Microsoft.JScript.LateBinding rowResetValue = new Microsoft.JScript.LateBinding("Value");
 				session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
 				@arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;

@@ -66,7 +66,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.LateBinding itemBinding = new Microsoft.JScript.LateBinding("Item");
 				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
 				Microsoft.JScript.LateBinding lengthBinding = new Microsoft.JScript.LateBinding("Length");
-				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 				Microsoft.JScript.LateBinding idValueBinding = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding designationValueBinding = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding quotasValueBinding = new Microsoft.JScript.LateBinding("Value");

@@ -196,8 +196,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					try {	localValues = eval(toEval, ""unsafe""); } 
 					catch (msg) { localValues = ""Error : "" + msg; }
 			}", null, engine);
-                Microsoft.JScript.Equality valueTypeEquality = new Microsoft.JScript.Equality(53);
-                Microsoft.JScript.Equality mainEquality = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality valueTypeEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
+                Microsoft.JScript.Equality mainEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
                 object session = edvClient != null ? edvClient.jsObject : null;
                 object arguments = edvJSData != null ? edvJSData.Arguments : null;
                 EDV.EDVInterfaces.IVariable subVar = null;

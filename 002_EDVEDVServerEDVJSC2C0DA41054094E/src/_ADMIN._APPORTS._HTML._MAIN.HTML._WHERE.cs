@@ -349,11 +349,11 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     				frame[SubVarSlot] = subVar;
     				// The linked variable is rendered only if it is code and its short name is
     				// exactly "HTML", compared case-sensitively.
-    				if (subVar != null && new Microsoft.JScript.Equality(53).EvaluateEquality(subVar.ValueType, EDV.EDVType.Code) && string.Equals(subVar.ShortName, "HTML"))
+    				if (subVar != null && new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal).EvaluateEquality(subVar.ValueType, EDV.EDVType.Code) && string.Equals(subVar.ShortName, "HTML"))
     					CallFunction(edvechocode, subVar, engine);
     				else if (edvSender.NameUpper.EndsWith(".MAIN.HTML"))
     					CallFunction(edvechocode, edvSender.Parent.Parent, engine);
-    				else if (!new Microsoft.JScript.Equality(54).EvaluateEquality(edvSender, GetMember(EdvItem("{WEB}", engine), "Main", engine)))
+    				else if (!new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual).EvaluateEquality(edvSender, GetMember(EdvItem("{WEB}", engine), "Main", engine)))
     					CallFunction(edvechocode, edvSender, engine);
     				else
     					CallFunction(echo, "<div class=\"edvError\">Appel récursif de .{WEB}.Main</div>", engine);

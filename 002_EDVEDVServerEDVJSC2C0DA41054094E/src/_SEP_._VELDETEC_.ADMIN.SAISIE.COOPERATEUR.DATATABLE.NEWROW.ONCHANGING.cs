@@ -81,7 +81,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Microsoft.JScript.LateBinding itemAccess = new Microsoft.JScript.LateBinding("Item");
 			Microsoft.JScript.LateBinding toStringCall = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding lengthAccess = new Microsoft.JScript.LateBinding("Length");
-			Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality(53);
+			Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 			Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value");
 			Microsoft.JScript.LateBinding rowNameValue = new Microsoft.JScript.LateBinding("Value");
 			Microsoft.JScript.LateBinding rowValue = new Microsoft.JScript.LateBinding("Value");

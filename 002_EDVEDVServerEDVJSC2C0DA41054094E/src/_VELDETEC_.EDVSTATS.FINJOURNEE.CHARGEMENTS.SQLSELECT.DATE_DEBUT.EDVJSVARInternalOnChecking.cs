@@ -86,7 +86,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			}", null, this.GetEngine()));
 				Microsoft.JScript.LateBinding changing = new Microsoft.JScript.LateBinding("Changing");
 				Microsoft.JScript.LateBinding Hour = new Microsoft.JScript.LateBinding("Hour");
-				Microsoft.JScript.Equality ne = new Microsoft.JScript.Equality(54);
+				Microsoft.JScript.Equality ne = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
 				Microsoft.JScript.LateBinding Value = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding ToString = new Microsoft.JScript.LateBinding("ToString");
 				// A second binding on "Value" so the start-date write has its own target. If it

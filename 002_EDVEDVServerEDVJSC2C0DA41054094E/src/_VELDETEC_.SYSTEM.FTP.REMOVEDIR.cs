@@ -273,7 +273,7 @@ FunctionDeclaration.JScriptFunctionDeclaration(typeof(__VELDETEC__SYSTEM_FTP_REM
 					// Setting RUN starts the LIST with whatever METHOD and DISTANTPATH hold at
 					// this moment. Both must be set before this line.
 					EdvarMember(".{VELDETEC}.SYSTEM.FTP.RUN", "Value").SetValue(true);
-					Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+					Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)JSToken.Equal);
 					// The comparison is exact against "Ok". Any other STATUS, including a failed
 					// LIST, skips RMD, so a missing folder is never sent a remove command.
 					// Asynchron is still restored in that case.

@@ -93,7 +93,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
 					// The Equality object performs loose JScript comparison, so a Count of 0 in
 					// any numeric form, or anything that coerces to it, takes the empty branch.
-					Equality equality = new Equality(53);
+					Equality equality = new Equality((int)JSToken.Equal);
 					StoreFrame(edvClient, edvSender, edvJSData, functions, session, arguments, return_value);
 					// The data variable is reached through a link: the variable named here holds
 					// the name of the actual data variable, which is then looked up.

@@ -78,8 +78,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.LateBinding getEnumerator = new Microsoft.JScript.LateBinding("GetEnumerator");
 				Microsoft.JScript.LateBinding length = new Microsoft.JScript.LateBinding("length");
 				Microsoft.JScript.LateBinding substring = new Microsoft.JScript.LateBinding("Substring");
-				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
-				Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational(57);
+				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
+				Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.GreaterThan);
 				object session = !Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? (object)edvClient.jsObject : null;
 				object arguments = !Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? (object)edvJSData.Arguments : null;
 				// The frame pushed above is read back from the top of the engine stack. The push

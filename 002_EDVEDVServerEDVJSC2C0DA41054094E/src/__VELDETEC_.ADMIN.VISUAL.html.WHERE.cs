@@ -111,10 +111,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding whereBinding = new Microsoft.JScript.LateBinding("Where");
                 Microsoft.JScript.LateBinding nameBinding = new Microsoft.JScript.LateBinding("Name");
                 Microsoft.JScript.LateBinding innerBinding = new Microsoft.JScript.LateBinding("inner");
-                Microsoft.JScript.Equality emptyEquality = new Microsoft.JScript.Equality(53);
-                Microsoft.JScript.Equality statEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality emptyEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
+                Microsoft.JScript.Equality statEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
                 Microsoft.JScript.LateBinding valueTypeBinding = new Microsoft.JScript.LateBinding("ValueType");
-                Microsoft.JScript.Equality codeEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality codeEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
                 Microsoft.JScript.LateBinding nameUpperBinding = new Microsoft.JScript.LateBinding("NameUpper");
                 Microsoft.JScript.LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
                 session = ((!Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value)) ? (object)edvClient.jsObject : null);

@@ -54,7 +54,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				LateBinding argsSession = new LateBinding("args");
 				LateBinding argsSearch = new LateBinding("args");
 				LateBinding indexOf = new LateBinding("IndexOf");
-				Equality equalityCheck = new Equality(53);
+				Equality equalityCheck = new Equality((int)JSToken.Equal);
 				LateBinding printerValue = new LateBinding("Value");
 				LateBinding argsPrinter = new LateBinding("args");
 				LateBinding argumentsValue = new LateBinding("Value");

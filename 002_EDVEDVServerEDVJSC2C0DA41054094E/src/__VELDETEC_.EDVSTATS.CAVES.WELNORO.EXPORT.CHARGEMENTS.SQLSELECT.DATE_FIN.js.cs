@@ -129,7 +129,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			LateBinding hourBinding
 				= new LateBinding("Hour");
 			Equality notEqual
-				= new Equality(54);
+				= new Equality((int)JSToken.NotEqual);
 			LateBinding timeValueBinding
 				= new LateBinding("Value");
 			LateBinding toStringBinding

@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         System.Object session;
         System.Object arguments;
         Microsoft.JScript.LateBinding datasourceValue = new Microsoft.JScript.LateBinding(@"Value");
-        Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(54);
+        Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
         Microsoft.JScript.LateBinding datasourceChanging = new Microsoft.JScript.LateBinding(@"Changing");
         Microsoft.JScript.LateBinding appliValue = new Microsoft.JScript.LateBinding(@"Value");
         Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding(@"Value");

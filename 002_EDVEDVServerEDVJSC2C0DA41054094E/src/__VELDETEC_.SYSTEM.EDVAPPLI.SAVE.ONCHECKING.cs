@@ -142,7 +142,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding changing = new Microsoft.JScript.LateBinding("Changing");
                 Microsoft.JScript.LateBinding logValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding fileValue = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 Microsoft.JScript.LateBinding backupValue = new Microsoft.JScript.LateBinding("Value");
                 object session = (Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value) ? null : edvClient.jsObject);
                 object arguments = (Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value) ? null : edvJSData.Arguments);

@@ -240,7 +240,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding clientValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding chaiValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding lengthBinding = new Microsoft.JScript.LateBinding("length");
-                Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational(57);
+                Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.GreaterThan);
                 Microsoft.JScript.LateBinding ftpUserValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding ftpPasswordValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding isDevValueBinding = new Microsoft.JScript.LateBinding("Value");

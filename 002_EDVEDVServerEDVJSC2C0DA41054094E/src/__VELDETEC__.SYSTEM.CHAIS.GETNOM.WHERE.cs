@@ -236,7 +236,7 @@ public __VELDETEC__SYSTEM_CHAIS_GETNOM__WHERE(EDV.EDVServer.Variable v, EDV.EDVS
 				Microsoft.JScript.LateBinding lengthTest = new Microsoft.JScript.LateBinding("Length");
 				// The equality object compares Length to 1 with JScript loose equality, so a
 				// numeric Length of any CLR type matches.
-				Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality(53);
+				Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 				Microsoft.JScript.LateBinding lengthEcho = new Microsoft.JScript.LateBinding("Length");
 				object session;
 				object arguments;

@@ -87,7 +87,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				VsaEngine engine = ((INeedEngine) (this)).GetEngine();
 				// This operator performs the script's division, so a non-numeric or zero cols
 				// follows JScript rules and gives NaN or Infinity instead of throwing.
-				NumericBinary divide = new NumericBinary(65);
+				NumericBinary divide = new NumericBinary((int)JSToken.Divide);
 				object[] locals = ((StackFrame) (engine.ScriptObjectStackTop())).localVars;
 				locals[0] = edvClient;
 				locals[1] = edvSender;

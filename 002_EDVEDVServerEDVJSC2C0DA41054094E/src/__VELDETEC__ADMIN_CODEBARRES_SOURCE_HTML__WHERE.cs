@@ -243,10 +243,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					Microsoft.JScript.LateBinding rows = new Microsoft.JScript.LateBinding("Rows");
 					Microsoft.JScript.LateBinding columns2 = new Microsoft.JScript.LateBinding("Columns");
 					Microsoft.JScript.LateBinding count2 = new Microsoft.JScript.LateBinding("Count");
-					Microsoft.JScript.Relational lessOrEqual2 = new Microsoft.JScript.Relational(59);
+					Microsoft.JScript.Relational lessOrEqual2 = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.LessThanEqual);
 					Microsoft.JScript.LateBinding columns3 = new Microsoft.JScript.LateBinding("Columns");
 					Microsoft.JScript.LateBinding count3 = new Microsoft.JScript.LateBinding("Count");
-					Microsoft.JScript.Relational lessOrEqual3 = new Microsoft.JScript.Relational(59);
+					Microsoft.JScript.Relational lessOrEqual3 = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.LessThanEqual);
 					Microsoft.JScript.LateBinding closeValue = new Microsoft.JScript.LateBinding("Value");
 
 					// The script's variables live in the stack frame so that nested functions and the debugger share them.

@@ -272,26 +272,26 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.LateBinding dataTableValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding selectMethod = new Microsoft.JScript.LateBinding("Select");
 				Microsoft.JScript.LateBinding idEtatValue = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.Equality equalsOperator = new Microsoft.JScript.Equality(53);
+				Microsoft.JScript.Equality equalsOperator = new Microsoft.JScript.Equality((int)JSToken.Equal);
 				Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding rowsProperty = new Microsoft.JScript.LateBinding("Rows");
 				Microsoft.JScript.LateBinding countProperty = new Microsoft.JScript.LateBinding("Count");
-				Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational(57);
+				Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational((int)JSToken.GreaterThan);
 				Microsoft.JScript.LateBinding longChpsToString = new Microsoft.JScript.LateBinding("ToString");
 				Microsoft.JScript.LateBinding splitLines = new Microsoft.JScript.LateBinding("Split");
 				Microsoft.JScript.LateBinding linesLength = new Microsoft.JScript.LateBinding("length");
-				Microsoft.JScript.Relational lineLessThan = new Microsoft.JScript.Relational(58);
+				Microsoft.JScript.Relational lineLessThan = new Microsoft.JScript.Relational((int)JSToken.LessThan);
 				Microsoft.JScript.LateBinding splitLine = new Microsoft.JScript.LateBinding("Split");
 				Microsoft.JScript.LateBinding pushField = new Microsoft.JScript.LateBinding("push");
 				Microsoft.JScript.LateBinding pushSize = new Microsoft.JScript.LateBinding("push");
-				Microsoft.JScript.Relational fieldLessThan = new Microsoft.JScript.Relational(58);
+				Microsoft.JScript.Relational fieldLessThan = new Microsoft.JScript.Relational((int)JSToken.LessThan);
 				Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
 				Microsoft.JScript.LateBinding trimValue = new Microsoft.JScript.LateBinding("Trim");
 				Microsoft.JScript.LateBinding valueLength = new Microsoft.JScript.LateBinding("length");
-				Microsoft.JScript.NumericBinary minusOperator = new Microsoft.JScript.NumericBinary(47);
-				Microsoft.JScript.Relational lessThanZero = new Microsoft.JScript.Relational(58);
+				Microsoft.JScript.NumericBinary minusOperator = new Microsoft.JScript.NumericBinary((int)JSToken.Minus);
+				Microsoft.JScript.Relational lessThanZero = new Microsoft.JScript.Relational((int)JSToken.LessThan);
 				Microsoft.JScript.LateBinding substringMethod = new Microsoft.JScript.LateBinding("Substring");
-				Microsoft.JScript.Equality notEqualsOperator = new Microsoft.JScript.Equality(54);
+				Microsoft.JScript.Equality notEqualsOperator = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
 
 				// The script's locals live in the stack frame so that nested functions and the debugger share them.
 				object[] locals = ((Microsoft.JScript.StackFrame)engine.ScriptObjectStackTop()).localVars;

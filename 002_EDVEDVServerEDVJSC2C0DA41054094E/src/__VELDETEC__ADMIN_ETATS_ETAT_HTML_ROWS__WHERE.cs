@@ -273,12 +273,12 @@ echo(""\r\n"");";
         Microsoft.JScript.LateBinding columnsForCountBinding = new Microsoft.JScript.LateBinding("Columns");
         Microsoft.JScript.LateBinding columnCountBinding = new Microsoft.JScript.LateBinding("Count");
         // Comparison operators are also created once, outside the loops that use them.
-        Microsoft.JScript.Relational lessThan = new Microsoft.JScript.Relational(58);
+        Microsoft.JScript.Relational lessThan = new Microsoft.JScript.Relational((int)JSToken.LessThan);
         Microsoft.JScript.LateBinding isNullBinding = new Microsoft.JScript.LateBinding("IsNull");
         Microsoft.JScript.LateBinding columnsByIndexBinding = new Microsoft.JScript.LateBinding("Columns");
         Microsoft.JScript.LateBinding dataTypeBinding = new Microsoft.JScript.LateBinding("DataType");
         Microsoft.JScript.LateBinding typeNameToString = new Microsoft.JScript.LateBinding("ToString");
-        Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+        Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)JSToken.Equal);
         Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
         // Fills the frame slots in the same order as the declaration above. Slot 3, the output
         // buffer, starts as null, and echo creates it on its first call.

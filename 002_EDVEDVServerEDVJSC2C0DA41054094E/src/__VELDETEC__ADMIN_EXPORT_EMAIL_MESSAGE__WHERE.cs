@@ -269,7 +269,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding ticketsValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding ticketsSelect = new Microsoft.JScript.LateBinding("Select");
                 Microsoft.JScript.LateBinding selectLength = new Microsoft.JScript.LateBinding("Length");
-                Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational(57);
+                Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.GreaterThan);
                 Microsoft.JScript.LateBinding inEmailValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding edvHtml = new Microsoft.JScript.LateBinding("HTML");
                 Microsoft.JScript.LateBinding edvStat = new Microsoft.JScript.LateBinding("edvStat");

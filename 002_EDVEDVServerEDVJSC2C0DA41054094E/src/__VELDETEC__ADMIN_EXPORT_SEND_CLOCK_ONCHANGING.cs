@@ -302,7 +302,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.LateBinding lastClockSetBinding = new Microsoft.JScript.LateBinding("Value");
             Microsoft.JScript.LateBinding statusValueBinding = new Microsoft.JScript.LateBinding("Value");
             // This Equality is reused for the "Envoi en cours" test below.
-            Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+            Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
             Microsoft.JScript.LateBinding statusSetBinding = new Microsoft.JScript.LateBinding("Value");
             Microsoft.JScript.LateBinding saveBinding = new Microsoft.JScript.LateBinding("Value");
             Microsoft.JScript.LateBinding errorStatusBinding = new Microsoft.JScript.LateBinding("Value");

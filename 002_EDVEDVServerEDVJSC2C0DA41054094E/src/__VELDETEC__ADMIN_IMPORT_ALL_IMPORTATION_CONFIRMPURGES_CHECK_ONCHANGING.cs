@@ -252,7 +252,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 						"d || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalVal" +
 						"ues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error :" +
 						" \" + msg; }\r\n\t\t\t}");
-				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)JSToken.Equal);
 				// Fill the argument slots before the first CallFunction, since StoreLocals copies
 				// them into the frame the helpers read.
 				locals[0] = edvClient;

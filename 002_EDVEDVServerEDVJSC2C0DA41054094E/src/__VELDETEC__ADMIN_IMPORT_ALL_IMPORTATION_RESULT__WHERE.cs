@@ -312,7 +312,7 @@ echo(""\r\n"");";
                 // again and printed without the increment. A CURRENTROW of 4 passes the test (5 >=
                 // 0) and prints " - ligne 4"; a CURRENTROW of -2 gives -1 and only a line break is
                 // written.
-                if (new Microsoft.JScript.Relational(60).EvaluateRelational(scriptLocals[CurrentRowSlot], (object)0) >= 0)
+                if (new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.GreaterThanEqual).EvaluateRelational(scriptLocals[CurrentRowSlot], (object)0) >= 0)
                 {
                     // CURRENTROW is fetched a second time instead of reusing lCurrentRow, so the
                     // text shows the raw stored value, and any change made between the two reads

@@ -194,7 +194,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				return String.Concat("Importation des quotas de groupement : ", Convert.ToString(GetMember(engine, CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.IMPORT.DATA.ERROR"), "Value"), true));
 		}
 		// if(!arguments.fromSteps || arguments.fromSteps == "false"){
-		if(!Convert.ToBoolean(GetMember(engine, frame[ArgumentsSlot], "fromSteps"), true)|| new Equality(53).EvaluateEquality(GetMember(engine, frame[ArgumentsSlot], "fromSteps"), "false")){
+		if(!Convert.ToBoolean(GetMember(engine, frame[ArgumentsSlot], "fromSteps"), true)|| new Equality((int)JSToken.Equal).EvaluateEquality(GetMember(engine, frame[ArgumentsSlot], "fromSteps"), "false")){
 			// return(edvar(".{VELDETEC}.ADMIN.IMPORT.ASSISTANT.STEPS.STEPDONE").Where(edvSender, edvClient));
 			return CallMember(engine, CallFunction(engine, edvar, ".{VELDETEC}.ADMIN.IMPORT.ASSISTANT.STEPS.STEPDONE"), "Where", new object[]{frame[SenderSlot], frame[ClientSlot]});
 		}

@@ -32,7 +32,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			object varLast; object last = null; object scriptRow;
 			var varLastRead = new Microsoft.JScript.LateBinding("Value");
 			var dataSelect = new Microsoft.JScript.LateBinding("Select");
-			var keyEquality = new Microsoft.JScript.Equality(53);
+			var keyEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 			var varLastWrite = new Microsoft.JScript.LateBinding("Value");
 			// A null varRef falls back to the this object the closure is called on.
 			if(Microsoft.JScript.Equality.JScriptEquals(varRef, System.DBNull.Value)) varRef = _this;

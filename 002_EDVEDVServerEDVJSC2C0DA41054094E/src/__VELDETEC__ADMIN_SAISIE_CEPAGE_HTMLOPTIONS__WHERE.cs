@@ -181,7 +181,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         new JSLocalField("return value", typeof(object).TypeHandle, 5),
                         new JSLocalField("edvJSData", typeof(EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, engine);
                 LateBinding statusValue = new LateBinding("Value");
-                Equality equality = new Equality(53);
+                Equality equality = new Equality((int)JSToken.Equal);
                 LateBinding openValue = new LateBinding("Value");
                 LateBinding rows = new LateBinding("Rows");
                 _echocode = null;

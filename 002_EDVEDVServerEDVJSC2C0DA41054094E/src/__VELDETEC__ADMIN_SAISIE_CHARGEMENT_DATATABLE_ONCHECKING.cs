@@ -101,7 +101,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 LateBinding value = new LateBinding("Value");
                 LateBinding constraints = new LateBinding("Constraints");
                 LateBinding count = new LateBinding("Count");
-                Equality equality = new Equality(53);
+                Equality equality = new Equality((int)JSToken.Equal);
                 LateBinding constraintsToAdd = new LateBinding("Constraints");
                 LateBinding add = new LateBinding("Add");
                 LateBinding firstColumns = new LateBinding("Columns");

@@ -63,7 +63,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding searchChanging = new Microsoft.JScript.LateBinding("Changing");
                 Microsoft.JScript.LateBinding tableRows = new Microsoft.JScript.LateBinding("Rows");
                 Microsoft.JScript.LateBinding rowsCount = new Microsoft.JScript.LateBinding("Count");
-                Microsoft.JScript.Relational countLessOrEqual = new Microsoft.JScript.Relational(59);
+                Microsoft.JScript.Relational countLessOrEqual = new Microsoft.JScript.Relational((int)JSToken.LessThanEqual);
                 Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
                 // Without a client, session is null. Likewise, without script data, arguments is
                 // null.

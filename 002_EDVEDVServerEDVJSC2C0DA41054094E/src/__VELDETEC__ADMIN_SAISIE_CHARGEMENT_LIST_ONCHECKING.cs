@@ -233,7 +233,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 LateBinding valueBinding = new LateBinding("Value");
                 LateBinding constraintsBinding = new LateBinding("Constraints");
                 LateBinding countBinding = new LateBinding("Count");
-                Microsoft.JScript.Equality countEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality countEquality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 LateBinding addConstraintsBinding = new LateBinding("Constraints");
                 LateBinding addBinding = new LateBinding("Add");
                 LateBinding firstColumnBinding = new LateBinding("Columns");

@@ -244,7 +244,7 @@ public class __VELDETEC__ADMIN_SAISIE_CHARGEMENT_LIST_SQLSELECT_CODESITE_VALUES_
 			LateBinding lcb = new LateBinding("Value");
 			LateBinding lco = new LateBinding("Rows");
 			LateBinding lcz = new LateBinding("Count");
-			Equality lcm = new Equality(53);
+			Equality lcm = new Equality((int)JSToken.Equal);
 			LateBinding lct = new LateBinding("Value");
 			LateBinding lc5 = new LateBinding("Rows");
 			// The buffer starts null. Echo creates it lazily on the first write.

@@ -108,7 +108,7 @@ object session, arguments;
         Microsoft.JScript.LateBinding rowsBinding = new Microsoft.JScript.LateBinding("Rows");
         Microsoft.JScript.LateBinding countBinding = new Microsoft.JScript.LateBinding("Count");
         // The equality operator is built once and reused for the row-count test below.
-        Microsoft.JScript.Equality countEquality = new Microsoft.JScript.Equality(53);
+        Microsoft.JScript.Equality countEquality = new Microsoft.JScript.Equality((int)JSToken.Equal);
         Microsoft.JScript.LateBinding openValueBinding = new Microsoft.JScript.LateBinding("Value");
         Microsoft.JScript.LateBinding forInRowsBinding = new Microsoft.JScript.LateBinding("Rows");
         // Clearing the buffer means every call to Where starts with empty output.

@@ -193,10 +193,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
   Microsoft.JScript.LateBinding split = new Microsoft.JScript.LateBinding("split");
   Microsoft.JScript.LateBinding splitLength = new Microsoft.JScript.LateBinding("length");
   // Loose equality is used so the length compares the same way as == in the script text.
-  Microsoft.JScript.Equality lengthIsTwo = new Microsoft.JScript.Equality(53);
+  Microsoft.JScript.Equality lengthIsTwo = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
   Microsoft.JScript.LateBinding toUpperCase = new Microsoft.JScript.LateBinding("toUpperCase");
   Microsoft.JScript.LateBinding splitLengthAgain = new Microsoft.JScript.LateBinding("length");
-  Microsoft.JScript.Equality lengthIsOne = new Microsoft.JScript.Equality(53);
+  Microsoft.JScript.Equality lengthIsOne = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
   Microsoft.JScript.LateBinding noChargementSeulValue = new Microsoft.JScript.LateBinding("Value");
   Microsoft.JScript.LateBinding codeSiteValue = new Microsoft.JScript.LateBinding("Value");
   Microsoft.JScript.LateBinding defaultCodeSiteValue = new Microsoft.JScript.LateBinding("Value");

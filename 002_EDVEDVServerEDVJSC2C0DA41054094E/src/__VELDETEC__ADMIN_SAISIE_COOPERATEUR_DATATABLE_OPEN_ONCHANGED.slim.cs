@@ -165,7 +165,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 tmp4_binding = new Microsoft.JScript.LateBinding("Value");
                 tmp5_binding = new Microsoft.JScript.LateBinding("Value");
                 tmp6_binding = new Microsoft.JScript.LateBinding("Value");
-                tmp26_right = new Microsoft.JScript.Equality(53);
+                tmp26_right = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
                 tmp27_binding = new Microsoft.JScript.LateBinding("Value");
                 jsObject = !(Microsoft.JScript.Equality.JScriptEquals(edvClient, System.DBNull.Value)) ? (object)edvClient.jsObject : null;
                 edvJSData2 = !(Microsoft.JScript.Equality.JScriptEquals(edvJSData, System.DBNull.Value)) ? (object)edvJSData.Arguments : null;

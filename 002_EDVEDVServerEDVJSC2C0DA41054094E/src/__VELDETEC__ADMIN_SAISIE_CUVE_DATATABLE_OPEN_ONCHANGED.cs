@@ -250,7 +250,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding session4 = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding session5 = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding session6 = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.Equality session7 = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality session7 = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 Microsoft.JScript.LateBinding session8 = new Microsoft.JScript.LateBinding("Value");
                 Object session9;
                 // When the engine has no client, the value is JScript null rather than DBNull, so

@@ -168,7 +168,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding rowCheckValue = new Microsoft.JScript.LateBinding("Value");
                 // The equality object used for the ROW == -1 test follows JScript loose equality,
                 // so a row value that converts to -1 also matches.
-                Microsoft.JScript.Equality rowEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality rowEquality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 Microsoft.JScript.LateBinding rowResetValue = new Microsoft.JScript.LateBinding("Value");
                 // When there is no client, session is null; when there is no script data,
                 // arguments is null. Script code reading either must allow for that.

@@ -231,7 +231,7 @@ public class __VELDETEC__ADMIN_SAISIE_INFOCHARGNT_HTMLOPTIONS__WHERE : JSCVariab
 			LateBinding statusValue = new LateBinding("Value");
 			// Uses JScript loose equality, so any value that compares equal to 0 under JScript
 			// rules counts as closed, not only the number 0.
-			Equality statusEquality = new Equality(53);
+			Equality statusEquality = new Equality((int)JSToken.Equal);
 			LateBinding openValue = new LateBinding("Value");
 			LateBinding tableRows = new LateBinding("Rows");
 			locals[0] = edvClient;

@@ -49,7 +49,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 LateBinding searchIdValue = new LateBinding("Value");
                 LateBinding searchValue = new LateBinding("Value");
                 LateBinding rowCheckValue = new LateBinding("Value");
-                Equality equality = new Equality(53);
+                Equality equality = new Equality((int)JSToken.Equal);
                 LateBinding rowResetValue = new LateBinding("Value");
 
                 locals[0] = edvClient;

@@ -202,7 +202,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				LateBinding searchValue = new LateBinding("Value");
 				LateBinding rowCheckValue = new LateBinding("Value");
 				// Equality evaluator configured for the loose == test used on ROW below.
-				Equality rowEquality = new Equality(53);
+				Equality rowEquality = new Equality((int)JSToken.Equal);
 				LateBinding rowResetValue = new LateBinding("Value");
 
 				// session and arguments fall back to null when the client or script data is

@@ -475,7 +475,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return;
 			}
 			// When no row matches, the group is created with arguments.Quotas.
-			if (new Microsoft.JScript.Equality(53).EvaluateEquality(GetMember(GetMember(locals[20], "Rows", engine), "Count", engine), 0)){
+			if (new Microsoft.JScript.Equality((int)JSToken.Equal).EvaluateEquality(GetMember(GetMember(locals[20], "Rows", engine), "Count", engine), 0)){
 				locals[20] = CallOnSource(engine, locals, "execute", "INSERT INTO QuotasDateGrp (IdReferent, DateDebut, Cépage, Sélection, Quotas) VALUES(:IDREFERENT, :DATEDEBUT, :CEPAGE, :SELECTION, :QUOTAS)", InsertParameters, null);
 			}else{
 				StoreLocals(engine, locals);
@@ -490,7 +490,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				LoadLocals(engine, locals);
 				// The update runs only when the stored quota and the argument differ under JScript
 				// equality, so for example 5 and "5" count as equal and no update is issued.
-				if (!new Microsoft.JScript.Equality(54).EvaluateEquality(quotas, GetMember(locals[17], "Quotas", engine))){
+				if (!new Microsoft.JScript.Equality((int)JSToken.NotEqual).EvaluateEquality(quotas, GetMember(locals[17], "Quotas", engine))){
 					locals[20] = CallOnSource(engine, locals, "execute", "UPDATE QuotasDateGrp SET Quotas = :QUOTAS WHERE IdReferent = :IDREFERENT AND DateDebut = :DATEDEBUT AND Cépage = :CEPAGE AND Sélection = :SELECTION", UpdateParameters, null);
 				}
 			}

@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.LateBinding titleValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding tableRows = new Microsoft.JScript.LateBinding("Rows");
 				Microsoft.JScript.LateBinding currentRowIdValue = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 				Microsoft.JScript.LateBinding htmlRowName = new Microsoft.JScript.LateBinding("Name");
 				Microsoft.JScript.LateBinding newRowValue = new Microsoft.JScript.LateBinding("Value");
 

@@ -186,7 +186,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 LateBinding searchIdValue = new LateBinding("Value");
                 LateBinding searchValue = new LateBinding("Value");
                 LateBinding rowCheckValue = new LateBinding("Value");
-                Equality equality = new Equality(53);
+                Equality equality = new Equality((int)JSToken.Equal);
                 LateBinding rowResetValue = new LateBinding("Value");
                 // A DBNull client gives a null session, and a DBNull script data object gives null
                 // arguments. The return value in slot 14 starts as null and is never set here, so

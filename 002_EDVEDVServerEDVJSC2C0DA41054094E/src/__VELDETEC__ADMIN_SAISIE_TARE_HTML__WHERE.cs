@@ -90,8 +90,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 
                 // These Equality instances perform JScript == semantics and are used for the
                 // status check and the row-id check. They are not reference or strict comparisons.
-                Equality statusEquality = new Equality(53);
-                Equality idEquality = new Equality(53);
+                Equality statusEquality = new Equality((int)JSToken.Equal);
+                Equality idEquality = new Equality((int)JSToken.Equal);
 
                 StringBuilder echoCode = null;
                 // session stays null when no client is present, and arguments stays null when no

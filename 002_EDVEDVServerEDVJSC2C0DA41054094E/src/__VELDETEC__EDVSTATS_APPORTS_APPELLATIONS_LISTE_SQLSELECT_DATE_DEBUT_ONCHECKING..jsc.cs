@@ -228,7 +228,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// when that line executes.
 			Microsoft.JScript.LateBinding dateDebutChanging=new Microsoft.JScript.LateBinding("Changing");;
 			Microsoft.JScript.LateBinding dateTimeHour=new Microsoft.JScript.LateBinding("Hour");;
-			Microsoft.JScript.Equality hourNotEqual=new Microsoft.JScript.Equality(54);;
+			Microsoft.JScript.Equality hourNotEqual=new Microsoft.JScript.Equality((int)JSToken.NotEqual);;
 			Microsoft.JScript.LateBinding dateDebutHeureValue=new Microsoft.JScript.LateBinding("Value");;
 			Microsoft.JScript.LateBinding dateTimeToString=new Microsoft.JScript.LateBinding("ToString");;
 			Microsoft.JScript.LateBinding dateDebutCibleValue=new Microsoft.JScript.LateBinding("Value");;

@@ -141,7 +141,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         "ror : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.LateBinding changingBinding = new Microsoft.JScript.LateBinding("Changing");
                 Microsoft.JScript.LateBinding hourBinding = new Microsoft.JScript.LateBinding("Hour");
-                Microsoft.JScript.Equality hourComparison = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality hourComparison = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
                 Microsoft.JScript.LateBinding timeValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
                 Microsoft.JScript.LateBinding dateValueBinding = new Microsoft.JScript.LateBinding("Value");

@@ -199,7 +199,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                   true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((INeedEngine)(this)).GetEngine());
                 LateBinding onCheckingValue = new LateBinding("Changing");
                 LateBinding Hour = new LateBinding("Hour");
-                Equality hourEquality = new Equality(54);
+                Equality hourEquality = new Equality((int)JSToken.NotEqual);
                 LateBinding valueHour = new LateBinding("Value");
                 LateBinding toString = new LateBinding("ToString");
                 LateBinding value = new LateBinding("Value");

@@ -150,7 +150,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     ("\n\t\t\t}")))))), null, this.CurrentEngine());
 				Microsoft.JScript.LateBinding changingBinding = new Microsoft.JScript.LateBinding("Changing");
 				Microsoft.JScript.LateBinding hourBinding = new Microsoft.JScript.LateBinding("Hour");
-				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(54);
+				Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
 				Microsoft.JScript.LateBinding hourValueBinding = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
 				Microsoft.JScript.LateBinding dateValueBinding = new Microsoft.JScript.LateBinding("Value");

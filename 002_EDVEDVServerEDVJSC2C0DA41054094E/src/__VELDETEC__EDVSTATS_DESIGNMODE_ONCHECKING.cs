@@ -157,7 +157,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				Microsoft.JScript.LateBinding designModeValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding isDevValue = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding userLevelValue = new Microsoft.JScript.LateBinding("Value");
-				Microsoft.JScript.Relational lessThan = new Microsoft.JScript.Relational(58);
+				Microsoft.JScript.Relational lessThan = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.LessThan);
 				Microsoft.JScript.LateBinding designModeTarget = new Microsoft.JScript.LateBinding("Value");
 				// With no client, the session slot is null. Likewise, with no edvJSData, the
 				// arguments slot is null.

@@ -128,7 +128,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding logValueBinding = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding nameBinding = new Microsoft.JScript.LateBinding("Name");
                 Microsoft.JScript.LateBinding fileValueBinding = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.Equality fileEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality fileEquality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 Microsoft.JScript.LateBinding saveValueBinding = new Microsoft.JScript.LateBinding("Value");
                 object session = !Equality.JScriptEquals((object)edvClient, (object)System.DBNull.Value) ? (object)edvClient.jsObject : null;
                 object arguments = !Equality.JScriptEquals((object)edvJSData, (object)System.DBNull.Value) ? (object)edvJSData.Arguments : null;

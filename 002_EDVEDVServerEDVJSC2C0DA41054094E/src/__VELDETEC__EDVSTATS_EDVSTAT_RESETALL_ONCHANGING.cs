@@ -582,7 +582,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.LateBinding valueTypeBinding;
             valueTypeBinding = new Microsoft.JScript.LateBinding("ValueType");
             Microsoft.JScript.Equality equality;
-            equality = new Microsoft.JScript.Equality(53);
+            equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
             Microsoft.JScript.LateBinding valueBinding;
             valueBinding = new Microsoft.JScript.LateBinding("Value");
             valueTypeBinding.obj = Microsoft.JScript.Convert.ToObject(@this, engine);

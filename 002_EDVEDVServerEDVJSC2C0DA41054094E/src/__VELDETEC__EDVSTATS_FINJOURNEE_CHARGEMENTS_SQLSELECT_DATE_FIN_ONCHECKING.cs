@@ -174,7 +174,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             "\t\t\t}", null, this.GetEngine())));
                 Microsoft.JScript.LateBinding changing = new Microsoft.JScript.LateBinding("Changing");
                 Microsoft.JScript.LateBinding hour = new Microsoft.JScript.LateBinding("Hour");
-                Microsoft.JScript.Equality hourEquality = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality hourEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
                 Microsoft.JScript.LateBinding heureValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
                 Microsoft.JScript.LateBinding finValue = new Microsoft.JScript.LateBinding("Value");

@@ -50,9 +50,9 @@ Microsoft.JScript.ScriptFunction edvDebugPauseFunction = Microsoft.JScript.Funct
 , null, ((Microsoft.JScript.INeedEngine)this).GetEngine());
 Microsoft.JScript.LateBinding changing = new Microsoft.JScript.LateBinding("Changing");
 Microsoft.JScript.LateBinding hour = new Microsoft.JScript.LateBinding("Hour");
-Microsoft.JScript.Equality hourEquality = new Microsoft.JScript.Equality(54);
+Microsoft.JScript.Equality hourEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
 Microsoft.JScript.LateBinding minute = new Microsoft.JScript.LateBinding("Minute");
-Microsoft.JScript.Equality minuteEquality = new Microsoft.JScript.Equality(54);
+Microsoft.JScript.Equality minuteEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
 Microsoft.JScript.LateBinding timeValue = new Microsoft.JScript.LateBinding("Value");
 Microsoft.JScript.LateBinding toStringCall = new Microsoft.JScript.LateBinding("ToString");
 Microsoft.JScript.LateBinding endOfDayValue = new Microsoft.JScript.LateBinding("Value");

@@ -192,7 +192,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     {
                         // This Equality uses JScript loose-equality semantics, which matches the
                         // "!=" in the script source.
-                        Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(54);
+                        Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
                         EDV.EDVInterfaces.IVariable statsVariable = edvSender["..edvStats"];
                         expanderRoot.obj = Microsoft.JScript.Convert.ToObject(arguments, engine);
                         if (!equality.EvaluateEquality(statsVariable, expanderRoot.GetNonMissingValue()))

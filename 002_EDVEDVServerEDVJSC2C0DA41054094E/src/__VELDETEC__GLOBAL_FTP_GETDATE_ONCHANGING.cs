@@ -155,11 +155,11 @@ public class __VELDETEC__GLOBAL_FTP_GETDATE_ONCHANGING : EDV.EDVServer.EDVJSC.JS
 			LateBinding fileNameValue = new Microsoft.JScript.LateBinding("Value");
 			LateBinding checkedFileNameValue = new Microsoft.JScript.LateBinding("Value");
 			LateBinding startsWith = new Microsoft.JScript.LateBinding("StartsWith");
-			Equality fileNameEquality = new Microsoft.JScript.Equality(54);
+			Equality fileNameEquality = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
 			LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
 			LateBinding rows = new Microsoft.JScript.LateBinding("Rows");
 			LateBinding count = new Microsoft.JScript.LateBinding("Count");
-			Relational greaterThan = new Microsoft.JScript.Relational(57);
+			Relational greaterThan = new Microsoft.JScript.Relational((int)JSToken.GreaterThan);
 			LateBinding newDateValue = new Microsoft.JScript.LateBinding("Value");
 			LateBinding tableRows = new Microsoft.JScript.LateBinding("Rows");
 			LateBinding addHours = new Microsoft.JScript.LateBinding("AddHours");

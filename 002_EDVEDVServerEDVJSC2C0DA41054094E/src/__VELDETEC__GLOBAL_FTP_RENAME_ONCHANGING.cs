@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 LateBinding runBinding = new LateBinding("Value");
                 LateBinding statusBinding = new LateBinding("Value");
                 // Equality(53) supplies the operator used by the JScript == comparison at 408.
-                Equality statusEquality = new Equality(53);
+                Equality statusEquality = new Equality((int)JSToken.Equal);
                 LateBinding renameMethodBinding = new LateBinding("Value");
                 LateBinding renameDistantPathBinding = new LateBinding("Value");
                 LateBinding newNameBinding = new LateBinding("Value");

@@ -31,14 +31,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static object GetTitle(object @this, Microsoft.JScript.Vsa.VsaEngine v, object lsVariable) {
             // Created once per call, together with the late bindings below, so nothing is shared
             // between calls.
-            Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(54);
+            Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.NotEqual);
             Microsoft.JScript.LateBinding veldetecBinding = new Microsoft.JScript.LateBinding("Veldetec");
             Microsoft.JScript.LateBinding terminologieBinding = new Microsoft.JScript.LateBinding("Terminologie");
             Microsoft.JScript.LateBinding dataTableBinding = new Microsoft.JScript.LateBinding("DataTable");
             Microsoft.JScript.LateBinding valueBinding = new Microsoft.JScript.LateBinding("Value");
             Microsoft.JScript.LateBinding selectBinding = new Microsoft.JScript.LateBinding("Select");
             Microsoft.JScript.LateBinding lengthBinding = new Microsoft.JScript.LateBinding("Length");
-            Microsoft.JScript.Relational relational = new Microsoft.JScript.Relational(57);
+            Microsoft.JScript.Relational relational = new Microsoft.JScript.Relational((int)Microsoft.JScript.JSToken.GreaterThan);
             Microsoft.JScript.LateBinding startsWithBinding = new Microsoft.JScript.LateBinding("StartsWith");
             // Uses JScript loose equality against the empty string, so an empty name never reaches
             // the table and yields "?".

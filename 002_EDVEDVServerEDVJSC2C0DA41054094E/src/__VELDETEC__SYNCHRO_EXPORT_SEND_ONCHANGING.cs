@@ -209,7 +209,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         " AND Enabled",
                         " AND (Directions IS NULL OR Directions >= 0)");
                     dests = CallMember(engine, relations, "Select", new object[] { filter });
-                    Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality(53);
+                    Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
                     // With no matching destination, the run stops here and returns the "aucun
                     // destinataire" text. No folder is created, and marked files stay untouched in
                     // the root for a later run.

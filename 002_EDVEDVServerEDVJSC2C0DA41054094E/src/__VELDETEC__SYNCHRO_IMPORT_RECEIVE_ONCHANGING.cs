@@ -274,7 +274,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding followToSelect = new Microsoft.JScript.LateBinding("Select");
                 Microsoft.JScript.LateBinding[] followToKeyMembers = Members("Veldetec", "System", "Poste", "Key", "Value");
                 Microsoft.JScript.LateBinding length = new Microsoft.JScript.LateBinding("Length");
-                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
                 Microsoft.JScript.LateBinding mediaEnumerator = new Microsoft.JScript.LateBinding("GetEnumerator");
                 Microsoft.JScript.LateBinding ftp = new Microsoft.JScript.LateBinding("Ftp");
                 Microsoft.JScript.LateBinding[] ftpMembers = Members("Veldetec", "Synchro", "Import", "Receive", "Ftp");
@@ -286,7 +286,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding[] slowMembers = Members("Veldetec", "Synchro", "Automate", "slow");
                 Microsoft.JScript.LateBinding isNull = new Microsoft.JScript.LateBinding("IsNull");
                 Microsoft.JScript.LateBinding[] periodMembers = Members("Veldetec", "Synchro", "Automate", "Period", "Value");
-                Microsoft.JScript.NumericBinary multiply = new Microsoft.JScript.NumericBinary(64);
+                Microsoft.JScript.NumericBinary multiply = new Microsoft.JScript.NumericBinary((int)Microsoft.JScript.JSToken.Multiply);
                 // session and arguments are null when no client or no script data is given. They
                 // are set before the first Save so script code sees them in slots 12 and 13.
                 locals.session = (!Microsoft.JScript.Equality.JScriptEquals(locals.edvClient, System.DBNull.Value) ? ((object)(locals.edvClient.jsObject)) : null);

@@ -205,7 +205,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding scriptTarget = new Microsoft.JScript.LateBinding("Script");
                 Microsoft.JScript.LateBinding scriptSource = new Microsoft.JScript.LateBinding("Script");
                 Microsoft.JScript.LateBinding argumentsValue = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality equality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 Microsoft.JScript.LateBinding checkingName = new Microsoft.JScript.LateBinding("Name");
                 Microsoft.JScript.LateBinding openValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding batValue = new Microsoft.JScript.LateBinding("Value");

@@ -120,7 +120,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                             new Microsoft.JScript.JSLocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData).TypeHandle, 6)}, true, false, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", null, ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                 Microsoft.JScript.LateBinding changingBinding = new Microsoft.JScript.LateBinding("Changing");
                 Microsoft.JScript.LateBinding chaiValueBinding = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.Equality emptyEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality emptyEquality = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
                 Microsoft.JScript.LateBinding posteValueBinding = new Microsoft.JScript.LateBinding("Value");
                 // DBNull stands in for JScript undefined, so a missing client or data object
                 // yields null session or arguments instead of a member access on it.

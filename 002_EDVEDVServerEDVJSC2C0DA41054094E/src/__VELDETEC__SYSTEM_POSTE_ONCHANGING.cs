@@ -252,7 +252,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.LateBinding lengthBinding = new Microsoft.JScript.LateBinding("length");
 				// Relational with this operator code is used below as a "greater than" test
 				// between the row count and zero.
-				Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational(57);
+				Microsoft.JScript.Relational greaterThan = new Microsoft.JScript.Relational((int)JSToken.GreaterThan);
 				Microsoft.JScript.LateBinding ftpUserValueBinding = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding ftpPasswordValueBinding = new Microsoft.JScript.LateBinding("Value");
 				Microsoft.JScript.LateBinding isDevValueBinding = new Microsoft.JScript.LateBinding("Value");

@@ -215,8 +215,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 Microsoft.JScript.LateBinding newRowMethod = new Microsoft.JScript.LateBinding("NewRow");
                 // The 54 passed to both Equality objects makes these JScript loose-equality tests,
                 // matching the != of the script; they are not strict comparisons.
-                Microsoft.JScript.Equality welnoroEquality = new Microsoft.JScript.Equality(54);
-                Microsoft.JScript.Equality demoEquality = new Microsoft.JScript.Equality(54);
+                Microsoft.JScript.Equality welnoroEquality = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
+                Microsoft.JScript.Equality demoEquality = new Microsoft.JScript.Equality((int)JSToken.NotEqual);
                 Microsoft.JScript.LateBinding addRowsProperty = new Microsoft.JScript.LateBinding("Rows");
                 Microsoft.JScript.LateBinding addMethod = new Microsoft.JScript.LateBinding("Add");
                 // A missing client or script data leaves session or arguments null instead of

@@ -179,7 +179,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				Microsoft.JScript.LateBinding Changing = new Microsoft.JScript.LateBinding("Changing");
 				Microsoft.JScript.LateBinding Rows = new Microsoft.JScript.LateBinding("Rows");
 				Microsoft.JScript.LateBinding Count = new Microsoft.JScript.LateBinding("Count");
-				Microsoft.JScript.Relational LESS_OR_EQUAL = new Microsoft.JScript.Relational(59);
+				Microsoft.JScript.Relational LESS_OR_EQUAL = new Microsoft.JScript.Relational((int)JSToken.LessThanEqual);
 				Microsoft.JScript.LateBinding Value = new Microsoft.JScript.LateBinding("Value");
 				// When the client or data equals DBNull, session or arguments is null, so the
 				// script can still run without them.

@@ -154,7 +154,7 @@ LateBinding changingBinding = new LateBinding("Changing");
 LateBinding hourBinding = new LateBinding("Hour");
 // Equality is built with a JScript token code. It is used only through EvaluateEquality, whose
 // result is negated at the hour test.
-Equality notEqual = new Equality(54);
+Equality notEqual = new Equality((int)JSToken.NotEqual);
 LateBinding heureValueBinding = new LateBinding("Value");
 LateBinding toStringBinding = new LateBinding("ToString");
 LateBinding dateValueBinding = new LateBinding("Value");

@@ -140,7 +140,7 @@ public class __VELDETEC__EDVSTATS_PARAMS_PARAMS_EDIT_SQLSELECT__WHERE : JSCVaria
 			true, "function edvDebugPause(line : int, localValues : Object, thisObject : Object) : void {\r\n\t\t\t\tvar toEval : String;\r\n\t\t\t\twhile(( toEval = EDVDebug.Pause(edvJSData == null ? 0 : edvJSData.edvDebugId, line, localValues, thisObject == undefined || thisObject == null ? this : thisObject) ) != null)\r\n\t\t\t\t\ttry {\tlocalValues = eval(toEval, \"unsafe\"); } \r\n\t\t\t\t\tcatch (msg) { localValues = \"Error : \" + msg; }\r\n\t\t\t}", engine);
 
 		JS.LateBinding valueProperty = new JS.LateBinding("Value");
-		JS.Equality equality = new JS.Equality(53);
+		JS.Equality equality = new JS.Equality((int)JS.JSToken.Equal);
 		values[0] = edvClient;
 		values[1] = edvSender;
 		values[2] = edvJSData;

@@ -173,7 +173,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 Microsoft.JScript.LateBinding itemBinding = new Microsoft.JScript.LateBinding("Item");
                 Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
                 Microsoft.JScript.LateBinding lengthBinding = new Microsoft.JScript.LateBinding("Length");
-                Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality lengthEquality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 Microsoft.JScript.LateBinding rowIdValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding designationValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding closeValue = new Microsoft.JScript.LateBinding("Value");

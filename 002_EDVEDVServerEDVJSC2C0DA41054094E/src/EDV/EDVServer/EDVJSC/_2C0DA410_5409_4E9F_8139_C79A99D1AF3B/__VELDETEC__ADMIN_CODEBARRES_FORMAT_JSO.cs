@@ -41,10 +41,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B{
 		public static object BuildFormat(object thisObject, Microsoft.JScript.Vsa.VsaEngine engine){
 			// One Equality instance per comparison site, matching the four comparisons in the
 			// conditional below.
-			Microsoft.JScript.Equality isFalseLower = new Microsoft.JScript.Equality(53);
-			Microsoft.JScript.Equality isFalseUpper = new Microsoft.JScript.Equality(53);
-			Microsoft.JScript.Equality isTrueLower = new Microsoft.JScript.Equality(53);
-			Microsoft.JScript.Equality isTrueUpper = new Microsoft.JScript.Equality(53);
+			Microsoft.JScript.Equality isFalseLower = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
+			Microsoft.JScript.Equality isFalseUpper = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
+			Microsoft.JScript.Equality isTrueLower = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
+			Microsoft.JScript.Equality isTrueUpper = new Microsoft.JScript.Equality((int)Microsoft.JScript.JSToken.Equal);
 			// Defaults are written first so that stored rows only override or add parameters; a
 			// row for "ligne1"/"fontSize" with value "14" replaces the default "20" and leaves
 			// other sections intact.

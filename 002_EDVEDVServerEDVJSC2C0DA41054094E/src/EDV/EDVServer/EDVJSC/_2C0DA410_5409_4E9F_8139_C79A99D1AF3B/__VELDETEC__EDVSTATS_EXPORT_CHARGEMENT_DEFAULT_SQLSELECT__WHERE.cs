@@ -162,7 +162,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 object session;
                 object arguments;
                 Microsoft.JScript.LateBinding codeSiteValue = new Microsoft.JScript.LateBinding("Value");
-                Microsoft.JScript.Equality codeSiteEquality = new Microsoft.JScript.Equality(53);
+                Microsoft.JScript.Equality codeSiteEquality = new Microsoft.JScript.Equality((int)JSToken.Equal);
                 Microsoft.JScript.LateBinding dateDebutValue = new Microsoft.JScript.LateBinding("Value");
                 Microsoft.JScript.LateBinding dateDebutToString = new Microsoft.JScript.LateBinding("ToString");
                 Microsoft.JScript.LateBinding dateDebutHeureValue = new Microsoft.JScript.LateBinding("Value");

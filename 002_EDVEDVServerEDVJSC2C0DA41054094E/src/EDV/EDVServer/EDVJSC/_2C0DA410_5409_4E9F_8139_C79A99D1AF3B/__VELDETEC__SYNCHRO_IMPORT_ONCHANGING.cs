@@ -192,7 +192,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         i = 0;
         // Appends every element of src to dest by index. dest is not cleared first, and it is
         // returned for chaining.
-        for (;new Relational(58).EvaluateRelational(((int)i), new LateBinding("length") { obj = Convert.ToObject(src, v) }.GetNonMissingValue()) < 0;i = checked(i + 1)) {
+        for (;new Relational((int)JSToken.LessThan).EvaluateRelational(((int)i), new LateBinding("length") { obj = Convert.ToObject(src, v) }.GetNonMissingValue()) < 0;i = checked(i + 1)) {
           new LateBinding("push") { obj = Convert.ToObject(dest, v) }.Call(new Object [] {
             LateBinding.CallValue(((IActivationObject)v.ScriptObjectStackTop()).GetDefaultThisObject(), src, new Object[] { i }, false, true, v)}, false, false, v);
         }
@@ -265,7 +265,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           i = 0;
           // Builds one placeholder group with a marker per column. For 3 columns this gives
           // (?,?,?).
-          for (;new Relational(58).EvaluateRelational(((int)i), new LateBinding("length") { obj = Convert.ToObject(columns, v) }.GetNonMissingValue()) < 0;i = checked(i + 1)) {
+          for (;new Relational((int)JSToken.LessThan).EvaluateRelational(((int)i), new LateBinding("length") { obj = Convert.ToObject(columns, v) }.GetNonMissingValue()) < 0;i = checked(i + 1)) {
             if (i != 0) {
               placeholders.Append(",?");
             }
@@ -279,7 +279,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
           n = 0;
           // The statement is built once and run once per pending row, with that row's values bound
           // in column order.
-          for (;new Relational(58).EvaluateRelational(((int)n), new LateBinding("length") { obj = Convert.ToObject(new LateBinding("inserted") { obj = Convert.ToObject(table, v) }.GetNonMissingValue(), v) }.GetNonMissingValue()) < 0;n = checked(n + 1)) {
+          for (;new Relational((int)JSToken.LessThan).EvaluateRelational(((int)n), new LateBinding("length") { obj = Convert.ToObject(new LateBinding("inserted") { obj = Convert.ToObject(table, v) }.GetNonMissingValue(), v) }.GetNonMissingValue()) < 0;n = checked(n + 1)) {
             each = Globals.ConstructArrayLiteral(new Object [] {
               });
             // Copy the row into a fresh array so the executor gets its own parameter list, not the
@@ -307,7 +307,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 else {
                   // The row is queued for update only when the table has more columns than key
                   // columns. A row made only of key columns has nothing to update.
-                  if ((new Relational(57)).EvaluateRelational(new LateBinding("length") { obj = Convert.ToObject(columns, v) }.GetNonMissingValue(), new LateBinding("length") { obj = Convert.ToObject(new LateBinding("pk") { obj = Convert.ToObject(table, v) }.GetNonMissingValue(), v) }.GetNonMissingValue()) > 0) {
+                  if ((new Relational((int)JSToken.GreaterThan)).EvaluateRelational(new LateBinding("length") { obj = Convert.ToObject(columns, v) }.GetNonMissingValue(), new LateBinding("length") { obj = Convert.ToObject(new LateBinding("pk") { obj = Convert.ToObject(table, v) }.GetNonMissingValue(), v) }.GetNonMissingValue()) > 0) {
                     // Create the "updated" queue on first use.
                     if (!Convert.ToBoolean(new LateBinding("updated") { obj = Convert.ToObject(table, v) }.GetNonMissingValue(), true)) {
                       new LateBinding("updated") { obj = Convert.ToObject(table, v) }.SetValue(
