@@ -374,7 +374,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                     | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)))]
         public static void echo(object scriptThis, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             Microsoft.JScript.ScriptObject scope = v.ScriptObjectStackTop().GetParent();
-            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(scope)).localVars[3]));
+            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(scope)).localVars[EchoCodeSlot]));
             switch (Microsoft.JScript.Typeof.JScriptTypeof(expr)) {
                 case "string":
                     break;
@@ -401,7 +401,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             else
                 _echocode.Append(expr);
             Microsoft.JScript.ScriptObject frame = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(frame)).localVars[3] = _echocode;
+            ((Microsoft.JScript.StackFrame)(frame)).localVars[EchoCodeSlot] = _echocode;
         }
         
         [Microsoft.JScript.JSFunctionAttribute((Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject 

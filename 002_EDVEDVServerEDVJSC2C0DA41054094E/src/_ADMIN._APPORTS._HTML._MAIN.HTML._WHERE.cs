@@ -480,7 +480,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     	[Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
     	public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
     	{
-    		System.Text.StringBuilder _echocode = (System.Text.StringBuilder)ParentLocals(v)[3];
+    		System.Text.StringBuilder _echocode = (System.Text.StringBuilder)ParentLocals(v)[EchoCodeSlot];
     		// Strings pass unchanged, booleans become "true" or "false", undefined and null become
     		// empty, and other values use their own ToString.
     		switch (Microsoft.JScript.Typeof.JScriptTypeof(expr))
@@ -511,7 +511,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
     			_echocode.Append(expr);
     		// The builder is written back because it may have just been created here; otherwise
     		// the text would be lost to the caller.
-    		ParentLocals(v)[3] = _echocode;
+    		ParentLocals(v)[EchoCodeSlot] = _echocode;
     	}
     	
     	/// <summary>

@@ -442,7 +442,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // Takes the buffer from the enclosing frame's slot 3, which must remain the _echocode
             // slot.
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(parent)).localVars[3]));
+            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(parent)).localVars[EchoCodeSlot]));
             parent.GetParent();
             Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
@@ -486,7 +486,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // Stores the buffer back in the enclosing frame's slot 3. Where reads the finished
             // text from that slot.
             Microsoft.JScript.ScriptObject parent0 = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(parent0)).localVars[3] = _echocode;
+            ((Microsoft.JScript.StackFrame)(parent0)).localVars[EchoCodeSlot] = _echocode;
             parent0.GetParent();
         }
         

@@ -355,7 +355,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		// The builder lives in slot 3 of the parent frame, not in this method. It is written back
 		// at the end so that the builder created on the first call is reused by later calls and
 		// reaches Where through LoadLocals.
-		var _echocode = (System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(__local)).localVars[3]);
+		var _echocode = (System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(__local)).localVars[EchoCodeSlot]);
 		__local.GetParent();
 		var _edvToString = new Microsoft.JScript.LateBinding("ToString");
 		var _edvToString1 = new Microsoft.JScript.LateBinding("ToString");
@@ -398,7 +398,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				_echocode.Append(expr);
 			}
 		var __local0 = jscEngine.ScriptObjectStackTop().GetParent();
-		((Microsoft.JScript.StackFrame)(__local0)).localVars[3] = _echocode;
+		((Microsoft.JScript.StackFrame)(__local0)).localVars[EchoCodeSlot] = _echocode;
 		__local0.GetParent();
 		}
 

@@ -206,7 +206,7 @@ public class __VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT_TABLENAME_VALUES__WHE
     public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
     {
         ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-        System.Text.StringBuilder _echocode = (System.Text.StringBuilder) ((StackFrame) parent).localVars[3];
+        System.Text.StringBuilder _echocode = (System.Text.StringBuilder) ((StackFrame) parent).localVars[EchoCodeIndex];
         parent.GetParent();
         LateBinding dateToString = new LateBinding("ToString");
         LateBinding valueToString = new LateBinding("ToString");
@@ -251,7 +251,7 @@ public class __VELDETEC__ADMIN_CODEBARRES_SOURCE_SQLSELECT_TABLENAME_VALUES__WHE
             _echocode.Append(expr);
         }
         ScriptObject finalFrame = v.ScriptObjectStackTop().GetParent();
-        ((StackFrame) finalFrame).localVars[3] = _echocode;
+        ((StackFrame) finalFrame).localVars[EchoCodeIndex] = _echocode;
         finalFrame.GetParent();
     }
 

@@ -551,7 +551,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// The enclosing Where frame is the parent of the echo frame. Its slot 3 holds the
 			// shared buffer.
 			Microsoft.JScript.ScriptObject _parent = v.ScriptObjectStackTop().GetParent();
-			System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)((Microsoft.JScript.StackFrame)_parent).localVars[3]);
+			System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)((Microsoft.JScript.StackFrame)_parent).localVars[SlotEchoCode]);
 			_parent.GetParent();
 			Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
 			Microsoft.JScript.LateBinding objectToString = new Microsoft.JScript.LateBinding("ToString");
@@ -606,7 +606,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			// The buffer is stored back into the parent frame, because it may have been created
 			// just above. Otherwise the next echo, or Where itself, would not see it.
 			Microsoft.JScript.ScriptObject _parent1 = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)_parent1).localVars[3] = _echocode;
+			((Microsoft.JScript.StackFrame)_parent1).localVars[SlotEchoCode] = _echocode;
 			_parent1.GetParent();
 		}
 		
