@@ -405,7 +405,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // The buffer is read from slot 3 of the parent frame, which is Where's frame. The slot
             // index must stay in step with the field list pushed in Where.
             Microsoft.JScript.ScriptObject parentFrame = engine.ScriptObjectStackTop().GetParent();
-            System.Text.StringBuilder echoCode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(parentFrame)).localVars[3]));
+            System.Text.StringBuilder echoCode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(parentFrame)).localVars[EchoCodeIndex]));
             parentFrame.GetParent();
             Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
@@ -449,7 +449,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // Writing the buffer back is required. Without it, a buffer created by this call would
             // be lost and the caller's slot 3 would stay null.
             Microsoft.JScript.ScriptObject outerFrame = engine.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(outerFrame)).localVars[3] = echoCode;
+            ((Microsoft.JScript.StackFrame)(outerFrame)).localVars[EchoCodeIndex] = echoCode;
             outerFrame.GetParent();
         }
         

@@ -447,7 +447,7 @@ echo(""\r\n"");";
     ///<summary>JScript Internal Function</summary>
     public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
         Microsoft.JScript.ScriptObject scriptObject;
-        System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)(object)(scriptObject = v.ScriptObjectStackTop().GetParent())).localVars[3];
+        System.Text.StringBuilder _echocode = (System.Text.StringBuilder)((Microsoft.JScript.StackFrame)(object)(scriptObject = v.ScriptObjectStackTop().GetParent())).localVars[EchoCodeSlot];
         scriptObject.GetParent();
         Microsoft.JScript.LateBinding lb1 = new Microsoft.JScript.LateBinding("ToString"), lb2 = new Microsoft.JScript.LateBinding("ToString");
         string value;
@@ -492,7 +492,7 @@ echo(""\r\n"");";
         // Stores the buffer back into the parent frame; without this a buffer created in this call
         // would be lost.
         scriptObject = v.ScriptObjectStackTop().GetParent();
-        ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars[3] = _echocode;
+        ((Microsoft.JScript.StackFrame)(object)scriptObject).localVars[EchoCodeSlot] = _echocode;
         scriptObject.GetParent();
     }
 

@@ -384,7 +384,7 @@ public class __VELDETEC__ADMIN_IMPORT_ONE_HTML__WHERE : JSCVariable
 	public static void Where_echo(Object @this, VsaEngine engine, Object expr, Boolean newLine)
 	{
 		ScriptObject parent = engine.ScriptObjectStackTop().GetParent();
-		StringBuilder _echocode = (StringBuilder)((StackFrame)parent).localVars[3];
+		StringBuilder _echocode = (StringBuilder)((StackFrame)parent).localVars[EchoCodeSlot];
 		switch (Typeof.JScriptTypeof(expr)) {
 			case "string": break;
 			case "boolean": expr = Convert.ToBoolean(expr, true) ? "true" : "false";
@@ -411,7 +411,7 @@ public class __VELDETEC__ADMIN_IMPORT_ONE_HTML__WHERE : JSCVariable
 		else {
 			_echocode.Append(expr);
 		}
-		((StackFrame)engine.ScriptObjectStackTop().GetParent()).localVars[3] = _echocode;
+		((StackFrame)engine.ScriptObjectStackTop().GetParent()).localVars[EchoCodeSlot] = _echocode;
 	}
 	
 	/// <summary>

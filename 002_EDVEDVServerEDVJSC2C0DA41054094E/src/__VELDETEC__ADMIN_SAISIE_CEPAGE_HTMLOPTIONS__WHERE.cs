@@ -491,7 +491,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             ScriptObject me;
             me = v.ScriptObjectStackTop().GetParent();
             System.Text.StringBuilder _echocode;
-            _echocode = ((System.Text.StringBuilder)(((StackFrame)me).localVars[3]));
+            _echocode = ((System.Text.StringBuilder)(((StackFrame)me).localVars[EchoCodeSlot]));
             me.GetParent();
             LateBinding dateToString = new LateBinding("ToString");
             LateBinding valueToString = new LateBinding("ToString");
@@ -530,7 +530,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 _echocode.Append(expr);
             }
             me = v.ScriptObjectStackTop().GetParent();
-            ((StackFrame)me).localVars[3] = ((object)(_echocode));
+            ((StackFrame)me).localVars[EchoCodeSlot] = ((object)(_echocode));
             me.GetParent();
         }
     }

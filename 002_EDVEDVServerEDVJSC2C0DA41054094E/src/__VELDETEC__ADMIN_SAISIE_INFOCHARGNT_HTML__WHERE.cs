@@ -316,7 +316,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static void Echo(object @this, VsaEngine v, object expr, bool newLine)
 		{
-			StringBuilder stringBuilder = (StringBuilder)EnclosingLocals(v)[3];
+			StringBuilder stringBuilder = (StringBuilder)EnclosingLocals(v)[EchoCodeSlot];
 			switch (Typeof.JScriptTypeof(expr))
 			{
 				case "string":
@@ -353,7 +353,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			{
 				stringBuilder.Append(expr);
 			}
-			EnclosingLocals(v)[3] = stringBuilder;
+			EnclosingLocals(v)[EchoCodeSlot] = stringBuilder;
 		}
 
 		/// <summary>

@@ -330,7 +330,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         [Microsoft.JScript.JSFunctionAttribute(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static void echo(object @this, VsaEngine v, object expr, bool newLine) {
             ScriptObject __LocalParent__ = v.ScriptObjectStackTop().GetParent();
-            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(__LocalParent__)).localVars[3]));
+            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)(__LocalParent__)).localVars[EchoCodeSlot]));
             __LocalParent__ = ((Microsoft.JScript.ScriptObject)(__LocalParent__.GetParent()));
             Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
@@ -378,7 +378,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             // The frame is looked up again instead of reusing the first lookup, because the
             // ToString calls above run script code that can change the engine stack.
             ScriptObject __LocalParent0__ = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)(__LocalParent0__)).localVars[3] = _echocode;
+            ((Microsoft.JScript.StackFrame)(__LocalParent0__)).localVars[EchoCodeSlot] = _echocode;
             __LocalParent0__.GetParent();
         }
         
