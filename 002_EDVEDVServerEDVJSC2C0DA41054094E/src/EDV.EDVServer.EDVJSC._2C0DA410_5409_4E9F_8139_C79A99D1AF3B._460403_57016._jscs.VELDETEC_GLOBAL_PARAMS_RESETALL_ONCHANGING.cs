@@ -115,8 +115,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		/// </summary>
 		private static void StoreOuter(Microsoft.JScript.Vsa.VsaEngine engine, EDV.EDVServer.Client edvClient, EDV.EDVServer.EDVJSData edvJSData) {
 			object[] outer = OuterLocals(engine);
-			outer[0] = edvClient;
-			outer[2] = edvJSData;
+			outer[ClientSlot] = edvClient;
+			outer[JSDataSlot] = edvJSData;
 		}
 
 		private static object GlobalScopeOf(Microsoft.JScript.Vsa.VsaEngine engine) {
@@ -321,8 +321,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static System.Object EdvCodeLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.String pvarlink, System.String psubvar)
 		{
 			object[] outer = OuterLocals(engine);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[ClientSlot];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[JSDataSlot];
 			LateBinding toString = new LateBinding("ToString");
 			toString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, engine);
 			System.Object result = EDV.EDVServer.edvServer.edvcode(string.Concat(Convert.ToString(toString.Call(new object[0], false, false, engine), true), psubvar), edvClient, edvJSData);
@@ -335,8 +335,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static EDV.EDVInterfaces.IVariable Edvar(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			object[] outer = OuterLocals(engine);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[ClientSlot];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[JSDataSlot];
 			EDV.EDVInterfaces.IVariable result;
 			// A non-null sender resolves the name relative to that variable. Without a sender, the
 			// name is resolved through the server using the current client and JS data.
@@ -353,8 +353,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static EDV.EDVInterfaces.IVariable EdvarLinked(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varLinkName)
 		{
 			object[] outer = OuterLocals(engine);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[ClientSlot];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[JSDataSlot];
 			LateBinding toString = new LateBinding("ToString");
 			toString.obj = Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, engine);
 			EDV.EDVInterfaces.IVariable result = EDV.EDVServer.edvServer.edvar(Convert.ToString(toString.Call(new object[0], false, false, engine), true), edvClient, edvJSData);
@@ -367,8 +367,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static System.Object EdvarValue(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
 		{
 			object[] outer = OuterLocals(engine);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[ClientSlot];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[JSDataSlot];
 			System.Object result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 			StoreOuter(engine, edvClient, edvJSData);
 			return result;
@@ -379,8 +379,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static System.Object EdvarValueSerialized(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName)
 		{
 			object[] outer = OuterLocals(engine);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[ClientSlot];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[JSDataSlot];
 			LateBinding getType = new LateBinding("GetType");
 			LateBinding isArray = new LateBinding("IsArray");
 			System.Object value = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).ValueSerialized;
@@ -402,8 +402,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static System.String EdvarName(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.String varName, EDV.EDVServer.Variable edvSender)
 		{
 			object[] outer = OuterLocals(engine);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[ClientSlot];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[JSDataSlot];
 			System.String result;
 			if (!Equality.JScriptEquals(edvSender, null))
 				result = edvSender[varName].Name;
@@ -417,7 +417,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 		public static EDV.EDVInterfaces.IVariable EdvNew(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object source, System.String newName)
 		{
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)OuterLocals(engine)[0];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)OuterLocals(engine)[ClientSlot];
 			EDV.EDVInterfaces.IVariable result;
 			// Without a new name the model is returned as built. With one, the model is cloned
 			// under that name by the client.
@@ -425,7 +425,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				result = EDV.EDVServer.Variable.FromModel(source);
 			else
 				result = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
-			OuterLocals(engine)[0] = edvClient;
+			OuterLocals(engine)[ClientSlot] = edvClient;
 			return result;
 		}
 		//Funcao de codigo inserida pelo usuario
@@ -434,8 +434,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		public static System.Object EdvCode(System.Object @this, Microsoft.JScript.Vsa.VsaEngine engine, System.Object pvar, System.Object args)
 		{
 			object[] outer = OuterLocals(engine);
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)outer[ClientSlot];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)outer[JSDataSlot];
 			// Null args reuses the caller's JS data. Any other value is wrapped in a new
 			// EDVJSData.
 			System.Object result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
@@ -449,7 +449,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		{
 			System.Object message = null;
 			System.Object returnValue = null;
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)OuterLocals(engine)[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)OuterLocals(engine)[JSDataSlot];
 			string toEval;
 			// Loops while the debugger returns text to evaluate. Each result, or an "Error : "
 			// message, becomes localValues and is shown at the next pause. A null return ends the
@@ -461,7 +461,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					// The eval runs in this frame, so locals are pushed into it before the eval
 					// and read back after it. Any assignment the evaluated text makes survives to
 					// the next pause.
-					OuterLocals(engine)[2] = edvJSData;
+					OuterLocals(engine)[JSDataSlot] = edvJSData;
 					object[] own = OwnLocals(engine);
 					own[0] = line;
 					own[1] = localValues;
@@ -471,7 +471,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					own[5] = returnValue;
 					own[6] = edvJSData;
 					System.Object evaluated = Eval.JScriptEvaluate(toEval, engine);
-					edvJSData = (EDV.EDVServer.EDVJSData)OuterLocals(engine)[2];
+					edvJSData = (EDV.EDVServer.EDVJSData)OuterLocals(engine)[JSDataSlot];
 					own = OwnLocals(engine);
 					line = (int)Convert.Coerce2(own[0], System.TypeCode.Int32, false);
 					localValues = own[1];
@@ -490,7 +490,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 					localValues = string.Concat("Error : ", Convert.ToString(message, true));
 				}
 			}
-			OuterLocals(engine)[2] = edvJSData;
+			OuterLocals(engine)[JSDataSlot] = edvJSData;
 			object[] final = OwnLocals(engine);
 			final[0] = line;
 			final[1] = localValues;

@@ -342,8 +342,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[SlotEdvClient];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			LateBinding toString = new LateBinding("ToString");
@@ -351,8 +351,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(toString.Call(new System.Object[0], false, false, v), true), psubvar), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
 			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
-			slotsAtEnd[0] = edvClient;
-			slotsAtEnd[2] = edvJSData;
+			slotsAtEnd[SlotEdvClient] = edvClient;
+			slotsAtEnd[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -363,8 +363,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			EDV.EDVInterfaces.IVariable result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[SlotEdvClient];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			// When a sender variable is given, the name is resolved relative to it; otherwise it
@@ -377,8 +377,8 @@ else {
 			}
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
 			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
-			slotsAtEnd[0] = edvClient;
-			slotsAtEnd[2] = edvJSData;
+			slotsAtEnd[SlotEdvClient] = edvClient;
+			slotsAtEnd[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -389,8 +389,8 @@ else {
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			EDV.EDVInterfaces.IVariable result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[SlotEdvClient];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			LateBinding toString = new LateBinding("ToString");
@@ -398,8 +398,8 @@ else {
 			result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(toString.Call(new System.Object[0], false, false, v), true), edvClient, edvJSData);
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
 			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
-			slotsAtEnd[0] = edvClient;
-			slotsAtEnd[2] = edvJSData;
+			slotsAtEnd[SlotEdvClient] = edvClient;
+			slotsAtEnd[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -410,15 +410,15 @@ else {
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[SlotEdvClient];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
 			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
-			slotsAtEnd[0] = edvClient;
-			slotsAtEnd[2] = edvJSData;
+			slotsAtEnd[SlotEdvClient] = edvClient;
+			slotsAtEnd[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -429,8 +429,8 @@ else {
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[SlotEdvClient];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			LateBinding getType = new LateBinding("GetType");
@@ -443,8 +443,8 @@ else {
 			if (Microsoft.JScript.Convert.ToBoolean(isArray.GetNonMissingValue(), true)) result = System.DBNull.Value; else result = value;
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
 			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
-			slotsAtEnd[0] = edvClient;
-			slotsAtEnd[2] = edvJSData;
+			slotsAtEnd[SlotEdvClient] = edvClient;
+			slotsAtEnd[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -455,8 +455,8 @@ else {
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.String result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[SlotEdvClient];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			if (!Equality.JScriptEquals((System.Object)edvSender, (System.Object)null)) {
@@ -467,8 +467,8 @@ else {
 			}
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
 			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
-			slotsAtEnd[0] = edvClient;
-			slotsAtEnd[2] = edvJSData;
+			slotsAtEnd[SlotEdvClient] = edvClient;
+			slotsAtEnd[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -478,7 +478,7 @@ else {
 		{
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			EDV.EDVInterfaces.IVariable result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame)parent).localVars[0];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) ((Microsoft.JScript.StackFrame)parent).localVars[SlotEdvClient];
 			parent.GetParent();
 			// Without a new name the model variable is returned as built; with one it is cloned
 			// under that name for this client.
@@ -488,7 +488,7 @@ else {
 				result = edvClient.Clone((EDV.EDVInterfaces.IVariable) EDV.EDVServer.Variable.FromModel(source), newName);
 			}
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)parentAtEnd).localVars[0] = edvClient;
+			((Microsoft.JScript.StackFrame)parentAtEnd).localVars[SlotEdvClient] = edvClient;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -499,8 +499,8 @@ else {
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.Object[] localVars = ((Microsoft.JScript.StackFrame)parent).localVars;
 			System.Object result;
-			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[0];
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[2];
+			EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client) localVars[SlotEdvClient];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			// Fresh call data is built from args when given; otherwise the caller's edvJSData is
@@ -508,8 +508,8 @@ else {
 			result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
 			System.Object[] slotsAtEnd = ((Microsoft.JScript.StackFrame)parentAtEnd).localVars;
-			slotsAtEnd[0] = edvClient;
-			slotsAtEnd[2] = edvJSData;
+			slotsAtEnd[SlotEdvClient] = edvClient;
+			slotsAtEnd[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			return result;
 		}
@@ -521,7 +521,7 @@ else {
 			System.Object returnValue = null;
 			Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
 			System.String toEval;
-			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame)parent).localVars[2];
+			EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame)parent).localVars[SlotEdvJSData];
 			parent.GetParent();
 			
 			// Keeps pausing while the debugger returns text to evaluate; a null response ends the
@@ -531,7 +531,7 @@ else {
 			{
 				try {
 					Microsoft.JScript.ScriptObject caller = v.ScriptObjectStackTop().GetParent();
-					((Microsoft.JScript.StackFrame)caller).localVars[2] = edvJSData;
+					((Microsoft.JScript.StackFrame)caller).localVars[SlotEdvJSData] = edvJSData;
 					caller.GetParent();
 					// Locals are written to the frame before eval and read back after, so
 					// evaluated code can see and change them.
@@ -545,7 +545,7 @@ else {
 					locals[6] = edvJSData;
 					System.Object evaluated = Eval.JScriptEvaluate(toEval, v);
 					caller = v.ScriptObjectStackTop().GetParent();
-					edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame)caller).localVars[2];
+					edvJSData = (EDV.EDVServer.EDVJSData) ((Microsoft.JScript.StackFrame)caller).localVars[SlotEdvJSData];
 					caller.GetParent();
 					locals = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 					line = (int)Microsoft.JScript.Convert.Coerce2(locals[0], TypeCode.Int32, false);
@@ -568,7 +568,7 @@ else {
 			// On exit, edvJSData and the locals are written back so both frames hold the final
 			// values.
 			Microsoft.JScript.ScriptObject parentAtEnd = v.ScriptObjectStackTop().GetParent();
-			((Microsoft.JScript.StackFrame)parentAtEnd).localVars[2] = edvJSData;
+			((Microsoft.JScript.StackFrame)parentAtEnd).localVars[SlotEdvJSData] = edvJSData;
 			parentAtEnd.GetParent();
 			System.Object[] own = ((Microsoft.JScript.StackFrame)v.ScriptObjectStackTop()).localVars;
 			own[0] = line;
