@@ -143,8 +143,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		Object arguments = !Equality.JScriptEquals(edvJSData, DBNull.Value) ? (Object)edvJSData.Arguments : null;
 
 		Object[] frame = ((StackFrame)engine.ScriptObjectStackTop()).localVars;
-		frame[0] = edvClient;
-		frame[1] = edvSender;
+		frame[ClientSlot] = edvClient;
+		frame[SenderSlot] = edvSender;
 		frame[2] = edvJSData;
 		frame[3] = v;
 		frame[4] = echo;
@@ -160,7 +160,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		frame[14] = edvcode;
 		frame[15] = edvDebugPause;
 		frame[16] = session;
-		frame[17] = arguments;
+		frame[ArgumentsSlot] = arguments;
 		frame[18] = null;
 
 		// if(!arguments) return("Arguments manquants");
@@ -271,13 +271,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	public static String edvechocode(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElem).localVars;
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(tmp0_localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(tmp0_localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(tmp0_localVars[2]);
 		ScriptFunction echo = ((ScriptFunction)(Convert.ToObject2(tmp0_localVars[4], v)));
 		_stackElem.GetParent( );
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp1_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp1_localVars[0]=edvClient;
+		tmp1_localVars[ClientSlot]=edvClient;
 		tmp1_localVars[2]=edvJSData;
 		tmp1_localVars[4]=echo;
 		_stackElemCtx.GetParent( );
@@ -286,13 +286,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)}, false, false, v);
 		ScriptObject _stackElemAfter = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp2_localVars = ((StackFrame)_stackElemAfter).localVars;
-		edvClient = (EDV.EDVServer.Client)tmp2_localVars[0];
+		edvClient = (EDV.EDVServer.Client)tmp2_localVars[ClientSlot];
 		edvJSData = (EDV.EDVServer.EDVJSData)tmp2_localVars[2];
 		echo = (ScriptFunction)Convert.ToObject2(tmp2_localVars[4], v);
 		_stackElemAfter.GetParent( );
 		ScriptObject _stackElemEnd = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp3_localVars = ((StackFrame)_stackElemEnd).localVars;
-		tmp3_localVars[0]=edvClient;
+		tmp3_localVars[ClientSlot]=edvClient;
 		tmp3_localVars[2]=edvJSData;
 		tmp3_localVars[4]=echo;
 		_stackElemEnd.GetParent( );
@@ -305,7 +305,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	public static void edvechocodelinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElem).localVars;
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(tmp0_localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(tmp0_localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(tmp0_localVars[2]);
 		ScriptFunction echo = ((ScriptFunction)(Convert.ToObject2(tmp0_localVars[4], v)));
 		_stackElem.GetParent( );
@@ -317,7 +317,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			varName = Plus.DoOp(Convert.ToString(varName, true), psubvar);
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp1_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp1_localVars[0]=edvClient;
+		tmp1_localVars[ClientSlot]=edvClient;
 		tmp1_localVars[2]=edvJSData;
 		tmp1_localVars[4]=echo;
 		_stackElemCtx.GetParent( );
@@ -326,13 +326,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 			EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
 		ScriptObject _stackElemAfter = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp2_localVars = ((StackFrame)_stackElemAfter).localVars;
-		edvClient = (EDV.EDVServer.Client)tmp2_localVars[0];
+		edvClient = (EDV.EDVServer.Client)tmp2_localVars[ClientSlot];
 		edvJSData = (EDV.EDVServer.EDVJSData)tmp2_localVars[2];
 		echo = (ScriptFunction)Convert.ToObject2(tmp2_localVars[4], v);
 		_stackElemAfter.GetParent( );
 		ScriptObject _stackElemEnd = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp3_localVars = ((StackFrame)_stackElemEnd).localVars;
-		tmp3_localVars[0]=edvClient;
+		tmp3_localVars[ClientSlot]=edvClient;
 		tmp3_localVars[2]=edvJSData;
 		tmp3_localVars[4]=echo;
 		_stackElemEnd.GetParent( );
@@ -343,14 +343,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static Object edvcodelinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String pvarlink, String psubvar){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((StackFrame)_stackElem).localVars[2]);
 		_stackElem.GetParent( );
 		// return edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);
 		Object result = EDV.EDVServer.edvServer.edvcode(String.Concat(Convert.ToString(CallMember(v, EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, "ToString", new object[0]), true), psubvar), edvClient, edvJSData);
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp0_localVars[0]=edvClient;
+		tmp0_localVars[ClientSlot]=edvClient;
 		tmp0_localVars[2]=edvJSData;
 		_stackElemCtx.GetParent( );
 		return result;
@@ -361,7 +361,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static EDV.EDVInterfaces.IVariable edvar(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((StackFrame)_stackElem).localVars[2]);
 		_stackElem.GetParent( );
 		EDV.EDVInterfaces.IVariable result;
@@ -371,7 +371,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		else {result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData);}
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp0_localVars[0]=edvClient;
+		tmp0_localVars[ClientSlot]=edvClient;
 		tmp0_localVars[2]=edvJSData;
 		_stackElemCtx.GetParent( );
 		return result;
@@ -382,14 +382,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static EDV.EDVInterfaces.IVariable edvarlinked(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varLinkName){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((StackFrame)_stackElem).localVars[2]);
 		_stackElem.GetParent( );
 		// return edvServer.edvar(edvServer.edvar(varLinkName, edvClient, edvJSData).Value.ToString(), edvClient, edvJSData);
 		EDV.EDVInterfaces.IVariable result = EDV.EDVServer.edvServer.edvar(Convert.ToString(CallMember(v, EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, "ToString", new object[0]), true), edvClient, edvJSData);
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp0_localVars[0]=edvClient;
+		tmp0_localVars[ClientSlot]=edvClient;
 		tmp0_localVars[2]=edvJSData;
 		_stackElemCtx.GetParent( );
 		return result;
@@ -400,14 +400,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static Object edvarvalue(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((StackFrame)_stackElem).localVars[2]);
 		_stackElem.GetParent( );
 		// return edvServer.edvar(varName, edvClient, edvJSData).Value;
 		Object result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp0_localVars[0]=edvClient;
+		tmp0_localVars[ClientSlot]=edvClient;
 		tmp0_localVars[2]=edvJSData;
 		_stackElemCtx.GetParent( );
 		return result;
@@ -418,7 +418,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static Object edvarvalueserialized(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((StackFrame)_stackElem).localVars[2]);
 		_stackElem.GetParent( );
 		Object value, result;
@@ -431,7 +431,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		else {result = value;}
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp0_localVars[0]=edvClient;
+		tmp0_localVars[ClientSlot]=edvClient;
 		tmp0_localVars[2]=edvJSData;
 		_stackElemCtx.GetParent( );
 		return result;
@@ -442,7 +442,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static String edvarname(Object @this, Microsoft.JScript.Vsa.VsaEngine v, String varName, EDV.EDVServer.Variable edvSender){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((StackFrame)_stackElem).localVars[2]);
 		_stackElem.GetParent( );
 		String result;
@@ -452,7 +452,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		else {result = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Name;}
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp0_localVars[0]=edvClient;
+		tmp0_localVars[ClientSlot]=edvClient;
 		tmp0_localVars[2]=edvJSData;
 		_stackElemCtx.GetParent( );
 		return result;
@@ -463,7 +463,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static EDV.EDVInterfaces.IVariable edvnew(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object source, String newName){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		_stackElem.GetParent( );
 		EDV.EDVInterfaces.IVariable result;
 		// if (newName == undefined) return Variable.FromModel(source);
@@ -471,7 +471,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 		// return edvClient.Clone(Variable.FromModel(source), newName);
 		else {result = edvClient.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);}
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
-		((StackFrame)_stackElemCtx).localVars[0] = edvClient;
+		((StackFrame)_stackElemCtx).localVars[ClientSlot] = edvClient;
 		_stackElemCtx.GetParent( );
 		return result;
 	}
@@ -481,14 +481,14 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 	[JSFunction(JSFunctionAttributeEnum.HasThisObject | JSFunctionAttributeEnum.IsNested | JSFunctionAttributeEnum.HasEngine)]
 	public static Object edvcode(Object @this, Microsoft.JScript.Vsa.VsaEngine v, Object pvar, Object args){
 		ScriptObject _stackElem = v.ScriptObjectStackTop( ).GetParent( );
-		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[0]);
+		EDV.EDVServer.Client edvClient = (EDV.EDVServer.Client)(((StackFrame)_stackElem).localVars[ClientSlot]);
 		EDV.EDVServer.EDVJSData edvJSData = (EDV.EDVServer.EDVJSData)(((StackFrame)_stackElem).localVars[2]);
 		_stackElem.GetParent( );
 		// return edvServer.edvcode(pvar, edvClient, args === undefined ? edvJSData : new EDVJSData(args));
 		Object result = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData);
 		ScriptObject _stackElemCtx = v.ScriptObjectStackTop( ).GetParent( );
 		Object[] tmp0_localVars = ((StackFrame)_stackElemCtx).localVars;
-		tmp0_localVars[0]=edvClient;
+		tmp0_localVars[ClientSlot]=edvClient;
 		tmp0_localVars[2]=edvJSData;
 		_stackElemCtx.GetParent( );
 		return result;

@@ -184,10 +184,10 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 // The locals must be in the frame before the first CallScript. The script helpers
                 // read edvClient and edvJSData from here, not from C# variables.
                 object[] frameLocals = this.FrameLocals();
-                frameLocals[0] = edvClient;
-                frameLocals[1] = edvSender;
+                frameLocals[SlotClient] = edvClient;
+                frameLocals[SlotSender] = edvSender;
                 frameLocals[2] = edvJSData;
-                frameLocals[3] = _echocode;
+                frameLocals[SlotEchoCode] = _echocode;
                 frameLocals[4] = _echo;
                 frameLocals[5] = edvechocode;
                 frameLocals[6] = edvechocodelinked;
@@ -202,8 +202,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 frameLocals[15] = edvDebugPause;
                 frameLocals[16] = session;
                 frameLocals[17] = arguments;
-                frameLocals[18] = _RootPath;
-                frameLocals[19] = retObj;
+                frameLocals[SlotRootPath] = _RootPath;
+                frameLocals[SlotReturnValue] = retObj;
                 this.CallScript(_echo, "\r\n<form method=\"post\" name=\"frmSaisie\" id=\"frmSaisie\" action=\"?\" >\r\n<input type=\"hidden\" class=\"codecaller\" name=\"edvcode\" value=\"");
                 // The hidden edvcode field carries the full name of the submit variable, telling
                 // the server which code to run on post.
@@ -315,7 +315,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
         public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
-            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[3]));
+            System.Text.StringBuilder _echocode = ((System.Text.StringBuilder) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotEchoCode]));
             Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding defaultToString = new Microsoft.JScript.LateBinding("ToString");
             // Same conversion rules as the script echo: strings as-is, booleans as "true"/"false",
@@ -354,7 +354,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 _echocode.Append(expr);
             }
             Microsoft.JScript.ScriptObject writeBackScope = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame) (writeBackScope)).localVars[3] = _echocode;
+            ((Microsoft.JScript.StackFrame) (writeBackScope)).localVars[SlotEchoCode] = _echocode;
         }
         
         /// <summary>
@@ -365,7 +365,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                         | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine))))]
         public static string EdvEchoCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction) (Microsoft.JScript.Convert.ToObject2(((Microsoft.JScript.StackFrame) (stackFrame)).localVars[4], v)));
             object thisObject = ((Microsoft.JScript.IActivationObject) (v.ScriptObjectStackTop())).GetDefaultThisObject();
@@ -385,7 +385,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static void EdvEchoCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object varName;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction) (Microsoft.JScript.Convert.ToObject2(((Microsoft.JScript.StackFrame) (stackFrame)).localVars[4], v)));
             Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
@@ -416,7 +416,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static object EdvCodeLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string pvarlink, string psubvar) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object varName;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
             toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(pvarlink, edvClient, edvJSData).Value, v);
@@ -435,7 +435,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static EDV.EDVInterfaces.IVariable EdvVar(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable retObj;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             if (!Microsoft.JScript.Equality.JScriptEquals(((object) (edvSender)), null)) {
                 retObj = edvSender[varName];
@@ -454,7 +454,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static EDV.EDVInterfaces.IVariable EdvVarLinked(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varLinkName) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable retObj;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
             toStringBinding.obj = Microsoft.JScript.Convert.ToObject(EDV.EDVServer.edvServer.edvar(varLinkName, edvClient, edvJSData).Value, v);
@@ -467,7 +467,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static object EdvVarValue(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object retObj;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             retObj = EDV.EDVServer.edvServer.edvar(varName, edvClient, edvJSData).Value;
             return retObj;
@@ -483,7 +483,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object value;
             object retObj;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             Microsoft.JScript.LateBinding getTypeBinding = new Microsoft.JScript.LateBinding("GetType");
             Microsoft.JScript.LateBinding isArrayBinding = new Microsoft.JScript.LateBinding("IsArray");
@@ -507,7 +507,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static string EdvVarName(object @this, Microsoft.JScript.Vsa.VsaEngine v, string varName, EDV.EDVServer.Variable edvSender) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             string retObj;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             if (!Microsoft.JScript.Equality.JScriptEquals(((object) (edvSender)), null)) {
                 retObj = edvSender[varName].Name;
@@ -527,7 +527,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static EDV.EDVInterfaces.IVariable EdvNew(object @this, Microsoft.JScript.Vsa.VsaEngine v, object source, string newName) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             EDV.EDVInterfaces.IVariable retObj;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             if ((null == newName)) {
                 retObj = ((EDV.EDVInterfaces.IVariable) (EDV.EDVServer.Variable.FromModel(source)));
             }
@@ -545,7 +545,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         public static object EdvCode(object @this, Microsoft.JScript.Vsa.VsaEngine v, object pvar, object args) {
             Microsoft.JScript.ScriptObject stackFrame = v.ScriptObjectStackTop().GetParent();
             object retObj;
-            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[0]));
+            EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[SlotClient]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData) (((Microsoft.JScript.StackFrame) (stackFrame)).localVars[2]));
             retObj = EDV.EDVServer.edvServer.edvcode(pvar, edvClient, ((args == null)) ? edvJSData : new EDV.EDVServer.EDVJSData(args));
             return retObj;

@@ -356,7 +356,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static void echo(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object expr, bool newLine)
         {
-            System.Text.StringBuilder echoCode = (System.Text.StringBuilder)CallerLocals(engine)[3];
+            System.Text.StringBuilder echoCode = (System.Text.StringBuilder)CallerLocals(engine)[EchoCodeSlot];
             switch (Microsoft.JScript.Typeof.JScriptTypeof(expr))
             {
                 case "string":
@@ -393,29 +393,29 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 echoCode.Append(expr);
             }
-            CallerLocals(engine)[3] = echoCode;
+            CallerLocals(engine)[EchoCodeSlot] = echoCode;
         }
         
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static string edvechocode(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
-            Microsoft.JScript.ScriptFunction echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[4], engine);
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
+            Microsoft.JScript.ScriptFunction echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[EchoSlot], engine);
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
-            caller[4] = echoFunction;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
+            caller[EchoSlot] = echoFunction;
             Microsoft.JScript.LateBinding.CallValue(DefaultThis(engine), echoFunction, new object[] { EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : jsData) }, false, false, engine);
             caller = CallerLocals(engine);
-            client = (EDV.EDVServer.Client)caller[0];
-            jsData = (EDV.EDVServer.EDVJSData)caller[2];
-            echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[4], engine);
+            client = (EDV.EDVServer.Client)caller[ClientSlot];
+            jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
+            echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[EchoSlot], engine);
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
-            caller[4] = echoFunction;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
+            caller[EchoSlot] = echoFunction;
             return null;
         }
         
@@ -423,9 +423,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static void edvechocodelinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
-            Microsoft.JScript.ScriptFunction echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[4], engine);
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
+            Microsoft.JScript.ScriptFunction echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[EchoSlot], engine);
             object varName = CallMember("ToString", EDV.EDVServer.edvServer.edvar(pvarlink, client, jsData).Value, new object[0], engine);
             if (Microsoft.JScript.Convert.ToBoolean(psubvar, true))
             {
@@ -436,31 +436,31 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 }
             }
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
-            caller[4] = echoFunction;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
+            caller[EchoSlot] = echoFunction;
             Microsoft.JScript.LateBinding.CallValue(DefaultThis(engine), echoFunction, new object[] { EDV.EDVServer.edvServer.edvcode(varName, client, jsData) }, false, false, engine);
             caller = CallerLocals(engine);
-            client = (EDV.EDVServer.Client)caller[0];
-            jsData = (EDV.EDVServer.EDVJSData)caller[2];
-            echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[4], engine);
+            client = (EDV.EDVServer.Client)caller[ClientSlot];
+            jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
+            echoFunction = (Microsoft.JScript.ScriptFunction)Microsoft.JScript.Convert.ToObject2(caller[EchoSlot], engine);
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
-            caller[4] = echoFunction;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
+            caller[EchoSlot] = echoFunction;
         }
         
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static object edvcodelinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string pvarlink, string psubvar)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
             object linkedName = CallMember("ToString", EDV.EDVServer.edvServer.edvar(pvarlink, client, jsData).Value, new object[0], engine);
             object result = EDV.EDVServer.edvServer.edvcode(string.Concat(Microsoft.JScript.Convert.ToString(linkedName, true), psubvar), client, jsData);
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
             return result;
         }
         
@@ -468,8 +468,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static EDV.EDVInterfaces.IVariable edvar(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
             EDV.EDVInterfaces.IVariable result;
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
@@ -480,8 +480,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 result = EDV.EDVServer.edvServer.edvar(varName, client, jsData);
             }
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
             return result;
         }
         
@@ -489,13 +489,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static EDV.EDVInterfaces.IVariable edvarlinked(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varLinkName)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
             object linkedName = CallMember("ToString", EDV.EDVServer.edvServer.edvar(varLinkName, client, jsData).Value, new object[0], engine);
             EDV.EDVInterfaces.IVariable result = EDV.EDVServer.edvServer.edvar(Microsoft.JScript.Convert.ToString(linkedName, true), client, jsData);
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
             return result;
         }
         
@@ -503,12 +503,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static object edvarvalue(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
             object result = EDV.EDVServer.edvServer.edvar(varName, client, jsData).Value;
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
             return result;
         }
         
@@ -516,8 +516,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static object edvarvalueserialized(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
             object value = EDV.EDVServer.edvServer.edvar(varName, client, jsData).ValueSerialized;
             object valueType = CallMember("GetType", value, new object[0], engine);
             object result;
@@ -530,8 +530,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 result = value;
             }
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
             return result;
         }
         
@@ -539,8 +539,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static string edvarname(object @this, Microsoft.JScript.Vsa.VsaEngine engine, string varName, EDV.EDVServer.Variable edvSender)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
             string result;
             if (!Microsoft.JScript.Equality.JScriptEquals(edvSender, null))
             {
@@ -551,15 +551,15 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                 result = EDV.EDVServer.edvServer.edvar(varName, client, jsData).Name;
             }
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
             return result;
         }
         
         [Microsoft.JScript.JSFunction(Microsoft.JScript.JSFunctionAttributeEnum.HasThisObject | Microsoft.JScript.JSFunctionAttributeEnum.IsNested | Microsoft.JScript.JSFunctionAttributeEnum.HasEngine)]
         public static EDV.EDVInterfaces.IVariable edvnew(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object source, string newName)
         {
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)CallerLocals(engine)[0];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)CallerLocals(engine)[ClientSlot];
             EDV.EDVInterfaces.IVariable result;
             if (newName == null)
             {
@@ -569,7 +569,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             {
                 result = client.Clone((EDV.EDVInterfaces.IVariable)EDV.EDVServer.Variable.FromModel(source), newName);
             }
-            CallerLocals(engine)[0] = client;
+            CallerLocals(engine)[ClientSlot] = client;
             return result;
         }
         
@@ -577,12 +577,12 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static object edvcode(object @this, Microsoft.JScript.Vsa.VsaEngine engine, object pvar, object args)
         {
             object[] caller = CallerLocals(engine);
-            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[0];
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[2];
+            EDV.EDVServer.Client client = (EDV.EDVServer.Client)caller[ClientSlot];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)caller[JSDataSlot];
             object result = EDV.EDVServer.edvServer.edvcode(pvar, client, args != null ? new EDV.EDVServer.EDVJSData(args) : jsData);
             caller = CallerLocals(engine);
-            caller[0] = client;
-            caller[2] = jsData;
+            caller[ClientSlot] = client;
+            caller[JSDataSlot] = jsData;
             return result;
         }
         
@@ -592,13 +592,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object message = null;
             object returnValue = null;
             string toEval;
-            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)CallerLocals(engine)[2];
+            EDV.EDVServer.EDVJSData jsData = (EDV.EDVServer.EDVJSData)CallerLocals(engine)[JSDataSlot];
             object[] own;
             while ((toEval = EDV.EDVServer.EDVDebug.Pause(!Microsoft.JScript.Equality.JScriptEquals(jsData, System.DBNull.Value) ? jsData.edvDebugId : 0L, line, localValues, !(Microsoft.JScript.Equality.JScriptEquals(thisObject, null) || Microsoft.JScript.Equality.JScriptEquals(thisObject, System.DBNull.Value)) ? thisObject : @this)) != null)
             {
                 try
                 {
-                    CallerLocals(engine)[2] = jsData;
+                    CallerLocals(engine)[JSDataSlot] = jsData;
                     own = OwnLocals(engine);
                     own[0] = line;
                     own[1] = localValues;
@@ -608,7 +608,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     own[5] = returnValue;
                     own[6] = jsData;
                     object evaluated = Microsoft.JScript.Eval.JScriptEvaluate(toEval, engine);
-                    jsData = (EDV.EDVServer.EDVJSData)CallerLocals(engine)[2];
+                    jsData = (EDV.EDVServer.EDVJSData)CallerLocals(engine)[JSDataSlot];
                     own = OwnLocals(engine);
                     line = (int)Microsoft.JScript.Convert.Coerce2(own[0], System.TypeCode.Int32, false);
                     localValues = own[1];
@@ -625,7 +625,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
                     localValues = string.Concat("Error : ", Microsoft.JScript.Convert.ToString(message, true));
                 }
             }
-            CallerLocals(engine)[2] = jsData;
+            CallerLocals(engine)[JSDataSlot] = jsData;
             own = OwnLocals(engine);
             own[0] = line;
             own[1] = localValues;
