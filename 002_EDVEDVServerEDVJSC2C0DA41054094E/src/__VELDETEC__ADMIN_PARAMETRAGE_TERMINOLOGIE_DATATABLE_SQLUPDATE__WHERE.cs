@@ -338,7 +338,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
         public static void Echo(object @this, Microsoft.JScript.Vsa.VsaEngine v, object expr, bool newLine)
         {
             Microsoft.JScript.ScriptObject parent = v.ScriptObjectStackTop().GetParent();
-            System.Text.StringBuilder echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)parent).localVars[3]));
+            System.Text.StringBuilder echocode = ((System.Text.StringBuilder)(((Microsoft.JScript.StackFrame)parent).localVars[EchoCodeSlot]));
             parent.GetParent();
             Microsoft.JScript.LateBinding dateToString = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding valueToString = new Microsoft.JScript.LateBinding("ToString");
@@ -385,7 +385,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             }
             
             Microsoft.JScript.ScriptObject parentScope = v.ScriptObjectStackTop().GetParent();
-            ((Microsoft.JScript.StackFrame)parentScope).localVars[3] = echocode;
+            ((Microsoft.JScript.StackFrame)parentScope).localVars[EchoCodeSlot] = echocode;
             parentScope.GetParent();
         }
         
@@ -397,13 +397,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             string rv = null;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
-            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(parentLocals[4], v)));
+            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(parentLocals[EchoSlot], v)));
             parent.GetParent();
             Microsoft.JScript.ScriptObject parentBefore = v.ScriptObjectStackTop().GetParent();
             object[] localsBefore = ((Microsoft.JScript.StackFrame)parentBefore).localVars;
             localsBefore[0] = edvClient;
             localsBefore[2] = edvJSData;
-            localsBefore[4] = echo;
+            localsBefore[EchoSlot] = echo;
             parentBefore.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(pvar, edvClient, args != null ? new EDV.EDVServer.EDVJSData(args) : edvJSData)}, false, false, v);
@@ -411,13 +411,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localsAfter = ((Microsoft.JScript.StackFrame)parentAfter).localVars;
             edvClient = ((EDV.EDVServer.Client)(localsAfter[0]));
             edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfter[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfter[4], v)));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfter[EchoSlot], v)));
             parentAfter.GetParent();
             Microsoft.JScript.ScriptObject parentFinal = v.ScriptObjectStackTop().GetParent();
             object[] localsFinal = ((Microsoft.JScript.StackFrame)parentFinal).localVars;
             localsFinal[0] = edvClient;
             localsFinal[2] = edvJSData;
-            localsFinal[4] = echo;
+            localsFinal[EchoSlot] = echo;
             parentFinal.GetParent();
             return rv;
         }
@@ -430,7 +430,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object varName;
             EDV.EDVServer.Client edvClient = ((EDV.EDVServer.Client)(parentLocals[0]));
             EDV.EDVServer.EDVJSData edvJSData = ((EDV.EDVServer.EDVJSData)(parentLocals[2]));
-            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(parentLocals[4], v)));
+            Microsoft.JScript.ScriptFunction echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(parentLocals[EchoSlot], v)));
             parent.GetParent();
             Microsoft.JScript.LateBinding toStringBinding = new Microsoft.JScript.LateBinding("ToString");
             Microsoft.JScript.LateBinding endsWithBinding = new Microsoft.JScript.LateBinding("EndsWith");
@@ -447,7 +447,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localsBefore = ((Microsoft.JScript.StackFrame)parentBefore).localVars;
             localsBefore[0] = edvClient;
             localsBefore[2] = edvJSData;
-            localsBefore[4] = echo;
+            localsBefore[EchoSlot] = echo;
             parentBefore.GetParent();
             Microsoft.JScript.LateBinding.CallValue(((Microsoft.JScript.IActivationObject)(object)v.ScriptObjectStackTop()).GetDefaultThisObject(), echo, new object[] {
                         EDV.EDVServer.edvServer.edvcode(varName, edvClient, edvJSData)}, false, false, v);
@@ -455,13 +455,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             object[] localsAfter = ((Microsoft.JScript.StackFrame)parentAfter).localVars;
             edvClient = ((EDV.EDVServer.Client)(localsAfter[0]));
             edvJSData = ((EDV.EDVServer.EDVJSData)(localsAfter[2]));
-            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfter[4], v)));
+            echo = ((Microsoft.JScript.ScriptFunction)(Microsoft.JScript.Convert.ToObject2(localsAfter[EchoSlot], v)));
             parentAfter.GetParent();
             Microsoft.JScript.ScriptObject parentFinal = v.ScriptObjectStackTop().GetParent();
             object[] localsFinal = ((Microsoft.JScript.StackFrame)parentFinal).localVars;
             localsFinal[0] = edvClient;
             localsFinal[2] = edvJSData;
-            localsFinal[4] = echo;
+            localsFinal[EchoSlot] = echo;
             parentFinal.GetParent();
         }
         

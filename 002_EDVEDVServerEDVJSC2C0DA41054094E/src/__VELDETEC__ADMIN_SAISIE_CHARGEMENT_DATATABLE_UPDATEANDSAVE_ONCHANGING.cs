@@ -169,7 +169,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
 				scriptLocals[1] = edvSender;
 				scriptLocals[2] = edvJSData;
 				scriptLocals[3] = edvcodelinked;
-				scriptLocals[4] = edvar;
+				scriptLocals[EdvarSlot] = edvar;
 				scriptLocals[5] = edvarlinked;
 				scriptLocals[6] = edvarvalue;
 				scriptLocals[7] = edvarvalueserialized;

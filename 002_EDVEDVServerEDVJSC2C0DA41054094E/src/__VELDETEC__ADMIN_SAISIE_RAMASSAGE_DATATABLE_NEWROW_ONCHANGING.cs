@@ -73,7 +73,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                 locals[1] = edvSender;
                 locals[2] = edvJSData;
                 locals[3] = edvcodelinked;
-                locals[4] = edvar;
+                locals[EdvarSlot] = edvar;
                 locals[5] = edvarlinked;
                 locals[6] = edvarvalue;
                 locals[7] = edvarvalueserialized;
@@ -177,8 +177,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
             locals[2] = frameLocals[2];
             locals[12] = frameLocals[12];
             locals[13] = frameLocals[13];
-            locals[14] = frameLocals[14];
-            locals[15] = frameLocals[15];
+            locals[NewIdSlot] = frameLocals[NewIdSlot];
+            locals[ReturnValueSlot] = frameLocals[ReturnValueSlot];
         }
 
         private static LateBinding BindMember(VsaEngine engine, object[] locals, string varName, string memberName) {

@@ -136,7 +136,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 					LocalField("edvClient", typeof(EDV.EDVServer.Client), 3),
 					LocalField("edvJSData", typeof(EDV.EDVServer.EDVJSData), 4)
 				}, false, "function edvcodelinked(pvarlink : String, psubvar : String) : Object {\r\n\t\t\t\treturn edvServer.edvcode(edvServer.edvar(pvarlink, edvClient, edvJSData).Value.ToString() + psubvar, edvClient, edvJSData);\r\n\t\t\t}", engine);
-				locals[4] = DeclareFunction("edvar", "ValueFromScript_edvar", new string[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[] {
+				locals[EdvarSlot] = DeclareFunction("edvar", "ValueFromScript_edvar", new string[] { "varName", "edvSender" }, new Microsoft.JScript.JSLocalField[] {
 					LocalField("varName", typeof(string), 0),
 					LocalField("edvSender", typeof(EDV.EDVServer.Variable), 1),
 					LocalField("return value", typeof(EDV.EDVInterfaces.IVariable), 2),
