@@ -124,7 +124,7 @@ namespace EDV.EDVServer
             }).Start();
         }
 
-        static readonly Regex Expansion = new Regex(@"\G%(\d|\*|[\w.-]+%)");
+        static readonly Regex Expansion = new Regex(@"\G%(%|\d|\*|[\w.-]+%)");
 
         /// <summary>One line of a .bat file as sh.</summary>
         static string Shell(string line)
@@ -147,7 +147,7 @@ namespace EDV.EDVServer
             return Sh("\"" + program + "\"", false) + Sh(m.Groups[2].Value, false);
         }
 
-        /// <summary>cmd text as sh: %name% and %1 become ${name} and ${1}; quotes are kept (or, inside a quoted sh text, escaped);
+        /// <summary>cmd text as sh: %name% and %1 become ${name} and ${1}, %% a literal %; quotes are kept (or, inside a quoted sh text, escaped);
         /// what sh alone would read is escaped.</summary>
         static string Sh(string text, bool inQuotes)
         {
@@ -159,7 +159,7 @@ namespace EDV.EDVServer
                 Match m = Expansion.Match(text, i);
                 if (m.Success)
                 {
-                    sh.Append(m.Value == "%*" ? "$*" : "${" + m.Value.Trim('%') + "}");
+                    sh.Append(m.Value == "%*" ? "$*" : m.Value == "%%" ? "%" : "${" + m.Value.Trim('%') + "}");
                     i += m.Length - 1;
                 }
                 else if (c == '"' && !inQuotes)

@@ -257,6 +257,30 @@ namespace Scripts.Tests
         }
 
         [Fact]
+        public void ImportRestoresALocalDumpWhenTheMysqlPasswordHoldsCmdSpecialCharacters()
+        {
+            string folder = Folder(), dump = Path.Combine(folder, "import.sql");
+            File.WriteAllText(dump, "DROP TABLE IF EXISTS jobs3_importpwd;\nCREATE TABLE jobs3_importpwd (Id INT);\nINSERT INTO jobs3_importpwd VALUES (3);\n");
+            object password = app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"];
+            try
+            {
+                app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"] = "pa%s.s%&wo|rd";
+                app[V + ".SYSTEM.DB.IMPORT.SOURCE.TYPE"] = "local";
+                app[V + ".SYSTEM.DB.IMPORT.SOURCE"] = dump;
+                app[V + ".SYSTEM.DB.IMPORT.GO"] = 1;
+                Assert.Equal("", app[V + ".SYSTEM.DB.IMPORT.GO.ERROR"]);
+                Assert.Equal(3, app.Sql("SELECT Id FROM jobs3_importpwd").Rows[0][0]);
+                Assert.Contains(" -u root \"-ppa%%s.s%%&wo|rd\" %base% < \"%file%\"\r\n", (string)app[V + ".SYSTEM.DB.IMPORT.BAT.CONTENTTOWRITE"]);
+            }
+            finally
+            {
+                app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"] = password;
+                app.Sql("DROP TABLE IF EXISTS jobs3_importpwd");
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void ImportRefusesWithoutSourceTypeOrFileAndItsPageOffADevelopersPoste()
         {
             app[V + ".SYSTEM.DB.IMPORT.SOURCE.TYPE"] = "";

@@ -14,7 +14,7 @@ namespace EDV.EDVServer.EDVJSC
 			/// This holds the script source this class runs. The echo calls in Where must produce
 			/// the same text, so a change to one needs a matching change to the other.
 			/// </summary>
-			public static object _edvjsc_source = "echo(\"@echo off\\r\\nif \\\"%2\\\"==\\\"\\\" (set base=veldetec) else (set base=%2)\\r\\nset file=%1\\r\\n\\r\\necho \\\"restauration de %base% depuis %file%\\\";\\r\\n\");\r\necho(Path.Combine(Path.GetDirectoryName(edvar(\".{APPLICATIONS}.MYSQL.AUTOBACKUP.MYSQLDUMPEXE\").Value), \"mysql.exe\"));\r\necho(\" -u root -p\");\r\necho(edvar(\".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD\").Value);\r\necho(\" %base% < \\\"%file%\\\"\\r\\n\\r\\n\");";
+			public static object _edvjsc_source = "echo(\"@echo off\\r\\nif \\\"%2\\\"==\\\"\\\" (set base=veldetec) else (set base=%2)\\r\\nset file=%1\\r\\n\\r\\necho \\\"restauration de %base% depuis %file%\\\";\\r\\n\");\r\necho(Path.Combine(Path.GetDirectoryName(edvar(\".{APPLICATIONS}.MYSQL.AUTOBACKUP.MYSQLDUMPEXE\").Value), \"mysql.exe\"));\r\necho(\" -u root \\\"-p\");\r\nvar password = edvar(\".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD\").Value;\r\necho(typeof(password) == \"string\" ? password.replace(/%/g, \"%%\") : password);\r\necho(\"\\\" %base% < \\\"%file%\\\"\\r\\n\\r\\n\");";
 			public const double _edvjsc_time = 1833186701668256000000.0;
 			public static int _edvjsc_line = 43752;
 
@@ -192,7 +192,7 @@ namespace EDV.EDVServer.EDVJSC
 					// no directory part gives just mysql.exe, which the batch then resolves
 					// through PATH.
 					string mysqlExe = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Microsoft.JScript.Convert.ToString(dumpExeValue.GetNonMissingValue(), true)), "mysql.exe");
-					// The executable path, " -u root -p", the password and the trailing arguments
+					// The executable path, " -u root \"-p", the password and the trailing arguments
 					// are appended with no newline between them, so together they form one command
 					// line in the batch.
 					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{mysqlExe}, false, false, engine);
@@ -200,18 +200,21 @@ namespace EDV.EDVServer.EDVJSC
 					// -p ends the fragment with no space, so the password echoed next is joined
 					// directly to it. The mysql client reads a space after -p as a request to
 					// prompt for the password.
-					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{" -u root -p"}, false, false, engine);
+					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{" -u root \"-p"}, false, false, engine);
 
 					Microsoft.JScript.LateBinding passwordValue = new Microsoft.JScript.LateBinding("Value");
 					passwordValue.obj = Microsoft.JScript.Convert.ToObject(Microsoft.JScript.LateBinding.CallValue(thisObject, edvar, new object[]{".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"}, false, false, engine), engine);
-					// The password is written verbatim into the batch text. Characters that cmd
-					// treats as special, such as % or &, are not escaped.
-					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{passwordValue.GetNonMissingValue()}, false, false, engine);
+					// The password is written into the batch text between the quotes that the
+					// fragments around it open and close, so cmd takes &, | or < in it as plain text.
+					// Each % in a string is doubled, since cmd reads %% as one % and would expand
+					// %name% even in quotes.
+					object password = passwordValue.GetNonMissingValue();
+					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{Microsoft.JScript.Typeof.JScriptTypeof(password) == "string" ? Microsoft.JScript.Convert.ToString(password, true).Replace("%", "%%") : password}, false, false, engine);
 
 					// The database comes from %base% and the dump is redirected from %file%. The
-					// file name is quoted so that paths with spaces work. A sample final line is
-					// C:\db\bin\mysql.exe -u root -pXYZ %base% < "%file%".
-					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{" %base% < \"%file%\"\r\n\r\n"}, false, false, engine);
+					// file name is quoted so that paths with spaces work. A sample final line, for the
+					// password X%YZ, is C:\db\bin\mysql.exe -u root "-pX%%YZ" %base% < "%file%".
+					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{"\" %base% < \"%file%\"\r\n\r\n"}, false, false, engine);
 
 					// The output is read back from frame slot 3, not from the local variable. Echo
 					// creates the builder on its first call and stores it only in the parent
