@@ -23,13 +23,13 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             "\t\tedvServer.WaitUntil(varRunDone.Name, 20000, edvClient, edvSender);\r\n" +
             "\t\tif(File.Exists(file) && (new FileInfo(file)).Length > 0){\r\n" +
             "\t\t\tvar versions = File.ReadAllText(file);\r\n" +
-            "\t\t\tversions = edvjs.Eval(versions);\r\n" +
+            "\t\t\tversions = new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(versions);\r\n" +
             "\t\t\tFile.Delete(file);\r\n" +
             "\t\t\tvar localVersion = (edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.MAJOR\").Value).ToString(\"000\")\r\n" +
             "\t\t\t\t+ \".\" + (edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.MINOR\").Value).ToString(\"000\")\r\n" +
             "\t\t\t\t+ \".\" + (edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.BUILD\").Value).ToString(\"000\")\r\n" +
             "\t\t\t\t+ \".\" + (edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.REVISION\").Value).ToString(\"000\");\r\n" +
-            "\t\t\tif(String.Compare(localVersion, versions.edvars) < 0){\r\n" +
+            "\t\t\tif(String.Compare(localVersion, versions[\"edvars\"]) < 0){\r\n" +
             "\t\t\t\tvar edvAppliFile = edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE\").Value;\r\n" +
             "\t\t\t\tvar shortName = Path.GetFileName(edvAppliFile);\r\n" +
             "\t\t\t\tedvInfo = \"Téléchargement de la mise à jour de l'application \" + shortName;\r\n" +
@@ -65,8 +65,8 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
             "\t\t\tvar edvVersion = edvar(\".{SYS}.VERSION\").Value;\r\n" +
             "\t\t\tlocalVersion = (edvVersion.Major).ToString(\"000\") + \".\" + (edvVersion.Minor).ToString(\"000\")\r\n" +
             "\t\t\t\t+ \".\" + (edvVersion.Build).ToString(\"000\") + \".\" + (edvVersion.Revision).ToString(\"000\");\r\n" +
-            "\t\t\tif(String.Compare(localVersion, versions.edv) < 0){\r\n" +
-            "\t\t\t\tfile = Path.GetDirectoryName(edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE\").Value) + \"\\\\\" + versions.EDVSetup;\r\n" +
+            "\t\t\tif(String.Compare(localVersion, versions[\"edv\"]) < 0){\r\n" +
+            "\t\t\t\tfile = Path.GetDirectoryName(edvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE\").Value) + \"\\\\\" + versions[\"EDVSetup\"];\r\n" +
             "\t\t\t\tvar shortName = Path.GetFileName(file);\r\n" +
             "\t\t\t\tedvInfo = \"Téléchargement de la mise à jour du serveur \" + shortName + \" (peut être très long)\";\r\n" +
             "\t\t\t\tedvar(\".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.RELEASE.FTP.DISTANTPATH\").Value = \"Release/\" + shortName;\r\n" +

@@ -52,7 +52,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 						if (File.Exists(file) && new FileInfo(file).Length > 0)
 						{
 							object versions = File.ReadAllText(file);
-							versions = EDV.EDVServer.edvjs.Eval(toText(versions));
+							versions = new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(toText(versions));
 							File.Delete(file);
 
 							string localVersion = versionPart(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.MAJOR"), "Value"))
@@ -60,7 +60,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								+ "." + versionPart(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.BUILD"), "Value"))
 								+ "." + versionPart(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.REVISION"), "Value"));
 
-							if (string.Compare(localVersion, toText(getMember(versions, "edvars"))) < 0)
+							if (string.Compare(localVersion, toText(Microsoft.JScript.LateBinding.CallValue(null, versions, new object[] { "edvars" }, false, true, engine))) < 0)
 							{
 								object edvAppliFile = getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE"), "Value");
 								string shortName = Path.GetFileName(toText(edvAppliFile));
@@ -113,9 +113,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								+ "." + versionPart(getMember(edvVersion, "Build"))
 								+ "." + versionPart(getMember(edvVersion, "Revision"));
 
-							if (string.Compare(localVersion, toText(getMember(versions, "edv"))) < 0)
+							if (string.Compare(localVersion, toText(Microsoft.JScript.LateBinding.CallValue(null, versions, new object[] { "edv" }, false, true, engine))) < 0)
 							{
-								file = Path.GetDirectoryName(toText(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE"), "Value"))) + "\\" + toText(getMember(versions, "EDVSetup"));
+								file = Path.GetDirectoryName(toText(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE"), "Value"))) + "\\" + toText(Microsoft.JScript.LateBinding.CallValue(null, versions, new object[] { "EDVSetup" }, false, true, engine));
 								string shortName = Path.GetFileName(file);
 								JSCVariable.edvInfo = "Téléchargement de la mise à jour du serveur " + shortName + " (peut être très long)";
 								setMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.RELEASE.FTP.DISTANTPATH"), "Value", "Release/" + shortName);
