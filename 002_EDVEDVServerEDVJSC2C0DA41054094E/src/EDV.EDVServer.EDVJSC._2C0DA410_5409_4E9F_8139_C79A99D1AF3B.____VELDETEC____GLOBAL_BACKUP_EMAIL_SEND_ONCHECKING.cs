@@ -8,7 +8,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
         /// Script text of the rule. ValueFromScript executes the same steps, so a change to one
         /// must be made to the other as well.
         /// </summary>
-        public static object _edvjsc_source = "if(edvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Changing && edvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value)\r\n{\r\n\r\n\ttry {\r\n\t\tif (edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP\").Value) {\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS\").Value = \"La compression est en cours d\'utilisation. Réessayez plus tard.\";\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value = false;\r\n\t\t}\r\n\r\n\t\tvar prevAsynchron = edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON\").Value;\r\n\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON\").Value = false;\r\n\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.RUN\").Value = true;\r\n\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON\").Value = prevAsynchron;\r\n\t\tif (edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS\").Value != \"Ok\") {\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS\").Value = \"Erreur de compression : \" + edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS\").Value; \r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value = false;\r\n\t\t}\r\n\t}\r\n\tcatch(msg){\r\n\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS\").Value = edvError = edvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND.ONCHECKING\").Name + \" : \" + msg;\r\n\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value = false;\r\n\t}\r\n}\r\n";
+        public static object _edvjsc_source = "if(edvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Changing && edvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value)\r\n{\r\n\r\n\ttry {\r\n\t\tif (edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP\").Value) {\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS\").Value = \"La compression est en cours d\'utilisation. Réessayez plus tard.\";\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value = false;\r\n\t\t} else {\r\n\t\t\tvar prevAsynchron = edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON\").Value;\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON\").Value = false;\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.RUN\").Value = true;\r\n\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON\").Value = prevAsynchron;\r\n\t\t\tif (edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS\").Value != \"Ok\") {\r\n\t\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS\").Value = \"Erreur de compression : \" + edvar(\".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS\").Value; \r\n\t\t\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value = false;\r\n\t\t\t}\r\n\t\t}\r\n\t}\r\n\tcatch(msg){\r\n\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS\").Value = edvError = edvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND.ONCHECKING\").Name + \" : \" + msg;\r\n\t\tedvar(\".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND\").Value = false;\r\n\t}\r\n}\r\n";
         public const double _edvjsc_time = 1.833186701667954E+21;
         public static int _edvjsc_line = 7312;
         private void InitializeMembers() {
@@ -245,35 +245,37 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B {
                                 _es_global_temporary4.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
                                 _es_global_temporary4.SetValue(false);
                             }
-                            _es_global_temporary5.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                            // The previous ASYNCHRON value is captured before it is forced to
-                            // false and is written back after RUN. For example, if it was true, it
-                            // is true again once this rule finishes. It is held in a local,
-                            // mirrored to frame slot 14, so it survives the calls in between.
-                            prevAsynchron = _es_global_temporary5.GetNonMissingValue();
-                            _es_global_temporary6.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                            // ASYNCHRON must be false before RUN is set to true. That way the
-                            // compression runs during the SetValue on RUN, and ZIP.STATUS read
-                            // just after reflects that run. Swapping these two steps changes which
-                            // mode the run uses.
-                            _es_global_temporary6.SetValue(false);
-                            _es_global_temporary7.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.RUN"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                            _es_global_temporary7.SetValue(true);
-                            _es_global_temporary8.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                            // The caller's asynchronous setting is put back whatever the run's
-                            // outcome was, as long as no exception was thrown before this point.
-                            _es_global_temporary8.SetValue(prevAsynchron);
-                            _es_global_temporary9.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                            // Loose script equality against the literal "Ok". Any other status,
-                            // including an empty or missing value, counts as a failed compression.
-                            if (_es_global_temporary10.EvaluateEquality(_es_global_temporary9.GetNonMissingValue(), "Ok") == false) {
-                                _es_global_temporary11.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                _es_global_temporary12.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                // Builds the e-mail status from the zip status. A zip status of
-                                // "disk full" gives "Erreur de compression : disk full".
-                                _es_global_temporary11.SetValue(("Erreur de compression : " + Microsoft.JScript.Convert.ToString(_es_global_temporary12.GetNonMissingValue(), true)));
-                                _es_global_temporary13.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
-                                _es_global_temporary13.SetValue(false);
+                            else {
+                                _es_global_temporary5.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                // The previous ASYNCHRON value is captured before it is forced to
+                                // false and is written back after RUN. For example, if it was true, it
+                                // is true again once this rule finishes. It is held in a local,
+                                // mirrored to frame slot 14, so it survives the calls in between.
+                                prevAsynchron = _es_global_temporary5.GetNonMissingValue();
+                                _es_global_temporary6.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                // ASYNCHRON must be false before RUN is set to true. That way the
+                                // compression runs during the SetValue on RUN, and ZIP.STATUS read
+                                // just after reflects that run. Swapping these two steps changes which
+                                // mode the run uses.
+                                _es_global_temporary6.SetValue(false);
+                                _es_global_temporary7.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.RUN"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                _es_global_temporary7.SetValue(true);
+                                _es_global_temporary8.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.ASYNCHRON"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                // The caller's asynchronous setting is put back whatever the run's
+                                // outcome was, as long as no exception was thrown before this point.
+                                _es_global_temporary8.SetValue(prevAsynchron);
+                                _es_global_temporary9.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                // Loose script equality against the literal "Ok". Any other status,
+                                // including an empty or missing value, counts as a failed compression.
+                                if (_es_global_temporary10.EvaluateEquality(_es_global_temporary9.GetNonMissingValue(), "Ok") == false) {
+                                    _es_global_temporary11.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.EMAIL.STATUS"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                    _es_global_temporary12.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.ZIP.STATUS"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                    // Builds the e-mail status from the zip status. A zip status of
+                                    // "disk full" gives "Erreur de compression : disk full".
+                                    _es_global_temporary11.SetValue(("Erreur de compression : " + Microsoft.JScript.Convert.ToString(_es_global_temporary12.GetNonMissingValue(), true)));
+                                    _es_global_temporary13.obj = Microsoft.JScript.Convert.ToObject(callEdvar(".{VELDETEC}.GLOBAL.BACKUP.EMAIL.SEND"), ((Microsoft.JScript.INeedEngine)(this)).GetEngine());
+                                    _es_global_temporary13.SetValue(false);
+                                }
                             }
                         }
                         catch (System.Exception exception) {

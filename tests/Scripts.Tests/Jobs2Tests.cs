@@ -398,6 +398,9 @@ namespace Scripts.Tests
                 app[V + "GLOBAL.BACKUP.EMAIL.SEND"] = true;
                 Assert.Equal(false, app[V + "GLOBAL.BACKUP.EMAIL.SEND"]);
                 Assert.Equal("La compression est en cours d'utilisation. Réessayez plus tard.", app[V + "GLOBAL.BACKUP.EMAIL.STATUS"]);
+                Assert.Equal(true, app[V + "GLOBAL.BACKUP.ZIP"]); // no second compression runs
+                Assert.False(System.IO.File.Exists(Path.Combine(folder, "veldetec.zip")));
+                app[V + "GLOBAL.BACKUP.ZIP"] = false;
 
                 app[V + "GLOBAL.BACKUP.ZIP.DESTINATION"] = Path.Combine(folder, "none", "veldetec.zip");
                 app[V + "GLOBAL.BACKUP.EMAIL.SEND"] = true;
