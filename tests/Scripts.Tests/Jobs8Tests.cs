@@ -199,6 +199,14 @@ namespace Scripts.Tests
                 Stat("APPORTS.LISTE", "CODESITE", "A", "GROUPDATE", "d", "IDAPPELLATION", "CR", "DATE_DEBUT", "2026-12-12", "DATE_FIN", "2026-12-13"));
             Assert.Equal(new[] { "Toutes appellations|5|4850" }, Stat("APPORTS.APPELLATIONS.LISTE", "GROUPDATE", "d", "DATE_DEBUT", "2026-12-13", "DATE_FIN", "2026-12-13")
                 .Select(r => string.Join("|", r.Split('|').Skip(8).Take(3))));
+
+            // newest first across a month change: October before September
+            app.Sql("INSERT IGNORE INTO Chargement (CodeSite, NoChargement, DateCh, Masse, Degré) VALUES"
+                + " ('Z', 1, '2026-09-30 10:00:00', 700, 10), ('Z', 2, '2026-10-01 10:00:00', 600, 11)");
+            string[] autumn = Stat("APPORTS.LISTE", "CODESITE", "Z", "GROUPDATE", "d", "IDAPPELLATION", "", "DATE_DEBUT", "2026-09-30", "DATE_FIN", "2026-10-01");
+            app.Sql("DELETE FROM Chargement WHERE CodeSite = 'Z'");
+            Assert.Equal(new[] { "jeu 01/10|20261001|600", "mer 30/9|20260930|700" },
+                autumn.Select(r => r.Split('|')).Select(c => string.Join("|", c[2], c[4], c[10])));
         }
 
         [Fact]
