@@ -18,6 +18,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 				return binding;
 			};
 			Func<object, string, object> getMember = (target, memberName) => bind(target, memberName).GetNonMissingValue();
+			Func<object, string, object> getIndexed = (target, key) => Microsoft.JScript.LateBinding.CallValue(null, target, new object[] { key }, false, true, engine);
 			Action<object, string, object> setMember = (target, memberName, value) => bind(target, memberName).SetValue(value);
 			Func<object, string> toText = value => Microsoft.JScript.Convert.ToString(value, true);
 
@@ -60,7 +61,7 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								+ "." + versionPart(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.BUILD"), "Value"))
 								+ "." + versionPart(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.REVISION"), "Value"));
 
-							if (string.Compare(localVersion, toText(Microsoft.JScript.LateBinding.CallValue(null, versions, new object[] { "edvars" }, false, true, engine))) < 0)
+							if (string.Compare(localVersion, toText(getIndexed(versions, "edvars"))) < 0)
 							{
 								object edvAppliFile = getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE"), "Value");
 								string shortName = Path.GetFileName(toText(edvAppliFile));
@@ -113,9 +114,9 @@ namespace EDV.EDVServer.EDVJSC._2C0DA410_5409_4E9F_8139_C79A99D1AF3B
 								+ "." + versionPart(getMember(edvVersion, "Build"))
 								+ "." + versionPart(getMember(edvVersion, "Revision"));
 
-							if (string.Compare(localVersion, toText(Microsoft.JScript.LateBinding.CallValue(null, versions, new object[] { "edv" }, false, true, engine))) < 0)
+							if (string.Compare(localVersion, toText(getIndexed(versions, "edv"))) < 0)
 							{
-								file = Path.GetDirectoryName(toText(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE"), "Value"))) + "\\" + toText(Microsoft.JScript.LateBinding.CallValue(null, versions, new object[] { "EDVSetup" }, false, true, engine));
+								file = Path.GetDirectoryName(toText(getMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.SAVE.FILE"), "Value"))) + "\\" + toText(getIndexed(versions, "EDVSetup"));
 								string shortName = Path.GetFileName(file);
 								JSCVariable.edvInfo = "Téléchargement de la mise à jour du serveur " + shortName + " (peut être très long)";
 								setMember(edvar(".{VELDETEC}.SYSTEM.EDVAPPLI.VERSION.RELEASE.FTP.DISTANTPATH"), "Value", "Release/" + shortName);

@@ -209,7 +209,7 @@ namespace EDV.EDVServer.EDVJSC
 					// Each % in a string is doubled, since cmd reads %% as one % and would expand
 					// %name% even in quotes.
 					object password = passwordValue.GetNonMissingValue();
-					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{Microsoft.JScript.Typeof.JScriptTypeof(password) == "string" ? Microsoft.JScript.Convert.ToString(password, true).Replace("%", "%%") : password}, false, false, engine);
+					Microsoft.JScript.LateBinding.CallValue(thisObject, echo, new object[]{password is string text ? text.Replace("%", "%%") : password}, false, false, engine);
 
 					// The database comes from %base% and the dump is redirected from %file%. The
 					// file name is quoted so that paths with spaces work. A sample final line, for the
