@@ -239,8 +239,10 @@ namespace Scripts.Tests
         {
             string folder = Folder(), dump = Path.Combine(folder, "import.sql");
             File.WriteAllText(dump, "DROP TABLE IF EXISTS jobs3_import;\nCREATE TABLE jobs3_import (Id INT, Nom VARCHAR(20));\nINSERT INTO jobs3_import VALUES (1, 'un'), (2, 'deux');\n");
+            object password = app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"];
             try
             {
+                app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"] = "pa%s.s%&wo|rd"; // cmd's special characters
                 app[V + ".SYSTEM.DB.IMPORT.SOURCE.TYPE"] = "local";
                 app[V + ".SYSTEM.DB.IMPORT.SOURCE"] = dump + ",import.sql";
                 app[V + ".SYSTEM.DB.IMPORT.GO"] = 1;
@@ -248,34 +250,12 @@ namespace Scripts.Tests
                 Assert.Equal(dump, app[V + ".SYSTEM.DB.IMPORT.SOURCE"]);
                 Assert.Equal(new[] { "un", "deux" }, app.Sql("SELECT Nom FROM jobs3_import ORDER BY Id").Rows.Cast<DataRow>().Select(r => (string)r[0]));
                 Assert.False(File.Exists((string)app[V + ".SYSTEM.DB.IMPORT.BAT"]));
-            }
-            finally
-            {
-                app.Sql("DROP TABLE IF EXISTS jobs3_import");
-                Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
-        public void ImportRestoresALocalDumpWhenTheMysqlPasswordHoldsCmdSpecialCharacters()
-        {
-            string folder = Folder(), dump = Path.Combine(folder, "import.sql");
-            File.WriteAllText(dump, "DROP TABLE IF EXISTS jobs3_importpwd;\nCREATE TABLE jobs3_importpwd (Id INT);\nINSERT INTO jobs3_importpwd VALUES (3);\n");
-            object password = app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"];
-            try
-            {
-                app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"] = "pa%s.s%&wo|rd";
-                app[V + ".SYSTEM.DB.IMPORT.SOURCE.TYPE"] = "local";
-                app[V + ".SYSTEM.DB.IMPORT.SOURCE"] = dump;
-                app[V + ".SYSTEM.DB.IMPORT.GO"] = 1;
-                Assert.Equal("", app[V + ".SYSTEM.DB.IMPORT.GO.ERROR"]);
-                Assert.Equal(3, app.Sql("SELECT Id FROM jobs3_importpwd").Rows[0][0]);
                 Assert.Contains(" -u root \"-ppa%%s.s%%&wo|rd\" %base% < \"%file%\"\r\n", (string)app[V + ".SYSTEM.DB.IMPORT.BAT.CONTENTTOWRITE"]);
             }
             finally
             {
                 app[".{APPLICATIONS}.MYSQL.AUTOBACKUP.PARAMS.PASSWORD"] = password;
-                app.Sql("DROP TABLE IF EXISTS jobs3_importpwd");
+                app.Sql("DROP TABLE IF EXISTS jobs3_import");
                 Directory.Delete(folder, true);
             }
         }
